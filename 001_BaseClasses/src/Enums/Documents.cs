@@ -1,0 +1,176 @@
+using System.ComponentModel;
+
+namespace BaseClasses.Enums
+{
+    /// <summary>
+    /// Null = 0 is the default of an unset field, so a document without a stock movement reads as
+    /// neither receipt nor issue.
+    /// </summary>
+    public enum OperacjaMagazynowa
+    {
+        Null = 0,
+        Przychod = 1,
+        Rozchod = 2
+    }
+
+    /// <summary>
+    /// Values are explicit and likely persisted; adding a kind means appending a new number, never
+    /// renumbering existing ones.
+    /// </summary>
+    public enum RodzajDokumentu
+    {
+        FakturaSprzedazy = 0,
+        FakturaZakupu = 1,
+        FakturaProforma = 2,
+        FakturaMarza = 3,
+        FakturaZaliczkowa = 4,
+        FakturaKoncowa = 5,
+        Paragon = 6,
+        Rachunek = 7,
+        Zlecenie = 8,
+        KorektaFakturySprzedazy = 9,
+        KorektaFakturyZakupu = 10,
+        DokumentCykliczny = 11,
+        FakturaRR = 12,
+        ZamowienieTowaru = 13,
+        Oferta = 14,
+        DokumentPZ = 15,
+        DokumentWZ = 16,
+        DokumentPW = 17,
+        DokumentRW = 18,
+        ZamowienieDoZaliczki = 19,
+        DokumentPEF = 20,
+        NotaOdsetkowa = 21,
+        NotaKsiegowa = 22,
+        Wezwanie = 23,
+        Projekt = 24,
+        Inny = 25,
+        SklepPSZamowienie = 26,
+        SklepBLZamowienie = 27,
+        DokumentKSeF = 28,
+        KSeFDokumentSprzedazy =29,
+        KSeFDokumentZakupu =30,
+        Towar = 31,
+        Kontrahent = 32,
+        Pracownik = 33
+    }
+
+    /// <summary>
+    ///  Rodzaje faktur zakupu w formacie JPK_VAT (tabela Kody sekcji C JPK_VAT)
+    /// </summary>
+    public enum RodzajFakturyZakupu
+    {
+        Faktura = 1,
+        FakturaZaliczkowa = 2,
+        FakturaKoncowa = 3,
+        FakturaMarza = 4
+    }
+
+    /// <summary>
+    /// Keys for separate numbering series; explicit values mean new series must take the next free
+    /// number.
+    /// </summary>
+    public enum DokumentNumerowany
+	{
+		FAKTURA = 0,
+		FAKTURAPROFORMA = 1,
+        MM = 2,
+        PARAGON = 3,
+        RACHUNEK = 4,
+        FAKTURAMARZA = 5,
+        FAKTURARR = 6,
+        FAKTURAZAKUP = 7,
+        FAKTURA_ZAL_ZAM = 8,
+        FAKTURA_ZAL_ZAL = 9,
+        FAKTURA_ZAL_KON = 10,
+        KOREKTA = 11,
+        KOREKTAZAKUP = 12,
+        ZLECENIE = 13,
+        OFERTA = 14,
+        PROJEKT = 15,
+        ZAMOWIENIE = 16,
+        SKLEP_BL_ZAM = 17,
+        SKLEP_PS_ZAM = 18,
+        WEZWANIE = 19,
+        NOTAKSIEGOWA = 20,
+        NOTAODSETKOWA = 21,
+        NARUSZENIE_DO = 22
+    }
+
+    /// <summary>
+    /// Warehouse series are numbered independently of DokumentNumerowany, so equal integers here do
+    /// not clash with sales series.
+    /// </summary>
+    public enum DokumentNumerowanyMagazynowy
+    {
+        PW = 0,
+        RW = 1,
+        PZ = 2,
+        WZ = 3
+    }
+
+    /// <summary>
+    /// Cash series have their own numbering, kept apart from the sales and warehouse series.
+    /// </summary>
+    public enum DokumentNumerowanyKasowy
+    {
+        KP = 0,
+        KW = 1
+    }
+
+    /// <summary>
+    /// Explicit values identify the operation recorded in document history; existing numbers must
+    /// stay fixed.
+    /// </summary>
+    public enum HistoryOfChangesOperation
+    {
+        Create = 0,
+        Update = 1,
+        Delete = 2,
+        Open = 3,
+        Print = 4,
+        Save = 5
+    }
+
+    public enum OdbiorcaWysylkiMaila
+    {
+        TylkoNabywca = 0,
+        TylkoOdbiorca = 1,
+        NabywcaIOdbiorca = 2
+    }
+
+    /// <summary>
+    /// No explicit values, so reordering members changes their integer values and any stored
+    /// setting.
+    /// </summary>
+    public enum SposobLiczeniaSumy
+    {
+        WedlugStawek,
+        WedlugPozycji
+    }
+
+    public enum SprzedazPozycjeTowarow
+    { CenySprzedazy, CenyDokumentu }
+
+    public enum ZamowieniePozycjeTowarow
+    { CenyZakupu, CenyDokumentu }
+
+    public enum ZamowieniePozycjeUslug
+    { PozycjeDokumentu, PozycjePomin }
+
+    public enum SposobPrzeliczeniaNaPLN
+    { PrzeliczeniePodstawyOpodatkowania, PrzeliczeniePodatku };
+
+    /// <summary>
+    /// The Description text is what a UI bound to this enum can show, so changing it changes the
+    /// visible label.
+    /// </summary>
+    public enum SposobLiczeniaCeny
+    {
+        [System.ComponentModel.Description("Od cen netto")]
+        Netto = 0,
+
+        [System.ComponentModel.Description("Od cen brutto")]
+        Brutto = 1,
+    }
+}

@@ -1,0 +1,49 @@
+using BaseClasses.Enums;
+
+namespace BaseClasses.Filters
+{
+    /// <summary>
+    /// Order filter that adds a subject criterion to the basic filter.
+    /// </summary>
+    public class CFiltrZlecen : CFiltrPodstawowy
+    {
+        #region Fields
+
+        private int idPodmiotu;
+        private Filtr.Status statusPodmiot;
+
+        #endregion Fields
+
+        #region Constructors
+
+        public CFiltrZlecen()
+        {
+            Zeruj();
+        }
+
+        #endregion Constructors
+
+        #region Properties
+
+        public int IdPodmiotu { get => idPodmiotu; set => idPodmiotu = value; }
+        public Filtr.Status StatusPodmiot { get => statusPodmiot; set => statusPodmiot = value; }
+
+        #endregion Properties
+
+        #region Methods
+
+        /// <summary>
+        /// Repeats the base switches instead of calling Reset, so keep it in step with
+        /// CFiltrPodstawowy.
+        /// </summary>
+        public void Zeruj()
+        {
+            StatusDatyOdDo = BaseClasses.Enums.Filtr.Status.Off;
+            StatusKontrahent = BaseClasses.Enums.Filtr.Status.Off;
+            StatusPodmiot = BaseClasses.Enums.Filtr.Status.Off;
+            StatusUzytkownik = BaseClasses.Enums.Filtr.Status.Off;
+        }
+
+        #endregion Methods
+    }
+}

@@ -1,0 +1,10 @@
+namespace BaseClasses.Interfaces.Entities
+{
+    /// <summary>
+    /// Marks the document for split payment.
+    /// </summary>
+    public interface ISplitPayment
+    {
+        bool SplitPayment { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace BaseClasses.Interfaces.Functional
+{
+    /// <summary>
+    /// PS shop order editor that opens an existing order by id or starts a new one.
+    /// </summary>
+    public interface IEdycjaSklepPSZamowienia: IShowableDialog
+    {
+        void DocumentEdit(int id);
+        void DocumentNew();
+    }
+}

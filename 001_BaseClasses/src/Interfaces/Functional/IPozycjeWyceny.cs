@@ -1,0 +1,13 @@
+using BaseClasses.Interfaces.Entities;
+using System.Collections.Generic;
+
+namespace BaseClasses.Interfaces.Functional
+{
+    /// <summary>
+    /// Exposes the recalculable rows of a pricing.
+    /// </summary>
+    public interface IPozycjeWyceny
+    {
+        IEnumerable<IWierszPrzeliczalny> Pozycje { get; }
+    }
+}

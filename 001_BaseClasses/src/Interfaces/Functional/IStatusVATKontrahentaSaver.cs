@@ -1,0 +1,10 @@
+namespace BaseClasses.Interfaces.Functional
+{
+    /// <summary>
+    /// Stores the VAT status checked for a NIP.
+    /// </summary>
+    public interface IStatusVATKontrahentaSaver
+    {
+        void SaveStatus(string nip, string status);
+    }
+}

@@ -1,0 +1,27 @@
+#pragma warning disable CA1050
+namespace BaseClasses;
+public enum StatusWiersza
+{
+    Added,
+
+    Unchanged,
+
+    Modified,
+
+    Deleted,
+}
+
+public enum StawkiVAT
+{
+    /// <summary>
+    /// These special rates count down from 255 and currently stop at 249, so the next one would
+    /// take 248.
+    /// </summary>
+    ZeroProcentWDT = 255,
+    NP = 254,
+    ZW = 253,
+    Pusta = 252,
+    OO = 251,
+    ZeroProcentWNT = 250,
+    ZeroProcentEksport = 249
+}

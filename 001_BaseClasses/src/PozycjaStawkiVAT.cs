@@ -1,0 +1,27 @@
+namespace BaseClasses
+{
+    /// <summary>
+    /// Per-rate VAT totals in document currency and in PLN.
+    /// </summary>
+    public class PozycjaStawkiVAT
+    {
+        public string StawkaVAT { get; set; }
+
+        public decimal KwotaNetto { get; set; }
+
+        public decimal KwotaBrutto { get; set; }
+
+        public decimal KwotaVAT { get; set; }
+
+        public decimal KwotaNettoPLN { get; set; }
+
+        public decimal KwotaBruttoPLN { get; set; }
+
+        public decimal KwotaVATPLN { get; set; }
+
+        /// <summary>
+        /// Numeric rate, separate from the rate label.
+        /// </summary>
+        public int StopaProcentowa { get; set; }
+    }
+}

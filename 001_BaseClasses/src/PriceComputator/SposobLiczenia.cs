@@ -1,0 +1,14 @@
+namespace BaseClasses.PriceComputator
+{
+    /// <summary>
+    /// Sposob podejscia do liczenia wartosci stawek
+    /// </summary>
+    public enum SposobLiczenia
+    {
+        /// <summary>
+        /// Net-based calculation is the zero default.
+        /// </summary>
+        PoCenachNetto = 0,
+        PoCenachBrutto = 1
+    }
+}

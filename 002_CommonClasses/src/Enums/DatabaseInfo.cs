@@ -1,0 +1,18 @@
+namespace CommonClasses.Enums
+{
+    /// <summary>
+    /// Mixes connection and validation outcomes with hosting kinds (HOMEPL, AZURE), so a single
+    /// value cannot report both.
+    /// </summary>
+    public enum DatabaseInfo
+    {
+        CannotConnectToDatabase,
+        DatabaseEmpty,
+        NotValidDatabase,
+        IsValidDatabase,
+        DatabaseNotExists,
+        NoAccessRights,
+        HOMEPL,
+        AZURE
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json;
+
+namespace CommonClasses.PolaDodatkowe.Definitions
+{
+    public class TabControlInfo : IControlInfo
+    {
+        private bool _exceedsLimitations;
+
+        /// <summary>
+        /// TabPages is not created here, so it must be set before GetChildren or GetDescendants is
+        /// called.
+        /// </summary>
+        public TabControlInfo()
+        {
+            IsVisible = true;
+        }
+
+        public string Type => nameof(TabControlInfo);
+        public Guid? OriginId { get; set; }
+        public string Name { get; set; }
+        public string Description { get; set; }
+        public bool IsVisible { get; set; }
+        /// <summary>
+        /// The tab control only groups pages; import and export apply to the fields inside them.
+        /// </summary>
+        public ImportAction ImportAction => ImportAction.NotApplicable;
+        public ExportAction ExportAction => ExportAction.NotApplicable;
+        [JsonIgnore]
+        public bool ExceedsLimitations
+        {
+            get => _exceedsLimitations;
+            set => _exceedsLimitations = value;
+        }
+
+        public List<TabPageInfo> TabPages { get; set; }
+
+        public List<IControlInfo> GetChildren()
+        {
+            // Returns a new list, so changes to the result do not reach TabPages.
+            return TabPages.Cast<IControlInfo>().ToList();
+        }
+
+        /// <summary>
+        /// Depth-first pre-order: each page comes before its own contents, then the next page
+        /// follows.
+        /// </summary>
+        public List<IControlInfo> GetDescendants()
+        {
+            var list = new List<IControlInfo>();
+            foreach (var child in TabPages)
+            {
+                list.Add(child);
+                list.AddRange(child.GetDescendants());
+            }
+
+            return list;
+        }
+    }
+}

@@ -1,0 +1,90 @@
+using CommonClasses.Interfaces;
+using DatabaseLibraries;
+using DevExpress.Data;
+using DevExpress.XtraGrid.Columns;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Dictionaries.Definitions
+{
+	/// <summary>
+	/// Same layout as GrupyUslug apart from the table and the title. It has no AddNewRow, so
+	/// entries cannot be added by name here.
+	/// </summary>
+	[DictionaryDescription("Grupy")]
+	public class Grupy : BaseUneditableDictionaryDefinition
+	{
+		#region Properties
+		public override CBDUniversalDictionary DataSourceLibrary
+		{
+			get
+			{
+				// Built once. FName is the display column among FSymbol, FName and Automat.
+				if (m_DataSourceLibrary == null)
+				{
+					List<string> columns = new List<string>();
+					columns.Add("FSymbol");
+					columns.Add("FName");
+					columns.Add("Automat");
+
+					m_DataSourceLibrary = new CBDUniversalDictionary("oss_grupatow", columns, "FName", "DicButton_GroupID", true);
+				}
+
+				return m_DataSourceLibrary;
+			}
+		}
+
+		public override string SearchableColumn
+		{
+			get
+			{
+				return "FName";
+			}
+		}
+
+		public override string Title
+		{
+			get
+			{
+				return "Grupy";
+			}
+
+		}
+		#endregion
+
+		#region Methods
+
+		/// <summary>
+		/// Podajemy opis widoczny w formatce typu IBaseUnclosedDictionary
+		/// </summary>
+		public override List<DataGridViewColumn> GetColumnsForEdit()
+		{
+			DataGridViewColumn[] outputCollection =
+			{
+				//kolejność jest istotna!
+				new DataGridViewTextBoxColumn() { HeaderText = "Symbol", DataPropertyName = "Symbol", Name = "Symbol", Width = 80 },
+				new DataGridViewTextBoxColumn() { HeaderText = "Nazwa", DataPropertyName = "Nazwa", Name = "Nazwa", Width = 160 },
+				new DataGridViewTextBoxColumn() { HeaderText = "Raport Automat.", DataPropertyName = "Raport Automat.", Name = "Raport Automat.", Width = 160 }
+			};
+
+			return outputCollection.ToList();
+		}
+
+		/// <summary>
+		/// Metoda pozwala na zdefiniownanie widoku listy.
+		/// </summary>
+		public override List<GridColumn> GetColumnsForView()
+		{
+			// Only the name is listed, at width 400. Symbol and Automat stay out of the view.
+			GridColumn[] outputCollection =
+			{
+				//kolejność jest istotna!
+				new GridColumn() { Caption = "Nazwa", FieldName = "FName", Name = "FName", Width = 400 }
+			};
+
+			return outputCollection.ToList();
+		}
+		#endregion
+	}
+}

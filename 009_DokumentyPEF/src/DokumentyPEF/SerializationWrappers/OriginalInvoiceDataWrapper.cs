@@ -1,0 +1,13 @@
+using System;
+using Dalbeno.Pef.FakturaKorekta_2_7;
+
+namespace DokumentyPEF.SerializationWrappers
+{
+    [Serializable()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "urn:pl:extended:CommonAggregateComponents-2")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "urn:pl:extended:CommonAggregateComponents-2", IsNullable = false)]
+    public class OriginalInvoiceDataWrapper
+    {
+        public OriginalInvoiceData OriginalInvoiceData { get; set; }
+    }
+}

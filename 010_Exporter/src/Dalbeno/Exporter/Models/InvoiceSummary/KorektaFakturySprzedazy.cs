@@ -1,0 +1,12 @@
+namespace Dalbeno.Exporter.Models.InvoiceSummary
+{
+    /// <summary>
+    /// Has no members; it carries no correction data yet.
+    /// </summary>
+    public class KorektaFakturySprzedazy
+    {
+        public KorektaFakturySprzedazy()
+        {
+        }
+    }
+}

@@ -1,0 +1,419 @@
+using System;
+using CommonClasses.Enums;
+using CommonControls;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Columns;
+
+namespace FormEditCommon.Helpers
+{
+    public static partial class GridColumnHelper
+    {
+        /// <summary>
+        /// Rebuilds the order grid from scratch, so calling it again on the same grid replaces
+        /// columns, group summaries and repository items instead of adding to them. Each call still
+        /// attaches another sort handler and another status handler to the view.
+        /// </summary>
+        public static void UtworzKolumnyDlaZamowienPS(TortazoNavigableDataGridControl grid)
+        {
+            // Wyczyszczenie
+            grid.GridView.Columns.Clear();
+            grid.GridView.GroupSummary.Clear();
+            // Repository items are cleared with the columns, so editors from an earlier layout
+            // cannot stay bound to columns that no longer exist.
+            grid.Grid.RepositoryItems.Clear();
+
+            // Lp + Nr zamówienia
+            var lp = AddColumn(grid, ident._135, ident._116, ColumnStyle.Number, ident._116, true, ident._142);
+            lp.OptionsColumn.AllowGroup = DefaultBoolean.False;
+
+            var nrZam = AddColumn(grid, ident._117, ident._140, ColumnStyle.Number, null, true, ident._142);
+            nrZam.OptionsColumn.AllowGroup = DefaultBoolean.False;
+            // Custom sort mode makes the view raise CustomColumnSort for this column;
+            // ApplyCustomSort below supplies the comparison, and without it the numbers would sort
+            // as plain text.
+            nrZam.SortMode = DevExpress.XtraGrid.ColumnSortMode.Custom;
+
+            // Linia numeracji
+            AddLiniaNumeracjiColumn(grid, ident._145, ident._144);
+
+            AddColumn(grid, ident._131, ident._141, ColumnStyle.Date, null, true, ident._142);
+            AddColumn(grid, ident._118, ident._146, ColumnStyle.TextNoMultiline, null, true, ident._142);
+            AddColumn(grid, ident._127, ident._102, ColumnStyle.NazwaFirmy, null, true, ident._142);
+            AddColumn(grid, "Nazwa", ident._103, ColumnStyle.String, null, true, ident._142);
+            AddColumn(grid, ident._104, ident._105, ColumnStyle.TextNoMultiline, null, true, ident._142);
+            AddColumn(grid, ident._106, ident._147, ColumnStyle.TextNoMultiline, null, true, ident._142);
+            AddColumn(grid, ident._108, ident._107, ColumnStyle.NazwaFirmy, null, true, ident._142);
+            AddColumn(grid, ident._109, ident._157, ColumnStyle.Kwota, null, true, ident._142);
+            AddColumn(grid, ident._110, ident._158, ColumnStyle.Kwota, null, true, ident._142);
+            AddColumn(grid, ident._119, ident._159, ColumnStyle.TextNoMultiline, null, true, ident._142);
+            AddColumn(grid, ident._123, ident._124, ColumnStyle.TextNoMultiline, null, true, ident._142);
+            AddColumn(grid, ident._125, ident._126, ColumnStyle.TextNoMultiline, null, true, ident._142);
+
+            // Pola nie-SQL
+            var wartNetto = AddColumn(grid, ident._111, ident._154, ColumnStyle.Kwota, null, true, ident._142);
+            // These value columns are unbound, so their values come from CustomUnboundColumnData
+            // handlers rather than the data source.
+            wartNetto.UnboundType = DevExpress.Data.UnboundColumnType.Decimal;
+            // Sorting is switched off because unbound values are computed per row during display.
+            wartNetto.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+
+            var wartBrutto = AddColumn(grid, ident._112, ident._155, ColumnStyle.Kwota, null, true, ident._142);
+            wartBrutto.UnboundType = DevExpress.Data.UnboundColumnType.Decimal;
+            wartBrutto.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+
+            AddColumn(grid, ident._113, ident._153, ColumnStyle.Number, null, true, ident._142);
+            AddColumn(grid, ident._114, "RozliczProc", ColumnStyle.Number, null, true, ident._142);
+            AddColumn(grid, ident._115, ident._160, ColumnStyle.Number, null, true, ident._142);
+            AddColumn(grid, ident._128, "WluzProc", ColumnStyle.Number, null, true, ident._142);
+            // Grouping is switched off for per-row figures, since grouping by them would give
+            // near-unique groups.
+            AddColumn(grid, "Wklad", ident._143, ColumnStyle.Number, null, true, ident._142).OptionsColumn.AllowGroup = DefaultBoolean.False;
+            AddColumn(grid, "Rabat", ident._149, ColumnStyle.Number, null, true, ident._142).OptionsColumn.AllowGroup = DefaultBoolean.False;
+            AddColumn(grid, ident._150, "Komentarz", ColumnStyle.Kwota, null, true, ident._142);
+
+            // Podsumowania
+            AddSummary(grid, DevExpress.Data.SummaryItemType.Count, ident._116, null);
+            // Sums are registered for both bound amounts and unbound values, so the unbound
+            // columns must keep the Decimal type for the totals to add up.
+            AddSummary(grid, DevExpress.Data.SummaryItemType.Sum, ident._157, ident._162);
+            AddSummary(grid, DevExpress.Data.SummaryItemType.Sum, ident._158, ident._162);
+            AddSummary(grid, DevExpress.Data.SummaryItemType.Sum, ident._154, ident._162);
+            AddSummary(grid, DevExpress.Data.SummaryItemType.Sum, ident._155, ident._162);
+
+            // Format grupowania
+            grid.GridView.GroupFormat = ident._120;
+
+            // Włącz stopkę i stopki grup
+            grid.GridView.OptionsView.ShowFooter = true;
+            // VisibleAlways keeps group footers shown even for collapsed groups, so the group sums
+            // stay readable.
+            grid.GridView.OptionsView.GroupFooterShowMode = DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode.VisibleAlways;
+
+            // Must run after the number column has been given custom sort mode; otherwise the
+            // handler is never called for it.
+            grid.ApplyCustomSort(ident._140, ident._102);
+
+            WlaczRozroznienieStatusRozliczeniaPodczasUzupelniania(grid, ident._148);
+        }
+
+        /// <summary>
+        /// Same layout as the PS variant, plus an extra name column, a demand column and one more
+        /// trailing text column; the product name uses the icon style here.
+        /// </summary>
+        public static void UtworzKolumnyDlaZamowienBL(TortazoNavigableDataGridControl grid)
+        {
+            // Wyczyszczenie
+            grid.GridView.Columns.Clear();
+            grid.GridView.GroupSummary.Clear();
+            grid.Grid.RepositoryItems.Clear();
+
+            // Lp + Nr zamówienia
+            var lp = AddColumn(grid, ident._135, ident._116, ColumnStyle.Number, ident._116, true, ident._142);
+            lp.OptionsColumn.AllowGroup = DefaultBoolean.False;
+
+            var nrZam = AddColumn(grid, ident._117, ident._140, ColumnStyle.Number, null, true, ident._142);
+            nrZam.OptionsColumn.AllowGroup = DefaultBoolean.False;
+            nrZam.SortMode = DevExpress.XtraGrid.ColumnSortMode.Custom;
+
+            // Linia numeracji
+            AddLiniaNumeracjiColumn(grid, ident._145, ident._144);
+
+            AddColumn(grid, ident._131, ident._141, ColumnStyle.Date, null, true, ident._142);
+            AddColumn(grid, ident._118, ident._146, ColumnStyle.TextNoMultiline, null, true, ident._142);
+            AddColumn(grid, ident._127, ident._102, ColumnStyle.NazwaFirmy, null, true, ident._142);
+            AddColumn(grid, "Nazwa", ident._103, ColumnStyle.NazwaTowarowIkonki, null, true, ident._142);
+            AddColumn(grid, ident._104, ident._105, ColumnStyle.TextNoMultiline, null, true, ident._142);
+            AddColumn(grid, ident._151, "NazwaDodatkowa", ColumnStyle.TextNoMultiline, null, true, ident._142);
+            AddColumn(grid, ident._106, ident._147, ColumnStyle.TextNoMultiline, null, true, ident._142);
+            AddColumn(grid, ident._108, ident._107, ColumnStyle.NazwaFirmy, null, true, ident._142);
+            AddColumn(grid, ident._109, ident._157, ColumnStyle.Kwota, null, true, ident._142);
+            AddColumn(grid, ident._110, ident._158, ColumnStyle.Kwota, null, true, ident._142);
+            AddColumn(grid, ident._119, ident._159, ColumnStyle.TextNoMultiline, null, true, ident._142);
+            AddColumn(grid, ident._123, ident._124, ColumnStyle.TextNoMultiline, null, true, ident._142);
+            AddColumn(grid, ident._125, ident._126, ColumnStyle.TextNoMultiline, null, true, ident._142);
+
+            // Pola nie-SQL
+            var wartNetto = AddColumn(grid, ident._111, ident._154, ColumnStyle.Kwota, null, true, ident._142);
+            wartNetto.UnboundType = DevExpress.Data.UnboundColumnType.Decimal;
+            wartNetto.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+
+            var wartBrutto = AddColumn(grid, ident._112, ident._155, ColumnStyle.Kwota, null, true, ident._142);
+            wartBrutto.UnboundType = DevExpress.Data.UnboundColumnType.Decimal;
+            wartBrutto.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+
+            AddColumn(grid, ident._113, ident._153, ColumnStyle.Number, null, true, ident._142);
+            AddColumn(grid, ident._114, "RozliczProc", ColumnStyle.Number, null, true, ident._142);
+            AddColumn(grid, ident._115, ident._160, ColumnStyle.Number, null, true, ident._142);
+            AddColumn(grid, ident._128, "WluzProc", ColumnStyle.Number, null, true, ident._142);
+            AddColumn(grid, ident._129, ident._130, ColumnStyle.Number, null, true, ident._142).OptionsColumn.AllowGroup = DefaultBoolean.False;
+            AddColumn(grid, "Rabat", ident._149, ColumnStyle.Number, null, true, ident._142).OptionsColumn.AllowGroup = DefaultBoolean.False;
+            AddColumn(grid, "Popyt", ident._122, ColumnStyle.Number, null, true, ident._142).OptionsColumn.AllowGroup = DefaultBoolean.False;
+            AddColumn(grid, ident._150, "Komentarz", ColumnStyle.Kwota, null, true, ident._142);
+            AddColumn(grid, ident._132, ident._121, ColumnStyle.TextNoMultiline, null, true, ident._142);
+
+            // Podsumowania
+            AddSummary(grid, DevExpress.Data.SummaryItemType.Count, ident._116, null);
+            AddSummary(grid, DevExpress.Data.SummaryItemType.Sum, ident._157, ident._162);
+            AddSummary(grid, DevExpress.Data.SummaryItemType.Sum, ident._158, ident._162);
+            AddSummary(grid, DevExpress.Data.SummaryItemType.Sum, ident._154, ident._162);
+            AddSummary(grid, DevExpress.Data.SummaryItemType.Sum, ident._155, ident._162);
+
+            // Format grupowania
+            grid.GridView.GroupFormat = ident._120;
+
+            // Włącz stopkę i stopki grup
+            grid.GridView.OptionsView.ShowFooter = true;
+            grid.GridView.OptionsView.GroupFooterShowMode = DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode.VisibleAlways;
+
+            grid.ApplyCustomSort(ident._140, ident._102);
+            WlaczRozroznienieStatusRozliczeniaPodczasUzupelniania(grid, ident._148);
+        }
+
+        /// <summary>
+        /// Puts one column just after another. Does nothing when either column is missing or the
+        /// moved column is hidden, so callers can pass names that a given layout lacks.
+        /// </summary>
+        public static void SafeMoveColumn(TortazoNavigableDataGridControl grid, string columnNameToMove, string targetColumnName)
+        {
+            var gv = grid.GridView;
+            var colMove = gv.Columns[columnNameToMove];
+            if (colMove == null || !colMove.Visible) return;
+
+            var colTarget = gv.Columns[targetColumnName];
+            if (colTarget == null) return;
+
+            int targetIndex = colTarget.VisibleIndex + 1;
+            // Clamped to the column count minus one, so a target at the far right leaves the moved
+            // column last instead of going out of range.
+            if (targetIndex >= gv.Columns.Count)
+                targetIndex = gv.Columns.Count - 1;
+
+            colMove.VisibleIndex = targetIndex;
+        }
+
+        /// <summary>
+        /// Setting VisibleIndex to the full column count is at or past the last position, so the
+        /// column ends up at the right edge. Hidden or missing columns are skipped.
+        /// </summary>
+        public static void SafeMoveColumnToEnd(TortazoNavigableDataGridControl grid, string columnNameToMove)
+        {
+            var gv = grid.GridView;
+            var colMove = gv.Columns[columnNameToMove];
+            if (colMove == null || !colMove.Visible) return;
+
+            int last = gv.Columns.Count;
+            colMove.VisibleIndex = last;
+        }
+
+        // Konwersja daty zapisanej jako liczba -> (dzien, miesiac, rok)
+        private static void DekodujDateUtwor(long dataUtwor, out long dzien, out long miesiac, out long rok)
+        {
+            // Splits a number of the form year*1000000 + month*10000 + day. For example 2024050017
+            // gives year 2024, month 500 and day 17, so the middle part can hold more than two
+            // digits.
+            long iRok = dataUtwor / 1000000;
+            long iMiesiac = (dataUtwor - iRok * 1000000) / 10000;
+            long iDzien = dataUtwor - iRok * 1000000 - iMiesiac * 10000;
+
+            dzien = iDzien;
+            miesiac = iMiesiac;
+            rok = iRok;
+        }
+
+
+        private static void WlaczRozroznienieStatusRozliczeniaPodczasUzupelniania(TortazoNavigableDataGridControl grid,
+            GridColumn colLokalizacja,
+            GridColumn colArchWal,
+            GridColumn colDataUtworzenia,
+            GridColumn colWa,
+            GridColumn colStLi,
+            GridColumn colStFz)
+        {
+            // One handler serves all six columns; every other column returns at once, which keeps
+            // drawing cost low.
+            grid.GridView.CustomDrawCell += (sender, e) =>
+            {
+                if (e.Column != colLokalizacja &&
+                    e.Column != colArchWal &&
+                    e.Column != colDataUtworzenia &&
+                    e.Column != colWa &&
+                    e.Column != colStLi &&
+                    e.Column != colStFz)
+                    return;
+
+                // Group and footer rows have no data row, so a null here means there is nothing to
+                // colour.
+                var row = grid.GridView.GetDataRow(e.RowHandle);
+                if (row == null)
+                    return;
+
+                var val = row[ident._148].ToString();
+
+                // Only the three listed status values are highlighted; every other row is drawn
+                // unchanged.
+                if (val != ident._167 &&
+                    val != ident._168 &&
+                    val != ident._171)
+                    return;
+
+                if (e.Column == colLokalizacja)
+                {
+                    // The location cell is coloured only when the flag is non-zero or the marker
+                    // is exactly "NS /". int.Parse throws if the flag is empty or not a number.
+                    if (int.Parse(row[ident._163].ToString()) == 0 &&
+                        row[ident._164].ToString() != "NS /")
+                        return;
+
+                    e.Appearance.BackColor = BackColorNotAiS;
+                }
+                else
+                {
+                    // Every other listed column gets the second colour before its text is replaced
+                    // below.
+                    e.Appearance.BackColor = BackColorNotAis2;
+
+                    if (e.Column == colArchWal)
+                    {
+                        var archWal = row["Archiwum3WAL"];
+
+                        // Values that cannot be parsed as a number keep their original text
+                        // instead of failing.
+                        if (archWal != null && long.TryParse(archWal.ToString(), out var data))
+                        {
+                            DekodujDateUtwor(data, out long dzien, out long miesiac, out long rok);
+                            // Shows the date as dd.MM.yyyy; the year is not padded, so a year
+                            // below 1000 would show fewer digits.
+                            var dateString = $"{dzien:D2}.{miesiac:D2}.{rok}";
+
+                            // Rozłożenie textu w komórce
+                            e.DisplayText = dateString;
+                        }
+                    }
+                    else if (e.Column == colDataUtworzenia)
+                    {
+                        var dataUtwor = row[colDataUtworzenia.FieldName];
+
+                        if (dataUtwor != null && long.TryParse(dataUtwor.ToString(), out var data))
+                        {
+                            DekodujDateUtwor(data, out long dzien, out long miesiac, out long rok);
+                            var dateString = $"{dzien:D2}.{miesiac:D2}.{rok}";
+
+                            // Rozłożenie textu w komórce
+                            e.DisplayText = dateString;
+                        }
+                    }
+                    else if (e.Column == colWa)
+                    {
+                        // A null display text leaves the cell empty, so only matching rows show a
+                        // plus sign.
+                        e.DisplayText = row[ident._164].ToString() == "WA" ? "+" : null;
+                    }
+                    else if (e.Column == colStLi)
+                    {
+                        var stli = row["StanLiW"];
+                        // int.Parse throws on DBNull or an empty string, because both pass the
+                        // null check.
+                        e.DisplayText = stli != null && int.Parse(stli.ToString()) > 0 ? "+" : null;
+                    }
+                    else if (e.Column == colStFz)
+                    {
+                        var stfz = row["StanFZ"];
+                        e.DisplayText = stfz != null && int.Parse(stfz.ToString()) > 0 ? "+" : null;
+                    }
+                }
+            };
+        }
+
+        /// <summary>
+        /// Sorts order numbers of the form "number ... year/suffix": first by the text after the
+        /// first slash, then by the four-digit year ending one character before the slash, then by
+        /// the leading number. The date column argument is not used.
+        /// </summary>
+        public static void ApplyCustomSort(
+            this TortazoNavigableDataGridControl grid,
+            string colNumer, string colData)
+        {
+            // Sortowanie szeregu zamówień - tekstowe
+            grid.GridView.CustomColumnSort += (_, e) =>
+            {
+                if (e.Column.FieldName != colNumer)
+                    return;
+
+                var s1 = e.Value1.ToString();
+                var s2 = e.Value2.ToString();
+
+                int idx1 = s1.IndexOf('/');
+                int idx2 = s2.IndexOf('/');
+                // With no slash IndexOf returns -1, so the whole string is compared; the later
+                // Substring calls then throw.
+                int mCmp = string.CompareOrdinal(s1.Substring(idx1 + 1), s2.Substring(idx2 + 1));
+                if (mCmp != 0)
+                {
+                    e.Handled = true;
+                    e.Result = mCmp;
+                    return;
+                }
+
+                // Assumes exactly one character between the year and the slash; for "12/2024A/XX"
+                // the slash at 2 gives Substring(-3) and throws, so every value must match the
+                // layout.
+                int y1 = int.Parse(s1.Substring(idx1 - 5, 4));
+                int y2 = int.Parse(s2.Substring(idx2 - 5, 4));
+                int yCmp = y1.CompareTo(y2);
+                if (yCmp != 0)
+                {
+                    e.Handled = true;
+                    e.Result = yCmp;
+                    return;
+                }
+
+
+                e.Handled = true;
+                // Compared as integers, so 9 comes before 10, unlike an ordinal string comparison.
+                e.Result = int.Parse(s1.Substring(0, idx1)).CompareTo(int.Parse(s2.Substring(0, idx2)));
+            };
+        }
+
+        private static void WlaczRozroznienieStatusRozliczeniaPodczasUzupelniania(TortazoNavigableDataGridControl grid, string kolumnaStatusu)
+        {
+            grid.GridView.CustomUnboundColumnData += (s, e) => UzupelnijStatusRozliczenia(s, e, kolumnaStatusu);
+        }
+
+        private static void CustomUnboundColumnData(TortazoNavigableDataGridControl grid, string col, string colCompare, string colReturn)
+        {
+            var grv = grid.GridView;
+            grv.CustomUnboundColumnData += (s, e) =>
+            {
+                // The value is taken from colReturn only when colCompare shows exactly "1"; any
+                // other text, including formatted values, gives null.
+                if (e.Column.FieldName == col)
+                    e.Value = grv.GetRowCellDisplayText(e.ListSourceRowIndex, colCompare) == "1" ? grv.GetRowCellDisplayText(e.ListSourceRowIndex, colReturn) : null;
+            };
+        }
+
+        private static void CustomUnboundColumnData(TortazoNavigableDataGridControl grid, string col, string colReturn)
+        {
+            var grv = grid.GridView;
+            grv.CustomUnboundColumnData += (s, e) =>
+            {
+                if (e.Column.FieldName == col)
+                    e.Value = !string.IsNullOrEmpty(grv.GetRowCellDisplayText(e.ListSourceRowIndex, colReturn));
+            };
+        }
+
+        private static void CustomUnboundColumnDataWartosc(TortazoNavigableDataGridControl grid, string col, string colReturn)
+        {
+            grid.GridView.CustomUnboundColumnData += (s, e) => UstawWartoscNiezwiazana(s, e, col, colReturn);
+        }
+
+        public static void MoveKSEFColumnsToEnd(TortazoNavigableDataGridControl dgFaktury)
+        {
+            // Przenieś na sam koniec
+            GridColumnHelper.SafeMoveColumnToEnd(dgFaktury, ident._169);
+            // The order of calls decides the final order: each move puts its column last, so the
+            // last name given ends up rightmost.
+            GridColumnHelper.SafeMoveColumnToEnd(dgFaktury, ident._170);
+            GridColumnHelper.SafeMoveColumnToEnd(dgFaktury, ident._165);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Dalbeno.Jpk.Common.DocumentModel
+{
+    /// <summary>
+    /// Numbering starts at 1, so a zero value matches neither layout.
+    /// </summary>
+    public enum JpkSectionLayout
+    {
+        Form = 1,
+        Table = 2
+    }
+}

@@ -1,0 +1,1403 @@
+namespace Dalbeno.Jpk.Fa4.Schema {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://jpk.mf.gov.pl/wzor/2022/02/17/02171/", AnonymousType=true)]
+    public class JPKFaktura {
+        
+        private TKodWaluty kodWalutyField;
+        
+        private System.DateTime p_1Field;
+        
+        private string p_2AField;
+        
+        private string p_3AField;
+        
+        private string p_3BField;
+        
+        private string p_3CField;
+        
+        private string p_3DField;
+        
+        private TKodyKrajowUE p_4AField;
+        
+        private bool p_4AFieldSpecified;
+        
+        private string p_4BField;
+        
+        private TKodyKrajowUE p_5AField;
+        
+        private bool p_5AFieldSpecified;
+        
+        private string p_5BField;
+        
+        private System.DateTime p_6Field;
+        
+        private bool p_6FieldSpecified;
+        
+        private decimal p_13_1Field;
+        
+        private decimal p_14_1Field;
+        
+        private decimal p_14_1WField;
+        
+        private bool p_14_1WFieldSpecified;
+        
+        private decimal p_13_2Field;
+        
+        private decimal p_14_2Field;
+        
+        private decimal p_14_2WField;
+        
+        private bool p_14_2WFieldSpecified;
+        
+        private decimal p_13_3Field;
+        
+        private decimal p_14_3Field;
+        
+        private decimal p_14_3WField;
+        
+        private bool p_14_3WFieldSpecified;
+        
+        private decimal p_13_4Field;
+        
+        private decimal p_14_4Field;
+        
+        private decimal p_14_4WField;
+        
+        private bool p_14_4WFieldSpecified;
+        
+        private decimal p_13_5Field;
+        
+        private decimal p_14_5Field;
+        
+        private bool p_14_5FieldSpecified;
+        
+        private decimal p_13_6Field;
+        
+        private bool p_13_6FieldSpecified;
+        
+        private decimal p_13_7Field;
+        
+        private bool p_13_7FieldSpecified;
+        
+        private decimal p_15Field;
+        
+        private bool p_16Field;
+        
+        private bool p_17Field;
+        
+        private bool p_18Field;
+        
+        private bool p_18AField;
+        
+        private bool p_19Field;
+        
+        private string p_19AField;
+        
+        private string p_19BField;
+        
+        private string p_19CField;
+        
+        private bool p_20Field;
+        
+        private string p_20AField;
+        
+        private string p_20BField;
+        
+        private bool p_21Field;
+        
+        private string p_21AField;
+        
+        private string p_21BField;
+        
+        private string p_21CField;
+        
+        private bool p_22Field;
+        
+        private System.DateTime p_22AField;
+        
+        private string p_22BField;
+        
+        private string p_22CField;
+        
+        private bool p_23Field;
+        
+        private bool p_106E_2Field;
+        
+        private bool p_106E_3Field;
+        
+        private string p_106E_3AField;
+        
+        private JPKFakturaRodzajFaktury rodzajFakturyField;
+        
+        private string przyczynaKorektyField;
+        
+        private string nrFaKorygowanejField;
+        
+        private string okresFaKorygowanejField;
+        
+        private string nrFaZaliczkowejField;
+        
+        private bool kodWalutyFieldSpecified;
+        
+        private bool p_1FieldSpecified;
+        
+        private bool p_2AFieldSpecified;
+        
+        private bool p_3AFieldSpecified;
+        
+        private bool p_3BFieldSpecified;
+        
+        private bool p_3CFieldSpecified;
+        
+        private bool p_3DFieldSpecified;
+        
+        private bool p_4BFieldSpecified;
+        
+        private bool p_5BFieldSpecified;
+        
+        private bool p_13_1FieldSpecified;
+        
+        private bool p_14_1FieldSpecified;
+        
+        private bool p_13_2FieldSpecified;
+        
+        private bool p_14_2FieldSpecified;
+        
+        private bool p_13_3FieldSpecified;
+        
+        private bool p_14_3FieldSpecified;
+        
+        private bool p_13_4FieldSpecified;
+        
+        private bool p_14_4FieldSpecified;
+        
+        private bool p_13_5FieldSpecified;
+        
+        private bool p_15FieldSpecified;
+        
+        private bool p_16FieldSpecified;
+        
+        private bool p_17FieldSpecified;
+        
+        private bool p_18FieldSpecified;
+        
+        private bool p_18AFieldSpecified;
+        
+        private bool p_19FieldSpecified;
+        
+        private bool p_19AFieldSpecified;
+        
+        private bool p_19BFieldSpecified;
+        
+        private bool p_19CFieldSpecified;
+        
+        private bool p_20FieldSpecified;
+        
+        private bool p_20AFieldSpecified;
+        
+        private bool p_20BFieldSpecified;
+        
+        private bool p_21FieldSpecified;
+        
+        private bool p_21AFieldSpecified;
+        
+        private bool p_21BFieldSpecified;
+        
+        private bool p_21CFieldSpecified;
+        
+        private bool p_22FieldSpecified;
+        
+        private bool p_22AFieldSpecified;
+        
+        private bool p_22BFieldSpecified;
+        
+        private bool p_22CFieldSpecified;
+        
+        private bool p_23FieldSpecified;
+        
+        private bool p_106E_2FieldSpecified;
+        
+        private bool p_106E_3FieldSpecified;
+        
+        private bool p_106E_3AFieldSpecified;
+        
+        private bool rodzajFakturyFieldSpecified;
+        
+        private bool przyczynaKorektyFieldSpecified;
+        
+        private bool nrFaKorygowanejFieldSpecified;
+        
+        private bool okresFaKorygowanejFieldSpecified;
+        
+        private bool nrFaZaliczkowejFieldSpecified;
+        
+        public JPKFaktura() {
+            this.p_16Field = false;
+            this.p_17Field = false;
+            this.p_18Field = false;
+            this.p_18AField = false;
+            this.p_19Field = false;
+            this.p_19AField = p.ex(-1483476653);
+            this.p_19BField = p.ex(-1483476653);
+            this.p_19CField = p.ex(-1483476653);
+            this.p_20Field = false;
+            this.p_21Field = false;
+            this.p_21AField = p.ex(-1483476653);
+            this.p_21BField = p.ex(-1483476653);
+            this.p_21CField = p.ex(-1483476653);
+            this.p_22Field = false;
+            this.p_23Field = false;
+            this.p_106E_2Field = false;
+            this.p_106E_3Field = false;
+            this.p_106E_3AField = p.ex(-1483476653);
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public TKodWaluty KodWaluty {
+            get {
+                return this.kodWalutyField;
+            }
+            set {
+                this.kodWalutyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1, DataType="date")]
+        public System.DateTime P_1 {
+            get {
+                return this.p_1Field;
+            }
+            set {
+                this.p_1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2, DataType="token")]
+        public string P_2A {
+            get {
+                return this.p_2AField;
+            }
+            set {
+                this.p_2AField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=3, DataType="token")]
+        public string P_3A {
+            get {
+                return this.p_3AField;
+            }
+            set {
+                this.p_3AField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=4, DataType="token")]
+        public string P_3B {
+            get {
+                return this.p_3BField;
+            }
+            set {
+                this.p_3BField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=5, DataType="token")]
+        public string P_3C {
+            get {
+                return this.p_3CField;
+            }
+            set {
+                this.p_3CField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=6, DataType="token")]
+        public string P_3D {
+            get {
+                return this.p_3DField;
+            }
+            set {
+                this.p_3DField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public TKodyKrajowUE P_4A {
+            get {
+                return this.p_4AField;
+            }
+            set {
+                this.p_4AField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_4ASpecified {
+            get {
+                return this.p_4AFieldSpecified;
+            }
+            set {
+                this.p_4AFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public string P_4B {
+            get {
+                return this.p_4BField;
+            }
+            set {
+                this.p_4BField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public TKodyKrajowUE P_5A {
+            get {
+                return this.p_5AField;
+            }
+            set {
+                this.p_5AField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_5ASpecified {
+            get {
+                return this.p_5AFieldSpecified;
+            }
+            set {
+                this.p_5AFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public string P_5B {
+            get {
+                return this.p_5BField;
+            }
+            set {
+                this.p_5BField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=11, DataType="date")]
+        public System.DateTime P_6 {
+            get {
+                return this.p_6Field;
+            }
+            set {
+                this.p_6Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_6Specified {
+            get {
+                return this.p_6FieldSpecified;
+            }
+            set {
+                this.p_6FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=12)]
+        public decimal P_13_1 {
+            get {
+                return this.p_13_1Field;
+            }
+            set {
+                this.p_13_1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=13)]
+        public decimal P_14_1 {
+            get {
+                return this.p_14_1Field;
+            }
+            set {
+                this.p_14_1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=14)]
+        public decimal P_14_1W {
+            get {
+                return this.p_14_1WField;
+            }
+            set {
+                this.p_14_1WField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_14_1WSpecified {
+            get {
+                return this.p_14_1WFieldSpecified;
+            }
+            set {
+                this.p_14_1WFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=15)]
+        public decimal P_13_2 {
+            get {
+                return this.p_13_2Field;
+            }
+            set {
+                this.p_13_2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=16)]
+        public decimal P_14_2 {
+            get {
+                return this.p_14_2Field;
+            }
+            set {
+                this.p_14_2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=17)]
+        public decimal P_14_2W {
+            get {
+                return this.p_14_2WField;
+            }
+            set {
+                this.p_14_2WField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_14_2WSpecified {
+            get {
+                return this.p_14_2WFieldSpecified;
+            }
+            set {
+                this.p_14_2WFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=18)]
+        public decimal P_13_3 {
+            get {
+                return this.p_13_3Field;
+            }
+            set {
+                this.p_13_3Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=19)]
+        public decimal P_14_3 {
+            get {
+                return this.p_14_3Field;
+            }
+            set {
+                this.p_14_3Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=20)]
+        public decimal P_14_3W {
+            get {
+                return this.p_14_3WField;
+            }
+            set {
+                this.p_14_3WField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_14_3WSpecified {
+            get {
+                return this.p_14_3WFieldSpecified;
+            }
+            set {
+                this.p_14_3WFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=21)]
+        public decimal P_13_4 {
+            get {
+                return this.p_13_4Field;
+            }
+            set {
+                this.p_13_4Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=22)]
+        public decimal P_14_4 {
+            get {
+                return this.p_14_4Field;
+            }
+            set {
+                this.p_14_4Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=23)]
+        public decimal P_14_4W {
+            get {
+                return this.p_14_4WField;
+            }
+            set {
+                this.p_14_4WField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_14_4WSpecified {
+            get {
+                return this.p_14_4WFieldSpecified;
+            }
+            set {
+                this.p_14_4WFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=24)]
+        public decimal P_13_5 {
+            get {
+                return this.p_13_5Field;
+            }
+            set {
+                this.p_13_5Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=25)]
+        public decimal P_14_5 {
+            get {
+                return this.p_14_5Field;
+            }
+            set {
+                this.p_14_5Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_14_5Specified {
+            get {
+                return this.p_14_5FieldSpecified;
+            }
+            set {
+                this.p_14_5FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=26)]
+        public decimal P_13_6 {
+            get {
+                return this.p_13_6Field;
+            }
+            set {
+                this.p_13_6Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_13_6Specified {
+            get {
+                return this.p_13_6FieldSpecified;
+            }
+            set {
+                this.p_13_6FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=27)]
+        public decimal P_13_7 {
+            get {
+                return this.p_13_7Field;
+            }
+            set {
+                this.p_13_7Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_13_7Specified {
+            get {
+                return this.p_13_7FieldSpecified;
+            }
+            set {
+                this.p_13_7FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=28)]
+        public decimal P_15 {
+            get {
+                return this.p_15Field;
+            }
+            set {
+                this.p_15Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=29)]
+        public bool P_16 {
+            get {
+                return this.p_16Field;
+            }
+            set {
+                this.p_16Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=30)]
+        public bool P_17 {
+            get {
+                return this.p_17Field;
+            }
+            set {
+                this.p_17Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=31)]
+        public bool P_18 {
+            get {
+                return this.p_18Field;
+            }
+            set {
+                this.p_18Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=32)]
+        public bool P_18A {
+            get {
+                return this.p_18AField;
+            }
+            set {
+                this.p_18AField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=33)]
+        public bool P_19 {
+            get {
+                return this.p_19Field;
+            }
+            set {
+                this.p_19Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=34, DataType="token")]
+        [System.ComponentModel.DefaultValueAttribute("false")]
+        public string P_19A {
+            get {
+                return this.p_19AField;
+            }
+            set {
+                this.p_19AField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=35, DataType="token")]
+        [System.ComponentModel.DefaultValueAttribute("false")]
+        public string P_19B {
+            get {
+                return this.p_19BField;
+            }
+            set {
+                this.p_19BField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=36, DataType="token")]
+        [System.ComponentModel.DefaultValueAttribute("false")]
+        public string P_19C {
+            get {
+                return this.p_19CField;
+            }
+            set {
+                this.p_19CField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=37)]
+        public bool P_20 {
+            get {
+                return this.p_20Field;
+            }
+            set {
+                this.p_20Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=38, DataType="token")]
+        public string P_20A {
+            get {
+                return this.p_20AField;
+            }
+            set {
+                this.p_20AField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=39, DataType="token")]
+        public string P_20B {
+            get {
+                return this.p_20BField;
+            }
+            set {
+                this.p_20BField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=40)]
+        public bool P_21 {
+            get {
+                return this.p_21Field;
+            }
+            set {
+                this.p_21Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=41, DataType="token")]
+        public string P_21A {
+            get {
+                return this.p_21AField;
+            }
+            set {
+                this.p_21AField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=42, DataType="token")]
+        public string P_21B {
+            get {
+                return this.p_21BField;
+            }
+            set {
+                this.p_21BField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=43, DataType="token")]
+        public string P_21C {
+            get {
+                return this.p_21CField;
+            }
+            set {
+                this.p_21CField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=44)]
+        public bool P_22 {
+            get {
+                return this.p_22Field;
+            }
+            set {
+                this.p_22Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=45, DataType="date")]
+        public System.DateTime P_22A {
+            get {
+                return this.p_22AField;
+            }
+            set {
+                this.p_22AField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=46, DataType="token")]
+        public string P_22B {
+            get {
+                return this.p_22BField;
+            }
+            set {
+                this.p_22BField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=47, DataType="token")]
+        public string P_22C {
+            get {
+                return this.p_22CField;
+            }
+            set {
+                this.p_22CField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=48)]
+        public bool P_23 {
+            get {
+                return this.p_23Field;
+            }
+            set {
+                this.p_23Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=49)]
+        public bool P_106E_2 {
+            get {
+                return this.p_106E_2Field;
+            }
+            set {
+                this.p_106E_2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=50)]
+        public bool P_106E_3 {
+            get {
+                return this.p_106E_3Field;
+            }
+            set {
+                this.p_106E_3Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=51, DataType="token")]
+        [System.ComponentModel.DefaultValueAttribute("false")]
+        public string P_106E_3A {
+            get {
+                return this.p_106E_3AField;
+            }
+            set {
+                this.p_106E_3AField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=52)]
+        public JPKFakturaRodzajFaktury RodzajFaktury {
+            get {
+                return this.rodzajFakturyField;
+            }
+            set {
+                this.rodzajFakturyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=53, DataType="token")]
+        public string PrzyczynaKorekty {
+            get {
+                return this.przyczynaKorektyField;
+            }
+            set {
+                this.przyczynaKorektyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=54, DataType="token")]
+        public string NrFaKorygowanej {
+            get {
+                return this.nrFaKorygowanejField;
+            }
+            set {
+                this.nrFaKorygowanejField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=55, DataType="token")]
+        public string OkresFaKorygowanej {
+            get {
+                return this.okresFaKorygowanejField;
+            }
+            set {
+                this.okresFaKorygowanejField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=56, DataType="token")]
+        public string NrFaZaliczkowej {
+            get {
+                return this.nrFaZaliczkowejField;
+            }
+            set {
+                this.nrFaZaliczkowejField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool KodWalutySpecified {
+            get {
+                return this.kodWalutyFieldSpecified;
+            }
+            set {
+                this.kodWalutyFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_1Specified {
+            get {
+                return this.p_1FieldSpecified;
+            }
+            set {
+                this.p_1FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_2ASpecified {
+            get {
+                return this.p_2AFieldSpecified;
+            }
+            set {
+                this.p_2AFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_3ASpecified {
+            get {
+                return this.p_3AFieldSpecified;
+            }
+            set {
+                this.p_3AFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_3BSpecified {
+            get {
+                return this.p_3BFieldSpecified;
+            }
+            set {
+                this.p_3BFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_3CSpecified {
+            get {
+                return this.p_3CFieldSpecified;
+            }
+            set {
+                this.p_3CFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_3DSpecified {
+            get {
+                return this.p_3DFieldSpecified;
+            }
+            set {
+                this.p_3DFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_4BSpecified {
+            get {
+                return this.p_4BFieldSpecified;
+            }
+            set {
+                this.p_4BFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_5BSpecified {
+            get {
+                return this.p_5BFieldSpecified;
+            }
+            set {
+                this.p_5BFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_13_1Specified {
+            get {
+                return this.p_13_1FieldSpecified;
+            }
+            set {
+                this.p_13_1FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_14_1Specified {
+            get {
+                return this.p_14_1FieldSpecified;
+            }
+            set {
+                this.p_14_1FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_13_2Specified {
+            get {
+                return this.p_13_2FieldSpecified;
+            }
+            set {
+                this.p_13_2FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_14_2Specified {
+            get {
+                return this.p_14_2FieldSpecified;
+            }
+            set {
+                this.p_14_2FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_13_3Specified {
+            get {
+                return this.p_13_3FieldSpecified;
+            }
+            set {
+                this.p_13_3FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_14_3Specified {
+            get {
+                return this.p_14_3FieldSpecified;
+            }
+            set {
+                this.p_14_3FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_13_4Specified {
+            get {
+                return this.p_13_4FieldSpecified;
+            }
+            set {
+                this.p_13_4FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_14_4Specified {
+            get {
+                return this.p_14_4FieldSpecified;
+            }
+            set {
+                this.p_14_4FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_13_5Specified {
+            get {
+                return this.p_13_5FieldSpecified;
+            }
+            set {
+                this.p_13_5FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_15Specified {
+            get {
+                return this.p_15FieldSpecified;
+            }
+            set {
+                this.p_15FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_16Specified {
+            get {
+                return this.p_16FieldSpecified;
+            }
+            set {
+                this.p_16FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_17Specified {
+            get {
+                return this.p_17FieldSpecified;
+            }
+            set {
+                this.p_17FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_18Specified {
+            get {
+                return this.p_18FieldSpecified;
+            }
+            set {
+                this.p_18FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_18ASpecified {
+            get {
+                return this.p_18AFieldSpecified;
+            }
+            set {
+                this.p_18AFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_19Specified {
+            get {
+                return this.p_19FieldSpecified;
+            }
+            set {
+                this.p_19FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_19ASpecified {
+            get {
+                return this.p_19AFieldSpecified;
+            }
+            set {
+                this.p_19AFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_19BSpecified {
+            get {
+                return this.p_19BFieldSpecified;
+            }
+            set {
+                this.p_19BFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_19CSpecified {
+            get {
+                return this.p_19CFieldSpecified;
+            }
+            set {
+                this.p_19CFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_20Specified {
+            get {
+                return this.p_20FieldSpecified;
+            }
+            set {
+                this.p_20FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_20ASpecified {
+            get {
+                return this.p_20AFieldSpecified;
+            }
+            set {
+                this.p_20AFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_20BSpecified {
+            get {
+                return this.p_20BFieldSpecified;
+            }
+            set {
+                this.p_20BFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_21Specified {
+            get {
+                return this.p_21FieldSpecified;
+            }
+            set {
+                this.p_21FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_21ASpecified {
+            get {
+                return this.p_21AFieldSpecified;
+            }
+            set {
+                this.p_21AFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_21BSpecified {
+            get {
+                return this.p_21BFieldSpecified;
+            }
+            set {
+                this.p_21BFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_21CSpecified {
+            get {
+                return this.p_21CFieldSpecified;
+            }
+            set {
+                this.p_21CFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_22Specified {
+            get {
+                return this.p_22FieldSpecified;
+            }
+            set {
+                this.p_22FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_22ASpecified {
+            get {
+                return this.p_22AFieldSpecified;
+            }
+            set {
+                this.p_22AFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_22BSpecified {
+            get {
+                return this.p_22BFieldSpecified;
+            }
+            set {
+                this.p_22BFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_22CSpecified {
+            get {
+                return this.p_22CFieldSpecified;
+            }
+            set {
+                this.p_22CFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_23Specified {
+            get {
+                return this.p_23FieldSpecified;
+            }
+            set {
+                this.p_23FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_106E_2Specified {
+            get {
+                return this.p_106E_2FieldSpecified;
+            }
+            set {
+                this.p_106E_2FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_106E_3Specified {
+            get {
+                return this.p_106E_3FieldSpecified;
+            }
+            set {
+                this.p_106E_3FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_106E_3ASpecified {
+            get {
+                return this.p_106E_3AFieldSpecified;
+            }
+            set {
+                this.p_106E_3AFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool RodzajFakturySpecified {
+            get {
+                return this.rodzajFakturyFieldSpecified;
+            }
+            set {
+                this.rodzajFakturyFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool PrzyczynaKorektySpecified {
+            get {
+                return this.przyczynaKorektyFieldSpecified;
+            }
+            set {
+                this.przyczynaKorektyFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool NrFaKorygowanejSpecified {
+            get {
+                return this.nrFaKorygowanejFieldSpecified;
+            }
+            set {
+                this.nrFaKorygowanejFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool OkresFaKorygowanejSpecified {
+            get {
+                return this.okresFaKorygowanejFieldSpecified;
+            }
+            set {
+                this.okresFaKorygowanejFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool NrFaZaliczkowejSpecified {
+            get {
+                return this.nrFaZaliczkowejFieldSpecified;
+            }
+            set {
+                this.nrFaZaliczkowejFieldSpecified = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,119 @@
+namespace Dalbeno.Jpk.V7K.Schema {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://crd.gov.pl/wzor/2020/05/08/9394/")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://crd.gov.pl/wzor/2020/05/08/9394/", IsNullable=false)]
+    public class JPK {
+        
+        private JPKNaglowek naglowekField;
+        
+        private JPKPodmiot1 podmiot1Field;
+        
+        private JPKDeklaracja deklaracjaField;
+        
+        private JPKEwidencja ewidencjaField;
+
+        private bool naglowekFieldSpecified;
+
+        private bool podmiot1FieldSpecified;
+
+        private bool deklaracjaFieldSpecified;
+
+        private bool ewidencjaFieldSpecified;
+        
+        public JPK() {
+            this.ewidencjaField = new JPKEwidencja();
+            this.deklaracjaField = new JPKDeklaracja();
+            this.podmiot1Field = new JPKPodmiot1();
+            this.naglowekField = new JPKNaglowek();
+        }
+        
+        /// <remarks/>
+        public JPKNaglowek Naglowek {
+            get {
+                return this.naglowekField;
+            }
+            set {
+                this.naglowekField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public JPKPodmiot1 Podmiot1 {
+            get {
+                return this.podmiot1Field;
+            }
+            set {
+                this.podmiot1Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public JPKDeklaracja Deklaracja {
+            get {
+                return this.deklaracjaField;
+            }
+            set {
+                this.deklaracjaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public JPKEwidencja Ewidencja {
+            get {
+                return this.ewidencjaField;
+            }
+            set {
+                this.ewidencjaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool NaglowekSpecified {
+            get {
+                return this.naglowekFieldSpecified;
+            }
+            set {
+                this.naglowekFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool Podmiot1Specified {
+            get {
+                return this.podmiot1FieldSpecified;
+            }
+            set {
+                this.podmiot1FieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool DeklaracjaSpecified {
+            get {
+                return this.deklaracjaFieldSpecified;
+            }
+            set {
+                this.deklaracjaFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool EwidencjaSpecified {
+            get {
+                return this.ewidencjaFieldSpecified;
+            }
+            set {
+                this.ewidencjaFieldSpecified = value;
+            }
+        }
+    }
+}

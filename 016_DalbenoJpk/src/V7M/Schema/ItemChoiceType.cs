@@ -1,0 +1,23 @@
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+using System;
+
+namespace Dalbeno.Jpk.V7M.Schema
+{
+    /// <remarks/>
+    [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [SerializableAttribute()]
+    [XmlTypeAttribute(Namespace = "http://crd.gov.pl/wzor/2020/05/08/9393/",
+        IncludeInSchema = false)]
+    public enum ItemChoiceType
+    {
+        /// <remarks/>
+        P_55,
+        /// <remarks/>
+        P_56,
+        /// <remarks/>
+        P_57,
+        /// <remarks/>
+        P_58,
+    }
+}

@@ -1,0 +1,85 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using System.Xml.Serialization;
+
+namespace Dalbeno.Ksef.Client.Online.Models;
+
+[GeneratedCode("XmlSchemaClassGenerator", "2.0.629.0")]
+[Serializable()]
+[DesignerCategory("code")]
+[XmlType(AnonymousType = false, Namespace = "http://ksef.mf.gov.pl/schema/gtw/svc/online/types/2021/10/01/0001")]
+public class InvoicePaymentConfirmationTokenDirectType : InvoicePaymentConfirmationTokenType, INotifyPropertyChanged
+{
+    [XmlIgnore]
+    private string _paymentType;
+
+    [XmlIgnore]
+    private SubjectIdentifierToType _sourceIdentifier;
+
+    [XmlIgnore]
+    private SubjectIdentifierByType _destinationIdentifier;
+
+    [MinLength(1)]
+    [MaxLength(64)]
+    [Required]
+    [XmlElement("PaymentType", Order=0)]
+    public string PaymentType
+    {
+        get => _paymentType;
+        set
+        {
+            if (_paymentType == value)
+            {
+                return;
+            }
+
+            if (_paymentType == null || value == null || false == _paymentType.Equals(value))
+            {
+                _paymentType = value;
+                OnPropertyChanged(nameof(PaymentType));
+            }
+        }
+    }
+
+    [Required]
+    [XmlElement("SourceIdentifier", Order=1)]
+    public SubjectIdentifierToType SourceIdentifier
+    {
+        get => _sourceIdentifier;
+        set
+        {
+            if (_sourceIdentifier == value)
+            {
+                return;
+            }
+
+            if (_sourceIdentifier == null || value == null || false == _sourceIdentifier.Equals(value))
+            {
+                _sourceIdentifier = value;
+                OnPropertyChanged(nameof(SourceIdentifier));
+            }
+        }
+    }
+
+    [Required]
+    [XmlElement("DestinationIdentifier", Order=2)]
+    public SubjectIdentifierByType DestinationIdentifier
+    {
+        get => _destinationIdentifier;
+        set
+        {
+            if (_destinationIdentifier == value)
+            {
+                return;
+            }
+
+            if (_destinationIdentifier == null || value == null || false == _destinationIdentifier.Equals(value))
+            {
+                _destinationIdentifier = value;
+                OnPropertyChanged(nameof(DestinationIdentifier));
+            }
+        }
+    }
+}

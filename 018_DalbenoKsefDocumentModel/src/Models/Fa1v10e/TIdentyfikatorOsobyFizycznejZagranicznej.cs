@@ -1,0 +1,184 @@
+namespace Dalbeno.Ksef.DocumentModel.Models.Fa1v10e {
+    using System.Xml.Serialization;
+    using System;
+    using System.ComponentModel;
+    using System.ComponentModel.DataAnnotations;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XmlSchemaClassGenerator", "2.0.629.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="TIdentyfikatorOsobyFizycznejZagranicznej", Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2021/06/09/eD/DefinicjeTypy/")]
+    [System.ComponentModel.DescriptionAttribute("Zestaw danych identyfikacyjnych dla osoby fizycznej zagranicznej")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class TIdentyfikatorOsobyFizycznejZagranicznej : System.ComponentModel.INotifyPropertyChanged {
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        private string _imiePierwsze;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        private string _nazwisko;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        private System.DateTime _dataUrodzenia;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        private string _miejsceUrodzenia;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        private string _imieOjca;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        private string _imieMatki;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        private string _nIP;
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected virtual void OnPropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+        
+        [System.ComponentModel.DescriptionAttribute("Imię pierwsze [First name]")]
+        [System.ComponentModel.DataAnnotations.RequiredAttribute()]
+        [MinLength(1)]
+        [MaxLength(30)]
+        [System.Xml.Serialization.XmlElementAttribute("ImiePierwsze", Order=0)]
+        public string ImiePierwsze {
+            get {
+                return this._imiePierwsze;
+            }
+            set {
+                if ((object.ReferenceEquals(this._imiePierwsze, value) != true)) {
+                    if ((((this._imiePierwsze != null) 
+                                && ((value != null) 
+                                && this._imiePierwsze.Equals(value))) != true)) {
+                        this._imiePierwsze = value;
+                        this.OnPropertyChanged("ImiePierwsze");
+                    }
+                }
+            }
+        }
+        
+        [System.ComponentModel.DescriptionAttribute("Nazwisko [Family name]")]
+        [System.ComponentModel.DataAnnotations.RequiredAttribute()]
+        [MinLength(1)]
+        [MaxLength(81)]
+        [System.Xml.Serialization.XmlElementAttribute("Nazwisko", Order=1)]
+        public string Nazwisko {
+            get {
+                return this._nazwisko;
+            }
+            set {
+                if ((object.ReferenceEquals(this._nazwisko, value) != true)) {
+                    if ((((this._nazwisko != null) 
+                                && ((value != null) 
+                                && this._nazwisko.Equals(value))) != true)) {
+                        this._nazwisko = value;
+                        this.OnPropertyChanged("Nazwisko");
+                    }
+                }
+            }
+        }
+        
+        [System.ComponentModel.DescriptionAttribute("Data urodzenia [Date of Birth]")]
+        [System.ComponentModel.DataAnnotations.RequiredAttribute()]
+        [System.ComponentModel.DataAnnotations.RegularExpressionAttribute("((\\d{4})-(\\d{2})-(\\d{2}))")]
+        [System.ComponentModel.DataAnnotations.RangeAttribute(typeof(DateTime), "1900-01-01", "2050-12-31")]
+        [System.Xml.Serialization.XmlElementAttribute("DataUrodzenia", Order=2, DataType="date")]
+        public System.DateTime DataUrodzenia {
+            get {
+                return this._dataUrodzenia;
+            }
+            set {
+                if ((this._dataUrodzenia.Equals(value) != true)) {
+                    this._dataUrodzenia = value;
+                    this.OnPropertyChanged("DataUrodzenia");
+                }
+            }
+        }
+        
+        [System.ComponentModel.DescriptionAttribute("Miejsce urodzenia [Place of Birth]")]
+        [System.ComponentModel.DataAnnotations.RequiredAttribute()]
+        [MinLength(1)]
+        [MaxLength(56)]
+        [System.Xml.Serialization.XmlElementAttribute("MiejsceUrodzenia", Order=3)]
+        public string MiejsceUrodzenia {
+            get {
+                return this._miejsceUrodzenia;
+            }
+            set {
+                if ((object.ReferenceEquals(this._miejsceUrodzenia, value) != true)) {
+                    if ((((this._miejsceUrodzenia != null) 
+                                && ((value != null) 
+                                && this._miejsceUrodzenia.Equals(value))) != true)) {
+                        this._miejsceUrodzenia = value;
+                        this.OnPropertyChanged("MiejsceUrodzenia");
+                    }
+                }
+            }
+        }
+        
+        [System.ComponentModel.DescriptionAttribute("Imię ojca [Father’s name]")]
+        [MinLength(1)]
+        [MaxLength(30)]
+        [System.Xml.Serialization.XmlElementAttribute("ImieOjca", Order=4)]
+        public string ImieOjca {
+            get {
+                return this._imieOjca;
+            }
+            set {
+                if ((object.ReferenceEquals(this._imieOjca, value) != true)) {
+                    if ((((this._imieOjca != null) 
+                                && ((value != null) 
+                                && this._imieOjca.Equals(value))) != true)) {
+                        this._imieOjca = value;
+                        this.OnPropertyChanged("ImieOjca");
+                    }
+                }
+            }
+        }
+        
+        [System.ComponentModel.DescriptionAttribute("Imię matki [Mother’s name]")]
+        [MinLength(1)]
+        [MaxLength(30)]
+        [System.Xml.Serialization.XmlElementAttribute("ImieMatki", Order=5)]
+        public string ImieMatki {
+            get {
+                return this._imieMatki;
+            }
+            set {
+                if ((object.ReferenceEquals(this._imieMatki, value) != true)) {
+                    if ((((this._imieMatki != null) 
+                                && ((value != null) 
+                                && this._imieMatki.Equals(value))) != true)) {
+                        this._imieMatki = value;
+                        this.OnPropertyChanged("ImieMatki");
+                    }
+                }
+            }
+        }
+        
+        [System.ComponentModel.DescriptionAttribute("Identyfikator podatkowy NIP [Tax Identification Number (NIP)]")]
+        [System.ComponentModel.DataAnnotations.RegularExpressionAttribute("[1-9]((\\d[1-9])|([1-9]\\d))\\d{7}")]
+        [System.Xml.Serialization.XmlElementAttribute("NIP", Order=6)]
+        public string NIP {
+            get {
+                return this._nIP;
+            }
+            set {
+                if ((object.ReferenceEquals(this._nIP, value) != true)) {
+                    if ((((this._nIP != null) 
+                                && ((value != null) 
+                                && this._nIP.Equals(value))) != true)) {
+                        this._nIP = value;
+                        this.OnPropertyChanged("NIP");
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,118 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using System.Xml.Serialization;
+
+namespace Dalbeno.Ksef.DocumentModel.Models.Fa2v10e {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XmlSchemaClassGenerator", "2.0.629.0")]
+    [Description("Pełny zestaw danych identyfikacyjnych o osobie niefizycznej")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName = "TIdentyfikatorOsobyNiefizycznejPelny", Namespace = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2022/01/05/eD/DefinicjeTypy/" +
+        "")]
+    public class TIdentyfikatorOsobyNiefizycznejPelny : System.ComponentModel.INotifyPropertyChanged {
+        [System.Xml.Serialization.XmlIgnore]
+        private string _nIP;
+
+        [System.Xml.Serialization.XmlIgnore]
+        private string _pelnaNazwa;
+
+        [System.Xml.Serialization.XmlIgnore]
+        private string _skroconaNazwa;
+
+        [System.Xml.Serialization.XmlIgnore]
+        private string _rEGON;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected virtual void OnPropertyChanged(string propertyName) {
+            this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute("NIP", Order = 0)]
+        [System.ComponentModel.DataAnnotations.RegularExpression("[1-9]((\\d[1-9])|([1-9]\\d))\\d{7}")]
+        [Description("Identyfikator podatkowy NIP")]
+        public string NIP {
+            get {
+                return this._nIP;
+            }
+            set {
+                if ((ReferenceEquals(this._nIP, value))) {
+                    return;
+                }
+                if (((this._nIP == null) 
+                            || ((value == null) 
+                            || !this._nIP.Equals(value)))) {
+                    this._nIP = value;
+                    this.OnPropertyChanged(nameof(NIP));
+                }
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute("PelnaNazwa", Order = 1)]
+        [MinLength(1)]
+        [MaxLength(240)]
+        [System.ComponentModel.DataAnnotations.Required()]
+        [Description("Pełna nazwa")]
+        public string PelnaNazwa {
+            get {
+                return this._pelnaNazwa;
+            }
+            set {
+                if ((ReferenceEquals(this._pelnaNazwa, value))) {
+                    return;
+                }
+                if (((this._pelnaNazwa == null) 
+                            || ((value == null) 
+                            || !this._pelnaNazwa.Equals(value)))) {
+                    this._pelnaNazwa = value;
+                    this.OnPropertyChanged(nameof(PelnaNazwa));
+                }
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute("SkroconaNazwa", Order = 2)]
+        [MinLength(1)]
+        [MaxLength(70)]
+        [System.ComponentModel.DataAnnotations.Required()]
+        [Description("Skrócona nazwa")]
+        public string SkroconaNazwa {
+            get {
+                return this._skroconaNazwa;
+            }
+            set {
+                if ((ReferenceEquals(this._skroconaNazwa, value))) {
+                    return;
+                }
+                if (((this._skroconaNazwa == null) 
+                            || ((value == null) 
+                            || !this._skroconaNazwa.Equals(value)))) {
+                    this._skroconaNazwa = value;
+                    this.OnPropertyChanged(nameof(SkroconaNazwa));
+                }
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute("REGON", Order = 3)]
+        [System.ComponentModel.DataAnnotations.RegularExpression("(\\d{9})|(\\d{14})")]
+        [System.ComponentModel.DataAnnotations.Required()]
+        [Description("Numer REGON")]
+        public string REGON {
+            get {
+                return this._rEGON;
+            }
+            set {
+                if ((ReferenceEquals(this._rEGON, value))) {
+                    return;
+                }
+                if (((this._rEGON == null) 
+                            || ((value == null) 
+                            || !this._rEGON.Equals(value)))) {
+                    this._rEGON = value;
+                    this.OnPropertyChanged(nameof(REGON));
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Dalbeno.MT940.Models
+{
+    /// <summary>
+    /// Direction of a single operation; kept as a type separate from the balance sign.
+    /// </summary>
+    public enum OperationSign
+    {
+        Debit = 0,
+        Credit = 1
+    }
+}

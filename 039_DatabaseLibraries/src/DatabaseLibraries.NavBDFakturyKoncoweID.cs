@@ -1,0 +1,131 @@
+using System;
+using System.Data.SqlTypes;
+using BaseClasses;
+using BaseClasses.Enums;
+using BaseClasses.Enums.Filtr;
+using BaseClasses.Filters;
+using BaseClasses.Log;
+
+namespace DatabaseLibraries
+{
+	/// <summary>
+	/// Final invoices. Filter conditions refer to the view through the alias _x.
+	/// </summary>
+	public class NavBDFakturyKoncoweID : BaseNavigable
+	{
+		public NavBDFakturyKoncoweID() : base("Pl.PlRel_FaktKon", "ID", "")
+		{
+			base.AddColumn("ID", System.Data.SqlDbType.Int, false, null, null);
+			base.AddColumn("KontrahentID", System.Data.SqlDbType.Int, false, null, null);
+			base.AddColumn("PodmiotID", System.Data.SqlDbType.Int, false, null, null);
+		}
+
+		public void SetFilter(CFiltrFaktur filtr)
+		{
+			// Parameters from a previous call are cleared first, so that none of them linger into
+			// this query.
+			base.ClearUserParameters();
+			string str = string.Empty;
+			if (filtr.StatusDatyOdDo == Status.Wlaczony)
+			{
+				base.SetUserParameter("@DataOd", filtr.DataOd.Date);
+				// The exclusive upper bound covers the whole of DataDo, in the same way as in the
+				// other filters.
+				base.SetUserParameter("@DataDo", filtr.DataDo.Date.AddDays(1.0));
+				// The range applies to the sale date or to the issue date. Any other
+				// WyborWedlugDaty sets the parameters but adds no date condition.
+				if (filtr.WyborWedlugDaty == DataRejestruVAT.DataSprzedazy)
+				{
+					str += "(_x.DataSprz>=@DataOd";
+					str += " AND _x.DataSprz<@DataDo)";
+				}
+				else if (filtr.WyborWedlugDaty == DataRejestruVAT.DataWystawienia)
+				{
+					str += "(_x.DataWyst>=@DataOd";
+					str += " AND _x.DataWyst<@DataDo)";
+				}
+			}
+			if (filtr.StatusRozliczenie == Status.Wlaczony)
+			{
+				if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Zaplacony)
+				{
+					str += " AND _x.Rozliczona=1";
+				}
+				if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.DoZaplaty)
+				{
+					str += " AND _x.Rozliczona=0";
+				}
+			}
+			if (filtr.StatusTerminZaplaty == Status.Wlaczony)
+			{
+				base.SetUserParameter("@TerminOd", filtr.TerminZaplatyOd.Date);
+				base.SetUserParameter("@TerminDo", filtr.TerminZaplatyDo.Date.AddDays(1.0));
+				// A bound still at DateTime.MinValue adds no condition and leaves that side open.
+				// Both parameters are set anyway.
+				if (filtr.TerminZaplatyOd > DateTime.MinValue)
+				{
+					str += string.Format(" AND _x.Termin>=@TerminOd", new object[0]);
+				}
+				if (filtr.TerminZaplatyDo > DateTime.MinValue)
+				{
+					str += string.Format(" AND _x.Termin<@TerminDo", new object[0]);
+				}
+			}
+			if (filtr.StatusTerminowosc == Status.Wlaczony)
+			{
+				// @Dzis is today at midnight. Overdue means unsettled with today after the due
+				// date, so an invoice due today counts as on time.
+				base.SetUserParameter("@Dzis", DateTime.Today);
+				if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Przeterminowany)
+				{
+					str += string.Format(" AND (_x.Rozliczona=0) AND (@Dzis>_x.Termin)", new object[0]);
+				}
+				if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Doterminie)
+				{
+					str += string.Format(" AND (_x.Rozliczona=0) AND (@Dzis<=_x.Termin)", new object[0]);
+				}
+			}
+			if (filtr.StatusKontrahent == Status.Wlaczony)
+			{
+				str = str + " AND _x.KontrAID=" + filtr.IdKontrahenta;
+			}
+			if (filtr.StatusPodmiot == Status.Wlaczony)
+			{
+				str = str + " AND _x.PodAID=" + filtr.IdPodmiotu;
+			}
+			if (filtr.StatusUzytkownik == Status.Wlaczony)
+			{
+				str = str + " AND _x.UserID=" + filtr.IdUzytkownika;
+			}
+			if (filtr.StatusBlokada == Status.Wlaczony)
+			{
+				if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Zablokowane)
+				{
+					str += " AND _x.Blokada=1";
+				}
+				if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Odblokowane)
+				{
+					str += " AND _x.Blokada=0";
+				}
+			}
+			if (filtr.StatusProceduraOSS == Status.Wlaczony)
+			{
+				if (filtr.ProceduraOSS)
+				{
+					str += " AND _x.ProceduraOSS=1";
+				}
+				else
+				{
+					str += " AND _x.ProceduraOSS=0";
+				}
+			}
+			str += " )";
+			str = str.Trim().Replace("WHERE\n (\n AND ", " WHERE");
+			if (str.StartsWith("WHERE"))
+			{
+				str = str.Substring(4);
+			}
+			base.SetFilter(str);
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace DatabaseLibraries.DatabaseObjectProvider.Appointment
+{
+    /// <summary>
+    /// This class has no members besides a parameterless constructor.
+    /// </summary>
+    public class Appointment
+    {
+        public Appointment()
+        {
+        }
+    }
+}

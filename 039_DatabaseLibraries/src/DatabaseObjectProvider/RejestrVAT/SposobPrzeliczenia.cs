@@ -1,0 +1,12 @@
+namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT
+{
+    /// <summary>
+    /// Basis for computing VAT in the register: from net, from gross, or entered by hand.
+    /// </summary>
+    public enum SposobPrzeliczenia
+    {
+        OdNetto = 0,
+        OdBrutto = 1,
+        Recznie = 2
+    }
+}

@@ -1,0 +1,11 @@
+namespace DatabaseLibraries.Enums
+{
+    /// <summary>
+    /// Chooses whether the issue date comes from the e-invoice system or from the document.
+    /// </summary>
+    public enum TypDatyWystawieniaKSeF
+    {
+        KSeFDataWystawienia = 0,
+        DokumentDataWystawienia = 1
+    }
+}

@@ -1,0 +1,188 @@
+namespace DatabaseLibraries
+{
+    #region using
+
+    using BaseClasses.Helpers;
+    using DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATZakup;
+    using Dalbeno.Base;
+    using Dalbeno.CommonClasses.Helpers;
+    using System;
+    using System.Collections.Generic;
+    using System.Data;
+    using System.Data.SqlClient;
+    using System.Linq;
+    #endregion
+
+    #region NavBDRejestrVatDokumentZakupu
+
+    /// <summary>
+    /// Reads and writes the purchase header table. Its column list matches the sales header but has
+    /// no CzyGTU12.
+    /// </summary>
+    public class NavBDRejestrVatDokumentZakupu : BaseNavigable
+    {
+        public NavBDRejestrVatDokumentZakupu() : base("RejestrVATDokumentZakup", "DokumentID", string.Empty)
+        {
+            // There is no soft-delete column here, so UsunDokument removes rows with plain DELETE
+            // statements.
+            HasDeleteFlagColumn = false;
+            AddColumn("DokumentID", SqlDbType.Int, false, null, null);
+            AddColumn("GUID", SqlDbType.UniqueIdentifier, false, null, null);                 
+            AddColumn("PodmiotID", SqlDbType.Int, false, null, null);
+            AddColumn("PlatnikID", SqlDbType.Int, false, null, null);
+            AddColumn("PodmiotGUID", SqlDbType.UniqueIdentifier, false, null, null);
+            AddColumn("PodmiotNazwa", SqlDbType.NVarChar, false, null, null);
+            AddColumn("PodmiotKraj", SqlDbType.NVarChar, false, null, null);
+            AddColumn("PodmiotNIP", SqlDbType.NVarChar, false, null, null);
+            AddColumn("TypDokumentu", SqlDbType.NVarChar, false, null, null);
+            AddColumn("NumerWydruku", SqlDbType.NVarChar, false, null, null);
+            AddColumn("DataSprzedazy", SqlDbType.DateTime, false, null, null);
+            AddColumn("DataDokumentu", SqlDbType.DateTime, false, null, null);
+            AddColumn("DataZaplaty", SqlDbType.DateTime, false, null, null);
+            AddColumn("DataKursWaluty", SqlDbType.DateTime, false, null, null);
+            AddColumn("StawkaVATID", SqlDbType.Int, false, null, null);
+            AddColumn("StawkaVATOryg", SqlDbType.Int, false, null, null);
+            AddColumn("StawkaVATOrygOpisowa", SqlDbType.NVarChar, false, null, null);
+            AddColumn("KwotaNetto", SqlDbType.Decimal, false, null, null);
+            AddColumn("KwotaVAT", SqlDbType.NVarChar, false, null, null);
+            AddColumn("WalutaDokumentu", SqlDbType.NVarChar, false, null, null);
+            AddColumn("KwotaPLN", SqlDbType.NVarChar, false, null, null);
+            AddColumn("KwotaPLNopisowa", SqlDbType.NVarChar, false, null, null);
+            AddColumn("KwotaWWalucie", SqlDbType.NVarChar, false, null, null);
+            AddColumn("WalutaKursPLN", SqlDbType.NVarChar, false, null, null);
+            AddColumn("KwotaWWalucieOpisowa", SqlDbType.NVarChar, false, null, null);
+        }
+
+        /// <summary>
+        /// Metoda zwraca listę dokumentów VAT Zakup na podstawie wybranego okresu czasu.
+        /// </summary>
+        /// <param name="dataOd">Data z kalendarza od</param>
+        /// <param name="dataDo">Data z kalendarza do</param>
+        public static List<DokumentZakupuVAT> DajDokumenty(DateTime dataOd, DateTime dataDo, int podmiotID)
+        {
+            // The GUIDs are first collected into a list, and then WczytajDokument loads each
+            // document in full. Both lists are built before navBD is disposed.
+            using (NavBDRejestrVatDokumentZakupu navBD = new NavBDRejestrVatDokumentZakupu())
+                return navBD.DajWierszeZOkresu(dataOd, dataDo, podmiotID).Select(wiersz => DataGettingHelper.ToGuid(wiersz["GUID"], null)).ToList().Select(DokumentZakupuVAT.WczytajDokument).ToList();
+        }
+
+        public bool CzyDokumentIstnieje(string typDokumentu, int idDokumentu)
+        {
+            List<SqlParameter> parameters = new List<SqlParameter>
+            {
+                new SqlParameter("@TypKsiegowania", typDokumentu),
+                new SqlParameter("@IdentyfikatorEpick", idDokumentu)
+            };
+            // Type and id must both match. A scalar that cannot be read as an int counts as 0,
+            // which gives false.
+            return DataGettingHelper.ToInt(ExecuteScalar("SELECT Count(*) from " + TableName + " WHERE TypDokumentu = @TypKsiegowania  AND DokumentID = @IdentyfikatorEpick", parameters), 0) > 0;
+        }
+
+        public bool CzyDokumentZaksiegowany(Guid guidDokumentu)
+        {
+            List<SqlParameter> parameters = new List<SqlParameter>
+            {
+                new SqlParameter("@GUIDDokumentu", guidDokumentu)
+            };
+            // Only rows whose lowest flag bit is clear are counted. For example, a flags value of
+            // 2 counts and 3 does not.
+            string sql = @"SELECT Count(*) from RejestrVATZakupTrN WHERE DokumentGUID = @GUIDDokumentu and TransakcjeNiejawneFlags&1<>1";
+            return DataGettingHelper.ToInt(ExecuteScalar(sql, parameters), 0) > 0;
+        }
+
+        public DataRow DajDokument(int id)
+        {
+            // Throws when no row has this id; it does not return null.
+            return GetRow(id).Tables[TableName].Rows[0];
+        }
+
+        public DataRow DajDokument(Guid guid)
+        {
+            // Returns null when no row has this GUID. UtworzNowyDokument passes that result
+            // straight to its caller.
+            DataSet ds = GetRow("GUID", guid);
+            if (ds.Tables[TableName].Rows.Count > 0)
+                return ds.Tables[TableName].Rows[0];
+            else
+                return null;
+        }
+
+        public DataRow DajDokument(string typDokumentu, int idDokumentu)
+        {
+            // Clears parameters left by an earlier query on this instance before the new ones are
+            // bound.
+            ClearUserParameters();
+            SetUserParameter("@TypKsiegowania", typDokumentu);
+            SetUserParameter("@IdentyfikatorEpick", idDokumentu);
+            SetFilter(TableName + ".TypDokumentu=@TypKsiegowania and " + TableName + ".DokumentID=@IdentyfikatorEpick");
+            List<DataRow> rows = AllDataRows();
+            if (rows.Count > 0)
+            {
+                // When several rows match, only the first is returned. No match gives null.
+                return rows.First();
+            }
+            else
+            {
+                return null;
+            }
+        }
+
+        public void UsunDokument(Guid guid)
+        {
+            try
+            {
+                Connect();
+                // The lines and rate summaries are deleted before the header. All three deletes
+                // share one transaction, so either the whole document goes or none of it does.
+                m_Command.Parameters.Clear();
+                m_Command.Parameters.Add(new SqlParameter("@GUID", guid));
+                m_Command.Transaction = m_Connection.BeginTransaction();
+                // The line table name is built from TableName, which gives
+                // RejestrVATDokumentZakupPozycja.
+                m_Command.CommandText = "DELETE FROM " + TableName + "Pozycja WHERE DokumentGUID=@GUID";
+                m_Command.ExecuteNonQuery();
+                m_Command.CommandText = @"delete from RejestrVATDokumentZakupPodsumowanieStawki where DokumentGUID=@GUID";
+                m_Command.ExecuteNonQuery();
+                m_Command.CommandText = @"delete from RejestrVATDokumentZakup where GUID=@GUID";
+                m_Command.ExecuteNonQuery();
+                m_Command.Transaction.Commit();
+            }
+            catch
+            {
+                // Any failure rolls back all three deletes. The exception is not rethrown.
+                m_Command.Transaction.Rollback();
+            }
+            finally
+            {
+                Disconnect();
+            }
+        }
+
+        public DataRow UtworzNowyDokument()
+        {
+            // The GUID is set before saving because it is the only key known for the new row. It
+            // is then used to read the stored row back.
+            Guid guid = Guid.NewGuid();
+            DataSet ds = GetEmptyDataSet();
+            DataRow dr = ds.Tables[0].NewRow();
+            dr["GUID"] = guid;
+            ds.Tables[0].Rows.Add(dr);
+            UpdateData();
+            return DajDokument(guid);
+        }
+
+        private List<DataRow> DajWierszeZOkresu(DateTime dataOd, DateTime dataDo, int platnikID)
+        {
+            ClearUserParameters();
+            SetUserParameter("@DataOd", dataOd.Date);
+            // The end date moves to midnight of the next day and is compared with <, so documents
+            // from any time on the last day are included. An end of 15:00 on some day gives a
+            // bound of 00:00 on the day after.
+            SetUserParameter("@DataDo", dataDo.Date.AddDays(1));
+            SetUserParameter("@PlatnikID", platnikID);
+            SetFilter(@"(DataDokumentu>=@DataOd and DataDokumentu<@DataDo)");
+            return AllDataRows();
+        }
+    }
+    #endregion
+}

@@ -1,0 +1,161 @@
+namespace DatabaseLibraries
+{
+  using System;
+  using System.Data;
+  using BaseClasses.Consts;
+  using BaseClasses.Filters;
+
+  /// <summary>
+  /// Payment summonses, joined to the contractor, the corrected invoice and the WartosciWPolach
+  /// rows of the same document.
+  /// </summary>
+  public class NavBDWezwania : BaseNavigable
+  {
+    public NavBDWezwania() : base("Wezwania", "ID", string.Empty)
+    {
+      this.AddColumn("ID", SqlDbType.Int, false, (string) null, (string) null);
+      this.AddColumn("GUID", SqlDbType.UniqueIdentifier, false, (string) null, (string) null);
+      this.AddColumn("IDPodmiotu", SqlDbType.Int, false, (string) null, (string) null);
+      this.AddColumn("IDMagazynu", SqlDbType.Int, false, (string) null, (string) null);
+      this.AddColumn("IDKasy", SqlDbType.Int, false, (string) null, (string) null);
+      this.AddColumn("IDKorygowanejFaktury", SqlDbType.Int, false, (string) null, (string) null);
+      this.AddColumn("FakturowaniePozWzWybraneWz", SqlDbType.Int, false, (string) null, (string) null);
+      this.AddColumn("FormaFakturowaniaWydan", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("DataUtworzenia", SqlDbType.DateTime, false, (string) null, (string) null);
+      this.AddColumn("DataWystawienia", SqlDbType.DateTime, false, (string) null, (string) null);
+      this.AddColumn("DataSprzedazy", SqlDbType.DateTime, false, (string) null, (string) null);
+      this.AddColumn("NumerPelny", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("KosztUsugWystawienia", SqlDbType.BigInt, false, (string) null, (string) null);
+      this.AddColumn("FormaPlatnosci", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("KodKursuWaluty", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("KursDewizowy", SqlDbType.Money, false, (string) null, (string) null);
+      this.AddColumn("TypKursu", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("TypPodatku", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("OpisFaktury", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("OpisFakturyKorygowanej", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("OpisDostawy", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("Uwagi", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("UwagiWidoczneWFakturze", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("OpisDodatkowy1", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("OpisDodatkowy2", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("TrybWystawienia", SqlDbType.Bit, false, (string) null, (string) null);
+      this.AddColumn("Zamkniete", SqlDbType.Bit, false, (string) null, (string) null);
+      this.AddColumn("Anulowana", SqlDbType.Bit, false, (string) null, (string) null);
+      this.AddColumn("ElektronicznaNaKoniec", SqlDbType.Bit, false, (string) null, (string) null);
+      this.AddColumn("Wydrukowana", SqlDbType.Bit, false, (string) null, (string) null);
+      this.AddColumn("PodzialKalendarzaPlatnosci", SqlDbType.Int, false, (string) null, (string) null);
+      this.AddColumn("SposobRozliczania", SqlDbType.Int, false, (string) null, (string) null);
+      this.AddColumn("TerminPlatnosciStr", SqlDbType.VarChar, false, (string) null, (string) null);
+      this.AddColumn("TerminPlatnosci", SqlDbType.DateTime, false, (string) null, (string) null);
+      this.AddColumn("DataKoncowaPlatnosciStr", SqlDbType.Int, false, (string) null, (string) null);
+      this.AddColumn("DataKoncowaPlatnosci", SqlDbType.VarChar, false, (string) null, (string) null);
+      this.AddColumn("DataKoncowaPlatnosci2", SqlDbType.DateTime, false, (string) null, (string) null);
+      this.AddColumn("GenerujOplatyManualne", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("IdentyfikatorPayU", SqlDbType.UniqueIdentifier, false, (string) null, (string) null);
+      // Columns given with a table name are read from the joined table, not from Wezwania.
+      this.AddColumn("NumeracjeFaktur", "Numer", SqlDbType.VarChar, false, (string) null, (string) null, false);
+      this.AddColumn("NumeracjeFaktur", "Flaga", SqlDbType.VarChar, false, (string) null, (string) null, false);
+      this.AddColumn("Nazwa1", SqlDbType.NVarChar, true, (string) null, "Nazwa");
+      this.AddColumn("Kontrahenci", "Nazwa", SqlDbType.NVarChar, false, (string) null, (string) null, false);
+      this.AddColumn("Kontrahenci", "NazwaSkrocona", SqlDbType.NVarChar, false, (string) null, (string) null, false);
+      this.AddColumn("Kontrahenci", "TerminPlatnosci", SqlDbType.Int, false, (string) null, (string) null, false);
+      this.AddColumn("WartosciWPolach", "AktualnyUzytkownikBlokadyDokumentu", SqlDbType.VarChar, false, (string) null, (string) null, false);
+      this.AddJoinCondition("Wezwania.IDPodmiotu = Kontrahenci.ID", false);
+      this.AddJoinCondition("Wezwania.IDKorygowanejFaktury = KorygowaneFaktury.ID", false);
+      // WartosciWPolach is matched by document ID. The next condition narrows it to the field
+      // named by the constant, so the lock-user column comes from that field's row.
+      this.AddJoinCondition("Wezwania.ID = WartosciWPolach.IDDokumentu", false);
+      this.AddJoinCondition("WartosciWPolach.NazwaPola LIKE " + UstawieniaAplikacji.REJESTRUJ_AKTUALNIE_OTWARTY_DOKUMENT, false);
+    }
+
+    public DataRow DajWezwanie(int idWezwania)
+    {
+      // The table is looked up by name. Rows[0] throws when no summons has this id.
+      return this.GetRow(idWezwania).Tables[this.TableName].Rows[0];
+    }
+
+    public DataRow DajWezwanie(Guid guid)
+    {
+      // Rows[0] throws when no summons has this GUID.
+      return this.GetRow("GUID", (object) guid).Tables[this.TableName].Rows[0];
+    }
+
+    public void SetFilter(CFiltrFaktur filtr)
+    {
+      string filter = string.Empty;
+      // Filters on sale date, not issue date. DataDo becomes the following midnight, so the last
+      // selected day is included in full.
+      if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.W_Trakcie)
+      {
+        DateTime date = filtr.DataOd.Date;
+        DateTime dateTime = filtr.DataDo.Date.AddDays(1.0);
+        filter += "\r\nAND Wezwania.DataSprzedazy >= @DataOd";
+        filter += "\r\nAND Wezwania.DataSprzedazy <= @DataDo";
+        this.ClearUserParameters();
+        this.SetUserParameter("@DataOd", (object) date);
+        this.SetUserParameter("@DataDo", (object) dateTime);
+      }
+      // IdKontrahenta is concatenated into the condition as a number.
+      if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.W_Trakcie)
+        filter = filter + "\r\nAND Wezwania.IDPodmiotu = " + (object) filtr.IdKontrahenta;
+      // Sorted by short contractor name, then issue date. ID comes last so that summonses sharing
+      // both keep a fixed order.
+      string filter1 = (filter + "\r\nORDER BY Kontrahenci.NazwaSkrocona" + "\r\n       , Wezwania.DataWystawienia" + "\r\n       , Wezwania.ID").Trim().Replace("\r\n", " ");
+      if (filter1.StartsWith(" AND"))
+        filter1 = filter1.Substring(4);
+      this.SetFilter(filter1);
+    }
+
+    /// <summary>
+    /// Creates and saves a summons for the given contractor, then reads it back. Its ID is not set
+    /// in the new row, so the GUID made here is the key used to find it.
+    /// </summary>
+    public DataRow UtworzNoweWezwanie(int idPodmiotu)
+    {
+      Guid guid = Guid.NewGuid();
+      DataSet emptyDataSet = this.GetEmptyDataSet();
+      DataRow row = emptyDataSet.Tables[0].NewRow();
+      row["GUID"] = (object) guid;
+      row["IdentyfikatorPayU"] = (object) Numeracja.LINIA_GLOWNA;
+      row["IDPodmiotu"] = (object) idPodmiotu;
+      // Every status flag starts false, so a new summons is open, not cancelled and not yet
+      // printed.
+      row["TrybWystawienia"] = (object) false;
+      row["Zamkniete"] = (object) false;
+      row["Anulowana"] = (object) false;
+      row["ElektronicznaNaKoniec"] = (object) false;
+      row["Wydrukowana"] = (object) false;
+      // Both payment dates default to the moment of creation.
+      row["TerminPlatnosci"] = (object) DateTime.Now;
+      row["DataKoncowaPlatnosci2"] = (object) DateTime.Now;
+      emptyDataSet.Tables[0].Rows.Add(row);
+      this.UpdateData();
+      return this.DajWezwanie(guid);
+    }
+
+    /// <summary>
+    /// Sets only the printed flag. idWezwania is an int, so it is formatted straight into the
+    /// statement.
+    /// </summary>
+    public void Wydrukowane(int idWezwania)
+    {
+      this.ExecuteQuery(string.Format("UPDATE {0} SET Wydrukowana = 1 WHERE ID = {1}", (object) this.TableName, (object) idWezwania));
+    }
+
+    /// <summary>
+    /// Sets only the sent-by-email flag on the given summons.
+    /// </summary>
+    public void WyslaneMailem(int idWezwania)
+    {
+      this.ExecuteQuery(string.Format("UPDATE {0} SET WyslanaMailem = 1 WHERE ID = {1}", (object) this.TableName, (object) idWezwania));
+    }
+
+    /// <summary>
+    /// Sets only the sent-by-post flag on the given summons.
+    /// </summary>
+    public void WyslanePoczta(int idWezwania)
+    {
+      this.ExecuteQuery(string.Format("UPDATE {0} SET WyslanaPoczta = 1 WHERE ID = {1}", (object) this.TableName, (object) idWezwania));
+    }
+  }
+}

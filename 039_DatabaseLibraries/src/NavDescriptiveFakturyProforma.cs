@@ -1,0 +1,61 @@
+using DatabaseLibraries.Classes;
+using DatabaseLibraries.Enums;
+using System;
+using System.Data;
+
+namespace DatabaseLibraries
+{
+    /// <summary>
+    /// Browse description for proforma invoices over DokNag. It carries the seller, buyer and
+    /// counterparty tags used by the sales list, plus a prepayment column.
+    /// </summary>
+    public class NavDescriptiveFakturyProforma : BaseDescriptiveNavigable
+    {
+        public NavDescriptiveFakturyProforma() : base("InwidQ", "DokNag", string.Empty)
+        {
+            base.AddColumn("DokNag", SqlDbType.Int, false, (string)null, (string)null, Columns.Id);
+            base.AddColumn("IdPodmiotu", SqlDbType.Int, false, (string)null, (string)null, Columns.IdPodmiotu);
+            base.AddColumn("IdKntr", SqlDbType.Int, false, (string)null, (string)null, Columns.IdKontrahenta);
+            base.AddColumn("IdMag", SqlDbType.Int, false, (string)null, (string)null, Columns.Undefined);
+            base.AddColumn("IdFlagi", SqlDbType.Int, false, (string)null, (string)null, Columns.IdFlagi);
+            base.AddColumn("Numer", SqlDbType.VarChar, false, (string)null, (string)null, Columns.Numer);
+            base.AddColumn("TypKursu", SqlDbType.BigInt, false, (string)null, (string)null, Columns.Undefined);
+            base.AddColumn("WaluKod", SqlDbType.NVarChar, false, (string)null, (string)null, Columns.Undefined);
+            base.AddColumn("DataDok", SqlDbType.DateTime, false, (string)null, (string)null, Columns.DataWystawienia);
+            base.AddColumn("Termin", SqlDbType.DateTime, false, (string)null, (string)null, Columns.Undefined);
+            base.AddColumn("TerminWyslania", SqlDbType.DateTime, false, (string)null, (string)null, Columns.Undefined);
+            // Amounts are Float here, while the final invoice list declares them Decimal.
+            base.AddColumn("Netto", SqlDbType.Float, false, (string)null, (string)null, Columns.WaroscNetto);
+            base.AddColumn("Brutto", SqlDbType.Float, false, (string)null, (string)null, Columns.WartoscBrutto);
+            base.AddColumn("Waluta", SqlDbType.Float, false, (string)null, (string)null, Columns.Undefined);
+            // Przedplata appears in this list alone and has no role tag.
+            base.AddColumn("Przedplata", SqlDbType.Float, false, (string)null, (string)null, Columns.Undefined);
+            base.AddColumn("Waluta", SqlDbType.Decimal, false, (string)null, (string)null, Columns.Undefined);
+            base.AddColumn("Zaplata", SqlDbType.VarChar, false, (string)null, (string)null, Columns.Undefined);
+            base.AddColumn("Uwagi", SqlDbType.VarChar, false, (string)null, (string)null, Columns.Undefined);
+            base.AddColumn("Termin", SqlDbType.Int, false, (string)null, (string)null, Columns.Undefined);
+            base.AddColumn("Nazwa", SqlDbType.VarChar, false, (string)null, (string)null, Columns.SprzedawcaNazwa);
+            base.AddColumn("AdrNazwa", SqlDbType.VarChar, false, (string)null, (string)null, Columns.SprzedawcaAdres);
+            base.AddColumn("Nip", SqlDbType.VarChar, false, (string)null, (string)null, Columns.SprzedawcaNIP);
+            base.AddColumn("Akronim", SqlDbType.VarChar, false, (string)null, (string)null, Columns.KontrahentNazwa);
+            base.AddColumn("Nazwa", SqlDbType.VarChar, false, (string)null, (string)null, Columns.NabywcaAdres);
+            base.AddColumn("Nip", SqlDbType.VarChar, false, (string)null, (string)null, Columns.NabywcaNIP);
+            base.AddColumn("Symbol", SqlDbType.VarChar, false, (string)null, (string)null, Columns.Undefined);
+            base.AddColumn("Nazwa", SqlDbType.VarChar, false, (string)null, (string)null, Columns.Undefined);
+            base.AddColumn("Nazwa", SqlDbType.VarChar, false, (string)null, (string)null, Columns.Undefined);
+            base.AddColumn("Usuniety", SqlDbType.Bit, false, (string)null, (string)null, Columns.Usuniety);
+            // KsiegaRaportKw columns are added untagged here, unlike the goods issue list, where
+            // KontrahentNazwa from that table carries the KontrahentNazwa role. In this list that
+            // role stays on Akronim.
+            base.AddColumn("KsiegaRaportKw", "KontrahentNazwa", SqlDbType.VarChar, false, (string)null, (string)null, Columns.Undefined);
+            base.AddColumn("KsiegaRaportKw", "Nazwa", SqlDbType.VarChar, false, (string)null, (string)null, Columns.Undefined);
+            base.AddColumn("Kontrahenci", "Nazwa", SqlDbType.NVarChar, false, (string)null, (string)null, Columns.Undefined);
+            base.AddColumn("Kontrahenci", "Nazwa2", SqlDbType.NVarChar, false, (string)null, (string)null, Columns.Undefined);
+            base.AddColumn("Kontrahenci", "Flagi", SqlDbType.Int, false, (string)null, (string)null, Columns.Undefined);
+            // Kontrahenci is matched on IdKntr and Magazyny on IdMag. This is the one list among
+            // these descriptions that adds a Magazyny join.
+            base.AddJoinCondition("DokZam.IdKntr = Kontrahenci.ID", false);
+            base.AddJoinCondition("DokZam.IdMag = Magazyny.ID", false);
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using System.Data.SqlClient;
+using BaseClasses;
+using BaseClasses.Database;
+using BaseClasses.Models.Reports;
+using CommonClasses;
+using CommonClasses.Models;
+using DatabaseLibraries.Databases;
+using DatabaseLibraries.DatabaseObjectProvider.Kontrahenci;
+using DatabaseLibraries.Exceptions;
+using DatabaseLibraries.Helpers;
+using DatabaseLibraries.Helpers.Raporty;
+using DatabaseLibraries.TransactionManager;
+using DatabaseLibraries.DatabaseObjectProvider.Produkcja;
+
+/// <summary>
+/// Receipt entry; the operation type is fixed in the constructor.
+/// </summary>
+internal sealed class ProdukcjaPrzyjecie : ProdukcjaTowaru
+{
+    private CMaterial material;
+
+    public ProdukcjaPrzyjecie()
+    {
+        base.OperationType = OperationType.Przyjecie;
+    }
+
+    public CMaterial GetMaterial()
+    {
+        return material;
+    }
+
+    /// <summary>
+    /// No check is made: null is stored as given.
+    /// </summary>
+    public void SetMaterial(CMaterial value)
+    {
+        material = value;
+    }
+}

@@ -1,0 +1,19 @@
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using Dalbeno.Base.Helpers;
+using System.Windows.Forms;
+
+namespace CommonControls
+{
+    /// <summary>
+    /// SimpleButton subclass with no members of its own; all behaviour comes from SimpleButton.
+    /// </summary>
+    public class ObroRel : SimpleButton
+    {
+        public ObroRel()
+        {
+        }
+    }
+}
