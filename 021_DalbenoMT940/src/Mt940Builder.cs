@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
+using Dalbeno.MT940.Consts;
 using Dalbeno.MT940.Models;
 
 namespace Dalbeno.MT940

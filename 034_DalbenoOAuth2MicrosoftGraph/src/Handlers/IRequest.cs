@@ -1,0 +1,9 @@
+namespace Dalbeno.OAuth2.MicrosoftGraph.Handlers
+{
+    /// <summary>
+    /// Marks a request whose handler answers with a TResponse.
+    /// </summary>
+    internal interface IRequest<TResponse>
+    {
+    }
+}
