@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Dalbeno.Exporter.Attributes;
 using Dalbeno.Exporter.DataWriters;
 using Dalbeno.Exporter.Models.SalesVatRegister;
-using Dalbeno.Exporter.Utilities;
 
 namespace Dalbeno.Exporter.DataWriters.Comarch
 {

@@ -9,8 +9,7 @@ using Dalbeno.Exporter.Models.SalesVatRegister;
 
 namespace Dalbeno.Exporter.DataWriters.Comarch
 {
-    [Format("Comarch Optima: Rejestr sprzedaży VAT", "txt")]
-    sealed class SalesVatRegisterTxtDataWriter : IDataWriter<RejestrSprzedazyVat>
+    sealed partial class SalesVatRegisterTxtDataWriter : IDataWriter<RejestrSprzedazyVat>
     {
         public void Write(RejestrSprzedazyVat data, Stream stream)
         {
@@ -27,15 +26,6 @@ namespace Dalbeno.Exporter.DataWriters.Comarch
         public string[] Validate(RejestrSprzedazyVat data)
         {
             return new string[0];
-        }
-
-        private IEnumerable<string> GetLines(RejestrSprzedazyVat data)
-        {
-            // The header line for the register comes first, then one line per register entry in
-            // their order.
-            yield return GetVatRLine(data);
-            foreach (var vatR in data.PozycjeRejestru)
-                yield return GetVatRLine(vatR);
         }
 
         private sealed class VatRTxtFileRow
@@ -114,24 +104,6 @@ namespace Dalbeno.Exporter.DataWriters.Comarch
 
                 return string.Join(";", list);
             }
-        }
-
-        private string GetVatRLine(RejestrSprzedazyVat data)
-        {
-            var cn = data.Ewidencja.NazwaFirmy ?? "";
-
-            // Company name is limited to 40 characters.
-            if (cn.Length > 40)
-                cn = cn.Substring(0, 40);
-
-            return null;
-        }
-
-        private string GetVatRLine(PozycjaRejestruVat data)
-        {
-            var cn = GetCustomerNameOverflow(data);
-
-            return null;
         }
 
         /// <summary>

@@ -1,4 +1,4 @@
-using Dalbeno.Exporter.Models.EdiPlusPlus108.EnumerationTypes;
+using Dalbeno.Exporter.Models.EdiPlusPlus.EnumerationTypes;
 namespace Dalbeno.Exporter.Models.EdiPlusPlus108
 {
     /// <summary>

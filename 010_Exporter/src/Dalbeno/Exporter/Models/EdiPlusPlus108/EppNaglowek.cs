@@ -1,5 +1,5 @@
 using System;
-using Dalbeno.Exporter.Models.EdiPlusPlus108.EnumerationTypes;
+using Dalbeno.Exporter.Models.EdiPlusPlus.EnumerationTypes;
 
 namespace Dalbeno.Exporter.Models.EdiPlusPlus108
 {

@@ -1,4 +1,4 @@
-using Dalbeno.Exporter.Models.EdiPlusPlus108.EnumerationTypes;
+using Dalbeno.Exporter.Models.EdiPlusPlus.EnumerationTypes;
 using System.Globalization;
 
 namespace Dalbeno.Exporter.Models.EdiPlusPlus108
