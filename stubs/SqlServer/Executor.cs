@@ -34,7 +34,15 @@ namespace SqlServerStandIn
     private int savepoints;
     private Dictionary<string, RpcParam> vars;
     private Dictionary<string, string> spellings;
-    private readonly Dictionary<(uint, short), (string name, string type)> declared = new Dictionary<(uint, short), (string, string)>();
+    private readonly Dictionary<(uint, short), ColDecl> declared = new Dictionary<(uint, short), ColDecl>();
+    private bool fmtOnly, browse;
+
+    /// <summary>What PostgreSQL's catalog and the column comments tell of a table's column.</summary>
+    private sealed class ColDecl
+    {
+      public string Name, Type, Table;
+      public bool Identity, Key;
+    }
 
     public Executor( TdsWriter writer ) { w = writer; }
 
@@ -259,6 +267,10 @@ namespace SqlServerStandIn
         case "SET":
           if ( second != null && second.Is( "NOCOUNT" ) )
             noCount = s.Count > 2 && s[ 2 ].Is( "ON" );
+          else if ( second != null && second.Is( "FMTONLY" ) )
+            fmtOnly = s.Count > 2 && s[ 2 ].Is( "ON" );
+          else if ( second != null && second.Is( "NO_BROWSETABLE" ) )
+            browse = s.Count > 2 && s[ 2 ].Is( "ON" );
           else if ( second != null && second.Is( "IDENTITY_INSERT" ) && s.Count > 3 && s[ 3 ].Is( "OFF" ) )
             Query( "SELECT tsql_reseed('" + s[ 2 ].T.Replace( "'", "''" ) + "')" );
           return;
@@ -295,6 +307,8 @@ namespace SqlServerStandIn
           }
           break;
       }
+      if ( fmtOnly && first != "SELECT" && first != "WITH" )
+        return;
       Translated tr = TSqlTranslator.Translate( s );
       var sets = Execute( tr.Sql, out int affected );
       foreach ( string after in tr.After )
@@ -312,7 +326,9 @@ namespace SqlServerStandIn
       }
       foreach ( var set in sets )
       {
+        if ( fmtOnly ) set.rows.Clear();
         TdsTypes.WriteColMetadata( w, set.cols );
+        if ( browse ) TdsTypes.WriteBrowseInfo( w, set.cols, set.tables );
         foreach ( var row in set.rows )
         {
           w.Byte( Tds.TokRow );
@@ -351,6 +367,7 @@ namespace SqlServerStandIn
     {
       public List<ResultColumn> cols = new List<ResultColumn>();
       public List<object[]> rows = new List<object[]>();
+      public List<string> tables = new List<string>();
     }
 
     /// <summary>Runs PostgreSQL text with the batch's variables as parameters; inside a
@@ -436,7 +453,12 @@ namespace SqlServerStandIn
         && !declared.ContainsKey( ( c.TableOID, c.ColumnAttributeNumber.Value ) ) ).Select( c => c.TableOID ).Distinct().ToList();
       foreach ( uint oid in missing )
       {
-        using ( var cmd = new NpgsqlCommand( "SELECT a.attnum, d.description FROM pg_attribute a LEFT JOIN pg_description d ON d.objoid = a.attrelid AND d.objsubid = a.attnum WHERE a.attrelid = @o AND a.attnum > 0", Conn, Tx ) )
+        using ( var cmd = new NpgsqlCommand( "SELECT a.attnum, d.description, a.attidentity <> '', "
+          + "EXISTS (SELECT 1 FROM pg_index i WHERE i.indrelid = a.attrelid AND i.indisprimary AND a.attnum = ANY (i.indkey)), "
+          + "coalesce(obj_description(a.attrelid, 'pg_class'), c.relname) "
+          + "FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid "
+          + "LEFT JOIN pg_description d ON d.objoid = a.attrelid AND d.objsubid = a.attnum AND d.classoid = 'pg_class'::regclass "
+          + "WHERE a.attrelid = @o AND a.attnum > 0", Conn, Tx ) )
         {
           cmd.Parameters.AddWithValue( "o", NpgsqlDbType.Oid, oid );
           using ( var r = cmd.ExecuteReader() )
@@ -444,31 +466,43 @@ namespace SqlServerStandIn
             {
               string d = r.IsDBNull( 1 ) ? "" : r.GetString( 1 );
               int bar = d.IndexOf( '|' );
-              declared[ ( oid, r.GetInt16( 0 ) ) ] = bar < 0 ? ( null, null ) : ( d.Substring( 0, bar ), d.Substring( bar + 1 ) );
+              declared[ ( oid, r.GetInt16( 0 ) ) ] = new ColDecl
+              {
+                Name = bar < 0 ? null : d.Substring( 0, bar ), Type = bar < 0 ? null : d.Substring( bar + 1 ),
+                Identity = r.GetBoolean( 2 ), Key = r.GetBoolean( 3 ), Table = r.GetString( 4 )
+              };
             }
         }
       }
       for ( int i = 0; i < schema.Count; i++ )
       {
         var c = schema[ i ];
-        (string name, string type) decl = ( null, null );
+        ColDecl decl = null;
         bool fromTable = c.TableOID != 0 && c.ColumnAttributeNumber.HasValue && declared.TryGetValue( ( c.TableOID, c.ColumnAttributeNumber.Value ), out decl );
+        decl = decl ?? new ColDecl();
         string name = c.ColumnName;
         if ( spellings.TryGetValue( name, out string spelled ) ) name = spelled;
-        else if ( decl.name != null && decl.name.ToLowerInvariant() == name ) name = decl.name;
+        else if ( decl.Name != null && decl.Name.ToLowerInvariant() == name ) name = decl.Name;
         if ( name == "?column?" || name == "tsql_isnull" || name == "count" || name == "coalesce" || name == "case" ) name = "";
-        var col = new ResultColumn { Name = name };
+        var col = new ResultColumn { Name = name, Identity = decl.Identity, Key = decl.Key };
+        if ( fromTable )
+        {
+          if ( !set.tables.Contains( decl.Table ) ) set.tables.Add( decl.Table );
+          col.Table = set.tables.IndexOf( decl.Table ) + 1;
+          string baseName = decl.Name ?? c.BaseColumnName ?? name;
+          if ( !String.Equals( baseName, name, StringComparison.OrdinalIgnoreCase ) ) col.BaseName = baseName;
+        }
         string pg = c.DataTypeName;
         switch ( pg )
         {
-          case "smallint": col.Kind = decl.type == "tinyint" ? ColKind.TinyInt : ColKind.SmallInt; break;
+          case "smallint": col.Kind = decl.Type == "tinyint" ? ColKind.TinyInt : ColKind.SmallInt; break;
           case "integer": col.Kind = ColKind.Int; break;
           case "bigint":
             col.Kind = !fromTable && set.rows.All( r => r[ i ] is DBNull || ( (long)r[ i ] >= int.MinValue && (long)r[ i ] <= int.MaxValue ) ) ? ColKind.Int : ColKind.BigInt;
             break;
           case "boolean": col.Kind = ColKind.Bit; break;
           case "numeric":
-            if ( decl.type == "money" || decl.type == "smallmoney" ) { col.Kind = ColKind.Money; break; }
+            if ( decl.Type == "money" || decl.Type == "smallmoney" ) { col.Kind = ColKind.Money; break; }
             col.Kind = ColKind.Decimal;
             if ( c.NumericPrecision.HasValue && c.NumericPrecision > 0 )
             {

@@ -264,6 +264,7 @@ namespace SqlServerStandIn
         Tok c = Cur;
         if ( c.Is( "CASE" ) ) cases++;
         if ( depth == 0 && cases > 0 && c.Is( "END" ) ) { cases--; r.Add( c ); p++; continue; }
+        if ( depth == 0 && c.Is( "VALUES" ) ) seenBody = true;
         if ( depth == 0 && cases == 0 )
         {
           if ( c.IsP( ";" ) ) { p++; break; }

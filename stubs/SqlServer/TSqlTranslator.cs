@@ -354,6 +354,8 @@ namespace SqlServerStandIn
         if ( def != null ) defs.Add( def );
       }
       tr.Sql = "CREATE " + ( temp ? "TEMP " : "" ) + "TABLE " + table + " (" + String.Join( ", ", defs ) + ")";
+      Tok last = s[ open - 1 ];
+      tr.After.Add( "COMMENT ON TABLE " + table + " IS '" + last.T.Replace( "'", "''" ) + "'" );
       return tr;
     }
 

@@ -19,6 +19,7 @@ namespace SqlServerStandIn
     private string loginDatabase;
     private readonly Dictionary<int, (string decl, string stmt)> prepared = new Dictionary<int, (string, string)>();
     private int nextHandle = 1;
+    private static readonly bool Trace = Environment.GetEnvironmentVariable( "SQLSERVER_STANDIN_TRACE" ) == "1";
 
     public TdsSession( Stream s )
     {
@@ -36,6 +37,7 @@ namespace SqlServerStandIn
         byte[] msg = reader.ReadMessage( out byte type );
         if ( msg == null )
           return;
+        if ( Trace ) Console.Error.WriteLine( "tds: message " + type + ", " + msg.Length + " bytes" );
         if ( reader.ResetConnection && exec.Conn != null )
         {
           if ( exec.Tx != null ) { exec.Tx.Rollback(); exec.Tx = null; exec.TxDescriptor = 0; }

@@ -27,6 +27,10 @@ namespace SqlServerStandIn
     public ColKind Kind;
     public byte Precision = 38, Scale;
     public bool Max = true;
+    public bool Identity, Key;
+    /// <summary>1-based index of the base table, 0 for an expression; the base column's name where it differs.</summary>
+    public int Table;
+    public string BaseName;
   }
 
   public static class TdsTypes
@@ -157,7 +161,7 @@ namespace SqlServerStandIn
           if ( d != null )
             p.Value = d.Length == 4
               ? Base1900.AddDays( BitConverter.ToUInt16( d, 0 ) ).AddMinutes( BitConverter.ToUInt16( d, 2 ) )
-              : Base1900.AddDays( BitConverter.ToInt32( d, 0 ) ).AddTicks( (long)Math.Round( BitConverter.ToUInt32( d, 4 ) * 10000000.0 / 300 ) );
+              : Base1900.AddDays( BitConverter.ToInt32( d, 0 ) ).AddMilliseconds( Math.Round( BitConverter.ToUInt32( d, 4 ) * 1000.0 / 300 ) );
           break;
         case 0x6A: case 0x6C:
           p.SqlType = "decimal"; p.DbType = NpgsqlDbType.Numeric;
@@ -240,10 +244,34 @@ namespace SqlServerStandIn
       foreach ( var c in cols )
       {
         w.UInt( 0 );
-        w.UShort( 0x0009 );
+        w.UShort( c.Identity ? 0x0011 : 0x0009 );
         WriteTypeInfo( w, c );
         w.BVarChar( c.Name );
       }
+    }
+
+    /// <summary>TABNAME and COLINFO, sent with SET NO_BROWSETABLE ON for the key information that
+    /// SqlCommandBuilder reads.</summary>
+    public static void WriteBrowseInfo( TdsWriter w, IList<ResultColumn> cols, IList<string> tables )
+    {
+      w.Sized( 0xA4, () =>
+      {
+        foreach ( string t in tables )
+        {
+          w.Byte( 2 ); w.USVarChar( "dbo" ); w.USVarChar( t );
+        }
+      } );
+      w.Sized( 0xA5, () =>
+      {
+        for ( int i = 0; i < cols.Count; i++ )
+        {
+          var c = cols[ i ];
+          w.Byte( i + 1 );
+          w.Byte( c.Table );
+          w.Byte( ( c.Table == 0 ? 0x04 : 0 ) | ( c.Key ? 0x08 : 0 ) | ( c.BaseName != null ? 0x20 : 0 ) );
+          if ( c.BaseName != null ) w.BVarChar( c.BaseName );
+        }
+      } );
     }
 
     public static void WriteTypeInfo( TdsWriter w, ResultColumn c )
