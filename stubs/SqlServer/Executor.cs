@@ -119,6 +119,7 @@ namespace SqlServerStandIn
       vars = new Dictionary<string, RpcParam>( StringComparer.OrdinalIgnoreCase );
       foreach ( var p in pars ?? new List<RpcParam>() )
         vars[ p.Name ] = p;
+      TSqlTranslator.TableVariables = new HashSet<string>( StringComparer.OrdinalIgnoreCase );
       try
       {
         var toks = TSqlTranslator.RemoveHints( TSqlLexer.Tokenize( tsql ) );
@@ -138,6 +139,11 @@ namespace SqlServerStandIn
         w.Message( true, e.Number, 1, e.Class, e.Message );
         Done( Tds.DoneError | Tds.DoneMore, 0, 0 );
         return false;
+      }
+      finally
+      {
+        foreach ( string t in TSqlTranslator.TableVariables )
+          try { Execute( "DROP TABLE IF EXISTS " + TSqlTranslator.Name( new Tok( TK.Word, "#" + t ) ), out _ ); } catch ( SqlError ) { }
       }
     }
 
@@ -287,6 +293,16 @@ namespace SqlServerStandIn
             if ( sev <= 10 ) { w.Message( false, 50000, 1, (byte)sev, msg ); return; }
             throw new SqlError( 50000, msg, (byte)sev );
           }
+        case "DECLARE":
+          if ( s.Count > 3 && s[ 1 ].K == TK.Var && s[ 2 ].Is( "TABLE" ) )
+          {
+            TSqlTranslator.TableVariables.Add( s[ 1 ].T );
+            var create = new List<Tok> { new Tok( TK.Word, "CREATE" ), new Tok( TK.Word, "TABLE" ), new Tok( TK.Word, "#" + s[ 1 ].T ) };
+            create.AddRange( s.Skip( 3 ) );
+            Execute( TSqlTranslator.Translate( create ).Sql, out _ );
+            return;
+          }
+          break;
         case "EXEC": case "EXECUTE":
           throw new SqlError( 2812, "Could not find stored procedure '" + ( second?.T ?? "" ) + "'." );
         case "CREATE": case "DROP":

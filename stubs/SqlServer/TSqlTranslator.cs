@@ -120,7 +120,7 @@ namespace SqlServerStandIn
       if ( first == "MERGE" )
         s = Merge( s );
       tr.IsQuery = first == "SELECT" || first == "WITH" || s.Any( x => x.Is( "OUTPUT" ) || x.Is( "RETURNING" ) );
-      tr.Sql = Expr( Top( s ) );
+      tr.Sql = Expr( Top( AliasSubqueries( s ) ) );
       return tr;
     }
 
@@ -146,6 +146,31 @@ namespace SqlServerStandIn
       }
       return r;
     }
+
+    private static readonly HashSet<string> AfterFrom = new HashSet<string>( StringComparer.OrdinalIgnoreCase )
+    {
+      "WHERE", "GROUP", "ORDER", "UNION", "ON", "JOIN", "INNER", "LEFT", "RIGHT", "FULL", "CROSS", "OUTER", "HAVING", "EXCEPT", "INTERSECT", "OPTION", "FOR"
+    };
+
+    /// <summary>PostgreSQL wants an alias for each subquery in FROM, which T-SQL lets go without.</summary>
+    private static List<Tok> AliasSubqueries( List<Tok> s )
+    {
+      var r = new List<Tok>( s );
+      int n = 0;
+      for ( int i = 1; i + 1 < r.Count; i++ )
+      {
+        if ( !r[ i ].IsP( "(" ) || !r[ i + 1 ].Is( "SELECT" ) || !( r[ i - 1 ].Is( "FROM" ) || r[ i - 1 ].Is( "JOIN" ) || r[ i - 1 ].Is( "APPLY" ) ) )
+          continue;
+        int close = Match( r, i );
+        Tok next = close + 1 < r.Count ? r[ close + 1 ] : null;
+        if ( next == null || next.K == TK.Punct || ( next.K == TK.Word && AfterFrom.Contains( next.T ) ) )
+          r.Insert( close + 1, new Tok( TK.Word, "sq__" + ( ++n ) ) );
+      }
+      return r;
+    }
+
+    /// <summary>Table variables (DECLARE @t TABLE) live as temporary tables named #@t.</summary>
+    [ThreadStatic] public static HashSet<string> TableVariables;
 
     /// <summary>SELECT TOP (n) ... becomes SELECT ... LIMIT n at the end of that query level.</summary>
     private static List<Tok> Top( List<Tok> s )
@@ -282,7 +307,12 @@ namespace SqlServerStandIn
               case "@@ERROR": sb.Append( "0" ); break;
               case "@@ROWCOUNT": sb.Append( "@rowcount__" ); break;
               case "@@TRANCOUNT": sb.Append( "@trancount__" ); break;
-              default: sb.Append( c.T ); break;
+              default:
+                if ( TableVariables != null && TableVariables.Contains( c.T ) )
+                  sb.Append( Name( new Tok( TK.Word, "#" + c.T ) ) );
+                else
+                  sb.Append( c.T );
+                break;
             }
             break;
           case TK.Word:
@@ -346,6 +376,7 @@ namespace SqlServerStandIn
       int open = s.FindIndex( x => x.IsP( "(" ) );
       int close = Match( s, open );
       string table = String.Join( " ", s.Skip( 2 ).Take( open - 2 ).Select( x => x.IsName ? Name( x ) : x.T ) );
+      bool variable = s[ 2 ].T.StartsWith( "#@" );
       bool temp = s[ 2 ].T.StartsWith( "#" );
       var defs = new List<string>();
       foreach ( var part in TSqlParser.SplitTop( s.GetRange( open + 1, close - open - 1 ), "," ) )
@@ -355,7 +386,10 @@ namespace SqlServerStandIn
       }
       tr.Sql = "CREATE " + ( temp ? "TEMP " : "" ) + "TABLE " + table + " (" + String.Join( ", ", defs ) + ")";
       Tok last = s[ open - 1 ];
-      tr.After.Add( "COMMENT ON TABLE " + table + " IS '" + last.T.Replace( "'", "''" ) + "'" );
+      if ( variable )
+        tr.After.Clear();
+      else
+        tr.After.Add( "COMMENT ON TABLE " + table + " IS '" + last.T.Replace( "'", "''" ) + "'" );
       return tr;
     }
 
