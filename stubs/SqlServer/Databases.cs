@@ -77,6 +77,10 @@ CREATE OR REPLACE FUNCTION db_id() RETURNS integer LANGUAGE sql STABLE AS $$ SEL
 CREATE OR REPLACE FUNCTION db_name() RETURNS text LANGUAGE sql STABLE AS $$ SELECT current_database()::text $$;
 CREATE OR REPLACE FUNCTION tsql_concat(text, text) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT $1 || $2 $$;
 DO $$ BEGIN CREATE OPERATOR + (LEFTARG = text, RIGHTARG = text, FUNCTION = tsql_concat); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+CREATE OR REPLACE FUNCTION tsql_add_days(timestamp, integer) RETURNS timestamp LANGUAGE sql IMMUTABLE AS $$ SELECT $1 + $2 * interval '1 day' $$;
+CREATE OR REPLACE FUNCTION tsql_sub_days(timestamp, integer) RETURNS timestamp LANGUAGE sql IMMUTABLE AS $$ SELECT $1 - $2 * interval '1 day' $$;
+DO $$ BEGIN CREATE OPERATOR + (LEFTARG = timestamp, RIGHTARG = integer, FUNCTION = tsql_add_days); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+DO $$ BEGIN CREATE OPERATOR - (LEFTARG = timestamp, RIGHTARG = integer, FUNCTION = tsql_sub_days); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 UPDATE pg_cast SET castcontext = 'i' WHERE castsource = 'int4'::regtype AND casttarget = 'bool'::regtype;
 CREATE SCHEMA IF NOT EXISTS sys;
 CREATE OR REPLACE VIEW sys.databases AS SELECT datname::text AS name, oid::int AS database_id FROM pg_database WHERE NOT datistemplate AND datname <> 'postgres';
@@ -107,7 +111,8 @@ CREATE OR REPLACE VIEW sys.columns AS SELECT attname::text AS name, attrelid::in
     {
       if ( !Exists( sqlName ) )
         return null;
-      var c = new NpgsqlConnection( server + ";Database=" + PgName( sqlName ).Replace( ";", "" ) );
+      // dates in text are read day first, as SQL Server does under the Polish language
+      var c = new NpgsqlConnection( server + ";Options=-c DateStyle=ISO,DMY;Database=" + PgName( sqlName ).Replace( ";", "" ) );
       c.Open();
       if ( !ready.ContainsKey( PgName( sqlName ) ) )
       {

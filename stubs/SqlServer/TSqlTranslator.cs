@@ -197,9 +197,11 @@ namespace SqlServerStandIn
           }
           else
             lim.Add( s[ i ] );
-          if ( i + 1 < s.Count && s[ i + 1 ].Is( "PERCENT" ) ) i++;
+          bool percent = i + 1 < s.Count && s[ i + 1 ].Is( "PERCENT" );
+          if ( percent ) i++;
           if ( i + 2 < s.Count && s[ i + 1 ].Is( "WITH" ) && s[ i + 2 ].Is( "TIES" ) ) i += 2;
-          pending.Push( ( depth, lim ) );
+          // TOP 100 PERCENT (views, subqueries with ORDER BY) limits nothing
+          if ( !percent ) pending.Push( ( depth, lim ) );
           continue;
         }
         if ( c.IsP( "(" ) ) depth++;
@@ -261,7 +263,7 @@ namespace SqlServerStandIn
                 var type = args[ 0 ];
                 string pg = PgType( type, out _ );
                 if ( args.Count > 2 && ( pg.StartsWith( "varchar" ) || pg == "text" || pg.StartsWith( "char" ) ) )
-                  done = "tsql_convert_style(" + Expr( args[ 1 ] ) + ", " + Expr( args[ 2 ] ) + ")";
+                  done = "CAST(tsql_convert_style(" + Expr( args[ 1 ] ) + ", " + Expr( args[ 2 ] ) + ") AS " + pg + ")";
                 else
                   done = "CAST(" + Expr( args[ 1 ] ) + " AS " + pg + ")";
                 break;
@@ -322,6 +324,8 @@ namespace SqlServerStandIn
                 sb.Append( r );
               else if ( c.T.StartsWith( "#" ) )
                 sb.Append( Name( c ) );
+              else if ( c.Is( "LIKE" ) )
+                sb.Append( "ILIKE" ); // the database's collation is case-insensitive, as Polish_CI_AS
               else if ( c.Is( "SCOPE_IDENTITY" ) || c.Is( "IDENT_CURRENT" ) )
                 sb.Append( c.T.ToLowerInvariant() );
               else
