@@ -130,12 +130,12 @@ namespace SqlServerStandIn
     {
       b.SkipAllHeaders();
       string sql = Encoding.Unicode.GetString( b.Data, b.Pos, b.Data.Length - b.Pos );
-      Guard( () => exec.Run( sql, null, false ) );
+      Guard( () => exec.Run( sql, null, false ), Tds.TokDone );
       w.Done( Tds.TokDone, Tds.DoneFinal, 0, 0 );
     }
 
     /// <summary>Runs an action, turning an unexpected failure into an error token.</summary>
-    private bool Guard( Func<bool> action )
+    private bool Guard( Func<bool> action, byte doneToken )
     {
       try
       {
@@ -149,7 +149,7 @@ namespace SqlServerStandIn
       {
         w.Message( true, 50000, 1, 16, e.Message );
       }
-      w.Done( Tds.TokDoneInProc, Tds.DoneError | Tds.DoneMore, 0, 0 );
+      w.Done( doneToken, Tds.DoneError | Tds.DoneMore, 0, 0 );
       return false;
     }
 
@@ -173,7 +173,7 @@ namespace SqlServerStandIn
           pars.Add( TdsTypes.ReadParam( b ) );
         bool more = !b.AtEnd;
         if ( more ) b.Pos++;
-        bool ok = Guard( () => Call( proc.ToLowerInvariant(), pars ) );
+        bool ok = Guard( () => Call( proc.ToLowerInvariant(), pars ), Tds.TokDoneInProc );
         w.Byte( Tds.TokReturnStatus );
         w.Int( ok ? 0 : 1 );
         int returned = -1;
