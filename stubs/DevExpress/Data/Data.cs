@@ -25,6 +25,9 @@ namespace DevExpress.Data
         public object TotalValue { get; set; }
         public bool TotalValueReady { get; set; }
         public bool IsGetData => SummaryProcess == CustomSummaryProcess.Calculate;
+        /// <summary>Reads a field of the current row (the grid that raises the event supplies it).</summary>
+        internal Func<string, object> FieldValueGetter { get; set; }
+        public object GetValue(string fieldName) => FieldValueGetter?.Invoke(fieldName);
         public bool IsTotalSummary => GroupRowHandle == 0;
         public bool IsGroupSummary => GroupRowHandle != 0;
     }

@@ -29,8 +29,8 @@ namespace DevExpress.LookAndFeel
         void OnChanged() { if (this != Default) UseDefaultLookAndFeel = false; StyleChanged?.Invoke(this, EventArgs.Empty); }
         public void SetSkinStyle(string skinName) { style = LookAndFeelStyle.Skin; SkinName = skinName; }
         public void SetSkinStyle(string skinName, string paletteName) => SetSkinStyle(skinName);
-        public void SetSkinStyle(Skins.SkinStyle skin) => SetSkinStyle(skin.ToString());
-        public void SetSkinStyle(Skins.SkinSvgPalette palette) => SetSkinStyle(palette.SkinName, palette.Name);
+        public void SetSkinStyle(SkinStyle skin) => SetSkinStyle(skin.ToString());
+        public void SetSkinStyle(SkinSvgPalette palette) => SetSkinStyle(palette.SkinName, palette.Name);
         public void SetDefaultStyle() { UseDefaultLookAndFeel = true; }
         public void SetFlatStyle() => Style = LookAndFeelStyle.Flat;
         public void SetUltraFlatStyle() => Style = LookAndFeelStyle.UltraFlat;
@@ -50,6 +50,31 @@ namespace DevExpress.LookAndFeel
     {
         bool IgnoreChildren { get; }
         UserLookAndFeel LookAndFeel { get; }
+    }
+}
+
+namespace DevExpress.LookAndFeel
+{
+    public class SkinStyle
+    {
+        readonly string name;
+        SkinStyle(string name) { this.name = name; }
+        public static SkinStyle Bezier { get; } = new SkinStyle("The Bezier");
+        public static SkinStyle Office2019Colorful { get; } = new SkinStyle("Office 2019 Colorful");
+        public static SkinStyle DevExpress { get; } = new SkinStyle("DevExpress Style");
+        public override string ToString() => name;
+    }
+
+    public class SkinSvgPalette
+    {
+        SkinSvgPalette(string skin, string name) { SkinName = skin; Name = name; }
+        public string SkinName { get; }
+        public string Name { get; }
+        public static class Bezier
+        {
+            public static SkinSvgPalette Default { get; } = new SkinSvgPalette("The Bezier", "Default");
+            public static SkinSvgPalette DateFruit { get; } = new SkinSvgPalette("The Bezier", "Dateline Fruit");
+        }
     }
 }
 
@@ -86,27 +111,5 @@ namespace DevExpress.Skins
         public static void EnableMdiFormSkins() { }
         public static void DisableFormSkins() => AllowFormSkins = false;
         public void RegisterAssembly(System.Reflection.Assembly assembly) { }
-    }
-
-    public class SkinStyle
-    {
-        readonly string name;
-        SkinStyle(string name) { this.name = name; }
-        public static SkinStyle Bezier { get; } = new SkinStyle("The Bezier");
-        public static SkinStyle Office2019Colorful { get; } = new SkinStyle("Office 2019 Colorful");
-        public static SkinStyle DevExpress { get; } = new SkinStyle("DevExpress Style");
-        public override string ToString() => name;
-    }
-
-    public class SkinSvgPalette
-    {
-        SkinSvgPalette(string skin, string name) { SkinName = skin; Name = name; }
-        public string SkinName { get; }
-        public string Name { get; }
-        public static class Bezier
-        {
-            public static SkinSvgPalette Default { get; } = new SkinSvgPalette("The Bezier", "Default");
-            public static SkinSvgPalette DateFruit { get; } = new SkinSvgPalette("The Bezier", "Dateline Fruit");
-        }
     }
 }

@@ -415,7 +415,7 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get => sizeMode; set { sizeMode = value; OnPropertiesChanged(); } }
         public ContentAlignment PictureAlignment { get => alignment; set { alignment = value; OnPropertiesChanged(); } }
         public PictureStoreMode PictureStoreMode { get; set; }
-        public DefaultBoolean ShowMenu { get; set; }
+        public bool ShowMenu { get; set; } = true;
         public DefaultBoolean ShowZoomSubMenu { get; set; }
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
         public DefaultBoolean AllowZoomOnMouseWheel { get; set; }

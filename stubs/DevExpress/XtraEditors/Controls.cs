@@ -237,6 +237,8 @@ namespace DevExpress.XtraEditors
 
     public class SplitGroupPanel : PanelControl
     {
+        /// <summary>The smallest width (or height) the splitter leaves this panel.</summary>
+        public int MinSize { get => (Parent as SplitContainerControl)?.GetMinSize(this) ?? 0; set => (Parent as SplitContainerControl)?.SetMinSize(this, value); }
         public bool ShowCaption { get; set; }
     }
 
@@ -284,6 +286,9 @@ namespace DevExpress.XtraEditors
         }
         public event SplitGroupPanelCollapsedEventHandler SplitGroupPanelCollapsed;
         public event EventHandler SplitterPositionChanged { add => splitter.SplitterMoved += (s, e) => value(this, e); remove { } }
+
+        internal int GetMinSize(SplitGroupPanel p) => p == Panel1 ? splitter.MinSize : splitter.MinExtra;
+        internal void SetMinSize(SplitGroupPanel p, int value) { if ((p == Panel1) == (fixedPanel != SplitFixedPanel.Panel2)) splitter.MinSize = value; else splitter.MinExtra = value; }
 
         void ApplyLayout()
         {

@@ -169,6 +169,11 @@ namespace DevExpress.XtraEditors
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemImageComboBox();
         public new RepositoryItemImageComboBox Properties => (RepositoryItemImageComboBox)base.Properties;
+        /// <summary>Chooses the first item with this description.</summary>
+        public void SelectItemByDescription(string description)
+        {
+            foreach (ImageComboBoxItem i in Properties.Items) if (i.Description == description) { EditValue = i.Value; return; }
+        }
         public new ImageComboBoxItem SelectedItem
         {
             get => Properties.Items.GetItem(EditValue);
@@ -224,7 +229,8 @@ namespace DevExpress.XtraEditors
         {
             var rows = Properties.GetRows();
             if (rows.Count == 0) return null;
-            var texts = rows.Select(r => Convert.ToString(ListHelper.GetValue(r, Properties.DisplayMember))).ToList();
+            var lookUp = Properties as RepositoryItemLookUpEdit;
+            var texts = rows.Select(r => lookUp != null ? lookUp.GetRowText(this, r) : Convert.ToString(ListHelper.GetValue(r, Properties.DisplayMember))).ToList();
             var current = GetSelectedDataRow();
             return CreateListPopup(texts, current == null ? -1 : rows.IndexOf(current), i => ClosePopup(ListHelper.GetValue(rows[i], Properties.ValueMember), true));
         }
@@ -234,6 +240,7 @@ namespace DevExpress.XtraEditors
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEdit();
         public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)base.Properties;
+        public event LookUpCustomDrawCellEventHandler CustomDrawCell { add => Properties.CustomDrawCell += value; remove => Properties.CustomDrawCell -= value; }
         public int ItemIndex
         {
             get { var r = GetSelectedDataRow(); return r == null ? -1 : Properties.GetRows().IndexOf(r); }
@@ -241,10 +248,22 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    public class LookUpCustomDrawCellArgs : EventArgs
+    {
+        public LookUpCustomDrawCellArgs(LookUpColumnInfo column, object row, object value, string displayText) { Column = column; Row = row; Value = value; DisplayText = displayText; }
+        public LookUpColumnInfo Column { get; }
+        public object Row { get; }
+        public object Value { get; }
+        public string DisplayText { get; set; }
+        public bool Handled { get; set; }
+    }
+    public delegate void LookUpCustomDrawCellEventHandler(object sender, LookUpCustomDrawCellArgs e);
+
     public partial class GridLookUpEdit : LookUpEditBase
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemGridLookUpEdit();
         public new RepositoryItemGridLookUpEdit Properties => (RepositoryItemGridLookUpEdit)base.Properties;
+        public string AutoSearchText => Text;
     }
 
     public partial class SearchLookUpEdit : GridLookUpEdit
@@ -362,8 +381,32 @@ namespace DevExpress.XtraEditors
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemPopupContainerEdit();
         public new RepositoryItemPopupContainerEdit Properties => (RepositoryItemPopupContainerEdit)base.Properties;
-        protected override Control CreatePopupControl() => Properties.PopupControl;
+        protected override Control CreatePopupControl()
+        {
+            if (Properties.PopupControl != null) Properties.PopupControl.OwnerEdit = this;
+            return Properties.PopupControl;
+        }
+        public override void ClosePopup()
+        {
+            if (!IsPopupOpen) return;
+            ClosePopup(Properties.QueryResult(this, EditValue), true);
+        }
     }
+
+    public class QueryResultValueEventArgs : EventArgs
+    {
+        public QueryResultValueEventArgs(object value) { Value = value; }
+        public object Value { get; set; }
+    }
+    public delegate void QueryResultValueEventHandler(object sender, QueryResultValueEventArgs e);
+
+    public class QueryDisplayTextEventArgs : EventArgs
+    {
+        public QueryDisplayTextEventArgs(object editValue, string displayText) { EditValue = editValue; DisplayText = displayText; }
+        public object EditValue { get; }
+        public string DisplayText { get; set; }
+    }
+    public delegate void QueryDisplayTextEventHandler(object sender, QueryDisplayTextEventArgs e);
 
     public class PopupContainerControl : PanelControl
     {

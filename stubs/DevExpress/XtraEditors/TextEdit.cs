@@ -60,6 +60,7 @@ namespace DevExpress.XtraEditors
         {
             if (updatingDisplay > 0) return;
             var value = Properties.ParseText(this, box.Text);
+            if (value == null && Properties.AllowNullInput == DefaultBoolean.False && EditValue != null) return;
             if (!ValuesEqual(EditValue, value)) ChangeEditValue(value, false);
             box.EditValue = EditValue;
             OnTextChanged(EventArgs.Empty);

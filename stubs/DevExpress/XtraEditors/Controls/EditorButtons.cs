@@ -29,7 +29,7 @@ namespace DevExpress.XtraEditors.Controls
         public ImageLocation Location { get; set; }
         public object Images { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public bool ImageToTextAlignment { get; set; }
+        public ImageAlignToText ImageToTextAlignment { get; set; }
     }
 
     /// <summary>One button of a ButtonEdit; Changed lets the editor redraw it.</summary>
@@ -60,6 +60,9 @@ namespace DevExpress.XtraEditors.Controls
         }
 
         public event EventHandler Changed;
+        /// <summary>Raised when the button is pressed, before the editor's ButtonClick.</summary>
+        public event EventHandler Click;
+        internal void RaiseClick(object sender) => Click?.Invoke(sender, EventArgs.Empty);
         void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
 
         public ButtonPredefines Kind { get => kind; set { kind = value; OnChanged(); } }

@@ -93,6 +93,7 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName => "ImageComboBoxEdit";
         public new ImageComboBoxItemCollection Items => (ImageComboBoxItemCollection)base.Items;
         public object SmallImages { get; set; }
+        public object HtmlImages { get; set; }
         public object LargeImages { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
         public bool ShowDropDownItemImages { get; set; }
@@ -126,6 +127,7 @@ namespace DevExpress.XtraEditors.Repository
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
         public bool SelectAllItemVisible { get; set; } = true;
+        public bool ShowButtons { get; set; } = true;
         public string SelectAllItemCaption { get; set; }
         public object DataSource { get; set; }
         public string DisplayMember { get; set; }
@@ -216,7 +218,19 @@ namespace DevExpress.XtraEditors.Repository
         public bool CaseSensitiveSearch { get; set; }
         public bool HotTrackItems { get; set; } = true;
         public DefaultBoolean HighlightedItemStyle { get; set; }
-        public string SortColumnIndex { get; set; }
+        static readonly object customDrawCell = new object();
+        public event LookUpCustomDrawCellEventHandler CustomDrawCell { add => Events.AddHandler(customDrawCell, value); remove => Events.RemoveHandler(customDrawCell, value); }
+
+        /// <summary>The text a row shows in the drop-down list, as CustomDrawCell leaves it.</summary>
+        internal string GetRowText(object sender, object row)
+        {
+            var text = Convert.ToString(ListHelper.GetValue(row, DisplayMember));
+            if (Events[customDrawCell] == null) return text;
+            var column = Columns[DisplayMember] ?? new LookUpColumnInfo(DisplayMember);
+            var e = new LookUpCustomDrawCellArgs(column, row, ListHelper.GetValue(row, DisplayMember), text);
+            Raise(customDrawCell, sender, e);
+            return e.DisplayText;
+        }
 
         /// <summary>A column for each public member of the data source's rows.</summary>
         public void PopulateColumns()
@@ -284,6 +298,7 @@ namespace DevExpress.XtraEditors.Repository
         protected override EditorButton CreateDefaultButton() => new EditorButton(ButtonPredefines.SpinUp);
         public override string EditorTypeName => "TimeEdit";
         public bool ShowMilliseconds { get; set; }
+        public string EditMask { get => Mask.EditMask; set { Mask.EditMask = value; DisplayFormat.FormatString = value; } }
         public bool IsFloatValue { get; set; }
     }
 
@@ -342,7 +357,24 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
     {
         public override string EditorTypeName => "PopupContainerEdit";
+        static readonly object queryResultValue = new object(), queryDisplayText = new object();
         public PopupContainerControl PopupControl { get; set; }
+        public event QueryResultValueEventHandler QueryResultValue { add => Events.AddHandler(queryResultValue, value); remove => Events.RemoveHandler(queryResultValue, value); }
+        public event QueryDisplayTextEventHandler QueryDisplayText { add => Events.AddHandler(queryDisplayText, value); remove => Events.RemoveHandler(queryDisplayText, value); }
+        internal object QueryResult(object sender, object value)
+        {
+            var e = new QueryResultValueEventArgs(value);
+            Raise(queryResultValue, sender, e);
+            return e.Value;
+        }
+
+        /// <summary>QueryDisplayText decides the text of a value.</summary>
+        public override string GetDisplayText(FormatInfo format, object editValue)
+        {
+            var e = new QueryDisplayTextEventArgs(editValue, base.GetDisplayText(format, editValue));
+            Raise(queryDisplayText, OwnerEdit ?? (object)this, e);
+            return e.DisplayText;
+        }
         public bool ShowPopupCloseButton { get; set; } = true;
     }
 }

@@ -159,6 +159,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public bool ShowNullValuePromptWhenFocused { get; set; }
         public bool HideSelection { get; set; } = true;
+        public bool UseReadOnlyAppearance { get; set; } = true;
         public bool AutoComplete { get; set; }
         public Image ContextImage { get; set; }
         public ContextImageOptions ContextImageOptions { get; } = new ContextImageOptions();
@@ -215,7 +216,7 @@ namespace DevExpress.XtraEditors.Repository
         public int ActionButtonIndex { get; set; }
         public event ButtonPressedEventHandler ButtonClick { add => Events.AddHandler(buttonClick, value); remove => Events.RemoveHandler(buttonClick, value); }
         public event ButtonPressedEventHandler ButtonPressed { add => Events.AddHandler(buttonPressed, value); remove => Events.RemoveHandler(buttonPressed, value); }
-        internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) { Raise(buttonPressed, sender, e); Raise(buttonClick, sender, e); }
+        internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) { e.Button.RaiseClick(sender); Raise(buttonPressed, sender, e); Raise(buttonClick, sender, e); }
 
         public override void Assign(RepositoryItem item)
         {
