@@ -1,0 +1,64 @@
+// Stand-in for DevExpress.XtraPrinting export options (DevExpress printing system, not served): the settings a caller sets.
+using System;
+using DevExpress.Export;
+
+namespace DevExpress.XtraPrinting
+{
+    public class ExportOptionsBase
+    {
+    }
+
+    public class XlExportOptionsBase : ExportOptionsBase
+    {
+        public bool ShowGridLines { get; set; } = true;
+        public TextExportMode TextExportMode { get; set; } = TextExportMode.Text;
+        public string SheetName { get; set; }
+    }
+
+    public class XlsxExportOptions : XlExportOptionsBase
+    {
+    }
+
+    public class XlsExportOptions : XlExportOptionsBase
+    {
+    }
+
+    public class PdfExportOptions : ExportOptionsBase
+    {
+        public bool Compressed { get; set; }
+        public PdfJpegImageQuality ImageQuality { get; set; } = PdfJpegImageQuality.High;
+    }
+
+    public class HtmlExportOptions : ExportOptionsBase
+    {
+    }
+
+    public class TextExportOptions : ExportOptionsBase
+    {
+    }
+
+    public class ExportOptions
+    {
+        public PdfExportOptions Pdf { get; } = new PdfExportOptions();
+        public XlsxExportOptions Xlsx { get; } = new XlsxExportOptions();
+        public XlsExportOptions Xls { get; } = new XlsExportOptions();
+        public HtmlExportOptions Html { get; } = new HtmlExportOptions();
+        public TextExportOptions Text { get; } = new TextExportOptions();
+    }
+
+    public class XlsxExportOptionsEx : XlsxExportOptions
+    {
+        public event CustomizeSheetHeaderEventHandler CustomizeSheetHeader;
+
+        /// <summary>Raised by a data-aware exporter before it writes the grid's rows.</summary>
+        public void RaiseCustomizeSheetHeader(ContextEventArgs e) { CustomizeSheetHeader?.Invoke(e); }
+    }
+
+    public class XlsExportOptionsEx : XlsExportOptions
+    {
+        public event CustomizeSheetHeaderEventHandler CustomizeSheetHeader;
+
+        /// <summary>Raised by a data-aware exporter before it writes the grid's rows.</summary>
+        public void RaiseCustomizeSheetHeader(ContextEventArgs e) { CustomizeSheetHeader?.Invoke(e); }
+    }
+}
