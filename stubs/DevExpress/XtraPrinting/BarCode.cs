@@ -5,25 +5,17 @@ namespace DevExpress.XtraPrinting.BarCode
 
     public enum QRCodeCompactionMode { Numeric, AlphaNumeric, Byte }
 
-    public enum QRCodeErrorCorrectionLevel { L, M, Q, H }
-
     public abstract class BarCodeGeneratorBase
     {
-        public bool CalcCheckSum { get; set; } = true;
     }
 
     public class QRCodeGenerator : BarCodeGeneratorBase
     {
         public QRCodeVersion Version { get; set; }
         public QRCodeCompactionMode CompactionMode { get; set; }
-        public QRCodeErrorCorrectionLevel ErrorCorrectionLevel { get; set; } = QRCodeErrorCorrectionLevel.M;
     }
 
     public class Code93Generator : BarCodeGeneratorBase
-    {
-    }
-
-    public class Code128Generator : BarCodeGeneratorBase
     {
     }
 

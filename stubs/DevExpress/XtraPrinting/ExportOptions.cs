@@ -12,7 +12,6 @@ namespace DevExpress.XtraPrinting
     {
         public bool ShowGridLines { get; set; } = true;
         public TextExportMode TextExportMode { get; set; } = TextExportMode.Text;
-        public string SheetName { get; set; }
     }
 
     public class XlsxExportOptions : XlExportOptionsBase
@@ -29,21 +28,9 @@ namespace DevExpress.XtraPrinting
         public PdfJpegImageQuality ImageQuality { get; set; } = PdfJpegImageQuality.High;
     }
 
-    public class HtmlExportOptions : ExportOptionsBase
-    {
-    }
-
-    public class TextExportOptions : ExportOptionsBase
-    {
-    }
-
     public class ExportOptions
     {
         public PdfExportOptions Pdf { get; } = new PdfExportOptions();
-        public XlsxExportOptions Xlsx { get; } = new XlsxExportOptions();
-        public XlsExportOptions Xls { get; } = new XlsExportOptions();
-        public HtmlExportOptions Html { get; } = new HtmlExportOptions();
-        public TextExportOptions Text { get; } = new TextExportOptions();
     }
 
     public class XlsxExportOptionsEx : XlsxExportOptions

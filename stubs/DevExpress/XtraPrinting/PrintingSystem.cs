@@ -71,8 +71,11 @@ namespace DevExpress.XtraPrinting
 
     public class PrintingSystemBase : System.ComponentModel.Component
     {
+        // The stand-in preview has no page setup, so these are never raised.
+#pragma warning disable CS0067
         public event MarginsChangeEventHandler AfterMarginsChange;
         public event EventHandler PageSettingsChanged;
+#pragma warning restore CS0067
 
         public PageList Pages { get; } = new PageList();
         public XtraPageSettingsBase PageSettings { get; } = new XtraPageSettingsBase();
@@ -80,25 +83,6 @@ namespace DevExpress.XtraPrinting
         public Rectangle PageBounds { get; set; } = new Rectangle(0, 0, 827, 1169);
         public bool ContinuousPageNumbering { get; set; } = true;
         public ExportOptions ExportOptions { get; } = new ExportOptions();
-        public bool ShowMarginsWarning { get; set; }
-        public bool ShowPrintStatusDialog { get; set; }
-
-        /// <summary>Changes the page margins and raises AfterMarginsChange, as the preview's page setup does.</summary>
-        public void SetPageMargins(Margins margins)
-        {
-            PageSettings.Margins = margins;
-            AfterMarginsChange?.Invoke(this, new MarginsChangeEventArgs(margins.Left));
-        }
-
-        /// <summary>Changes the page settings and raises PageSettingsChanged.</summary>
-        public void SetPageSettings(PaperKind kind, bool landscape)
-        {
-            PageSettings.PaperKind = kind;
-            PageSettings.Landscape = landscape;
-            PageSettingsChanged?.Invoke(this, EventArgs.Empty);
-        }
-
-        public void ClearContent() { Pages.Clear(); }
 
         /// <summary>The document's text: every page's lines, in order, pages parted by a form feed line.</summary>
         public string GetText()
@@ -121,15 +105,12 @@ namespace DevExpress.XtraPrinting
         public void ExportToText(string path) { using (var fs = File.Create(path)) ExportToText(fs); }
         public void ExportToPdf(Stream stream) { ExportToText(stream); }
         public void ExportToPdf(string path) { ExportToText(path); }
-        public void ExportToPdf(string path, PdfExportOptions options) { ExportToText(path); }
         public void ExportToXlsx(string path) { ExportToText(path); }
         public void ExportToXlsx(Stream stream) { ExportToText(stream); }
         public void ExportToXls(string path) { ExportToText(path); }
         public void ExportToXls(Stream stream) { ExportToText(stream); }
         public void ExportToHtml(string path) { ExportToText(path); }
         public void ExportToHtml(Stream stream) { ExportToText(stream); }
-        public void ExportToRtf(string path) { ExportToText(path); }
-        public void ExportToCsv(string path) { ExportToText(path); }
     }
 
     public class PrintingSystem : PrintingSystemBase

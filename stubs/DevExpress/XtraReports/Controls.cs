@@ -16,9 +16,6 @@ namespace DevExpress.XtraReports.UI
     [Flags]
     public enum VerticalAnchorStyles { None = 0, Top = 1, Bottom = 2, Both = 3 }
 
-    [Flags]
-    public enum HorizontalAnchorStyles { None = 0, Left = 1, Right = 2, Both = 3 }
-
     public enum PrintOnPages { AllPages, NotWithReportHeader, NotWithReportFooter, NotWithReportHeaderAndReportFooter }
 
     public class StylePriority
@@ -135,7 +132,6 @@ namespace DevExpress.XtraReports.UI
         public XRControl() { Controls = new XRControlCollection(this); }
 
         public event PrintEventHandler BeforePrint;
-        public event EventHandler AfterPrint;
 
         public string Name { get; set; }
         public virtual string Text { get { return text; } set { text = value ?? string.Empty; } }
@@ -146,7 +142,6 @@ namespace DevExpress.XtraReports.UI
         public XRBindingCollection DataBindings { get; } = new XRBindingCollection();
         public ExpressionBindingCollection ExpressionBindings { get; } = new ExpressionBindingCollection();
         public StylePriority StylePriority { get; } = new StylePriority();
-        public string StyleName { get; set; }
         public string OddStyleName { get; set; }
         public string EvenStyleName { get; set; }
         public string TextFormatString { get; set; }
@@ -163,10 +158,8 @@ namespace DevExpress.XtraReports.UI
         public bool CanGrow { get; set; } = true;
         public bool CanShrink { get; set; }
         public bool Multiline { get; set; }
-        public bool WordWrap { get; set; } = true;
         public bool KeepTogether { get; set; }
         public VerticalAnchorStyles AnchorVertical { get; set; }
-        public HorizontalAnchorStyles AnchorHorizontal { get; set; }
 
         public PointFloat LocationFloat { get; set; }
         public SizeF SizeF { get; set; }
@@ -187,9 +180,7 @@ namespace DevExpress.XtraReports.UI
 
         public Band Band { get { XRControl c = Parent; while (c != null && !(c is Band)) c = c.Parent; return c as Band ?? this as Band; } }
 
-        public XtraReport RootReport { get { XRControl c = this; while (c.Parent != null) c = c.Parent; return c as XtraReport; } }
-
-        public XtraReport Report { get { return RootReport; } }
+        public XtraReport Report { get { XRControl c = this; while (c.Parent != null) c = c.Parent; return c as XtraReport; } }
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -198,19 +189,10 @@ namespace DevExpress.XtraReports.UI
         internal virtual string PrintText(DocumentBuilder builder) { return string.IsNullOrEmpty(Text) ? null : Text; }
 
         internal void OnBeforePrint(PrintEventArgs e) { BeforePrint?.Invoke(this, e); }
-        internal void OnAfterPrint() { AfterPrint?.Invoke(this, EventArgs.Empty); }
     }
 
     public class XRLabel : XRControl
     {
-        public XRSummary Summary { get; set; } = new XRSummary();
-        public bool AutoWidth { get; set; }
-    }
-
-    public class XRSummary
-    {
-        public bool IgnoreNullValues { get; set; }
-        public string FormatString { get; set; }
     }
 
     public class XRTableCell : XRLabel
@@ -255,8 +237,6 @@ namespace DevExpress.XtraReports.UI
         private readonly XRTable owner;
         internal XRTableRowCollection(XRTable owner) { this.owner = owner; }
         public void AddRange(XRTableRow[] rows) { foreach (var r in rows) Add(r); }
-        public XRTableRow FirstRow { get { return Count > 0 ? this[0] : null; } }
-        public XRTableRow LastRow { get { return Count > 0 ? this[Count - 1] : null; } }
         protected override void InsertItem(int index, XRTableRow item)
         {
             base.InsertItem(index, item);
@@ -273,8 +253,6 @@ namespace DevExpress.XtraReports.UI
     {
         public XRTable() { Rows = new XRTableRowCollection(this); }
         public XRTableRowCollection Rows { get; }
-        public void BeginInitInternal() { }
-
         internal override string PrintText(DocumentBuilder builder)
         {
             var lines = new List<string>();
@@ -282,7 +260,6 @@ namespace DevExpress.XtraReports.UI
             {
                 if (!builder.Prepare(row)) continue;
                 string line = row.PrintText(builder);
-                row.OnAfterPrint();
                 if (line != null) lines.Add(line);
             }
             return lines.Count == 0 ? null : string.Join(Environment.NewLine, lines);
@@ -298,16 +275,12 @@ namespace DevExpress.XtraReports.UI
 
     public class XRShape : XRControl
     {
-        public object Shape { get; set; }
-        public int LineWidth { get; set; } = 1;
-        public Color FillColor { get; set; }
         internal override string PrintText(DocumentBuilder builder) { return null; }
     }
 
     public class XRPictureBox : XRControl
     {
         public Image Image { get; set; }
-        public string ImageUrl { get; set; }
         public ImageSizeMode Sizing { get; set; }
         internal override string PrintText(DocumentBuilder builder) { return null; }
     }
@@ -374,7 +347,6 @@ namespace DevExpress.XtraReports.UI
     {
         public PageInfo PageInfo { get; set; } = PageInfo.NumberOfTotal;
         public string Format { get; set; }
-        public int StartPageNumber { get; set; } = 1;
 
         internal override string PrintText(DocumentBuilder builder)
         {
@@ -384,7 +356,7 @@ namespace DevExpress.XtraReports.UI
                     return string.Format(string.IsNullOrEmpty(Format) ? "{0}" : Format, DateTime.Now);
                 case PageInfo.Number:
                 case PageInfo.NumberOfTotal:
-                    return string.Format(string.IsNullOrEmpty(Format) ? (PageInfo == PageInfo.Number ? "{0}" : "{0} / {1}") : Format, StartPageNumber, StartPageNumber);
+                    return string.Format(string.IsNullOrEmpty(Format) ? (PageInfo == PageInfo.Number ? "{0}" : "{0} / {1}") : Format, 1, 1);
                 case PageInfo.None:
                     return base.PrintText(builder);
                 default:
@@ -403,10 +375,6 @@ namespace DevExpress.XtraReports.UI
     }
 
     public class XRCrossBandBox : XRCrossBandControl
-    {
-    }
-
-    public class XRCrossBandLine : XRCrossBandControl
     {
     }
 }

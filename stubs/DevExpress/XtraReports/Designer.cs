@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraReports.UserDesigner, .Design, .Import, .Parameters and the Native namespaces (DevExpress reporting, not served): the designer is not rebuilt; these types let the project's designer code run.
+// Stand-in for DevExpress.XtraReports.UserDesigner, .Import and the namespaces the files import (.Design, .Parameters, .UI.Native, XtraPrinting.Native) (DevExpress reporting, not served): the designer is not rebuilt; these types let the project's designer code run.
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Forms;
@@ -20,16 +20,10 @@ namespace DevExpress.XtraReports.UserDesigner
         private readonly Collection<ICommandHandler> handlers = new Collection<ICommandHandler>();
 
         public XtraReport Report { get; private set; }
-        public string FileName { get; set; }
-        public bool ReportState { get; set; }
 
         public void OpenReport(XtraReport report) { Report = report; }
 
-        public void CloseReport() { Report = null; }
-
         public void AddCommandHandler(ICommandHandler handler) { handlers.Add(handler); }
-
-        public void RemoveCommandHandler(ICommandHandler handler) { handlers.Remove(handler); }
 
         /// <summary>Offers the command to the handlers, last added first, until one takes it without passing it on.</summary>
         public void ExecCommand(ReportCommand command, object[] args)
@@ -52,21 +46,7 @@ namespace DevExpress.XtraReports.UI.Native { internal static class NamespaceDoc 
 
 namespace DevExpress.XtraPrinting.Native { internal static class NamespaceDoc { } }
 
-namespace DevExpress.XtraReports.Parameters
-{
-    public class Parameter
-    {
-        public string Name { get; set; }
-        public string Description { get; set; }
-        public object Value { get; set; }
-        public bool Visible { get; set; } = true;
-    }
-
-    public class ParameterCollection : Collection<Parameter>
-    {
-        public Parameter this[string name] { get { return this.FirstOrDefault(p => p.Name == name); } }
-    }
-}
+namespace DevExpress.XtraReports.Parameters { internal static class NamespaceDoc { } }
 
 namespace DevExpress.XtraReports.Import
 {

@@ -33,11 +33,7 @@ namespace DevExpress.XtraReports.UI
         {
             var e = new PrintEventArgs();
             report.OnBeforePrint(e);
-            if (!e.Cancel)
-            {
-                WalkReport(report);
-                report.OnAfterPrint();
-            }
+            if (!e.Cancel) WalkReport(report);
             return page;
         }
 
@@ -57,7 +53,7 @@ namespace DevExpress.XtraReports.UI
                 PrintBands<DetailBand>(owner);
                 foreach (var detail in owner.Bands.OfType<DetailReportBand>().OrderBy(b => b.Level))
                 {
-                    if (Prepare(detail)) { WalkReport(detail); detail.OnAfterPrint(); }
+                    if (Prepare(detail)) WalkReport(detail);
                 }
                 contexts.RemoveAt(contexts.Count - 1);
             }
@@ -76,7 +72,6 @@ namespace DevExpress.XtraReports.UI
         {
             if (!Prepare(band)) return;
             foreach (string text in PrintChildren(band)) page.Lines.Add(text);
-            band.OnAfterPrint();
         }
 
         /// <summary>Fills the control's bindings and raises its BeforePrint; false when it is hidden or the print is cancelled.</summary>
@@ -106,7 +101,6 @@ namespace DevExpress.XtraReports.UI
                 if (!Prepare(child)) continue;
                 string text = child.PrintText(this);
                 if (child.Controls.Count > 0 && !(child is XRTable) && !(child is XRTableRow)) texts.AddRange(PrintChildren(child));
-                child.OnAfterPrint();
                 if (text != null) texts.Add(text);
             }
             return texts;

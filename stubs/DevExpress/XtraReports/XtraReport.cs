@@ -14,8 +14,6 @@ namespace DevExpress.XtraReports.UI
 {
     public enum FieldType { None, String, DateTime, TimeSpan, Byte, Int16, Int32, Float, Double, Decimal, Boolean, Guid, Object }
 
-    public enum ReportUnit { HundredthsOfAnInch, TenthsOfAMillimeter, Pixels }
-
     public class GetValueEventArgs : EventArgs
     {
         internal GetValueEventArgs(XtraReport report, object row) { Report = report; Row = row; }
@@ -67,11 +65,8 @@ namespace DevExpress.XtraReports.UI
         public CalculatedFieldCollection CalculatedFields { get; } = new CalculatedFieldCollection();
         public XRControlStyleSheet StyleSheet { get; } = new XRControlStyleSheet();
         public XRCrossBandControlCollection CrossBandControls { get; } = new XRCrossBandControlCollection();
-        public DevExpress.XtraReports.Parameters.ParameterCollection Parameters { get; } = new DevExpress.XtraReports.Parameters.ParameterCollection();
-        public bool RequestParameters { get; set; } = true;
         public string DisplayName { get; set; }
         public string Version { get; set; }
-        public ReportUnit ReportUnit { get; set; }
         public int PageWidth { get; set; } = 850;
         public int PageHeight { get; set; } = 1100;
         public PaperKind PaperKind { get; set; } = PaperKind.Letter;
@@ -79,14 +74,10 @@ namespace DevExpress.XtraReports.UI
         public bool Landscape { get; set; }
         public Margins Margins { get; set; } = new Margins(100, 100, 100, 100);
         public string PrinterName { get; set; } = string.Empty;
-        public bool ShowPrintMarginsWarning { get; set; } = true;
-        public bool ShowPrintStatusDialog { get; set; } = true;
 
         public PrintingSystemBase PrintingSystem { get { return printingSystem ?? (printingSystem = new PrintingSystem()); } }
         public PageList Pages { get { return PrintingSystem.Pages; } }
         public ExportOptions ExportOptions { get { return PrintingSystem.ExportOptions; } }
-
-        public new bool DesignMode { get { return base.DesignMode; } }
 
         /// <summary>Builds the document: the bands over the data source rows, with bindings filled and BeforePrint raised.</summary>
         public void CreateDocument()
@@ -102,7 +93,7 @@ namespace DevExpress.XtraReports.UI
 
         public void CreateDocument(bool buildPagesInBackground) { CreateDocument(); }
 
-        private PrintingSystemBase Document()
+        internal PrintingSystemBase Document()
         {
             if (PrintingSystem.Pages.Count == 0) CreateDocument();
             return PrintingSystem;
@@ -110,18 +101,14 @@ namespace DevExpress.XtraReports.UI
 
         public void ExportToPdf(string path) { Document().ExportToPdf(path); }
         public void ExportToPdf(Stream stream) { Document().ExportToPdf(stream); }
-        public void ExportToPdf(string path, PdfExportOptions options) { Document().ExportToPdf(path); }
-        public void ExportToPdf(Stream stream, PdfExportOptions options) { Document().ExportToPdf(stream); }
         public void ExportToXlsx(string path) { Document().ExportToXlsx(path); }
         public void ExportToXlsx(Stream stream) { Document().ExportToXlsx(stream); }
-        public void ExportToXlsx(string path, XlsxExportOptions options) { Document().ExportToXlsx(path); }
         public void ExportToXls(string path) { Document().ExportToXls(path); }
         public void ExportToXls(Stream stream) { Document().ExportToXls(stream); }
         public void ExportToHtml(string path) { Document().ExportToHtml(path); }
         public void ExportToHtml(Stream stream) { Document().ExportToHtml(stream); }
         public void ExportToText(string path) { Document().ExportToText(path); }
         public void ExportToText(Stream stream) { Document().ExportToText(stream); }
-        public void ExportToRtf(string path) { Document().ExportToRtf(path); }
 
         /// <summary>Prints the document's text on the named printer (the default one when empty).</summary>
         public void Print(string printerName)
@@ -164,24 +151,10 @@ namespace DevExpress.XtraReports.UI
 
         public void ShowPreviewDialog() { using (var form = PreviewForm.Create(this)) form.ShowDialog(); }
 
-        public void ShowRibbonPreview() { ShowPreview(); }
-
-        public void ShowRibbonPreviewDialog() { ShowPreviewDialog(); }
-
         public void LoadLayoutFromXml(Stream stream) { ReportLayout.Load(this, stream); }
         public void LoadLayout(Stream stream) { ReportLayout.Load(this, stream); }
-        public void LoadLayout(string path) { using (var fs = File.OpenRead(path)) ReportLayout.Load(this, fs); }
         public void SaveLayoutToXml(Stream stream) { ReportLayout.Save(this, stream); }
-        public void SaveLayoutToXml(string path) { using (var fs = File.Create(path)) ReportLayout.Save(this, fs); }
         public void SaveLayout(Stream stream) { ReportLayout.Save(this, stream); }
-        public void SaveLayout(string path) { SaveLayoutToXml(path); }
-
-        public static XtraReport FromStream(Stream stream, bool loadState)
-        {
-            var report = new XtraReport();
-            report.LoadLayout(stream);
-            return report;
-        }
     }
 
     /// <summary>Stand-in for the print preview: the created document as read-only text.</summary>
@@ -190,14 +163,8 @@ namespace DevExpress.XtraReports.UI
         internal static Form Create(XtraReport report)
         {
             var form = new Form { Text = report.DisplayName ?? report.Name ?? "Podgląd wydruku", Width = 800, Height = 900 };
-            form.Controls.Add(new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, Font = new Font(FontFamily.GenericMonospace, 9F), Text = report.PrintingSystem.Pages.Count == 0 ? CreateText(report) : report.PrintingSystem.GetText() });
+            form.Controls.Add(new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, Font = new Font(FontFamily.GenericMonospace, 9F), Text = report.Document().GetText() });
             return form;
-        }
-
-        private static string CreateText(XtraReport report)
-        {
-            report.CreateDocument();
-            return report.PrintingSystem.GetText();
         }
     }
 
@@ -208,8 +175,6 @@ namespace DevExpress.XtraReports.UI
         public PrintingSystemBase PrintingSystem { get { return Report.PrintingSystem; } }
         public void ShowPreview() { Report.ShowPreview(); }
         public void ShowPreviewDialog() { Report.ShowPreviewDialog(); }
-        public void ShowRibbonPreview() { Report.ShowPreview(); }
-        public void ShowRibbonPreviewDialog() { Report.ShowPreviewDialog(); }
         public void Print() { Report.Print(); }
         public void Print(string printerName) { Report.Print(printerName); }
         public DialogResult PrintDialog() { return Report.PrintDialog(); }
