@@ -47,6 +47,39 @@ namespace Faktury.Tests
             }
         }
 
+        [Fact]
+        public void InvoiceLayoutPrintsSourcelessDetailReportOnceAndListRowsInTableCells()
+        {
+            var contractor = new XRTableCell { Text = "Nabywca: Firma X" };
+            var contractorRow = new XRTableRow();
+            contractorRow.Cells.Add(contractor);
+            var contractorTable = new XRTable();
+            contractorTable.Rows.Add(contractorRow);
+            var contractorDetail = new DetailBand();
+            contractorDetail.Controls.Add(contractorTable);
+            var contractorReport = new DetailReportBand { Level = 0 };
+            contractorReport.Bands.Add(contractorDetail);
+
+            var positions = new[] { new Model { Numer = "Towar A" }, new Model { Numer = "Towar B" } }.ToList();
+            var positionsReport = new DetailReportBand { Level = 1, DataSource = positions };
+            var name = new XRTableCell();
+            var amount = new XRTableCell { Text = "10,00" };
+            name.DataBindings.Add("Text", positionsReport.DataSource, "Numer");
+            var row = new XRTableRow();
+            row.Cells.AddRange(new[] { name, amount });
+            var table = new XRTable();
+            table.Rows.Add(row);
+            var positionsDetail = new DetailBand();
+            positionsDetail.Controls.Add(table);
+            positionsReport.Bands.Add(positionsDetail);
+
+            var report = new XtraReport();
+            report.Bands.AddRange(new Band[] { new DetailBand(), positionsReport, contractorReport });
+            report.CreateDocument();
+
+            Assert.Equal(new[] { "Nabywca: Firma X", "Towar A\t10,00", "Towar B\t10,00" }, report.Pages.Single().Lines);
+        }
+
         public class Model
         {
             public string Numer { get; set; }

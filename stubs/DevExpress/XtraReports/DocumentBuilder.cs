@@ -39,8 +39,9 @@ namespace DevExpress.XtraReports.UI
 
         private void WalkReport(XtraReportBase owner)
         {
-            object dataSource = owner.DataSource ?? contexts.Select(c => c.DataSource).LastOrDefault(d => d != null);
-            var rows = Rows(dataSource, owner.DataMember, owner is XtraReport).ToList();
+            // A detail report with neither source nor member prints once; with a member only, it reads the enclosing source.
+            object dataSource = owner.DataSource ?? (string.IsNullOrEmpty(owner.DataMember) ? null : contexts.Select(c => c.DataSource).LastOrDefault(d => d != null));
+            var rows = Rows(dataSource, owner.DataMember).ToList();
             if (rows.Count == 0 && owner is DetailReportBand) return;
 
             PrintBands<TopMarginBand>(owner);
@@ -176,9 +177,9 @@ namespace DevExpress.XtraReports.UI
         }
 
         /// <summary>The rows a report or detail report prints: the data member's list, relative to the row of the enclosing level when there is one.</summary>
-        private IEnumerable<object> Rows(object dataSource, string dataMember, bool isReport)
+        private IEnumerable<object> Rows(object dataSource, string dataMember)
         {
-            if (dataSource == null) return isReport ? new object[] { null } : new object[0];
+            if (dataSource == null) return new object[] { null };
             object list = dataSource;
             if (!string.IsNullOrEmpty(dataMember))
             {
