@@ -35,17 +35,17 @@ namespace DevExpress.XtraPrinting
 
     public class XlsxExportOptionsEx : XlsxExportOptions
     {
+        // The stand-in grid export writes no sheet header, so this is never raised.
+#pragma warning disable CS0067
         public event CustomizeSheetHeaderEventHandler CustomizeSheetHeader;
-
-        /// <summary>Raised by a data-aware exporter before it writes the grid's rows.</summary>
-        public void RaiseCustomizeSheetHeader(ContextEventArgs e) { CustomizeSheetHeader?.Invoke(e); }
+#pragma warning restore CS0067
     }
 
     public class XlsExportOptionsEx : XlsExportOptions
     {
+        // The stand-in grid export writes no sheet header, so this is never raised.
+#pragma warning disable CS0067
         public event CustomizeSheetHeaderEventHandler CustomizeSheetHeader;
-
-        /// <summary>Raised by a data-aware exporter before it writes the grid's rows.</summary>
-        public void RaiseCustomizeSheetHeader(ContextEventArgs e) { CustomizeSheetHeader?.Invoke(e); }
+#pragma warning restore CS0067
     }
 }

@@ -106,11 +106,8 @@ namespace DevExpress.XtraPrinting
         public void ExportToPdf(Stream stream) { ExportToText(stream); }
         public void ExportToPdf(string path) { ExportToText(path); }
         public void ExportToXlsx(string path) { ExportToText(path); }
-        public void ExportToXlsx(Stream stream) { ExportToText(stream); }
         public void ExportToXls(string path) { ExportToText(path); }
-        public void ExportToXls(Stream stream) { ExportToText(stream); }
         public void ExportToHtml(string path) { ExportToText(path); }
-        public void ExportToHtml(Stream stream) { ExportToText(stream); }
     }
 
     public class PrintingSystem : PrintingSystemBase

@@ -102,11 +102,8 @@ namespace DevExpress.XtraReports.UI
         public void ExportToPdf(string path) { Document().ExportToPdf(path); }
         public void ExportToPdf(Stream stream) { Document().ExportToPdf(stream); }
         public void ExportToXlsx(string path) { Document().ExportToXlsx(path); }
-        public void ExportToXlsx(Stream stream) { Document().ExportToXlsx(stream); }
         public void ExportToXls(string path) { Document().ExportToXls(path); }
-        public void ExportToXls(Stream stream) { Document().ExportToXls(stream); }
         public void ExportToHtml(string path) { Document().ExportToHtml(path); }
-        public void ExportToHtml(Stream stream) { Document().ExportToHtml(stream); }
         public void ExportToText(string path) { Document().ExportToText(path); }
         public void ExportToText(Stream stream) { Document().ExportToText(stream); }
 
@@ -152,9 +149,7 @@ namespace DevExpress.XtraReports.UI
         public void ShowPreviewDialog() { using (var form = PreviewForm.Create(this)) form.ShowDialog(); }
 
         public void LoadLayoutFromXml(Stream stream) { ReportLayout.Load(this, stream); }
-        public void LoadLayout(Stream stream) { ReportLayout.Load(this, stream); }
         public void SaveLayoutToXml(Stream stream) { ReportLayout.Save(this, stream); }
-        public void SaveLayout(Stream stream) { ReportLayout.Save(this, stream); }
     }
 
     /// <summary>Stand-in for the print preview: the created document as read-only text.</summary>
@@ -166,18 +161,5 @@ namespace DevExpress.XtraReports.UI
             form.Controls.Add(new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, Font = new Font(FontFamily.GenericMonospace, 9F), Text = report.Document().GetText() });
             return form;
         }
-    }
-
-    public class ReportPrintTool : IDisposable
-    {
-        public ReportPrintTool(XtraReport report) { Report = report; }
-        public XtraReport Report { get; }
-        public PrintingSystemBase PrintingSystem { get { return Report.PrintingSystem; } }
-        public void ShowPreview() { Report.ShowPreview(); }
-        public void ShowPreviewDialog() { Report.ShowPreviewDialog(); }
-        public void Print() { Report.Print(); }
-        public void Print(string printerName) { Report.Print(printerName); }
-        public DialogResult PrintDialog() { return Report.PrintDialog(); }
-        public void Dispose() { }
     }
 }
