@@ -9,6 +9,7 @@ using Dalbeno.Ksef.DocumentModel.DocumentModel.Metadata;
 using Dalbeno.Ksef.DocumentModel.Helpers;
 using Dalbeno.Ksef.DocumentModel.DocumentModel.Config;
 using Dalbeno.Ksef.DocumentModel.Models;
+using PropertyDescriptor = Dalbeno.Ksef.DocumentModel.DocumentModel.Metadata.PropertyDescriptor;
 
 namespace Dalbeno.Ksef.DocumentModel.DocumentModel
 {
@@ -259,6 +260,12 @@ namespace Dalbeno.Ksef.DocumentModel.DocumentModel
 		public IElement GetElementByName(string name)
 		{
 			return ItemElements.FirstOrDefault(x => x.Name == name);
+		}
+
+		public void RefreshData()
+		{
+			foreach (var element in GetDescendants())
+				element.RefreshData();
 		}
 
 		public override string ToString()

@@ -8,7 +8,7 @@ namespace Dalbeno.Ksef.DocumentModel.Models
     /// <summary>
     /// GetNullableEnumValues presumably adds an empty choice to the values for nullable properties.
     /// </summary>
-    public interface IEnumDescriptor
+    public partial interface IEnumDescriptor
     {
         Type EnumType { get; }
         List<EnumValueInfo> GetEnumValues();

@@ -4,7 +4,7 @@ namespace Dalbeno.Ksef.DocumentModel.Models
     /// Marker only; it declares no members, so callers must know the concrete descriptor type to
     /// use it.
     /// </summary>
-    public interface IEnumDescriptor// – interface implemented by strongly typed enumeration descriptors.
+    public partial interface IEnumDescriptor// – interface implemented by strongly typed enumeration descriptors.
     {
     }
 }

@@ -1,3 +1,4 @@
+using Dalbeno.Ksef.DocumentModel.Models.Fa1v10e;
 #pragma warning disable
 
 namespace Dalbeno.Ksef.DocumentModel.Models

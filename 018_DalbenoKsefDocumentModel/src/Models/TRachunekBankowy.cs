@@ -1,3 +1,5 @@
+using Dalbeno.Ksef.DocumentModel.Models.Fa1v10e;
+using Dalbeno.Ksef.DocumentModel.Models.Fa2v10e;
 namespace Dalbeno.Ksef.DocumentModel.Models
 {
     using System.Xml.Serialization;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dalbeno.Ksef.DocumentModel.Models;
-using Dalbeno.Ksef.DocumentModel.Models.PropertyDescriptors;
 
 namespace Dalbeno.Ksef.DocumentModel.DocumentModel.Metadata
 {

@@ -4,6 +4,8 @@ using System.Linq;
 using Dalbeno.Ksef.DocumentModel.Helpers;
 using System.ComponentModel.DataAnnotations;
 using Dalbeno.Ksef.DocumentModel.Models;
+using MaxLengthAttribute = Dalbeno.Ksef.DocumentModel.Models.MaxLengthAttribute;
+using MinLengthAttribute = Dalbeno.Ksef.DocumentModel.Models.MinLengthAttribute;
 
 namespace Dalbeno.Ksef.DocumentModel.DocumentModel.Validation
 {

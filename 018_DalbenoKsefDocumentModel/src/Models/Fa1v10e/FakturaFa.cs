@@ -6,6 +6,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Xml;
 using System.Xml.Serialization;
+using Dalbeno.Ksef.DocumentModel.Models.Fa2v10e;
 
 namespace Dalbeno.Ksef.DocumentModel.Models.Fa1v10e {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XmlSchemaClassGenerator", "2.0.629.0")]

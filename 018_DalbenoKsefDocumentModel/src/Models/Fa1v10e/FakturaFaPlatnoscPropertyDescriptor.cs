@@ -1,4 +1,5 @@
 using Dalbeno.Ksef.DocumentModel.DocumentModel;
+using Dalbeno.Ksef.DocumentModel.Models.Fa2v10e;
 
 namespace Dalbeno.Ksef.DocumentModel.Models.Fa1v10e
 {

@@ -1,3 +1,4 @@
+using Dalbeno.Ksef.DocumentModel.Models.Fa2v10e;
 #pragma warning disable 1591
 
 namespace Dalbeno.Ksef.DocumentModel.Models.Fa1v10e

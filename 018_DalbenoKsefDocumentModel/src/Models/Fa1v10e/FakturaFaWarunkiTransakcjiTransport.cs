@@ -1,3 +1,4 @@
+using Dalbeno.Ksef.DocumentModel.Models.Fa2v10e;
 namespace Dalbeno.Ksef.DocumentModel.Models.Fa1v10e {
     using System.Collections.Generic;
     using System.Collections.ObjectModel;

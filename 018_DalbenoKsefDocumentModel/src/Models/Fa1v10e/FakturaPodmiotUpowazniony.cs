@@ -5,6 +5,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Xml.Serialization;
 using Dalbeno.Ksef.DocumentModel.Helpers;
+using Dalbeno.Ksef.DocumentModel.Models.Fa2v10e;
 
 namespace Dalbeno.Ksef.DocumentModel.Models.Fa1v10e
 {

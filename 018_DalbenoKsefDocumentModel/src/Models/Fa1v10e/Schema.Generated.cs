@@ -5,9 +5,8 @@ using System.Xml.Serialization;
 using System.Xml;
 using Dalbeno.Ksef.DocumentModel;
 using Dalbeno.Ksef.DocumentModel.Helpers;
-using Dalbeno.Ksef.DocumentModel.Ordering;
 using System.ComponentModel.DataAnnotations;
-using Dalbeno.Ksef.DocumentModel.Validation;
+using Dalbeno.Ksef.DocumentModel.DocumentModel.Validation;
 
 namespace Dalbeno.Ksef.DocumentModel.Models.Fa1v10e
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dalbeno.Ksef.DocumentModel.DocumentModel;
+using Dalbeno.Ksef.DocumentModel.Models.Fa2v10e;
 
 namespace Dalbeno.Ksef.DocumentModel.Models.Fa1v10e
 {

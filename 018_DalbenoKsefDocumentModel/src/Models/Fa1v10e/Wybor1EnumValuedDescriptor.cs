@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Dalbeno.Ksef.DocumentModel.Models.Fa1v10e;
 using Dalbeno.Ksef.DocumentModel.DocumentModel;
+using Dalbeno.Ksef.DocumentModel.Models.Fa2v10e;
 
 namespace Dalbeno.Ksef.DocumentModel.Models.Fa1v10e
 {

@@ -5,7 +5,6 @@ using System.Text;
 using System.ComponentModel.DataAnnotations;
 using System.Xml;
 using System.Xml.Serialization;
-using Dalbeno.Ksef.Validation;
 using Dalbeno.Ksef.DocumentModel.Models.Fa2v10e;
 
 

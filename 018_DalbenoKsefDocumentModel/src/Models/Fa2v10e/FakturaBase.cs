@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Xml;
 using System.Xml.Serialization;
-using Dalbeno.Ksef.Validation;
 using Dalbeno.Ksef.DocumentModel.Models.Fa2v10e;
 
 

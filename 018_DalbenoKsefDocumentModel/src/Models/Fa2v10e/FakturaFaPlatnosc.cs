@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
+using Dalbeno.Ksef.DocumentModel.Models.Fa1v10e;
 using System.Xml.Serialization;        
 namespace Dalbeno.Ksef.DocumentModel.Models.Fa2v10e
 {

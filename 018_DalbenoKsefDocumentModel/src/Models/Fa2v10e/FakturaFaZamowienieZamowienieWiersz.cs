@@ -1,5 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.Xml.Serialization;
+using Dalbeno.Ksef.DocumentModel.Models.Fa1v10e;
 
 namespace Dalbeno.Ksef.DocumentModel.Models.Fa2v10e
 {

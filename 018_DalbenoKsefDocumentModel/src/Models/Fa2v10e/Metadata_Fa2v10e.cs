@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Dalbeno.Ksef.DocumentModel.DocumentModel;
-using Dalbeno.Ksef.DocumentModel.DocumentModel.Fluent;
 using Dalbeno.Ksef.DocumentModel.DocumentModel.Validation;
 using Dalbeno.Ksef.DocumentModel.Helpers;
  

@@ -2,6 +2,7 @@ using System;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
+using Dalbeno.Ksef.DocumentModel.Models.Fa1v10e;
 
 namespace Dalbeno.Ksef.DocumentModel.Models.Fa2v10e {
     /// <remarks/>
