@@ -7,6 +7,10 @@ using Dalbeno.Ksef.Client.Services.Online;
 using Dalbeno.Ksef.Client.Signing;
 using Dalbeno.Ksef.DocumentModel.Helpers;
 using Dalbeno.Ksef.DocumentModel.Models;
+using DocumentTypeType = Dalbeno.Ksef.Client.Batch.Models.DocumentTypeType;
+using FormCodeType = Dalbeno.Ksef.Client.Batch.Models.FormCodeType;
+using ServiceType = Dalbeno.Ksef.Client.Batch.Models.ServiceType;
+using SubjectIdentifierByCompanyType = Dalbeno.Ksef.Client.Online.Models.SubjectIdentifierByCompanyType;
 
 namespace Dalbeno.Ksef.Client.Online
 {

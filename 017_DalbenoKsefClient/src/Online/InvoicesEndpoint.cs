@@ -1,4 +1,3 @@
-using Dalbeno.Ksef.Client.Online.Exceptions;
 using Dalbeno.Ksef.Client.Services;
 using Dalbeno.Ksef.Client.Services.Online;
 using Dalbeno.Ksef.Client.Signing;

@@ -1,3 +1,5 @@
+using Dalbeno.Ksef.Client.Services.Online;
+
 namespace Dalbeno.Ksef.Client.Online
 {
     public class OnlineSessionOptions

@@ -3,6 +3,7 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Xml.Serialization;
+using Dalbeno.Ksef.Client.Batch.Models;
 
 namespace Dalbeno.Ksef.Client.Online.Models;
 

@@ -5,6 +5,7 @@ namespace Dalbeno.Ksef.Client.Online.Models
     using System.ComponentModel.DataAnnotations;
     using System;
     using System.Xml.Serialization;
+    using Dalbeno.Ksef.Client.Batch.Models;
     
     
     /// <summary>

@@ -60,7 +60,7 @@ namespace Dalbeno.Ksef.Client.Online.Models
         
         public IEnumerable<System.Xml.Schema.XmlSchema> GetXmlSchemas()
         {
-            yield return XmlSchema.Read(new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(Ksef.Client.Resources.AuthRequest)), (sender, args) => { });
+            yield return XmlSchema.Read(new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(Dalbeno.Ksef.Client.Resources.AuthRequest)), (sender, args) => { });
         }
     }
 }
