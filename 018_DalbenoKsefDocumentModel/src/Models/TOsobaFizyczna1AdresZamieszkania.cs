@@ -1,4 +1,4 @@
-using Dalbeno.Ksef.DocumentModel.Models.Fa1v10e;
+using Dalbeno.Ksef.DocumentModel.Models.Fa2v10e;
 #pragma warning disable
 
 namespace Dalbeno.Ksef.DocumentModel.Models
