@@ -154,6 +154,11 @@ namespace Dalbeno.Ksef.DocumentModel.Models.Fa1v10e {
             }
         }
 
+        /// <summary>
+        /// The extension of an invoice's XML file, upper case, as callers compare it with an upper-cased path.
+        /// </summary>
+        public const string XmlExtension = ".XML";
+
         public Faktura() {
             this._podmiot3 = new System.Collections.ObjectModel.Collection<FakturaPodmiot3>();
         }
