@@ -12,7 +12,7 @@ using DataTableHelper = DatabaseLibraries.DatabaseObjectProvider.Helpers.DataTab
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
 {
-    public class KorektaSprzedazy : IDokumentPozycjeDoKSeF<CKorektaSprzedazy>, IAuditableDocument
+    public partial class KorektaSprzedazy : IDokumentPozycjeDoKSeF<CKorektaSprzedazy>, IAuditableDocument
     {
         public CKorektaSprzedazy Dokument { get; private set; }
 

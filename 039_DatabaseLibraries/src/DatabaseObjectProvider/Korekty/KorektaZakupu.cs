@@ -14,7 +14,7 @@ using System.Linq;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
 {
-    public class KorektaZakupu : IAuditableDocument, IDocumentSummary, IStawkiVATProvider
+    public partial class KorektaZakupu : IAuditableDocument, IDocumentSummary, IStawkiVATProvider
     {
         private CKorektaZakupu _dokument;
 
