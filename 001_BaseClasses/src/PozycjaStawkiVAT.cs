@@ -5,6 +5,25 @@ namespace BaseClasses
     /// </summary>
     public class PozycjaStawkiVAT
     {
+        public PozycjaStawkiVAT()
+        {
+        }
+
+        /// <summary>
+        /// A rate's totals in PLN, as a document of the currency waluta counts them.
+        /// </summary>
+        public PozycjaStawkiVAT(int stopaProcentowa, decimal kwotaVATPLN, decimal kwotaNettoPLN, decimal kwotaBruttoPLN, string waluta)
+        {
+            StopaProcentowa = stopaProcentowa;
+            StawkaVAT = StawkiVATHelper.ToActualString(stopaProcentowa);
+            KwotaVATPLN = kwotaVATPLN;
+            KwotaNettoPLN = kwotaNettoPLN;
+            KwotaBruttoPLN = kwotaBruttoPLN;
+            Waluta = waluta;
+        }
+
+        public string Waluta { get; set; }
+
         public string StawkaVAT { get; set; }
 
         public decimal KwotaNetto { get; set; }

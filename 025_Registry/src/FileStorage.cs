@@ -241,8 +241,9 @@ namespace Registry
                 TextReader tr;
                 // Для зашифрованных файлов.
                 var content = File.ReadAllText(this.FilePath);
-                // Content that does not start with the marker is parsed as plain DataSet XML.
-                if (content.StartsWith("scrambled_msg")) {
+                // Content that is not the encrypted wrapper element that Save writes is parsed as
+                // plain DataSet XML.
+                if (content.StartsWith("<PlvConnectorScrambled")) {
                     content = XDocument.Parse(content).Element("PlvConnectorScrambled").Value;
                     tr = new StringReader(SecurityHelper.DecryptString("scrambled_msg", content));
                 }

@@ -9,4 +9,22 @@ internal sealed class ResourceStrings {
     [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
     internal ResourceStrings() {
     }
+
+    internal static global::System.Resources.ResourceManager ResourceManager {
+        get {
+            if (object.ReferenceEquals(resourceMan, null)) {
+                resourceMan = new global::System.Resources.ResourceManager("Validation.ResourceStrings", typeof(ResourceStrings).Assembly);
+            }
+            return resourceMan;
+        }
+    }
+
+    /// <summary>
+    /// PKWiU code prefixes of the goods that call for split payment, one a line.
+    /// </summary>
+    internal static string KodyPKWiULiasty {
+        get {
+            return ResourceManager.GetString("KodyPKWiULiasty", resourceCulture);
+        }
+    }
 }

@@ -159,7 +159,7 @@ namespace BaseClasses.Enums
     { PozycjeDokumentu, PozycjePomin }
 
     public enum SposobPrzeliczeniaNaPLN
-    { PrzeliczeniePodstawyOpodatkowania, PrzeliczeniePodatku };
+    { PrzeliczeniePodstawyOpodatkowania, PrzeliczeniePodatku, PrzeliczeniePodatkuPoRabacie, PrzeliczenieTabeli };
 
     /// <summary>
     /// The Description text is what a UI bound to this enum can show, so changing it changes the

@@ -1,5 +1,4 @@
 using BaseClasses;
-using BaseClasses.Comparers;
 using BaseClasses.Enums;
 using static BaseClasses.Enums.Filtr;
 

@@ -1,5 +1,5 @@
 using System;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 
 namespace BaseClasses.Filters
 {

@@ -50,7 +50,7 @@ namespace BaseClasses.Helpers
             return (T)Convert.ChangeType(value, typeof(T));
         }
 
-        public static bool ToBool(object value)
+        public static bool ToBool(this object value)
         {
             // Only a boxed int is checked this way, so a long or short 1 falls through to the text
             // comparison.
@@ -77,7 +77,7 @@ namespace BaseClasses.Helpers
             return Convert.ToBoolean(value);
         }
 
-        public static bool ToBool(object value, bool defaultValue)
+        public static bool ToBool(this object value, bool defaultValue)
         {
             if (value == null || value == DBNull.Value)
             {
@@ -116,19 +116,19 @@ namespace BaseClasses.Helpers
             return Convert.ToBoolean(value);
         }
 
-        public static byte ToByte(object value)
+        public static byte ToByte(this object value)
         {
             return Convert.ToByte(value);
         }
 
-        public static byte ToByte(object value, byte defaultValue)
+        public static byte ToByte(this object value, byte defaultValue)
         {
             if (value == null || value == DBNull.Value) return defaultValue;
 
             return Convert.ToByte(value);
         }
 
-        public static byte[] ToByteArray(object value)
+        public static byte[] ToByteArray(this object value)
         {
             if (IsNull(value))
             {
@@ -138,12 +138,12 @@ namespace BaseClasses.Helpers
             return (byte[])value;
         }
 
-        public static DateTime ToDateTime(object value)
+        public static DateTime ToDateTime(this object value)
         {
             return Convert.ToDateTime(value);
         }
 
-        public static DateTime ToDateTime(object value, DateTime defaultValue)
+        public static DateTime ToDateTime(this object value, DateTime defaultValue)
         {
             if (value == null || value == DBNull.Value)
             {
@@ -175,18 +175,18 @@ namespace BaseClasses.Helpers
             }
         }
 
-        public static decimal ToDecimal(object value)
+        public static decimal ToDecimal(this object value)
         {
             return Convert.ToDecimal(value);
         }
 
-        public static decimal ToDecimal(object value, int precision)
+        public static decimal ToDecimal(this object value, int precision)
         {
             // Math.Round uses banker's rounding by default: 2.345 at precision 2 gives 2.34.
             return Math.Round(ToDecimal(value), precision);
         }
 
-        public static decimal ToDecimal(object value, decimal defaultValue)
+        public static decimal ToDecimal(this object value, decimal defaultValue)
         {
             if (value == null || value == DBNull.Value)
             {
@@ -199,27 +199,27 @@ namespace BaseClasses.Helpers
             return ToDecimal(value);
         }
 
-        public static decimal ToDecimal(object value, decimal defaultValue, int precision)
+        public static decimal ToDecimal(this object value, decimal defaultValue, int precision)
         {
             return Math.Round(ToDecimal(value, defaultValue), precision);
         }
 
-        public static decimal ToDecimalRounded(object value, int precision)
+        public static decimal ToDecimalRounded(this object value, int precision)
         {
             return Math.Round(ToDecimal(value), precision);
         }
 
-        public static decimal ToDecimalRounded(object value, decimal defaultValue, int precision)
+        public static decimal ToDecimalRounded(this object value, decimal defaultValue, int precision)
         {
             return Math.Round(ToDecimal(value, defaultValue), precision);
         }
 
-        public static double ToDouble(object value)
+        public static double ToDouble(this object value)
         {
             return Convert.ToDouble(value);
         }
 
-        public static double ToDouble(object value, double defaultValue)
+        public static double ToDouble(this object value, double defaultValue)
         {
             if (value == null || value == DBNull.Value)
             {
@@ -232,22 +232,22 @@ namespace BaseClasses.Helpers
             return Convert.ToDouble(value);
         }
 
-        public static double ToDoubleRounded(object value, int precision)
+        public static double ToDoubleRounded(this object value, int precision)
         {
             return Math.Round(ToDouble(value), precision);
         }
 
-        public static double ToDoubleRounded(object value, double defaultValue, int precision)
+        public static double ToDoubleRounded(this object value, double defaultValue, int precision)
         {
             return Math.Round(ToDouble(value, defaultValue), precision);
         }
 
-        public static float ToFloat(object value)
+        public static float ToFloat(this object value)
         {
             return Convert.ToSingle(value);
         }
 
-        public static Guid ToGuid(object value, object defaultValue = null)
+        public static Guid ToGuid(this object value, object defaultValue = null)
         {
             if (IsNull(value))
             {
@@ -263,17 +263,17 @@ namespace BaseClasses.Helpers
             return Guid.Parse(stringValue);
         }
 
-        public static Guid ToGuidOrEmpty(object value)
+        public static Guid ToGuidOrEmpty(this object value)
         {
             return ToGuid(value, Guid.Empty);
         }
 
-        public static int ToInt(object value)
+        public static int ToInt(this object value)
         {
             return Convert.ToInt32(value);
         }
 
-        public static int ToInt(object value, int defaultValue)
+        public static int ToInt(this object value, int defaultValue)
         {
             if (value == null || value == DBNull.Value)
             {
@@ -288,12 +288,12 @@ namespace BaseClasses.Helpers
             return Convert.ToInt32(value);
         }
 
-        public static long ToLong(object value)
+        public static long ToLong(this object value)
         {
             return Convert.ToInt64(value);
         }
 
-        public static long ToLong(object value, long defaultValue)
+        public static long ToLong(this object value, long defaultValue)
         {
             if (value == null || value == DBNull.Value)
             {
@@ -306,7 +306,7 @@ namespace BaseClasses.Helpers
             return Convert.ToInt64(value);
         }
 
-        public static bool? ToNullableBool(object value)
+        public static bool? ToNullableBool(this object value)
         {
             if (value == null || value == DBNull.Value)
             {
@@ -361,7 +361,7 @@ namespace BaseClasses.Helpers
             return value.Value;
         }
 
-        public static DateTime? ToNullableDateTime(object value)
+        public static DateTime? ToNullableDateTime(this object value)
         {
             if (value == null || value == DBNull.Value || string.IsNullOrWhiteSpace(value.ToString()))
             {
@@ -370,7 +370,7 @@ namespace BaseClasses.Helpers
             return Convert.ToDateTime(value);
         }
 
-        public static DateTimeOffset? ToNullableDateTimeOffset(object value)
+        public static DateTimeOffset? ToNullableDateTimeOffset(this object value)
         {
             if (value == null || value == DBNull.Value || string.IsNullOrWhiteSpace(value.ToString()))
             {
@@ -386,7 +386,7 @@ namespace BaseClasses.Helpers
             return null;
         }
 
-        public static decimal? ToNullableDecimal(object value)
+        public static decimal? ToNullableDecimal(this object value)
         {
             if (value == null || value == DBNull.Value)
             {
@@ -395,7 +395,7 @@ namespace BaseClasses.Helpers
             return Convert.ToDecimal(value);
         }
 
-        public static double? ToNullableDouble(object value)
+        public static double? ToNullableDouble(this object value)
         {
             if (value == null || value == DBNull.Value)
             {
@@ -404,7 +404,7 @@ namespace BaseClasses.Helpers
             return Convert.ToDouble(value);
         }
 
-        public static Guid? ToNullableGuid(object value)
+        public static Guid? ToNullableGuid(this object value)
         {
             // Empty text yields null, but whitespace reaches Guid.Parse and throws.
             if (value == null || value == DBNull.Value || string.IsNullOrEmpty(Convert.ToString(value)))
@@ -414,7 +414,7 @@ namespace BaseClasses.Helpers
             return Guid.Parse(Convert.ToString(value));
         }
 
-        public static int? ToNullableInt(object value)
+        public static int? ToNullableInt(this object value)
         {
             if (value == null || value == DBNull.Value)
             {
@@ -423,7 +423,7 @@ namespace BaseClasses.Helpers
             return Convert.ToInt32(value);
         }
 
-        public static long? ToNullableLong(object value)
+        public static long? ToNullableLong(this object value)
         {
             if (value == null || value == DBNull.Value)
             {

@@ -199,7 +199,7 @@ namespace BaseClasses.Helpers
     /// </summary>
     /// <param name="text"></param>
     /// <param name="returnType"></param>
-    public static string HashString(string text, HashReturnType returnType)
+    public static string HashString(this string text, HashReturnType returnType = HashReturnType.AsNormalText)
     {
       byte[] hash;
       using (HashAlgorithm hashAlgorithm = new SHA1CryptoServiceProvider())

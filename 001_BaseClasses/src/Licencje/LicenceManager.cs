@@ -2,7 +2,6 @@ using BaseClasses.Helpers;
 using BaseClasses.Interfaces;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Interfaces.Functional;
-using BaseClasses.Properties;
 using System;
 using System.Collections.Generic;
 using System.Linq;

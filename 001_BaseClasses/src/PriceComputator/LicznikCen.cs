@@ -13,7 +13,7 @@ namespace BaseClasses.PriceComputator
 	/// rate summaries and document totals from them. Codes 249..255 denote special rates and are
 	/// taxed at 0%.
 	/// </summary>
-	public class LicznikCen : IDocumentSummary, IStawkiVATProvider
+	public partial class LicznikCen : IDocumentSummary, IStawkiVATProvider
 	{
 		/// <summary>
 		/// Default of 6 decimals applies only through the parameterless constructor; the other
@@ -938,7 +938,7 @@ namespace BaseClasses.PriceComputator
 				OpisStawki[i].WartoscNetto = item.WartoscNetto;
 				OpisStawki[i].WartoscBrutto = item.WartoscBrutto;
 				OpisStawki[i].StawkaVat = item.StawkaVat;
-				OpisStawki[i].UstawWalute(item);
+				OpisStawki[i].CloneFrom(item);
 
 				swartoscNetto = LordaRel.DecimalRound(swartoscNetto + Convert.ToDecimal(item.WartoscNetto), 2);
 				swartoscBrutto = LordaRel.DecimalRound(swartoscBrutto + Convert.ToDecimal(item.WartoscBrutto), 2);
@@ -959,7 +959,7 @@ namespace BaseClasses.PriceComputator
 				OpisStawkiPoRabacie[i].WartoscNetto = item.WartoscNetto;
 				OpisStawkiPoRabacie[i].WartoscBrutto = item.WartoscBrutto;
 				OpisStawkiPoRabacie[i].StawkaVat = item.StawkaVat;
-				OpisStawkiPoRabacie[i].UstawWalute(item);
+				OpisStawkiPoRabacie[i].CloneFrom(item);
 			}
 
 			// Loaded data carries no discount, so the undiscounted totals equal the discounted
@@ -1109,7 +1109,7 @@ namespace BaseClasses.PriceComputator
 
 					// Exposes home-currency amounts. These come from COpisStawki, refreshed by
 					// Stawka(i) for currency documents.
-					yield return new PozycjaStawkiVAT(stawka.StawkaVat, stawka.KwotaVATPLN, stawka.KwotaNettoPLN, stawka.KwotaBruttoPLN, stawka.Waluta);
+					yield return new PozycjaStawkiVAT(stawka.StawkaVat, stawka.KwotaVATPLN, stawka.KwotaNettoPLN, stawka.KwotaBruttoPLN, stawka.KodWaluty);
 				}
 			}
 		}

@@ -14,4 +14,14 @@ namespace BaseClasses.Interfaces.Entities
 
         List<COpisStawki> StawkiDoKSeF { get; }
     }
+
+    /// <summary>
+    /// A document holder with its transaction mappings for KSeF.
+    /// </summary>
+    public interface IDokumentDoKSeF<TDokument> where TDokument : IIdentifiableDocument
+    {
+        TDokument Dokument { get; }
+
+        List<MapowanieTransakcjiKSeF> MapowanieTransakcji { get; set; }
+    }
 }

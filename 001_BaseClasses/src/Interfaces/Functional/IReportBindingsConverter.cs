@@ -1,5 +1,3 @@
-using BaseClasses.XmlReport;
-
 namespace BaseClasses.Interfaces.Functional
 {
     public interface IReportBindingsConverter

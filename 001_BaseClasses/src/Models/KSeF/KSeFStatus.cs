@@ -1,4 +1,3 @@
-using BaseClasses.Models.Gold;
 using System.Collections.Generic;
 
 namespace BaseClasses.Models.KSeF

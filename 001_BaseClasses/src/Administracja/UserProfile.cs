@@ -1,0 +1,85 @@
+using System;
+using BaseClasses.Helpers;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace BaseClasses.Administracja
+{
+    /// <summary>
+    /// A user of the program (table AdmUzytkownicy). Klucz seals the account's fields: an account
+    /// whose fields no longer give its Klucz is reported as damaged.
+    /// </summary>
+    public class UserProfile : ICustomPluginAccessLevel
+    {
+        public int Id { get; set; }
+
+        public string Nazwa { get; set; }
+
+        public string Opis { get; set; }
+
+        public string Haslo { get; set; }
+
+        public DateTime DataUtworzenia { get; set; }
+
+        public DateTime DataWaznosci { get; set; }
+
+        public string Klucz { get; set; }
+
+        public bool Admin { get; set; }
+
+        public PluginAccessLevel PluginAccessLevel { get; private set; } = new PluginAccessLevel();
+
+        public bool KontoPoprawne => Klucz == WyliczKlucz();
+
+        public bool KontoWazne => DataWaznosci >= DateTime.Today;
+
+        public void GenerujKlucz()
+        {
+            Klucz = WyliczKlucz();
+        }
+
+        /// <summary>
+        /// The text hashed is auzNazwa, auzHaslo, auzOpis, auzData, auzWaznosc and auzAdmin, one
+        /// after another.
+        /// </summary>
+        private string WyliczKlucz()
+        {
+            return Hash(string.Format("{0}{1}{2}{3}{4}{5}", Nazwa, Haslo, Opis,
+                DataUtworzenia.ToInvariantDateString(), DataWaznosci.ToInvariantDateString(),
+                Admin ? "1" : "0"));
+        }
+
+        /// <summary>
+        /// SHA-1 as Base64, the hash GlobalHelper.HashString gives by default.
+        /// </summary>
+        private static string Hash(string text)
+        {
+            using (var sha1 = SHA1.Create())
+            {
+                return Convert.ToBase64String(sha1.ComputeHash(Encoding.UTF8.GetBytes(text)));
+            }
+        }
+
+        public void SetCustomPluginAccessLevel(PluginAccessLevel pluginAccessLevel)
+        {
+            PluginAccessLevel = pluginAccessLevel ?? new PluginAccessLevel();
+        }
+
+        /// <summary>
+        /// An administrator reaches everything; anyone else whatever is not set to None or
+        /// NotExists for them.
+        /// </summary>
+        public bool HasAccessTo(string modul)
+        {
+            if (Admin)
+                return true;
+            var level = PluginAccessLevel[modul];
+            return level == AccessLevel.Full || level == AccessLevel.View;
+        }
+
+        public bool HasAccessTo(long modul)
+        {
+            return HasAccessTo(modul.ToString());
+        }
+    }
+}

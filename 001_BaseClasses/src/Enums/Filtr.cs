@@ -1,0 +1,62 @@
+namespace BaseClasses.Enums
+{
+    /// <summary>
+    /// The switches and values of the list filters.
+    /// </summary>
+    public static class Filtr
+    {
+        /// <summary>
+        /// Switch of one filter criterion: Off (the default) leaves the criterion out, Aktywny applies it.
+        /// </summary>
+        public enum Status
+        {
+            Off = 0,
+            Aktywny = 1
+        }
+
+        public enum Blokada
+        {
+            Zablokowane,
+            Odblokowane
+        }
+
+        public enum Rozliczenie
+        {
+            Rozliczone,
+            Nierozliczone
+        }
+
+        public enum Terminowosc
+        {
+            Terminowe,
+            Przeterminowane
+        }
+
+        public enum Mail
+        {
+            Wyslane,
+            NieWyslane
+        }
+
+        public enum StatusDetaliczny
+        {
+            WszystkieFaktury,
+            TylkoDetaliczne,
+            TylkoNieDetaliczne
+        }
+
+        public enum StatusPrzypisania
+        {
+            Dowolny,
+            Przypisane,
+            Nieprzypisane
+        }
+
+        public enum StatusZaksiegowania
+        {
+            Dowolny,
+            Zaksiegowane,
+            Niezaksiegowane
+        }
+    }
+}

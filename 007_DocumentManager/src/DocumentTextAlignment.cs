@@ -1,0 +1,13 @@
+namespace DocumentManager
+{
+    /// <summary>
+    /// Where a document button draws its caption.
+    /// </summary>
+    public enum DocumentTextAlignment
+    {
+        Default,
+        Center,
+        CenterToButton,
+        CenterToWindow
+    }
+}
