@@ -316,7 +316,8 @@ namespace DevExpress.XtraEditors
             get => EditValue is DateTime d ? d : EditValue is TimeSpan t ? DateTime.MinValue + t : DateTime.MinValue;
             set => EditValue = value;
         }
-        protected override void OnButtonClicked(EditorButton button) => Step(button.Kind == ButtonPredefines.SpinDown ? -1 : 1);
+        protected override bool IsSpin(EditorButton button) => button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.SpinUp;
+        protected override void OnButtonClicked(EditorButton button) => Step(IsSpin(button) ? (LastClickInUpperHalf ? 1 : -1) : button.Kind == ButtonPredefines.SpinDown ? -1 : 1);
         void Step(int sign) { if (!ReadOnly) Time = Time.AddMinutes(sign); }
         protected override void OnKeyDown(KeyEventArgs e)
         {
@@ -337,10 +338,12 @@ namespace DevExpress.XtraEditors
             set => EditValue = Properties.CheckRange(value);
         }
 
+        protected override bool IsSpin(EditorButton button) => button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.SpinUp;
         protected override void OnButtonClicked(EditorButton button)
         {
-            if (button.Kind == ButtonPredefines.SpinDown || button.Kind == ButtonPredefines.SpinLeft) Step(-1);
-            else if (button.Kind == ButtonPredefines.SpinUp || button.Kind == ButtonPredefines.SpinRight || button.Kind == ButtonPredefines.Combo) Step(1);
+            if (IsSpin(button)) Step(LastClickInUpperHalf ? 1 : -1);
+            else if (button.Kind == ButtonPredefines.SpinDown || button.Kind == ButtonPredefines.SpinLeft) Step(-1);
+            else if (button.Kind == ButtonPredefines.SpinRight) Step(1);
         }
         void Step(int sign) { if (!ReadOnly) Value = Value + sign * Properties.Increment; }
 

@@ -121,12 +121,13 @@ namespace DevExpress.XtraEditors
             foreach (EditorButton eb in Properties.Buttons)
             {
                 if (!eb.Visible) continue;
-                var b = new Button
+                var b = new EditorButtonControl(eb, IsSpin(eb))
                 {
-                    Text = eb.GetDisplayText(), Image = eb.Image, Enabled = eb.Enabled && Enabled, Tag = eb, Margin = Padding.Empty,
+                    Image = eb.Image, Enabled = eb.Enabled && Enabled, Margin = Padding.Empty,
                     Width = eb.Width > 0 ? eb.Width : 20, Height = Math.Max(18, box.Height), FlatStyle = FlatStyle.Flat, TabStop = false
                 };
-                b.Click += (s, e) => PerformClick((EditorButton)((Control)s).Tag);
+                b.MouseUp += (s, e) => LastClickInUpperHalf = e.Y < ((Control)s).Height / 2;
+                b.Click += (s, e) => PerformClick(((EditorButtonControl)s).Button);
                 buttons.Controls.Add(b);
             }
             buttons.ResumeLayout();
@@ -141,6 +142,10 @@ namespace DevExpress.XtraEditors
         }
 
         protected virtual void OnButtonClicked(EditorButton button) { }
+        /// <summary>Whether a button stands for a spin (up and down) pair.</summary>
+        protected virtual bool IsSpin(EditorButton button) => false;
+        /// <summary>Where the last click on a button fell (a spin button's upper half steps up).</summary>
+        protected bool LastClickInUpperHalf { get; private set; } = true;
         protected virtual void OnEditorClick() { }
 
         protected override void OnKeyDown(KeyEventArgs e)
@@ -149,6 +154,39 @@ namespace DevExpress.XtraEditors
             if (e.Handled) return;
             foreach (EditorButton b in Properties.Buttons)
                 if (b.Shortcut.IsExist && b.Shortcut.Key == e.KeyData) { PerformClick(b); e.Handled = true; return; }
+        }
+    }
+
+    /// <summary>A button of a ButtonEdit: its caption or image, else a glyph for its kind.</summary>
+    internal class EditorButtonControl : Button
+    {
+        readonly bool spin;
+        public EditorButtonControl(EditorButton button, bool spin) { Button = button; this.spin = spin; Text = button.Caption ?? ""; }
+        public EditorButton Button { get; }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!string.IsNullOrEmpty(Text) || Image != null) return;
+            var color = Enabled ? ForeColor : SystemColors.GrayText;
+            int cx = Width / 2, cy = Height / 2;
+            using (var brush = new SolidBrush(color))
+            {
+                void Tri(int y, bool up) => e.Graphics.FillPolygon(brush, up
+                    ? new[] { new Point(cx - 4, y + 2), new Point(cx + 4, y + 2), new Point(cx, y - 2) }
+                    : new[] { new Point(cx - 4, y - 2), new Point(cx + 4, y - 2), new Point(cx, y + 2) });
+                if (spin) { Tri(cy - 4, true); Tri(cy + 4, false); return; }
+                switch (Button.Kind)
+                {
+                    case ButtonPredefines.Combo: case ButtonPredefines.DropDown: case ButtonPredefines.Down: case ButtonPredefines.SpinDown: Tri(cy, false); break;
+                    case ButtonPredefines.Up: case ButtonPredefines.SpinUp: Tri(cy, true); break;
+                    case ButtonPredefines.Ellipsis: for (int i = -1; i <= 1; i++) e.Graphics.FillRectangle(brush, cx + i * 4 - 1, cy + 2, 2, 2); break;
+                    default:
+                        var sign = Button.GetDisplayText();
+                        if (sign.Length > 0) TextRenderer.DrawText(e.Graphics, sign, Font, ClientRectangle, color, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                        break;
+                }
+            }
         }
     }
 

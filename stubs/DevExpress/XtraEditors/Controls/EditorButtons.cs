@@ -84,25 +84,21 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButtonCollection Collection { get; internal set; }
         public int Index => Collection?.IndexOf(this) ?? -1;
 
-        /// <summary>The text a button shows: its caption, else a sign for its kind.</summary>
+        /// <summary>The text a button shows: its caption, else a sign for its kind (arrows and dots are painted).</summary>
         public string GetDisplayText()
         {
             if (!string.IsNullOrEmpty(caption) || Image != null) return caption ?? "";
             switch (kind)
             {
-                case ButtonPredefines.Combo: case ButtonPredefines.DropDown: case ButtonPredefines.Down: return "▾";
-                case ButtonPredefines.Ellipsis: return "…";
-                case ButtonPredefines.Close: case ButtonPredefines.Delete: case ButtonPredefines.Clear: return "×";
+                case ButtonPredefines.Close: case ButtonPredefines.Delete: case ButtonPredefines.Clear: return "x";
                 case ButtonPredefines.Plus: return "+";
-                case ButtonPredefines.Minus: return "−";
-                case ButtonPredefines.OK: return "✓";
-                case ButtonPredefines.Search: return "⌕";
-                case ButtonPredefines.Up: case ButtonPredefines.SpinUp: return "▴";
-                case ButtonPredefines.Left: case ButtonPredefines.SpinLeft: return "◂";
-                case ButtonPredefines.Right: case ButtonPredefines.SpinRight: return "▸";
-                case ButtonPredefines.SpinDown: return "▾";
-                case ButtonPredefines.Undo: return "↶";
-                case ButtonPredefines.Redo: return "↷";
+                case ButtonPredefines.Minus: return "-";
+                case ButtonPredefines.OK: return "OK";
+                case ButtonPredefines.Search: return "...";
+                case ButtonPredefines.Left: case ButtonPredefines.SpinLeft: return "<";
+                case ButtonPredefines.Right: case ButtonPredefines.SpinRight: return ">";
+                case ButtonPredefines.Undo: return "<-";
+                case ButtonPredefines.Redo: return "->";
                 default: return "";
             }
         }
