@@ -6,6 +6,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars
 {
@@ -40,8 +44,13 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>The base of every bar item: caption, image, visibility and the ItemClick it raises.</summary>
-    public class BarItem : Component
+    public class BarItem : Component, IBindableComponent
     {
+        private ControlBindingsCollection dataBindings;
+        private BindingContext bindingContext;
+        public ControlBindingsCollection DataBindings => dataBindings ?? (dataBindings = new ControlBindingsCollection(this));
+        public BindingContext BindingContext { get => bindingContext ?? (bindingContext = new BindingContext()); set => bindingContext = value; }
+
         private string caption = "";
         private bool enabled = true;
         private BarItemVisibility visibility;
@@ -69,6 +78,10 @@ namespace DevExpress.XtraBars
         public object Tag { get; set; }
         public int Width { get; set; }
         public bool CausesValidation { get; set; }
+        public BorderStyles Border { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public Guid CategoryGuid { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public IEnumerable<BarItemLink> Links => links;
         internal readonly List<BarItemLink> links = new List<BarItemLink>();
 
@@ -102,13 +115,11 @@ namespace DevExpress.XtraBars
             get
             {
                 if (ImageOptions.Image != null) return ImageOptions.Image;
-                var list = (ImageOptions.Images ?? Manager?.Images) as System.Collections.IList;
-                var imageList = (ImageOptions.Images ?? Manager?.Images) as ImageList;
+                var images = ImageOptions.Images ?? Manager?.Images;
                 int i = ImageOptions.ImageIndex;
-                if (imageList != null && i >= 0 && i < imageList.Images.Count) return imageList.Images[i];
-                if (list != null && i >= 0 && i < list.Count) return list[i] as Image;
-                var images = (ImageOptions.Images ?? Manager?.Images)?.GetType().GetProperty("Images")?.GetValue(ImageOptions.Images ?? Manager?.Images) as System.Collections.IList;
-                return images != null && i >= 0 && i < images.Count ? images[i] as Image : null;
+                if (images is ImageList imageList) return i >= 0 && i < imageList.Images.Count ? imageList.Images[i] : null;
+                if (images is SharedImageCollection shared) images = shared.ImageSource;
+                return (images as ImageCollection)?.Images[i];
             }
         }
 
@@ -176,9 +187,11 @@ namespace DevExpress.XtraBars
                 isChecked = value;
                 foreach (var v in Views) SetChecked(v);
                 CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, links.FirstOrDefault()));
+                BindableCheckedChanged?.Invoke(this, EventArgs.Empty);
             }
         }
         public bool BindableChecked { get => Checked; set => Checked = value; }
+        public event EventHandler BindableCheckedChanged;
         public event ItemClickEventHandler CheckedChanged;
 
         protected internal override void OnClick(BarItemLink link)
@@ -260,31 +273,54 @@ namespace DevExpress.XtraBars
         public int ButtonGroupsLayout { get; set; }
     }
 
+    /// <summary>An editor in a bar: the repository item's editor hosted in the strip.</summary>
     public class BarEditItem : BarItem
     {
         private object editValue;
-        public object Edit { get; set; }
+        public RepositoryItem Edit { get; set; }
         public int EditWidth { get; set; } = 100;
         public int EditHeight { get; set; } = -1;
-        public object EditValue { get => editValue; set { editValue = value; foreach (var v in Views) v.Text = editValue?.ToString() ?? ""; EditValueChanged?.Invoke(this, EventArgs.Empty); } }
+        public object EditValue
+        {
+            get => editValue;
+            set
+            {
+                if (Equals(editValue, value)) return;
+                editValue = value;
+                foreach (var l in links.OfType<BarEditItemLink>()) if (l.ActiveEditor != null) l.ActiveEditor.EditValue = value;
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
         public event EventHandler EditValueChanged;
         public event EventHandler ShownEditor;
         public event EventHandler HiddenEditor;
 
         internal override ToolStripItem CreateView(BarItemLink link, bool inMenu)
         {
-            var box = new ToolStripTextBox { Width = EditWidth };
-            box.TextChanged += (s, e) => { editValue = box.Text; EditValueChanged?.Invoke(this, EventArgs.Empty); };
-            box.GotFocus += (s, e) => ShownEditor?.Invoke(this, EventArgs.Empty);
-            box.LostFocus += (s, e) => HiddenEditor?.Invoke(this, EventArgs.Empty);
-            return box;
+            var editor = Edit != null ? Edit.CreateEditor() : new TextEdit();
+            editor.EditValue = editValue;
+            editor.Width = EditWidth;
+            if (EditHeight > 0) editor.Height = EditHeight;
+            editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
+            editor.GotFocus += (s, e) => ShownEditor?.Invoke(this, EventArgs.Empty);
+            editor.LostFocus += (s, e) => HiddenEditor?.Invoke(this, EventArgs.Empty);
+            if (link is BarEditItemLink editLink) editLink.ActiveEditor = editor;
+            return new ToolStripControlHost(editor) { AutoSize = false, Width = EditWidth };
         }
 
         internal override void UpdateView(ToolStripItem view, BarItemLink link)
         {
-            base.UpdateView(view, link);
-            view.Text = editValue?.ToString() ?? "";
+            view.Enabled = Enabled;
+            view.Visible = Visibility != BarItemVisibility.Never && Visibility != BarItemVisibility.OnlyInCustomizing && (link?.Visible ?? true);
+            view.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
+            if (link != null && link.Width > 0) view.Width = link.Width;
         }
+    }
+
+    public class BarEditItemLink : BarItemLink
+    {
+        internal BarEditItemLink(BarItem item) : base(item) { }
+        public BaseEdit ActiveEditor { get; internal set; }
     }
 
     /// <summary>One appearance of an item in a bar, sub menu or popup menu.</summary>
@@ -298,6 +334,8 @@ namespace DevExpress.XtraBars
         public string UserCaption { get; set; }
         internal BarItemPaintStyle? UserPaintStyle { get; set; }
         public object Data { get; set; }
+        public int Width { get => width; set { width = value; Item.UpdateViews(); } }
+        private int width;
         public BarLinkContainerItem OwnerItem { get; internal set; }
 
         internal ToolStripItem CreateView(bool inMenu)
@@ -341,12 +379,12 @@ namespace DevExpress.XtraBars
         public BarItemLink Add(BarItem item) => Add(item, false);
         public BarItemLink Add(BarItem item, bool beginGroup)
         {
-            var link = item is BarCheckItem ? new BarCheckItemLink(item) : new BarItemLink(item);
+            var link = item is BarCheckItem ? new BarCheckItemLink(item) : item is BarEditItem ? new BarEditItemLink(item) : new BarItemLink(item);
             link.BeginGroup = beginGroup;
             Add(link);
             return link;
         }
-        public BarItemLink Insert(int index, BarItem item) { var link = new BarItemLink(item); Insert(index, link); return link; }
+        public BarItemLink Insert(int index, BarItem item) { var link = item is BarEditItem ? new BarEditItemLink(item) : new BarItemLink(item); Insert(index, link); return link; }
         public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
         public void Remove(BarItem item) { foreach (var l in this.Where(l => l.Item == item).ToList()) Remove(l); }
 

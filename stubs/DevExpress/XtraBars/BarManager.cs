@@ -6,6 +6,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
 
 namespace DevExpress.XtraBars
 {
@@ -160,6 +162,8 @@ namespace DevExpress.XtraBars
         public Point FloatLocation { get; set; }
         public Size FloatSize { get; set; }
         public bool Visible { get; set; } = true;
+        public int BarItemVertIndent { get; set; }
+        public int BarItemHorzIndent { get; set; }
         public BarOptions OptionsBar { get; } = new BarOptions();
         public LinksInfo LinksPersistInfo { get; }
         public BarItemLinkCollection ItemLinks { get; }
@@ -196,9 +200,24 @@ namespace DevExpress.XtraBars
         public Size DefaultLargeGlyphSize { get; set; }
     }
 
+    public class BarAppearances
+    {
+        public StateAppearances BarAppearance { get; } = new StateAppearances();
+    }
+
+    public class StateAppearances
+    {
+        public AppearanceObject Normal { get; } = new AppearanceObject();
+        public AppearanceObject Hovered { get; } = new AppearanceObject();
+        public AppearanceObject Pressed { get; } = new AppearanceObject();
+        public AppearanceObject Disabled { get; } = new AppearanceObject();
+    }
+
     /// <summary>Shared look settings of bar managers.</summary>
     public class BarAndDockingController : Component, ISupportInitialize
     {
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public BarAppearances AppearancesBar { get; } = new BarAppearances();
         public BarAndDockingController() { }
         public BarAndDockingController(IContainer container) { container?.Add(this); }
         public BarAndDockingControllerPropertiesBar PropertiesBar { get; } = new BarAndDockingControllerPropertiesBar();

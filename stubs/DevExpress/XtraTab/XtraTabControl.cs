@@ -6,6 +6,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraTab
 {
@@ -58,6 +60,24 @@ namespace DevExpress.XtraTab
         }
 
         public TabOrientation HeaderOrientation { get; set; }
+        public DefaultBoolean ShowHeaderFocus { get; set; }
+        public BorderStyles BorderStyle { get; set; }
+        public BorderStyles BorderStylePage { get; set; }
+
+        /// <summary>False hides the page headers; only the selected page shows.</summary>
+        public DefaultBoolean ShowTabHeader
+        {
+            get => showTabHeader;
+            set
+            {
+                showTabHeader = value;
+                bool hide = value == DefaultBoolean.False;
+                Appearance = hide ? TabAppearance.FlatButtons : TabAppearance.Normal;
+                SizeMode = hide ? TabSizeMode.Fixed : TabSizeMode.Normal;
+                ItemSize = hide ? new Size(0, 1) : Size.Empty;
+            }
+        }
+        private DefaultBoolean showTabHeader;
         public object Images { get; set; }
 
         public event TabPageChangedEventHandler SelectedPageChanged;
@@ -174,5 +194,15 @@ namespace DevExpress.XtraTab
         public Image Image { get; set; }
         public int TabPageWidth { get; set; }
         public string Tooltip { get; set; }
+        public new PageAppearance Appearance { get; } = new PageAppearance();
+    }
+
+    public class PageAppearance
+    {
+        public AppearanceObject Header { get; } = new AppearanceObject();
+        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
+        public AppearanceObject HeaderHotTracked { get; } = new AppearanceObject();
+        public AppearanceObject HeaderDisabled { get; } = new AppearanceObject();
+        public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 }
