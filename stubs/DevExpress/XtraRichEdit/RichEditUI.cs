@@ -127,6 +127,8 @@ namespace DevExpress.XtraRichEdit.UI
     public class ToggleTextCaseItem : RichEditCommandBarCheckItem { }
     public class ToggleShowHorizontalRulerItem : RichEditCommandBarCheckItem { }
     public class ToggleShowVerticalRulerItem : RichEditCommandBarCheckItem { }
+    public class ToggleFontSuperscriptItem : RichEditCommandBarCheckItem { }
+    public class ToggleFontSubscriptItem : RichEditCommandBarCheckItem { }
     public class ChangeTextCaseItem : BarSubItem { }
     public class ChangeParagraphLineSpacingItem : BarSubItem { }
     public class ChangeFontNameItem : BarEditItem { }
