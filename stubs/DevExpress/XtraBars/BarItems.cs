@@ -130,11 +130,10 @@ namespace DevExpress.XtraBars
             view.Enabled = Enabled;
             view.Visible = Visibility != BarItemVisibility.Never && Visibility != BarItemVisibility.OnlyInCustomizing && (link?.Visible ?? true);
             view.Image = ViewImage;
+            // In menus a link shows caption and image; in a bar, Standard shows only the image when there is one.
             var style = link != null && link.UserPaintStyle.HasValue ? link.UserPaintStyle.Value : PaintStyle;
-            view.DisplayStyle = style == BarItemPaintStyle.CaptionGlyph || view.Owner is ToolStripDropDownMenu
-                ? ToolStripItemDisplayStyle.ImageAndText
-                : style == BarItemPaintStyle.Standard && view.Image != null && !(view is ToolStripMenuItem && view.OwnerItem != null) ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.ImageAndText;
-            if (view.Image == null) view.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            bool imageOnly = view.Image != null && !(link?.InMenu ?? false) && style == BarItemPaintStyle.Standard;
+            view.DisplayStyle = view.Image == null ? ToolStripItemDisplayStyle.Text : imageOnly ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.ImageAndText;
             view.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
         }
 
@@ -252,7 +251,7 @@ namespace DevExpress.XtraBars
             view.DropDownOpening += (s, e) =>
             {
                 Popup?.Invoke(this, EventArgs.Empty);
-                view.DropDownItems.Clear();
+                foreach (var old in view.DropDownItems.Cast<ToolStripItem>().ToList()) old.Dispose();
                 BarItemLink.Fill(view.DropDownItems, ItemLinks, true);
             };
             view.DropDownClosed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
@@ -338,8 +337,11 @@ namespace DevExpress.XtraBars
         private int width;
         public BarLinkContainerItem OwnerItem { get; internal set; }
 
+        internal bool InMenu { get; private set; }
+
         internal ToolStripItem CreateView(bool inMenu)
         {
+            InMenu = inMenu;
             var view = Item.CreateView(this, inMenu);
             view.Tag = this;
             Item.Views.Add(view);
