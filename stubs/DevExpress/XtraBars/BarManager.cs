@@ -99,7 +99,7 @@ namespace DevExpress.XtraBars
         internal Bars(BarManager manager) { this.manager = manager; }
         public void AddRange(Bar[] bars) { foreach (var b in bars) Add(b); }
         public Bar this[string name] => this.FirstOrDefault(b => b.BarName == name);
-        protected override void InsertItem(int index, Bar item) { item.Manager = manager; base.InsertItem(index, item); }
+        protected override void InsertItem(int index, Bar item) { item.Manager = manager; base.InsertItem(index, item); manager.Build(); }
     }
 
     public class BarItems : Collection<BarItem>

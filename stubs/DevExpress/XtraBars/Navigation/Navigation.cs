@@ -145,10 +145,17 @@ namespace DevExpress.XtraBars.Navigation
         private void ShowSelected()
         {
             SuspendLayout();
-            foreach (var p in Controls.OfType<NavigationPageBase>().Where(p => p != selected).ToList()) Controls.Remove(p);
-            if (selected != null && selected.Parent != this) { Controls.Add(selected); selected.BringToFront(); }
+            if (selected != null && selected.Parent != this) Controls.Add(selected);
+            foreach (var p in Controls.OfType<NavigationPageBase>()) p.Visible = p == selected;
+            selected?.BringToFront();
             UpdateHeaders();
             ResumeLayout();
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (e.Control is NavigationPageBase page) page.Visible = page == selected;
         }
 
         internal virtual void UpdateHeaders() { }
