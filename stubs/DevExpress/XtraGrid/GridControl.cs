@@ -1,0 +1,150 @@
+// Stands in for DevExpress.XtraGrid.GridControl: a WinForms DataGridView that shows its main view's rows.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace DevExpress.XtraGrid
+{
+    public class GridControl : UserControl, ISupportInitialize
+    {
+        public const int InvalidRowHandle = int.MinValue;
+        public const int NewItemRowHandle = int.MinValue + 1;
+        public const int AutoFilterRowHandle = int.MinValue + 2;
+
+        private object dataSource;
+        private string dataMember = "";
+        private BaseView mainView;
+
+        public GridControl()
+        {
+            Grid = new DataGridView
+            {
+                Dock = DockStyle.Fill, VirtualMode = true, AutoGenerateColumns = false, AllowUserToAddRows = false,
+                AllowUserToDeleteRows = false, RowHeadersWidth = 24, SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+                BackgroundColor = SystemColors.Window, BorderStyle = BorderStyle.None
+            };
+            Controls.Add(Grid);
+            ViewCollection = new ViewCollection(this);
+            LevelTree = new GridLevelNode { Grid = this };
+        }
+
+        /// <summary>The WinForms grid that draws the main view.</summary>
+        internal DataGridView Grid { get; }
+
+        public object DataSource
+        {
+            get => dataSource;
+            set { dataSource = value; OnDataChanged(); }
+        }
+
+        public string DataMember
+        {
+            get => dataMember;
+            set { dataMember = value ?? ""; OnDataChanged(); }
+        }
+
+        public BaseView MainView
+        {
+            get => mainView;
+            set
+            {
+                if (mainView == value) return;
+                mainView?.Detach();
+                mainView = value;
+                if (value == null) return;
+                if (!ViewCollection.Contains(value)) ViewCollection.Add(value);
+                value.GridControl = this;
+                value.Attach();
+            }
+        }
+
+        public BaseView DefaultView => mainView;
+        public BaseView FocusedView { get => mainView; set { } }
+        public ViewCollection ViewCollection { get; }
+        public GridLevelNode LevelTree { get; }
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public object MenuManager { get; set; }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
+        public bool UseEmbeddedNavigator { get; set; }
+        public bool ShowOnlyPredefinedDetails { get; set; }
+        internal bool Initializing { get; private set; }
+
+        public void BeginInit() => Initializing = true;
+
+        public void EndInit()
+        {
+            Initializing = false;
+            OnDataChanged();
+        }
+
+        public void BeginUpdate() => Grid.SuspendLayout();
+        public void EndUpdate() { Grid.ResumeLayout(); RefreshDataSource(); }
+
+        public void RefreshDataSource() => mainView?.RefreshData();
+
+        public void ForceInitialize() => OnDataChanged();
+
+        private void OnDataChanged()
+        {
+            if (Initializing) return;
+            foreach (BaseView view in ViewCollection) view.OnDataSourceChanged();
+        }
+
+        public void ShowPrintPreview() { }
+        public void ShowRibbonPrintPreview() { }
+        public void Print() { }
+    }
+
+    public class ViewCollection : Collection<BaseView>
+    {
+        private readonly GridControl owner;
+        internal ViewCollection(GridControl owner) { this.owner = owner; }
+
+        public void AddRange(BaseView[] views)
+        {
+            foreach (BaseView view in views) if (!Contains(view)) Add(view);
+        }
+
+        protected override void InsertItem(int index, BaseView item)
+        {
+            base.InsertItem(index, item);
+            if (item.GridControl == null) item.GridControl = owner;
+        }
+    }
+
+    /// <summary>A detail level of the grid: a relation name and the view that shows it.</summary>
+    public class GridLevelNode
+    {
+        public GridLevelNode() { Nodes = new GridLevelNodeCollection(); }
+        public GridControl Grid { get; internal set; }
+        public string RelationName { get; set; }
+        public BaseView LevelTemplate { get; set; }
+        public GridLevelNodeCollection Nodes { get; }
+    }
+
+    public class GridLevelNodeCollection : Collection<GridLevelNode>
+    {
+        public void AddRange(GridLevelNode[] nodes) { foreach (GridLevelNode n in nodes) Add(n); }
+        public GridLevelNode Add(string relationName, BaseView template)
+        {
+            var node = new GridLevelNode { RelationName = relationName, LevelTemplate = template };
+            Add(node);
+            return node;
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    /// <summary>The editors a grid or tree list holds for its columns.</summary>
+    public class RepositoryItemCollection : Collection<RepositoryItem>
+    {
+        public void AddRange(RepositoryItem[] items) { foreach (RepositoryItem item in items) Add(item); }
+    }
+}
