@@ -83,6 +83,31 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public virtual GridColumn CreateColumn() => new GridColumn();
 
+        private DevExpress.XtraGrid.Controls.FindControl findControl;
+
+        /// <summary>The find panel, made when first asked for and placed above the grid.</summary>
+        internal DevExpress.XtraGrid.Controls.FindControl FindControl
+        {
+            get
+            {
+                if (findControl == null && GridControl != null)
+                {
+                    findControl = new DevExpress.XtraGrid.Controls.FindControl(this) { Visible = false };
+                    GridControl.Controls.Add(findControl);
+                    GridControl.Grid.BringToFront();
+                }
+                return findControl;
+            }
+        }
+
+        internal void SetFindPanelVisible(bool visible, int findDelay)
+        {
+            if (FindControl == null) return;
+            FindControl.FindDelay = findDelay;
+            FindControl.Visible = visible;
+            if (visible) FindControl.FindEdit.EditValue = findText;
+        }
+
         // ---- data ----
 
         internal override void OnDataSourceChanged()
@@ -205,6 +230,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ApplyFindFilter(string text)
         {
             findText = text ?? "";
+            if (findControl != null && Convert.ToString(findControl.FindEdit.EditValue) != findText) findControl.FindEdit.EditValue = findText;
             RefreshData();
         }
 

@@ -115,18 +115,3 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool Allow { get; set; }
     }
 }
-
-namespace DevExpress.Data
-{
-    /// <summary>Lets a custom summary handler read other fields of the row being summed.</summary>
-    public static class CustomSummaryEventArgsExtensions
-    {
-        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<CustomSummaryEventArgs, Func<int, string, object>> rowValues =
-            new System.Runtime.CompilerServices.ConditionalWeakTable<CustomSummaryEventArgs, Func<int, string, object>>();
-
-        internal static void SetRowValues(this CustomSummaryEventArgs e, Func<int, string, object> rowValue) => rowValues.Add(e, rowValue);
-
-        public static object GetValue(this CustomSummaryEventArgs e, string fieldName) =>
-            rowValues.TryGetValue(e, out var rowValue) ? rowValue(e.RowHandle, fieldName) : null;
-    }
-}

@@ -105,6 +105,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal override void ApplyGridOptions(DataGridView g)
         {
+            if (OptionsFind.AlwaysVisible && !IsFindPanelVisible) ShowFindPanel();
             g.RowHeadersVisible = OptionsView.ShowIndicator;
             g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
             g.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
@@ -157,7 +158,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 case SummaryItemType.Max: return values.Count == 0 ? null : values.Max();
                 case SummaryItemType.Custom:
                     var e = new CustomSummaryEventArgs(GridControl.InvalidRowHandle, null, null, 0, CustomSummaryProcess.Start, item);
-                    e.SetRowValues((h, f) => GetRowCellValue(h, f));
+                    e.FieldValueGetter = f => GetRowCellValue(e.RowHandle, f);
                     CustomSummaryCalculate?.Invoke(this, e);
                     for (int h = 0; h < RowCount; h++)
                     {
@@ -227,8 +228,18 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (dc.Tag is GridColumn c) c.Width = dc.Width;
         }
 
-        public void ShowFindPanel() => IsFindPanelVisible = true;
-        public void HideFindPanel() { IsFindPanelVisible = false; ApplyFindFilter(""); }
+        public void ShowFindPanel()
+        {
+            IsFindPanelVisible = true;
+            SetFindPanelVisible(true, OptionsFind.FindDelay);
+        }
+
+        public void HideFindPanel()
+        {
+            IsFindPanelVisible = false;
+            SetFindPanelVisible(false, OptionsFind.FindDelay);
+            if (OptionsFind.ClearFindOnClose) ApplyFindFilter("");
+        }
         public void ClearGrouping() { foreach (GridColumn c in Columns) c.GroupIndex = -1; }
         public void ExpandAllGroups() { }
         public void CollapseAllGroups() { }

@@ -1,5 +1,6 @@
 // Stands in for DevExpress.XtraGrid.Views.Grid.ViewInfo: what lies under a point of a grid view.
 using System.Drawing;
+using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 
@@ -32,13 +33,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public int RowHandle { get; }
         public Rectangle Bounds { get; }
         public object CellValue { get; set; }
-        public GridCellEditViewInfo ViewInfo { get; } = new GridCellEditViewInfo();
-    }
-
-    /// <summary>What a cell's editor shows beside its text: here the error icon and its tooltip.</summary>
-    public class GridCellEditViewInfo
-    {
-        public string ErrorIconText { get; set; }
-        public bool ShowErrorIcon { get; set; }
+        public BaseEditViewInfo ViewInfo { get; } = new BaseEditViewInfo();
     }
 }
