@@ -1,5 +1,8 @@
 // Stands in for DevExpress.XtraGrid.GridControl: a WinForms DataGridView that shows its main view's rows.
 using System;
+using System.Collections;
+using System.Data;
+using System.Linq;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -146,5 +149,29 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemCollection : Collection<RepositoryItem>
     {
         public void AddRange(RepositoryItem[] items) { foreach (RepositoryItem item in items) Add(item); }
+    }
+}
+
+namespace DevExpress.XtraGrid
+{
+    /// <summary>The rows and fields of a data source: a DataTable, DataView, DataSet with a member, BindingSource or list.</summary>
+    internal static class DataSourceHelper
+    {
+        public static IList GetList(object source, string member)
+        {
+            if (source is DataSet ds && !string.IsNullOrEmpty(member) && ds.Tables.Contains(member)) return ds.Tables[member].DefaultView;
+            if (source is IListSource listSource) source = listSource.GetList();
+            return source as IList ?? (source is IEnumerable e && !(source is string) ? e.Cast<object>().ToList() : null);
+        }
+
+        public static PropertyDescriptorCollection GetProperties(IList list)
+        {
+            if (list is ITypedList typed) return typed.GetItemProperties(null);
+            Type itemType = list?.GetType().GetInterfaces().Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>))
+                .Select(i => i.GetGenericArguments()[0]).FirstOrDefault();
+            if (itemType != null && itemType != typeof(object)) return TypeDescriptor.GetProperties(itemType);
+            if (list != null && list.Count > 0 && list[0] != null) return TypeDescriptor.GetProperties(list[0]);
+            return new PropertyDescriptorCollection(null);
+        }
     }
 }

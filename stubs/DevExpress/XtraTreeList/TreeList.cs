@@ -108,8 +108,8 @@ namespace DevExpress.XtraTreeList
         {
             if (initializing || dataSource == null) { RebuildView(); return; }
             object focusedKey = focusedNode == null ? null : GetKey(focusedNode);
-            list = ListBindingHelper.GetList(dataSource, DataMember) as IList;
-            properties = ListBindingHelper.GetListItemProperties(dataSource, DataMember, null);
+            list = DevExpress.XtraGrid.DataSourceHelper.GetList(dataSource, DataMember);
+            properties = DevExpress.XtraGrid.DataSourceHelper.GetProperties(list);
             if (Columns.Count == 0) PopulateColumns();
             BeginUpdate();
             Nodes.ClearCore();

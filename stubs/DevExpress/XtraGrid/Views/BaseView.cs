@@ -28,7 +28,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public string ViewCaption { get; set; }
         public bool IsFocusedView => GridControl != null && GridControl.FocusedView == this;
         public BaseView ParentView { get; internal set; }
-        public object DataSource => GridControl == null ? null : ListBindingHelper.GetList(GridControl.DataSource, GridControl.DataMember);
+        public object DataSource => GridControl == null ? null : DataSourceHelper.GetList(GridControl.DataSource, GridControl.DataMember);
         protected internal bool IsInitializing { get; private set; }
         protected int UpdateLevel { get; private set; }
 

@@ -115,9 +115,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (IsInitializing || GridControl == null || GridControl.Initializing) return;
             if (boundList != null) boundList.ListChanged -= OnListChanged;
             object source = GridControl.DataSource;
-            list = source == null ? null : ListBindingHelper.GetList(source, GridControl.DataMember) as IList;
-            properties = source == null ? new PropertyDescriptorCollection(null)
-                : ListBindingHelper.GetListItemProperties(source, GridControl.DataMember, null);
+            list = source == null ? null : DataSourceHelper.GetList(source, GridControl.DataMember);
+            properties = DataSourceHelper.GetProperties(list);
             boundList = list as IBindingList;
             if (boundList != null) boundList.ListChanged += OnListChanged;
             if (Columns.Count == 0) PopulateColumns();
