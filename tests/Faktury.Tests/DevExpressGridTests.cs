@@ -5,6 +5,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
 using Xunit;
 
 namespace Faktury.Tests
@@ -45,6 +46,31 @@ namespace Faktury.Tests
 
 				view.SetRowCellValue(0, colNazwa, "Gamma");
 				Assert.Equal("Gamma", table.Rows[1]["Nazwa"]);
+			}
+		}
+
+		[Fact]
+		public void TreeListBuildsNodesFromKeyAndParentFields_AndChecksRecursively()
+		{
+			var table = new DataTable();
+			table.Columns.Add("ID", typeof(int));
+			table.Columns.Add("Parent", typeof(int));
+			table.Columns.Add("Nazwa", typeof(string));
+			table.Rows.Add(1, 0, "Dokumenty");
+			table.Rows.Add(2, 1, "Faktury");
+			table.Rows.Add(3, 1, "Paragony");
+
+			using (var tree = new TreeList { KeyFieldName = "ID", ParentFieldName = "Parent", RootValue = 0 })
+			{
+				tree.DataSource = table;
+				tree.OptionsBehavior.AllowRecursiveNodeChecking = true;
+
+				Assert.Single(tree.Nodes);
+				Assert.Equal("Faktury", tree.FindNodeByKeyID(2)["Nazwa"]);
+				tree.FindNodeByKeyID(2).Checked = true;
+				Assert.Equal(System.Windows.Forms.CheckState.Indeterminate, tree.Nodes[0].CheckState);
+				tree.Nodes[0].Checked = true;
+				Assert.True(tree.FindNodeByKeyID(3).Checked);
 			}
 		}
 	}

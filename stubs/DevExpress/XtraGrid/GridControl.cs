@@ -99,6 +99,9 @@ namespace DevExpress.XtraGrid
             foreach (BaseView view in ViewCollection) view.OnDataSourceChanged();
         }
 
+        public void ExportToXlsx(string filePath, object options = null) => (mainView as ColumnView)?.ExportToXlsx(filePath, options);
+        public void ExportToXls(string filePath, object options = null) => (mainView as ColumnView)?.ExportToXls(filePath, options);
+        public void ExportToPdf(string filePath, object options = null) => (mainView as ColumnView)?.ExportToPdf(filePath, options);
         public void ShowPrintPreview() { }
         public void ShowRibbonPrintPreview() { }
         public void Print() { }

@@ -35,7 +35,7 @@ namespace DevExpress.XtraTreeList
         public bool ShowCheckBoxes { get; set; }
         public bool ShowIndicator { get; set; } = true;
         public bool ShowColumns { get; set; } = true;
-        public bool ShowTreeLines { get; set; } = true;
+        public DefaultBoolean ShowTreeLines { get; set; }
         public bool ShowHorzLines { get; set; } = true;
         public bool ShowVertLines { get; set; } = true;
         public bool ShowRoot { get; set; } = true;

@@ -348,7 +348,7 @@ namespace DevExpress.XtraTreeList
             {
                 View.BeginUpdate();
                 View.CheckBoxes = OptionsView.ShowCheckBoxes;
-                View.ShowLines = OptionsView.ShowTreeLines;
+                View.ShowLines = OptionsView.ShowTreeLines != DefaultBoolean.False;
                 View.ImageList = StateImageList as ImageList;
                 View.Nodes.Clear();
                 AddViewNodes(Nodes, View.Nodes);
@@ -448,6 +448,14 @@ namespace DevExpress.XtraTreeList
             ShowingEditor?.Invoke(this, e);
             if (e.Cancel || !OptionsBehavior.Editable || focusedNode?.viewNode == null) return;
             ShownEditor?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Writes every node in tree order, the first column indented by its level; the options are not read.</summary>
+        public void ExportToXlsx(string filePath, object options = null)
+        {
+            List<TreeListColumn> columns = VisibleColumns;
+            DevExpress.XtraGrid.TableExporter.WriteXlsx(filePath, columns.Select(c => c.Caption ?? c.FieldName).ToList(),
+                GetNodeList().Select(n => columns.Select((c, i) => i == 0 ? new string(' ', 2 * n.Level) + GetNodeDisplayText(n, c) : GetNodeValue(n, c)).ToArray()));
         }
 
         public void CloseEditor() { }

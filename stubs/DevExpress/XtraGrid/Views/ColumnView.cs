@@ -863,6 +863,27 @@ namespace DevExpress.XtraGrid.Views.Base
         private void OnGridEnter(object sender, EventArgs e) => OnGotFocus(e);
         private void OnGridLeave(object sender, EventArgs e) { UpdateCurrentRow(); OnLostFocus(e); }
 
+        // ---- export ----
+
+        /// <summary>Writes the shown rows in the visible columns to an Excel workbook; the options are not read.</summary>
+        public void ExportToXlsx(string filePath, object options = null) =>
+            TableExporter.WriteXlsx(filePath, VisibleColumns.Select(c => c.Caption).ToList(),
+                Enumerable.Range(0, RowCount).Select(h => VisibleColumns.Select(c => ExportValue(h, c)).ToArray()));
+
+        public void ExportToXls(string filePath, object options = null) => ExportToXlsx(filePath, options);
+
+        public void ExportToPdf(string filePath, object options = null) =>
+            TableExporter.WritePdf(filePath, VisibleColumns.Select(c => c.Caption).ToList(),
+                Enumerable.Range(0, RowCount).Select(h => VisibleColumns.Select(c => GetRowCellDisplayText(h, c)).ToArray()));
+
+        private object ExportValue(int rowHandle, GridColumn column)
+        {
+            object value = GetRowCellValue(rowHandle, column);
+            bool formatted = !column.DisplayFormat.IsEmpty || CustomColumnDisplayText != null;
+            return value is bool || value is Enum || formatted && !(value is decimal || value is double || value is int || value is DateTime)
+                ? GetRowCellDisplayText(rowHandle, column) : value;
+        }
+
         // ---- layout ----
 
         /// <summary>Writes each column's name, position, width and sort order, one line a column.</summary>

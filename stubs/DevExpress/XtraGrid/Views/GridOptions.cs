@@ -19,7 +19,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowVerticalLines { get; set; } = true;
         public bool ShowGroupPanelColumnsAsSingleRow { get; set; }
         public bool ColumnAutoWidth { get; set; } = true;
-        public bool ColumnHeaderAutoHeight { get; set; }
+        public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
         public bool RowAutoHeight { get; set; }
         public bool AllowHtmlDrawHeaders { get; set; }
         public bool AllowCellMerge { get; set; }

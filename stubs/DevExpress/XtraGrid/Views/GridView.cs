@@ -207,6 +207,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
+        public void ExpandMasterRow(int rowHandle, int relationIndex) { }
+        public void CollapseMasterRow(int rowHandle, int relationIndex) { }
 
         protected override void OnGridMouseUp(object sender, MouseEventArgs e)
         {
