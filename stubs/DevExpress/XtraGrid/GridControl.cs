@@ -32,6 +32,15 @@ namespace DevExpress.XtraGrid
                 BackgroundColor = SystemColors.Window, BorderStyle = BorderStyle.None
             };
             Controls.Add(Grid);
+            // What happens in the inner grid is the control's own input, in the control's coordinates.
+            MouseEventArgs Moved(MouseEventArgs e) => new MouseEventArgs(e.Button, e.Clicks, e.X + Grid.Left, e.Y + Grid.Top, e.Delta);
+            Grid.KeyDown += (s, e) => OnKeyDown(e);
+            Grid.KeyUp += (s, e) => OnKeyUp(e);
+            Grid.KeyPress += (s, e) => OnKeyPress(e);
+            Grid.Click += (s, e) => OnClick(e);
+            Grid.DoubleClick += (s, e) => OnDoubleClick(e);
+            Grid.MouseDown += (s, e) => OnMouseDown(Moved(e));
+            Grid.MouseUp += (s, e) => OnMouseUp(Moved(e));
             ViewCollection = new ViewCollection(this);
             LevelTree = new GridLevelNode { Grid = this };
         }
@@ -96,6 +105,7 @@ namespace DevExpress.XtraGrid
         private void OnDataChanged()
         {
             if (Initializing) return;
+            if (mainView == null) MainView = new DevExpress.XtraGrid.Views.Grid.GridView();
             foreach (BaseView view in ViewCollection) view.OnDataSourceChanged();
         }
 

@@ -394,13 +394,11 @@ namespace DevExpress.XtraTreeList
         private void OnDrawNode(object sender, DrawTreeNodeEventArgs e)
         {
             if (!(e.Node.Tag is TreeListNode n) || e.Bounds.Width <= 0) { e.DrawDefault = true; return; }
-            int x = 0;
+            int x = e.Bounds.Left;
             bool selected = (e.State & TreeNodeStates.Selected) != 0;
             foreach (TreeListColumn c in VisibleColumns)
             {
                 int right = x + Math.Max(c.Width, 20);
-                x = Math.Max(x, e.Bounds.Left);
-                if (right <= x) continue;
                 var bounds = new Rectangle(x, e.Bounds.Top, right - x, e.Bounds.Height);
                 x = right;
                 var appearance = new AppearanceObject { ForeColor = selected ? SystemColors.HighlightText : View.ForeColor, BackColor = selected ? SystemColors.Highlight : View.BackColor };

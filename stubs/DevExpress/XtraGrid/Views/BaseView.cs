@@ -19,7 +19,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (gridControl == value) return;
                 gridControl = value;
                 if (value != null && !value.ViewCollection.Contains(this)) value.ViewCollection.Add(this);
-                if (value != null && value.MainView == null) value.MainView = this;
             }
         }
 

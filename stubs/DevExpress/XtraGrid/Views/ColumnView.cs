@@ -289,10 +289,11 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (column == null) return "";
             object value = GetListSourceRowCellValue(listIndex, column);
-            string text = value == null || value is DBNull ? ""
-                : column.DisplayFormat.FormatType != FormatType.None && !string.IsNullOrEmpty(column.DisplayFormat.FormatString)
-                    ? column.DisplayFormat.GetDisplayText(value)
-                    : Convert.ToString(value, CultureInfo.CurrentCulture);
+            RepositoryItem item = GetCellRepositoryItem(rows.IndexOf(listIndex), column);
+            string text = column.DisplayFormat.FormatType != FormatType.None && !string.IsNullOrEmpty(column.DisplayFormat.FormatString)
+                    ? (value == null || value is DBNull ? "" : column.DisplayFormat.GetDisplayText(value))
+                : item != null ? item.GetDisplayText(value)
+                : value == null || value is DBNull ? "" : Convert.ToString(value, CultureInfo.CurrentCulture);
             if (CustomColumnDisplayText == null) return text;
             var e = new CustomColumnDisplayTextEventArgs(column, value, text, listIndex);
             CustomColumnDisplayText(this, e);
@@ -541,15 +542,21 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public bool PostEditor()
         {
+            editorHost?.Close(true);
             if (Grid == null || !Grid.IsCurrentCellInEditMode) return true;
             return Grid.EndEdit();
         }
 
         public void CloseEditor() => PostEditor();
-        public void HideEditor() => Grid?.CancelEdit();
+        public void HideEditor() { editorHost?.Close(false); Grid?.CancelEdit(); }
         public void ShowEditor() => Grid?.BeginEdit(true);
-        public Control ActiveEditor => Grid?.EditingControl;
-        public string EditingValue => Grid?.EditingControl?.Text;
+        public DevExpress.XtraEditors.BaseEdit ActiveEditor => editorHost?.Editor;
+        public object EditingValue { get => editorHost?.Editor.EditValue; set { if (editorHost != null) editorHost.Editor.EditValue = value; } }
+
+        private EditorHost editorHost;
+
+        /// <summary>The editor of a cell: the code's or the column's repository item, a text editor otherwise.</summary>
+        internal virtual RepositoryItem GetCellRepositoryItem(int rowHandle, GridColumn column) => column.ColumnEdit;
 
         /// <summary>Turns what the user typed into the column's type.</summary>
         private object ParseValue(GridColumn column, object value)
@@ -576,10 +583,11 @@ namespace DevExpress.XtraGrid.Views.Base
             g.RowValidating += OnRowValidating;
             g.CellBeginEdit += OnCellBeginEdit;
             g.CellEndEdit += OnCellEndEdit;
-            g.EditingControlShowing += OnEditingControlShowing;
+            g.Scroll += OnGridScroll;
             g.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
             g.DataError += OnDataError;
-            g.CellDoubleClick += OnGridDoubleClick;
+            g.DoubleClick += OnGridDoubleClick;
+            g.CurrentCellDirtyStateChanged += OnCurrentCellDirty;
             g.Click += OnGridClick;
             g.MouseDown += OnGridMouseDown;
             g.MouseUp += OnGridMouseUp;
@@ -605,10 +613,11 @@ namespace DevExpress.XtraGrid.Views.Base
             g.RowValidating -= OnRowValidating;
             g.CellBeginEdit -= OnCellBeginEdit;
             g.CellEndEdit -= OnCellEndEdit;
-            g.EditingControlShowing -= OnEditingControlShowing;
+            g.Scroll -= OnGridScroll;
             g.ColumnHeaderMouseClick -= OnColumnHeaderMouseClick;
             g.DataError -= OnDataError;
-            g.CellDoubleClick -= OnGridDoubleClick;
+            g.DoubleClick -= OnGridDoubleClick;
+            g.CurrentCellDirtyStateChanged -= OnCurrentCellDirty;
             g.Click -= OnGridClick;
             g.MouseDown -= OnGridMouseDown;
             g.MouseUp -= OnGridMouseUp;
@@ -642,7 +651,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     g.Columns.Clear();
                     foreach (GridColumn c in visible)
                     {
-                        DataGridViewColumn dc = GetColumnType(c) == typeof(bool) ? new DataGridViewCheckBoxColumn()
+                        DataGridViewColumn dc = GetColumnType(c) == typeof(bool) || GetColumnType(c) == typeof(bool?) ? new DataGridViewCheckBoxColumn()
                             : (DataGridViewColumn)new DataGridViewTextBoxColumn();
                         dc.Tag = c;
                         dc.SortMode = DataGridViewColumnSortMode.Programmatic;
@@ -779,8 +788,8 @@ namespace DevExpress.XtraGrid.Views.Base
             bool changed = args.DisplayText != text || appearance.BackColor != e.CellStyle.BackColor || appearance.ForeColor != e.CellStyle.ForeColor;
             if (!changed && !cell.ViewInfo.ShowErrorIcon) return;
             bool isSelected = (e.State & DataGridViewElementStates.Selected) != 0;
-            if (!isSelected) e.CellStyle.BackColor = appearance.BackColor;
-            e.PaintBackground(e.ClipBounds, isSelected);
+            using (var back = new SolidBrush(isSelected ? e.CellStyle.SelectionBackColor : appearance.BackColor)) e.Graphics.FillRectangle(back, e.CellBounds);
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.Border);
             Rectangle textBounds = e.CellBounds;
             if (cell.ViewInfo.ShowErrorIcon)
             {
@@ -828,10 +837,24 @@ namespace DevExpress.XtraGrid.Views.Base
             var args = new CancelEventArgs();
             ShowingEditor?.Invoke(this, args);
             e.Cancel = args.Cancel;
-        }
-
-        private void OnEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e) =>
+            GridColumn column = ColumnAt(e.ColumnIndex);
+            if (e.Cancel || column == null || Grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) return;
+            e.Cancel = true;
+            int row = e.RowIndex;
+            RepositoryItem item = GetCellRepositoryItem(row, column) ?? new RepositoryItemTextEdit();
+            object old = GetRowCellValue(row, column);
+            editorHost = EditorHost.Open(Grid, Grid.GetCellDisplayRectangle(e.ColumnIndex, row, false), item, old is DBNull ? null : old,
+                value =>
+                {
+                    try { value = ParseValue(column, value); }
+                    catch (Exception) { return; }
+                    var check = new BaseContainerValidateEditorEventArgs(value);
+                    ValidatingEditor?.Invoke(this, check);
+                    if (check.Valid && !Equals(check.Value, old is DBNull ? null : old)) SetRowCellValue(row, column, check.Value);
+                },
+                () => { editorHost = null; HiddenEditor?.Invoke(this, EventArgs.Empty); });
             ShownEditor?.Invoke(this, EventArgs.Empty);
+        }
 
         private void OnCellEndEdit(object sender, DataGridViewCellEventArgs e) => HiddenEditor?.Invoke(this, EventArgs.Empty);
 
@@ -850,13 +873,25 @@ namespace DevExpress.XtraGrid.Views.Base
         internal virtual bool AllowSort => true;
         private static Keys ModifierKeys => Control.ModifierKeys;
 
+        private void OnGridScroll(object sender, ScrollEventArgs e) => PostEditor();
         private void OnDataError(object sender, DataGridViewDataErrorEventArgs e) => e.ThrowException = false;
-        private void OnGridDoubleClick(object sender, DataGridViewCellEventArgs e) => OnDoubleClick(EventArgs.Empty);
+        private void OnGridDoubleClick(object sender, EventArgs e) => OnDoubleClick(e);
+
+        // A check box posts its value as soon as it is clicked.
+        private void OnCurrentCellDirty(object sender, EventArgs e)
+        {
+            if (Grid.IsCurrentCellDirty && Grid.CurrentCell is DataGridViewCheckBoxCell) Grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
+        /// <summary>A point of the grid control in the DataGridView's coordinates (the find panel may stand above it).</summary>
+        internal Point ToGrid(Point p) => Grid == null ? p : new Point(p.X - Grid.Left, p.Y - Grid.Top);
+        private MouseEventArgs ToControl(MouseEventArgs e) =>
+            Grid == null ? e : new MouseEventArgs(e.Button, e.Clicks, e.X + Grid.Left, e.Y + Grid.Top, e.Delta);
         private void OnGridClick(object sender, EventArgs e) => OnClick(e);
-        private void OnGridMouseDown(object sender, MouseEventArgs e) => OnMouseDown(e);
-        protected virtual void OnGridMouseUp(object sender, MouseEventArgs e) => OnMouseUp(e);
-        private void OnGridMouseMove(object sender, MouseEventArgs e) => OnMouseMove(e);
-        private void OnGridMouseWheel(object sender, MouseEventArgs e) => OnMouseWheel(e);
+        private void OnGridMouseDown(object sender, MouseEventArgs e) => OnMouseDown(ToControl(e));
+        protected virtual void OnGridMouseUp(object sender, MouseEventArgs e) => OnMouseUp(ToControl(e));
+        private void OnGridMouseMove(object sender, MouseEventArgs e) => OnMouseMove(ToControl(e));
+        private void OnGridMouseWheel(object sender, MouseEventArgs e) => OnMouseWheel(ToControl(e));
         private void OnGridKeyDown(object sender, KeyEventArgs e) => OnKeyDown(e);
         private void OnGridKeyUp(object sender, KeyEventArgs e) => OnKeyUp(e);
         private void OnGridKeyPress(object sender, KeyPressEventArgs e) => OnKeyPress(e);

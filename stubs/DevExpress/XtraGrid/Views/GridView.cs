@@ -135,6 +135,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
+        internal override RepositoryItem GetCellRepositoryItem(int rowHandle, GridColumn column) =>
+            CustomRowCellEdit == null && CustomRowCellEditForEditing == null ? column.ColumnEdit : GetRowCellRepositoryItem(rowHandle, column);
+
         /// <summary>The editor the code picks for one cell, or the column's own.</summary>
         public RepositoryItem GetRowCellRepositoryItem(int rowHandle, GridColumn column)
         {
@@ -183,7 +186,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var info = new GridHitInfo { HitPoint = pt, View = this };
             if (Grid == null) return info;
-            DataGridView.HitTestInfo hit = Grid.HitTest(pt.X, pt.Y);
+            Point g = ToGrid(pt);
+            DataGridView.HitTestInfo hit = Grid.HitTest(g.X, g.Y);
             GridColumn column = hit.ColumnIndex >= 0 ? Grid.Columns[hit.ColumnIndex].Tag as GridColumn : null;
             info.Column = column;
             switch (hit.Type)
@@ -214,12 +218,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             base.OnGridMouseUp(sender, e);
             if (e.Button != MouseButtons.Right) return;
-            GridHitInfo hit = CalcHitInfo(e.Location);
+            var location = new Point(e.X + Grid.Left, e.Y + Grid.Top);
+            GridHitInfo hit = CalcHitInfo(location);
             if (hit.InRow && hit.RowHandle != FocusedRowHandle) FocusedRowHandle = hit.RowHandle;
             var menuType = hit.InColumnPanel ? GridMenuType.Column : hit.InRow ? GridMenuType.Row : GridMenuType.User;
-            var args = new PopupMenuShowingEventArgs(new DevExpress.XtraGrid.Menu.GridViewMenu(this, menuType, hit.Column), hit, menuType, e.Location);
+            var args = new PopupMenuShowingEventArgs(new DevExpress.XtraGrid.Menu.GridViewMenu(this, menuType, hit.Column), hit, menuType, location);
             PopupMenuShowing?.Invoke(this, args);
-            if (args.Allow && args.Menu != null && args.Menu.Items.Count > 0) args.Menu.ShowPopup(GridControl, e.Location);
+            if (args.Allow && args.Menu != null && args.Menu.Items.Count > 0) args.Menu.ShowPopup(GridControl, location);
         }
 
         public void BestFitColumns()
