@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using System.Text;
 using BaseClasses;
 using BaseClasses.Helpers;
-using BaseClasses.SQLUtils;
+//@@STALE@@using BaseClasses.SQLUtils;
 
 namespace DatabaseLibraries
 {

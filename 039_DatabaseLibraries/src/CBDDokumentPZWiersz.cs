@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using BaseClasses;
 using BaseClasses.Helpers;
-using BaseClasses.SQLUtils;
+//@@STALE@@using BaseClasses.SQLUtils;
 
 namespace DatabaseLibraries
 {

@@ -8,7 +8,7 @@ using System.Text;
 using BaseClasses;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
-using BaseClasses.Interfejsy;
+//@@STALE@@using BaseClasses.Interfejsy;
 using BaseClasses.Enums;
 
 using DatabaseLibraries.Properties;

@@ -9,8 +9,8 @@ using BaseClasses.Enums;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 
-using Base;
-using Base.Podmioty;
+//@@STALE@@using Base;
+//@@STALE@@using Base.Podmioty;
 
 namespace DatabaseLibraries
 {

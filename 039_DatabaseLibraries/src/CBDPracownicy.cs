@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using BaseClasses;
 using BaseClasses.Administracja;
 using BaseClasses.Helpers;
-using BaseClasses.Kadry;
+//@@STALE@@using BaseClasses.Kadry;
 
 #endregion
 

@@ -1,9 +1,9 @@
 using BaseClasses;
 using BaseClasses.Helpers;
-using BaseClasses.Interfaces.Backups;
+//@@STALE@@using BaseClasses.Interfaces.Backups;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Interfaces.Functional;
-using BaseClasses.Interfaces.Models;
+//@@STALE@@using BaseClasses.Interfaces.Models;
 using BaseClasses.Models;
 using BaseClasses.PriceComputator;
 using DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe;

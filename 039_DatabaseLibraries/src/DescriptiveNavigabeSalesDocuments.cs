@@ -1,8 +1,8 @@
 using System.Data;
 using Dalbeno;
-using Dalbeno.Base.DatabaseManagement;
-using Dalbeno.Base.Interfaces;
-using Dalbeno.FiscalDevices.Enums;
+//@@STALE@@using Dalbeno.Base.DatabaseManagement;
+//@@STALE@@using Dalbeno.Base.Interfaces;
+//@@STALE@@using Dalbeno.FiscalDevices.Enums;
 using DatabaseLibraries.Enums;
 using Code = Dalbeno.Base.Code;
 using InvoicesCorrections = DatabaseLibraries.Enums.InvoicesCorrections;

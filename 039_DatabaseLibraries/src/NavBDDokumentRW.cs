@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using BaseClasses;
-using BaseClasses.Base;
-using BaseClasses.Base.Parameters;
+//@@STALE@@using BaseClasses.Base;
+//@@STALE@@using BaseClasses.Base.Parameters;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 

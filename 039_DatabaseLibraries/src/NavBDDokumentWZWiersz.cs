@@ -4,9 +4,9 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using BaseClasses.Database;
-using Dalbeno.Base.Querying;
-using Dalbeno.Base.Querying.Interfaces;
-using Dalbeno.Base.Querying.QueryParameters;
+//@@STALE@@using Dalbeno.Base.Querying;
+//@@STALE@@using Dalbeno.Base.Querying.Interfaces;
+//@@STALE@@using Dalbeno.Base.Querying.QueryParameters;
 
 namespace DatabaseLibraries
 {

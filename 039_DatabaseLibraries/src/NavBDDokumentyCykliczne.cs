@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using BaseClasses.Consts;
-using Dalbeno.Base.Querying;
-using Dalbeno.Base.Querying.Interfaces;
-using Dalbeno.Base.Querying.QueryParameters;
+//@@STALE@@using Dalbeno.Base.Querying;
+//@@STALE@@using Dalbeno.Base.Querying.Interfaces;
+//@@STALE@@using Dalbeno.Base.Querying.QueryParameters;
 using System.Data.SqlClient;
 
 namespace DatabaseLibraries

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using BaseClasses.Consts;
-using Dalbeno.Base.Querying;
-using Dalbeno.Base.Querying.Interfaces;
-using Dalbeno.Base.Querying.QueryParameters;
+//@@STALE@@using Dalbeno.Base.Querying;
+//@@STALE@@using Dalbeno.Base.Querying.Interfaces;
+//@@STALE@@using Dalbeno.Base.Querying.QueryParameters;
 using System.Data.SqlClient;
 
 namespace DatabaseLibraries

@@ -1,8 +1,8 @@
 using System.Data;
-using BaseClasses.CommonClasses.SqlConnectionClasses;
+//@@STALE@@using BaseClasses.CommonClasses.SqlConnectionClasses;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
-using DatabaseLibraries.BDsettings;
+//@@STALE@@using DatabaseLibraries.BDsettings;
 using Status = BaseClasses.Enums.Filtr.Status;
 
 namespace DatabaseLibraries

@@ -2,9 +2,9 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using BaseClasses;
-using BaseClasses.CommonClasses.SqlConnectionClasses;
+//@@STALE@@using BaseClasses.CommonClasses.SqlConnectionClasses;
 using BaseClasses.Helpers;
-using DatabaseLibraries.BDsettings;
+//@@STALE@@using DatabaseLibraries.BDsettings;
 
 /// <summary>
 /// Definicja metod dostępu do bazy danych

@@ -1,7 +1,7 @@
 using BaseClasses.Filters;
 using System.Data;
-using BaseClasses.CommonClasses.SqlConnectionClasses;
-using DatabaseLibraries.BDsettings;
+//@@STALE@@using BaseClasses.CommonClasses.SqlConnectionClasses;
+//@@STALE@@using DatabaseLibraries.BDsettings;
 using Status = BaseClasses.Enums.Filtr.Status;
 
 namespace DatabaseLibraries

@@ -6,7 +6,7 @@ using BaseClasses.Interfaces;
 using BaseClasses.Models;
 using BaseClasses.Models.KSeF;
 using BaseClasses.PriceComputator;
-using DatabaseLibraries.Database;
+//@@STALE@@using DatabaseLibraries.Database;
 using DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe;
 using DatabaseLibraries.Interfaces;
 using System;

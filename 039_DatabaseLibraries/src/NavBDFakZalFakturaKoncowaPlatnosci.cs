@@ -4,7 +4,7 @@ using System.Data;
 
 using BaseClasses.Helpers;
 
-using BaseDatabaseConnection;
+//@@STALE@@using BaseDatabaseConnection;
 
 using CommonClasses.Interfaces;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 
-using BaseDatabaseConnection;
+//@@STALE@@using BaseDatabaseConnection;
 
 using CommonClasses.Interfaces;
 

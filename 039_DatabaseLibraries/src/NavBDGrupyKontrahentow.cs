@@ -1,7 +1,7 @@
 namespace DatabaseLibraries
 {
     using System.Data;
-    using Dalbeno.DatabaseLibraries;
+//@@STALE@@    using Dalbeno.DatabaseLibraries;
     
     /// <summary>
     /// Navigator over BDGrupyKontrahentow. The page size is int.MaxValue, so a single page covers

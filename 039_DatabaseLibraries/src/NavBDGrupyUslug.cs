@@ -4,7 +4,7 @@ namespace DatabaseLibraries
     using System.Data;
     using System.Linq;
     using BaseClasses.Database;
-    using Dalbeno.DatabaseLibraries;
+//@@STALE@@    using Dalbeno.DatabaseLibraries;
 
     public class NavBDGrupyUslug : BaseNavigable
     {

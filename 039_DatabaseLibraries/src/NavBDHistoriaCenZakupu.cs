@@ -3,7 +3,7 @@ namespace DatabaseLibraries
     using System.Data;
     using BaseClasses.Enums;
     using BaseClasses.Filters;
-    using Dalbeno.DatabaseLibraries;
+//@@STALE@@    using Dalbeno.DatabaseLibraries;
 
     public class NavBDHistoriaCenZakupu : BaseNavigable
     {

@@ -3,7 +3,7 @@ namespace DatabaseLibraries
     using System;
     using System.Data;
     using BaseClasses.Helpers;
-    using Dalbeno.DatabaseLibraries;
+//@@STALE@@    using Dalbeno.DatabaseLibraries;
 
     /// <summary>
     /// Nawigator odpowiedzialny za obsługę tabeli BDInwentaryzacja

@@ -1,7 +1,7 @@
 namespace DatabaseLibraries
 {
     using System.Data;
-    using Dalbeno.DatabaseLibraries;
+//@@STALE@@    using Dalbeno.DatabaseLibraries;
 
     public class NavBDInwentaryzacjaWiersze : BaseNavigable
     {

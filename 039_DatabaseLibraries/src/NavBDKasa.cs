@@ -2,7 +2,7 @@ namespace DatabaseLibraries
 {
     using System.Data;
     using BaseClasses.Helpers;
-    using Dalbeno.DatabaseLibraries;
+//@@STALE@@    using Dalbeno.DatabaseLibraries;
 
     /// <summary>
     /// Nawigator odpowiedzialny za obsługę tabeli BDKasa

@@ -5,9 +5,9 @@ using System.Data.SqlClient;
 using System.Text;
 using BaseClasses.Consts;
 using BaseClasses.Enums;
-using BaseClasses.Enums.Faktura;
-using BaseClasses.Enums.Filtr;
-using BaseClasses.Enums.NotaKsiegowa;
+//@@STALE@@using BaseClasses.Enums.Faktura;
+using static BaseClasses.Enums.Filtr;
+//@@STALE@@using BaseClasses.Enums.NotaKsiegowa;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 

@@ -7,7 +7,7 @@ namespace DatabaseLibraries
     using BaseClasses.Enums;
     using BaseClasses.Filters;
     using BaseClasses.Helpers;
-    using BaseClasses.Logger;
+//@@STALE@@    using BaseClasses.Logger;
     using DatabaseLibraries.DatabaseObjectProvider.Oferty;
 
     /// <summary>

@@ -5,7 +5,7 @@ namespace DatabaseLibraries
     using BaseClasses;
     using BaseClasses.Enums;
     using BaseClasses.Filters;
-    using BaseClasses.Logger;
+//@@STALE@@    using BaseClasses.Logger;
 
     /// <summary>
     /// NavBDOfertyID - dostęp do identyfikatorów ofert

@@ -1,7 +1,7 @@
 namespace DatabaseLibraries
 {
 	using BaseClasses.Helpers;
-	using BaseClasses.Utils;
+//@@STALE@@	using BaseClasses.Utils;
 	using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
 	using DatabaseLibraries.Enums;
 	using System;

@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using BaseClasses.Consts;
 using BaseClasses.Helpers;
-using BaseClasses.Interfejsy;
+//@@STALE@@using BaseClasses.Interfejsy;
 
 namespace DatabaseLibraries {
     /// <summary>

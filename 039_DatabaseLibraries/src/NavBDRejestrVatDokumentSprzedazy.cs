@@ -4,8 +4,8 @@ namespace DatabaseLibraries
 
     using BaseClasses.Helpers;
     using DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATSprzedaz;
-    using Dalbeno.Base;
-    using Dalbeno.CommonClasses.Helpers;
+//@@STALE@@    using Dalbeno.Base;
+//@@STALE@@    using Dalbeno.CommonClasses.Helpers;
     using System;
     using System.Collections.Generic;
     using System.Data;

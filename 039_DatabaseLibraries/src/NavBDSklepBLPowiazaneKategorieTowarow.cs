@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using Dalbeno.CommonClasses.Extensions;
+//@@STALE@@using Dalbeno.CommonClasses.Extensions;
 
 namespace DatabaseLibraries
 {

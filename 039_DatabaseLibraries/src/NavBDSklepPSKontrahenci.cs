@@ -4,7 +4,7 @@ using BaseClasses.Helpers;
 using CommonClasses.Interfaces;
 using System.Data;
 using System.Text;
-using Dalbeno.Registry;
+//@@STALE@@using Dalbeno.Registry;
 
 namespace DatabaseLibraries
 {

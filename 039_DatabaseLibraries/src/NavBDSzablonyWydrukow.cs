@@ -1,5 +1,5 @@
 using BaseClasses.Helpers;
-using BaseClasses.Structs;
+//@@STALE@@using BaseClasses.Structs;
 using DatabaseLibraries.DatabaseObjectProvider.SzablonWydruku;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-using DbManager;
+//@@STALE@@using DbManager;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using DbManager;
+//@@STALE@@using DbManager;
 
 
 namespace DatabaseLibraries

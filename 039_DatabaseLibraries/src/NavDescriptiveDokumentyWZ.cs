@@ -1,4 +1,4 @@
-using DatabaseLibraries.Classes;
+//@@STALE@@using DatabaseLibraries.Classes;
 using DatabaseLibraries.Enums;
 using System;
 using System.Data;

@@ -1,4 +1,4 @@
-using BaseClasses.Tools;
+//@@STALE@@using BaseClasses.Tools;
 using System.Data;
 
 namespace DatabaseLibraries

@@ -1,15 +1,15 @@
 using System.Data.SqlClient;
 using BaseClasses;
 using BaseClasses.Database;
-using BaseClasses.Models.Reports;
+//@@STALE@@using BaseClasses.Models.Reports;
 using CommonClasses;
-using CommonClasses.Models;
-using DatabaseLibraries.Databases;
+//@@STALE@@using CommonClasses.Models;
+//@@STALE@@using DatabaseLibraries.Databases;
 using DatabaseLibraries.DatabaseObjectProvider.Kontrahenci;
-using DatabaseLibraries.Exceptions;
+//@@STALE@@using DatabaseLibraries.Exceptions;
 using DatabaseLibraries.Helpers;
-using DatabaseLibraries.Helpers.Raporty;
-using DatabaseLibraries.TransactionManager;
+//@@STALE@@using DatabaseLibraries.Helpers.Raporty;
+//@@STALE@@using DatabaseLibraries.TransactionManager;
 using DatabaseLibraries.DatabaseObjectProvider.Produkcja;
 
 /// <summary>

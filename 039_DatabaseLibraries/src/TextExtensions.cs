@@ -4,18 +4,18 @@ using BaseClasses;
 using BaseClasses.Database;
 using BaseClasses.Helpers;
 using BaseClasses.Models;
-using BaseClasses.Models.Miejscowosci;
+//@@STALE@@using BaseClasses.Models.Miejscowosci;
 using CommonClasses;
-using CommonClasses.Helpers;
-using CommonClasses.Kontrahenci;
-using CommonClasses.Models;
-using CommonClasses.PolaDodatkowe.EditorControls;
-using DatabaseLibraries.Clients;
-using DatabaseLibraries.Databases;
+//@@STALE@@using CommonClasses.Helpers;
+//@@STALE@@using CommonClasses.Kontrahenci;
+//@@STALE@@using CommonClasses.Models;
+//@@STALE@@using CommonClasses.PolaDodatkowe.EditorControls;
+//@@STALE@@using DatabaseLibraries.Clients;
+//@@STALE@@using DatabaseLibraries.Databases;
 using DatabaseLibraries.DatabaseObjectProvider.Kontrahenci;
-using DatabaseLibraries.Exceptions;
+//@@STALE@@using DatabaseLibraries.Exceptions;
 using DatabaseLibraries.Helpers;
-using DatabaseLibraries.TransactionManager;
+//@@STALE@@using DatabaseLibraries.TransactionManager;
 using DevExpress.XtraEditors;
 
 internal static class TextExtensions

@@ -1,6 +1,6 @@
 using BaseClasses.DependencyResolver;
 using BaseClasses.Helpers;
-using Contact;
+//@@STALE@@using Contact;
 using System.Linq;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,7 @@ using BaseClasses;
 using BaseClasses.Database;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;
-using BaseClasses.Statements;
+//@@STALE@@using BaseClasses.Statements;
 
 namespace DatabaseLibraries.DatabaseObjectProvider
 {

@@ -3,7 +3,7 @@ using BaseClasses.Interfaces.Functional;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.Cache;
-using DatabaseLibraries.DatabaseObjectProvider.Banki;
+//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider.Banki;
 
 namespace DatabaseLibraries.Helpers
 {

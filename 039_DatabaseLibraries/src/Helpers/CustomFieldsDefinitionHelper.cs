@@ -1,8 +1,8 @@
 using BaseClasses.Models;
 using CommonClasses.PolaDodatkowe.Definitions;
-using CommonClasses.Predefinied;
+//@@STALE@@using CommonClasses.Predefinied;
 using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
-using DatabaseLibraries.DatabaseObjectProvider.Szablony.BazaNET;
+//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider.Szablony.BazaNET;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,5 @@
 using BaseClasses.Helpers;
-using DatabaseLibraries.BusinessDataProvider.DataProvider;
+//@@STALE@@using DatabaseLibraries.BusinessDataProvider.DataProvider;
 using DatabaseLibraries.DatabaseObjectProvider;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentMM;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentPWRW;

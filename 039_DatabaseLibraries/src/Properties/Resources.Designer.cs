@@ -8,9 +8,9 @@ using System.Resources;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using CommonClasses;
-using DatabaseLibraries.Databases;
-using DatabaseLibraries.Papierowe;
-using DatabaseLibraries.TransactionManager;
+//@@STALE@@using DatabaseLibraries.Databases;
+//@@STALE@@using DatabaseLibraries.Papierowe;
+//@@STALE@@using DatabaseLibraries.TransactionManager;
 
 namespace DatabaseLibraries.Properties
 {

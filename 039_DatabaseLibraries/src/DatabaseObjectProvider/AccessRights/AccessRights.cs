@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using BaseClasses.Administracja;
-using BaseClasses.Data;
+//@@STALE@@using BaseClasses.Data;
 using BaseClasses.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 

@@ -1,4 +1,4 @@
-using CommonClasses.PolaDodatkowe.Definitions;
+//@@STALE@@using CommonClasses.PolaDodatkowe.Definitions;
 using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
 using DatabaseLibraries.Helpers;
 using System;

@@ -3,7 +3,7 @@ using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using BaseClasses;
 using System.Data;
 using BaseClasses.Helpers;
-using DatabaseLibraries.NavObjects.Dictionaries;
+//@@STALE@@using DatabaseLibraries.NavObjects.Dictionaries;
 using BaseClasses.Enums;
 using BaseClasses.Interfaces.Entities;
 

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using BaseClasses;
 using BaseClasses.Helpers;
-using BaseClasses.Helpers.PaymentUtility;
+//@@STALE@@using BaseClasses.Helpers.PaymentUtility;
 using StringHelper = Helpers.StringHelper;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.DokumentKPKW

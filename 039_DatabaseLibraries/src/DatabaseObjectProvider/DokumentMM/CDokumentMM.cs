@@ -6,7 +6,7 @@ using BaseClasses.Models;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Functional;
 using BaseClasses;
-using BaseClasses.Interfaces.Database;
+//@@STALE@@using BaseClasses.Interfaces.Database;
 using BaseClasses.Enums;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.DokumentMM

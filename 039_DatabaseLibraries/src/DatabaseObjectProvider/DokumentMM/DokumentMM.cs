@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using BaseClasses;
-using BaseClasses.AuditorHolder;
+using static BaseClasses.AuditorHolder;
 using BaseClasses.Database;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using BaseClasses;
-using BaseClasses.AuditorHolder;
+using static BaseClasses.AuditorHolder;
 using BaseClasses.Database;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;

@@ -1,6 +1,6 @@
 using BaseClasses;
 using BaseClasses.Enums;
-using BaseClasses.Extensions;
+//@@STALE@@using BaseClasses.Extensions;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Models.KSeF;

@@ -1,6 +1,6 @@
 using BaseClasses.Database;
 using BaseClasses.Filters;
-using DatabaseLibraries.NavBDMfg;
+//@@STALE@@using DatabaseLibraries.NavBDMfg;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;

@@ -1,12 +1,12 @@
 using BaseClasses;
 using BaseClasses.Database;
-using BaseClasses.Elements;
+//@@STALE@@using BaseClasses.Elements;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;
-using BaseClasses.Helpers.Dokumenty;
+//@@STALE@@using BaseClasses.Helpers.Dokumenty;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Models;
-using DatabaseLibraries.DatabaseObjectProvider.Dokumenty;
+//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider.Dokumenty;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentyCykliczne;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne;
 using DatabaseLibraries.DatabaseObjectProvider.FakturyProforma;

@@ -3,10 +3,10 @@ using System.Data;
 using BaseClasses;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;
-using BaseClasses.Interfaces.Entities.Repository;
+//@@STALE@@using BaseClasses.Interfaces.Entities.Repository;
 using BaseClasses.Interfaces.Functional;
 using BaseClasses.Models;
-using DatabaseLibraries.DatabaseObjectProvider.DokumentKupnaSprzedazy;
+//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider.DokumentKupnaSprzedazy;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.FakturyProforma
 {

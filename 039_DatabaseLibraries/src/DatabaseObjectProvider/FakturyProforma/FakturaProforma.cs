@@ -9,7 +9,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyProforma
 	using BaseClasses.Enums;
 	using BaseClasses.Helpers;
 	using BaseClasses.Interfaces.Entities;
-	using BaseClasses.Ksiegowosc;
+//@@STALE@@	using BaseClasses.Ksiegowosc;
 	using BaseClasses.Models;
 	using BaseClasses.PriceComputator;
 	using DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy;

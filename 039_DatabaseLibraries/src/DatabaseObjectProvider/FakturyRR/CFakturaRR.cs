@@ -3,7 +3,7 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using BaseClasses;
 using BaseClasses.Enums;
-using BaseClasses.Enums.Konfiguracja;
+//@@STALE@@using BaseClasses.Enums.Konfiguracja;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Interfaces.Functional;

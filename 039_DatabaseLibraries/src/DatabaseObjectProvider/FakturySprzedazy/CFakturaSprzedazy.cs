@@ -7,7 +7,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy
     using BaseClasses.Helpers;
     using BaseClasses.Interfaces.Functional;
     using BaseClasses.Models;
-    using BaseClasses.Models.Stale;
+//@@STALE@@    using BaseClasses.Models.Stale;
 
     /// <summary>
     /// Sales invoice mapped to and from one row whose column names come from Faktura.

@@ -1,10 +1,10 @@
 using BaseClasses;
 using BaseClasses.Database;
-using BaseClasses.DataSets;
+//@@STALE@@using BaseClasses.DataSets;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
-using BaseClasses.Objects.Concrete;
+//@@STALE@@using BaseClasses.Objects.Concrete;
 using BaseClasses.PriceComputator;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;

@@ -5,18 +5,18 @@ using System.Data;
 
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Helpers;
-using BaseClasses.Interfaces.Models;
+//@@STALE@@using BaseClasses.Interfaces.Models;
 using BaseClasses.Models.KSeF;
 
 using DatabaseLibraries.Enums;
-using DatabaseLibraries.Constants;
-using DatabaseLibraries.Data;
+//@@STALE@@using DatabaseLibraries.Constants;
+//@@STALE@@using DatabaseLibraries.Data;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe;
-using DatabaseLibraries.Migrations.NET001_01_0085__116;
+//@@STALE@@using DatabaseLibraries.Migrations.NET001_01_0085__116;
 using BaseClasses;
 using BaseClasses.Enums;
-using DatabaseLibraries.Migrations.NET001_01_0090__124;
+//@@STALE@@using DatabaseLibraries.Migrations.NET001_01_0090__124;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
 {

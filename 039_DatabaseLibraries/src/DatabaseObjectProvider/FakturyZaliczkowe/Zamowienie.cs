@@ -1,13 +1,13 @@
 using BaseClasses;
-using BaseClasses.Resources;
-using DatabaseLibraries.DatabaseObjectProvider.Operations.FakturaSprzedazy;
+//@@STALE@@using BaseClasses.Resources;
+//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider.Operations.FakturaSprzedazy;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
-using BaseClasses.Interfaces.Entities.TowarUslugi;
+//@@STALE@@using BaseClasses.Interfaces.Entities.TowarUslugi;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.Waluty;
-using DatabaseLibraries.Interfaces.Entities;
+//@@STALE@@using DatabaseLibraries.Interfaces.Entities;
 using System;
 using System.Data;
 using System.Linq;

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using DatabaseLibraries.BDObjectProvider;
-using DatabaseLibraries.BDObjectProvider.WSKObjects;
+//@@STALE@@using DatabaseLibraries.BDObjectProvider;
+//@@STALE@@using DatabaseLibraries.BDObjectProvider.WSKObjects;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Flagi

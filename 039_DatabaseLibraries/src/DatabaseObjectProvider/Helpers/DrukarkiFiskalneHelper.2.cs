@@ -5,7 +5,7 @@ using System.Text;
 using System.Data;
 using BaseClasses;
 using Registry;
-using DatabaseLibraries.BDObjectProvider;
+//@@STALE@@using DatabaseLibraries.BDObjectProvider;
 using DatabaseLibraries.DatabaseObjectProvider.DrukarkiFiskalne;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Helpers

@@ -4,7 +4,7 @@ using BaseClasses;
 using System.Linq;
 using System.Data;
 using BaseClasses.Helpers;
-using DatabaseLibraries.BDObjectProvider;
+//@@STALE@@using DatabaseLibraries.BDObjectProvider;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
 {

@@ -1,7 +1,7 @@
 using System.Data.SqlClient;
 using BaseClasses;
 using BaseClasses.Helpers;
-using DatabaseLibraries.BDObjectProvider;
+//@@STALE@@using DatabaseLibraries.BDObjectProvider;
 
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Helpers

@@ -4,7 +4,7 @@ using BaseClasses;
 using BaseClasses.Helpers;
 using System.Linq;
 using System.Data;
-using DatabaseLibraries.BDObjectProvider;
+//@@STALE@@using DatabaseLibraries.BDObjectProvider;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
 {

@@ -5,7 +5,7 @@ using BaseClasses.Helpers;
 using System;
 using System.Linq;
 using System.Data;
-using DatabaseLibraries.BDObjectProvider;
+//@@STALE@@using DatabaseLibraries.BDObjectProvider;
 using DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Helpers

@@ -9,7 +9,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
-using BaseClasses.Interfaces.Functional.DatabaseObjectProvision;
+//@@STALE@@using BaseClasses.Interfaces.Functional.DatabaseObjectProvision;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
 {

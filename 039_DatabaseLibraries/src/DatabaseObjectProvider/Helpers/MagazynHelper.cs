@@ -1,13 +1,13 @@
 using BaseClasses;
 using BaseClasses.Database;
-using BaseClasses.Database.MagazynTowarowy;
+//@@STALE@@using BaseClasses.Database.MagazynTowarowy;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Interfaces.Functional;
-using BaseClasses.Interfaces.Functional.DatabaseObjectProvision;
+//@@STALE@@using BaseClasses.Interfaces.Functional.DatabaseObjectProvision;
 using DatabaseLibraries.DatabaseObjectProvider.Cache;
 using DatabaseLibraries.DatabaseObjectProvider.RodzajeCen;
 using DatabaseLibraries.DatabaseObjectProvider.Towary;
-using DatabaseLibraries.DatabaseObjectProvider.Towary.CenyTowaru;
+using static DatabaseLibraries.DatabaseObjectProvider.Towary.CenyTowaru;
 using System;
 using System.Collections.Generic;
 using System.Data;

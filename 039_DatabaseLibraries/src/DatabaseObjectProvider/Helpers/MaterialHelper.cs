@@ -3,7 +3,7 @@ using System.Data;
 using System.Linq;
 using BaseClasses.Database;
 using DatabaseLibraries.DatabaseObjectProvider.Towary;
-using DatabaseLibraries.DatabaseObjectProvider.Towary.CenyTowaru;
+using static DatabaseLibraries.DatabaseObjectProvider.Towary.CenyTowaru;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
 {

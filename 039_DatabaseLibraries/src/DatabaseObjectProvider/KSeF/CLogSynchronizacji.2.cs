@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using DatabaseLibraries.DatabaseObjectProvider._Base;
+//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider._Base;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.KSeF
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using DatabaseLibraries.DatabaseObjectProvider._Base;
+//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider._Base;
 using DatabaseLibraries.DatabaseObjectProvider.SklepPS;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.KSeF

@@ -1,5 +1,5 @@
 using BaseClasses;
-using BaseClasses.Base;
+//@@STALE@@using BaseClasses.Base;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces;

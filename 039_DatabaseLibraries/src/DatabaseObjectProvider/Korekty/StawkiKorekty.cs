@@ -1,5 +1,5 @@
 using BaseClasses;
-using BaseClasses.Zaleznosci;
+//@@STALE@@using BaseClasses.Zaleznosci;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
 {

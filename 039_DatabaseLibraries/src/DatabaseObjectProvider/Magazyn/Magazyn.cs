@@ -2,7 +2,7 @@ using System;
 using BaseClasses;
 using BaseClasses.Database;
 using BaseClasses.Helpers;
-using DatabaseLibraries.Database;
+//@@STALE@@using DatabaseLibraries.Database;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Magazyn
 {

@@ -1,4 +1,4 @@
-using BaseClasses.DatabaseReaders;
+//@@STALE@@using BaseClasses.DatabaseReaders;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;

@@ -1,6 +1,6 @@
 using BaseClasses.Consts;
 using BaseClasses.Interfaces.Functional;
-using Dalbeno.CommonClasses;
+//@@STALE@@using Dalbeno.CommonClasses;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,10 +7,10 @@ using BaseClasses.Helpers;
 using BaseClasses.Interfaces;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Interfaces.Functional;
-using BaseClasses.Interfaces.Services;
-using BaseClasses.Interfaces.Services.Functional;
+//@@STALE@@using BaseClasses.Interfaces.Services;
+//@@STALE@@using BaseClasses.Interfaces.Services.Functional;
 using BaseClasses.Models;
-using BaseClasses.Repositories.Factories;
+//@@STALE@@using BaseClasses.Repositories.Factories;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Oferty
 {

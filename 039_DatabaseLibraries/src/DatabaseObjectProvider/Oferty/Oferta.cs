@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using BaseClasses.AuditorHolder;
+using static BaseClasses.AuditorHolder;
 using BaseClasses.Database;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;

@@ -1,8 +1,8 @@
 using System;
 using System.Data;
 using BaseClasses.Helpers;
-using CommonClasses.PolaDodatkowe;
-using CommonClasses.PolaDodatkowe.Enums;
+//@@STALE@@using CommonClasses.PolaDodatkowe;
+//@@STALE@@using CommonClasses.PolaDodatkowe.Enums;
 using DatabaseLibraries.DatabaseObjectProvider.SklepPS;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe

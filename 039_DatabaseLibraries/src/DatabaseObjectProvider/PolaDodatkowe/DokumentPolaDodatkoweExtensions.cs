@@ -1,8 +1,8 @@
 using System.Linq;
 using BaseClasses.Interfaces.Entities;
-using CommonClasses.PolaDodatkowe;
-using CommonClasses.PolaDodatkowe.Enums;
-using DatabaseLibraries.DatabaseObjectProvider.Cache.CustomFieldsCache;
+//@@STALE@@using CommonClasses.PolaDodatkowe;
+//@@STALE@@using CommonClasses.PolaDodatkowe.Enums;
+using static DatabaseLibraries.DatabaseObjectProvider.Cache.CustomFieldsCache;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe
 {

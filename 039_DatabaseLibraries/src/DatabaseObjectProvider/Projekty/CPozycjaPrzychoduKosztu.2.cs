@@ -1,9 +1,9 @@
 using System;
 using System.Data;
-using BaseClasses.StringConsts;
-using BaseClasses.Classes;
+//@@STALE@@using BaseClasses.StringConsts;
+//@@STALE@@using BaseClasses.Classes;
 
-using BaseClasses.DateUtcConversion;
+//@@STALE@@using BaseClasses.DateUtcConversion;
 using BaseClasses.Database;
 using BaseClasses.Helpers;
 

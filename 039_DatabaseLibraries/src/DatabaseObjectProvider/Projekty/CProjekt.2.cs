@@ -1,11 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using BaseClasses.StringConsts;
+using DevExpress.XtraEditors;
 
-using BaseClasses.DateUtcConversion;
+//@@STALE@@using BaseClasses.DateUtcConversion;
 using BaseClasses.Database;
-using BaseClasses.Classes;
+//@@STALE@@using BaseClasses.Classes;
 using BaseClasses.Helpers;
 using System.Runtime.Serialization;
 using BaseClasses.Interfaces.Entities;

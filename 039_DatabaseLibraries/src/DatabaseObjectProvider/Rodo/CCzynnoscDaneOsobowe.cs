@@ -6,7 +6,7 @@ using BaseClasses.Enums;
 using BaseClasses.DependencyResolver;
 using BaseClasses.Interfaces.Functional;
 using BaseClasses.Interfaces.Entities;
-using DatabaseLibraries.DatabaseObjectProvider.Gestorium;
+//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider.Gestorium;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Rodo
 {

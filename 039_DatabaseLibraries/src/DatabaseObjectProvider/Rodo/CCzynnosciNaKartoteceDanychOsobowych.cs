@@ -4,7 +4,7 @@ using BaseClasses.Helpers;
 using BaseClasses.DependencyResolver;
 using BaseClasses.Interfaces.Functional;
 using BaseClasses.Interfaces.Entities;
-using DatabaseLibraries.DatabaseObjectProvider.Gestorium;
+//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider.Gestorium;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Rodo
 {

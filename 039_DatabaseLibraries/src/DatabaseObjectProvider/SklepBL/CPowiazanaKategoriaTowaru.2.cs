@@ -2,12 +2,12 @@ using BaseClasses;
 using BaseClasses.Helpers;
 using System;
 using System.Data;
-using Dalbeno.Base;
+//@@STALE@@using Dalbeno.Base;
 using BaseClasses.Database;
-using Dalbeno.CommonClasses;
-using BaseClasses.Logging;
-using BaseClasses.Views;
-using DatabaseLibraries.DatabaseObjectProvider.Base;
+//@@STALE@@using Dalbeno.CommonClasses;
+//@@STALE@@using BaseClasses.Logging;
+//@@STALE@@using BaseClasses.Views;
+//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider.Base;
 using DatabaseLibraries.DatabaseObjectProvider.SklepPS;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.SklepBL

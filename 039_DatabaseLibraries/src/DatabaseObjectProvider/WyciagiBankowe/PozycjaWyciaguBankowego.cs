@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 
-using BaseClasses.DatabaseObjectProvider;
+//@@STALE@@using BaseClasses.DatabaseObjectProvider;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.WyciagiBankowe
 {

@@ -1,9 +1,9 @@
 using BaseClasses.Interfaces.Entities;
 using System.Data;
-using WHCommonClasses;
-using Optimalization;
+//@@STALE@@using WHCommonClasses;
+//@@STALE@@using Optimalization;
 using BaseClasses.Helpers;
-using DatabaseLibraries.Systemowe;
+//@@STALE@@using DatabaseLibraries.Systemowe;
 using System;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Zamowienia

@@ -8,14 +8,14 @@ using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
 using BaseClasses.Interfaces;
 using BaseClasses.PriceComputator;
 using BaseClasses.Database;
-using DatabaseLibraries.DatabaseObjectProvider.Dokumenty.Podmioty;
+//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider.Dokumenty.Podmioty;
 using DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow;
-using DatabaseObjectProvider.Entities.Dokumenty.Magazyny.PZ;
+//@@STALE@@using DatabaseObjectProvider.Entities.Dokumenty.Magazyny.PZ;
 using BaseClasses.Helpers;
-using DatabaseObjectProvider.DataBases;
+//@@STALE@@using DatabaseObjectProvider.DataBases;
 using DatabaseLibraries.DatabaseObjectProvider.Zamowienia;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
-using BaseClasses.Database.SettingsProvider.Influences;
+//@@STALE@@using BaseClasses.Database.SettingsProvider.Influences;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow
 {

@@ -4,7 +4,7 @@ using BaseClasses.Enums;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.PriceComputator;
-using CommonClasses.Validatable;
+//@@STALE@@using CommonClasses.Validatable;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
 using System;

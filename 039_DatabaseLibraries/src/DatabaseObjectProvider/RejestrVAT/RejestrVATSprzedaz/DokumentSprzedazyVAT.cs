@@ -1,8 +1,8 @@
-using DatabaseLibraries.BaseClasses;
-using DatabaseLibraries.BaseClasses.Helpers;
-using DatabaseLibraries.BaseClasses.Serialization;
+//@@STALE@@using DatabaseLibraries.BaseClasses;
+//@@STALE@@using DatabaseLibraries.BaseClasses.Helpers;
+//@@STALE@@using DatabaseLibraries.BaseClasses.Serialization;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
-using DatabaseLibraries.SourceFiles.DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATSprzedaz;
+//@@STALE@@using DatabaseLibraries.SourceFiles.DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATSprzedaz;
 using System;
 using System.Collections.Generic;
 using System.Data;

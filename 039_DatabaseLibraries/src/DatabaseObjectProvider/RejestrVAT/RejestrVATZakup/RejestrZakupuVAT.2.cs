@@ -6,7 +6,7 @@ using BaseClasses;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
-using DatabaseLibraries.DatabaseObjectProvider.DocumentsWayBill;
+//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider.DocumentsWayBill;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATZakup
