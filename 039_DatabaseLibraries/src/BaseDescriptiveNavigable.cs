@@ -59,7 +59,7 @@ namespace DatabaseLibraries
 			// Drops the previous filter's parameters so stale dates do not stay bound.
 			ClearUserParameters();
 
-			if (filter.StatusDatyOdDo == Status.Czynny)
+			if (filter.StatusDatyOdDo == Status.Aktywny)
 			{
 				where += "(["+ this.TableName + "].[" + GetColumnName(Columns.DataWystawienia) + "] >= @DataOd) ";
 				where += "(["+ this.TableName + "].[" + GetColumnName(Columns.DataWystawienia) + "] <= @DataDo) ";

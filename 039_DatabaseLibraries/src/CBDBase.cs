@@ -72,7 +72,7 @@ namespace DatabaseLibraries
 
             if (m_Connection != null)
             {
-                Close_connection();
+                CloseConnection();
                 m_Connection.Dispose();
                 m_Connection = null;
             }
@@ -134,7 +134,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Open_connection();
+                OpenConnection();
                 this.m_Command.CommandText = query;
                 this.m_Command.CommandType = CommandType.Text;
                 // Clearing stops parameters from an earlier call being sent with this query.
@@ -143,7 +143,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Close_connection();
+                CloseConnection();
             }
         }
 
@@ -155,7 +155,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Open_connection();
+                OpenConnection();
                 this.m_Command.CommandText = query;
                 this.m_Command.CommandType = CommandType.Text;
                 this.m_Command.Parameters.Clear();
@@ -167,7 +167,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Close_connection();
+                CloseConnection();
             }
         }
 
@@ -209,13 +209,13 @@ namespace DatabaseLibraries
         {
             try
             {
-                Open_connection();
+                OpenConnection();
                 this.m_Command.CommandText = query;
                 return this.m_Command.ExecuteScalar();
             }
             finally
             {
-                Close_connection();
+                CloseConnection();
             }
         }
 
@@ -235,7 +235,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Open_connection();
+                OpenConnection();
                 this.m_Command.Parameters.Clear();
                 this.m_Command.Parameters.AddRange(parameters.ToArray());
                 this.m_Command.CommandText = query;
@@ -243,7 +243,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Close_connection();
+                CloseConnection();
             }
         }
 
@@ -291,7 +291,7 @@ namespace DatabaseLibraries
                 m_Connection = null;
             }
 
-            // The new connection is not opened here; Open_connection opens it on the next use. The
+            // The new connection is not opened here; OpenConnection opens it on the next use. The
             // command timeout is copied from the connection's connect timeout.
             m_Connection = new SqlConnection(connectionString);
             m_Command = new SqlCommand();
@@ -352,13 +352,13 @@ namespace DatabaseLibraries
         /// Closes only an open connection and opens only a closed one, so repeated calls do no
         /// harm.
         /// </summary>
-        internal void Close_connection()
+        internal void CloseConnection()
         {
             if (m_Connection.State == ConnectionState.Open)
                 m_Connection.Close();
         }
 
-        internal void Open_connection()
+        internal void OpenConnection()
         {
             if (m_Connection.State == ConnectionState.Closed)
                 m_Connection.Open();
@@ -416,7 +416,7 @@ namespace DatabaseLibraries
             {
                 NumerGlowny = result,
                 NumerSformatowany = CNumeryDokumentow.CreateFormattedNumber(record.Format, result, opcje),
-                NumerGMR = CNumeryDokumentow.CreateGMR(record),
+                OstatniGMR = CNumeryDokumentow.CreateGMR(record),
                 Format = record.Format
             };
         }

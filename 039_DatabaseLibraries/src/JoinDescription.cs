@@ -58,6 +58,16 @@ namespace DatabaseLibraries
         }
 
         #endregion
+
+        /// <summary>
+        /// The JOIN clause BaseNavigable puts after FROM (AddJoinCondition).
+        /// </summary>
+        public string Condition { get; set; }
+
+        /// <summary>
+        /// A join added for a custom field's column, dropped again by ClearCustomFieldColumns.
+        /// </summary>
+        public bool IsCustomFieldJoin { get; set; }
     }
 
     #endregion

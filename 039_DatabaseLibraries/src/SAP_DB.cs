@@ -111,6 +111,38 @@ namespace DatabaseLibraries
 
         #endregion Methods
 
+        #region Properties used by BaseNavigable
+
+        /// <summary>
+        /// The table or alias the column comes from; an empty one leaves the name unqualified.
+        /// </summary>
+        public string Table { get; set; }
+
+        public string ColumnName
+            {
+            get { return columnName; }
+            set { columnName = value; }
+            }
+
+        public SqlDbType SQLType
+            {
+            get { return sqlType; }
+            set { sqlType = value; }
+            }
+
+        /// <summary>
+        /// A column computed by an expression: it is selected, but not written back under its own name.
+        /// </summary>
+        public bool IsFunctionColumn { get; set; }
+
+        public string NameToUseInUpdateCommand { get; set; }
+
+        public string NameToUseInOrderBy { get; set; }
+
+        public bool IsCustomFieldColumn { get; set; }
+
+        #endregion
+
         }
 
     /// <summary>
