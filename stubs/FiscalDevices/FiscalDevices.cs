@@ -32,6 +32,49 @@ namespace Dalbeno.FiscalDevices.Models
         Mazovia,
         Utf8
     }
+
+    public enum ConnectionType
+    {
+        SerialPort,
+        TcpIp
+    }
+
+    /// <summary>
+    /// How the program talks to a printer.
+    /// </summary>
+    public class FiscalPrinterSettings
+    {
+        public FiscalPrinterProtocol Protocol { get; set; }
+
+        public EncodingType EncodingType { get; set; }
+
+        public PrinterPortSettings PrinterPortSettings { get; set; }
+    }
+
+    public class PrinterPortSettings
+    {
+        public ConnectionType ConnectionType { get; set; }
+
+        public int Timeout { get; set; }
+
+        public SerialPortSettings SerialPort { get; set; }
+
+        public TcpIpSettings TcpIp { get; set; }
+    }
+
+    public class SerialPortSettings
+    {
+        public string PortName { get; set; }
+
+        public System.IO.Ports.Handshake Handshake { get; set; }
+    }
+
+    public class TcpIpSettings
+    {
+        public string Hostname { get; set; }
+
+        public int PortNumber { get; set; }
+    }
 }
 
 namespace Dalbeno.FiscalDevices.EventLog
@@ -61,6 +104,8 @@ namespace Dalbeno.FiscalDevices
     public interface IFiscalPrinter
     {
         FiscalEventLog EventLog { get; }
+
+        Models.FiscalPrinterSettings Settings { get; }
     }
 
     /// <summary>

@@ -1,0 +1,117 @@
+using System;
+
+namespace BaseClasses
+{
+    /// <summary>
+    /// The program's own errors; ErrorHelper tells by the kind which message to show.
+    /// </summary>
+    public class EExBase : ApplicationException
+    {
+        public EExBase(string message) : base(message)
+        {
+        }
+
+        public EExBase(string message, Exception innerException) : base(message, innerException)
+        {
+        }
+    }
+
+    public class EExKontrahenci : EExBase
+    {
+        public EExKontrahenci(string message) : base(message)
+        {
+        }
+
+        public EExKontrahenci(string message, Exception innerException) : base(message, innerException)
+        {
+        }
+    }
+
+    public class EExPracownicy : EExBase
+    {
+        public EExPracownicy(string message) : base(message)
+        {
+        }
+
+        public EExPracownicy(string message, Exception innerException) : base(message, innerException)
+        {
+        }
+    }
+
+    public class EExZlecenia : EExBase
+    {
+        public EExZlecenia(string message) : base(message)
+        {
+        }
+
+        public EExZlecenia(string message, Exception innerException) : base(message, innerException)
+        {
+        }
+    }
+
+    public class EExPolaczenie : EExBase
+    {
+        public EExPolaczenie(string message) : base(message)
+        {
+        }
+
+        public EExPolaczenie(string message, Exception innerException) : base(message, innerException)
+        {
+        }
+    }
+
+    public class EExPodmioty : EExBase
+    {
+        public EExPodmioty(string message) : base(message)
+        {
+        }
+
+        public EExPodmioty(string message, Exception innerException) : base(message, innerException)
+        {
+        }
+    }
+
+    public class EExWydruki : EExBase
+    {
+        public EExWydruki(string message) : base(message)
+        {
+        }
+
+        public EExWydruki(string message, Exception innerException) : base(message, innerException)
+        {
+        }
+    }
+
+    public class EExFaktury : EExBase
+    {
+        public EExFaktury(string message) : base(message)
+        {
+        }
+
+        public EExFaktury(string message, Exception innerException) : base(message, innerException)
+        {
+        }
+    }
+
+    public class EExSesja : EExBase
+    {
+        public EExSesja(string message) : base(message)
+        {
+        }
+
+        public EExSesja(string message, Exception innerException) : base(message, innerException)
+        {
+        }
+    }
+
+    public class EExRowNotFound : EExBase
+    {
+        public EExRowNotFound(string message) : base(message)
+        {
+        }
+
+        public EExRowNotFound(string message, Exception innerException) : base(message, innerException)
+        {
+        }
+    }
+}
