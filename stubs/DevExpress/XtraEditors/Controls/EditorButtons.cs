@@ -29,7 +29,7 @@ namespace DevExpress.XtraEditors.Controls
         public ImageLocation Location { get; set; }
         public object Images { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public bool ImageToTextAlignment { get; set; }
+        public ImageAlignToText ImageToTextAlignment { get; set; }
     }
 
     /// <summary>One button of a ButtonEdit; Changed lets the editor redraw it.</summary>
@@ -60,6 +60,9 @@ namespace DevExpress.XtraEditors.Controls
         }
 
         public event EventHandler Changed;
+        /// <summary>Raised when the button is pressed, before the editor's ButtonClick.</summary>
+        public event EventHandler Click;
+        internal void RaiseClick(object sender) => Click?.Invoke(sender, EventArgs.Empty);
         void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
 
         public ButtonPredefines Kind { get => kind; set { kind = value; OnChanged(); } }
@@ -81,25 +84,21 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButtonCollection Collection { get; internal set; }
         public int Index => Collection?.IndexOf(this) ?? -1;
 
-        /// <summary>The text a button shows: its caption, else a sign for its kind.</summary>
+        /// <summary>The text a button shows: its caption, else a sign for its kind (arrows and dots are painted).</summary>
         public string GetDisplayText()
         {
             if (!string.IsNullOrEmpty(caption) || Image != null) return caption ?? "";
             switch (kind)
             {
-                case ButtonPredefines.Combo: case ButtonPredefines.DropDown: case ButtonPredefines.Down: return "▾";
-                case ButtonPredefines.Ellipsis: return "…";
-                case ButtonPredefines.Close: case ButtonPredefines.Delete: case ButtonPredefines.Clear: return "×";
+                case ButtonPredefines.Close: case ButtonPredefines.Delete: case ButtonPredefines.Clear: return "x";
                 case ButtonPredefines.Plus: return "+";
-                case ButtonPredefines.Minus: return "−";
-                case ButtonPredefines.OK: return "✓";
-                case ButtonPredefines.Search: return "⌕";
-                case ButtonPredefines.Up: case ButtonPredefines.SpinUp: return "▴";
-                case ButtonPredefines.Left: case ButtonPredefines.SpinLeft: return "◂";
-                case ButtonPredefines.Right: case ButtonPredefines.SpinRight: return "▸";
-                case ButtonPredefines.SpinDown: return "▾";
-                case ButtonPredefines.Undo: return "↶";
-                case ButtonPredefines.Redo: return "↷";
+                case ButtonPredefines.Minus: return "-";
+                case ButtonPredefines.OK: return "OK";
+                case ButtonPredefines.Search: return "...";
+                case ButtonPredefines.Left: case ButtonPredefines.SpinLeft: return "<";
+                case ButtonPredefines.Right: case ButtonPredefines.SpinRight: return ">";
+                case ButtonPredefines.Undo: return "<-";
+                case ButtonPredefines.Redo: return "->";
                 default: return "";
             }
         }
