@@ -401,6 +401,8 @@ namespace BaseClasses
             this.ClientSize = new System.Drawing.Size(429, 316);
             this.Name = "FExtendedForm";
             this.Text = "FExtendedForm";
+            this.KeyPreview = true;
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.this_KeyDown);
             this.ResumeLayout(false);
         }
     }
