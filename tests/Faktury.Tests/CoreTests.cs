@@ -137,6 +137,14 @@ namespace Faktury.Tests
 		}
 
 		[Fact]
+		public void RodzajDokumentu_HasItsDisplayName_AndAnUnknownKindThrows()
+		{
+			Assert.Equal("Faktura sprzedaży", BaseClasses.Helpers.RodzajDokumentuHelper.RodzajToString(RodzajDokumentu.FakturaSprzedazy));
+			var ex = Assert.Throws<ArgumentException>(() => BaseClasses.Helpers.RodzajDokumentuHelper.RodzajToString((RodzajDokumentu)999));
+			Assert.Contains("999", ex.Message);
+		}
+
+		[Fact]
 		public void UserProfile_KeySealsTheAccount_AndAccessFollowsTheLevels()
 		{
 			var user = new UserProfile
