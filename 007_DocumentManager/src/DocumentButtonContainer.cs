@@ -84,7 +84,7 @@ namespace DocumentManager
             _settingsButton.Height = 30;
             _settingsButton.Left = 3;
             _settingsButton.Top = 3;
-            _settingsButton.ActiveTab(true);
+            _settingsButton.SetShowIcon(true);
             // The settings button occupies the left edge, so document tabs start at 12 + 30 = 42
             // pixels.
             TabShift += 30;
@@ -225,15 +225,15 @@ namespace DocumentManager
             // Tabs draw themselves onto the container's Graphics; only tabs that end before the
             // overflow zone are drawn.
             var sortedButtons = _documentButtons.Where(i => i.Right < Width - Consts.RightMenuButtonWidth).OrderBy(i => i.Left).ToList();
-            _settingsButton.PaintTab(e.Graphics);
+            _settingsButton.Draw(e.Graphics);
             foreach (var documentButton in sortedButtons)
             {
-                documentButton.PaintTab(e.Graphics);
+                documentButton.Draw(e.Graphics);
             }
 
             if (_menuButton.Visible)
             {
-                _menuButton.PaintTab(e.Graphics);
+                _menuButton.Draw(e.Graphics);
             }
         }
         protected override void OnResize(EventArgs e)
@@ -255,7 +255,7 @@ namespace DocumentManager
                     _menuButton.Width = Consts.RightMenuButtonWidth;
                     _menuButton.Height = Height;
                     _menuButton.Visible = _documentButtons.Any(i => i.Right >= Width - Consts.RightMenuButtonWidth);
-                    _menuButton.ActiveTab(true);
+                    _menuButton.SetShowIcon(true);
                 }
             }
             Invalidate();
@@ -380,8 +380,8 @@ namespace DocumentManager
                 doc.Tint = tabDescription.Tint;
                 doc.SetShowIcon(tabDescription.IsIconVisible);
                 doc.SetShowText(tabDescription.IsTitleVisible);
-                docButton.ActiveTab(tabDescription.IsIconVisible);
-                docButton.SetTitleVisible(tabDescription.IsTitleVisible);
+                docButton.SetShowIcon(tabDescription.IsIconVisible);
+                docButton.SetShowText(tabDescription.IsTitleVisible);
                 docButton.Text = tabDescription.Name;
                 docButton.Tint = tabDescription.Tint;
                 docButton.TextAlignment = tabDescription.TextAlignment == enTextAlignment.Default

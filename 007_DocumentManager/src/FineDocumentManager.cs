@@ -126,9 +126,8 @@ namespace DocumentManager {
         // lookup throws.
         List<DocumentOrderPair<NestedableDocumentDescription, int>> orderedDocuments = _documents.Select(d => new DocumentOrderPair<NestedableDocumentDescription, int>(d, dictionary[d.Guid])).OrderBy(p => p.b()).ToList();
 
-        // The index is 1-based. Because of the upper bound test, the last document in the order
-        // can never be reached this way, e.g. with 3 documents only 1 and 2 activate.
-        if (documentIndex >= 1 && documentIndex < orderedDocuments.Count) {
+        // The index is 1-based: with 3 documents, 1 to 3 activate.
+        if (documentIndex >= 1 && documentIndex <= orderedDocuments.Count) {
           DocumentOrderPair<NestedableDocumentDescription, int> document =  orderedDocuments[documentIndex - 1];
           return ActivateDocument(document.a().Guid);
         }
