@@ -447,5 +447,58 @@ namespace BaseClasses.Database
             get { return _iDOdbiorcy; }
             set { _iDOdbiorcy = value; }
         }
+
+        /// <summary>
+        /// The names of the table's columns.
+        /// </summary>
+        public static class KolumnyTabeli
+        {
+            public const string DCDate = "DCDate";
+            public const string DCUserID = "DCUserID";
+            public const string DCUserName = "DCUserName";
+            public const string DMDate = "DMDate";
+            public const string DMUserID = "DMUserID";
+            public const string DMUserName = "DMUserName";
+            public const string Data = "Data";
+            public const string DataUtworzenia = "DataUtworzenia";
+            public const string DoFaktury = "DoFaktury";
+            public const string DoFakturyKoncowej = "DoFakturyKoncowej";
+            public const string DoFakturyMarza = "DoFakturyMarza";
+            public const string DoFakturyRR = "DoFakturyRR";
+            public const string DoFakturyZakupu = "DoFakturyZakupu";
+            public const string DoKorektyFakturySprzedazy = "DoKorektyFakturySprzedazy";
+            public const string DoKorektyFakturyZakupu = "DoKorektyFakturyZakupu";
+            public const string DoParagonu = "DoParagonu";
+            public const string DoRachunku = "DoRachunku";
+            public const string DoZamowieniaPS = "DoZamowieniaPS";
+            public const string DoZlecenia = "DoZlecenia";
+            public const string DodatkowePola = "DodatkowePola";
+            public const string DokumentOdebral = "DokumentOdebral";
+            public const string DokumentWystawil = "DokumentWystawil";
+            public const string Guid = "Guid";
+            public const string GuidLiniiNumeracji = "GuidLiniiNumeracji";
+            public const string IDFlagi = "IDFlagi";
+            public const string IDKontrahenta = "IDKontrahenta";
+            public const string IDMagazynu = "IDMagazynu";
+            public const string IDOdbiorcy = "IDOdbiorcy";
+            public const string IDPracownika = "IDPracownika";
+            public const string Id = "Id";
+            public const string KtoUtworzyl = "KtoUtworzyl";
+            public const string NazwaFirmy = "NazwaFirmy";
+            public const string NumerGMR = "NumerGMR";
+            public const string NumerWlasny = "NumerWlasny";
+            public const string SzablonEtykiet = "SzablonEtykiet";
+            public const string SzablonWydruku = "SzablonWydruku";
+            public const string Typ = "Typ";
+            public const string Tytul = "Tytul";
+            public const string Usuniety = "Usuniety";
+            public const string Uwagi = "Uwagi";
+            public const string WalutaKurs = "WalutaKurs";
+            public const string WalutaSymbol = "WalutaSymbol";
+            public const string WartoscBrutto = "WartoscBrutto";
+            public const string WartoscNetto = "WartoscNetto";
+            public const string Widoczny = "Widoczny";
+            public const string Wydrukowany = "Wydrukowany";
+        }
     }
 }

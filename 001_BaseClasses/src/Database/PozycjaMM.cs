@@ -155,3 +155,33 @@ namespace BaseClasses.Database
         #endregion IWierszPrzeliczalny Members
     }
 }
+
+		/// <summary>
+		/// The names of the table's columns.
+		/// </summary>
+		public static class Fields
+		{
+			public const string Cena = "Cena";
+			public const string CenaBrutto = "CenaBrutto";
+			public const string DataUtworzenia = "DataUtworzenia";
+			public const string Format = "Format";
+			public const string Guid = "Guid";
+			public const string Id = "Id";
+			public const string IdMM = "IdMM";
+			public const string IdmagTowary = "IdmagTowary";
+			public const string Ilosc = "Ilosc";
+			public const string Jednostka = "Jednostka";
+			public const string KodCN = "KodCN";
+			public const string KodEAN = "KodEAN";
+			public const string KodGTU = "KodGTU";
+			public const string KodPKWiU = "KodPKWiU";
+			public const string KodTowaru = "KodTowaru";
+			public const string LiczOdCenBrutto = "LiczOdCenBrutto";
+			public const string NazwaTowaru = "NazwaTowaru";
+			public const string OpisTowaru = "OpisTowaru";
+			public const string Rabat = "Rabat";
+			public const string Usuniety = "Usuniety";
+			public const string VAT = "VAT";
+			public const string WartoscBruttoPoRabacie = "WartoscBruttoPoRabacie";
+			public const string WartoscNettoPoRabacie = "WartoscNettoPoRabacie";
+		}

@@ -36,5 +36,13 @@ namespace BaseClasses.Database
             vat.LoadFromRow(row);
             return vat;
         }
+
+        /// <summary>
+        /// The names of the table's columns.
+        /// </summary>
+        public static class Fields
+        {
+            public const string IdPW = "IdPW";
+        }
     }
 }
