@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Text;
 using BaseClasses;
 using BaseClasses.Helpers;
-//@@STALE@@using BaseClasses.SQLUtils;
 
 namespace DatabaseLibraries
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using BaseClasses;
 using BaseClasses.Helpers;
-//@@STALE@@using BaseClasses.SQLUtils;
 
 namespace DatabaseLibraries
 {

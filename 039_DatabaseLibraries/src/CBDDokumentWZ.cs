@@ -8,7 +8,6 @@ using System.Text;
 using BaseClasses;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
-//@@STALE@@using BaseClasses.Interfejsy;
 using BaseClasses.Enums;
 
 using DatabaseLibraries.Properties;

@@ -9,8 +9,6 @@ using BaseClasses.Enums;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 
-//@@STALE@@using Base;
-//@@STALE@@using Base.Podmioty;
 
 namespace DatabaseLibraries
 {

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using BaseClasses;
 using BaseClasses.Administracja;
 using BaseClasses.Helpers;
-//@@STALE@@using BaseClasses.Kadry;
 
 #endregion
 

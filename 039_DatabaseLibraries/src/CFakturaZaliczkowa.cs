@@ -1,9 +1,7 @@
 using BaseClasses;
 using BaseClasses.Helpers;
-//@@STALE@@using BaseClasses.Interfaces.Backups;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Interfaces.Functional;
-//@@STALE@@using BaseClasses.Interfaces.Models;
 using BaseClasses.Models;
 using BaseClasses.PriceComputator;
 using DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe;

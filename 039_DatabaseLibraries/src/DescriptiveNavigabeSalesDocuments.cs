@@ -1,8 +1,5 @@
 using System.Data;
 using Dalbeno;
-//@@STALE@@using Dalbeno.Base.DatabaseManagement;
-//@@STALE@@using Dalbeno.Base.Interfaces;
-//@@STALE@@using Dalbeno.FiscalDevices.Enums;
 using DatabaseLibraries.Enums;
 using Code = Dalbeno.Base.Code;
 using InvoicesCorrections = DatabaseLibraries.Enums.InvoicesCorrections;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using BaseClasses;
-//@@STALE@@using BaseClasses.Base;
-//@@STALE@@using BaseClasses.Base.Parameters;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 

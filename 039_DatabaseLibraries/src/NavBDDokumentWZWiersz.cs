@@ -4,9 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using BaseClasses.Database;
-//@@STALE@@using Dalbeno.Base.Querying;
-//@@STALE@@using Dalbeno.Base.Querying.Interfaces;
-//@@STALE@@using Dalbeno.Base.Querying.QueryParameters;
 
 namespace DatabaseLibraries
 {

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using BaseClasses.Consts;
-//@@STALE@@using Dalbeno.Base.Querying;
-//@@STALE@@using Dalbeno.Base.Querying.Interfaces;
-//@@STALE@@using Dalbeno.Base.Querying.QueryParameters;
 using System.Data.SqlClient;
 
 namespace DatabaseLibraries

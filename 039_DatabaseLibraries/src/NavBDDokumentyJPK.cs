@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using BaseClasses.Consts;
-//@@STALE@@using Dalbeno.Base.Querying;
-//@@STALE@@using Dalbeno.Base.Querying.Interfaces;
-//@@STALE@@using Dalbeno.Base.Querying.QueryParameters;
 using System.Data.SqlClient;
 
 namespace DatabaseLibraries

@@ -1,8 +1,6 @@
 using System.Data;
-//@@STALE@@using BaseClasses.CommonClasses.SqlConnectionClasses;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
-//@@STALE@@using DatabaseLibraries.BDsettings;
 using Status = BaseClasses.Enums.Filtr.Status;
 
 namespace DatabaseLibraries

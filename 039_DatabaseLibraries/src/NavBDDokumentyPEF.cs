@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using BaseClasses;
-//@@STALE@@using BaseClasses.CommonClasses.SqlConnectionClasses;
 using BaseClasses.Helpers;
-//@@STALE@@using DatabaseLibraries.BDsettings;
 
 /// <summary>
 /// Definicja metod dostępu do bazy danych

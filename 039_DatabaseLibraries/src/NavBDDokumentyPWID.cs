@@ -1,7 +1,5 @@
 using BaseClasses.Filters;
 using System.Data;
-//@@STALE@@using BaseClasses.CommonClasses.SqlConnectionClasses;
-//@@STALE@@using DatabaseLibraries.BDsettings;
 using Status = BaseClasses.Enums.Filtr.Status;
 
 namespace DatabaseLibraries

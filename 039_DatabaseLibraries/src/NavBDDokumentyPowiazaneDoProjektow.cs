@@ -1,7 +1,5 @@
 using System.Data;
 using BaseClasses.Filters;
-//@@STALE@@using BaseClasses.CommonClasses.SqlConnectionClasses;
-//@@STALE@@using DatabaseLibraries.BDsettings;
 using Status = BaseClasses.Enums.Filtr.Status;
 
 namespace DatabaseLibraries

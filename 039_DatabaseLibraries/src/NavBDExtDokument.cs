@@ -1,25 +1,12 @@
 using BaseClasses;
 using BaseClasses.Helpers;
-//@@STALE@@using BaseClasses.Json;
 using CommonClasses;
 using Dalbeno;
-//@@STALE@@using Dalbeno.AccountCommonDaos;
-//@@STALE@@using Dalbeno.DatabaseLibraries;
-//@@STALE@@using Dalbeno.DatabaseLibraries.Controllers;
-//@@STALE@@using Dalbeno.DatabaseLibraries.DatabaseContext.Tables;
-//@@STALE@@using ObraTia;
-//@@STALE@@using ObraTia.Contractor;
-//@@STALE@@using ObraTia.Dictionaries;
-//@@STALE@@using ObraTia.Document;
-//@@STALE@@using ObraTia.DocumentDekret;
-//@@STALE@@using ObraTia.EPlatnosci;
-//@@STALE@@using ObraTia.PrinterSetting;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
-//@@STALE@@using Dalbeno.Base.Extensions;
 
 namespace DatabaseLibraries
 {

@@ -6,7 +6,6 @@ using BaseClasses.Interfaces;
 using BaseClasses.Models;
 using BaseClasses.Models.KSeF;
 using BaseClasses.PriceComputator;
-//@@STALE@@using DatabaseLibraries.Database;
 using DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe;
 using DatabaseLibraries.Interfaces;
 using System;

@@ -4,7 +4,6 @@ using System.Data;
 
 using BaseClasses.Helpers;
 
-//@@STALE@@using BaseDatabaseConnection;
 
 using CommonClasses.Interfaces;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 
-//@@STALE@@using BaseDatabaseConnection;
 
 using CommonClasses.Interfaces;
 

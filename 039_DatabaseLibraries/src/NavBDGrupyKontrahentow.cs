@@ -1,7 +1,6 @@
 namespace DatabaseLibraries
 {
     using System.Data;
-//@@STALE@@    using Dalbeno.DatabaseLibraries;
     
     /// <summary>
     /// Navigator over BDGrupyKontrahentow. The page size is int.MaxValue, so a single page covers

@@ -4,7 +4,6 @@ namespace DatabaseLibraries
     using System.Data;
     using System.Linq;
     using BaseClasses.Database;
-//@@STALE@@    using Dalbeno.DatabaseLibraries;
 
     public class NavBDGrupyTowarow : BaseNavigable
     {

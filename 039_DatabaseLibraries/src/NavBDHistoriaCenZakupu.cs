@@ -3,7 +3,6 @@ namespace DatabaseLibraries
     using System.Data;
     using BaseClasses.Enums;
     using BaseClasses.Filters;
-//@@STALE@@    using Dalbeno.DatabaseLibraries;
 
     public class NavBDHistoriaCenZakupu : BaseNavigable
     {

@@ -3,7 +3,6 @@ namespace DatabaseLibraries
     using System;
     using System.Data;
     using BaseClasses.Helpers;
-//@@STALE@@    using Dalbeno.DatabaseLibraries;
 
     /// <summary>
     /// Nawigator odpowiedzialny za obsługę tabeli BDInwentaryzacja

@@ -2,7 +2,6 @@ namespace DatabaseLibraries
 {
     using System.Data;
     using BaseClasses.Helpers;
-//@@STALE@@    using Dalbeno.DatabaseLibraries;
 
     /// <summary>
     /// Nawigator odpowiedzialny za obsługę tabeli BDKasa

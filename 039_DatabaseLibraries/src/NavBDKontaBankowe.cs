@@ -1,7 +1,6 @@
 namespace DatabaseLibraries
 {
     using System.Data;
-//@@STALE@@    using Dalbeno.DatabaseLibraries;
 
     /// <summary>
     /// Nawigator odpowiedzialny za obsługę tabeli BDKontaBankowe

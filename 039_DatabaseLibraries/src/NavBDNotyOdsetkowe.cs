@@ -5,9 +5,7 @@ using System.Data.SqlClient;
 using System.Text;
 using BaseClasses.Consts;
 using BaseClasses.Enums;
-//@@STALE@@using BaseClasses.Enums.Faktura;
 using static BaseClasses.Enums.Filtr;
-//@@STALE@@using BaseClasses.Enums.NotaKsiegowa;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 

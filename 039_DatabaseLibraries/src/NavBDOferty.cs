@@ -7,7 +7,6 @@ namespace DatabaseLibraries
     using BaseClasses.Enums;
     using BaseClasses.Filters;
     using BaseClasses.Helpers;
-//@@STALE@@    using BaseClasses.Logger;
     using DatabaseLibraries.DatabaseObjectProvider.Oferty;
 
     /// <summary>

@@ -5,7 +5,6 @@ namespace DatabaseLibraries
     using BaseClasses;
     using BaseClasses.Enums;
     using BaseClasses.Filters;
-//@@STALE@@    using BaseClasses.Logger;
 
     /// <summary>
     /// NavBDOfertyID - dostęp do identyfikatorów ofert

@@ -1,7 +1,6 @@
 namespace DatabaseLibraries
 {
 	using BaseClasses.Helpers;
-//@@STALE@@	using BaseClasses.Utils;
 	using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
 	using DatabaseLibraries.Enums;
 	using System;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using BaseClasses.Consts;
 using BaseClasses.Helpers;
-//@@STALE@@using BaseClasses.Interfejsy;
 
 namespace DatabaseLibraries {
     /// <summary>

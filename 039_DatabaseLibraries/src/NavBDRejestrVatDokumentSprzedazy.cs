@@ -4,8 +4,6 @@ namespace DatabaseLibraries
 
     using BaseClasses.Helpers;
     using DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATSprzedaz;
-//@@STALE@@    using Dalbeno.Base;
-//@@STALE@@    using Dalbeno.CommonClasses.Helpers;
     using System;
     using System.Collections.Generic;
     using System.Data;

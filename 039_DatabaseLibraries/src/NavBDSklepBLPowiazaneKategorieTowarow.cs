@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-//@@STALE@@using Dalbeno.CommonClasses.Extensions;
 
 namespace DatabaseLibraries
 {

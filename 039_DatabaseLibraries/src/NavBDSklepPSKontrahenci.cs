@@ -4,7 +4,6 @@ using BaseClasses.Helpers;
 using CommonClasses.Interfaces;
 using System.Data;
 using System.Text;
-//@@STALE@@using Dalbeno.Registry;
 
 namespace DatabaseLibraries
 {

@@ -1,5 +1,4 @@
 using BaseClasses.Helpers;
-//@@STALE@@using BaseClasses.Structs;
 using DatabaseLibraries.DatabaseObjectProvider.SzablonWydruku;
 using System;
 using System.Collections.Generic;

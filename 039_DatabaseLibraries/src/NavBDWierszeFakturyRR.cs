@@ -1,4 +1,3 @@
-//@@STALE@@using DbManager;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,4 +1,3 @@
-//@@STALE@@using DatabaseLibraries.Classes;
 using DatabaseLibraries.Enums;
 using System;
 using System.Data;

@@ -1,4 +1,3 @@
-//@@STALE@@using BaseClasses.Tools;
 using System.Data;
 
 namespace DatabaseLibraries

@@ -1,15 +1,9 @@
 using System.Data.SqlClient;
 using BaseClasses;
 using BaseClasses.Database;
-//@@STALE@@using BaseClasses.Models.Reports;
 using CommonClasses;
-//@@STALE@@using CommonClasses.Models;
-//@@STALE@@using DatabaseLibraries.Databases;
 using DatabaseLibraries.DatabaseObjectProvider.Kontrahenci;
-//@@STALE@@using DatabaseLibraries.Exceptions;
 using DatabaseLibraries.Helpers;
-//@@STALE@@using DatabaseLibraries.Helpers.Raporty;
-//@@STALE@@using DatabaseLibraries.TransactionManager;
 using DatabaseLibraries.DatabaseObjectProvider.Produkcja;
 
 /// <summary>

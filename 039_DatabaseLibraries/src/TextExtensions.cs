@@ -4,18 +4,9 @@ using BaseClasses;
 using BaseClasses.Database;
 using BaseClasses.Helpers;
 using BaseClasses.Models;
-//@@STALE@@using BaseClasses.Models.Miejscowosci;
 using CommonClasses;
-//@@STALE@@using CommonClasses.Helpers;
-//@@STALE@@using CommonClasses.Kontrahenci;
-//@@STALE@@using CommonClasses.Models;
-//@@STALE@@using CommonClasses.PolaDodatkowe.EditorControls;
-//@@STALE@@using DatabaseLibraries.Clients;
-//@@STALE@@using DatabaseLibraries.Databases;
 using DatabaseLibraries.DatabaseObjectProvider.Kontrahenci;
-//@@STALE@@using DatabaseLibraries.Exceptions;
 using DatabaseLibraries.Helpers;
-//@@STALE@@using DatabaseLibraries.TransactionManager;
 using DevExpress.XtraEditors;
 
 internal static class TextExtensions

@@ -1,6 +1,5 @@
 using BaseClasses.DependencyResolver;
 using BaseClasses.Helpers;
-//@@STALE@@using Contact;
 using System.Linq;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using JetBrains.Annotations;
 
 namespace DatabaseLibraries.Annotations {
     /// <summary>

@@ -5,7 +5,6 @@ using BaseClasses;
 using BaseClasses.Database;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;
-//@@STALE@@using BaseClasses.Statements;
 
 namespace DatabaseLibraries.DatabaseObjectProvider
 {

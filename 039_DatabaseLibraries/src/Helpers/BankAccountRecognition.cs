@@ -3,7 +3,6 @@ using BaseClasses.Interfaces.Functional;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.Cache;
-//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider.Banki;
 
 namespace DatabaseLibraries.Helpers
 {

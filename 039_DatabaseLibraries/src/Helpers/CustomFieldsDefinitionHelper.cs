@@ -1,8 +1,6 @@
 using BaseClasses.Models;
 using CommonClasses.PolaDodatkowe.Definitions;
-//@@STALE@@using CommonClasses.Predefinied;
 using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
-//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider.Szablony.BazaNET;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,4 @@
 using BaseClasses.Helpers;
-//@@STALE@@using DatabaseLibraries.BusinessDataProvider.DataProvider;
 using DatabaseLibraries.DatabaseObjectProvider;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentMM;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentPWRW;

@@ -8,9 +8,6 @@ using System.Resources;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using CommonClasses;
-//@@STALE@@using DatabaseLibraries.Databases;
-//@@STALE@@using DatabaseLibraries.Papierowe;
-//@@STALE@@using DatabaseLibraries.TransactionManager;
 
 namespace DatabaseLibraries.Properties
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using BaseClasses.Administracja;
-//@@STALE@@using BaseClasses.Data;
 using BaseClasses.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 

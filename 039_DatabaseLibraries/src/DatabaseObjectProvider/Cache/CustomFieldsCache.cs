@@ -1,4 +1,3 @@
-//@@STALE@@using CommonClasses.PolaDodatkowe.Definitions;
 using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
 using DatabaseLibraries.Helpers;
 using System;

@@ -3,7 +3,6 @@ using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using BaseClasses;
 using System.Data;
 using BaseClasses.Helpers;
-//@@STALE@@using DatabaseLibraries.NavObjects.Dictionaries;
 using BaseClasses.Enums;
 using BaseClasses.Interfaces.Entities;
 

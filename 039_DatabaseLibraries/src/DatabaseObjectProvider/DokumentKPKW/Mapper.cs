@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using BaseClasses;
 using BaseClasses.Helpers;
-//@@STALE@@using BaseClasses.Helpers.PaymentUtility;
 using StringHelper = Helpers.StringHelper;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.DokumentKPKW

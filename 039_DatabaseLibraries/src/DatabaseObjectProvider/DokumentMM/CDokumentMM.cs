@@ -6,7 +6,6 @@ using BaseClasses.Models;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Functional;
 using BaseClasses;
-//@@STALE@@using BaseClasses.Interfaces.Database;
 using BaseClasses.Enums;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.DokumentMM

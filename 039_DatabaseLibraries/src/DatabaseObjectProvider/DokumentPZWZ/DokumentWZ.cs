@@ -10,7 +10,6 @@ using BaseClasses.Interfaces.Entities;
 using BaseClasses.PriceComputator;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
-//@@STALE@@using NavisionDB.BackendSchemaProvider;
 
 // ReSharper disable once CheckNamespace
 namespace DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ

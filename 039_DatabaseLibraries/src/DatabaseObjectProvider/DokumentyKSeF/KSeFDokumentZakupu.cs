@@ -1,6 +1,5 @@
 using BaseClasses;
 using BaseClasses.Enums;
-//@@STALE@@using BaseClasses.Extensions;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Models.KSeF;

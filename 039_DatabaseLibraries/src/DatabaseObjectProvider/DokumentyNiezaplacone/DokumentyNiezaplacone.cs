@@ -1,6 +1,5 @@
 using BaseClasses.Database;
 using BaseClasses.Filters;
-//@@STALE@@using DatabaseLibraries.NavBDMfg;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;

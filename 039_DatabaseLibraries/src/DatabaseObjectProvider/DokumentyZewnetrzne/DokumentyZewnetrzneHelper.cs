@@ -1,12 +1,9 @@
 using BaseClasses;
 using BaseClasses.Database;
-//@@STALE@@using BaseClasses.Elements;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;
-//@@STALE@@using BaseClasses.Helpers.Dokumenty;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Models;
-//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider.Dokumenty;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentyCykliczne;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne;
 using DatabaseLibraries.DatabaseObjectProvider.FakturyProforma;

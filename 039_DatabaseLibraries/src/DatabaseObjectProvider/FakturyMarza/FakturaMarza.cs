@@ -6,7 +6,6 @@ using BaseClasses.Models.KSeF;
 using BaseClasses.PriceComputator;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using DokumentyKSeF.Common;
-//@@STALE@@using FIN.DoradcaVAT.V30.Model;
 using System;
 using System.Collections.Generic;
 using System.Data;

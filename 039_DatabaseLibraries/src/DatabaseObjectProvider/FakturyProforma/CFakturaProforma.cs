@@ -3,10 +3,8 @@ using System.Data;
 using BaseClasses;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;
-//@@STALE@@using BaseClasses.Interfaces.Entities.Repository;
 using BaseClasses.Interfaces.Functional;
 using BaseClasses.Models;
-//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider.DokumentKupnaSprzedazy;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.FakturyProforma
 {

@@ -9,7 +9,6 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyProforma
 	using BaseClasses.Enums;
 	using BaseClasses.Helpers;
 	using BaseClasses.Interfaces.Entities;
-//@@STALE@@	using BaseClasses.Ksiegowosc;
 	using BaseClasses.Models;
 	using BaseClasses.PriceComputator;
 	using DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using BaseClasses;
 using BaseClasses.Enums;
-//@@STALE@@using BaseClasses.Enums.Konfiguracja;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Interfaces.Functional;

@@ -7,7 +7,6 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy
     using BaseClasses.Helpers;
     using BaseClasses.Interfaces.Functional;
     using BaseClasses.Models;
-//@@STALE@@    using BaseClasses.Models.Stale;
 
     /// <summary>
     /// Sales invoice mapped to and from one row whose column names come from Faktura.

@@ -1,10 +1,8 @@
 using BaseClasses;
 using BaseClasses.Database;
-//@@STALE@@using BaseClasses.DataSets;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
-//@@STALE@@using BaseClasses.Objects.Concrete;
 using BaseClasses.PriceComputator;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;

@@ -5,18 +5,13 @@ using System.Data;
 
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Helpers;
-//@@STALE@@using BaseClasses.Interfaces.Models;
 using BaseClasses.Models.KSeF;
 
 using DatabaseLibraries.Enums;
-//@@STALE@@using DatabaseLibraries.Constants;
-//@@STALE@@using DatabaseLibraries.Data;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe;
-//@@STALE@@using DatabaseLibraries.Migrations.NET001_01_0085__116;
 using BaseClasses;
 using BaseClasses.Enums;
-//@@STALE@@using DatabaseLibraries.Migrations.NET001_01_0090__124;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
 {

@@ -8,14 +8,10 @@ using BaseClasses.Helpers;
 using BaseClasses.Models.KSeF;
 
 using DatabaseLibraries.Enums;
-//@@STALE@@using DatabaseLibraries.Constants;
-//@@STALE@@using DatabaseLibraries.Data;
-//@@STALE@@using DatabaseLibraries.Migrations.NET001_01_0085__116;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe;
 using BaseClasses;
 using BaseClasses.Enums;
-//@@STALE@@using DatabaseLibraries.Migrations.NET001_01_0090__124;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
 {

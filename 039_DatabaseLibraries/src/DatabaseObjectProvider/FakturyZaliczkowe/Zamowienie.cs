@@ -1,13 +1,9 @@
 using BaseClasses;
-//@@STALE@@using BaseClasses.Resources;
-//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider.Operations.FakturaSprzedazy;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
-//@@STALE@@using BaseClasses.Interfaces.Entities.TowarUslugi;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.Waluty;
-//@@STALE@@using DatabaseLibraries.Interfaces.Entities;
 using System;
 using System.Data;
 using System.Linq;

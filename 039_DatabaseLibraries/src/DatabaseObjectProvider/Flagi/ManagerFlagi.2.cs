@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-//@@STALE@@using DatabaseLibraries.BDObjectProvider;
-//@@STALE@@using DatabaseLibraries.BDObjectProvider.WSKObjects;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Flagi

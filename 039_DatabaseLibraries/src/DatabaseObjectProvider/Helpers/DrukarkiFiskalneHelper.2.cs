@@ -5,7 +5,6 @@ using System.Text;
 using System.Data;
 using BaseClasses;
 using Registry;
-//@@STALE@@using DatabaseLibraries.BDObjectProvider;
 using DatabaseLibraries.DatabaseObjectProvider.DrukarkiFiskalne;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Helpers

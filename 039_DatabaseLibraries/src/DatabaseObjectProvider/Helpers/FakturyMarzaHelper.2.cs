@@ -4,7 +4,6 @@ using BaseClasses;
 using System.Linq;
 using System.Data;
 using BaseClasses.Helpers;
-//@@STALE@@using DatabaseLibraries.BDObjectProvider;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
 {

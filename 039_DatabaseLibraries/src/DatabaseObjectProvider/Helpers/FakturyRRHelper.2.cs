@@ -1,7 +1,6 @@
 using System.Data.SqlClient;
 using BaseClasses;
 using BaseClasses.Helpers;
-//@@STALE@@using DatabaseLibraries.BDObjectProvider;
 
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Helpers

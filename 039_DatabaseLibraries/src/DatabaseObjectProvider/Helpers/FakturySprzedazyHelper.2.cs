@@ -4,7 +4,6 @@ using BaseClasses;
 using BaseClasses.Helpers;
 using System.Linq;
 using System.Data;
-//@@STALE@@using DatabaseLibraries.BDObjectProvider;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
 {

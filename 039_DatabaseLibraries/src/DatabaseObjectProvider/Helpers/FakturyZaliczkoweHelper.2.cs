@@ -5,7 +5,6 @@ using BaseClasses.Helpers;
 using System;
 using System.Linq;
 using System.Data;
-//@@STALE@@using DatabaseLibraries.BDObjectProvider;
 using DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Helpers

@@ -9,7 +9,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
-//@@STALE@@using BaseClasses.Interfaces.Functional.DatabaseObjectProvision;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
 {

@@ -1,9 +1,7 @@
 using BaseClasses;
 using BaseClasses.Database;
-//@@STALE@@using BaseClasses.Database.MagazynTowarowy;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Interfaces.Functional;
-//@@STALE@@using BaseClasses.Interfaces.Functional.DatabaseObjectProvision;
 using DatabaseLibraries.DatabaseObjectProvider.Cache;
 using DatabaseLibraries.DatabaseObjectProvider.RodzajeCen;
 using DatabaseLibraries.DatabaseObjectProvider.Towary;

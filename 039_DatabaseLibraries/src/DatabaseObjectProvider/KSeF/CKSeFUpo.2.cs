@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider._Base;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.KSeF
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider._Base;
 using DatabaseLibraries.DatabaseObjectProvider.SklepPS;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.KSeF

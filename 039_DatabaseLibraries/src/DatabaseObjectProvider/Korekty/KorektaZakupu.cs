@@ -1,5 +1,4 @@
 using BaseClasses;
-//@@STALE@@using BaseClasses.Base;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces;

@@ -1,5 +1,4 @@
 using BaseClasses;
-//@@STALE@@using BaseClasses.Zaleznosci;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
 {

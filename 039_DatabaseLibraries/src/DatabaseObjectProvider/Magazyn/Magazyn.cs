@@ -2,7 +2,6 @@ using System;
 using BaseClasses;
 using BaseClasses.Database;
 using BaseClasses.Helpers;
-//@@STALE@@using DatabaseLibraries.Database;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Magazyn
 {

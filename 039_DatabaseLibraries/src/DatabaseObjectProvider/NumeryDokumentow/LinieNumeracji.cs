@@ -1,4 +1,3 @@
-//@@STALE@@using BaseClasses.DatabaseReaders;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;

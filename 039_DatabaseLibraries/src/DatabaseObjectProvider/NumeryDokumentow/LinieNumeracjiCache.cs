@@ -1,6 +1,5 @@
 using BaseClasses.Consts;
 using BaseClasses.Interfaces.Functional;
-//@@STALE@@using Dalbeno.CommonClasses;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,10 +7,7 @@ using BaseClasses.Helpers;
 using BaseClasses.Interfaces;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Interfaces.Functional;
-//@@STALE@@using BaseClasses.Interfaces.Services;
-//@@STALE@@using BaseClasses.Interfaces.Services.Functional;
 using BaseClasses.Models;
-//@@STALE@@using BaseClasses.Repositories.Factories;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Oferty
 {

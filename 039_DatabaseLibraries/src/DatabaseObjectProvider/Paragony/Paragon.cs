@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using BaseClasses.Enums;
-//@@STALE@@using BaseClasses.Functional.SoftwareInfo;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Models;
 using BaseClasses.PriceComputator;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
-//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider.OperacjeMagazynowe;
 using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
 namespace DatabaseLibraries.DatabaseObjectProvider.Paragony
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using BaseClasses.Helpers;
-//@@STALE@@using CommonClasses.PolaDodatkowe;
-//@@STALE@@using CommonClasses.PolaDodatkowe.Enums;
 using DatabaseLibraries.DatabaseObjectProvider.SklepPS;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe

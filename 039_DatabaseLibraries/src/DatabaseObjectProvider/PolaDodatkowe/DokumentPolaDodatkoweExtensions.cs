@@ -1,7 +1,5 @@
 using System.Linq;
 using BaseClasses.Interfaces.Entities;
-//@@STALE@@using CommonClasses.PolaDodatkowe;
-//@@STALE@@using CommonClasses.PolaDodatkowe.Enums;
 using static DatabaseLibraries.DatabaseObjectProvider.Cache.CustomFieldsCache;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe

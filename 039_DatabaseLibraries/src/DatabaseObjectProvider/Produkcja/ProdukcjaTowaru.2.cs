@@ -1,7 +1,4 @@
-//@@STALE@@using BaseClasses.StringConsts;
-//@@STALE@@using BaseClasses.Classes;
 
-//@@STALE@@using BaseClasses.DateUtcConversion;
 using BaseClasses.Database;
 using BaseClasses.Helpers;
 

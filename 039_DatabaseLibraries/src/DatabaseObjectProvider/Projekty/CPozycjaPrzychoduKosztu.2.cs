@@ -1,9 +1,6 @@
 using System;
 using System.Data;
-//@@STALE@@using BaseClasses.StringConsts;
-//@@STALE@@using BaseClasses.Classes;
 
-//@@STALE@@using BaseClasses.DateUtcConversion;
 using BaseClasses.Database;
 using BaseClasses.Helpers;
 

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using DevExpress.XtraEditors;
 
-//@@STALE@@using BaseClasses.DateUtcConversion;
 using BaseClasses.Database;
-//@@STALE@@using BaseClasses.Classes;
 using BaseClasses.Helpers;
 using System.Runtime.Serialization;
 using BaseClasses.Interfaces.Entities;

@@ -6,7 +6,6 @@ using BaseClasses.Enums;
 using BaseClasses.DependencyResolver;
 using BaseClasses.Interfaces.Functional;
 using BaseClasses.Interfaces.Entities;
-//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider.Gestorium;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Rodo
 {

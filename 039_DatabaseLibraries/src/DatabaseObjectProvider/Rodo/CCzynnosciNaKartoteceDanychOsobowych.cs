@@ -4,7 +4,6 @@ using BaseClasses.Helpers;
 using BaseClasses.DependencyResolver;
 using BaseClasses.Interfaces.Functional;
 using BaseClasses.Interfaces.Entities;
-//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider.Gestorium;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Rodo
 {

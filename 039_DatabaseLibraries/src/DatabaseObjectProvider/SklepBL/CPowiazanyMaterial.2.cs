@@ -2,12 +2,7 @@ using BaseClasses;
 using BaseClasses.Helpers;
 using System;
 using System.Data;
-//@@STALE@@using Dalbeno.Base;
 using BaseClasses.Database;
-//@@STALE@@using Dalbeno.CommonClasses;
-//@@STALE@@using BaseClasses.Logging;
-//@@STALE@@using BaseClasses.Views;
-//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider.Base;
 using DatabaseLibraries.DatabaseObjectProvider.SklepPS;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.SklepBL

@@ -4,7 +4,6 @@ using BaseClasses.Enums;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.PriceComputator;
-//@@STALE@@using Database.SklepBL;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using System;
 using System.Collections.Generic;

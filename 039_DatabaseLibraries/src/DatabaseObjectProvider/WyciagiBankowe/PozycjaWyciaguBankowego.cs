@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 
-//@@STALE@@using BaseClasses.DatabaseObjectProvider;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.WyciagiBankowe
 {

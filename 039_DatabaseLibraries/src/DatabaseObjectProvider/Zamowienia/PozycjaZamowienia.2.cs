@@ -1,9 +1,6 @@
 using BaseClasses.Interfaces.Entities;
 using System.Data;
-//@@STALE@@using WHCommonClasses;
-//@@STALE@@using Optimalization;
 using BaseClasses.Helpers;
-//@@STALE@@using DatabaseLibraries.Systemowe;
 using System;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Zamowienia

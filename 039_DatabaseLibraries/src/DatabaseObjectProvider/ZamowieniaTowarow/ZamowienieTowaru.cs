@@ -8,14 +8,10 @@ using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
 using BaseClasses.Interfaces;
 using BaseClasses.PriceComputator;
 using BaseClasses.Database;
-//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider.Dokumenty.Podmioty;
 using DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow;
-//@@STALE@@using DatabaseObjectProvider.Entities.Dokumenty.Magazyny.PZ;
 using BaseClasses.Helpers;
-//@@STALE@@using DatabaseObjectProvider.DataBases;
 using DatabaseLibraries.DatabaseObjectProvider.Zamowienia;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
-//@@STALE@@using BaseClasses.Database.SettingsProvider.Influences;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow
 {

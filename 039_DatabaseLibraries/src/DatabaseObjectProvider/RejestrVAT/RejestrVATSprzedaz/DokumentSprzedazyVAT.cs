@@ -1,8 +1,4 @@
-//@@STALE@@using DatabaseLibraries.BaseClasses;
-//@@STALE@@using DatabaseLibraries.BaseClasses.Helpers;
-//@@STALE@@using DatabaseLibraries.BaseClasses.Serialization;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
-//@@STALE@@using DatabaseLibraries.SourceFiles.DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATSprzedaz;
 using System;
 using System.Collections.Generic;
 using System.Data;

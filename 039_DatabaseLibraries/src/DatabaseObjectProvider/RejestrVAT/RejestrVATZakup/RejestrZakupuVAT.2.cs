@@ -6,7 +6,6 @@ using BaseClasses;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
-//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider.DocumentsWayBill;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATZakup
