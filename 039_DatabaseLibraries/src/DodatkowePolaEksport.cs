@@ -22,6 +22,9 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout;
 using Newtonsoft.Json;
+using CommonClasses.Zasoby;
+using CommonClasses.PolaDodatkowe.Definitions;
+using CommonClasses.Helpers;
 
 internal sealed partial class DodatkowePolaEksport
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using DbManager;
 
 namespace DatabaseLibraries
 {

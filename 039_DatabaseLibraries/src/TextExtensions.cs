@@ -8,6 +8,7 @@ using CommonClasses;
 using DatabaseLibraries.DatabaseObjectProvider.Kontrahenci;
 using DatabaseLibraries.Helpers;
 using DevExpress.XtraEditors;
+using CommonClasses.Helpers;
 
 internal static class TextExtensions
 {

@@ -7,6 +7,7 @@ using DatabaseLibraries.DatabaseObjectProvider.Kontrahenci;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using CommonClasses.Helpers;
 
 /// <summary>
 /// Four-text record. Each instance gets its own identifier when it is constructed.

@@ -7,3 +7,4 @@ using DatabaseLibraries.DatabaseObjectProvider.Kontrahenci;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using CommonClasses.Helpers;

@@ -4,6 +4,7 @@ using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using CommonClasses.Predefinied;
 
 namespace DatabaseLibraries.Helpers
 {

@@ -3,6 +3,7 @@ using DatabaseLibraries.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using CommonClasses.PolaDodatkowe.Definitions;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Cache
 {

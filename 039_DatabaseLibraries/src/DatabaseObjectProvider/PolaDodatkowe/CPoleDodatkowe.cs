@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using BaseClasses.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.SklepPS;
+using CommonClasses.PolaDodatkowe.Enums;
+using CommonClasses.PolaDodatkowe;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe
 {

@@ -1,5 +1,7 @@
 using System.Linq;
 using BaseClasses.Interfaces.Entities;
+using CommonClasses.PolaDodatkowe.Enums;
+using CommonClasses.PolaDodatkowe;
 using static DatabaseLibraries.DatabaseObjectProvider.Cache.CustomFieldsCache;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe
