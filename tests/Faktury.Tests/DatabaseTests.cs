@@ -1,0 +1,105 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Sockets;
+using CommonClasses;
+using DatabaseLibraries;
+using Xunit;
+
+namespace Faktury.Tests
+{
+	/// <summary>
+	/// The data layer (039) against the SQL Server stand-in, through the program's own connection
+	/// class: CBDPolaczenie builds its connection string from ConnectionParameters, opens and checks it,
+	/// and hands its connection and command to the classes that run SQL.
+	/// </summary>
+	public class DatabaseTests
+	{
+		private static void StartStandIn()
+		{
+			try
+			{
+				using (var c = new TcpClient()) { c.Connect("127.0.0.1", 1433); return; }
+			}
+			catch (SocketException) { }
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			while (dir != null && !File.Exists(Path.Combine(dir, "stubs", "SqlServer", "start.sh")))
+				dir = Path.GetDirectoryName(dir);
+			Assert.NotNull(dir);
+			using (var p = Process.Start(new ProcessStartInfo("bash", "\"" + Path.Combine(dir, "stubs", "SqlServer", "start.sh") + "\"") { UseShellExecute = false }))
+				p.WaitForExit();
+		}
+
+		[Fact]
+		public void CBDPolaczenie_RunsParameterisedSql_AndATransactionRollsBack()
+		{
+			StartStandIn();
+			CBDPolaczenie.CurrentConnectionParameters = new ConnectionParameters
+			{
+				ConfigName = "TEST",
+				Workstation = "127.0.0.1,1433",
+				InstanceName = string.Empty,
+				DatabaseName = "FakturyDatabaseTests",
+				UserName = "dalbeno",
+				Password = "x",
+				PacketSize = "8192",
+				Timeout = "30",
+				AuthenticationMode = 1
+			};
+			CBDPolaczenie.CancelConnection();
+			using (var master = new SqlConnection(CBDPolaczenie.MasterDatabaseConnectionString))
+			{
+				master.Open();
+				new SqlCommand("IF DB_ID('FakturyDatabaseTests') IS NULL CREATE DATABASE [FakturyDatabaseTests]", master).ExecuteNonQuery();
+			}
+
+			var polaczenie = new CBDPolaczenie();
+			polaczenie.Initialize();
+			Assert.True(polaczenie.Initialized);
+
+			SqlConnection connection = polaczenie.GetConnection();
+			SqlCommand command = polaczenie.GetCommand();
+			connection.Open();
+			try
+			{
+				command.CommandText = "IF OBJECT_ID('[dbo].[TestTowary]') IS NOT NULL DROP TABLE [dbo].[TestTowary]";
+				command.ExecuteNonQuery();
+				command.CommandText = "CREATE TABLE [dbo].[TestTowary]([ID] [int] IDENTITY(1,1) NOT NULL, [Nazwa] [nvarchar](100) NOT NULL, [Cena] [money] NULL, CONSTRAINT [PK_TestTowary] PRIMARY KEY CLUSTERED ([ID] ASC))";
+				command.ExecuteNonQuery();
+
+				command.CommandText = "INSERT INTO [dbo].[TestTowary] (Nazwa, Cena) VALUES (@Nazwa, @Cena)";
+				command.Parameters.Add("@Nazwa", SqlDbType.NVarChar, 100).Value = "Śruba M8 'ocynk'";
+				command.Parameters.Add("@Cena", SqlDbType.Money).Value = DBNull.Value;
+				Assert.Equal(1, command.ExecuteNonQuery());
+				command.Parameters.Clear();
+
+				command.CommandText = "SELECT TOP(1) Nazwa, ISNULL(Cena, 0) AS Cena FROM [dbo].[TestTowary] ORDER BY ID DESC";
+				using (SqlDataReader reader = command.ExecuteReader())
+				{
+					Assert.True(reader.Read());
+					Assert.Equal("Śruba M8 'ocynk'", reader.GetString(0));
+					Assert.Equal(0m, reader.GetDecimal(1));
+				}
+
+				SqlTransaction transaction = connection.BeginTransaction();
+				command.Transaction = transaction;
+				command.CommandText = "INSERT INTO [dbo].[TestTowary] (Nazwa, Cena) VALUES (@Nazwa, @Cena)";
+				command.Parameters.Add("@Nazwa", SqlDbType.NVarChar, 100).Value = "Nakrętka";
+				command.Parameters.Add("@Cena", SqlDbType.Money).Value = 1.25m;
+				command.ExecuteNonQuery();
+				command.Parameters.Clear();
+				transaction.Rollback();
+				command.Transaction = null;
+
+				command.CommandText = "SELECT COUNT(*) FROM [dbo].[TestTowary]";
+				Assert.Equal(1, (int)command.ExecuteScalar());
+			}
+			finally
+			{
+				connection.Close();
+			}
+		}
+	}
+}
