@@ -1,5 +1,6 @@
 using System;
 using System.Linq.Expressions;
+using Dalbeno.Jpk.Common.Mapping.Converters;
 using Dalbeno.Jpk.Common.Mapping.JpkDocumentToSchema;
 using Dalbeno.Jpk.Common.Mapping.SchemaToJpkDocument;
 
@@ -38,9 +39,18 @@ namespace Dalbeno.Jpk.Common.Mapping.Configuration.Schema
 
 		public IConfigurePropertySchemaMapper<TSchema, TProperty> ConvertUsing(Func<object, TProperty> converter)
 		{
-			// Replaces only the inbound converter; _toConverter is never assigned in this class,
-			// so the getter returns the raw property value.
+			// Replaces only the inbound converter; _toConverter stays as it is, so the getter
+			// returns the raw property value unless a value converter set it.
 			_converter = converter;
+			return this;
+		}
+
+		public IConfigurePropertySchemaMapper<TSchema, TProperty> ConvertUsing<TValueConverter>()
+			where TValueConverter : IValueConverter<TProperty>, new()
+		{
+			var valueConverter = new TValueConverter();
+			_converter = valueConverter.ConvertFromDisplayValue;
+			_toConverter = valueConverter.ConvertToDisplayValue;
 			return this;
 		}
 
@@ -55,7 +65,7 @@ namespace Dalbeno.Jpk.Common.Mapping.Configuration.Schema
 
 		PropertySchemaToJpkDocumentMapper IBuilder<PropertySchemaToJpkDocumentMapper>.Build()
 		{
-			// _toConverter is null here, and GetPropertyIfSpecified then uses the property
+			// Without a value converter _toConverter is null, and GetPropertyIfSpecified uses the property
 			// directly.
 			var getProperty = ExpressionHelper.GetPropertyIfSpecified(_property, _toConverter);
 			var getPropertyCompiled = ExpressionHelper.CompileFuncWithExceptionDebugInfo(getProperty);
