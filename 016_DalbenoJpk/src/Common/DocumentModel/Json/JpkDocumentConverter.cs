@@ -34,6 +34,8 @@ namespace Dalbeno.Jpk.Common.DocumentModel.Json {
         }
 
         public override object ReadJson(JsonReader reader, Type objectType, object? existingValue, JsonSerializer serializer) {
+            // Amounts are read as decimals, so 1000.00 keeps its two places.
+            reader.FloatParseHandling = FloatParseHandling.Decimal;
             var json = JObject.Load(reader);
             var document = (JpkDocument)(existingValue ?? Activator.CreateInstance(objectType, true));
             foreach (var item in json["Sections"] ?? new JArray()) {
