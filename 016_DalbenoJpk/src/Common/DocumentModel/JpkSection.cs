@@ -36,6 +36,11 @@ namespace Dalbeno.Jpk.Common.DocumentModel {
             }
         }
 
+        /// <summary>
+        /// The named field's value as T, default(T) when empty or not convertible.
+        /// </summary>
+        public T GetFieldValueOrDefault<T>(string fieldName) => this[fieldName].GetValueOrDefault<T>();
+
         public override string ToString() => Name;
     }
 }

@@ -1,4 +1,3 @@
-using Dalbeno.Jpk.V7K2.Schema;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Dalbeno.Jpk.Base;
-using Dalbeno.Jpk.Common.Optimization;
-using Dalbeno.Jpk.Model;
 
 namespace Dalbeno.Jpk.V7M2.Model
 {
