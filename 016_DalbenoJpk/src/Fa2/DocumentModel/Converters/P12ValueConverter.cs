@@ -26,10 +26,8 @@ namespace Dalbeno.Jpk.Fa2.DocumentModel.Converters
             var result = value.ToString();
             if (result.StartsWith("_"))
             {
-                // Drops the first four characters of any name starting with "_", so the leading
-                // underscore and three more characters are removed; a name shorter than four
-                // characters would throw.
-                result = result.Remove(0, 4);
+                // Drops the leading underscore of a numeric rate's name, so _23 shows as 23.
+                result = result.Remove(0, 1);
             }
 
             return result;

@@ -20,7 +20,7 @@ namespace Dalbeno.Jpk.Fa3.DocumentModel.Converters {
             }
             var stringValue = value.ToString();
             if (stringValue.StartsWith("P_12_")){
-                stringValue = stringValue.Remove(0, 4);
+                stringValue = stringValue.Remove(0, 5);
             }
             return stringValue;
         }

@@ -1,0 +1,141 @@
+// Types of the published schema that this folder's schema classes name and the first commit
+// doesn't hold: written with the values the schema gives.
+using System.Xml.Serialization;
+
+namespace Dalbeno.Jpk.Fa3.Schema
+{
+    [XmlType(Namespace = "http://jpk.mf.gov.pl/wzor/2019/09/27/09271/")]
+    public enum TKodFormularza
+    {
+        JPK_FA,
+    }
+
+    /// <summary>
+    /// Code of the tax office (etd:TKodUS), the element's text. The schema's list of codes is the one the part keeps
+    /// behind p.ex (UrzadSkarbowy), so it is not repeated here; the XSD checks the code.
+    /// </summary>
+    [XmlType(Namespace = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2018/08/24/eD/DefinicjeTypy/")]
+    public class TKodUS
+    {
+        [XmlText]
+        public string Value { get; set; }
+
+        public override string ToString() => Value;
+    }
+
+    /// <summary>
+    /// Currency code (kck:currCode_Type, ISO 4217, e.g. PLN), the element's text.
+    /// </summary>
+    [XmlType(Namespace = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2013/05/23/eD/KodyCECHA/")]
+    public class currCode_Type
+    {
+        [XmlText]
+        public string Value { get; set; }
+
+        public override string ToString() => Value;
+    }
+
+    /// <summary>
+    /// Country code (etd:TKodKraju); the addresses here are Polish ones, whose code the schema fixes to PL.
+    /// </summary>
+    [XmlType(Namespace = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2018/08/24/eD/DefinicjeTypy/")]
+    public enum TKodKraju
+    {
+        PL,
+    }
+
+    /// <summary>
+    /// Code of an EU member state (kck:MSCountryCode_Type).
+    /// </summary>
+    [XmlType(Namespace = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2013/05/23/eD/KodyCECHA/")]
+    public enum MSCountryCode_Type
+    {
+        AT,
+        BE,
+        BG,
+        CY,
+        CZ,
+        DE,
+        DK,
+        EE,
+        EL,
+        ES,
+        FI,
+        FR,
+        GB,
+        HR,
+        HU,
+        IE,
+        IT,
+        LT,
+        LU,
+        LV,
+        MT,
+        NL,
+        PL,
+        PT,
+        RO,
+        SE,
+        SI,
+        SK,
+    }
+
+    [XmlType(Namespace = "http://jpk.mf.gov.pl/wzor/2019/09/27/09271/")]
+    public enum JPKFakturaRodzajFaktury
+    {
+        VAT,
+        KOREKTA,
+        ZAL,
+    }
+
+    /// <summary>
+    /// VAT rate of an invoice line: the rate in percent, zw (exempt), oo (reverse charge), np (not subject).
+    /// </summary>
+    [XmlType(Namespace = "http://jpk.mf.gov.pl/wzor/2019/09/27/09271/")]
+    public enum JPKFakturaWierszP_12
+    {
+        [XmlEnum("23")]
+        P_12_23,
+        [XmlEnum("22")]
+        P_12_22,
+        [XmlEnum("8")]
+        P_12_8,
+        [XmlEnum("7")]
+        P_12_7,
+        [XmlEnum("5")]
+        P_12_5,
+        [XmlEnum("4")]
+        P_12_4,
+        [XmlEnum("3")]
+        P_12_3,
+        [XmlEnum("0")]
+        P_12_0,
+        zw,
+        oo,
+        np,
+    }
+
+    [XmlType(Namespace = "http://jpk.mf.gov.pl/wzor/2019/09/27/09271/")]
+    public enum JPKZamowienieZamowienieWierszP_12Z
+    {
+        [XmlEnum("23")]
+        Item23,
+        [XmlEnum("22")]
+        Item22,
+        [XmlEnum("8")]
+        Item8,
+        [XmlEnum("7")]
+        Item7,
+        [XmlEnum("5")]
+        Item5,
+        [XmlEnum("4")]
+        Item4,
+        [XmlEnum("3")]
+        Item3,
+        [XmlEnum("0")]
+        Item0,
+        zw,
+        oo,
+        np,
+    }
+}
