@@ -11,6 +11,9 @@ using Dalbeno.Jpk.Common.Mapping.Configuration;
 using Dalbeno.Jpk.Common.Mapping.Configuration.Converters;
 using Dalbeno.Jpk.Common.Mapping.Converters;
 using Dalbeno.Jpk.Parsers.Common;
+using Fa1 = Dalbeno.Jpk.Fa;
+using Fa2 = Dalbeno.Jpk.Fa2;
+using Fa3 = Dalbeno.Jpk.Fa3;
 using Dalbeno.Jpk.V7M.Model;
 using Dalbeno.Jpk.V7M.Schema;
 using Xunit;
@@ -179,6 +182,24 @@ namespace Faktury.Tests
 
 			var error = Assert.ThrowsAny<Exception>(() => document.Export());
 			Assert.Contains("XX", error.ToString());
+		}
+
+		[Fact]
+		public void InvoiceLineVatRate_ShowsAsItsNumberOrCode_AndReadsBack()
+		{
+			var fa1 = new Fa1.DocumentModel.Converters.P12ValueConverter();
+			Assert.Equal("23", fa1.ConvertToDisplayValue(Fa1.Schema.JPKFakturaWierszP_12.Item23));
+			Assert.Equal(Fa1.Schema.JPKFakturaWierszP_12.Item8, fa1.ConvertFromDisplayValue("8"));
+			Assert.Equal(Fa1.Schema.JPKFakturaWierszP_12.zw, fa1.ConvertFromDisplayValue("ZW"));
+			Assert.Equal(Fa1.Schema.JPKFakturaWierszP_12.Item0, fa1.ConvertFromDisplayValue(fa1.ConvertToDisplayValue(Fa1.Schema.JPKFakturaWierszP_12.Item0)));
+
+			var fa2 = new Fa2.DocumentModel.Converters.P12ValueConverter();
+			Assert.Equal("23", fa2.ConvertToDisplayValue(fa2.ConvertFromDisplayValue("23")));
+			Assert.Equal("np.", fa2.ConvertToDisplayValue(Fa2.Schema.JPKFakturaWierszP_12.np));
+
+			var fa3 = new Fa3.DocumentModel.Converters.P12ValueConverter();
+			Assert.Equal("5", fa3.ConvertToDisplayValue(fa3.ConvertFromDisplayValue("5")));
+			Assert.Throws<FormatException>(() => fa3.ConvertFromDisplayValue("17"));
 		}
 	}
 }
