@@ -6,6 +6,10 @@ namespace Dalbeno.Jpk.Common.DocumentModel
     public enum JpkSectionLayout
     {
         Form = 1,
-        Table = 2
+        Table = 2,
+        /// <summary>
+        /// Fields shown as a grid of rows (FJpkBase's createGridSection) rather than as a form.
+        /// </summary>
+        Columns = 3
     }
 }
