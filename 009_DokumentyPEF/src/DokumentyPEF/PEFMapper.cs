@@ -1,4 +1,3 @@
-using DatabaseLibraries.ConfigurationManagerWrapper;
 using DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy;
 using DatabaseLibraries.DatabaseObjectProvider.FakturyZakupu;
 using DatabaseLibraries.DatabaseObjectProvider.Korekty;
@@ -6,6 +5,8 @@ using DatabaseLibraries.Helpers;
 using DokumentyPEF.Extensions;
 using Dalbeno.Pef.Faktura_2_1;
 using Dalbeno.Pef.FakturaKorekta_2_7;
+// Both namespaces hold a TaxSubtotalType; the invoice's is meant here.
+using TaxSubtotalType = Dalbeno.Pef.Faktura_2_1.TaxSubtotalType;
 using System;
 
 namespace DokumentyPEF

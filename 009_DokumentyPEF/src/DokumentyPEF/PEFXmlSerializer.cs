@@ -1,6 +1,7 @@
 using System.IO;
 using System.Xml.Serialization;
-using Dalbeno.Pef;
+using Faktura_2_1 = Dalbeno.Pef.Faktura_2_1;
+using FakturaKorekta_2_7 = Dalbeno.Pef.FakturaKorekta_2_7;
 using Dalbeno.Pef.FakturaKorekta_2_7;
 using Dalbeno.Pef.Faktura_2_1;
 

@@ -121,12 +121,12 @@ namespace DokumentyPEF.Extensions
                 // The cleaned number needs at least two characters, since they are read as a
                 // possible country code.
                 string kodKraju = nip.Substring(0, 2);
-                // Only two letters count as a prefix. "1234563218" gets PEFCountry.Code.POLAND
+                // Only two letters count as a prefix. "1234563218" gets "PL"
                 // prepended and stays whole as nipPrefix, while "DE123456789" splits into "DE" and
                 // "123456789".
                 if (!kodKraju.All(char.IsLetter))
                 {
-                    kodKraju = PEFCountry.Code.POLAND;
+                    kodKraju = "PL";
                     nipPrefix = nip;
                 }
                 else
@@ -227,7 +227,7 @@ namespace DokumentyPEF.Extensions
                     if (adresLinia2.Length >= 3)
                         kodKraju = adresLinia2[2];
                     else
-                        kodKraju = PEFCountry.Code.POLAND;
+                        kodKraju = "PL";
 
                     //Dwuliterowy kod ISO kraju
                     if (kodKraju.Length == 2)
@@ -503,7 +503,10 @@ namespace DokumentyPEF.Extensions
 
         public static string WalutaSymbolOryginal(this CreditNoteType invoice)
         {
-            return invoice.Oryginal()?.LegalMonetaryTotal?.TaxInclusiveAmount?.currencyID;
+            // WalutaSymbol(OriginalInvoiceData) stores the currency on the first tax total, which
+            // answers when the original carries no totals.
+            var oryginal = invoice.Oryginal();
+            return oryginal?.LegalMonetaryTotal?.TaxInclusiveAmount?.currencyID ?? oryginal?.TaxTotal?.FirstOrDefault()?.TaxAmount?.currencyID;
         }
 
         #endregion

@@ -1,0 +1,13 @@
+namespace Dalbeno.Pef.FakturaKorekta_2_7
+{
+    /// <summary>
+    /// UBL unqualified name: the name text.
+    /// </summary>
+    [global::System.SerializableAttribute()]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:UnqualifiedDataTypes-2")]
+    public class NameType
+    {
+        [global::System.Xml.Serialization.XmlTextAttribute()]
+        public string Value { get; set; }
+    }
+}

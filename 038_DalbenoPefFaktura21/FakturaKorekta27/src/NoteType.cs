@@ -1,0 +1,11 @@
+namespace Dalbeno.Pef.FakturaKorekta_2_7
+{
+    /// <summary>
+    /// UBL basic component Note.
+    /// </summary>
+    [global::System.SerializableAttribute()]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+    public class NoteType : TextType1
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace Dalbeno.Pef.Faktura_2_1
+{
+    /// <summary>
+    /// UBL basic component CompanyID.
+    /// </summary>
+    [global::System.SerializableAttribute()]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+    public class CompanyIDType : IdentifierType
+    {
+    }
+}

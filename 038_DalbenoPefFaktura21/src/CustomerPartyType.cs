@@ -1,0 +1,13 @@
+namespace Dalbeno.Pef.Faktura_2_1
+{
+    /// <summary>
+    /// UBL customer party: the buyer.
+    /// </summary>
+    [global::System.SerializableAttribute()]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+    public class CustomerPartyType
+    {
+        [global::System.Xml.Serialization.XmlElementAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public PartyType Party { get; set; }
+    }
+}
