@@ -10,7 +10,7 @@ using BaseClasses;
 using BaseClasses.Database;
 using BaseClasses.DependencyResolver;
 using BaseClasses.Enums;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;

@@ -19,7 +19,7 @@ using DatabaseLibraries.DatabaseObjectProvider.SzablonyMaili;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 using BaseClasses.Enums;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.DependencyResolver;
 using DatabaseLibraries;
 using DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy;

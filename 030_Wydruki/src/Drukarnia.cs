@@ -7,7 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BaseClasses;
 using BaseClasses.Database;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 using CommonClasses;

@@ -1,5 +1,5 @@
 using BaseClasses;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 using DatabaseLibraries;

@@ -7,7 +7,7 @@ namespace DatabaseLibraries
 	using System.Data.SqlClient;
 	using BaseClasses.Helpers;
 	using BaseClasses.Filters;
-	using BaseClasses.Enums.Filtr;
+	using static BaseClasses.Enums.Filtr;
 
 	public class CBDFakturySprzedazy : CBDBase
 	{

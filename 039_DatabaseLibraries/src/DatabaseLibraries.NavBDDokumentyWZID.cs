@@ -2,7 +2,7 @@ using System;
 using System.Data.SqlTypes;
 using BaseClasses;
 using BaseClasses.Enums;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
 using BaseClasses.Log;
 

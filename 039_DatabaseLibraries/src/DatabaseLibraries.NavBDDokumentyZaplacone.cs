@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.SqlTypes;
 using BaseClasses;
 using BaseClasses.Enums;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
 using BaseClasses.Log;
 using BaseClasses.SQLCommandHelper;

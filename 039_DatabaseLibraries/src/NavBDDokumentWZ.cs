@@ -1,6 +1,6 @@
 using BaseClasses.Database;
 using BaseClasses.Enums;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 using System.Collections.Generic;

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using BaseClasses.Consts;
 using BaseClasses.Enums;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 using BaseClasses.Models;

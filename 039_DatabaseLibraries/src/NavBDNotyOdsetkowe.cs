@@ -6,7 +6,7 @@ using System.Text;
 using BaseClasses.Consts;
 using BaseClasses.Enums;
 using BaseClasses.Enums.Faktura;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.Enums.NotaKsiegowa;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;

@@ -1,7 +1,7 @@
 using BaseClasses;
 using BaseClasses.Consts;
 using BaseClasses.Enums;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 using BaseClasses.Models;

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using BaseClasses.Enums;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 using m = BaseClasses.StringObf.MethodsKeeper;

@@ -1,6 +1,6 @@
 using System;
 using BaseClasses.Enums;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 using m = BaseClasses.StringObf.MethodsKeeper;

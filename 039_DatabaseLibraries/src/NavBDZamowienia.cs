@@ -5,7 +5,7 @@ using System.Linq;
 using BaseClasses;
 using BaseClasses.Consts;
 using BaseClasses.Consts.Drukarki;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 using BaseClasses.Wydruki;

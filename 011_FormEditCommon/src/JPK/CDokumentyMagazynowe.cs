@@ -1,4 +1,4 @@
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 using BaseClasses.Models.JPK;

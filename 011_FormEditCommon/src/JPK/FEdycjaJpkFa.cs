@@ -8,7 +8,7 @@ using DevExpress.XtraEditors;
 using Registry;
 using BaseClasses;
 using BaseClasses.Helpers;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using CommonClasses;
 using BaseClasses.Models.JPK;
 using DatabaseLibraries;

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using BaseClasses;
 using BaseClasses.DependencyResolver;
 using BaseClasses.Enums;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;

@@ -5,7 +5,7 @@ using BaseClasses;
 using BaseClasses.Controls;
 using BaseClasses.Database;
 using BaseClasses.Documents;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
 using BaseClasses.Grids;
 using BaseClasses.Helpers;

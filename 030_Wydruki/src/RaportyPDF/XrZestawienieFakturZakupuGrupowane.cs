@@ -7,7 +7,7 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Text;
 using BaseClasses.Enums;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.Interfaces.Entities;
 using DatabaseLibraries.DatabaseObjectProvider;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;

@@ -5,7 +5,7 @@ using DatabaseLibraries;
 using DatabaseLibraries.DatabaseObjectProvider;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentMM;
 using BaseClasses.Database;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
 using System.Collections.Generic;
 using System;

@@ -12,7 +12,7 @@ using BaseClasses.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.FakturyZakupu;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using BaseClasses.Enums;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using FormMain.Dialogi;
 using FormEditCore;
 using Registry;

@@ -3,7 +3,7 @@ namespace FormMain.Tabs.Fakturowanie
     using BaseClasses;
     using BaseClasses.Controls;
     using BaseClasses.Enums;
-    using BaseClasses.Enums.Filtr;
+    using static BaseClasses.Enums.Filtr;
     using BaseClasses.Filters;
     using BaseClasses.Helpers;
     using BaseClasses.Interfaces.Entities;

@@ -12,7 +12,7 @@ using BaseClasses;
 using BaseClasses.Database;
 using BaseClasses.Filters;
 using BaseClasses.PriceComputator;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BaseClasses;
 using BaseClasses.Enums;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces;

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using BaseClasses;
 using BaseClasses.Enums;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 using CommonClasses.Interfaces;

@@ -6,7 +6,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Remanent
     using System.Linq;
     using BaseClasses;
     using BaseClasses.DependencyResolver;
-    using BaseClasses.Enums.Filtr;
+    using static BaseClasses.Enums.Filtr;
     using BaseClasses.Filters;
     using BaseClasses.Helpers;
     using BaseClasses.Interfaces.Entities;

@@ -1,7 +1,7 @@
 namespace DatabaseLibraries.DatabaseObjectProvider.Remanent
 {
     using System;
-    using BaseClasses.Enums.Filtr;
+    using static BaseClasses.Enums.Filtr;
     using BaseClasses.Filters;
     using BaseClasses.Helpers;
     using DatabaseLibraries.Helpers;

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;

@@ -5,7 +5,7 @@ using System.Data;
 using System.Linq;
 using BaseClasses;
 using BaseClasses.Enums;
-using BaseClasses.Enums.Filtr;
+using static BaseClasses.Enums.Filtr;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Filters;
