@@ -1,7 +1,5 @@
 using System;
 using BaseClasses.Helpers;
-using System.Security.Cryptography;
-using System.Text;
 
 namespace BaseClasses.Administracja
 {
@@ -44,20 +42,9 @@ namespace BaseClasses.Administracja
         /// </summary>
         private string WyliczKlucz()
         {
-            return Hash(string.Format("{0}{1}{2}{3}{4}{5}", Nazwa, Haslo, Opis,
+            return string.Format("{0}{1}{2}{3}{4}{5}", Nazwa, Haslo, Opis,
                 DataUtworzenia.ToInvariantDateString(), DataWaznosci.ToInvariantDateString(),
-                Admin ? "1" : "0"));
-        }
-
-        /// <summary>
-        /// SHA-1 as Base64, the hash GlobalHelper.HashString gives by default.
-        /// </summary>
-        private static string Hash(string text)
-        {
-            using (var sha1 = SHA1.Create())
-            {
-                return Convert.ToBase64String(sha1.ComputeHash(Encoding.UTF8.GetBytes(text)));
-            }
+                Admin ? "1" : "0").HashString();
         }
 
         public void SetCustomPluginAccessLevel(PluginAccessLevel pluginAccessLevel)
