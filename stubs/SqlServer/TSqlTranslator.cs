@@ -120,7 +120,7 @@ namespace SqlServerStandIn
       if ( first == "MERGE" )
         s = Merge( s );
       tr.IsQuery = first == "SELECT" || first == "WITH" || s.Any( x => x.Is( "OUTPUT" ) || x.Is( "RETURNING" ) );
-      tr.Sql = Expr( Top( AliasSubqueries( s ) ) );
+      tr.Sql = Expr( Top( AliasSubqueries( NamedItems( s ) ) ) );
       return tr;
     }
 
@@ -151,6 +151,43 @@ namespace SqlServerStandIn
     {
       "WHERE", "GROUP", "ORDER", "UNION", "ON", "JOIN", "INNER", "LEFT", "RIGHT", "FULL", "CROSS", "OUTER", "HAVING", "EXCEPT", "INTERSECT", "OPTION", "FOR"
     };
+
+    private static readonly HashSet<string> ListEnd = new HashSet<string>( StringComparer.OrdinalIgnoreCase )
+    {
+      "FROM", "INTO", "WHERE", "GROUP", "ORDER", "HAVING", "UNION", "EXCEPT", "INTERSECT", "OPTION", "FOR"
+    };
+
+    /// <summary>A select item written name = expression becomes expression AS name.</summary>
+    private static List<Tok> NamedItems( List<Tok> s )
+    {
+      var r = new List<Tok>( s );
+      for ( int i = 0; i < r.Count; i++ )
+      {
+        if ( !r[ i ].Is( "SELECT" ) ) continue;
+        int start = i + 1, d = 0;
+        for ( int j = start; j <= r.Count; j++ )
+        {
+          bool end = j == r.Count || d == 0 && ( r[ j ].Is( "SELECT" ) || r[ j ].K == TK.Word && ListEnd.Contains( r[ j ].T ) || r[ j ].IsP( ")" ) );
+          if ( end || d == 0 && r[ j ].IsP( "," ) )
+          {
+            if ( j - start > 2 && r[ start ].IsName && r[ start + 1 ].IsP( "=" ) )
+            {
+              Tok name = r[ start ];
+              r.RemoveRange( start, 2 );
+              j -= 2;
+              r.Insert( j, new Tok( TK.Word, "AS" ) );
+              r.Insert( j + 1, name );
+              j += 2;
+            }
+            if ( end ) break;
+            start = j + 1;
+          }
+          else if ( r[ j ].IsP( "(" ) ) d++;
+          else if ( r[ j ].IsP( ")" ) ) d--;
+        }
+      }
+      return r;
+    }
 
     /// <summary>PostgreSQL wants an alias for each subquery in FROM, which T-SQL lets go without.</summary>
     private static List<Tok> AliasSubqueries( List<Tok> s )

@@ -13,6 +13,15 @@ namespace CommonClasses.Enums
         DatabaseNotExists,
         NoAccessRights,
         HOMEPL,
-        AZURE
+        AZURE,
+        // What CBDInit.FakturyDatabaseExists answers and FLogging (005) reads.
+        NOTEXISTS,
+        NONEWBACKUP,
+        OTHERDATABASE,
+        EXISTS,
+        VIRGIN,
+        INSUFFICIENTRIGHTS,
+        SQLSERVEREXISTS,
+        CONNECTIONERROR
     }
 }

@@ -421,7 +421,7 @@ CREATE TABLE [Waluty] (
   [Waluta] nvarchar(max) NULL,
   [kurs] decimal(19,4) NULL,
   [TypKursu] decimal(19,4) NULL,
-  [rate] nvarchar(max) NULL
+  [rate] int NULL
 );
 CREATE TABLE [vNagDokPW] (
   [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -693,6 +693,8 @@ CREATE TABLE [Kontrahenci] (
   [nIDKontrahenta] nvarchar(max) NULL,
   [kontrahent_dane_adresowe_id] int NULL,
   [wysylka_dane_adresowe_id] int NULL,
+  [kontrahent_panstwo] nvarchar(max) NULL,
+  [nabywcaKraj] nvarchar(max) NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
@@ -747,7 +749,7 @@ CREATE TABLE [BD_WierszeWezwania] (
   [WierszeWezwaniaCzyDokument] bit NULL DEFAULT 0,
   [WezwanieId] int NULL,
   [WezwanieDokumentSprzedazyId] int NULL,
-  [WierszeWezwaniaKasowe] nvarchar(max) NULL,
+  [WierszeWezwaniaKasowe] int NULL,
   [WezwanieProformaId] int NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
@@ -1037,7 +1039,9 @@ CREATE TABLE [RodoRejestrCzynnosci] (
   [JednostkaEgzekwowanieOdpowiedzialnosci] nvarchar(max) NULL,
   [JednostkaEgzekwowanieOdpowiedzialnosciAdres] nvarchar(max) NULL,
   [JednostkaEgzekwowanieOdpowiedzialnosciOsobaKontaktowa] nvarchar(max) NULL,
-  [Id] int NULL
+  [Id] int NULL,
+  [IdRodzajuDanych] int NULL,
+  [IdPodmiotuDanychOsobowych] int NULL
 );
 CREATE TABLE [v_PolaDodatkoweBoolean] (
   [id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -1431,8 +1435,8 @@ CREATE TABLE [Podmioty] (
   [ID] int NULL,
   [HandlAppowId] int NULL,
   [Anulowany] bit NULL DEFAULT 0,
-  [RodzajDokumentu] nvarchar(max) NULL,
-  [FlagaDodatkowa] nvarchar(max) NULL,
+  [RodzajDokumentu] int NULL,
+  [FlagaDodatkowa] int NULL,
   [PodmiotNadrzednyId] int NULL,
   [PetentId] int NULL,
   [FakDataWystawienia] nvarchar(max) NULL,
@@ -1503,7 +1507,7 @@ CREATE TABLE [Materialy] (
   [Typ] uniqueidentifier NULL,
   [RozpoczeciePromocji] float NULL,
   [ZakonczeniePromocji] float NULL,
-  [MA_IloscMagazynowa] decimal(19,4) NULL,
+  [MA_IloscMagazynowa] nvarchar(max) NULL,
   [MA_ID] int NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
@@ -2260,11 +2264,11 @@ CREATE TABLE [Paragony] (
   [DoZaplaty] float NULL,
   [Flaga] int NULL,
   [nFlagi] nvarchar(max) NULL,
-  [nIDParagonu] nvarchar(max) NULL,
+  [nIDParagonu] int NULL,
   [cNumerParagonu] nvarchar(max) NULL,
   [nKwotadoZaplaty] decimal(19,4) NULL,
   [nStatus] nvarchar(max) NULL,
-  [nIDFaktury] nvarchar(max) NULL,
+  [nIDFaktury] int NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
@@ -2693,7 +2697,10 @@ CREATE TABLE [Korekty_faktur_zakupu] (
   [numer_kedu_do_sprzedazy] nvarchar(max) NULL,
   [guid_wybranego_dokumentu] uniqueidentifier NULL,
   [kasahandlowa_id] int NULL,
+  [wartosc_brutto] float NULL,
+  [platnosc] nvarchar(max) NULL,
   [korekta] nvarchar(max) NULL,
+  [bank_id] int NULL,
   [doZaplaty] float NULL,
   [st_dnia_faktury] nvarchar(max) NULL,
   [style_wydruku] nvarchar(max) NULL,
@@ -3852,7 +3859,9 @@ CREATE TABLE [BDKontrahenci] (
 CREATE TABLE [BDPodmioty] (
   [Nazwa] nvarchar(max) NULL,
   [Skrot] nvarchar(max) NULL,
-  [IDKategorii] int NULL
+  [IDKategorii] int NULL,
+  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [idpodmiotnadrzedny] int NULL
 );
 CREATE TABLE [mxcFormularze] (
   [NazwaFormularza] nvarchar(max) NULL
@@ -4196,7 +4205,7 @@ CREATE TABLE [FakturyRR] (
 CREATE TABLE [Rejestry] (
   [ID_Rejestru] nvarchar(max) NULL,
   [uIDLiniiNumeracji] nvarchar(max) NULL,
-  [icbuuzytkownika] nvarchar(max) NULL
+  [icbuuzytkownika] int NULL
 );
 CREATE TABLE [Uzytkownicy] (
   [lFilterPrawa] nvarchar(max) NULL,
@@ -4924,7 +4933,8 @@ CREATE TABLE [bdCennik] (
   [ID_cennika] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [kod] nvarchar(max) NULL,
   [GUID] nvarchar(max) NULL,
-  [ID_Grupy] int NULL
+  [ID_Grupy] int NULL,
+  [IdGrupyCennika] int NULL
 );
 CREATE TABLE [BDExtDokument] (
   [idBDExtDokumentu] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -5068,6 +5078,7 @@ CREATE TABLE [tblDokument] (
   [DOK_POS_KAS_DATA_WYSTAWIENIA] datetime NULL,
   [DOK_NUMER_GENEROWANY] nvarchar(max) NULL,
   [DOK_GENTEMPLATEID] uniqueidentifier NULL,
+  [DOK_ROW_DELETED] bit NULL DEFAULT 0,
   [DOK_CZY_DRUKOWANY] nvarchar(max) NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
@@ -5359,10 +5370,10 @@ CREATE TABLE [Towary] (
   [CenaNetto] decimal(19,4) NULL,
   [CenaBrutto] decimal(19,4) NULL,
   [UnegKodReceptury] nvarchar(max) NULL,
-  [KontrahentIdWystawiajacego] nvarchar(max) NULL,
+  [KontrahentIdWystawiajacego] int NULL,
   [JM] nvarchar(max) NULL,
   [IDTowaru] int NULL,
-  [GrupaKontrahenta] nvarchar(max) NULL,
+  [GrupaKontrahenta] int NULL,
   [GrupaId] nvarchar(max) NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
@@ -6639,7 +6650,7 @@ CREATE TABLE [BD_WierszeNotyOdsetkowej] (
   [WierszeNotyOdsetkowejCzyDokument] bit NULL DEFAULT 0,
   [NotaOdsetkowaId] int NULL,
   [NotaOdsetkowaDokumentSprzedazyId] int NULL,
-  [WierszeNotyOdsetkowejKasowe] nvarchar(max) NULL,
+  [WierszeNotyOdsetkowejKasowe] int NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
@@ -7393,6 +7404,8 @@ CREATE TABLE [Rachunki] (
   [_zlecStatus] nvarchar(max) NULL,
   [_zlecSerial] nvarchar(max) NULL,
   [usuniety] bit NULL DEFAULT 0,
+  [nabywcaKraj] nvarchar(max) NULL,
+  [RowVersion] nvarchar(max) NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
@@ -7661,7 +7674,10 @@ CREATE TABLE [BL_StatusyZamowien] (
   [IsDeleted] bit NULL DEFAULT 0
 );
 CREATE TABLE [Sklep].[BaseLinkerPowiazaneKategorieTowarow] (
-  [JestParentem] nvarchar(max) NULL,
+  [JestParentem] int NULL,
+  [ParentId] int NULL,
+  [Sklep] nvarchar(max) NULL,
+  [BaseLinkerCategoryId] int NULL,
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [KategoriaTowaruGuid] uniqueidentifier NULL,
   [IsDeleted] bit NULL DEFAULT 0,
@@ -7775,10 +7791,12 @@ CREATE TABLE [BDSklepBLAukncja] (
   [aukcja_nazwa] nvarchar(max) NULL
 );
 CREATE TABLE [dok_kp] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [ID_DOK_SPRZEDAZY] int NULL
 );
 CREATE TABLE [dok_sprzedazy_pozycje] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [zrodlo_id] int NULL,
+  [id_rodzaj] int NULL
 );
 CREATE TABLE [KonfiguracjaLCD] (
   [Value] decimal(19,4) NULL,
@@ -7818,13 +7836,15 @@ CREATE TABLE [WierszKorekty] (
   [ID_Korekty] int NULL
 );
 CREATE TABLE [DokumentyKP] (
+  [IDProformy] int NULL,
+  [Usuniety] bit NULL DEFAULT 0,
   [DokumentyKP_ID] int NULL,
   [DokumentyKP_IDOrganizacja] nvarchar(max) NULL,
   [DokumentyKP_LiniaNumeracji] nvarchar(max) NULL,
   [DokumentyKP_Wydrukowany] bit NULL DEFAULT 0,
-  [DokumentyKP_IDFaktury] nvarchar(max) NULL,
-  [DokumentyKP_IDParagonu] nvarchar(max) NULL,
-  [DokumentyKP_IDProformy] nvarchar(max) NULL
+  [DokumentyKP_IDFaktury] int NULL,
+  [DokumentyKP_IDParagonu] int NULL,
+  [DokumentyKP_IDProformy] int NULL
 );
 CREATE TABLE [SESjaDrukarkaFiskalna] (
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
@@ -7836,10 +7856,11 @@ CREATE TABLE [LogFeedP] (
 );
 CREATE TABLE [sprzedaz_faktury_sprzedazy_fv] (
   [fv_potwierdzenie_wyslane] bit NULL DEFAULT 0,
-  [fv_id] nvarchar(max) NULL,
+  [fv_id] int NULL,
   [fv_kontrahent] int NULL
 );
 CREATE TABLE [Rejestr_SprzedazyVAT] (
+  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [IDZdarzenia] int NULL
 );
 CREATE TABLE [SrodkiTransportu] (
@@ -7886,14 +7907,15 @@ CREATE TABLE [MagazynWMMM] (
   [IDMaterialu] int NULL,
   [Ilosc] float NULL,
   [IDMM] int NULL,
-  [Rozchod] nvarchar(max) NULL,
-  [Wykluczenie] nvarchar(max) NULL,
+  [Rozchod] int NULL,
+  [Wykluczenie] int NULL,
   [IDDokumentuRW] int NULL,
+  [WZNetto] decimal(19,4) NULL,
   [DataDok] datetime NULL,
   [IDMagazynu] int NULL,
-  [WZNetto] decimal(19,4) NULL,
   [IDMM_PW] int NULL,
   [IDMM_RW] int NULL,
+  [IDMagazynuWMMM] int NULL,
   [IDMMBazowy] int NULL,
   [Typ] nvarchar(max) NULL
 );
@@ -7919,21 +7941,33 @@ CREATE TABLE [CLSContrahensPW] (
   [WydrukowanyNazwa] bit NULL DEFAULT 0
 );
 CREATE TABLE [Platnosci] (
+  [Rozliczono] nvarchar(max) NULL,
+  [FWystawioneDnia] nvarchar(max) NULL,
   [WystawcaId] int NULL,
   [FKolejkaId] int NULL,
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [FRozliczonoDnia] nvarchar(max) NULL
 );
 CREATE TABLE [Platnoscis] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [Rozliczono] nvarchar(max) NULL,
+  [FWystawioneDnia] nvarchar(max) NULL,
+  [WystawcaId] int NULL,
+  [FKolejkaId] int NULL,
+  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [FRozliczonoDnia] nvarchar(max) NULL
 );
 CREATE TABLE [NarzedziaSprzedaz] (
   [Wartosc] float NULL,
   [PodmiotId] int NULL,
   [Narzedzia_Id] int NULL,
   [FDataWystawienia] nvarchar(max) NULL,
-  [FUsuwacDnia] nvarchar(max) NULL,
+  [FUsuwacDnia] int NULL,
   [FWystawionaPrzezPelnaNazwa] nvarchar(max) NULL,
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [Data] datetime NULL,
+  [MaxDate] datetime NULL,
+  [FWystawioneDnia] nvarchar(max) NULL,
+  [MinDate] datetime NULL
 );
 CREATE TABLE [Narzedzia] (
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -7944,7 +7978,7 @@ CREATE TABLE [NarzedziaZakup] (
   [Wartosc] float NULL,
   [PodmiotId] int NULL,
   [Narzedzia_Id] int NULL,
-  [FUsuwacDnia] nvarchar(max) NULL,
+  [FUsuwacDnia] int NULL,
   [NormalnyN] nvarchar(max) NULL,
   [NormalnyP] nvarchar(max) NULL,
   [ObnizonyN] nvarchar(max) NULL,
@@ -7962,7 +7996,10 @@ CREATE TABLE [NarzedziaZakup] (
   [KorektaNetto] decimal(19,4) NULL,
   [FWystawionaDlaPelnaNazwa] nvarchar(max) NULL,
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
-  [FWystawionaPrzezPelnaNazwa] nvarchar(max) NULL
+  [FWystawionaPrzezPelnaNazwa] nvarchar(max) NULL,
+  [FWystawioneDnia] nvarchar(max) NULL,
+  [Data] datetime NULL,
+  [db] nvarchar(max) NULL
 );
 CREATE TABLE [FakturaDodatkowo] (
   [FDDataPrzyjecia] nvarchar(max) NULL,
@@ -7975,7 +8012,25 @@ CREATE TABLE [FakturaDodatkowo] (
   [FDDataSprzedazy] nvarchar(max) NULL
 );
 CREATE TABLE [NarzedziaZakupTowary] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [Narzedzia_Id] int NULL,
+  [NarzedziaZakup_Id] int NULL,
+  [VatNaprzeciwko] nvarchar(max) NULL,
+  [NormalnyN] nvarchar(max) NULL,
+  [NormalnyP] nvarchar(max) NULL,
+  [ObnizonyN] nvarchar(max) NULL,
+  [ObnizonyP] nvarchar(max) NULL,
+  [SuperObnizonyN] nvarchar(max) NULL,
+  [SuperObnizonyP] nvarchar(max) NULL,
+  [PonizejProgu] nvarchar(max) NULL,
+  [Najwyzszyn] nvarchar(max) NULL,
+  [Najwyzszyp] nvarchar(max) NULL,
+  [Rozny] nvarchar(max) NULL,
+  [WartoscNPZakupu] decimal(19,4) NULL,
+  [Ryczalt] nvarchar(max) NULL,
+  [KorektaNettoVAT] decimal(19,4) NULL,
+  [KorektaVAT] nvarchar(max) NULL,
+  [KorektaNetto] decimal(19,4) NULL,
+  [Kwota] decimal(19,4) NULL
 );
 CREATE TABLE [V_IndividualPayments] (
   [PlatnoscWystawcaNazwa] nvarchar(max) NULL,
@@ -7983,13 +8038,13 @@ CREATE TABLE [V_IndividualPayments] (
   [FKolejkaId] int NULL,
   [FDataRozliczenia] nvarchar(max) NULL,
   [PodmiotId] int NULL,
-  [FlagaP] nvarchar(max) NULL
+  [FlagaP] int NULL
 );
 CREATE TABLE [NarzedziaSprzedazTowary] (
   [FDTIlosc] decimal(19,4) NULL,
   [Narzedzia_Id] int NULL,
   [NarzedziaSprzedaz_Id] int NULL,
-  [Zapas] nvarchar(max) NULL,
+  [Zapas] decimal(19,4) NULL,
   [Cena] decimal(19,4) NULL,
   [Ilosc] float NULL,
   [FDTGrupa] nvarchar(max) NULL
@@ -8002,7 +8057,18 @@ CREATE TABLE [_Operator_] (
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
 );
 CREATE TABLE [Zlecenie] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [Identyfikator] uniqueidentifier NULL,
+  [ZOWalTabelaNBPKod] nvarchar(max) NULL,
+  [ZOWal] nvarchar(max) NULL,
+  [ZODataWystawienia] nvarchar(max) NULL,
+  [ZODoZaplaty] nvarchar(max) NULL,
+  [ZORodzajPlatnosci] nvarchar(max) NULL,
+  [ZOOpiekun] nvarchar(max) NULL,
+  [WystawcaId] int NULL,
+  [FKolejkaId] int NULL,
+  [ZOFlaga] nvarchar(max) NULL,
+  [ZOPodmiot_Id] int NULL,
+  [ZOUsuwacDnia] nvarchar(max) NULL
 );
 CREATE TABLE [Zewnetrzny].[DokumentyPEF] (
   [IDP] int NULL,
@@ -8010,7 +8076,8 @@ CREATE TABLE [Zewnetrzny].[DokumentyPEF] (
   [NumerDokumentu] nvarchar(max) NULL,
   [IDW] int NULL,
   [Aktualny] bit NULL DEFAULT 0,
-  [GuidDokumentu] nvarchar(max) NULL
+  [GuidDokumentu] nvarchar(max) NULL,
+  [NrPEFWersja] nvarchar(max) NULL
 );
 CREATE TABLE [BDSklepPSImporty] (
   [IdImportu] int NULL,
@@ -8037,8 +8104,8 @@ CREATE TABLE [PozycjeRejestruVAT] (
   [IdTowaru] int NULL
 );
 CREATE TABLE [TowaryWschodnie] (
-  [Typ] nvarchar(max) NULL,
-  [Skompresowany] nvarchar(max) NULL,
+  [Typ] int NULL,
+  [Skompresowany] int NULL,
   [Xml] nvarchar(max) NULL
 );
 CREATE TABLE [RejestrVATZakupTrN] (
@@ -8067,7 +8134,7 @@ CREATE TABLE [PS_PowiazaneMaterialy] (
   [IsDeleted] bit NULL DEFAULT 0,
   [UTimeStamp] nvarchar(max) NULL,
   [s] nvarchar(max) NULL,
-  [PSMaterialy] nvarchar(max) NULL
+  [PSMaterialy] int NULL
 );
 CREATE TABLE [TabelaGlowna] (
   [GuidNoty] uniqueidentifier NULL
@@ -8082,14 +8149,16 @@ CREATE TABLE [GH_Guid].[Datamodel] (
 );
 CREATE TABLE [Datamodel].[PZ] (
   [NP] nvarchar(max) NULL,
-  [WPISPRZEZ] nvarchar(max) NULL,
+  [WPISPRZEZ] int NULL,
   [IDFKS] int NULL,
   [IDWZ] int NULL,
   [KREd_GUID] uniqueidentifier NULL,
   [FlagaKG] nvarchar(max) NULL
 );
 CREATE TABLE [PCENNIK] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [Name] nvarchar(max) NULL,
+  [Numer] nvarchar(max) NULL,
+  [KrajMagazynu] nvarchar(max) NULL
 );
 CREATE TABLE [vwFakZalFakturyZaliczkoweBezNumeracji] (
   [NrKolejny] nvarchar(max) NULL,
@@ -8108,7 +8177,7 @@ CREATE TABLE [KSE] (
 CREATE TABLE [KSeKPSKT] (
   [Kwota] decimal(19,4) NULL,
   [IDKSE] int NULL,
-  [uniqueKey] nvarchar(max) NULL,
+  [uniqueKey] int NULL,
   [IDDocument] int NULL
 );
 CREATE TABLE [PozycjeKasy] (
@@ -8120,7 +8189,8 @@ CREATE TABLE [PozycjeKasy] (
 );
 CREATE TABLE [PaczkiKontrahenta] (
   [IDKontrahenta] int NULL,
-  [IDPaczki] int NULL
+  [IDPaczki] int NULL,
+  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY
 );
 CREATE TABLE [FPP] (
   [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -8167,7 +8237,8 @@ CREATE TABLE [tabela_FZ] (
   [dbo] nvarchar(max) NULL
 );
 CREATE TABLE [ElementPowiazania] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [Guid] uniqueidentifier NULL,
+  [Aktywny] bit NULL DEFAULT 0
 );
 CREATE TABLE [Zamowienie] (
   [Guid] uniqueidentifier NULL,
@@ -8175,31 +8246,36 @@ CREATE TABLE [Zamowienie] (
 );
 CREATE TABLE [Faktura] (
   [Guid] uniqueidentifier NULL,
-  [Typ] nvarchar(max) NULL
+  [Typ] int NULL
 );
 CREATE TABLE [FZ] (
   [GuidFaktury] nvarchar(max) NULL,
   [IDFakturyZaliczkowej] int NULL
 );
 CREATE TABLE [PowiazanieFakturKoncowych] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [FakturaKoncowaID] int NULL
 );
 CREATE TABLE [GrupaKontrahenta] (
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
 );
 CREATE TABLE [vZapisyObwiazkow] (
-  [TypKonta] nvarchar(max) NULL,
+  [TypKonta] int NULL,
   [Kwota] decimal(19,4) NULL,
-  [WnMa] nvarchar(max) NULL,
-  [IDDokumentuZrodlowego] int NULL
+  [WnMa] int NULL,
+  [IDDokumentuZrodlowego] int NULL,
+  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [IDNadrzednego] int NULL,
+  [IDkontrahenta] int NULL,
+  [IDPodmiotu] int NULL
 );
 CREATE TABLE [_ITT0] (
   [ITT_ID] int NULL,
   [ITT_NR] nvarchar(max) NULL,
-  [ITT_GUID] uniqueidentifier NULL
+  [ITT_GUID] uniqueidentifier NULL,
+  [G] nvarchar(max) NULL
 );
 CREATE TABLE [RejestrVatDokumentZakupu] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [IdRejestru] int NULL
 );
 CREATE TABLE [wySesje] (
   [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -8232,7 +8308,7 @@ CREATE TABLE [ZamowieniaZrodlaZamowien] (
   [IdZrodlaZamowienia] int NULL
 );
 CREATE TABLE [BDSklepBLZamowienia] (
-  [IdZamowienia] nvarchar(max) NULL,
+  [IdZamowienia] int NULL,
   [dbo] nvarchar(max) NULL,
   [Guid] uniqueidentifier NULL,
   [IdFaktury] int NULL,
@@ -8252,10 +8328,12 @@ CREATE TABLE [Korekty_faktur_pozycje_zakupu] (
   [dokument_id] int NULL
 );
 CREATE TABLE [KSH] (
-  [kasahandlowa_id] int NULL
+  [kasahandlowa_id] int NULL,
+  [kierunek] nvarchar(max) NULL
 );
 CREATE TABLE [KasaBankowa] (
-  [korekta] nvarchar(max) NULL
+  [korekta] nvarchar(max) NULL,
+  [kierunek] nvarchar(max) NULL
 );
 CREATE TABLE [Korekty_faktur_platnosci_info] (
   [dokument_id] int NULL
@@ -8263,7 +8341,7 @@ CREATE TABLE [Korekty_faktur_platnosci_info] (
 CREATE TABLE [Numeracja] (
   [liczbowo] nvarchar(max) NULL,
   [dokument_id] int NULL,
-  [typ_numeracji] nvarchar(max) NULL
+  [typ_numeracji] int NULL
 );
 CREATE TABLE [DokPZ] (
   [DP_ID] int NULL,
@@ -8274,9 +8352,9 @@ CREATE TABLE [DokPZ] (
   [DP_DokumentVatKorektyID] int NULL,
   [DP_Wydrukowany] bit NULL DEFAULT 0,
   [DP_ZwiazaneId] int NULL,
-  [DP_DokumentFakturyZakupuId] nvarchar(max) NULL,
+  [DP_DokumentFakturyZakupuId] int NULL,
   [DP_KontrahentID] int NULL,
-  [DP_DokumentKorektyFakturyZakupuId] nvarchar(max) NULL,
+  [DP_DokumentKorektyFakturyZakupuId] int NULL,
   [DP_NumerGuid] uniqueidentifier NULL,
   [wydrukowany] bit NULL DEFAULT 0
 );
@@ -8288,27 +8366,41 @@ CREATE TABLE [WyposDokPzElementy] (
   [WDP_Ilosc] decimal(19,4) NULL
 );
 CREATE TABLE [dane_adresowe_kontrahenta] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [panstwo] nvarchar(max) NULL,
+  [id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [kontrahent_dane_adresowe_id] int NULL,
+  [z_siedziby] nvarchar(max) NULL,
+  [wysylka_dane_adresowe_id] int NULL,
+  [z_wysylki] nvarchar(max) NULL
 );
 CREATE TABLE [btTypyZalacznikow] (
-  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [NazwaPrezentacyjna] nvarchar(max) NULL,
+  [dbo] nvarchar(max) NULL,
+  [IDTypuZalacznik] int NULL
 );
 CREATE TABLE [btMagazynMMTyp] (
-  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [Nazwa] nvarchar(max) NULL,
+  [dbo] nvarchar(max) NULL,
+  [btMagazynMM] nvarchar(max) NULL,
+  [IDMagRejestrMMTyp] int NULL
 );
 CREATE TABLE [btKsiegowanie] (
   [dbo] nvarchar(max) NULL,
   [IDMagazynMM] int NULL
 );
 CREATE TABLE [DBA].[Ceny] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [IdCeny] int NULL,
+  [IdRodzajuCeny] int NULL
 );
 CREATE TABLE [DBA].[RodzajeCen] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [IdRodzaju] int NULL,
+  [GUID] uniqueidentifier NULL
 );
 CREATE TABLE [DokumentyCykliczne] (
   [DOC_DOCId] int NULL,
-  [DOC_Status] nvarchar(max) NULL,
+  [DOC_Status] int NULL,
   [DOC_InformacjaZwrotna] nvarchar(max) NULL
 );
 CREATE TABLE [wierszeKorektFakturZakupu] (
@@ -8347,10 +8439,10 @@ CREATE TABLE [GMDokumenty] (
 CREATE TABLE [PracaFKFZ_FZP_FakturaZaliczkowaPlatnosci] (
   [FZP_WartoscPlatnosci] decimal(19,4) NULL,
   [FZP_GuidZamowieniaFinansowego] uniqueidentifier NULL,
-  [FZP_Likwidacja] nvarchar(max) NULL,
+  [FZP_Likwidacja] int NULL,
   [FZP_AnulujacaPlatnosc] nvarchar(max) NULL,
   [FZP_Suma] decimal(19,4) NULL,
-  [FZP_IdZamowieniaFinansowego] nvarchar(max) NULL
+  [FZP_IdZamowieniaFinansowego] int NULL
 );
 CREATE TABLE [PracaFKSP_SPKS_DaneKontrahentowSprzedazy] (
   [ZAM_GMRGlownyNumer] nvarchar(max) NULL,
@@ -8360,7 +8452,7 @@ CREATE TABLE [PracaFKSP_SPKS_DaneKontrahentowSprzedazy] (
   [PODM_ID_SPKS] nvarchar(max) NULL
 );
 CREATE TABLE [PracaFKZZ_ZW_ZamowieniePodmiotoweWarosci] (
-  [ZW_ID_ZAM] nvarchar(max) NULL
+  [ZW_ID_ZAM] int NULL
 );
 CREATE TABLE [DokMarzaZaplaty] (
   [Wartosc] float NULL,
@@ -8374,23 +8466,24 @@ CREATE TABLE [KontrahenciRabaty] (
   [ProfilId] int NULL
 );
 CREATE TABLE [PracownicyOpiekunowie] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [KontrahentId] int NULL,
+  [PracownikId] int NULL
 );
 CREATE TABLE [FakturyRRPozycje] (
-  [iIDNaglowka] nvarchar(max) NULL
+  [iIDNaglowka] int NULL
 );
 CREATE TABLE [WierszeFakturZaku] (
   [fakturaZakupu_id] int NULL
 );
 CREATE TABLE [PS_RezerwacjaTowaru] (
-  [Loc1] nvarchar(max) NULL,
-  [PSMaterialy] nvarchar(max) NULL
+  [Loc1] decimal(19,4) NULL,
+  [PSMaterialy] int NULL
 );
 CREATE TABLE [NavBDRejestrVat] (
   [cGuid] uniqueidentifier NULL,
   [nId] int NULL,
-  [dDataDokumentuSprzedazy] nvarchar(max) NULL,
-  [nIdPodmiotu] nvarchar(max) NULL,
+  [dDataDokumentuSprzedazy] datetime NULL,
+  [nIdPodmiotu] int NULL,
   [bUsunieta] bit NULL DEFAULT 0
 );
 CREATE TABLE [NavBDRejestrVatDokumentSprzedaziAdnotacja] (
@@ -8440,7 +8533,7 @@ CREATE TABLE [CK_Dok_XLInt] (
   [CKK_Typ_Id0] nvarchar(max) NULL,
   [GM_Id0] nvarchar(max) NULL,
   [CKK_Typ_ID] int NULL,
-  [CKE_NumerPochodny] nvarchar(max) NULL,
+  [CKE_NumerPochodny] int NULL,
   [id_CK] int NULL,
   [kolejnyNr] nvarchar(max) NULL
 );
@@ -8596,10 +8689,16 @@ CREATE TABLE [KOP_Faktury_Elementy] (
   [ID_Faktury] int NULL
 );
 CREATE TABLE [tblDokumentRozrachunek] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [ROW_ID] int NULL,
+  [ROW_ID_DOKUMENT] nvarchar(max) NULL,
+  [ROW_ID_DOK_RR] nvarchar(max) NULL,
+  [DRACH_SALDO_WALUTA] decimal(19,4) NULL
 );
 CREATE TABLE [tblLDokumentRozrachunek] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [ROW_ID_DOK_RR] nvarchar(max) NULL,
+  [ROW_ID_DOK_FZP] nvarchar(max) NULL,
+  [ROW_ID_DOKUMENT] nvarchar(max) NULL,
+  [ROW_ID_DOKUMENT_ROZRACHUNEK] nvarchar(max) NULL
 );
 CREATE TABLE [tblMagazyn] (
   [CZY_NIEAKTUALNE] bit NULL DEFAULT 0,
@@ -8622,19 +8721,21 @@ CREATE TABLE [mm_DokumentMMSciezka] (
   [IdMMDo] int NULL
 );
 CREATE TABLE [FakturaDod] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [ZaplataWaluta] nvarchar(max) NULL,
+  [GuidFaktury] nvarchar(max) NULL
 );
 CREATE TABLE [BazaGrupy] (
   [IDPodmiotu] int NULL,
   [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [IDKontrahenta] int NULL,
-  [Grupa] nvarchar(max) NULL
+  [Grupa] int NULL
 );
 CREATE TABLE [FakturaZaliczkowaPod] (
-  [PodstawaOpodatkowania] nvarchar(max) NULL,
+  [PodstawaOpodatkowania] decimal(19,4) NULL,
   [IDFaktury] int NULL
 );
 CREATE TABLE [FakturaZaliczkowaCoo] (
+  [Wartosc] float NULL,
   [IDFaktury] int NULL
 );
 CREATE TABLE [FakturaZaliczkowaZal] (
@@ -8675,7 +8776,7 @@ CREATE TABLE [KWDokMag] (
   [KWDokMag_NumerDlaKasy] nvarchar(max) NULL,
   [KWDokMag_DataDokumentu] nvarchar(max) NULL,
   [KwDokMag_Zamkniety] nvarchar(max) NULL,
-  [NumerRodzaju] nvarchar(max) NULL,
+  [NumerRodzaju] int NULL,
   [LP] int NULL
 );
 CREATE TABLE [FAKTURAKWPOWIAZANIE] (
@@ -8689,7 +8790,9 @@ CREATE TABLE [KategorieTowarow] (
 );
 CREATE TABLE [m_Kasa] (
   [Dzialalnosc] nvarchar(max) NULL,
-  [id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [kp] nvarchar(max) NULL,
+  [kw] nvarchar(max) NULL
 );
 CREATE TABLE [ek_DokumentyKasowe] (
   [id_kasy] int NULL,
@@ -8707,9 +8810,9 @@ CREATE TABLE [m_Podmiot] (
 );
 CREATE TABLE [DokumentyPEF] (
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
-  [IdDokumentu] int NULL,
+  [IdDokumentu] nvarchar(max) NULL,
   [AktualnaWersja] nvarchar(max) NULL,
-  [Zablokowany] nvarchar(max) NULL,
+  [Zablokowany] int NULL,
   [IdPodmiotu] int NULL,
   [IdRodzajuDokumentu] int NULL,
   [IdKontrahenta] int NULL,
@@ -8726,15 +8829,20 @@ CREATE TABLE [ewz_WZ] (
   [wydrukowany] bit NULL DEFAULT 0
 );
 CREATE TABLE [edok_Dokumenty] (
-  [id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [IdDokumentuZrodlowego] int NULL,
+  [IdTypuZrodlowego] int NULL,
+  [IdDokumentuDocelowego] int NULL,
+  [IdTypuDocelowego] int NULL
 );
 CREATE TABLE [edok_Typy] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [Symbol] int NULL
 );
 CREATE TABLE [edok_Dokumenty_relacje] (
-  [id_elementu] int NULL,
+  [id_dokumentu] int NULL,
   [typ] nvarchar(max) NULL,
-  [id_dokumentu] int NULL
+  [id_elementu] int NULL
 );
 CREATE TABLE [ecin_magazyny] (
   [ilosc] float NULL,
@@ -8772,7 +8880,7 @@ CREATE TABLE [FA_DOKUMENTY] (
   [WalutaSymbol] nvarchar(max) NULL,
   [WalutaKurs] int NULL,
   [IdFirmy] int NULL,
-  [Zatwierdzony] nvarchar(max) NULL,
+  [Zatwierdzony] int NULL,
   [Anulowany] bit NULL DEFAULT 0,
   [NumerZewnetrzny] nvarchar(max) NULL,
   [IdMagazynuMagazyn] int NULL
@@ -8823,7 +8931,7 @@ CREATE TABLE [ROZLICZENIA] (
   [IDFakturaZ] int NULL
 );
 CREATE TABLE [NalezzSkojarzenia] (
-  [PodmiotDoGrupyKontr] nvarchar(max) NULL,
+  [PodmiotDoGrupyKontr] int NULL,
   [IdSkojarzenia] int NULL
 );
 CREATE TABLE [RejestrVATDokumentSprzedazPozycja] (
@@ -8833,15 +8941,10 @@ CREATE TABLE [RejestrVATDokumentSprzedazPodsumowanieStawki] (
   [DokumentGUID] uniqueidentifier NULL
 );
 CREATE TABLE [DBA].[Towary] (
-  [Towar_ID] int NULL,
-  [Towar] nvarchar(max) NULL,
-  [TowarCecha_Nazwa] nvarchar(max) NULL,
-  [TowarCecha_Format] nvarchar(max) NULL,
-  [TowarCecha_Jednostka] nvarchar(max) NULL,
-  [TowarCecha_KodKreskowy] nvarchar(max) NULL
+  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
 );
 CREATE TABLE [UPR] (
-  [_ACT] nvarchar(max) NULL
+  [_ACT] int NULL
 );
 CREATE TABLE [BDCFRozliczeniaFKProf] (
   [IDRozl] int NULL,
@@ -8864,10 +8967,14 @@ CREATE TABLE [BDFakturyProformyTPVPozycja] (
   [IDFakturyProformaTPV] int NULL
 );
 CREATE TABLE [BDplanKont] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [IDpodmiotu] int NULL,
+  [IDPlanKont] int NULL,
+  [GUID] uniqueidentifier NULL
 );
 CREATE TABLE [BDNumeracja] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [IDPodmiotu] int NULL,
+  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY
 );
 CREATE TABLE [BDMacierzKont] (
   [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -8930,7 +9037,7 @@ CREATE TABLE [fb_pozycje_faktur] (
   [data_wystawienia] datetime NULL,
   [termin_platnosci] datetime NULL,
   [data_zaplaty] datetime NULL,
-  [rozliczenia] nvarchar(max) NULL,
+  [rozliczenia] int NULL,
   [wartosc_netto] float NULL,
   [wartosc_nominalna] decimal(19,4) NULL,
   [wartosc_vat] decimal(19,4) NULL,
@@ -8950,7 +9057,7 @@ CREATE TABLE [fb_pozycje_faktur] (
   [data_mod] datetime NULL,
   [id_faktury] int NULL,
   [id_podmiotu] int NULL,
-  [typ_faktury] nvarchar(max) NULL,
+  [typ_faktury] int NULL,
   [wyciag] nvarchar(max) NULL
 );
 CREATE TABLE [fb_faktury] (
@@ -8959,7 +9066,7 @@ CREATE TABLE [fb_faktury] (
 );
 CREATE TABLE [DokumentyKW] (
   [DokumentyKW_ID] int NULL,
-  [DokumentyKW_Drukowane] nvarchar(max) NULL,
+  [DokumentyKW_Drukowane] int NULL,
   [DokumentyKW_IDOrganizacja] nvarchar(max) NULL,
   [DokumentyKW_LiniaNumeracji] nvarchar(max) NULL
 );
@@ -8969,15 +9076,15 @@ CREATE TABLE [Dokumenty] (
 );
 CREATE TABLE [gm_Sprzedaz_Nagl] (
   [bsi_nr_dokumentu] nvarchar(max) NULL,
-  [bsi_id_dokumentu] nvarchar(max) NULL
+  [bsi_id_dokumentu] int NULL
 );
 CREATE TABLE [bd_zamowienia] (
   [bz_nr_zamowienia] nvarchar(max) NULL,
-  [bz_id_zamowienia] nvarchar(max) NULL
+  [bz_id_zamowienia] int NULL
 );
 CREATE TABLE [bd_zlecenia_serwisowe] (
   [bz_nr_zlecenia] nvarchar(max) NULL,
-  [bz_id_zlecenia] nvarchar(max) NULL
+  [bz_id_zlecenia] int NULL
 );
 CREATE TABLE [KPDokMag] (
   [KPDokMag_Miesiac] nvarchar(max) NULL,
@@ -9006,7 +9113,8 @@ CREATE TABLE [KPDokMag] (
   [KPDokMag_Zamkniety] nvarchar(max) NULL,
   [KPDokMag_Anulowany] nvarchar(max) NULL,
   [PaymentsCardsInformationId] int NULL,
-  [NumerRodzaju] nvarchar(max) NULL,
+  [KPDokMag_Id] int NULL,
+  [NumerRodzaju] int NULL,
   [LP] int NULL
 );
 CREATE TABLE [FAKTURAMPOWIAZANIE] (
@@ -9039,7 +9147,7 @@ CREATE TABLE [BD].[PlanyPozycje] (
   [IDProjektu] int NULL
 );
 CREATE TABLE [CDN].[TabelaKasy] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [TSK_TSK_ID] int NULL
 );
 CREATE TABLE [BD].[UprawnieniaPracownikow] (
   [DeleteFlag] bit NULL DEFAULT 0,
@@ -9051,17 +9159,20 @@ CREATE TABLE [TabelaKategoriiPodmiotow] (
 CREATE TABLE [TabelaPolRVAT] (
   [nWartoscBrutto] decimal(19,4) NULL,
   [nKwotaVAT] decimal(19,4) NULL,
-  [nIDRejestru] nvarchar(max) NULL
+  [nIDRejestru] int NULL
 );
 CREATE TABLE [IndeksyCiagle] (
-  [LastID] int NULL,
+  [LastID] nvarchar(max) NULL,
   [Nazwa] nvarchar(max) NULL
 );
 CREATE TABLE [PozRachunku] (
-  [IDRachunku] int NULL
+  [IDRachunku] int NULL,
+  [Koszt] decimal(19,4) NULL,
+  [KosztRzeczywisty] decimal(19,4) NULL
 );
 CREATE TABLE [RachunkiOperacje] (
-  [IDRachunku] int NULL
+  [IDRachunku] int NULL,
+  [Etap] nvarchar(max) NULL
 );
 CREATE TABLE [View_RachunkiPozycje] (
   [FirmaGrupa] nvarchar(max) NULL,
@@ -9069,21 +9180,23 @@ CREATE TABLE [View_RachunkiPozycje] (
   [VatProcent] decimal(19,4) NULL,
   [WartoscWartosci] decimal(19,4) NULL,
   [Ilosc] float NULL,
-  [NaliczoneZaliczki] nvarchar(max) NULL,
+  [NaliczoneZaliczki] decimal(19,4) NULL,
   [IDRachunku] int NULL,
+  [Platnosci] nvarchar(max) NULL,
+  [Zaplacono] decimal(19,4) NULL,
   [IDTowaru] int NULL,
   [IDKontrahenta] int NULL
 );
 CREATE TABLE [WplatyPowiazania] (
   [KwotaPowiazana] decimal(19,4) NULL,
-  [TransakcjePowiazane] nvarchar(max) NULL,
+  [TransakcjePowiazane] int NULL,
   [IDDokumentuPowiazanego] int NULL,
   [IDRaportuKasowego] int NULL,
   [GuidWplaty] uniqueidentifier NULL,
-  [doZwrotu] nvarchar(max) NULL
+  [doZwrotu] decimal(19,4) NULL
 );
 CREATE TABLE [Wplaty] (
-  [Rekompensata] nvarchar(max) NULL,
+  [Rekompensata] decimal(19,4) NULL,
   [GuidWplaty] uniqueidentifier NULL,
   [IDDokumentu] int NULL
 );
@@ -9096,7 +9209,7 @@ CREATE TABLE [FormyRozliczen] (
   [WartoscNetto] decimal(19,4) NULL,
   [WartoscBrutto] decimal(19,4) NULL,
   [PodmiotId] int NULL,
-  [Symbol] int NULL
+  [Symbol] nvarchar(max) NULL
 );
 CREATE TABLE [TypyHandlowychApowacji] (
   [Nazwa] nvarchar(max) NULL,
@@ -9125,18 +9238,18 @@ CREATE TABLE [FinansoweKsiegowanie] (
   [idKW] int NULL
 );
 CREATE TABLE [FormyMagazynowe] (
-  [Zmiana] nvarchar(max) NULL,
+  [Zmiana] decimal(19,4) NULL,
   [MagazynId] int NULL,
   [MMId] int NULL,
   [Anulowany] bit NULL DEFAULT 0,
-  [Typ] nvarchar(max) NULL
+  [Typ] int NULL
 );
 CREATE TABLE [MagazynyMM] (
   [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [PodmiotNadrzednyId] int NULL,
   [TowarId] int NULL,
-  [RodzajDokumentu] nvarchar(max) NULL,
-  [Typ] nvarchar(max) NULL,
+  [RodzajDokumentu] int NULL,
+  [Typ] int NULL,
   [ZmianaWartoscBrutto] decimal(19,4) NULL
 );
 CREATE TABLE [TowaryGrupy] (
@@ -9154,13 +9267,14 @@ CREATE TABLE [KsiegaZlozona] (
   [CzwartyOrder] nvarchar(max) NULL,
   [IdPrzyjeciaZewnetrznego] int NULL,
   [IdDokKsiegowejAugustine] int NULL,
-  [IdWydania] int NULL
+  [IdWydania] int NULL,
+  [dbo] nvarchar(max) NULL
 );
 CREATE TABLE [PozycjaPrzyjeciaZewnetrznego] (
   [IdPrzyjeciaZewnetrznego] int NULL,
   [DataPrzyjecia] datetime NULL,
   [IdMagazynuDocelowego] int NULL,
-  [Magazynowy] nvarchar(max) NULL,
+  [Magazynowy] int NULL,
   [IdMaterialu] int NULL,
   [Ilosc] float NULL,
   [CenaNetto] decimal(19,4) NULL,
@@ -9185,16 +9299,25 @@ CREATE TABLE [PozycjaPrzyjeciaWewnetrznego] (
   [DataOperacji] datetime NULL,
   [IdMagazynu] int NULL,
   [SecondOrder] nvarchar(max) NULL,
-  [Magazynowy] nvarchar(max) NULL
+  [Magazynowy] int NULL
 );
 CREATE TABLE [PozycjaWydania] (
   [IdWydania] int NULL,
   [DataOperacji] datetime NULL,
   [IdMagazynuZrodlowego] int NULL,
-  [Magazynowy] nvarchar(max) NULL
+  [Magazynowy] int NULL
 );
 CREATE TABLE [HistoriaOperacji] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [IdDokumentu] int NULL,
+  [DataDokumentu] datetime NULL,
+  [Ilosc] float NULL,
+  [OperacjaMagazynowa] nvarchar(max) NULL,
+  [IdMagazynu] int NULL,
+  [IdMateriau] int NULL,
+  [Lp] int NULL,
+  [SecondOrder] nvarchar(max) NULL,
+  [TrzeciOrder] nvarchar(max) NULL,
+  [CzwartyOrder] nvarchar(max) NULL
 );
 CREATE TABLE [PrzyjecieZewnetrzne] (
   [IdPrzyjeciaZewnetrznego] int NULL,
@@ -9252,12 +9375,12 @@ CREATE TABLE [PozycjaFakturyKosztowej] (
   [IdFakturyKosztowej] int NULL
 );
 CREATE TABLE [FakturaKosztowa] (
-  [RodzajFaktury] nvarchar(max) NULL,
+  [RodzajFaktury] int NULL,
   [IdFakturyKosztowej] int NULL,
   [DataOperacji] datetime NULL,
-  [TypDokumentu] nvarchar(max) NULL,
+  [TypDokumentu] int NULL,
   [Anulowany] bit NULL DEFAULT 0,
-  [OkresowyWydatekZakupu] nvarchar(max) NULL
+  [OkresowyWydatekZakupu] int NULL
 );
 CREATE TABLE [FakturyMarza] (
   [FlagaKSeFCzyWyslanaMailem] nvarchar(max) NULL,
@@ -9285,10 +9408,11 @@ CREATE TABLE [LoginPrzyDokumencie] (
   [GuidDokumentu] nvarchar(max) NULL
 );
 CREATE TABLE [Szablony] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [dbo] nvarchar(max) NULL,
+  [SZ_ID] int NULL
 );
 CREATE TABLE [CDNXL_Szablony] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
 );
 CREATE TABLE [HM].[ZK] (
   [PodmiotPosiadajacy] nvarchar(max) NULL,
@@ -9296,7 +9420,7 @@ CREATE TABLE [HM].[ZK] (
   [G_NrExt] nvarchar(max) NULL
 );
 CREATE TABLE [CDN].[Paragony] (
-  [PAR_ParTyp] nvarchar(max) NULL,
+  [PAR_ParTyp] int NULL,
   [PAR_PlaCDNObjId] int NULL,
   [PAR_PARNumerPelny] nvarchar(max) NULL
 );
@@ -9325,14 +9449,14 @@ CREATE TABLE [ParagonBezposrednie] (
   [ZlecenieID] int NULL
 );
 CREATE TABLE [CDN].[Oferty] (
-  [OFE_OfeTyp] nvarchar(max) NULL,
+  [OFE_OfeTyp] int NULL,
   [OFE_PlatId] int NULL,
   [OFE_OfeNumerPelny] nvarchar(max) NULL
 );
 CREATE TABLE [NumeracjaDokumentow] (
   [PodmiotID] int NULL,
   [DokumentNumer] nvarchar(max) NULL,
-  [Rodzaj] nvarchar(max) NULL,
+  [Rodzaj] int NULL,
   [Zam] nvarchar(max) NULL,
   [do] datetime NULL,
   [dostawcy] nvarchar(max) NULL,
@@ -9373,13 +9497,14 @@ CREATE TABLE [CDN].[Kontrahenci] (
   [Knt_GUID] uniqueidentifier NULL
 );
 CREATE TABLE [CDN].[MaterialyCenyKategoriiKlientow] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [Knt_GUID] uniqueidentifier NULL
 );
 CREATE TABLE [CDN].[MaterialyCenyGrupKlientow] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [GrK_GUID] uniqueidentifier NULL
 );
 CREATE TABLE [CDN].[KontrahenciGrupy] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [GrK_GUID] uniqueidentifier NULL,
+  [Knt_GUID] uniqueidentifier NULL
 );
 CREATE TABLE [FAKTURY_RR] (
   [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -9401,9 +9526,11 @@ CREATE TABLE [Ustawienia] (
   [ID] nvarchar(100) NOT NULL PRIMARY KEY,
   [TEXT] nvarchar(max) NULL,
   [INTEGER] int NULL,
-  [FLAG] bit NULL DEFAULT 0,
+  [FLAG] int NULL,
   [BIGTEXT] nvarchar(max) NULL,
-  [DATETIME] datetime NULL
+  [DATETIME] datetime NULL,
+  [Symbol] nvarchar(max) NULL,
+  [Tekst] nvarchar(max) NULL
 );
 CREATE TABLE [Dictionary_Admin_Uzytkownicy] (
   [ID] int NOT NULL PRIMARY KEY,
@@ -9428,7 +9555,7 @@ CREATE TABLE [Admin_Uprawnienia] (
 );
 GO
 -- The database version BDWersja reads (the version FLogging accepts).
-INSERT INTO [Ustawienia] ([ID], [INTEGER]) VALUES ('WersjaBazy', 563);
+INSERT INTO [Ustawienia] ([ID], [INTEGER], [FLAG]) VALUES ('WersjaBazy', 563, 2);
 -- The first user: Administrator with an empty password (auzHaslo is the MD5 of the password,
 -- auzKlucz the MD5 of name, password hash, description, creation and expiry dates and the admin flag).
 INSERT INTO [Dictionary_Admin_Uzytkownicy] ([ID], [Nazwa], [NAZWAOBCY], [idAdmUzy], [auzNazwa], [auzOpis], [auzHaslo], [auzData], [auzWaznosc], [auzKlucz], [auzAdmin])
