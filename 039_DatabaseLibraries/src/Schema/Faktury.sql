@@ -2698,7 +2698,7 @@ CREATE TABLE [Korekty_faktur_zakupu] (
   [guid_wybranego_dokumentu] uniqueidentifier NULL,
   [kasahandlowa_id] int NULL,
   [wartosc_brutto] float NULL,
-  [platnosc] nvarchar(max) NULL,
+  [platnosc] int NULL,
   [korekta] nvarchar(max) NULL,
   [bank_id] int NULL,
   [doZaplaty] float NULL,
@@ -8068,7 +8068,7 @@ CREATE TABLE [Zlecenie] (
   [FKolejkaId] int NULL,
   [ZOFlaga] nvarchar(max) NULL,
   [ZOPodmiot_Id] int NULL,
-  [ZOUsuwacDnia] nvarchar(max) NULL
+  [ZOUsuwacDnia] int NULL
 );
 CREATE TABLE [Zewnetrzny].[DokumentyPEF] (
   [IDP] int NULL,
@@ -8369,9 +8369,9 @@ CREATE TABLE [dane_adresowe_kontrahenta] (
   [panstwo] nvarchar(max) NULL,
   [id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [kontrahent_dane_adresowe_id] int NULL,
-  [z_siedziby] nvarchar(max) NULL,
+  [z_siedziby] int NULL,
   [wysylka_dane_adresowe_id] int NULL,
-  [z_wysylki] nvarchar(max) NULL
+  [z_wysylki] int NULL
 );
 CREATE TABLE [btTypyZalacznikow] (
   [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -8721,7 +8721,7 @@ CREATE TABLE [mm_DokumentMMSciezka] (
   [IdMMDo] int NULL
 );
 CREATE TABLE [FakturaDod] (
-  [ZaplataWaluta] nvarchar(max) NULL,
+  [ZaplataWaluta] decimal(19,4) NULL,
   [GuidFaktury] nvarchar(max) NULL
 );
 CREATE TABLE [BazaGrupy] (
@@ -8837,11 +8837,11 @@ CREATE TABLE [edok_Dokumenty] (
 );
 CREATE TABLE [edok_Typy] (
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
-  [Symbol] int NULL
+  [Symbol] nvarchar(max) NULL
 );
 CREATE TABLE [edok_Dokumenty_relacje] (
   [id_dokumentu] int NULL,
-  [typ] nvarchar(max) NULL,
+  [typ] int NULL,
   [id_elementu] int NULL
 );
 CREATE TABLE [ecin_magazyny] (
@@ -9500,7 +9500,7 @@ CREATE TABLE [CDN].[MaterialyCenyKategoriiKlientow] (
   [Knt_GUID] uniqueidentifier NULL
 );
 CREATE TABLE [CDN].[MaterialyCenyGrupKlientow] (
-  [GrK_GUID] uniqueidentifier NULL
+  [GrK_GUID] int NULL
 );
 CREATE TABLE [CDN].[KontrahenciGrupy] (
   [GrK_GUID] uniqueidentifier NULL,
@@ -9562,4 +9562,6 @@ INSERT INTO [Dictionary_Admin_Uzytkownicy] ([ID], [Nazwa], [NAZWAOBCY], [idAdmUz
 VALUES (1, 'Administrator', 'Administrator', 1, 'Administrator', 'Administrator', 'd41d8cd98f00b204e9800998ecf8427e', '2020-01-01', '2100-01-01', 'a26e3748eb2b097dce23133a4743170d', 1);
 -- The home currency.
 INSERT INTO [Waluty] ([ID], [Kod], [Nazwa], [Waluta], [kurs]) VALUES (1, 'PLN', 'złoty polski', 'PLN', 1);
+-- The document types the links between documents (edok_Dokumenty) look up by symbol.
+INSERT INTO [edok_Typy] ([Symbol]) VALUES ('WZ'), ('WZbezMarzy'), ('WZMarza'), ('WZMarzaZak'), ('FS'), ('FZ'), ('KFS'), ('KFZ'), ('PF');
 GO
