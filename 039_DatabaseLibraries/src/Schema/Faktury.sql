@@ -380,6 +380,8 @@ CREATE TABLE [DokumentyWZ] (
   [GUIDCEIDG] uniqueidentifier NULL,
   [FlagaHistoriaAkcji] nvarchar(max) NULL,
   [dbo] nvarchar(max) NULL,
+  [IdBiezacejWaluty] int NULL,
+  [IdSymbol] int NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
@@ -695,6 +697,8 @@ CREATE TABLE [Kontrahenci] (
   [wysylka_dane_adresowe_id] int NULL,
   [kontrahent_panstwo] nvarchar(max) NULL,
   [nabywcaKraj] nvarchar(max) NULL,
+  [ID_Skojarzenia] int NULL,
+  [IdGrupa] int NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
@@ -1453,6 +1457,7 @@ CREATE TABLE [Podmioty] (
   [FormaPlatnosciSymbKatId] int NULL,
   [terminy_platnosci] datetime NULL,
   [ostrzezenie_przed] nvarchar(max) NULL,
+  [nKategoria] nvarchar(max) NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
@@ -2095,6 +2100,7 @@ CREATE TABLE [PZ] (
   [REJZW_UWAGI] nvarchar(max) NULL,
   [KREd_GUID] uniqueidentifier NULL,
   [KREd_DataGodz] nvarchar(max) NULL,
+  [IdPrzyjeciaZewnetrznego] int NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
@@ -2269,6 +2275,8 @@ CREATE TABLE [Paragony] (
   [nKwotadoZaplaty] decimal(19,4) NULL,
   [nStatus] nvarchar(max) NULL,
   [nIDFaktury] int NULL,
+  [nIDPKP] nvarchar(max) NULL,
+  [nIDPodmiotu] nvarchar(max) NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
@@ -2914,7 +2922,8 @@ CREATE TABLE [NavBDRodoEwidencjaIncydentow] (
   [dDataWykryciaZdarzenia] datetime NULL,
   [dDataZglosenia] datetime NULL,
   [cNumerDokumentu] nvarchar(max) NULL,
-  [gIdNumer] uniqueidentifier NULL
+  [gIdNumer] uniqueidentifier NULL,
+  [nIdPracownika] nvarchar(max) NULL
 );
 CREATE TABLE [NavBDPracownik] (
   [cImie] nvarchar(max) NULL,
@@ -4080,7 +4089,8 @@ CREATE TABLE [Magazyny] (
   [MagSysPodmiot_IdCentrumUzytkownika] nvarchar(max) NULL,
   [DokumentyPowiazanieSProjektami] nvarchar(max) NULL,
   [IdPodmiotu] int NULL,
-  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [MagzSysPodmiot_Kontrahent_Id] int NULL
 );
 CREATE TABLE [JM] (
   [JMDefinicja1] nvarchar(max) NULL,
@@ -4214,7 +4224,8 @@ CREATE TABLE [Uzytkownicy] (
   [iPos] nvarchar(max) NULL,
   [iaktywacjarokcbu] nvarchar(max) NULL,
   [Skrot] nvarchar(max) NULL,
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [uidrejestru] nvarchar(max) NULL
 );
 CREATE TABLE [MaileZalaczniki] (
   [IdZalacznika] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -5916,7 +5927,8 @@ CREATE TABLE [NavBDRodoCzynnoscDaneOsobowe] (
   [nIdDokumentuSprzedazy] int NULL,
   [cNazwaDokumentuSprzedazy] nvarchar(max) NULL,
   [dDataDokumentuSprzedazy] datetime NULL,
-  [nIdKontrahenta] nvarchar(max) NULL
+  [nIdKontrahenta] nvarchar(max) NULL,
+  [nIdPracownika] nvarchar(max) NULL
 );
 CREATE TABLE [RodoKategoria] (
   [Kategoria] nvarchar(max) NULL
@@ -7946,7 +7958,9 @@ CREATE TABLE [Platnosci] (
   [WystawcaId] int NULL,
   [FKolejkaId] int NULL,
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
-  [FRozliczonoDnia] nvarchar(max) NULL
+  [FRozliczonoDnia] nvarchar(max) NULL,
+  [WartoscPodana] decimal(19,4) NULL,
+  [Zaplacono] decimal(19,4) NULL
 );
 CREATE TABLE [Platnoscis] (
   [Rozliczono] nvarchar(max) NULL,
@@ -8246,7 +8260,17 @@ CREATE TABLE [Zamowienie] (
 );
 CREATE TABLE [Faktura] (
   [Guid] uniqueidentifier NULL,
-  [Typ] int NULL
+  [Typ] int NULL,
+  [IdPodmiotu] int NULL,
+  [NumerKorekty] nvarchar(max) NULL,
+  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [IdFakturyKorygowanej] int NULL,
+  [IdRachunkuKorygowanego] int NULL,
+  [DoZaplaty] float NULL,
+  [IdKontrahenta] int NULL,
+  [NaleznoscOgolem] nvarchar(max) NULL,
+  [Termin] datetime NULL,
+  [Przelew] nvarchar(max) NULL
 );
 CREATE TABLE [FZ] (
   [GuidFaktury] nvarchar(max) NULL,
@@ -8683,7 +8707,9 @@ CREATE TABLE [KOP_Faktury] (
   [Zaplacono] decimal(19,4) NULL,
   [Brutto] decimal(19,4) NULL,
   [Status] bit NULL DEFAULT 0,
-  [Nr_Wyciagu_Bank] nvarchar(max) NULL
+  [Nr_Wyciagu_Bank] nvarchar(max) NULL,
+  [ID_Podmiotu] int NULL,
+  [GUID_Linii_Numeracji] uniqueidentifier NULL
 );
 CREATE TABLE [KOP_Faktury_Elementy] (
   [ID_Faktury] int NULL
@@ -8817,7 +8843,8 @@ CREATE TABLE [DokumentyPEF] (
   [IdRodzajuDokumentu] int NULL,
   [IdKontrahenta] int NULL,
   [Numer] nvarchar(max) NULL,
-  [Wersja] nvarchar(max) NULL
+  [Wersja] nvarchar(max) NULL,
+  [IdMagazynu] int NULL
 );
 CREATE TABLE [ewz_WZ] (
   [wartosc_netto] float NULL,
@@ -9072,7 +9099,8 @@ CREATE TABLE [DokumentyKW] (
 );
 CREATE TABLE [Dokumenty] (
   [DokumentyKW_ID] int NULL,
-  [DokumentyKP_ID] int NULL
+  [DokumentyKP_ID] int NULL,
+  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY
 );
 CREATE TABLE [gm_Sprzedaz_Nagl] (
   [bsi_nr_dokumentu] nvarchar(max) NULL,
@@ -9405,7 +9433,8 @@ CREATE TABLE [PlatnosciPrzyDokumencie] (
   [GuidDokumentu] nvarchar(max) NULL
 );
 CREATE TABLE [LoginPrzyDokumencie] (
-  [GuidDokumentu] nvarchar(max) NULL
+  [GuidDokumentu] nvarchar(max) NULL,
+  [CashierId] int NULL
 );
 CREATE TABLE [Szablony] (
   [dbo] nvarchar(max) NULL,
@@ -9530,7 +9559,11 @@ CREATE TABLE [Ustawienia] (
   [BIGTEXT] nvarchar(max) NULL,
   [DATETIME] datetime NULL,
   [Symbol] nvarchar(max) NULL,
-  [Tekst] nvarchar(max) NULL
+  [Tekst] nvarchar(max) NULL,
+  [IdMagazynu] int NULL,
+  [ToAccept] int NULL,
+  [LastOrderId] int NULL,
+  [time] nvarchar(max) NULL
 );
 CREATE TABLE [Dictionary_Admin_Uzytkownicy] (
   [ID] int NOT NULL PRIMARY KEY,
