@@ -253,7 +253,6 @@ CREATE TABLE [Zlecenia] (
   [_zlecKategoria] nvarchar(max) NULL,
   [_zlecStatus] nvarchar(max) NULL,
   [_zlecSerial] nvarchar(max) NULL,
-  [N] nvarchar(max) NULL,
   [ZlecenieID_FlagaDokumentu] nvarchar(max) NULL,
   [NazwaWaluty] nvarchar(max) NULL,
   [Zlecenia] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -890,7 +889,6 @@ CREATE TABLE [BD_Sklep] (
   [GrupaID] int NULL,
   [StawkaVat] bit NULL DEFAULT 0,
   [CzyKategoriaSiec] bit NULL DEFAULT 0,
-  [Sum] float NULL,
   [DefaultCenaSredniaZakupu] float NULL,
   [PSMaterialy] int NULL,
   [Loc1] decimal(19,4) NULL,
@@ -1432,8 +1430,6 @@ CREATE TABLE [Podmioty] (
   [Regon_Jednostka] nvarchar(max) NULL,
   [Naglowek_Wydruku_Rtf] nvarchar(max) NULL,
   [dbo] nvarchar(max) NULL,
-  [IDENTITY_INSERT] int NULL,
-  [OFF] nvarchar(max) NULL,
   [IdPodmiotu] int NULL,
   [Data] datetime NULL,
   [ID] int NULL,
@@ -8147,7 +8143,6 @@ CREATE TABLE [dokzap] (
 CREATE TABLE [PS_PowiazaneMaterialy] (
   [IsDeleted] bit NULL DEFAULT 0,
   [UTimeStamp] nvarchar(max) NULL,
-  [s] nvarchar(max) NULL,
   [PSMaterialy] int NULL
 );
 CREATE TABLE [TabelaGlowna] (
@@ -8295,8 +8290,7 @@ CREATE TABLE [vZapisyObwiazkow] (
 CREATE TABLE [_ITT0] (
   [ITT_ID] int NULL,
   [ITT_NR] nvarchar(max) NULL,
-  [ITT_GUID] uniqueidentifier NULL,
-  [G] nvarchar(max) NULL
+  [ITT_GUID] uniqueidentifier NULL
 );
 CREATE TABLE [RejestrVatDokumentZakupu] (
   [IdRejestru] int NULL
@@ -8951,7 +8945,6 @@ CREATE TABLE [ROZLICZENIA] (
   [TypDokumentuRozliczonego] nvarchar(max) NULL,
   [ID_rozliczanego] int NULL,
   [PLATNOSC] nvarchar(max) NULL,
-  [P] nvarchar(max) NULL,
   [WartoscRozliczenia] decimal(19,4) NULL,
   [ZaokraglenieKwotyRozliczenia] nvarchar(max) NULL,
   [IDFakturaDo] int NULL,
