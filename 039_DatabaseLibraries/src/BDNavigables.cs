@@ -270,24 +270,24 @@ namespace DatabaseLibraries
             ClearUserParameters();
 
             string strSetFilter = string.Empty;
-            if (filtr.StatusDataOd == Filtr.Status.Zaznaczony)
+            if (filtr.StatusDataOd == Filtr.Status.Aktywny)
             {
                 strSetFilter += string.Format(ConstTEMP.SQL_WHERE_NAV_ZAMOWIENIE_DATAOD);
                 // .Date drops the time part, so the lower bound starts at midnight of the chosen
                 // day.
                 SetUserParameter(ConstTEMP.SQL_PARAM_DATA_WYSTAWIENIA_OD, filtr.DataOd.Date);
             }
-            if (filtr.StatusDataDo == Filtr.Status.Zaznaczony)
+            if (filtr.StatusDataDo == Filtr.Status.Aktywny)
             {
                 strSetFilter += string.Format(ConstTEMP.SQL_WHERE_NAV_ZAMOWIENIE_DATADO);
                 // The upper bound is also cut to midnight of the chosen day.
                 SetUserParameter(ConstTEMP.SQL_PARAM_DATA_WYSTAWIENIA_DO, filtr.DataDo.Date);
             }
 
-            if (filtr.StatusZamkniete == Filtr.Status.Zaznaczony)
+            if (filtr.StatusZamkniete == Filtr.Status.Aktywny)
                 strSetFilter += string.Format(ConstTEMP.SQL_WHERE_ZAMOWIENIE_ZAMKNIETE, filtr.Zamkniete ? 1 : 0);
 
-            if (filtr.StatusKontrahent == Filtr.Status.Zaznaczony)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
                 strSetFilter += string.Format(ConstTEMP.SQL_WHERE_NAV_ZAMOWIENIE_KONTRAHENT, filtr.IdKontrahenta);
 
 

@@ -294,14 +294,14 @@ namespace DatabaseLibraries
 			string conditions = m.a(-602204915);
 			// Dates are turned into integers by DateTimeHelper.ToInt before they go into the SQL
 			// text, so the stored dates must use the same integer form for the range to match.
-			if (filtrFaktur.StatusDatyOdDo == Status.Zaznaczony)
+			if (filtrFaktur.StatusDatyOdDo == Status.Aktywny)
 			{
 				int dataOd = DateTimeHelper.ToInt(filtrFaktur.DataOd);
 				int dataDo = DateTimeHelper.ToInt(filtrFaktur.DataDo);
 				conditions = conditions + m.a(-602204883) + dataOd;
 				conditions = conditions + m.a(-602204850) + dataDo;
 			}
-			if (filtrFaktur.StatusRozliczenie == Status.Zaznaczony)
+			if (filtrFaktur.StatusRozliczenie == Status.Aktywny)
 			{
 				// When the filter is on but neither value matches, no condition is added and all
 				// invoices pass this filter.
@@ -314,7 +314,7 @@ namespace DatabaseLibraries
 					conditions = conditions + m.a(-602204814);
 				}
 			}
-			if (filtrFaktur.StatusTerminowosc == Status.Zaznaczony)
+			if (filtrFaktur.StatusTerminowosc == Status.Aktywny)
 			{
 				// Overdue status is measured against today's date on the machine running this
 				// code, not the database server's date.
@@ -328,21 +328,21 @@ namespace DatabaseLibraries
 					conditions = conditions + string.Format(m.a(-602204991), today);
 				}
 			}
-			if (filtrFaktur.StatusKontrahent == Status.Zaznaczony)
+			if (filtrFaktur.StatusKontrahent == Status.Aktywny)
 			{
 				// The ids are joined into the SQL text as integers and cannot carry SQL text; any
 				// other value type added to these conditions would need parameters.
 				conditions = conditions + m.a(-602204942) + filtrFaktur.IdKontrahenta;
 			}
-			if (filtrFaktur.StatusPodmiot == Status.Zaznaczony)
+			if (filtrFaktur.StatusPodmiot == Status.Aktywny)
 			{
 				conditions = conditions + m.a(-602205143) + filtrFaktur.IdPodmiotu;
 			}
-			if (filtrFaktur.StatusUzytkownik == Status.Zaznaczony)
+			if (filtrFaktur.StatusUzytkownik == Status.Aktywny)
 			{
 				conditions = conditions + m.a(-602205109) + filtrFaktur.IdUzytkownika;
 			}
-			if (filtrFaktur.StatusBlokada == Status.Zaznaczony)
+			if (filtrFaktur.StatusBlokada == Status.Aktywny)
 			{
 				if (filtrFaktur.Blokada == Blokada.Zablokowane)
 				{

@@ -479,7 +479,7 @@ namespace DatabaseLibraries
 
             // Both bounds go through DateTimeHelper.ToInt before being compared with
             // data_wystawienia, so the column is compared as an integer. Both ends are inclusive.
-            if (filtrFaktur.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Uwzglednij)
+            if (filtrFaktur.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 int intDataOd = BaseClasses.Helpers.DateTimeHelper.ToInt(filtrFaktur.DataOd);
                 int intDataDo = BaseClasses.Helpers.DateTimeHelper.ToInt(filtrFaktur.DataDo);
@@ -489,7 +489,7 @@ namespace DatabaseLibraries
                 AND (fp.data_wystawienia <= {1})", intDataOd, intDataDo);
             }
 
-            if (filtrFaktur.StatusRozliczenie == BaseClasses.Enums.Filtr.Status.Uwzglednij)
+            if (filtrFaktur.StatusRozliczenie == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 if (filtrFaktur.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Rozliczone)
                 {
@@ -504,7 +504,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtrFaktur.StatusTerminowosc == BaseClasses.Enums.Filtr.Status.Uwzglednij)
+            if (filtrFaktur.StatusTerminowosc == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 // Today's date is converted with the same helper as the date range, so any
                 // comparison against it uses the same integer form.
@@ -524,19 +524,19 @@ namespace DatabaseLibraries
 
             // The id values from the filter are appended straight into the SQL text. Each of these
             // clauses applies only when its Status is Uwzglednij.
-            if (filtrFaktur.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Uwzglednij)
+            if (filtrFaktur.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 zapytanieSQL += @"
                 AND fp.id_podmiotu = " + filtrFaktur.IdKontrahenta;
             }
 
-            if (filtrFaktur.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Uwzglednij)
+            if (filtrFaktur.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 zapytanieSQL += @"
                 AND fp.podmiot = " + filtrFaktur.IdPodmiotu;
             }
 
-            if (filtrFaktur.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Uwzglednij)
+            if (filtrFaktur.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 zapytanieSQL += @"
                 AND fp.wystawil = " + filtrFaktur.IdUzytkownika;
@@ -544,7 +544,7 @@ namespace DatabaseLibraries
 
             // The lock state is read only from whether blokada is NULL. A NULL value counts as
             // unlocked, and any non-NULL value, including 0, counts as locked.
-            if (filtrFaktur.StatusBlokada == BaseClasses.Enums.Filtr.Status.Uwzglednij)
+            if (filtrFaktur.StatusBlokada == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 if (filtrFaktur.Blokada == BaseClasses.Enums.Filtr.Blokada.Odblokowane)
                 {

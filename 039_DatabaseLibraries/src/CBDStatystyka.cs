@@ -279,13 +279,13 @@ namespace DatabaseLibraries
             {
                 string flaga = filtr.Flaga.HasValue ? " AND Flaga=" + filtr.Flaga.Value : String.Empty;
                 string podmiot = filtr.PodmiotId.HasValue ? " AND PodmiotId=" + filtr.PodmiotId.Value : String.Empty;
-                string petent = filtr.StatusKontrahent == Status.Wybrany ? " AND petentId = " + filtr.IdKontrahenta : String.Empty;
+                string petent = filtr.StatusKontrahent == Status.Aktywny ? " AND petentId = " + filtr.IdKontrahenta : String.Empty;
 
                 // A payment with no EformyPlatnosci row is shown as 'Gotówka'. A payment with
                 // several such rows is returned once for each of them.
                 string query = string.Format(@" SELECT ID, coalesce(ePos.Nazwa,'Gotówka') AS Nazwa, Uzytkownik, Data, Numer, case Akceptacja when 3 then 0 else KwotaRozliczona end as Wartosc, case Akceptacja when 3 then KwotaRozliczona else 0 END AS WartoscAnulowana, Symbol, SymbolWaluty, Flaga, Wersja VersionTimestamp
                                                 FROM Platnosci fv LEFT JOIN EformyPlatnosci ePos ON ePos.IdPlatnosci = fv.Id 
-                                                WHERE Anulowany = 0 AND Akceptacja != 3 {0} {1} {2} {3}",petent,podmiot,flaga,filtr.StatusDatyOdDo==Status.Wybrany?
+                                                WHERE Anulowany = 0 AND Akceptacja != 3 {0} {1} {2} {3}",petent,podmiot,flaga,filtr.StatusDatyOdDo==Status.Aktywny?
                @" AND CAST(REPLACE(STR(Data,8),' ','0') AS DATE) >= @Od AND CAST(REPLACE(STR(Data,8),' ','0') AS DATE) <= @Do " : string.Empty);
 
                 m_Adapter.SelectCommand = new SqlCommand(query, m_Connection);
@@ -293,7 +293,7 @@ namespace DatabaseLibraries
                 m_Adapter.SelectCommand.CommandTimeout = m_Command.CommandTimeout;
 
                 // @Od and @Do exist only when the date clause was placed in the SQL.
-                if ((filtr.StatusDatyOdDo == Status.Wybrany))
+                if ((filtr.StatusDatyOdDo == Status.Aktywny))
                 {
                     m_Adapter.SelectCommand.Parameters.Add("Od", System.Data.SqlDbType.DateTime).Value = filtr.DataPoczatek.Date;
                     m_Adapter.SelectCommand.Parameters.Add("Do", System.Data.SqlDbType.DateTime).Value = filtr.DataKoniec.Date.AddDays(1);
@@ -319,7 +319,7 @@ namespace DatabaseLibraries
             {
                 string flaga = filtr.Flaga.HasValue ? " AND Flaga=" + filtr.Flaga.Value : String.Empty;
                 string podmiot = filtr.PodmiotId.HasValue ? " AND p.PodmiotId=" + filtr.PodmiotId.Value : String.Empty;
-                string petent = filtr.StatusKontrahent == Status.Wybrany ? " AND petentId = " + filtr.IdKontrahenta : String.Empty;
+                string petent = filtr.StatusKontrahent == Status.Aktywny ? " AND petentId = " + filtr.IdKontrahenta : String.Empty;
 
                 // Payments come from FinansoweKsiegowanie. The entity filter goes through Podmioty
                 // joined on idKW, so with PodmiotId set, rows with no matching entity are dropped.
@@ -331,14 +331,14 @@ namespace DatabaseLibraries
                                                case Akceptacja when 3 then KwotaRozliczona else 0 END AS WartoscAnulowana, 
                                                Symbol, SymbolWaluty, Flaga, fk.Wersja VersionTimestamp
                                                FROM FinansoweKsiegowanie fk left join EformyPlatnosci ePos ON ePos.IdPlatnosci = fk.Id left join Podmioty p on fk.idKW = p.Id
-                                               WHERE Anulowany = 0 AND Akceptacja != 3 {0} {1} {2} {3} ", petent, podmiot, flaga, filtr.StatusDatyOdDo == Status.Wybrany ? 
+                                               WHERE Anulowany = 0 AND Akceptacja != 3 {0} {1} {2} {3} ", petent, podmiot, flaga, filtr.StatusDatyOdDo == Status.Aktywny ? 
                                                @" AND CAST(REPLACE(STR(Data,8),' ','0') AS DATE) >= @Od AND CAST(REPLACE(STR(Data,8),' ','0') AS DATE) <= @Do " : string.Empty);
 
                 m_Adapter.SelectCommand = new SqlCommand(query, m_Connection);
 
                 m_Adapter.SelectCommand.CommandTimeout = m_Command.CommandTimeout;
 
-                if ((filtr.StatusDatyOdDo == Status.Wybrany))
+                if ((filtr.StatusDatyOdDo == Status.Aktywny))
                 {
                     m_Adapter.SelectCommand.Parameters.Add("Od", System.Data.SqlDbType.DateTime).Value = filtr.DataPoczatek.Date;
                     m_Adapter.SelectCommand.Parameters.Add("Do", System.Data.SqlDbType.DateTime).Value = filtr.DataKoniec.Date.AddDays(1);
@@ -443,7 +443,7 @@ namespace DatabaseLibraries
                 string podmiot = filtr.PodmiotId.HasValue ? " AND P.Id=" + filtr.PodmiotId.Value : String.Empty;
                 // The contractor filter compares D.Id, which the second branch reaches through
                 // PetentGid and the GID column instead of PetentId.
-                string petent = filtr.StatusKontrahent == Status.Wybrany ? " AND D.Id = " + filtr.IdKontrahenta : String.Empty;
+                string petent = filtr.StatusKontrahent == Status.Aktywny ? " AND D.Id = " + filtr.IdKontrahenta : String.Empty;
 
                 // Four UNION ALL branches with the same column list and order. {0} {1} {2} are the
                 // contractor, entity and flag filters, placed in every branch. The first three
@@ -451,19 +451,19 @@ namespace DatabaseLibraries
                 // so the two texts must stay identical. UNION ALL keeps a document that matches
                 // more than one branch.
                 string query = string.Format(
-                    @"SELECT P.ID, D.Nazwa + ' ' + D.Symbol1 AS Nazwa, P.Uzytkownik, P.Data, P.Numer, F.RodzajDokumentu, F.Data AS DataFaktury, F.Numer AS NumerFaktury, THA.Nazwa AS HandlowiecNazwa, R.WartoscNetto, R.WartoscBrutto, P.Flaga, P.Wersja VersionTimestamp FROM Podmioty P LEFT OUTER JOIN Podmioty F ON P.PodmiotNadrzednyId = F.Id LEFT OUTER JOIN FormyRozliczen R ON F.Id = R.PodmiotId LEFT OUTER JOIN TypyHandlowychApowacji THA ON P.HandlAppowId = THA.Id INNER JOIN Dostawcy D ON P.PetentId = D.Id WHERE P.Anulowany = 0 {0} {1} {2}" + (filtr.StatusDatyOdDo == Status.Wybrany ? " AND CAST(REPLACE(STR(P.Data,8),' ','0') AS DATE) >= @Od AND CAST(REPLACE(STR(P.Data,8),' ','0') AS DATE) <= @Do" : String.Empty) + @"
+                    @"SELECT P.ID, D.Nazwa + ' ' + D.Symbol1 AS Nazwa, P.Uzytkownik, P.Data, P.Numer, F.RodzajDokumentu, F.Data AS DataFaktury, F.Numer AS NumerFaktury, THA.Nazwa AS HandlowiecNazwa, R.WartoscNetto, R.WartoscBrutto, P.Flaga, P.Wersja VersionTimestamp FROM Podmioty P LEFT OUTER JOIN Podmioty F ON P.PodmiotNadrzednyId = F.Id LEFT OUTER JOIN FormyRozliczen R ON F.Id = R.PodmiotId LEFT OUTER JOIN TypyHandlowychApowacji THA ON P.HandlAppowId = THA.Id INNER JOIN Dostawcy D ON P.PetentId = D.Id WHERE P.Anulowany = 0 {0} {1} {2}" + (filtr.StatusDatyOdDo == Status.Aktywny ? " AND CAST(REPLACE(STR(P.Data,8),' ','0') AS DATE) >= @Od AND CAST(REPLACE(STR(P.Data,8),' ','0') AS DATE) <= @Do" : String.Empty) + @"
                     UNION ALL
-                    SELECT P.ID, D.Nazwa + ' ' + D.Symbol1 AS Nazwa, P.Uzytkownik, P.Data, P.Numer, F.RodzajDokumentu, F.Data AS DataFaktury, F.Numer AS NumerFaktury, THA.Nazwa AS HandlowiecNazwa, R.WartoscNetto, R.WartoscBrutto, P.Flaga, P.Wersja VersionTimestamp FROM Podmioty P LEFT OUTER JOIN Podmioty F ON P.PodmiotNadrzednyId = F.Id LEFT OUTER JOIN FormyRozliczen R ON F.Id = R.PodmiotId LEFT OUTER JOIN TypyHandlowychApowacji THA ON P.HandlAppowId = THA.Id INNER JOIN Dostawcy D ON NULLIF(P.PetentGid, 0) = D.GID WHERE P.Anulowany = 0 {0} {1} {2}" + (filtr.StatusDatyOdDo == Status.Wybrany ? " AND CAST(REPLACE(STR(P.Data,8),' ','0') AS DATE) >= @Od AND CAST(REPLACE(STR(P.Data,8),' ','0') AS DATE) <= @Do" : String.Empty) + @"
+                    SELECT P.ID, D.Nazwa + ' ' + D.Symbol1 AS Nazwa, P.Uzytkownik, P.Data, P.Numer, F.RodzajDokumentu, F.Data AS DataFaktury, F.Numer AS NumerFaktury, THA.Nazwa AS HandlowiecNazwa, R.WartoscNetto, R.WartoscBrutto, P.Flaga, P.Wersja VersionTimestamp FROM Podmioty P LEFT OUTER JOIN Podmioty F ON P.PodmiotNadrzednyId = F.Id LEFT OUTER JOIN FormyRozliczen R ON F.Id = R.PodmiotId LEFT OUTER JOIN TypyHandlowychApowacji THA ON P.HandlAppowId = THA.Id INNER JOIN Dostawcy D ON NULLIF(P.PetentGid, 0) = D.GID WHERE P.Anulowany = 0 {0} {1} {2}" + (filtr.StatusDatyOdDo == Status.Aktywny ? " AND CAST(REPLACE(STR(P.Data,8),' ','0') AS DATE) >= @Od AND CAST(REPLACE(STR(P.Data,8),' ','0') AS DATE) <= @Do" : String.Empty) + @"
                     UNION ALL
-                    SELECT P.ID, D.Nazwa + ' ' + D.Symbol1 AS Nazwa, P.Uzytkownik, P.Data, P.Numer, F.RodzajDokumentu, F.Data AS DataFaktury, F.Numer AS NumerFaktury, THA.Nazwa AS HandlowiecNazwa, R.WartoscNetto, R.WartoscBrutto, P.Flaga, P.Wersja VersionTimestamp FROM Podmioty P LEFT OUTER JOIN Podmioty F ON P.Id = F.Id LEFT OUTER JOIN FormyRozliczen R ON F.Id = R.PodmiotId LEFT OUTER JOIN TypyHandlowychApowacji THA ON F.HandlAppowId = THA.Id INNER JOIN Dostawcy D ON F.PetentId = D.Id WHERE P.Anulowany = 0 AND P.RodzajDokumentu = 114 {0} {1} {2}" + (filtr.StatusDatyOdDo == Status.Wybrany ? " AND CAST(REPLACE(STR(P.Data,8),' ','0') AS DATE) >= @Od AND CAST(REPLACE(STR(P.Data,8),' ','0') AS DATE) <= @Do" : String.Empty) + @"
+                    SELECT P.ID, D.Nazwa + ' ' + D.Symbol1 AS Nazwa, P.Uzytkownik, P.Data, P.Numer, F.RodzajDokumentu, F.Data AS DataFaktury, F.Numer AS NumerFaktury, THA.Nazwa AS HandlowiecNazwa, R.WartoscNetto, R.WartoscBrutto, P.Flaga, P.Wersja VersionTimestamp FROM Podmioty P LEFT OUTER JOIN Podmioty F ON P.Id = F.Id LEFT OUTER JOIN FormyRozliczen R ON F.Id = R.PodmiotId LEFT OUTER JOIN TypyHandlowychApowacji THA ON F.HandlAppowId = THA.Id INNER JOIN Dostawcy D ON F.PetentId = D.Id WHERE P.Anulowany = 0 AND P.RodzajDokumentu = 114 {0} {1} {2}" + (filtr.StatusDatyOdDo == Status.Aktywny ? " AND CAST(REPLACE(STR(P.Data,8),' ','0') AS DATE) >= @Od AND CAST(REPLACE(STR(P.Data,8),' ','0') AS DATE) <= @Do" : String.Empty) + @"
                     UNION ALL
-                    SELECT P.ID, D.Nazwa + ' ' + D.Symbol1 AS Nazwa, P.Uzytkownik, P.Data, P.Numer, F.RodzajDokumentu, F.Data AS DataFaktury, F.Numer AS NumerFaktury, u.Skrot AS HandlowiecNazwa, R.WartoscNetto, R.WartoscBrutto, P.Flaga, P.Wersja VersionTimestamp FROM Podmioty P LEFT OUTER JOIN Podmioty F ON P.Id = F.Id LEFT OUTER JOIN FormyRozliczen R ON F.Id = R.PodmiotId LEFT OUTER JOIN TypyHandlowychApowacji THA ON F.HandlAppowId = THA.Id INNER JOIN Dostawcy D ON F.PetentId = D.Id LEFT OUTER JOIN Uzytkownicy u ON F.PracownikIparkaId = u.Id WHERE P.Anulowany = 0 AND P.RodzajDokumentu = 4 {0} {1} {2} {3}", petent, podmiot, flaga, filtr.StatusDatyOdDo == Status.Wybrany ? " AND CAST(REPLACE(STR(P.Data,8),' ','0') AS DATE) >= @Od AND CAST(REPLACE(STR(P.Data,8),' ','0') AS DATE) <= @Do" : String.Empty);
+                    SELECT P.ID, D.Nazwa + ' ' + D.Symbol1 AS Nazwa, P.Uzytkownik, P.Data, P.Numer, F.RodzajDokumentu, F.Data AS DataFaktury, F.Numer AS NumerFaktury, u.Skrot AS HandlowiecNazwa, R.WartoscNetto, R.WartoscBrutto, P.Flaga, P.Wersja VersionTimestamp FROM Podmioty P LEFT OUTER JOIN Podmioty F ON P.Id = F.Id LEFT OUTER JOIN FormyRozliczen R ON F.Id = R.PodmiotId LEFT OUTER JOIN TypyHandlowychApowacji THA ON F.HandlAppowId = THA.Id INNER JOIN Dostawcy D ON F.PetentId = D.Id LEFT OUTER JOIN Uzytkownicy u ON F.PracownikIparkaId = u.Id WHERE P.Anulowany = 0 AND P.RodzajDokumentu = 4 {0} {1} {2} {3}", petent, podmiot, flaga, filtr.StatusDatyOdDo == Status.Aktywny ? " AND CAST(REPLACE(STR(P.Data,8),' ','0') AS DATE) >= @Od AND CAST(REPLACE(STR(P.Data,8),' ','0') AS DATE) <= @Do" : String.Empty);
 
                 m_Adapter.SelectCommand = new SqlCommand(query, m_Connection);
 
                 m_Adapter.SelectCommand.CommandTimeout = m_Command.CommandTimeout;
 
-                if ((filtr.StatusDatyOdDo == Status.Wybrany))
+                if ((filtr.StatusDatyOdDo == Status.Aktywny))
                 {
                     m_Adapter.SelectCommand.Parameters.Add("Od", System.Data.SqlDbType.DateTime).Value = filtr.DataPoczatek.Date;
                     m_Adapter.SelectCommand.Parameters.Add("Do", System.Data.SqlDbType.DateTime).Value = filtr.DataKoniec.Date.AddDays(1);
@@ -805,7 +805,7 @@ namespace DatabaseLibraries
             {
                 string flaga = filtr.Flaga.HasValue ? " AND P.Flaga=" + filtr.Flaga.Value : String.Empty;
                 string podmiot = filtr.PodmiotId.HasValue ? " AND P.Id=" + filtr.PodmiotId.Value : String.Empty;
-                string petent = filtr.StatusKontrahent == Status.Wybrany ? " AND D.Id = " + filtr.IdKontrahenta : String.Empty;
+                string petent = filtr.StatusKontrahent == Status.Aktywny ? " AND D.Id = " + filtr.IdKontrahenta : String.Empty;
 
                 // Three UNION ALL branches inside a derived table t. {0} to {3} are repeated in
                 // each branch, so the contractor, entity, flag and date filters apply to all of
@@ -875,14 +875,14 @@ namespace DatabaseLibraries
                                                             INNER JOIN FormyRozliczen fr ON f.Id=fr.PodmiotId  
                                                             INNER JOIN Dostawcy d ON f.PetentId=d.Id																															   
 											 WHERE p.Anulowany = 0 AND p.RodzajDokumentu = 5 {0} {1} {2} {3} ) t"
-                                                         , petent, podmiot, flaga, filtr.StatusDatyOdDo == Status.Wybrany ?
+                                                         , petent, podmiot, flaga, filtr.StatusDatyOdDo == Status.Aktywny ?
                                                     @" AND CAST(REPLACE(STR(p.Data,8),' ','0') AS DATE) >= @Od AND CAST(REPLACE(STR(p.Data,8),' ','0') AS DATE) <= @Do" : string.Empty);
 
                 m_Adapter.SelectCommand = new SqlCommand(query, m_Connection);
 
                 m_Adapter.SelectCommand.CommandTimeout = m_Command.CommandTimeout;
 
-                if ((filtr.StatusDatyOdDo == Status.Wybrany))
+                if ((filtr.StatusDatyOdDo == Status.Aktywny))
                 {
                     m_Adapter.SelectCommand.Parameters.Add("Od", System.Data.SqlDbType.DateTime).Value = filtr.DataPoczatek.Date;
                     m_Adapter.SelectCommand.Parameters.Add("Do", System.Data.SqlDbType.DateTime).Value = filtr.DataKoniec.Date.AddDays(1);

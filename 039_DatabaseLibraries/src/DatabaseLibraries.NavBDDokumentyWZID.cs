@@ -21,7 +21,7 @@ namespace DatabaseLibraries
 			string str = string.Empty;
 			str += "WHERE";
 			base.SetUserParameter("@MagazynID", filtr.IdMagazynu);
-			if (filtr.StatusDatyOdDo == Status.Wlaczony)
+			if (filtr.StatusDatyOdDo == Status.Aktywny)
 			{
 				str += "\n";
 				str += "(";
@@ -30,17 +30,17 @@ namespace DatabaseLibraries
 				// A DataDo on day D at 14:00 becomes midnight starting D+1.
 				base.SetUserParameter("@DataDo", filtr.DataDo.Date.AddDays(1.0));
 			}
-			if (filtr.StatusPodmiot == Status.Wlaczony)
+			if (filtr.StatusPodmiot == Status.Aktywny)
 			{
 				str += "\n AND ";
 				base.SetUserParameter("@PodmiotID", filtr.IdPodmiotu);
 			}
-			if (filtr.StatusKontrahent == Status.Wlaczony)
+			if (filtr.StatusKontrahent == Status.Aktywny)
 			{
 				str += "\n AND ";
 				base.SetUserParameter("@KontrahentID", filtr.IdKontrahenta);
 			}
-			if (filtr.StatusWaluta == Status.Wlaczony)
+			if (filtr.StatusWaluta == Status.Aktywny)
 			{
 				str += "\n AND ";
 				base.SetUserParameter("@InicjalWaluty", filtr.SymbolWaluty);
@@ -61,12 +61,12 @@ namespace DatabaseLibraries
 		public void SetFilter(CFiltrDokumentowMagazynowych filtr)
 		{
 			string text = string.Empty;
-			if (filtr.StatusMagazyn == Status.Wlaczony)
+			if (filtr.StatusMagazyn == Status.Aktywny)
 			{
 				text = text + base.TableName + ".Lokalizacja=@MagazynID";
 				base.SetUserParameter("@MagazynID", filtr.IdMagazynu);
 			}
-			if (filtr.StatusDatyOdDo == Status.Wlaczony)
+			if (filtr.StatusDatyOdDo == Status.Aktywny)
 			{
 				text = text + " AND " + base.TableName + ".DataWystawienia>=@DataOd";
 				text = text + " AND " + base.TableName + ".DataWystawienia<@DataDo";
@@ -75,17 +75,17 @@ namespace DatabaseLibraries
 				// relies on it, and without the extra day the last day would be cut off.
 				base.SetUserParameter("@DataDo", filtr.DataDo.Date.AddDays(1.0));
 			}
-			if (filtr.StatusPodmiot == Status.Wlaczony)
+			if (filtr.StatusPodmiot == Status.Aktywny)
 			{
 				text = text + " AND " + base.TableName + ".IDPodmiotu=@PodmiotID";
 				base.SetUserParameter("@PodmiotID", filtr.IdPodmiotu);
 			}
-			if (filtr.StatusKontrahent == Status.Wlaczony)
+			if (filtr.StatusKontrahent == Status.Aktywny)
 			{
 				text = text + " AND " + base.TableName + ".KontrahentID=@KontrahentID";
 				base.SetUserParameter("@KontrahentID", filtr.IdKontrahenta);
 			}
-			if (filtr.StatusWaluta == Status.Wlaczony)
+			if (filtr.StatusWaluta == Status.Aktywny)
 			{
 				text = text + " AND " + base.TableName + ".InicjalWaluty=@InicjalWaluty";
 				base.SetUserParameter("@InicjalWaluty", filtr.SymbolWaluty);

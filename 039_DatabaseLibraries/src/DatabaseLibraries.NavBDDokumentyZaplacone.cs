@@ -41,18 +41,18 @@ namespace DatabaseLibraries
 		public void SetFilter(CFiltrDokumentowNiezaplaconych filtr)
 		{
 			string text = string.Empty;
-			if (filtr.StatusDniPoTerminie == Status.Wlaczony)
+			if (filtr.StatusDniPoTerminie == Status.Aktywny)
 			{
 				base.SetUserParameter("@DniPoTerminie", filtr.DniPoTerminie);
 				// In SQL Server the datetime difference is compared as a count of days. With
 				// DniPoTerminie 30, only documents more than 30 days past due match.
 				text = "GETDATE()-TerminPlatnosci>@DniPoTerminie";
 			}
-			if (filtr.StatusPodmiot == Status.Wlaczony)
+			if (filtr.StatusPodmiot == Status.Aktywny)
 			{
 				text = text + " AND PodmiotID=" + filtr.IdPodmiotu;
 			}
-			if (filtr.StatusKontrahent == Status.Wlaczony)
+			if (filtr.StatusKontrahent == Status.Aktywny)
 			{
 				text = text + " AND KontrahentId=" + filtr.IdKontrahenta;
 			}

@@ -26,7 +26,7 @@ namespace DatabaseLibraries
 			// this query.
 			base.ClearUserParameters();
 			string str = string.Empty;
-			if (filtr.StatusDatyOdDo == Status.Wlaczony)
+			if (filtr.StatusDatyOdDo == Status.Aktywny)
 			{
 				base.SetUserParameter("@DataOd", filtr.DataOd.Date);
 				// The exclusive upper bound covers the whole of DataDo, in the same way as in the
@@ -45,7 +45,7 @@ namespace DatabaseLibraries
 					str += " AND _x.DataWyst<@DataDo)";
 				}
 			}
-			if (filtr.StatusRozliczenie == Status.Wlaczony)
+			if (filtr.StatusRozliczenie == Status.Aktywny)
 			{
 				if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Zaplacony)
 				{
@@ -56,7 +56,7 @@ namespace DatabaseLibraries
 					str += " AND _x.Rozliczona=0";
 				}
 			}
-			if (filtr.StatusTerminZaplaty == Status.Wlaczony)
+			if (filtr.StatusTerminZaplaty == Status.Aktywny)
 			{
 				base.SetUserParameter("@TerminOd", filtr.TerminZaplatyOd.Date);
 				base.SetUserParameter("@TerminDo", filtr.TerminZaplatyDo.Date.AddDays(1.0));
@@ -71,7 +71,7 @@ namespace DatabaseLibraries
 					str += string.Format(" AND _x.Termin<@TerminDo", new object[0]);
 				}
 			}
-			if (filtr.StatusTerminowosc == Status.Wlaczony)
+			if (filtr.StatusTerminowosc == Status.Aktywny)
 			{
 				// @Dzis is today at midnight. Overdue means unsettled with today after the due
 				// date, so an invoice due today counts as on time.
@@ -85,19 +85,19 @@ namespace DatabaseLibraries
 					str += string.Format(" AND (_x.Rozliczona=0) AND (@Dzis<=_x.Termin)", new object[0]);
 				}
 			}
-			if (filtr.StatusKontrahent == Status.Wlaczony)
+			if (filtr.StatusKontrahent == Status.Aktywny)
 			{
 				str = str + " AND _x.KontrAID=" + filtr.IdKontrahenta;
 			}
-			if (filtr.StatusPodmiot == Status.Wlaczony)
+			if (filtr.StatusPodmiot == Status.Aktywny)
 			{
 				str = str + " AND _x.PodAID=" + filtr.IdPodmiotu;
 			}
-			if (filtr.StatusUzytkownik == Status.Wlaczony)
+			if (filtr.StatusUzytkownik == Status.Aktywny)
 			{
 				str = str + " AND _x.UserID=" + filtr.IdUzytkownika;
 			}
-			if (filtr.StatusBlokada == Status.Wlaczony)
+			if (filtr.StatusBlokada == Status.Aktywny)
 			{
 				if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Zablokowane)
 				{
@@ -108,7 +108,7 @@ namespace DatabaseLibraries
 					str += " AND _x.Blokada=0";
 				}
 			}
-			if (filtr.StatusProceduraOSS == Status.Wlaczony)
+			if (filtr.StatusProceduraOSS == Status.Aktywny)
 			{
 				if (filtr.ProceduraOSS)
 				{

@@ -100,7 +100,7 @@ namespace DatabaseLibraries
             string strOutput = string.Empty;
             this.ClearUserParameters();
             // Dodanie filtrowania po dacie
-            if (filtr.StatusDatyOdDo == Filtr.Status.Uzywany)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 // The end date is moved to the next midnight and compared with <, so every time of
                 // day on DataDo is included; for example, 5 May becomes 6 May 00:00.
@@ -114,24 +114,24 @@ namespace DatabaseLibraries
             }
 
             // Generacja filtrów używających id elementu
-            if (filtr.StatusPodmiot == Filtr.Status.Uzywany)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 strOutput += string.Format(" AND ({0}.IdKontrahenta = {1})", this.TableName, filtr.IdPodmiotu);
             }
 
             // The plus, minus and both-directions clauses all use IdMagazynu, so turning on more
             // than one of them combines with AND on the same warehouse.
-            if (filtr.StatusMagazynPlus == Filtr.Status.Uzywany)
+            if (filtr.StatusMagazynPlus == Filtr.Status.Aktywny)
             {
                 strOutput += string.Format(" AND ({0}.IdMagOd = {1})", this.TableName, filtr.IdMagazynu);
             }
 
-            if (filtr.StatusMagazynMinus == Filtr.Status.Uzywany)
+            if (filtr.StatusMagazynMinus == Filtr.Status.Aktywny)
             {
                 strOutput += string.Format(" AND ({0}.IdMagDo = {1})", this.TableName, filtr.IdMagazynu);
             }
 
-            if (filtr.StatusMagazyn == Filtr.Status.Uzywany)
+            if (filtr.StatusMagazyn == Filtr.Status.Aktywny)
             {
                 strOutput += string.Format(" AND ({0}.IdMagOd={1} OR {0}.IdMagDo={1})", this.TableName,
                     filtr.IdMagazynu);

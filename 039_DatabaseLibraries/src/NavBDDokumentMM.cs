@@ -93,7 +93,7 @@ namespace DatabaseLibraries
 
             // Drops parameters from an earlier filter so none carries over into this one.
             this.ClearUserParameters();
-            if (filtr.StatusDatyOdDo == Filtr.Status.Zaznaczony)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 // The range is inclusive of whole days. With DataOd 5 March and DataDo 7 March,
                 // rows match from 5 March 00:00 up to, but not including, 8 March 00:00.
@@ -105,24 +105,24 @@ namespace DatabaseLibraries
                 this.SetUserParameter("@DATE_TO", to);
             }
 
-            if (filtr.StatusPodmiot == Filtr.Status.Zaznaczony)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 where += string.Format(" AND [{0}].[ID_PodmiotuZew] = {1}", TableName, filtr.IdPodmiotu);
             }
 
-            if (filtr.StatusMagazynPlus == Filtr.Status.Zaznaczony)
+            if (filtr.StatusMagazynPlus == Filtr.Status.Aktywny)
             {
                 where += string.Format(" AND [{0}].[IDMagazynuDo] = {1}", TableName, filtr.IdMagazynu);
             }
 
-            if (filtr.StatusMagazynMinus == Filtr.Status.Zaznaczony)
+            if (filtr.StatusMagazynMinus == Filtr.Status.Aktywny)
             {
                 where += string.Format(" AND [{0}].[IDMagazynuZ] = {1}", TableName, filtr.IdMagazynu);
             }
 
             // Matches documents moving stock into or out of the warehouse. Any other checked
             // warehouse part is ANDed with this clause.
-            if (filtr.StatusMagazyn == Filtr.Status.Zaznaczony)
+            if (filtr.StatusMagazyn == Filtr.Status.Aktywny)
             {
                 where += string.Format(" AND ([{0}].[IDMagazynuDo] = {1} or [{2}].[IDMagazynuZ] = {3}) ", TableName, filtr.IdMagazynu, TableName, filtr.IdMagazynu);
             }

@@ -223,7 +223,7 @@ namespace DatabaseLibraries
             // Parameters from an earlier filter are cleared so date values do not carry over.
             ClearUserParameters();
 
-            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Wlaczony)
+            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 DateTime dateFrom = filtr.DataOd.Date;
                 // The end day is moved one day forward and compared with "<", so the whole last
@@ -238,19 +238,19 @@ namespace DatabaseLibraries
                 SetUserParameter("ParamDateTo", dateTo);
             }
 
-            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Wlaczony)
+            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 filterCommand += string.Format(" AND {0}.IDPod = {1}",
                     base.TableName, filtr.IdPodmiotu);
             }
 
-            if (filtr.StatusMagazyn == BaseClasses.Enums.Filtr.Status.Wlaczony)
+            if (filtr.StatusMagazyn == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 filterCommand += string.Format(" AND {0}.MagazynID = {1}",
                     base.TableName, filtr.IdMagazynu);
             }
 
-            if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Wlaczony)
+            if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 filterCommand += " AND " + TableName + ".UzytkownikID = " + filtr.IdUzytkownika;
             }

@@ -301,7 +301,7 @@ namespace DatabaseLibraries
             // User parameters left over from an earlier call are cleared so that stale @DataOd or
             // @DataDo values cannot carry over.
             this.ClearUserParameters();
-            if (filtr.StatusDatyOdDo == Filtr.Status.Wlaczony)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 // The end date is moved to midnight of the next day and compared with <, so
                 // documents issued at any time on DataDo are included. For example, DataDo 2.03
@@ -314,24 +314,24 @@ namespace DatabaseLibraries
                 this.SetUserParameter("@DataDo", dataDo);
             }
 
-            if (filtr.StatusKontrahent == Filtr.Status.Wlaczony)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 // Contractor, target warehouse and warehouse ids are ints written straight into
                 // the SQL text rather than passed as parameters.
                 query += $" where {this.TableName}.ROW_ID_PODMIOT = { filtr.IdKontrahenta} and ";
             }
 
-            if (filtr.StatusPodmiot == Filtr.Status.Wlaczony)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 query += string.Format(" where {0}.ROW_ID_MAGAZYN_DOCELOWY = {1} and ", this.TableName, filtr.IdPodmiotu);
             }
 
-            if (filtr.StatusMagazyn == Filtr.Status.Wlaczony)
+            if (filtr.StatusMagazyn == Filtr.Status.Aktywny)
             {
                 query += string.Format(" where {0}.ROW_ID_MAGAZYN = {1} and ", this.TableName, filtr.IdMagazynu);
             }
 
-            if (filtr.StatusPrzypisanie == Filtr.Status.Wlaczony)
+            if (filtr.StatusPrzypisanie == Filtr.Status.Aktywny)
             {
                 if (filtr.Przypisanie == Filtr.StatusPrzypisania.Nieprzypisane)
                 {
@@ -345,7 +345,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusUzytkownik == Filtr.Status.Wlaczony)
+            if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
             {
                 query = query + "where " + this.TableName + ".ROW_ID_UZYTKOWNIK = " + filtr.IdUzytkownika;
             }

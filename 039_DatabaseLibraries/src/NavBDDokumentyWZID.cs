@@ -33,7 +33,7 @@ namespace DatabaseLibraries
             this.SetUserParameter("Magazyn", filtr.IdMagazynu);
 
             //Daty
-            if (filtr.StatusDatyOdDo == Filtr.Status._Aktywny)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 sWarunki += " AND ";
                 // The upper bound is exclusive, so the end date is moved to the next midnight to
@@ -46,7 +46,7 @@ namespace DatabaseLibraries
             }
 
             //Podmiot
-            if (filtr.StatusPodmiot == Filtr.Status._Aktywny)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 sWarunki += " AND ";
                 sWarunki += " Doc1.Id_Podmiot=@Podmiot ";
@@ -54,7 +54,7 @@ namespace DatabaseLibraries
             }
 
             //Kontrahent
-            if (filtr.StatusKontrahent == Filtr.Status._Aktywny)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 sWarunki += " AND ";
                 sWarunki += " Doc1.Id_Kontrahenta=@Kontrahent ";
@@ -62,7 +62,7 @@ namespace DatabaseLibraries
             }
 
             //Waluta
-            if (filtr.StatusWaluta == Filtr.Status._Aktywny)
+            if (filtr.StatusWaluta == Filtr.Status.Aktywny)
             {
                 sWarunki += " AND ";
                 sWarunki += " Doc1.Skrot_Waluty=@Waluta ";
@@ -95,14 +95,14 @@ namespace DatabaseLibraries
             string sWarunki = string.Empty;
 
             //Filtr po magazynie
-            if (filtr.StatusMagazyn == Filtr.Status._Aktywny)
+            if (filtr.StatusMagazyn == Filtr.Status.Aktywny)
             {
                 sWarunki += this.TableName + ".Id_Magazynu=@Magazyn ";
                 this.SetUserParameter("Magazyn", filtr.IdMagazynu);
             }
 
             //Daty
-            if (filtr.StatusDatyOdDo == Filtr.Status._Aktywny)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 sWarunki += " AND ";
                 // Only the first column of each range is qualified with the table name; the second
@@ -117,7 +117,7 @@ namespace DatabaseLibraries
             }
 
             //Podmiot
-            if (filtr.StatusPodmiot == Filtr.Status._Aktywny)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 sWarunki += " AND ";
                 sWarunki += "" + this.TableName + ".Id_Podmiot=@Podmiot ";
@@ -125,7 +125,7 @@ namespace DatabaseLibraries
             }
 
             //Kontrahent
-            if (filtr.StatusKontrahent == Filtr.Status._Aktywny)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 sWarunki += " AND ";
                 sWarunki += "" + this.TableName + ".Id_Kontrahenta=@Kontrahent ";
@@ -133,7 +133,7 @@ namespace DatabaseLibraries
             }
 
             //Waluta
-            if (filtr.StatusWaluta == Filtr.Status._Aktywny)
+            if (filtr.StatusWaluta == Filtr.Status.Aktywny)
             {
                 sWarunki += " AND ";
                 sWarunki += "" + this.TableName + ".Skrot_Waluty=@Waluta ";

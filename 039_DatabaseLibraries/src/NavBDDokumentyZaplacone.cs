@@ -49,7 +49,7 @@ namespace DatabaseLibraries
             string sSql = string.Empty;
 
             // po przetermiowaniu dniach.
-            if (filtr.StatusDniPoTerminie == Filtr.Status._Aktywny)
+            if (filtr.StatusDniPoTerminie == Filtr.Status.Aktywny)
             {
                 this.SetUserParameter("LiczbaDni", filtr.DniPoTerminie);
                 // Rows with the 1900-01-01 placeholder due date are skipped; only documents more
@@ -57,13 +57,13 @@ namespace DatabaseLibraries
                 sSql = "(TerminZaplaty!= '1900-01-01') and (DATEDIFF(dd,[TerminZaplaty],GETDATE())> @LiczbaDni)";
             }
 
-            if (filtr.StatusPodmiot == Filtr.Status._Aktywny)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 // Subject and contractor ids are appended as numbers, not sent as parameters.
                 sSql += " AND Id_Podmiotu=" + filtr.IdPodmiotu;
             }
 
-            if (filtr.StatusKontrahent == Filtr.Status._Aktywny)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 sSql += " AND Kontrahent_Id=" + filtr.IdKontrahenta;
             }

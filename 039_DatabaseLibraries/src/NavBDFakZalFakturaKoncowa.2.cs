@@ -288,7 +288,7 @@ namespace DatabaseLibraries
 
             String waFilter = String.Empty;
 
-            if (filtr.StatusDatyOdDo == Filtr.Status.AktywnyWStanieTrue)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 SetUserParameter("DataOd", filtr.DataOd.Date);
                 // The end date moves one day forward and is compared with <, so the whole last day
@@ -309,7 +309,7 @@ namespace DatabaseLibraries
                 }
             }
             
-            if (filtr.StatusRozliczenie == Filtr.Status.AktywnyWStanieTrue)
+            if (filtr.StatusRozliczenie == Filtr.Status.Aktywny)
             {
                 if (filtr.Rozliczenie == Filtr.Rozliczenie.DoRozliczenia)
                 {
@@ -325,7 +325,7 @@ namespace DatabaseLibraries
                 }
             }
             
-            if (filtr.StatusTerminZaplaty == Filtr.Status.AktywnyWStanieTrue)
+            if (filtr.StatusTerminZaplaty == Filtr.Status.Aktywny)
             {
                 SetUserParameter("TerminZaplatyOd", filtr.TerminZaplatyOd.Date);
                 // The payment-term range uses the same half-open rule as the issue dates. Each
@@ -343,7 +343,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusTerminowosc == Filtr.Status.AktywnyWStanieTrue)
+            if (filtr.StatusTerminowosc == Filtr.Status.Aktywny)
             {
                 // Overdue status is judged against today's date at midnight. A term equal to today
                 // still counts as current.
@@ -360,22 +360,22 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusKontrahent == Filtr.Status.AktywnyWStanieTrue)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 waFilter += " AND t.IDKontrahenta = " + filtr.IdKontrahenta;
             }
             
-            if (filtr.StatusPodmiot == Filtr.Status.AktywnyWStanieTrue)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 waFilter += " AND dbo.OpisFakF.IDPodmiotu = " + filtr.IdPodmiotu;
             }
             
-            if (filtr.StatusUzytkownik == Filtr.Status.AktywnyWStanieTrue)
+            if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
             {
                 waFilter += " AND t.IDUzytkownika = " + filtr.IdUzytkownika;
             }
 
-            if (filtr.StatusBlokada == Filtr.Status.AktywnyWStanieTrue)
+            if (filtr.StatusBlokada == Filtr.Status.Aktywny)
             {
                 if (filtr.Blokada == Filtr.Blokada.Normalne)
                 {
@@ -396,7 +396,7 @@ namespace DatabaseLibraries
                 waFilter = waFilter + $" AND OpisFakF.CzyZaksiegowana {warunek}";
             }
 
-            if (filtr.StatusProceduraOSS == Filtr.Status.AktywnyWStanieTrue)
+            if (filtr.StatusProceduraOSS == Filtr.Status.Aktywny)
             {
                 if (filtr.ProceduraOSS)
                 {

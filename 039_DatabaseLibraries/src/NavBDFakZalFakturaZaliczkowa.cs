@@ -263,7 +263,7 @@ namespace DatabaseLibraries
 
             string where = string.Empty;
 
-            if (filtr.StatusDatyOdDo == Status.Wlaczony)
+            if (filtr.StatusDatyOdDo == Status.Aktywny)
             {
                 SetUserParameter("@DataOd", filtr.DataOd.Date);
                 // The upper bound is exclusive and set to midnight of the following day, so the
@@ -281,16 +281,16 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusKontrahent == Status.Wlaczony)
+            if (filtr.StatusKontrahent == Status.Aktywny)
                 where += " AND vwFakZalFakturyZaliczkowe.IDKontrahenta = " + filtr.IdKontrahenta;
 
-            if (filtr.StatusPodmiot == Status.Wlaczony)
+            if (filtr.StatusPodmiot == Status.Aktywny)
                 where += " AND vwFakZalFakturyZaliczkowe.IDPodmiotu = " + filtr.IdPodmiotu;
 
-            if (filtr.StatusUzytkownik == Status.Wlaczony)
+            if (filtr.StatusUzytkownik == Status.Aktywny)
                 where += " AND vwFakZalFakturyZaliczkowe.IDUzytkownika = " + filtr.IdUzytkownika;
 
-            if (filtr.StatusBlokada == Status.Wlaczony)
+            if (filtr.StatusBlokada == Status.Aktywny)
             {
                 // Only Odblokowana and Zablokowana add a condition. Any other Blokada value leaves
                 // the lock state unfiltered.
@@ -307,7 +307,7 @@ namespace DatabaseLibraries
                 where += " AND vwFakZalFakturyZaliczkowe.AKTUALNA " + statusZaksieg;
             }
 
-            if (filtr.StatusProceduraOSS == Status.Wlaczony)
+            if (filtr.StatusProceduraOSS == Status.Aktywny)
             {
                 // When off, the OSS filter uses != 1, which in SQL also excludes rows whose
                 // CzyProceduraOSS is NULL.

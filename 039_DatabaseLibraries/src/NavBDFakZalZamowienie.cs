@@ -135,7 +135,7 @@ namespace DatabaseLibraries
         {
             ClearUserParameters();
             string returnVal = string.Empty;
-            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Wlaczony)
+            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 SetUserParameter(m.a(1087499621), filtr.DataOd.Date);
                 // The upper bound is midnight at the start of the day after DataDo. A DataDo at
@@ -145,12 +145,12 @@ namespace DatabaseLibraries
                 returnVal += m.a(1087499661);
                 returnVal += m.a(1087499762);
             }
-            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Wlaczony)
+            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 // The id is appended to the filter text directly, not as a parameter.
                 returnVal += m.a(1087499322) + filtr.IdKontrahenta;
             }
-            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Wlaczony)
+            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 returnVal += m.a(1087499376) + filtr.IdPodmiotu;
             }

@@ -31,7 +31,7 @@ namespace DatabaseLibraries
 
             string sWarunki = string.Empty;
 
-            if (filtr.StatusDatyOdDo == Filtr.Status._Aktywny)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 this.SetUserParameter("DataOd", filtr.DataOd.Date);
                 this.SetUserParameter("DataDo", filtr.DataDo.Date.AddDays(1));
@@ -49,7 +49,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusRozliczenie == Filtr.Status._Aktywny)
+            if (filtr.StatusRozliczenie == Filtr.Status.Aktywny)
             {
                 if (filtr.Rozliczenie == Filtr.Rozliczenie.Rozliczone)
                 {
@@ -64,7 +64,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusTerminZaplaty == Filtr.Status._Aktywny)
+            if (filtr.StatusTerminZaplaty == Filtr.Status.Aktywny)
             {
                 this.SetUserParameter("TerminZaplatyOd", filtr.TerminZaplatyOd.Date);
                 this.SetUserParameter("TerminZaplatyDo", filtr.TerminZaplatyDo.Date.AddDays(1));
@@ -81,7 +81,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusTerminowosc == Filtr.Status._Aktywny)
+            if (filtr.StatusTerminowosc == Filtr.Status.Aktywny)
             {
                 this.SetUserParameter("DzisiejszaWartosc", DateTime.Today);
                 if (filtr.Terminowosc == Filtr.Terminowosc.Przeterminowane)
@@ -98,22 +98,22 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusKontrahent == Filtr.Status._Aktywny)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 sWarunki += " AND Kontrahent_Id=" + filtr.IdKontrahenta;
             }
 
-            if (filtr.StatusPodmiot == Filtr.Status._Aktywny)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 sWarunki += " AND Podmiot_Id=" + filtr.IdPodmiotu;
             }
 
-            if (filtr.StatusUzytkownik == Filtr.Status._Aktywny)
+            if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
             {
                 sWarunki += " AND User_Id=" + filtr.IdUzytkownika;
             }
 
-            if (filtr.StatusBlokada == Filtr.Status._Aktywny)
+            if (filtr.StatusBlokada == Filtr.Status.Aktywny)
             {
                 if (filtr.Blokada == Filtr.Blokada.NieZablokowane)
                 {
@@ -128,7 +128,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusProceduraOSS == Filtr.Status._Aktywny)
+            if (filtr.StatusProceduraOSS == Filtr.Status.Aktywny)
             {
                 if (filtr.ProceduraOSS)
                 {

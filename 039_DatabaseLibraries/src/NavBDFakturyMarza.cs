@@ -245,7 +245,7 @@ namespace DatabaseLibraries
 		public void SetFilter(CFiltrFaktur filtr)
 		{
 			string text = string.Empty;
-			if (filtr.StatusDatyOdDo == Status.StatusActive)
+			if (filtr.StatusDatyOdDo == Status.Aktywny)
 			{
 				int num = DateTimeHelper.ToInt(filtr.DataOd);
 				int num2 = DateTimeHelper.ToInt(filtr.DataDo);
@@ -254,7 +254,7 @@ namespace DatabaseLibraries
 				text = text + " and DataPlat >= " + num;
 				text = text + " and DataPlat <= " + num2;
 			}
-			if (filtr.StatusRozliczenie == Status.StatusActive)
+			if (filtr.StatusRozliczenie == Status.Aktywny)
 			{
 				if (filtr.Rozliczenie == Rozliczenie.RozliczoneFaktury)
 				{
@@ -267,7 +267,7 @@ namespace DatabaseLibraries
 					text += " and Rozliczona<>'R'";
 				}
 			}
-			if (filtr.StatusTerminowosc == Status.StatusActive)
+			if (filtr.StatusTerminowosc == Status.Aktywny)
 			{
 				int num3 = DateTimeHelper.ToInt(DateTime.Today);
 				if (filtr.Terminowosc == Terminowosc.Przeterminowane)
@@ -283,21 +283,21 @@ namespace DatabaseLibraries
 					text += string.Format(" and ((Rozliczona<>'R') and (DataOper+DniNaZaplate>={0}) and ((DataNaleznosci is NULL) or (DataNaleznosci>={0})))", num3);
 				}
 			}
-			if (filtr.StatusKontrahent == Status.StatusActive)
+			if (filtr.StatusKontrahent == Status.Aktywny)
 			{
 				// The contractor and subject filters both test IdPodmiotu, so with both active and
 				// different ids no row matches.
 				text = text + " and IdPodmiotu=" + filtr.IdKontrahenta;
 			}
-			if (filtr.StatusPodmiot == Status.StatusActive)
+			if (filtr.StatusPodmiot == Status.Aktywny)
 			{
 				text = text + " and IdPodmiotu=" + filtr.IdPodmiotu;
 			}
-			if (filtr.StatusUzytkownik == Status.StatusActive)
+			if (filtr.StatusUzytkownik == Status.Aktywny)
 			{
 				text = text + " and IdUzytkownika=" + filtr.IdUzytkownika;
 			}
-			if (filtr.StatusBlokada == Status.StatusActive)
+			if (filtr.StatusBlokada == Status.Aktywny)
 			{
 				if (filtr.Blokada == Blokada.Tak)
 				{

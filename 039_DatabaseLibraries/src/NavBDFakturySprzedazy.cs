@@ -182,7 +182,7 @@ namespace DatabaseLibraries
             // the new text.
             ClearUserParameters();
 
-            if (filtr.StatusDatyOdDo == Status.Aktywne)
+            if (filtr.StatusDatyOdDo == Status.Aktywny)
             {
                 filter += NavSql.dfsStatusDatyOdDo;
                 filter += NavSql.dfsDataOdDo;
@@ -191,7 +191,7 @@ namespace DatabaseLibraries
                 // DataDo on the 5th at 14:00 becomes midnight on the 6th.
                 SetUserParameter(NavSql.dfsDataDo, filtr.DataDo.Date.AddDays(1));
             }
-            if (filtr.StatusRozliczenie == Status.Aktywne)
+            if (filtr.StatusRozliczenie == Status.Aktywny)
             {
                 if (filtr.Rozliczenie == Rozliczenie.Rozliczone)
                     filter += NavSql.dfsRozliczone;
@@ -199,7 +199,7 @@ namespace DatabaseLibraries
                     filter += NavSql.dfsNierozliczone;
             }
 
-            if (filtr.StatusTerminZaplaty == Status.Aktywne)
+            if (filtr.StatusTerminZaplaty == Status.Aktywny)
             {
                 // DateTime.MinValue means the bound is unset, so either side of the due-date range
                 // may be given alone.
@@ -217,7 +217,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusTerminPlatnosciDniPrzedTerminem == Status.Aktywne)
+            if (filtr.StatusTerminPlatnosciDniPrzedTerminem == Status.Aktywny)
             {
 
                 // The cutoff is today plus N days, converted with ToInt and formatted into the
@@ -240,7 +240,7 @@ namespace DatabaseLibraries
             }
 
 
-            if (filtr.StatusTerminPlatnosciDniPoTerminie == Status.Aktywne)
+            if (filtr.StatusTerminPlatnosciDniPoTerminie == Status.Aktywny)
             {
 
                 if (filtr.TerminPlatnosciDniPoTerminie >= 0 && filtr.TerminPlatnosciDniPoTerminiePonowienie == 0)
@@ -258,7 +258,7 @@ namespace DatabaseLibraries
                     filter += string.Format(NavSql.dfsDniPoTerminieIPonowieniePoTerminie);
                 }
             }
-            if (filtr.StatusTerminowosc == Status.Aktywne)
+            if (filtr.StatusTerminowosc == Status.Aktywny)
             {
                 // Today as an int, written straight into the query text.
                 var dataZapytania = DateTime.Today.ToInt();
@@ -271,19 +271,19 @@ namespace DatabaseLibraries
                     filter += string.Format(NavSql.dfsTerminowoscNie, dataZapytania);
                 }
             }
-            if (filtr.StatusUzytkownik == Status.Aktywne)
+            if (filtr.StatusUzytkownik == Status.Aktywny)
                 filter += NavSql.dfsStatusUzytkownik + filtr.IdUzytkownika;
-            if (filtr.StatusPodmiot == Status.Aktywne)
+            if (filtr.StatusPodmiot == Status.Aktywny)
                 filter += NavSql.dfsStatusPodmiot + filtr.IdPodmiotu;
-            if (filtr.StatusKontrahent == Status.Aktywne)
+            if (filtr.StatusKontrahent == Status.Aktywny)
                 filter += NavSql.dfsStatusKontrahent + filtr.IdKontrahenta;
-            if (filtr.StatusKontrahentPanstwo == Status.Aktywne)
+            if (filtr.StatusKontrahentPanstwo == Status.Aktywny)
             {
                 filter += NavSql.dfsStatusKontrahentPanstwo;
                 // The country is bound as a parameter instead of being appended to the text.
                 SetUserParameter(NavSql.dfsKontrahentPanstwo, filtr.KontrahentPanstwo);
             }
-            if (filtr.StatusBlokada == Status.Aktywne)
+            if (filtr.StatusBlokada == Status.Aktywny)
             {
                 if (filtr.Blokada == Blokada.Zablokowane)
                     filter += NavSql.dfsZablokowane;
@@ -291,7 +291,7 @@ namespace DatabaseLibraries
                     filter += NavSql.dfsOdblokowane;
             }
 
-            if (filtr.StatusMail == Status.Aktywne)
+            if (filtr.StatusMail == Status.Aktywny)
             {
                 if (filtr.Mail == Mail.Wyslany)
                     filter += NavSql.dfsMailWyslany;

@@ -40,7 +40,7 @@ namespace DatabaseLibraries
 
             // A disabled date range adds no clause and sets no parameters, so the date parameters
             // are bound only when this branch runs.
-            if (filtr.StatusDatyOdDo == Filtr.Status.Enabled)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
 
                 if (filtr.WyborWedlugDaty == DataRejestruVAT.DataWystawienia)
@@ -62,7 +62,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusRozliczenie == Filtr.Status.Enabled)
+            if (filtr.StatusRozliczenie == Filtr.Status.Aktywny)
             {
                 // A Rozliczenie value other than these two adds nothing, so the status being
                 // enabled does not by itself narrow the rows.
@@ -77,7 +77,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusTerminZaplaty == Filtr.Status.Enabled)
+            if (filtr.StatusTerminZaplaty == Filtr.Status.Aktywny)
             {
                 // DateTime.MinValue means the bound is not set, so either end of the due-date
                 // range can be left open.
@@ -95,7 +95,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusIdFaktury == Filtr.Status.Enabled)
+            if (filtr.StatusIdFaktury == Filtr.Status.Aktywny)
             {
                 // The builder starts with a fixed value, and every id is written as a comma plus
                 // the number. The list text is therefore never empty, even when IdFakturyList has
@@ -110,7 +110,7 @@ namespace DatabaseLibraries
                 filtrt += string.Format(m.a(-601961877), tresclista.ToString());
             }
 
-            if (filtr.StatusTerminowosc == Filtr.Status.Enabled)
+            if (filtr.StatusTerminowosc == Filtr.Status.Aktywny)
             {
                 // Today's date is turned into an int and put into the text. The comparison works
                 // on that int form, not on a bound parameter.
@@ -127,22 +127,22 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusKontrahent == Filtr.Status.Enabled)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 filtrt += m.a(-601960071) + filtr.IdKontrahenta;
             }
 
-            if (filtr.StatusPodmiot == Filtr.Status.Enabled)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 filtrt += m.a(-601960302) + filtr.IdPodmiotu;
             }
 
-            if (filtr.StatusUzytkownik == Filtr.Status.Enabled)
+            if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
             {
                 filtrt += m.a(-601960246) + filtr.IdUzytkownika;
             }
 
-            if (filtr.StatusBlokada == Filtr.Status.Enabled)
+            if (filtr.StatusBlokada == Filtr.Status.Aktywny)
             {
                 if (filtr.Blokada == Filtr.Blokada.Off)
                 {

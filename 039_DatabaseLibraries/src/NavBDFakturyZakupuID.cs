@@ -22,7 +22,7 @@ namespace DatabaseLibraries
 		public void SetFilter(CFiltrFaktur filtr)
 		{
 			string text = string.Empty;
-			if (filtr.StatusDatyOdDo == Filtr.Status.WLACZONE)
+			if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
 			{
 				if (filtr.WyborWedlugDaty == DataRejestruVAT.WYSTAWIENIA)
 				{
@@ -49,7 +49,7 @@ namespace DatabaseLibraries
 					this.SetUserParameter(name4, date.AddDays(1.0));
 				}
 			}
-			if (filtr.StatusRozliczenie == Filtr.Status.WLACZONE)
+			if (filtr.StatusRozliczenie == Filtr.Status.Aktywny)
 			{
 				if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.ROZLICZONE)
 				{
@@ -62,7 +62,7 @@ namespace DatabaseLibraries
 					text += "     {{table}}.kwota_faktury > {{table}}.kwota_zaplata\r\n";
 				}
 			}
-			if (filtr.StatusTerminZaplaty == Filtr.Status.WLACZONE)
+			if (filtr.StatusTerminZaplaty == Filtr.Status.Aktywny)
 			{
 				// DateTime.MinValue marks an unset bound, and each bound is added on its own.
 				if (filtr.TerminZaplatyOd > DateTime.MinValue)
@@ -82,7 +82,7 @@ namespace DatabaseLibraries
 					this.SetUserParameter(name6, date.Date);
 				}
 			}
-			if (filtr.StatusIdFaktury == Filtr.Status.WLACZONE)
+			if (filtr.StatusIdFaktury == Filtr.Status.Aktywny)
 			{
 				// The leading 0 keeps the IN list non-empty when IdFakturyList has no items.
 				StringBuilder stringBuilder = new StringBuilder("({{table}}.id_faktury_zakupu = 0");
@@ -93,7 +93,7 @@ namespace DatabaseLibraries
 				}
 				text += string.Format("    AND {{{{table}}}}.id_faktury_zakupu IN {0}\r\n", stringBuilder.ToString());
 			}
-			if (filtr.StatusTerminowosc == Filtr.Status.WLACZONE)
+			if (filtr.StatusTerminowosc == Filtr.Status.Aktywny)
 			{
 				int num = DateTimeHelper.ToInt(DateTime.Today);
 				// A due date of today still counts as on time. Overdue means strictly before
@@ -107,19 +107,19 @@ namespace DatabaseLibraries
 					text += string.Format("    AND {{{{table}}}}.termin_platnosci < {0}\r\n", num);
 				}
 			}
-			if (filtr.StatusKontrahent == Filtr.Status.WLACZONE)
+			if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
 			{
 				text = text + "    AND {{table}}.id_dostawcy = " + filtr.IdKontrahenta;
 			}
-			if (filtr.StatusPodmiot == Filtr.Status.WLACZONE)
+			if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
 			{
 				text = text + "    AND {{table}}.id_firmy = " + filtr.IdPodmiotu;
 			}
-			if (filtr.StatusUzytkownik == Filtr.Status.WLACZONE)
+			if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
 			{
 				text = text + "    AND {{table}}.id_uzytkownika = " + filtr.IdUzytkownika;
 			}
-			if (filtr.StatusBlokada == Filtr.Status.WLACZONE)
+			if (filtr.StatusBlokada == Filtr.Status.Aktywny)
 			{
 				if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.WLACZONE)
 				{

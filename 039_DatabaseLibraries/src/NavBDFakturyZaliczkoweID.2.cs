@@ -38,7 +38,7 @@ namespace DatabaseLibraries
 
             string filtrt = "";
 
-            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Enabled)
+            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 // Both date parameters are set before the date type is checked. They are therefore
                 // bound even if WyborWedlugDaty matches neither branch.
@@ -59,22 +59,22 @@ namespace DatabaseLibraries
 
             }
 
-            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Enabled)
+            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 filtrt += m.a(-601962472) + filtr.IdKontrahenta;
             }
 
-            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Enabled)
+            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 filtrt += m.a(-601962405) + filtr.IdPodmiotu;
             }
 
-            if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Enabled)
+            if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 filtrt += m.a(-601962599) + filtr.IdUzytkownika;
             }
 
-            if (filtr.StatusBlokada == BaseClasses.Enums.Filtr.Status.Enabled)
+            if (filtr.StatusBlokada == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 if (filtr.Blokada == Filtr.Blokada.Off)
                 {
@@ -87,7 +87,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusProceduraOSS == Filtr.Status.Enabled)
+            if (filtr.StatusProceduraOSS == Filtr.Status.Aktywny)
             {                
 
                 // Both true and false add a clause, so once enabled, this criterion always narrows

@@ -18,7 +18,7 @@ namespace DatabaseLibraries
 			// Parameters from an earlier call are dropped before new ones are set.
 			this.ClearUserParameters();
 			string text = string.Empty;
-			if (filtr.StatusDatyOdDo == Filtr.Status.WLACZONE)
+			if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
 			{
 				// Both date parameters are set before the branch, whichever date field is chosen.
 				string name = "data_od";
@@ -40,19 +40,19 @@ namespace DatabaseLibraries
 					text += "     AND {{table}}.id_rodzaju_faktury <> 12\r\n";
 				}
 			}
-			if (filtr.StatusKontrahent == Filtr.Status.WLACZONE)
+			if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
 			{
 				text = text + "    AND {{table}}.id_dostawcy = " + filtr.IdKontrahenta;
 			}
-			if (filtr.StatusPodmiot == Filtr.Status.WLACZONE)
+			if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
 			{
 				text = text + "    AND {{table}}.id_firmy = " + filtr.IdPodmiotu;
 			}
-			if (filtr.StatusUzytkownik == Filtr.Status.WLACZONE)
+			if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
 			{
 				text = text + "    AND {{table}}.id_uzytkownika = " + filtr.IdUzytkownika;
 			}
-			if (filtr.StatusBlokada == Filtr.Status.WLACZONE)
+			if (filtr.StatusBlokada == Filtr.Status.Aktywny)
 			{
 				if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.WLACZONE)
 				{
@@ -63,7 +63,7 @@ namespace DatabaseLibraries
 					text += "    AND {{table}}.blokada = 0\r\n";
 				}
 			}
-			if (filtr.StatusProceduraOSS == Filtr.Status.WLACZONE)
+			if (filtr.StatusProceduraOSS == Filtr.Status.Aktywny)
 			{
 				// Unlike Blokada, every value adds a condition: true selects 1 and false selects
 				// 0.

@@ -45,7 +45,7 @@ namespace DatabaseLibraries
         public void SetFilter(CFiltrFaktur filtr)
         {
             string sql = string.Empty;
-            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.wlaczony)
+            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 // Sales history covers document types 2 to 6 with a positive flag, and this clause
                 // is added only when the date range is enabled.
@@ -56,11 +56,11 @@ namespace DatabaseLibraries
                 // example DataDo 10.05 14:30 becomes 11.05 00:00.
                 SetUserParameter("Data_do", filtr.DataDo.Date.AddDays(1));
             }
-            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.wlaczony)
+            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 sql += " AND h.ID_Kontrahenta = " + filtr.IdKontrahenta;
             }
-            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.wlaczony)
+            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 sql += " AND h.ID_Podmiotu = " + filtr.IdPodmiotu;
             }

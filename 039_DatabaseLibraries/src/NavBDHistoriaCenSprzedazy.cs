@@ -38,7 +38,7 @@ namespace DatabaseLibraries
         {
             var whereCondition = string.Empty;
 
-            if (filtr.StatusDatyOdDo == Filtr.Status.Wlaczony)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 whereCondition += " AND (BDNR_DataWystawienia >= @BDNR_DataWystawieniaOd";
                 whereCondition += " AND BDNR_DataWystawienia <= @BDNR_DataWystawieniaDo)";
@@ -50,12 +50,12 @@ namespace DatabaseLibraries
                 this.SetUserParameter("@BDNR_DataWystawieniaDo", filtr.DataDo.Date.AddDays(1));
             }
 
-            if (filtr.StatusKontrahent == Filtr.Status.Wlaczony)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 whereCondition += " AND BDNR_IDKontrahenta = " + filtr.IdKontrahenta;
             }
 
-            if (filtr.StatusPodmiot == Filtr.Status.Wlaczony)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 whereCondition += " AND BDNR_IDPodmiotu = " + filtr.IdPodmiotu;
             }

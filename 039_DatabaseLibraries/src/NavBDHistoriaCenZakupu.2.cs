@@ -44,7 +44,7 @@ namespace DatabaseLibraries
         public void SetFilter(CFiltrFaktur filtr)
         {
             string sql = string.Empty;
-            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.wlaczony)
+            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 // Purchase history takes only document types below 2 with a positive flag, the
                 // types that the sales history excludes.
@@ -55,11 +55,11 @@ namespace DatabaseLibraries
                 // example DataDo 10.05 gives a limit of 11.05 00:00.
                 SetUserParameter("Data_do", filtr.DataDo.Date.AddDays(1));
             }
-            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.wlaczony)
+            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 sql += " AND h.ID_Kontrahenta = " + filtr.IdKontrahenta;
             }
-            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.wlaczony)
+            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 sql += " AND h.ID_Podmiotu = " + filtr.IdPodmiotu;
             }

@@ -38,7 +38,7 @@ namespace DatabaseLibraries
         {
             var whereCondition = string.Empty;
 
-            if (filtr.StatusDatyOdDo == Filtr.Status.Wlaczony)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 whereCondition += " AND (BDNZ_DataWystawienia >= @BDNZ_DataWystawieniaOd";
                 whereCondition += " AND BDNZ_DataWystawienia <= @BDNZ_DataWystawieniaDo)";
@@ -50,12 +50,12 @@ namespace DatabaseLibraries
                 this.SetUserParameter("@BDNZ_DataWystawieniaDo", filtr.DataDo.Date.AddDays(1));
             }
 
-            if (filtr.StatusKontrahent == Filtr.Status.Wlaczony)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 whereCondition += " AND BDNZ_IDKontrahenta = " + filtr.IdKontrahenta;
             }
 
-            if (filtr.StatusPodmiot == Filtr.Status.Wlaczony)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 whereCondition += " AND BDNZ_IDPodmiotu = " + filtr.IdPodmiotu;
             }

@@ -217,7 +217,7 @@ namespace DatabaseLibraries
       // User parameters are cleared first, so a date or country from an earlier filter is not left
       // bound to this query.
       ClearUserParameters();
-      if (filtr.StatusDatyOdDo == Filtr.Status.Uzyj)
+      if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
       {
         if (filtr.WyborWedlugDaty == DataRejestruVAT.DataFaktury)
         {
@@ -237,7 +237,7 @@ namespace DatabaseLibraries
           SetUserParameter("@DataDo", filtr.DataDo.Date.AddDays(1));
         }
       }
-      if (filtr.StatusRozliczenie == Filtr.Status.Uzyj)
+      if (filtr.StatusRozliczenie == Filtr.Status.Aktywny)
       {
         if (filtr.Rozliczenie == Filtr.Rozliczenie.Nierozliczone)
         {
@@ -251,23 +251,23 @@ namespace DatabaseLibraries
         }
       }
 
-      if (filtr.StatusPodmiot == Filtr.Status.Uzyj)
+      if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
       {
         filter += " Faktura.IdPodmiotu = " + filtr.IdPodmiotu;
       }
 
-      if (filtr.StatusKontrahent == Filtr.Status.Uzyj)
+      if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
       {
         filter += " Faktura.IdKontrahenta = " + filtr.IdKontrahenta;
       }
 
-      if (filtr.StatusKontrahentPanstwo == Filtr.Status.Uzyj)
+      if (filtr.StatusKontrahentPanstwo == Filtr.Status.Aktywny)
       {
         filter += " Faktura.Panstwo = @Panstwo AND";
         SetUserParameter("@Panstwo", filtr.KontrahentPanstwo);
       }
 
-      if (filtr.StatusBlokada == Filtr.Status.Uzyj)
+      if (filtr.StatusBlokada == Filtr.Status.Aktywny)
       {
         if (filtr.Blokada == Filtr.Blokada.Nie)
         {
@@ -280,7 +280,7 @@ namespace DatabaseLibraries
         }
       }
 
-      if (filtr.StatusMail == Filtr.Status.Uzyj)
+      if (filtr.StatusMail == Filtr.Status.Aktywny)
       {
         if (filtr.Mail == Filtr.Mail.Nie)
         {
@@ -301,7 +301,7 @@ namespace DatabaseLibraries
         filter += " Faktura.StatusOperacji " + statusZaksiegowania;
       }
 
-      if (filtr.StatusProceduraOSS == Filtr.Status.Uzyj)
+      if (filtr.StatusProceduraOSS == Filtr.Status.Aktywny)
       {
         if (filtr.ProceduraOSS)
         {

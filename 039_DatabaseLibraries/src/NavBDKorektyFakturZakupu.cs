@@ -135,7 +135,7 @@ namespace DatabaseLibraries
             // @Panstwo values are not reused.
             ClearUserParameters();
 
-            if (filtr.StatusDatyOdDo == Filtr.Status.YES)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 if (filtr.WyborWedlugDaty == DataRejestruVAT.DATA_DOSTAWA_WYKONANIA_USLUGI)
                 {
@@ -159,7 +159,7 @@ namespace DatabaseLibraries
 
             // A status_splaty of 5 counts as settled. Any other value, including 0, counts as
             // remaining.
-            if (filtr.StatusRozliczenie == Filtr.Status.YES)
+            if (filtr.StatusRozliczenie == Filtr.Status.Aktywny)
             {
                 if (filtr.Rozliczenie == Filtr.Rozliczenie.ROZLICZONA)
                 {
@@ -171,17 +171,17 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusPodmiot == Filtr.Status.YES)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 wyrazenie += " AND Id_zakupywanego_podmiotu = " + filtr.IdPodmiotu;
             }
 
-            if (filtr.StatusKontrahent == Filtr.Status.YES)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 wyrazenie += " AND Id_kontrahenta = " + filtr.IdKontrahenta;
             }
 
-            if (filtr.StatusKontrahentPanstwo == Filtr.Status.YES)
+            if (filtr.StatusKontrahentPanstwo == Filtr.Status.Aktywny)
             {
                 // KontrahentPanstwo goes in as a parameter, so any % or _ in it still act as LIKE
                 // wildcards.
@@ -189,7 +189,7 @@ namespace DatabaseLibraries
                 SetUserParameter("@Panstwo", filtr.KontrahentPanstwo);
             }
 
-            if (filtr.StatusBlokada == Filtr.Status.YES)
+            if (filtr.StatusBlokada == Filtr.Status.Aktywny)
             {
                 // A NULL zablokuj_job is compared as 0.
                 if (filtr.Blokada == Filtr.Blokada.ODBLOKOWANE)
@@ -202,7 +202,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusMail == Filtr.Status.YES)
+            if (filtr.StatusMail == Filtr.Status.Aktywny)
             {
                 if (filtr.Mail == Filtr.Mail.WYSLANO)
                 {

@@ -22,7 +22,7 @@ namespace DatabaseLibraries
         {
             string wyrazenie = string.Empty;
 
-            if (filtr.StatusDatyOdDo == Filtr.Status.YES)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 if (filtr.WyborWedlugDaty == DataRejestruVAT.DATA_REJESTRU)
                 {
@@ -46,17 +46,17 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusKontrahent == Filtr.Status.YES)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 wyrazenie += " AND Id_kontrahenta = " + filtr.IdKontrahenta;
             }
 
-            if (filtr.StatusPodmiot == Filtr.Status.YES)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 wyrazenie += " AND Korekty = " + filtr.IdPodmiotu;
             }
 
-            if (filtr.StatusProceduraOSS == Filtr.Status.YES)
+            if (filtr.StatusProceduraOSS == Filtr.Status.Aktywny)
             {
                 if (filtr.ProceduraOSS)
                 {

@@ -23,7 +23,7 @@ namespace DatabaseLibraries
         {
             string wyrazenie = string.Empty;
 
-            if (filtr.StatusDatyOdDo == Filtr.Status.YES)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 if (filtr.WyborWedlugDaty == DataRejestruVAT.DATA_REJESTRU)
                 {
@@ -46,12 +46,12 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusKontrahent == Filtr.Status.YES)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 wyrazenie += " AND Id_kontrahenta = " + filtr.IdKontrahenta;
             }
 
-            if (filtr.StatusPodmiot == Filtr.Status.YES)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 wyrazenie += " AND Id_zakupywanego_podmiotu = " + filtr.IdPodmiotu;
             }

@@ -127,7 +127,7 @@ namespace DatabaseLibraries
 		{
 			var sb = new StringBuilder();
 			//po dacie
-			if (filtr.StatusDatyOdDo == Status.ON)
+			if (filtr.StatusDatyOdDo == Status.Aktywny)
 			{
 				DateTime dataOd = filtr.DataOd.Date;
 				// The range is half-open. The end moves to midnight after the last day and is
@@ -147,7 +147,7 @@ namespace DatabaseLibraries
 			}
 
 			//po kontrahencie
-			if (filtr.StatusKontrahent == Status.ON)
+			if (filtr.StatusKontrahent == Status.Aktywny)
 			{
 				sb.Append(" AND ");
 				sb.Append(TableName + "." + Nazwy.KOLUMNA_ID_PODMIOT + " = " + filtr.IdKontrahenta);

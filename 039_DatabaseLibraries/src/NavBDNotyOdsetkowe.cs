@@ -136,7 +136,7 @@ namespace DatabaseLibraries
         {
             var sb = new StringBuilder();
             //po dacie
-            if (filtr.StatusDatyOdDo == Status.ON)
+            if (filtr.StatusDatyOdDo == Status.Aktywny)
             {
                 DateTime dataOd = filtr.DataOd.Date;
                 // The day range is half-open, as for debit notes. The end is the midnight after
@@ -152,7 +152,7 @@ namespace DatabaseLibraries
             }
 
             //po kontrahencie
-            if (filtr.StatusKontrahent == Status.ON)
+            if (filtr.StatusKontrahent == Status.Aktywny)
             {
 				sb.Append(" AND " + Nazwy.TABELA_WEZWANIA_DO_ZAPLATY + "." + Nazwy.KOLUMNA_ID_PODMIOT + " = " + filtr.IdKontrahenta);
             }

@@ -114,7 +114,7 @@ namespace DatabaseLibraries
         public void SetFilter(CFiltrOferta filtr)
         {
             string filtrStr = string.Empty;
-            if (filtr.StatusDatyOdDo == Filtr.Status.Wlaczony)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 DateTime dataOd = filtr.DataOd.Date;
                 // The end date is moved to midnight of the next day so the whole last day is
@@ -129,13 +129,13 @@ namespace DatabaseLibraries
                 SetUserParameter("WarDataOd", dataOd);
                 SetUserParameter("WarDataDo", dataDo);
             }
-            if (filtr.StatusKontrahent == Filtr.Status.Wlaczony)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 // This part opens a bracket that is closed by the single ")" appended after the
                 // last condition.
                 filtrStr += " AND (bo_id_podmiotu = " + filtr.IdKontrahenta;
             }
-            if (filtr.StatusUzytkownik == Filtr.Status.Wlaczony)
+            if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
             {
                 filtrStr += " AND ((bo_id_uzytkownika = " + filtr.IdUzytkownika;
             }

@@ -127,7 +127,7 @@ namespace DatabaseLibraries
         public void SetFilter(CFiltrOferta filtr)
         {
             string filterCondition = string.Empty;
-            if (filtr.StatusDatyOdDo == Filtr.Status.Uzywaj)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 // The range is half-open on whole days. For example, DataOd on the 5th at 14:30
                 // becomes the 5th at 00:00, and DataDo on the 7th becomes the 8th at 00:00
@@ -141,14 +141,14 @@ namespace DatabaseLibraries
                 this.SetUserParameter("@DataDo", dataDo);
             }
 
-            if (filtr.StatusKontrahent == Filtr.Status.Uzywaj)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 // The customer ID is written into the SQL text as a number, not passed as a
                 // parameter.
                 filterCondition += " AND ID_KONTRAHENTA=" + filtr.IdKontrahenta;
             }
 
-            if (filtr.StatusUzytkownik == Filtr.Status.Uzywaj)
+            if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
             {
                 filterCondition += " AND ID_MODYFIKUJACY=" + filtr.IdUzytkownika;
             }

@@ -26,7 +26,7 @@ namespace DatabaseLibraries
             ClearUserParameters();
 
             string filtrStr = string.Empty;
-            if (filtr.StatusDatyOdDo == Filtr.Status.Wlaczony)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 // Unlike NavBDOferty, the dates keep their time part; the end is moved forward one
                 // day from the given time, not from midnight.
@@ -35,17 +35,17 @@ namespace DatabaseLibraries
                 filtrStr += " AND ((bo_Data >= @WarDataOd" + " AND bo_Data <= @WarDataDo)" +
                     " OR  (bo_data_wystawienia >= @WarDataOd" + " AND bo_data_wystawienia <= @WarDataDo))";
             }
-            if (filtr.StatusKontrahent == Filtr.Status.Wlaczony)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 filtrStr += " AND (bo_id_podmiotu = " + filtr.IdKontrahenta;
             }
-            if (filtr.StatusPodmiot == Filtr.Status.Wlaczony)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 // This condition adds no bracket, so it does not change the count closed by the
                 // final ")".
                 filtrStr += " AND bo_id_podmiotu = " + filtr.IdPodmiotu;
             }
-            if (filtr.StatusUzytkownik == Filtr.Status.Wlaczony)
+            if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
             {
                 filtrStr += " AND ((bo_id_uzytkownika = " + filtr.IdUzytkownika;
             }

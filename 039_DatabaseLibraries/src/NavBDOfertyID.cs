@@ -32,7 +32,7 @@ namespace DatabaseLibraries
             // none behind.
             this.ClearUserParameters();
             string filterCondition = string.Empty;
-            if (filtr.StatusDatyOdDo == Filtr.Status.Uzywaj)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 // Unlike NavBDOferty, times are kept. DataDo on the 7th at 10:15 gives an
                 // exclusive bound of the 8th at 10:15, and DataOd keeps its own time.
@@ -42,19 +42,19 @@ namespace DatabaseLibraries
                 filterCondition += " AND O.DATA_OFERTY < :DataDo)";
             }
 
-            if (filtr.StatusKontrahent == Filtr.Status.Uzywaj)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 filterCondition += " AND ID_KONTRAHENTA=" + filtr.IdKontrahenta;
             }
 
-            if (filtr.StatusPodmiot == Filtr.Status.Uzywaj)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 // Only this filter supports StatusPodmiot, matching on the issuer column
                 // O.ID_WYSTAWCA.
                 filterCondition += " AND O.ID_WYSTAWCA=" + filtr.IdPodmiotu;
             }
 
-            if (filtr.StatusUzytkownik == Filtr.Status.Uzywaj)
+            if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
             {
                 filterCondition += " AND ID_MODYFIKUJACY=" + filtr.IdUzytkownika;
             }

@@ -159,7 +159,7 @@ namespace DatabaseLibraries
 			// Clears parameters left by an earlier filter so a stale date range cannot leak into
 			// this one.
 			ClearUserParameters();
-			if (filtr.StatusDatyOdDo == Status.AKTYWNY)
+			if (filtr.StatusDatyOdDo == Status.Aktywny)
 			{
 				whereClause += " Paragony.dDataSprzedazy >= @parDateFrom";
 				whereClause += " AND Paragony.dDataSprzedazy < @parDateTo";
@@ -168,11 +168,11 @@ namespace DatabaseLibraries
 				// on DataDo itself are excluded. The ID variant adds one day instead.
 				SetUserParameter(FiltrPodstawowy.PARAM_DATADO, filtr.DataDo.Date);
 			}
-			if (filtr.StatusUzytkownik == Status.AKTYWNY)
+			if (filtr.StatusUzytkownik == Status.Aktywny)
 			{
 				whereClause += " AND Paragony.nIDUzytkownika = " + filtr.IdUzytkownika;
 			}
-			if (filtr.StatusBlokada == Status.AKTYWNY)
+			if (filtr.StatusBlokada == Status.Aktywny)
 			{
 				if (filtr.Blokada == Blokada.NIE)
 				{
@@ -183,7 +183,7 @@ namespace DatabaseLibraries
 					whereClause += " AND Paragony.bZablokowany = 1";
 				}
 			}
-			if (filtr.StatusPodmiot == Status.AKTYWNY)
+			if (filtr.StatusPodmiot == Status.Aktywny)
 			{
 				whereClause += " AND Paragony.nIDPodmiotu = " + filtr.IdPodmiotu;
 			}

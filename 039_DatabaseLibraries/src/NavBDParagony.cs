@@ -157,7 +157,7 @@ namespace DatabaseLibraries
 
             ClearUserParameters();
 
-            if (filtr.StatusDatyOdDo == Filtr.Status.Wlaczony)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 // Only the day part of both bounds is bound; the times of DataOd and DataDo are
                 // dropped.
@@ -167,13 +167,13 @@ namespace DatabaseLibraries
                 SetUserParameter(Parok.Parametr.DataDowe, filtr.DataDo.Date);
             }
 
-            if (filtr.StatusUzytkownik == Filtr.Status.Wlaczony)
+            if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
             {
                 filter += StronicowanieZapytania.IdUzytkownika + filtr.IdUzytkownika;
             }
 
 
-            if (filtr.StatusBlokada == Filtr.Status.Wlaczony)
+            if (filtr.StatusBlokada == Filtr.Status.Aktywny)
             {
                 // If the lock filter is on but Blokada is neither Niezablokowane nor Zablokowane,
                 // no lock condition is added.
@@ -188,7 +188,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusPodmiot == Filtr.Status.Wlaczony)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 filter += StronicowanieZapytania.IdPodmiotu + filtr.IdPodmiotu;
             }

@@ -36,7 +36,7 @@ namespace DatabaseLibraries
 			string whereClause = string.Empty;
 			// If no date choice matches, no date condition is added, and the leading AND is
 			// removed further down.
-			if (filtr.StatusDatyOdDo == Status.AKTYWNY)
+			if (filtr.StatusDatyOdDo == Status.Aktywny)
 			{
 				if (filtr.WyborWedlugDaty == DataRejestruVAT.WYSTAWIENIA)
 				{
@@ -55,15 +55,15 @@ namespace DatabaseLibraries
 					SetUserParameter(FiltrPodstawowy.PARAM_DATADO, filtr.DataDo.Date.AddDays(1.0));
 				}
 			}
-			if (filtr.StatusPodmiot == Status.AKTYWNY)
+			if (filtr.StatusPodmiot == Status.Aktywny)
 			{
 				whereClause = whereClause + " AND Paragony.nIDPodmiotu = " + filtr.IdPodmiotu;
 			}
-			if (filtr.StatusUzytkownik == Status.AKTYWNY)
+			if (filtr.StatusUzytkownik == Status.Aktywny)
 			{
 				whereClause = whereClause + " AND Paragony.nIDUzytkownika = " + filtr.IdUzytkownika;
 			}
-			if (filtr.StatusBlokada == Status.AKTYWNY)
+			if (filtr.StatusBlokada == Status.Aktywny)
 			{
 				if (filtr.Blokada == Blokada.NIE)
 				{
@@ -74,7 +74,7 @@ namespace DatabaseLibraries
 					whereClause += " AND Paragony.bZablokowany = 1";
 				}
 			}
-			if (filtr.StatusProceduraOSS == Status.AKTYWNY)
+			if (filtr.StatusProceduraOSS == Status.Aktywny)
 			{
 				if (filtr.ProceduraOSS)
 				{

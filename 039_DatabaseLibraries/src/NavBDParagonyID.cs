@@ -21,7 +21,7 @@ namespace DatabaseLibraries
         {
             var filter = String.Empty;
 
-            if ( filtr.StatusDatyOdDo == Filtr.Status.Wlaczony )
+            if ( filtr.StatusDatyOdDo == Filtr.Status.Aktywny )
             {
                 // If WyborWedlugDaty matches neither value, no date condition is added.
                 if ( filtr.WyborWedlugDaty == DataRejestruVAT.DataWystawieniaParagonu )
@@ -43,18 +43,18 @@ namespace DatabaseLibraries
                 }
             }
 
-            if ( filtr.StatusPodmiot == Filtr.Status.Wlaczony )
+            if ( filtr.StatusPodmiot == Filtr.Status.Aktywny )
             {
                 filter += StronicowanieZapytania.IdPodmiotu + filtr.IdPodmiotu;
             }
 
 
-            if ( filtr.StatusUzytkownik == Filtr.Status.Wlaczony )
+            if ( filtr.StatusUzytkownik == Filtr.Status.Aktywny )
             {
                 filter += StronicowanieZapytania.IdUzytkownika + filtr.IdUzytkownika;
             }
 
-            if ( filtr.StatusBlokada == Filtr.Status.Wlaczony )
+            if ( filtr.StatusBlokada == Filtr.Status.Aktywny )
             {
                 if ( filtr.Blokada == Filtr.Blokada.Niezablokowane )
                 {
@@ -67,7 +67,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if ( filtr.StatusProceduraOSS == Filtr.Status.Wlaczony )
+            if ( filtr.StatusProceduraOSS == Filtr.Status.Aktywny )
             {
                 if ( filtr.ProceduraOSS)
                 {

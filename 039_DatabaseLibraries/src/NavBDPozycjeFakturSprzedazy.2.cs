@@ -62,7 +62,7 @@ namespace DatabaseLibraries
             // end.
             string tmpFilter = string.Empty;
 
-            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Tak)
+            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 // Here the end bound is inclusive (<=) but is passed as the day after DataDo. For
                 // DataDo 2024-03-10 it is 2024-03-11 00:00, so documents issued exactly at
@@ -87,7 +87,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusRozliczenie == BaseClasses.Enums.Filtr.Status.Tak)
+            if (filtr.StatusRozliczenie == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 // Only the Rozliczonych and NieRozliczonych values add a condition. Both bind
                 // :Rozliczenie, which this method never sets.
@@ -102,7 +102,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusTerminZaplaty == BaseClasses.Enums.Filtr.Status.Tak)
+            if (filtr.StatusTerminZaplaty == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 //od
                 if (filtr.TerminZaplatyOd > DateTime.MinValue)
@@ -119,7 +119,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusIdFaktury == BaseClasses.Enums.Filtr.Status.Tak)
+            if (filtr.StatusIdFaktury == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 // The list starts with -1, so IN(...) stays valid even when IdFakturyList is
                 // empty. An empty list then matches no invoice unless one has Id -1.
@@ -133,7 +133,7 @@ namespace DatabaseLibraries
                 tmpFilter = $"{tmpFilter} AND tabela.Id IN ( {sBconditionLine.ToString()})";
             }
 
-            if (filtr.StatusTerminowosc == BaseClasses.Enums.Filtr.Status.Tak)
+            if (filtr.StatusTerminowosc == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 // Today is passed as an int from DateTimeHelper.ToInt and compared directly with
                 // TerminPlatnosci.
@@ -154,23 +154,23 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Tak)
+            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 // The ids are added to the SQL text as numbers, with no parameter.
                 tmpFilter = tmpFilter + " AND Kontrahent = " + filtr.IdKontrahenta;
             }
 
-            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Tak)
+            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 tmpFilter = tmpFilter + " AND PodmiotId = " + filtr.IdPodmiotu;
             }
 
-            if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Tak)
+            if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 tmpFilter = tmpFilter + " AND IdUzytkownika = " + filtr.IdUzytkownika;
             }
 
-            if (filtr.StatusBlokada == BaseClasses.Enums.Filtr.Status.Tak)
+            if (filtr.StatusBlokada == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Zablokowane)
                 {
@@ -201,7 +201,7 @@ namespace DatabaseLibraries
                 tmpFilter = tmpFilter + " AND " + statusZaksiegowania;
             }
 
-            if (filtr.StatusProceduraOSS == BaseClasses.Enums.Filtr.Status.Tak)
+            if (filtr.StatusProceduraOSS == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 if (filtr.ProceduraOSS)
                 {

@@ -50,7 +50,7 @@ namespace DatabaseLibraries
         {
             string tmpFilter = string.Empty;
 
-            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Tak)
+            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 if (filtr.WyborWedlugDaty == BaseClasses.Enums.DataRejestruVAT.DatyDokumentu) //od daty wystawienia do
                 {
@@ -72,7 +72,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Tak)
+            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 // Only the date and entity filters apply to corrections. Other settings on the
                 // shared invoice filter are ignored.

@@ -48,7 +48,7 @@ namespace DatabaseLibraries
         {
             string tmpFilter = string.Empty;
 
-            if (filtr.StatusDatyOdDo == Filtr.Status.Tak)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 if (filtr.WyborWedlugDaty == DataRejestruVAT.DatyDokumentu) //od daty wystawienia do
                 {
@@ -68,18 +68,18 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusPodmiot == Filtr.Status.Tak)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 tmpFilter = tmpFilter + " AND PodmiotId = " + filtr.IdPodmiotu;
             }
 
-            if (filtr.StatusUzytkownik == Filtr.Status.Tak)
+            if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
             {
                 // The user id is added to the SQL text as a number, with no parameter.
                 tmpFilter = tmpFilter + " AND IdUzytkownika =" + filtr.IdUzytkownika;
             }
 
-            if (filtr.StatusBlokada == Filtr.Status.Tak)
+            if (filtr.StatusBlokada == Filtr.Status.Aktywny)
             {
                 // Only the Zablokowane and Odblokowane values add a condition; any other value
                 // leaves the lock state open.
@@ -93,7 +93,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusProceduraOSS == Filtr.Status.Tak)
+            if (filtr.StatusProceduraOSS == Filtr.Status.Aktywny)
             {
                 if (filtr.ProceduraOSS)
                 {

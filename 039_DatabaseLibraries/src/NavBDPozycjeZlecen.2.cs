@@ -91,7 +91,7 @@ namespace DatabaseLibraries
             ClearUserParameters();
             string z = string.Empty;
 
-            if (filtr.StatusDatyOdDo == Filtr.Status.Tak)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 SetUserParameter("@DataOd", filtr.DataOd);
                 // One day is added so the end date counts in full. A DataDo at midnight on the 5th
@@ -103,19 +103,19 @@ namespace DatabaseLibraries
                 z += ")";
             }
 
-            if (filtr.StatusKontrahent == Filtr.Status.Tak)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 // The id is added as a number straight into the SQL text; it is not passed as a
                 // parameter.
                 z += " AND PrZalNag.IDKontrahenta = " + filtr.IdKontrahenta;
             }
 
-            if (filtr.StatusPodmiot == Filtr.Status.Tak)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 z += " AND (PrZalNag.IDPodmiotu = " + filtr.IdPodmiotu;
             }
 
-            if (filtr.StatusUzytkownik == Filtr.Status.Tak)
+            if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
             {
                 z += " AND PrZalNag.IDPracownika = " + filtr.IdUzytkownika;
             }

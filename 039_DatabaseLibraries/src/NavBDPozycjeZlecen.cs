@@ -213,7 +213,7 @@ namespace DatabaseLibraries {
             // survive when the date filter is off.
             ClearUserParameters();
             var warunki = string.Empty;
-            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywne)
+            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 SetUserParameter(@"DataOd", filtr.DataOd);
                 // The upper bound is exclusive, so one day is added to keep all of DataDo's day.
@@ -226,15 +226,15 @@ namespace DatabaseLibraries {
             }
             // Later parts start with " AND". When the date filter is off, the text therefore
             // begins with AND, and the prefix strip below removes it.
-            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Aktywne)
+            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 warunki += " AND PozProdid = " + filtr.IdKontrahenta;
             }
-            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Aktywne)
+            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 warunki += " AND Pozsprzid = " + filtr.IdPodmiotu;
             }
-            if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Aktywne)
+            if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 warunki += " AND BD.PozycjeZlecen.Uzytkownik = " + filtr.IdUzytkownika;
             }

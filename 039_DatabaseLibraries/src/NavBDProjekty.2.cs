@@ -96,7 +96,7 @@ namespace DatabaseLibraries
 
             // User parameters are cleared only in this branch. The contractor and user parts are
             // written into the SQL text and need no parameters.
-            if (filtr.StatusDatyOdDo == Filtr.Status.Tak)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 // .Date drops the time part, and the extra day makes the end date inclusive. A
                 // range from the 3rd to the 5th becomes from 00:00 on the 3rd to 00:00 on the 6th.
@@ -109,12 +109,12 @@ namespace DatabaseLibraries
                 SetUserParameter("@DataDo", dataDo);
             }
 
-            if (filtr.StatusKontrahent == Filtr.Status.Tak)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 z += " AND IDKontrahenta = " + filtr.IdKontrahenta;
             }
 
-            if (filtr.StatusUzytkownik == Filtr.Status.Tak)
+            if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
             {
                 z += " AND IDPracownika = " + filtr.IdUzytkownika;
             }

@@ -205,7 +205,7 @@ namespace DatabaseLibraries {
                 )
         {
             var warunki = string.Empty;
-            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywne)
+            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 var dataOd = filtr.DataOd.Date;
                 var dataDo = filtr.DataDo.Date.AddDays(1);
@@ -217,11 +217,11 @@ namespace DatabaseLibraries {
                 SetUserParameter(@"DataOd", dataOd);
                 SetUserParameter(@"DataDo", dataDo);
             }
-            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Aktywne)
+            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 warunki += " AND NazwyPodmiotow.IDPodmiotu = " + filtr.IdKontrahenta;
             }
-            if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Aktywne)
+            if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 warunki += " AND Projekty.Uzytkownik = " + filtr.IdUzytkownika;
             }

@@ -263,14 +263,14 @@ namespace DatabaseLibraries
             // at the end.
             string where = string.Empty;
             ClearUserParameters();
-            if (filtr.StatusDatyOdDo == Filtr.Status.Filtruj)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 where += " ( ";
                 where += " ( convert(numeric(8), [R].[DataSprzedazy]) between @parDataOdData and @parDataDoData ) ";
                 SetUserParameter("parDataOdData", filtr.DataOd.Date);
                 SetUserParameter("parDataDoData", filtr.DataDo.Date);
             }
-            if (filtr.StatusRozliczenie == Filtr.Status.Filtruj)
+            if (filtr.StatusRozliczenie == Filtr.Status.Aktywny)
             {
                 if (filtr.Rozliczenie == Filtr.Rozliczenie.Nierozliczona)
                 {
@@ -281,7 +281,7 @@ namespace DatabaseLibraries
                     where += " AND ( ( (SELECT SUM(NaliczoneZaliczki) FROM View_RachunkiPozycje WHERE IDRachunku = R.IDRachunku) > [Platnosci].[Zaplacono] ) OR ( [Platnosci].[Zaplacono] <= 0 ) ) ";
                 }
             }
-            if (filtr.StatusTerminZaplaty == Filtr.Status.Filtruj)
+            if (filtr.StatusTerminZaplaty == Filtr.Status.Aktywny)
             {
                 if (filtr.TerminZaplatyOd > DateTime.MinValue)
                 {
@@ -295,7 +295,7 @@ namespace DatabaseLibraries
                     SetUserParameter("parDataDo", filtr.TerminZaplatyDo.Date.AddDays(1.0));
                 }
             }
-            if (filtr.StatusTerminowosc == Filtr.Status.Filtruj)
+            if (filtr.StatusTerminowosc == Filtr.Status.Aktywny)
             {
                 if (filtr.Terminowosc == Filtr.Terminowosc.Oplacona)
                 {
@@ -310,19 +310,19 @@ namespace DatabaseLibraries
                     SetUserParameter("DataSystemowa", DateTime.Today);
                 }
             }
-            if (filtr.StatusUzytkownik == Filtr.Status.Filtruj)
+            if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
             {
                 where = where + " AND ( [R].[IDUzytkownika] = " + filtr.IdUzytkownika + " ) ";
             }
-            if (filtr.StatusPodmiot == Filtr.Status.Filtruj)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 where = where + " AND ( [R].[IDPodmiotu] = " + filtr.IdPodmiotu + " ) ";
             }
-            if (filtr.StatusKontrahent == Filtr.Status.Filtruj)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 where = where + " AND ( [R].[IDKontrahenta] = " + filtr.IdKontrahenta + " ) ";
             }
-            if (filtr.StatusBlokada == Filtr.Status.Filtruj)
+            if (filtr.StatusBlokada == Filtr.Status.Aktywny)
             {
                 if (filtr.Blokada == Filtr.Blokada.ZBlokada)
                 {
@@ -333,7 +333,7 @@ namespace DatabaseLibraries
                     where += " AND ( [R].[CzyBlokada] = 0 ) ";
                 }
             }
-            if (filtr.StatusMail == Filtr.Status.Filtruj)
+            if (filtr.StatusMail == Filtr.Status.Aktywny)
             {
                 if (filtr.Mail == Filtr.Mail.WyslaneMaile)
                 {

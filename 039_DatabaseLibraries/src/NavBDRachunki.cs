@@ -295,7 +295,7 @@ namespace DatabaseLibraries
             // Parameters from the previous filter are dropped so stale values do not stay bound.
             this.ClearUserParameters();
 
-            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.AKTYWNY)
+            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 tString += $" AND ({Objekty.DATA_WYSTAWIENIA} >= @data_OD)";
                 tString += $" AND ({Objekty.DATA_WYSTAWIENIA} <= @data_DO)";
@@ -303,7 +303,7 @@ namespace DatabaseLibraries
                 this.SetUserParameter("data_DO", filtr.DataDo.Date);
             }
 
-            if (filtr.StatusRozliczenie == BaseClasses.Enums.Filtr.Status.AKTYWNY)
+            if (filtr.StatusRozliczenie == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.ROZLICZONE)
                 {
@@ -317,7 +317,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusTerminZaplaty == BaseClasses.Enums.Filtr.Status.AKTYWNY)
+            if (filtr.StatusTerminZaplaty == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 // DateTime.MinValue marks an unset bound, so either side of the range can be left
                 // open.
@@ -337,7 +337,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusTerminowosc == BaseClasses.Enums.Filtr.Status.AKTYWNY)
+            if (filtr.StatusTerminowosc == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 // A due date of today still counts as on time, since the bound is today's
                 // midnight. Rows with a NULL due date match neither choice.
@@ -356,22 +356,22 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.AKTYWNY)
+            if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 tString += $" AND {Objekty.ID_UZYTKOWNIKA} = {filtr.IdUzytkownika}";
             }
 
-            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.AKTYWNY)
+            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 tString += $" AND {Objekty.ID_PODMIOTU} = {filtr.IdPodmiotu}";
             }
 
-            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.AKTYWNY)
+            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 tString += $" AND {Objekty.ID_KONTRAHENTA} = {filtr.IdKontrahenta}";
             }
 
-            if (filtr.StatusBlokada == BaseClasses.Enums.Filtr.Status.AKTYWNY)
+            if (filtr.StatusBlokada == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.ZABLOKOWANE)
                 {
@@ -385,7 +385,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusMail == BaseClasses.Enums.Filtr.Status.AKTYWNY)
+            if (filtr.StatusMail == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 if (filtr.Mail == BaseClasses.Enums.Filtr.Mail.NIEWYSLANY)
                 {

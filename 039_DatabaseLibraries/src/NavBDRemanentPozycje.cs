@@ -47,7 +47,7 @@ namespace DatabaseLibraries
             // usuwamy poprzednie parametry filtrowania
             ClearUserParameters();
             // czy filtrujemy po dacie?
-            if (filtr.StatusData == Filtr.Status.Ustawiony)
+            if (filtr.StatusData == Filtr.Status.Aktywny)
             {
                 Filter += " and " + TableName + ".dDataRemanentu = @DataRemanentu";
                 // Only the date part of the filter value is used, so rows saved with a time of day
@@ -55,12 +55,12 @@ namespace DatabaseLibraries
                 SetUserParameter("@DataRemanentu", filtr.Data.Date);
             }
             // czy filtrujemy po magazynie?
-            if (filtr.StatusMagazyn == Filtr.Status.Ustawiony)
+            if (filtr.StatusMagazyn == Filtr.Status.Aktywny)
             {
                 Filter += string.Format(" and {0}.nMagazynID = {1}", TableName, filtr.IdMagazynu);
             }
             // czy filtrujemy po materiale?
-            if (filtr.StatusMaterial == Filtr.Status.Ustawiony)
+            if (filtr.StatusMaterial == Filtr.Status.Aktywny)
             {
                 Filter += string.Format(" and {0}.gIdTowaru = '{1}'", TableName, filtr.IdMaterialu);
             }

@@ -160,7 +160,7 @@ namespace DatabaseLibraries
             // filter cannot stay in effect.
             this.ClearUserParameters();
             var filter = string.Empty;
-            if (filtr.StatusDatyOdDo == Filtr.Status.aktywny)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 this.SetUserParameter("@DataOd", filtr.DataOd);
                 // Adding one day and using "<" takes in all of the end day. For example, DataDo at
@@ -170,13 +170,13 @@ namespace DatabaseLibraries
                 filter += " AND [DataRealizacjiPS] < @DataDo";
             }
 
-            if (filtr.StatusKontrahent == Filtr.Status.aktywny)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 // The id is an int and is written straight into the SQL text.
                 filter += " AND [Odbiorca].[IdKontrahenta] = " + filtr.IdKontrahenta;
             }
 
-            if (filtr.StatusPodmiot == Filtr.Status.aktywny)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 filter += " AND [Odbiorca].[IdPodmiotu] = " + filtr.IdPodmiotu;
             }

@@ -147,7 +147,7 @@ namespace DatabaseLibraries {
     public void SetFilter(CFiltrZamowienSklepuPS filtr) {
       ClearUserParameters();
       string whereCondition = string.Empty;
-      if (filtr.StatusDatyOdDo == Filtr.Status.WLACZONY) {
+      if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny) {
         SetUserParameter(m.a(-602178574), filtr.DataOd);
         // The upper date bound is moved one day forward so orders from the whole of the last
         // selected day are included.
@@ -155,11 +155,11 @@ namespace DatabaseLibraries {
         whereCondition += m.a(-602076230);
         whereCondition += m.a(-602076163);
       }
-      if (filtr.StatusKontrahent == Filtr.Status.WLACZONY) {
+      if (filtr.StatusKontrahent == Filtr.Status.Aktywny) {
         // The contractor and entity ids are ints, so appending them to the text cannot inject SQL.
         whereCondition += m.a(-602076379) + filtr.IdKontrahenta;
       }
-      if (filtr.StatusPodmiot == Filtr.Status.WLACZONY) {
+      if (filtr.StatusPodmiot == Filtr.Status.Aktywny) {
         whereCondition += m.a(-602076331) + filtr.IdPodmiotu;
       }
       whereCondition += m.a(-602076536);

@@ -166,7 +166,7 @@ namespace DatabaseLibraries
 			var filterExpression = string.Empty;
 
 			// kryterium dat
-			if (filtr.StatusDatyOdDo == Status.Wlaczony)
+			if (filtr.StatusDatyOdDo == Status.Aktywny)
 			{
 				SetUserParameter(m.a(1087648105), filtr.DataOd);
 				// The upper bound moves to the start of the day after DataDo, so orders from any
@@ -177,13 +177,13 @@ namespace DatabaseLibraries
 			}
 
 			// kryterium kontrahent
-			if (filtr.StatusKontrahent == Status.Wlaczony)
+			if (filtr.StatusKontrahent == Status.Aktywny)
 			{
 				filterExpression += m.a(1087524019) + filtr.IdKontrahenta;
 			}
 
 			// kryterium podmiot
-			if (filtr.StatusPodmiot == Status.Wlaczony)
+			if (filtr.StatusPodmiot == Status.Aktywny)
 			{
 				filterExpression += m.a(1087524035) + filtr.IdPodmiotu;
 			}

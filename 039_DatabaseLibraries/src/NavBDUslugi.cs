@@ -58,9 +58,9 @@ namespace DatabaseLibraries
       string str = string.Empty;
       // Parameters from an earlier filter are dropped, since this filter binds none.
       this.ClearUserParameters();
-      if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.W_Trakcie)
+      if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Aktywny)
         str = str + "\r\n           AND " + this.TableName + ".IDUzytkownika = " + (object)filtr.IdUzytkownika;
-      if (filtr.StatusIdMagazynow == BaseClasses.Enums.Filtr.Status.W_Trakcie)
+      if (filtr.StatusIdMagazynow == BaseClasses.Enums.Filtr.Status.Aktywny)
       {
         StringBuilder stringBuilder = new StringBuilder();
         // Builds a comma list. For example, warehouses 3 and 7 give ",3,7", and the leading comma

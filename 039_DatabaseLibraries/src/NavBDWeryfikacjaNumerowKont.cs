@@ -32,10 +32,10 @@ namespace DatabaseLibraries
       ClearUserParameters();
 
       // IdKontrahenta is concatenated into the condition as a number.
-      if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.W_Trakcie)
+      if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Aktywny)
         filter += "AND IDPodmiotu = " + filtr.IdKontrahenta;
 
-      if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.W_Trakcie)
+      if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywny)
       {
         // DataOd is cut to midnight, and DataDo is moved to the next midnight. For example, a
         // range ending 5 March becomes 6 March 00:00, so checks made later on 5 March still match.

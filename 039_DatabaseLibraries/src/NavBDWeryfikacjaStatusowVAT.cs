@@ -30,10 +30,10 @@ namespace DatabaseLibraries
       ClearUserParameters();
 
       // IdKontrahenta is concatenated into the condition as a number.
-      if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.W_Trakcie)
+      if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Aktywny)
         filter += "AND IDPodmiotu = " + filtr.IdKontrahenta;
 
-      if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.W_Trakcie)
+      if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywny)
       {
         // Only whole days count. DataDo becomes the following midnight, so a range ending 5 March
         // includes checks made during 5 March.

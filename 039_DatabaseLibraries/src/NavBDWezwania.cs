@@ -85,7 +85,7 @@ namespace DatabaseLibraries
       string filter = string.Empty;
       // Filters on sale date, not issue date. DataDo becomes the following midnight, so the last
       // selected day is included in full.
-      if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.W_Trakcie)
+      if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywny)
       {
         DateTime date = filtr.DataOd.Date;
         DateTime dateTime = filtr.DataDo.Date.AddDays(1.0);
@@ -96,7 +96,7 @@ namespace DatabaseLibraries
         this.SetUserParameter("@DataDo", (object) dateTime);
       }
       // IdKontrahenta is concatenated into the condition as a number.
-      if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.W_Trakcie)
+      if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Aktywny)
         filter = filter + "\r\nAND Wezwania.IDPodmiotu = " + (object) filtr.IdKontrahenta;
       // Sorted by short contractor name, then issue date. ID comes last so that summonses sharing
       // both keep a fixed order.

@@ -169,22 +169,22 @@ namespace DatabaseLibraries
 		{
 			this.ClearUserParameters();
 			string filter = string.Empty;
-			if (filtr.StatusDataOd == Status.Enabled)
+			if (filtr.StatusDataOd == Status.Aktywny)
 			{
 				filter += string.Format(GlobalLanguageDatabase.ZamowieniaSetFilter_DataOd);
 				SetUserParameter(GlobalLanguageDatabase.Param_DataOd, filtr.DataOd.Date);
 			}
-			if (filtr.StatusDataDo == Status.Enabled)
+			if (filtr.StatusDataDo == Status.Aktywny)
 			{
 				filter += string.Format(GlobalLanguageDatabase.ZamowieniaSetFilter_DataDo);
 				SetUserParameter(GlobalLanguageDatabase.Param_DataDo, filtr.DataDo.Date);
 			}
-			if (filtr.StatusZamkniete == Status.Enabled)
+			if (filtr.StatusZamkniete == Status.Aktywny)
 			{
 				// Closed status is written into the SQL text as 1 or 0.
 				filter += string.Format(GlobalLanguageDatabase.ZamowieniaSetFilter_Zamkniete, filtr.Zamkniete ? 1 : 0);
 			}
-			if (filtr.StatusKontrahent == Status.Enabled)
+			if (filtr.StatusKontrahent == Status.Aktywny)
 			{
 				filter += string.Format(GlobalLanguageDatabase.ZamowieniaSetFilter_IdKontrahenta, filtr.IdKontrahenta);
 			}

@@ -196,7 +196,7 @@ namespace DatabaseLibraries
         {
             ClearUserParameters();
             string warunek = String.Empty;
-            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Filtrowany)
+            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 SetUserParameter("dataOd", filtr.DataOd);
                 // The end bound is exclusive, so one day is added: DataDo of the 10th at midnight
@@ -208,15 +208,15 @@ namespace DatabaseLibraries
                     " and ((dok.DataWystawienia>=@dataOD and dok.DataWystawienia<@dataDo) and zl.IDDokumentu like '1%' or ";
                 warunek += "(zm.DataZamowienia >= @dataOD and zm.DataZamowienia <@dataDo) and zl.IDDokumentu like'2%')";
             }
-            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Filtrowany)
+            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 warunek += " and zl.IDKontrahenta=" + filtr.IdKontrahenta + "";
             }
-            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Filtrowany)
+            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 warunek += " and zl.IDPodmiotu=" + filtr.IdPodmiotu + "";
             }
-            if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Filtrowany)
+            if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 warunek += " and zl.IDUzytkownika=" + filtr.IdUzytkownika + "";
             }

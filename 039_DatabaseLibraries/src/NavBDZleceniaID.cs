@@ -27,7 +27,7 @@ namespace DatabaseLibraries
         {
             ClearUserParameters();
             string warunek = String.Empty;
-            if (filtr.StatusDatyOdDo == Filtr.Status.Filtrowany)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 SetUserParameter("dataOd", filtr.DataOd);
                 SetUserParameter("dataDo", filtr.DataDo.AddDays(1));
@@ -35,15 +35,15 @@ namespace DatabaseLibraries
                     " and ((dok.DataWystawienia>=@dataOD and dok.DataWystawienia<@dataDo) and zl.IDDokumentu like '1%' or ";
                 warunek += "(zm.DataZamowienia >= @dataOD and zm.DataZamowienia <@dataDo) and zl.IDDokumentu like'2%')";
             }
-            if (filtr.StatusKontrahent == Filtr.Status.Filtrowany)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 warunek += " and zl.IDKontrahenta=" + filtr.IdKontrahenta + "";
             }
-            if (filtr.StatusPodmiot == Filtr.Status.Filtrowany)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 warunek += " and zl.IDPodmiotu=" + filtr.IdPodmiotu + "";
             }
-            if (filtr.StatusUzytkownik == Filtr.Status.Filtrowany)
+            if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
             {
                 warunek += " and zl.IDUzytkownika=" + filtr.IdUzytkownika + "";
             }

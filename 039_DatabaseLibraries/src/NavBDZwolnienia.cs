@@ -35,7 +35,7 @@ namespace DatabaseLibraries
         {
             ClearUserParameters();
             string warunek = String.Empty;
-            if (filtr.StatusWidoczny == Filtr.Status.Filtrowany)
+            if (filtr.StatusWidoczny == Filtr.Status.Aktywny)
             {
                 warunek = "and Widoczny=@Widoczny";
                 SetUserParameter("Widoczny", filtr.Widoczny);

@@ -66,8 +66,8 @@ namespace DatabaseLibraries.Helpers
                     IdMagazynu = idMagazynu,
                     StatusDatyOdDo = Status.Aktywny,
                     StatusMagazynPlus = Status.Aktywny,
-                    StatusMagazynMinus = Status.Nieaktywny,
-                    StatusMagazyn = Status.Nieaktywny
+                    StatusMagazynMinus = Status.Off,
+                    StatusMagazyn = Status.Off
                 };
 
                 nb.SetFilter(fltrMm);
@@ -125,8 +125,8 @@ namespace DatabaseLibraries.Helpers
                     IdMagazynu = idMagazynu,
                     StatusDatyOdDo = Status.Aktywny,
                     StatusMagazynMinus = Status.Aktywny,
-                    StatusMagazynPlus = Status.Nieaktywny,
-                    StatusMagazyn = Status.Nieaktywny
+                    StatusMagazynPlus = Status.Off,
+                    StatusMagazyn = Status.Off
                 };
 
                 nb.SetFilter(fltrMm);

@@ -39,7 +39,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Remanent
         {
             if (filtr.StatusData == Status.Wszystkie)
             {
-                filtr.StatusData = Status.Wybrany;
+                filtr.StatusData = Status.Aktywny;
                 filtr.Data = DateTime.Today;
             }
 
@@ -87,9 +87,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Remanent
                     // snapshot below.
                     filtr.IdMagazynu = DataGettingHelper.ToInt(row["id_magazynu"], -1);
                     filtr.IdMaterialu = DataGettingHelper.ToInt(row["id_materialu"], -1);
-                    filtr.StatusData = Status.Wybrany;
-                    filtr.StatusMagazyn = Status.Wybrany;
-                    filtr.StatusMaterial = Status.Wybrany;
+                    filtr.StatusData = Status.Aktywny;
+                    filtr.StatusMagazyn = Status.Aktywny;
+                    filtr.StatusMaterial = Status.Aktywny;
                 }
             }
 
@@ -128,8 +128,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Remanent
             {
                 Data = inventoryDate,
                 IdMagazynu = idMagazynu,
-                StatusData = Status.Wybrany,
-                StatusMagazyn = Status.Wybrany,
+                StatusData = Status.Aktywny,
+                StatusMagazyn = Status.Aktywny,
             };
 
             var tabela = RemanentMagazynu.DajRemanent((int?)idMagazynu, inventoryDate);

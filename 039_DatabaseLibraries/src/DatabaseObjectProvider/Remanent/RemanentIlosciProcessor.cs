@@ -39,9 +39,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Remanent
 		public static void AddRequest(CFiltrRemanent filtr)
 		{
 			// An unset date falls back to today, and the caller's filter is changed in place.
-			if (filtr.StatusData == Status.NieUwzgledniony)
+			if (filtr.StatusData == Status.Off)
 			{
-				filtr.StatusData = Status.Uwzględniony;
+				filtr.StatusData = Status.Aktywny;
 				filtr.Data = DateTime.Today;
 			}
 
@@ -85,9 +85,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Remanent
 					// Null ids become -1, which fails the greater-than-zero test below.
 					filtr.IdMagazynu = DataGettingHelper.ToInt(row["ID_Magazynu"], -1);
 					filtr.IdMaterialu = DataGettingHelper.ToInt(row["ID_Materialu"], -1);
-					filtr.StatusData = Status.Uwzględniony;
-					filtr.StatusMagazyn = Status.Uwzględniony;
-					filtr.StatusMaterial = Status.Uwzględniony;
+					filtr.StatusData = Status.Aktywny;
+					filtr.StatusMagazyn = Status.Aktywny;
+					filtr.StatusMaterial = Status.Aktywny;
 				}
 			}
 
@@ -117,7 +117,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Remanent
 		public static void InitInventory(DateTime inventoryDate, int idMagazynu)
 		{
 			RemanentIlosci.ZapiszNowyRemanent(RemanentMagazynu.DajRemanent(idMagazynu, inventoryDate, null),
-					new CFiltrRemanent() { Data = inventoryDate, IdMagazynu = idMagazynu, StatusData = Status.Uwzględniony, StatusMagazyn = Status.Uwzględniony }, Guid.Empty);
+					new CFiltrRemanent() { Data = inventoryDate, IdMagazynu = idMagazynu, StatusData = Status.Aktywny, StatusMagazyn = Status.Aktywny }, Guid.Empty);
 		}
 	}
 }

@@ -209,9 +209,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.SchedulerEvents
 				filtr.DataDo = endTime.Date;
 				filtr.IdPodmiotu = idPodmiotu;
 				filtr.IdUzytkownika = idUzytkownika;
-				filtr.StatusDatyOdDo = Status.Uzywany;
-				filtr.StatusPodmiot = Status.Uzywany;
-				filtr.StatusUzytkownik = Status.Uzywany;
+				filtr.StatusDatyOdDo = Status.Aktywny;
+				filtr.StatusPodmiot = Status.Aktywny;
+				filtr.StatusUzytkownik = Status.Aktywny;
 
 				nav.SetFilter( filtr );
 
@@ -241,8 +241,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.SchedulerEvents
 						IdPodmiotu = idPodmiotu,
 						IdUzytkownika = idUzytkownika,
 						StatusDatyOdDo = Status.Nieuzywany,
-						StatusPodmiot = Status.Uzywany,
-						StatusUzytkownik = idUzytkownika > 0 ? Status.Uzywany : Status.Nieuzywany
+						StatusPodmiot = Status.Aktywny,
+						StatusUzytkownik = idUzytkownika > 0 ? Status.Aktywny : Status.Nieuzywany
 					} );
 
 				string rodzajtekst;

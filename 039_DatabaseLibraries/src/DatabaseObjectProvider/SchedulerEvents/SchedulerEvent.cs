@@ -157,9 +157,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.SchedulerEvents
                     DataDo = endTime.Date,
                     IdPodmiotu = idPodmiotu,
                     IdUzytkownika = idUzytkownika,
-                    StatusDatyOdDo = Status.Wlaczony,
-                    StatusPodmiot = Status.Wlaczony,
-                    StatusUzytkownik = Status.Wlaczony
+                    StatusDatyOdDo = Status.Aktywny,
+                    StatusPodmiot = Status.Aktywny,
+                    StatusUzytkownik = Status.Aktywny
                 });
                 var rows = from DataRow row in bdSchedulerEvents.FirstPage().Rows
                     select
@@ -181,9 +181,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.SchedulerEvents
                 {
                     IdPodmiotu = idPodmiotu,
                     IdUzytkownika = idUzytkownika,
-                    StatusDatyOdDo = Status.Wylaczony,
-                    StatusPodmiot = Status.Wlaczony,
-                    StatusUzytkownik = idUzytkownika > 0 ? Status.Wlaczony : Status.Wylaczony
+                    StatusDatyOdDo = Status.Off,
+                    StatusPodmiot = Status.Aktywny,
+                    StatusUzytkownik = idUzytkownika > 0 ? Status.Aktywny : Status.Off
                 });
                 string tabelaSkladowa;
                 // Maps the document kind to the TableName stored on linked events. An unmapped
