@@ -325,7 +325,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
                 StringBuilder idDok = new StringBuilder();
                 // Builds a comma list with no trailing comma. For example, 5, 8, 13 gives
                 // "5,8,13".
@@ -346,7 +346,7 @@ namespace DatabaseLibraries
             finally
             {
                 // Closes the connection even when the delete throws.
-                Disconnect();
+                CloseConnection();
             }
         }
 
@@ -358,7 +358,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
                 StringBuilder idDok = new StringBuilder();
                 for (int i = 0; i < idList.Count; i++)
                 {
@@ -374,7 +374,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
         }
 
@@ -386,7 +386,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
                 StringBuilder idDok = new StringBuilder();
                 for (int i = 0; i < idList.Count; i++)
                 {
@@ -402,7 +402,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
         }
 
@@ -414,7 +414,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
                 StringBuilder idDok = new StringBuilder();
                 for (int i = 0; i < idList.Count; i++)
                 {
@@ -430,7 +430,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
         }
 
@@ -442,7 +442,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
                 StringBuilder idDok = new StringBuilder();
                 for (int i = 0; i < idList.Count; i++)
                 {
@@ -458,7 +458,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
         }
 
@@ -470,7 +470,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
                 StringBuilder idDok = new StringBuilder();
                 for (int i = 0; i < idList.Count; i++)
                 {
@@ -486,7 +486,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
         }
 
@@ -498,7 +498,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
                 StringBuilder idDok = new StringBuilder();
                 for (int i = 0; i < idList.Count; i++)
                 {
@@ -514,7 +514,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
         }
     }

@@ -316,7 +316,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
                 StringBuilder idDok = new StringBuilder();
                 // For example, 3 and 9 become "3,9", with no trailing comma.
                 for (int i = 0; i < idList.Count; i++)
@@ -334,7 +334,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
         }
 
@@ -346,7 +346,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
                 StringBuilder idDok = new StringBuilder();
                 for (int i = 0; i < idList.Count; i++)
                 {
@@ -362,7 +362,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
         }
     }

@@ -48,7 +48,7 @@ namespace DatabaseLibraries
 			{
 				// Net and gross totals are summed from the document's lines, so this must run
 				// after the lines are saved or the header keeps the old values.
-				PolaczBaze();
+				OpenConnection();
 
 				// wyznaczamy sumaryczną wartość netto i brutto
 				m_Command.CommandText = string.Format(Tekst.A_CBD_51__SELECT_Sum_cmLR_FROM_DB_Dokumenty_WarehouseWIT_WHERE_ID_Dokumentu___0, id);
@@ -73,7 +73,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -94,7 +94,7 @@ namespace DatabaseLibraries
 		{						
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 
 				// Other methods replace SelectCommand with filtered queries. The unfiltered select
 				// is restored here so the fill below does not reuse the last filter.
@@ -118,7 +118,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -129,7 +129,7 @@ namespace DatabaseLibraries
 		{	
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 
 				// Restored for the same reason as in DajDokument. The returned view stays bound to
 				// m_DataSet, so edits made through it are what ZapiszZmiany saves.
@@ -142,7 +142,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -155,7 +155,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 
 				string zapytanie = String.Format(Tekst.A_CBD_51__SELECT_ID_WZ_FROM_DB_Dokumenty_WZ_WHERE_ID_Korekty_FS_0, idKorekty);
 
@@ -169,7 +169,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -182,7 +182,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 
 				string zapytanie = String.Format(Tekst.A_CBD_51__SELECT_ID_WZ_FROM_DB_Dokumenty_WZ_WHERE_ID_Korekty_FZ_0, idKorekty);
 
@@ -194,7 +194,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -207,7 +207,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 
 				// Single quotes are doubled because the value is placed inside a quoted literal in
 				// the query text. A null guid is passed on unchanged.
@@ -220,7 +220,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -231,7 +231,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 				
 				// Only documents with no invoice, correction or receipt link are returned. The
 				// query replaces SelectCommand, and it stays replaced after this method returns.
@@ -248,7 +248,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}		
 		
@@ -278,7 +278,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 
 				string zapytanie = string.Format(Tekst.A_CBD_51__WHERE_ID_FS__0__ORDER_BY__ID__DESC, idFaktury);
 				m_Adapter.SelectCommand = new SqlCommand(zapytanie, m_Connection);
@@ -290,7 +290,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -302,7 +302,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 
 				string zapytanie = string.Format(Tekst.A_CBD_51__WHERE_ID_Paragonu__0__ORDER_BY__ID__DESC, idParagonu);
 				m_Adapter.SelectCommand = new SqlCommand(zapytanie, m_Connection);
@@ -314,7 +314,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -326,7 +326,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 
 				string zapytanie = string.Format(Tekst.A_CBD_51__WHERE_ID_FSKorekta__0__ORDER_BY__ID__DESC, idKorekty);
 				m_Adapter.SelectCommand = new SqlCommand(zapytanie, m_Connection);
@@ -338,7 +338,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -350,7 +350,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 
 				string zapytanie = string.Format(Tekst.A_CBD_51__WHERE_ID_FZKorekta__0__ORDER_BY__ID__DESC, idKorekty);
 				m_Adapter.SelectCommand = new SqlCommand(zapytanie, m_Connection);
@@ -362,7 +362,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -375,7 +375,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 
 				string zapytanie = string.Format(Tekst.A_CBD_51__SELECT_COUNT_ID_FROM_DB_DOKUMENTY_WZ_WHERE_ID_FSKorekta___0, idKorekty);
 				m_Command.CommandText = zapytanie;
@@ -385,7 +385,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -398,7 +398,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 
 				string zapytanie = string.Format(Tekst.A_CBD_51__SELECT_COUNT_ID_FROM_DB_DOKUMENTY_WZ_WHERE_ID_FZKorekta___0, idKorekty);
 				m_Command.CommandText = zapytanie;
@@ -407,7 +407,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -419,7 +419,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 
 				string zapytanie = string.Format(Tekst.A_CBD_51__UPDATE_DB_Dokumenty_WZ_SET_ID_FS_NULL_WHERE_ID___0, idWZ);
 				m_Command.CommandText = zapytanie;
@@ -427,7 +427,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -446,7 +446,7 @@ namespace DatabaseLibraries
 					return;
 				}
 
-				PolaczBaze();
+				OpenConnection();
 				// Builds the comma-separated ID list, e.g. [3, 7, 12] gives "3,7,12".
 				StringBuilder inClause = new StringBuilder();
 				for (int i = 0; i < idList.Count; ++i)
@@ -475,7 +475,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -494,7 +494,7 @@ namespace DatabaseLibraries
 					return;
 				}
 
-				PolaczBaze();
+				OpenConnection();
 				StringBuilder inClause = new StringBuilder();
 				for (int i = 0; i < idList.Count; ++i)
 				{
@@ -521,7 +521,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -534,7 +534,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 
 				// idWZ is argument 0 and the flag is argument 1, written as 1 or 0. Their place in
 				// the query is set by the resource text.
@@ -544,7 +544,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -556,7 +556,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 
 				// Returning ordered quantities and deleting the lines happen in one transaction,
 				// so either both are applied or neither is.
@@ -637,7 +637,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -651,7 +651,7 @@ namespace DatabaseLibraries
 			// returns ordered quantities and deletes the lines, all in one transaction.
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 				
 				using (SqlTransaction t = m_Connection.BeginTransaction(Tekst.A_CBD_51__TRANSAKCJA))
 				{
@@ -729,7 +729,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -743,7 +743,7 @@ namespace DatabaseLibraries
 			// the lines are changed.
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 				
 				using (SqlTransaction t = m_Connection.BeginTransaction(Tekst.A_CBD_51__TRANSAKCJA))
 				{
@@ -805,7 +805,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -818,7 +818,7 @@ namespace DatabaseLibraries
 			// Works like UsunWZDoKorektyFakturySprzedazy but matches the purchase correction link.
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 				
 				using (SqlTransaction t = m_Connection.BeginTransaction(Tekst.A_CBD_51__TRANSAKCJA))
 				{
@@ -880,7 +880,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -894,7 +894,7 @@ namespace DatabaseLibraries
 			// quantities and deletes the lines, all in one transaction.
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 				
 				using (SqlTransaction t = m_Connection.BeginTransaction(Tekst.A_CBD_51__TRANSAKCJA))
 				{
@@ -967,7 +967,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -980,7 +980,7 @@ namespace DatabaseLibraries
 			// Uses the same statements in the same order as UsunWZDoFakturySprzedazy.
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 
 				using (SqlTransaction t = m_Connection.BeginTransaction(Tekst.A_CBD_51__TRANSAKCJA))
 				{
@@ -1056,7 +1056,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -1070,7 +1070,7 @@ namespace DatabaseLibraries
 				// With no pending changes the connection is never opened.
 				if (m_DataSet.HasChanges())
 				{
-					PolaczBaze();
+					OpenConnection();
 
 					// Update runs on the copy returned by GetChanges. Anything the adapter writes
 					// back into rows lands in that copy, not in m_DataSet.
@@ -1088,7 +1088,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 	}

@@ -48,7 +48,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 				m_Command.CommandText = string.Format(Tekst.A_CBD_51__SELECT_IDMaterialuiZnaleziono_FROM__0_WHERE_ID_WE___1, Tekst.A_CBD_51__DB_Dokumenty_WZ_Wiersz, idWWZ);
 				Object wynik = m_Command.ExecuteScalar();
 				// Returns 0 both when no line matches and when the column is NULL.
@@ -56,7 +56,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 		
@@ -86,7 +86,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 
 				m_DataSet.Clear();
 				// The parameter is not set here, so the fill reuses the ID from the previous call.
@@ -104,7 +104,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -116,7 +116,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 
 				m_Adapter.SelectCommand.Parameters[Tekst.A_CBD_51__ID].Value = idWZ;
 
@@ -127,7 +127,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -139,7 +139,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 
 				m_DataSet.Clear();
 				int idWZ = 0;
@@ -165,7 +165,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}		
 		
@@ -177,7 +177,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				PolaczBaze();
+				OpenConnection();
 
 				// The delete goes straight to the server; rows already loaded in m_DataSet still
 				// hold the deleted line.
@@ -186,7 +186,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 
@@ -199,7 +199,7 @@ namespace DatabaseLibraries
 			{
 				if (m_DataSet.HasChanges())
 				{
-					PolaczBaze();
+					OpenConnection();
 
 					m_Adapter.Update(m_DataSet.GetChanges(), Tekst.A_CBD_51__DB_Dokumenty_WZ_Wiersz);
 					m_DataSet.AcceptChanges();
@@ -212,7 +212,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 	}

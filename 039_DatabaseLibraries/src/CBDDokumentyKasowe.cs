@@ -28,7 +28,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-                PolaczBaze();
+                OpenConnection();
                 // Current balance per group, keyed by the upper-case group name. It is seeded with
                 // opening balances, then updated row by row.
                 Dictionary<string, double> plyty = new Dictionary<string, double>();
@@ -161,7 +161,7 @@ namespace DatabaseLibraries
 				// and would otherwise carry these dates into later calls.
 				if (m_Command != null) m_Command.Parameters.Clear();
 				if (m_Adapter != null && m_Adapter.SelectCommand != null) m_Adapter.SelectCommand.Parameters.Clear();
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 

@@ -31,7 +31,7 @@ namespace DatabaseLibraries
 			{
 				// The connection is opened here and closed in finally, so a failed Fill still
 				// disconnects.
-				Connect();
+				OpenConnection();
 				m_DataSet.Clear();
 
 				// The CTE merges five sources under the labels PW, PM, PMH, WW and PMW. The loop
@@ -181,7 +181,7 @@ namespace DatabaseLibraries
 			finally
 			{
 				// Disconnect runs even when Fill throws, so the connection is never left open.
-				Disconnect();
+				CloseConnection();
 			}
 		}
 
@@ -196,7 +196,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				Connect();
+				OpenConnection();
 				m_DataSet.Clear();
 
 				// Here TrzeciOrder is the warehouse's Kolejnosc and CzwartyOrder is SecondOrder,
@@ -342,7 +342,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				Disconnect();
+				CloseConnection();
 			}
 		}
 
@@ -474,7 +474,7 @@ namespace DatabaseLibraries
 
 			try
 			{
-				Connect();
+				OpenConnection();
 
 				m_DataSet.Clear();
 
@@ -692,7 +692,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				Disconnect();
+				CloseConnection();
 			}
 		}
         #endregion
@@ -807,7 +807,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				Disconnect();
+				CloseConnection();
 			}
 		}
 

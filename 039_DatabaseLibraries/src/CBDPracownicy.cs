@@ -39,7 +39,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
                 GetDataset();
                 // Sorted by databaseName, then displayField. The view reads from m_DataSet, which
                 // the next fill clears.
@@ -48,7 +48,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
         }
 
@@ -56,7 +56,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
                 // The select text is replaced on every call. The id is an int, so it is
                 // concatenated directly.
                 adpt.SelectCommand.CommandText = "select * from %TABLENAME% where " + Pracownik.idFieldName + "=" +
@@ -79,14 +79,14 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
         }
 
         private void GetDataset()
         {
             m_DataSet.Clear();
-            Connect();
+            OpenConnection();
             m_Adapter.Fill(m_DataSet, Pracownik.nazwaTabeli);
 
             // Wybor is an empty-string column added by the select, and it is made read-only after
@@ -184,14 +184,14 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
                 GetDataset();
                 m_NewRow = m_DataSet.Tables[tableName].NewRow();
                 return m_NewRow;
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
         }
 
@@ -199,7 +199,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
                 GetDataset();
                 // Select returns an empty array when the id is missing, so [0] throws and the
                 // error is reported as a missing id. Any other failure here is reported the same
@@ -213,7 +213,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
         }
 
@@ -225,12 +225,12 @@ namespace DatabaseLibraries
                 // filter set by the other overload.
                 m_Adapter.SelectCommand = new SqlCommand(sqlCommandString, m_Connection);
                 m_Adapter.SelectCommand.CommandTimeout = m_Command.CommandTimeout;
-                Connect();
+                OpenConnection();
                 GetDataset();
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
             return m_DataSet.Tables[tableName];
         }
@@ -246,12 +246,12 @@ namespace DatabaseLibraries
                 var adapter = m_Adapter.SelectCommand;
                 adapter.CommandTimeout = m_Command.CommandTimeout;
 
-                Connect();
+                OpenConnection();
                 GetDataset();
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
             return m_DataSet.Tables[tableName];
         }
@@ -269,7 +269,7 @@ namespace DatabaseLibraries
                 }
                 if (m_DataSet.HasChanges())
                 {
-                    Connect();
+                    OpenConnection();
                     var datasetChanges = m_DataSet.GetChanges();
                     if (datasetChanges != null)
                     {
@@ -290,7 +290,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
         }
 
@@ -542,7 +542,7 @@ namespace DatabaseLibraries
             try
             {
                 var list = new List<DataIdIlosc>();
-                Connect();
+                OpenConnection();
                 // Only rows with Rozchod = 0 are collected here, whereas CzyMoznaUsunacPZ takes
                 // every row of the document.
                 m_Command.CommandText = string.Format(
@@ -563,7 +563,7 @@ namespace DatabaseLibraries
                 }
                 // The connection is released before the loop because each check below connects and
                 // disconnects on its own.
-                Disconnect();
+                CloseConnection();
                 // The first row whose removal would drive stock below zero ends the check with
                 // false. A document with no rows returns true.
                 foreach (var item in list)
@@ -577,7 +577,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
         }
 
@@ -604,7 +604,7 @@ namespace DatabaseLibraries
             try
             {
                 var list = new List<DataIdIlosc>();
-                Connect();
+                OpenConnection();
                 m_Command.CommandText = "select Data, IDMaterialu, Ilosc  from MagazynWMMM where IDMM = " + idPZ;
                 using (var sqlDataReader = m_Command.ExecuteReader())
                 {
@@ -621,7 +621,7 @@ namespace DatabaseLibraries
                     sqlDataReader.Close();
                 }
                 // Released before the loop for the same reason as in CzyMoznaUsunacPW.
-                Disconnect();
+                CloseConnection();
                 foreach (var item in list)
                 {
                     if (!CzyMoznaUsunacPZ(item.IdMagazynu, item.IdMaterialu, item.Ilosc, item.Data))
@@ -633,7 +633,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
         }
 
@@ -771,7 +771,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
                 // The sums filter with "< @data" set to midnight of the following day, so every
                 // movement stamped at any time on the given day is included.
                 var date = data.Date.AddDays(1.0);
@@ -883,7 +883,7 @@ namespace DatabaseLibraries
                 // Parameters are cleared even on failure, so the shared command does not carry
                 // @data, @idMaterialu and @idMagazynu into the next caller.
                 m_Command.Parameters.Clear();
-                Disconnect();
+                CloseConnection();
             }
         }
 
@@ -909,7 +909,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
                 using (var sqlTransaction = m_Connection.BeginTransaction("__rozch"))
                 {
                     try
@@ -1007,7 +1007,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
         }
     }

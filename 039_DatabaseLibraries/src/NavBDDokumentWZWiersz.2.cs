@@ -197,7 +197,7 @@ namespace DatabaseLibraries
             // even when either one throws.
             try
             {
-                Connect();
+                OpenConnection();
                 m_Command.CommandText = string.Format(a(-602189831), TableName, idDokumentu);
                 m_Command.ExecuteNonQuery();
                 // This second statement runs only after the first has succeeded; if the first
@@ -207,7 +207,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
         }
 

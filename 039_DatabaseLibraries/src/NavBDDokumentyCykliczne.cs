@@ -118,7 +118,7 @@ namespace DatabaseLibraries
             {
                 // Both deletes share this connection. The finally block disconnects even when a
                 // delete throws.
-                Connect();
+                OpenConnection();
 
                 m_Command.CommandText = string.Format("DELETE FROM {0} WHERE DWZ_DWId={1}", TableName, idDokumentu);
                 m_Command.ExecuteNonQuery();
@@ -129,7 +129,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
         }
 

@@ -309,7 +309,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				Connect();
+				OpenConnection();
 				using (SqlTransaction trans = m_Connection.BeginTransaction("UstawDoZaplaty"))
 				{
 					m_Command.Transaction = trans;
@@ -368,7 +368,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				Disconnect();
+				CloseConnection();
 			}
 		}
 
@@ -399,7 +399,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				Connect();
+				OpenConnection();
 				int numer = -1;
 				Guid linia = Guid.Empty;
 				using (SqlDataReader reader = ExecuteReader($"SELECT IDLiniiNumeracji, GUIDPlatnosciWtyczki FROM BDFakturyProformy WHERE ID = {idFaktury}"))
@@ -427,7 +427,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				Disconnect();
+				CloseConnection();
 			}
 		}
 
@@ -440,7 +440,7 @@ namespace DatabaseLibraries
 			int idFaktury;
 			try
 			{
-				Connect();
+				OpenConnection();
 				using (SqlTransaction trans = m_Connection.BeginTransaction("UtworzNowaFakture"))
 				{
 					m_Command.Transaction = trans;
@@ -482,7 +482,7 @@ namespace DatabaseLibraries
 
 			try
 			{
-				Connect();
+				OpenConnection();
 				m_Command.CommandText = string.Format(@"select ID FROM BDplanKont WHERE IDpodmiotu = 
 										(select ID from bdpodmioty where idpodmiotnadrzedny=0) AND IDPlanKont = 
 										(select IDPodmiotu FROM BDNumeracja WHERE ID ={0}) AND 
@@ -509,7 +509,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				Disconnect();
+				CloseConnection();
 			}
 		}
 	}

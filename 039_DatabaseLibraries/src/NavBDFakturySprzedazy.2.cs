@@ -441,7 +441,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                OpenConn();
+                OpenConnection();
 
                 // The reads and the final UPDATE run in one named transaction. The save point name
                 // has to match the one passed to Rollback below.
@@ -526,7 +526,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                CloseConn();
+                CloseConnection();
             }
         }
 
@@ -592,7 +592,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                OpenConn();
+                OpenConnection();
 
                 int idPodmitu = -1;
                 Guid GUIDLinii = Guid.Empty;
@@ -624,7 +624,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                CloseConn();
+                CloseConnection();
             }
         }
 
@@ -648,7 +648,7 @@ namespace DatabaseLibraries
             int nowyIdFaktury;
             try
             {
-                OpenConn();
+                OpenConnection();
 
                 using (SqlTransaction transaction = m_Connection.BeginTransaction("UtworzNowa"))
                 {
@@ -789,7 +789,7 @@ namespace DatabaseLibraries
 
             try
             {
-                OpenConn();
+                OpenConnection();
 
                 // This reads the numbering id of any invoice still left on the same issuer and
                 // numbering line.
@@ -817,7 +817,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                CloseConn();
+                CloseConnection();
             }
         }
     }

@@ -283,7 +283,7 @@ namespace DatabaseLibraries
             {
                 // All reads and the update run in one transaction, so the stored remaining amount
                 // matches the sums it was computed from.
-                Connect();
+                OpenConnection();
                 this.Command.Transaction = this.Connection.BeginTransaction("UstawDoZaplaty");
 
                 this.Command.CommandText = string.Format("SELECT sum(" + BaseClasses.Consts.KorektaFZ.ColumnNameWartoscBrutto + ") FROM " +
@@ -368,7 +368,7 @@ namespace DatabaseLibraries
                 // transaction.
                 this.Command.Parameters.Clear();
                 this.Command.Transaction = null;
-                Disconnect();
+                CloseConnection();
             }
         }
 
@@ -396,7 +396,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
                 // Every delete runs in one transaction, so a correction and its linked records are
                 // removed together or not at all.
                 this.Command.Transaction = this.Connection.BeginTransaction("UsunKorekte");
@@ -435,7 +435,7 @@ namespace DatabaseLibraries
             {
                 this.Command.Parameters.Clear();
                 this.Command.Transaction = null;
-                Disconnect();
+                CloseConnection();
             }
         }
 
@@ -465,7 +465,7 @@ namespace DatabaseLibraries
             SqlTransaction tr;
             try
             {
-                Connect();
+                OpenConnection();
 
                 // UPDLOCK on the read keeps the rows it scanned locked until commit. A concurrent
                 // create therefore waits instead of reading the same highest id.
@@ -510,7 +510,7 @@ namespace DatabaseLibraries
             finally
             {
                 this.m_Command.Parameters.Clear();
-                Disconnect();
+                CloseConnection();
             }
 
             // The row is read after commit on a fresh connection, so it includes the values the
@@ -525,7 +525,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
                 // The paid amount is gross value minus the settlement total. For example, 120
                 // gross and 50 settled give 70. Missing sums count as 0.
                 this.Command.CommandText = string.Format("SELECT sum(" + BaseClasses.Consts.KorektaFZ.ColumnNameWartoscBrutto + ") FROM " +
@@ -543,7 +543,7 @@ namespace DatabaseLibraries
             {
                 // The connection is always closed, even when a query throws. Exceptions still
                 // reach the caller.
-                Disconnect();
+                CloseConnection();
             }
         }
     }

@@ -240,7 +240,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
 
                 Command.Transaction = Connection.BeginTransaction("USTAW DO ZAPLATY");
 
@@ -313,7 +313,7 @@ namespace DatabaseLibraries
                 Command.Parameters.Clear();
                 Command.Transaction = null;
 
-                Disconnect();
+                CloseConnection();
             }
         }
 
@@ -342,7 +342,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
 
                 Command.Transaction = Connection.BeginTransaction("USUN KOREKTE");
 
@@ -372,7 +372,7 @@ namespace DatabaseLibraries
                 Command.Parameters.Clear();
                 Command.Transaction = null;
 
-                Disconnect();
+                CloseConnection();
             }
         }
 
@@ -398,7 +398,7 @@ namespace DatabaseLibraries
 
             try
             {
-                Connect();
+                OpenConnection();
 
                 using (SqlTransaction transakcja = m_Connection.BeginTransaction("UTWORZNOWAKOREKTE"))
                 {
@@ -441,7 +441,7 @@ namespace DatabaseLibraries
             {
                 m_Command.Parameters.Clear();
 
-                Disconnect();
+                CloseConnection();
             }
 
             // Read back in a separate query after disconnecting, so that the defaults filled in by
@@ -458,7 +458,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
 
                 Command.CommandText = string.Format("SELECT SUM(wartosc_brutto) FROM Korekty_faktur_pozycje_zakupu WHERE dokument_id = {0}", idKorekty);
                 decimal powinnoBycSprzedane = DataGettingHelper.ToDecimalRounded(Command.ExecuteScalar());
@@ -470,7 +470,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
         }
     }

@@ -113,7 +113,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				PodlaczBaze();
+				OpenConnection();
 
 				// Both deletes share one transaction, so the mail and its attachments are removed
 				// together or not at all.
@@ -140,7 +140,7 @@ namespace DatabaseLibraries
 				// a commit or an exception.
 				m_Command.Transaction = null;
 
-				OdlaczBaze();
+				CloseConnection();
 			}
 		}
 

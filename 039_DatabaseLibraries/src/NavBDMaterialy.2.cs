@@ -288,7 +288,7 @@ namespace DatabaseLibraries
 			var wasUsed = false;
 			try
 			{
-				PodlaczBaze();
+				OpenConnection();
 				using (var reader = ExecuteReader(query))
 				{
 					while (reader.Read())
@@ -304,7 +304,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				OdlaczBaze();
+				CloseConnection();
 			}
 
 			return wasUsed;

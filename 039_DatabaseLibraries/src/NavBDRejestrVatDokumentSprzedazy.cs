@@ -126,7 +126,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
                 // The lines and rate summaries are deleted before the header. All three deletes
                 // share one transaction, so either the whole document goes or none of it does.
                 m_Command.Parameters.Clear();
@@ -147,7 +147,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
         }
 

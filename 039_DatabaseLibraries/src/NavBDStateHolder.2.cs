@@ -165,7 +165,7 @@ namespace DatabaseLibraries
 
         try
         {
-          Connect();
+          OpenConnection();
 
           m_Command.CommandText = m.a(-602077932) +
                                   TableName +
@@ -184,14 +184,14 @@ namespace DatabaseLibraries
           {
             // The connection is closed before SetNotAtomic, because that call uses the same
             // command and connection. The finally block then disconnects a second time.
-            Disconnect();
+            CloseConnection();
 
             SetNotAtomic(klucz, defaultValue);
           }
         }
         finally
         {
-          Disconnect();
+          CloseConnection();
         }
 
         return value;
