@@ -25,15 +25,27 @@ namespace Dalbeno.PrestaShop.Client.ApiClient
         public System.Linq.ParallelExecutionMode ParallelExecutionMode { get; set; }
     }
 
-    /// <summary>An error answer of the webservice (its errors/error messages) or an HTTP failure.</summary>
-    public class PrestaShopException : Exception
+    /// <summary>A request the webservice refused (with its errors/error messages) or whose answer is not its XML.</summary>
+    public class RequestFailedException : Exception
     {
+        public string HttpMethod { get; }
+        public string Url { get; }
         public HttpStatusCode? StatusCode { get; }
 
-        public PrestaShopException(string message, HttpStatusCode? statusCode, Exception inner = null) : base(message, inner)
+        public RequestFailedException(string message, string httpMethod, string url, HttpStatusCode? statusCode, Exception inner = null)
+            : base(message, inner)
         {
+            HttpMethod = httpMethod;
+            Url = url;
             StatusCode = statusCode;
         }
+    }
+
+    /// <summary>A product's state field: 0 is a product the back office has not saved yet (no names to read).</summary>
+    public enum ProductState : uint
+    {
+        Untranslatable = 0,
+        Saved = 1
     }
 
     public enum CountryIsoCode
@@ -91,7 +103,7 @@ namespace Dalbeno.PrestaShop.Client.ApiClient
             var isoCode = IsoCode(country);
             var found = Countries.Search("display=[id,iso_code]&filter[iso_code]=[" + isoCode + "]").FirstOrDefault();
             if (found == null)
-                throw new PrestaShopException($"The shop has no country {isoCode}.", null);
+                throw new RequestFailedException($"The shop has no country {isoCode}.", "GET", "countries", null);
             return found.Id;
         }
 
@@ -135,19 +147,19 @@ namespace Dalbeno.PrestaShop.Client.ApiClient
             try
             {
                 using (var response = (HttpWebResponse)request.GetResponse())
-                    return Parse(response, url);
+                    return Parse(response, method, url);
             }
             catch (WebException e) when (e.Response is HttpWebResponse response)
             {
                 XElement answer = null;
-                try { answer = Parse(response, url); } catch (PrestaShopException) { }
+                try { answer = Parse(response, method, url); } catch (RequestFailedException) { }
                 var messages = answer?.Descendants("error").Select(x => (string)x.Element("message")).Where(m => !string.IsNullOrEmpty(m)).ToList();
                 var text = messages != null && messages.Any() ? string.Join("; ", messages) : e.Message;
-                throw new PrestaShopException($"{method} {path}: {(int)response.StatusCode} {text}", response.StatusCode, e);
+                throw new RequestFailedException($"{method} {path}: {(int)response.StatusCode} {text}", method, url, response.StatusCode, e);
             }
         }
 
-        private static XElement Parse(HttpWebResponse response, string url)
+        private static XElement Parse(HttpWebResponse response, string method, string url)
         {
             using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
             {
@@ -158,7 +170,7 @@ namespace Dalbeno.PrestaShop.Client.ApiClient
                 }
                 catch (System.Xml.XmlException e)
                 {
-                    throw new PrestaShopException($"The answer of {url} is not the webservice's XML.", response.StatusCode, e);
+                    throw new RequestFailedException($"The answer of {url} is not the webservice's XML.", method, url, response.StatusCode, e);
                 }
             }
         }

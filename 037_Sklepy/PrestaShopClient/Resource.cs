@@ -63,7 +63,7 @@ namespace Dalbeno.PrestaShop.Client.ApiClient
         {
             var element = root.Element(ElementName);
             if (element == null)
-                throw new PrestaShopException($"The answer of {Name} holds no {ElementName}.", null);
+                throw new RequestFailedException($"The answer of {Name} holds no {ElementName}.", "GET", Name, null);
             return XmlMapper.Read<T>(element);
         }
     }

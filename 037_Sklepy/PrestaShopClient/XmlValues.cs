@@ -35,6 +35,7 @@ namespace Dalbeno.PrestaShop.Client
         public static implicit operator XmlUInt(uint value) => new XmlUInt { Value = value };
         public static implicit operator uint(XmlUInt value) => value?.Value ?? 0;
         public static implicit operator int(XmlUInt value) => (int)(value?.Value ?? 0);
+        public static implicit operator XmlUInt(ApiClient.ProductState value) => (uint)value;
         public static bool operator ==(XmlUInt a, XmlUInt b) => a is null ? b is null : a.Equals(b);
         public static bool operator !=(XmlUInt a, XmlUInt b) => !(a == b);
     }
