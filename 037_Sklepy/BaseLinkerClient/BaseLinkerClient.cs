@@ -9,11 +9,13 @@ using Newtonsoft.Json.Serialization;
 
 namespace Dalbeno.BaseLinker.Client
 {
+    /// <summary>
+    /// The kind of token the callers hold. BaseLinker's public API knows one way to pass it, the X-BLToken
+    /// header, so both kinds are sent there.
+    /// </summary>
     public enum AuthTokenType
     {
-        /// <summary>The token goes in the X-BLToken header.</summary>
         BlTokenType,
-        /// <summary>The token goes in the X-RBToken header.</summary>
         RbTokenType
     }
 
@@ -22,9 +24,9 @@ namespace Dalbeno.BaseLinker.Client
         /// <summary>The API address the requests are posted to, e.g. https://api.baselinker.com/connector.php.</summary>
         public string Uri { get; set; }
         public string Token { get; set; }
+        /// <summary>Held for the callers; the public API takes no developer id.</summary>
         public string DeveloperId { get; set; }
         public AuthTokenType AuthTokenType { get; set; }
-        public TimeSpan Timeout { get; set; } = TimeSpan.FromMinutes(2);
     }
 
     /// <summary>The fields every answer carries: status "SUCCESS" or "ERROR" with its code and message.</summary>
@@ -58,6 +60,7 @@ namespace Dalbeno.BaseLinker.Client
             Converters = { new LenientBoolConverter() }
         };
 
+        private static readonly TimeSpan Timeout = TimeSpan.FromMinutes(2);
         private readonly BaseLinkerOptions m_Options;
 
         protected BaseLinkerApi(BaseLinkerOptions options)
@@ -77,8 +80,8 @@ namespace Dalbeno.BaseLinker.Client
             var request = (HttpWebRequest)WebRequest.Create(m_Options.Uri.Trim());
             request.Method = "POST";
             request.ContentType = "application/x-www-form-urlencoded";
-            request.Timeout = (int)m_Options.Timeout.TotalMilliseconds;
-            request.Headers[m_Options.AuthTokenType == AuthTokenType.RbTokenType ? "X-RBToken" : "X-BLToken"] = m_Options.Token;
+            request.Timeout = (int)Timeout.TotalMilliseconds;
+            request.Headers["X-BLToken"] = m_Options.Token;
             request.ContentLength = body.Length;
             using (var stream = request.GetRequestStream())
                 stream.Write(body, 0, body.Length);

@@ -16,6 +16,6 @@ namespace Dalbeno.PrestaShop.Client.Helpers
     {
         /// <summary>A deep copy, made through the model's XML.</summary>
         public static ProductModel Clone(this ProductModel product) =>
-            XmlMapper.Read<ProductModel>(XmlMapper.Write(product, "product"));
+            XmlMapper.Read<ProductModel>(XmlMapper.Write(product, "product", wire: false));
     }
 }

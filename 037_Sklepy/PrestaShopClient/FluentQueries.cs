@@ -46,7 +46,7 @@ namespace Dalbeno.PrestaShop.Client.FluentQueries
             if (names.Any(m => m.Expression is MemberExpression))
                 m_Parameters.Display = "full";
             else
-                m_Parameters.Display = "[" + string.Join(",", names.Where(m => !m.Member.IsDefined(typeof(System.Xml.Serialization.XmlIgnoreAttribute), true))
+                m_Parameters.Display = "[" + string.Join(",", names.Where(m => !m.Member.IsDefined(typeof(System.Xml.Serialization.XmlIgnoreAttribute), true) && !m.Member.IsDefined(typeof(TaxIncludedPriceAttribute), true))
                     .Select(m => XmlMapper.ElementName(m.Member)).Distinct()) + "]";
             return this;
         }

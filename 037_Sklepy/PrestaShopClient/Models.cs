@@ -1,6 +1,7 @@
 // Written from its callers in 037_Sklepy: the maker's PrestaShop client library is not in the first commit.
 // The records of the webservice's XML that the program reads and writes, with only the fields it uses.
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Xml.Serialization;
 
 namespace Dalbeno.PrestaShop.Client.ApiClient
@@ -21,12 +22,14 @@ namespace Dalbeno.PrestaShop.Client.ApiClient
         public ProductModelLinkRewrite LinkRewrite { get; set; }
         public string Ean13 { get; set; }
         public string Reference { get; set; }
+        /// <summary>Read only in the webservice: read, never sent.</summary>
+        [ReadOnly(true)]
         public string ManufacturerName { get; set; }
         public XmlDecimal Weight { get; set; }
         [XmlElement("price")]
         public XmlDecimal NetPrice { get; set; }
-        /// <summary>Not a field of the webservice: the program's own value, never sent.</summary>
-        [XmlIgnore]
+        /// <summary>The price with tax as the shop computes it (read through price[gross_price][use_tax]=1), never sent.</summary>
+        [XmlElement("gross_price"), TaxIncludedPrice]
         public XmlDecimal GrossPrice { get; set; }
         public XmlDecimal WholesalePrice { get; set; }
         public XmlDateTime DateUpd { get; set; }
@@ -155,8 +158,8 @@ namespace Dalbeno.PrestaShop.Client.ApiClient
         public XmlDecimal Weight { get; set; }
         [XmlElement("price")]
         public XmlDecimal NetPrice { get; set; }
-        /// <summary>Not a field of the webservice: the program's own value, never sent.</summary>
-        [XmlIgnore]
+        /// <summary>The price with tax as the shop computes it (read through price[gross_price][use_tax]=1), never sent.</summary>
+        [XmlElement("gross_price"), TaxIncludedPrice]
         public XmlDecimal GrossPrice { get; set; }
         public XmlDecimal WholesalePrice { get; set; }
         public CombinationModelAssociations Associations { get; set; }

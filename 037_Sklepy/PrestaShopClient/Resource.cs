@@ -27,12 +27,12 @@ namespace Dalbeno.PrestaShop.Client.ApiClient
         public FilterBuilder<T> With(Expression<Func<T, object>> field) => new Query<T>(this).AndWith(field);
 
         /// <summary>The records of a query string of the webservice's own syntax, e.g. "display=full&amp;filter[deleted]=[0]".</summary>
-        public List<T> Search(string query) => ReadList(Client.Send("GET", Name + "?" + query));
+        public List<T> Search(string query) => ReadList(Client.Send("GET", Name + "?" + query + XmlMapper.PriceParameters(typeof(T))));
 
         /// <summary>Every record's id (the plain list, without display).</summary>
         public List<T> GetIdList() => ReadList(Client.Send("GET", Name));
 
-        public T Get(uint id) => ReadOne(Client.Send("GET", Name + "/" + id));
+        public T Get(uint id) => ReadOne(Client.Send("GET", Name + "/" + id + "?" + XmlMapper.PriceParameters(typeof(T)).TrimStart('&')));
 
         /// <summary>The shop's blank record (schema=blank), a template for a new one.</summary>
         public T New() => ReadOne(Client.Send("GET", Name + "?schema=blank"));
@@ -48,7 +48,7 @@ namespace Dalbeno.PrestaShop.Client.ApiClient
                 Client.Send("PUT", Name, Document(list));
         }
 
-        internal List<T> Find(SearchParameters parameters) => ReadList(Client.Send("GET", Name + "?" + parameters.ToQueryString()));
+        internal List<T> Find(SearchParameters parameters) => ReadList(Client.Send("GET", Name + "?" + parameters.ToQueryString() + XmlMapper.PriceParameters(typeof(T))));
 
         private XElement Document(IEnumerable<T> models) =>
             new XElement("prestashop", models.Select(m => XmlMapper.Write(m, ElementName)));

@@ -15,10 +15,24 @@ namespace Dalbeno.PrestaShop.Client.ApiClient
     /// snake_case (DateUpd: date_upd) unless [XmlElement] names it; [XmlAttribute] and [XmlText] mark the
     /// id attribute and text of a language entry, [XmlIgnore] keeps a property off the wire. A List&lt;T&gt;
     /// property holds the repeated child elements of its name (associations: categories/category).
-    /// Empty properties (null) are not written.
+    /// Empty properties (null), read-only fields and prices with tax are not written.
     /// </summary>
+    /// <summary>Marks a price with tax that the shop computes on reading (price[alias][use_tax]=1); it is never sent.</summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public sealed class TaxIncludedPriceAttribute : Attribute
+    {
+    }
+
     internal static class XmlMapper
     {
+        /// <summary>The query parameters that ask the shop for the type's prices with tax.</summary>
+        public static string PriceParameters(Type type) =>
+            string.Concat(Mapped(type).Where(p => p.IsDefined(typeof(TaxIncludedPriceAttribute)))
+                .Select(p => "&price[" + ElementName(p) + "][use_tax]=1"));
+
+        private static bool Sent(PropertyInfo property) =>
+            !property.IsDefined(typeof(TaxIncludedPriceAttribute)) && !(property.GetCustomAttribute<System.ComponentModel.ReadOnlyAttribute>()?.IsReadOnly ?? false);
+
         public static string ElementName(MemberInfo member)
         {
             var element = member.GetCustomAttribute<XmlElementAttribute>();
@@ -64,6 +78,12 @@ namespace Dalbeno.PrestaShop.Client.ApiClient
                     continue;
                 }
                 var child = element.Elements().FirstOrDefault(e => e.Name.LocalName == name);
+                if (child == null && IsList(property.PropertyType, out _))
+                {
+                    // A container with no items (<categories/>) reads as an empty list.
+                    property.SetValue(result, Activator.CreateInstance(property.PropertyType));
+                    continue;
+                }
                 if (child == null)
                 {
                     // A list of ids (no display) gives the id as an attribute.
@@ -87,12 +107,13 @@ namespace Dalbeno.PrestaShop.Client.ApiClient
             return result;
         }
 
-        public static XElement Write(object value, string name)
+        /// <summary>The element of a value; with wire false every field is written (a copy, not a request).</summary>
+        public static XElement Write(object value, string name, bool wire = true)
         {
             var element = new XElement(name);
             if (value is string text) { element.Value = text; return element; }
             if (value is IXmlValue xmlValue) { element.Value = xmlValue.Text; return element; }
-            foreach (var property in Mapped(value.GetType()))
+            foreach (var property in Mapped(value.GetType()).Where(p => !wire || Sent(p)))
             {
                 var propertyValue = property.GetValue(value);
                 if (propertyValue == null) continue;
@@ -103,9 +124,9 @@ namespace Dalbeno.PrestaShop.Client.ApiClient
                     element.SetAttributeValue(propertyName, propertyValue);
                 else if (IsList(property.PropertyType, out _))
                     foreach (var item in (IEnumerable)propertyValue)
-                        element.Add(Write(item, propertyName));
+                        element.Add(Write(item, propertyName, wire));
                 else
-                    element.Add(Write(propertyValue, propertyName));
+                    element.Add(Write(propertyValue, propertyName, wire));
             }
             return element;
         }

@@ -73,7 +73,8 @@ namespace Dalbeno.PrestaShop.Client
         public const string Format_ = "yyyy-MM-dd HH:mm:ss";
         protected override DateTime Parse(string text) =>
             text.StartsWith("0000-00-00") ? DateTime.MinValue : DateTime.Parse(text, CultureInfo.InvariantCulture);
-        protected override string Format(DateTime value) => value.ToString(Format_, CultureInfo.InvariantCulture);
+        protected override string Format(DateTime value) =>
+            value == DateTime.MinValue ? "0000-00-00 00:00:00" : value.ToString(Format_, CultureInfo.InvariantCulture);
         public static implicit operator XmlDateTime(DateTime value) => new XmlDateTime { Value = value };
         public static implicit operator DateTime(XmlDateTime value) => value?.Value ?? DateTime.MinValue;
     }
