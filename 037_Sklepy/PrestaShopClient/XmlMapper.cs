@@ -64,6 +64,9 @@ namespace Dalbeno.PrestaShop.Client.ApiClient
             if (type == typeof(string)) return element.Value;
             if (typeof(IXmlValue).IsAssignableFrom(type))
             {
+                // An empty element (a blank record's <id/>) is no value, so it is not sent back either.
+                if (string.IsNullOrWhiteSpace(element.Value))
+                    return null;
                 var value = (IXmlValue)Activator.CreateInstance(type);
                 value.Text = element.Value;
                 return value;

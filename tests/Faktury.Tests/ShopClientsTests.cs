@@ -113,6 +113,37 @@ namespace Faktury.Tests
 			}
 		}
 
+		[Fact]
+		public void PrestaShopProductFromTheBlankSchemaIsAddedWithoutIdAndComesBackWithTheNewOne()
+		{
+			var requests = new List<string>();
+			using (var server = new Server(request =>
+			{
+				requests.Add(request.Method + " " + request.PathAndQuery);
+				if (request.Method == "GET")
+					return (200, "<prestashop><product><id></id><id_manufacturer></id_manufacturer><manufacturer_name></manufacturer_name><price></price>"
+						+ "<name><language id=\"1\"></language></name><associations><categories nodeType=\"category\"/></associations></product></prestashop>");
+				Assert.DoesNotContain("<id>", request.Body);
+				Assert.DoesNotContain("manufacturer_name", request.Body);
+				Assert.Contains("<name><language id=\"1\">Kubek</language></name>", request.Body);
+				Assert.Contains("<price>12.5</price>", request.Body);
+				return (201, "<prestashop><product><id><![CDATA[77]]></id><price>12.500000</price></product></prestashop>");
+			}))
+			{
+				var client = new PrestaShopClient(new PrestaShopClientOptions { ApiUrl = server.Url, ApiKey = "KEY" });
+				var product = Dalbeno.PrestaShop.Client.Helpers.ModelExtensions.Clone(client.Products.New());
+				product.Name.Language.Text = "Kubek";
+				product.ManufacturerName = "Firma";
+				product.NetPrice = 12.5m;
+
+				var added = client.Products.Add(product);
+
+				Assert.Equal(77, (int)added.Id);
+				Assert.Empty(product.Associations.Categories.Category);
+				Assert.Equal(new[] { "GET /products?schema=blank", "POST /products" }, requests.Select(r => r.Replace("/api", "")));
+			}
+		}
+
 		private static string Order(int id, string dateUpd) =>
 			$"<order><id><![CDATA[{id}]]></id><date_upd>{dateUpd}</date_upd><total_paid_tax_incl>12.500000</total_paid_tax_incl>"
 			+ "<associations><order_rows nodeType=\"order_row\" virtualEntity=\"true\"><order_row><id>1</id>"
