@@ -30,7 +30,8 @@ namespace DevExpress.XtraGrid
         public object SummaryValue => View?.CalcSummary(this);
 
         public string GetDisplayText(object value) =>
-            string.IsNullOrEmpty(DisplayFormat) ? Convert.ToString(value) : string.Format(DisplayFormat, value);
+            string.IsNullOrEmpty(DisplayFormat) ? Convert.ToString(value)
+                : string.Format(DisplayFormat.Contains("{") ? DisplayFormat : "{0:" + DisplayFormat + "}", value);
 
         public string GetDefaultDisplayText(object value) => GetDisplayText(value);
     }

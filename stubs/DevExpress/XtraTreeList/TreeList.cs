@@ -38,6 +38,16 @@ namespace DevExpress.XtraTreeList
             View.AfterExpand += (s, e) => { if (!syncing && e.Node.Tag is TreeListNode n) { n.expanded = true; AfterExpand?.Invoke(this, new NodeEventArgs(n)); } };
             View.AfterCollapse += (s, e) => { if (!syncing && e.Node.Tag is TreeListNode n) { n.expanded = false; AfterCollapse?.Invoke(this, new NodeEventArgs(n)); } };
             View.NodeMouseDoubleClick += (s, e) => OnDoubleClick(e);
+            View.NodeMouseClick += (s, e) =>
+            {
+                if (!(e.Node.Tag is TreeListNode n) || e.Button != MouseButtons.Left) return;
+                bool wasFocused = focusedNode == n;
+                FocusedNode = n;
+                TreeListColumn column = ColumnAt(n, e.X);
+                if (column != null) FocusedColumn = column;
+                if (column != null && (wasFocused || OptionsBehavior.EditorShowMode == TreeListEditorShowMode.MouseDown
+                    || OptionsBehavior.EditorShowMode == TreeListEditorShowMode.Click)) ShowEditor();
+            };
             View.MouseDown += (s, e) => OnMouseDown(e);
             View.MouseUp += (s, e) => OnMouseUp(e);
             View.KeyDown += (s, e) => OnKeyDown(e);
@@ -67,7 +77,9 @@ namespace DevExpress.XtraTreeList
         public ShowButtonModeEnum ShowButtonMode { get; set; }
         public Rectangle CustomizationFormBounds { get; set; }
         public object MenuManager { get; set; }
-        public Control ActiveEditor => null;
+        public BaseEdit ActiveEditor => editorHost?.Editor;
+        public object EditingValue => editorHost?.Editor.EditValue;
+        private DevExpress.XtraGrid.EditorHost editorHost;
         public TreeListNode Selection => focusedNode;
 
         public object DataSource
@@ -440,11 +452,48 @@ namespace DevExpress.XtraTreeList
             return e.RepositoryItem;
         }
 
+        /// <summary>Where a column's cell of a node stands: the columns side by side from the node's text.</summary>
+        private Rectangle CellBounds(TreeListNode node, TreeListColumn column)
+        {
+            Rectangle b = node.viewNode.Bounds;
+            int x = b.Left;
+            foreach (TreeListColumn c in VisibleColumns)
+            {
+                int width = Math.Max(c.Width, 20);
+                if (c == column) return new Rectangle(x, b.Top, width, b.Height);
+                x += width;
+            }
+            return Rectangle.Empty;
+        }
+
+        private TreeListColumn ColumnAt(TreeListNode node, int x)
+        {
+            int left = node.viewNode.Bounds.Left;
+            foreach (TreeListColumn c in VisibleColumns)
+            {
+                left += Math.Max(c.Width, 20);
+                if (x < left) return c;
+            }
+            return null;
+        }
+
+        /// <summary>Opens the focused cell's editor (the code's, the column's, or a text editor) over the cell.</summary>
         public void ShowEditor()
         {
+            TreeListNode node = focusedNode;
+            TreeListColumn column = FocusedColumn;
+            if (editorHost != null || node?.viewNode == null || column == null || !OptionsBehavior.Editable || OptionsBehavior.ReadOnly
+                || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly) return;
             var e = new CancelEventArgs();
             ShowingEditor?.Invoke(this, e);
-            if (e.Cancel || !OptionsBehavior.Editable || focusedNode?.viewNode == null) return;
+            if (e.Cancel) return;
+            Rectangle bounds = CellBounds(node, column);
+            if (bounds.IsEmpty) return;
+            RepositoryItem item = GetNodeCellEdit(node, column) ?? new RepositoryItemTextEdit();
+            object old = GetNodeValue(node, column);
+            editorHost = DevExpress.XtraGrid.EditorHost.Open(View, bounds, item, old is DBNull ? null : old,
+                value => { if (!Equals(value, old is DBNull ? null : old)) SetNodeValue(node, column, value); },
+                () => editorHost = null);
             ShownEditor?.Invoke(this, EventArgs.Empty);
         }
 
@@ -456,8 +505,8 @@ namespace DevExpress.XtraTreeList
                 GetNodeList().Select(n => columns.Select((c, i) => i == 0 ? new string(' ', 2 * n.Level) + GetNodeDisplayText(n, c) : GetNodeValue(n, c)).ToArray()));
         }
 
-        public void CloseEditor() { }
-        public bool PostEditor() => true;
-        public void HideEditor() { }
+        public void CloseEditor() => editorHost?.Close(true);
+        public bool PostEditor() { editorHost?.Close(true); return true; }
+        public void HideEditor() => editorHost?.Close(false);
     }
 }

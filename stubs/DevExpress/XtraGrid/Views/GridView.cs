@@ -103,8 +103,44 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event CustomMasterRowEventHandler MasterRowCollapsed;
         public event RowAllowEventHandler MasterRowExpanding;
 
+        private Panel footer;
+
+        /// <summary>The footer under the rows: each column's summary drawn under the column.</summary>
+        private void UpdateFooter(DataGridView g)
+        {
+            bool show = OptionsView.ShowFooter && Columns.Any(c => c.Summary.Any(s => s.SummaryType != SummaryItemType.None));
+            if (show && footer == null)
+            {
+                footer = new Panel { Dock = DockStyle.Bottom, Height = 22, BackColor = SystemColors.Control };
+                footer.Paint += OnFooterPaint;
+                g.Scroll += (s, e) => footer?.Invalidate();
+                g.ColumnWidthChanged += (s, e) => footer?.Invalidate();
+                GridControl.Controls.Add(footer);
+                g.BringToFront();
+            }
+            if (footer == null) return;
+            footer.Visible = show;
+            footer.Invalidate();
+        }
+
+        private void OnFooterPaint(object sender, PaintEventArgs e)
+        {
+            DataGridView g = Grid;
+            if (g == null) return;
+            for (int i = 0; i < g.Columns.Count; i++)
+            {
+                if (!(g.Columns[i].Tag is GridColumn c) || c.Summary.Count == 0) continue;
+                Rectangle r = g.GetColumnDisplayRectangle(i, false);
+                if (r.Width <= 0) continue;
+                string text = string.Join(" ", c.Summary.Where(s => s.SummaryType != SummaryItemType.None).Select(s => s.GetDisplayText(s.SummaryValue)));
+                TextRenderer.DrawText(e.Graphics, text, g.Font, new Rectangle(r.X, 0, r.Width - 2, footer.Height), SystemColors.ControlText,
+                    TextFormatFlags.VerticalCenter | TextFormatFlags.Right | TextFormatFlags.EndEllipsis);
+            }
+        }
+
         internal override void ApplyGridOptions(DataGridView g)
         {
+            UpdateFooter(g);
             if (OptionsFind.AlwaysVisible && !IsFindPanelVisible) ShowFindPanel();
             g.RowHeadersVisible = OptionsView.ShowIndicator;
             g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
