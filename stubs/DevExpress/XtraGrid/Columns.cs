@@ -1,5 +1,6 @@
 // Stands in for DevExpress.XtraGrid.Columns: a grid view's columns, their options and summaries.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -102,15 +103,22 @@ namespace DevExpress.XtraGrid.Columns
         private void Changed() => View?.OnColumnsChanged();
     }
 
-    public class GridColumnCollection : Collection<GridColumn>
+    public class GridColumnCollection : CollectionBase, IEnumerable<GridColumn>
     {
         internal GridColumnCollection(ColumnView view) { View = view; }
         public ColumnView View { get; }
 
+        public GridColumn this[int index] => (GridColumn)InnerList[index];
         public GridColumn this[string fieldName] => ColumnByFieldName(fieldName);
 
         public GridColumn ColumnByFieldName(string fieldName) => this.FirstOrDefault(c => c.FieldName == fieldName);
         public GridColumn ColumnByName(string name) => this.FirstOrDefault(c => c.Name == name);
+
+        public void Add(GridColumn column) => List.Add(column);
+        public void Insert(int index, GridColumn column) => List.Insert(index, column);
+        public void Remove(GridColumn column) => List.Remove(column);
+        public bool Contains(GridColumn column) => List.Contains(column);
+        public int IndexOf(GridColumn column) => List.IndexOf(column);
 
         public GridColumn AddField(string fieldName)
         {
@@ -130,26 +138,26 @@ namespace DevExpress.XtraGrid.Columns
 
         public void AddRange(GridColumn[] columns) { foreach (GridColumn c in columns) Add(c); }
 
-        protected override void InsertItem(int index, GridColumn item)
+        public new IEnumerator<GridColumn> GetEnumerator() => InnerList.Cast<GridColumn>().ToList().GetEnumerator();
+
+        protected override void OnInsertComplete(int index, object value)
         {
-            item.View = View;
-            base.InsertItem(index, item);
+            ((GridColumn)value).View = View;
             View.OnColumnsChanged();
         }
 
-        protected override void RemoveItem(int index)
+        protected override void OnRemoveComplete(int index, object value)
         {
-            this[index].View = null;
-            base.RemoveItem(index);
+            ((GridColumn)value).View = null;
             View.OnColumnsChanged();
         }
 
-        protected override void ClearItems()
+        protected override void OnClear()
         {
-            foreach (GridColumn c in this) c.View = null;
-            base.ClearItems();
-            View.OnColumnsChanged();
+            foreach (GridColumn c in InnerList) c.View = null;
         }
+
+        protected override void OnClearComplete() => View.OnColumnsChanged();
     }
 
     public class OptionsColumn

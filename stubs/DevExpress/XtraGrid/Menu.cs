@@ -46,3 +46,6 @@ namespace DevExpress.XtraGrid.Localization
         MenuColumnAutoFilterRowHide, MenuFooterSum, MenuFooterCount, MenuFooterNone
     }
 }
+
+namespace DevExpress.XtraGrid.Scrolling { internal static class NamespaceDoc { } }
+namespace DevExpress.XtraGrid.Helpers { internal static class NamespaceDoc { } }

@@ -58,7 +58,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public BandedGridColumn AddField(string fieldName) => (BandedGridColumn)inner.AddField(fieldName);
         public BandedGridColumn AddVisible(string fieldName, string caption = null) => (BandedGridColumn)inner.AddVisible(fieldName, caption);
         public new void Clear() => inner.Clear();
-        public new bool Remove(BandedGridColumn column) => inner.Remove(column);
+        public new bool Remove(BandedGridColumn column) { bool had = inner.Contains(column); inner.Remove(column); return had; }
         public new int Count => inner.Count;
     }
 
