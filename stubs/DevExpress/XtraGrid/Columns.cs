@@ -84,6 +84,9 @@ namespace DevExpress.XtraGrid.Columns
             }
         }
 
+        /// <summary>Sets the place without rebuilding the grid (the grid already shows it).</summary>
+        internal int VisibleIndexCore { set { visibleIndex = value; visible = value >= 0; } }
+
         public int VisibleIndex
         {
             get => visibleIndex;

@@ -17,6 +17,21 @@ using DevExpress.XtraGrid.Columns;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
+    /// <summary>The filter of a view: clearing it drops the find text and the column filters.</summary>
+    public class ViewFilter
+    {
+        private readonly ColumnView view;
+        internal ViewFilter(ColumnView view) { this.view = view; }
+        public bool IsEmpty => string.IsNullOrEmpty(view.ActiveFilterString) && string.IsNullOrEmpty(view.FindFilterText);
+        public void Clear()
+        {
+            foreach (GridColumn c in view.Columns) c.FilterInfo.Clear();
+            view.ActiveFilterString = "";
+            view.ApplyFindFilter("");
+        }
+        public override string ToString() => view.ActiveFilterString;
+    }
+
     public abstract class ColumnView : BaseView
     {
         private IList list;
@@ -40,7 +55,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumnSortInfoCollection SortInfo { get; }
         public string ActiveFilterString { get; set; } = "";
         public bool ActiveFilterEnabled { get; set; } = true;
-        public ColumnFilterInfo ActiveFilter { get; } = new ColumnFilterInfo();
+        public ViewFilter ActiveFilter => new ViewFilter(this);
         public int RowCount => rows.Count;
         public int DataRowCount => rows.Count;
         public int SelectedRowsCount => GetSelectedRows().Length;
@@ -80,6 +95,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler HiddenEditor;
         public event RowFilterEventHandler CustomRowFilter;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
+        public event DragObjectOverEventHandler DragObjectOver;
 
         public virtual GridColumn CreateColumn() => new GridColumn();
 
@@ -584,6 +600,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CellBeginEdit += OnCellBeginEdit;
             g.CellEndEdit += OnCellEndEdit;
             g.Scroll += OnGridScroll;
+            g.ColumnDisplayIndexChanged += OnColumnMoved;
             g.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
             g.DataError += OnDataError;
             g.DoubleClick += OnGridDoubleClick;
@@ -614,6 +631,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CellBeginEdit -= OnCellBeginEdit;
             g.CellEndEdit -= OnCellEndEdit;
             g.Scroll -= OnGridScroll;
+            g.ColumnDisplayIndexChanged -= OnColumnMoved;
             g.ColumnHeaderMouseClick -= OnColumnHeaderMouseClick;
             g.DataError -= OnDataError;
             g.DoubleClick -= OnGridDoubleClick;
@@ -644,7 +662,7 @@ namespace DevExpress.XtraGrid.Views.Base
             try
             {
                 List<GridColumn> visible = VisibleColumns;
-                bool same = g.Columns.Count == visible.Count && visible.Select((c, i) => g.Columns[i].Tag == c).All(x => x);
+                bool same = g.Columns.Count == visible.Count && visible.Select((c, i) => g.Columns[i].Tag == c && g.Columns[i].DisplayIndex == i).All(x => x);
                 if (!same)
                 {
                     g.RowCount = 0;
@@ -872,6 +890,26 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal virtual bool AllowSort => true;
         private static Keys ModifierKeys => Control.ModifierKeys;
+
+        /// <summary>A column the user moved: the code may refuse the place, else the columns take the new order.</summary>
+        private void OnColumnMoved(object sender, DataGridViewColumnEventArgs e)
+        {
+            if (syncing || !(e.Column.Tag is GridColumn column)) return;
+            var args = new DragObjectOverEventArgs(column);
+            args.DropInfo.Index = e.Column.DisplayIndex;
+            DragObjectOver?.Invoke(this, args);
+            Grid.BeginInvoke(new Action(() =>
+            {
+                if (Grid == null) return;
+                if (args.DropInfo.Valid)
+                    foreach (DataGridViewColumn dc in Grid.Columns)
+                        if (dc.Tag is GridColumn c) c.VisibleIndexCore = dc.DisplayIndex;
+                SyncGrid();
+                ColumnPositionChanged?.Invoke(this, EventArgs.Empty);
+            }));
+        }
+
+        public event EventHandler ColumnPositionChanged;
 
         private void OnGridScroll(object sender, ScrollEventArgs e) => PostEditor();
         private void OnDataError(object sender, DataGridViewDataErrorEventArgs e) => e.ThrowException = false;

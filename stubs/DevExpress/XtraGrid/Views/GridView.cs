@@ -285,6 +285,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         public void ClearGrouping() { foreach (GridColumn c in Columns) c.GroupIndex = -1; }
         public void ExpandAllGroups() { }
+        public void ExpandInitiallyExpandedGroups() { }
+        public void ExpandNotEmptyMasterRows() { }
         public void CollapseAllGroups() { }
         public void ExpandGroupRow(int rowHandle) { }
         public void ExpandMasterRow(int rowHandle) { }
