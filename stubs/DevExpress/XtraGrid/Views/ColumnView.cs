@@ -296,16 +296,16 @@ namespace DevExpress.XtraGrid.Views.Base
             GetListSourceRowCellValue(GetDataSourceRowIndex(rowHandle), fieldName);
 
         public string GetRowCellDisplayText(int rowHandle, GridColumn column) =>
-            GetDisplayText(GetDataSourceRowIndex(rowHandle), column);
+            GetDisplayText(GetDataSourceRowIndex(rowHandle), column, rowHandle);
 
         public string GetRowCellDisplayText(int rowHandle, string fieldName) =>
             GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName));
 
-        private string GetDisplayText(int listIndex, GridColumn column)
+        private string GetDisplayText(int listIndex, GridColumn column, int rowHandle = GridControl.InvalidRowHandle)
         {
             if (column == null) return "";
             object value = GetListSourceRowCellValue(listIndex, column);
-            RepositoryItem item = GetCellRepositoryItem(rows.IndexOf(listIndex), column);
+            RepositoryItem item = GetCellRepositoryItem(rowHandle, column);
             string text = column.DisplayFormat.FormatType != FormatType.None && !string.IsNullOrEmpty(column.DisplayFormat.FormatString)
                     ? (value == null || value is DBNull ? "" : column.DisplayFormat.GetDisplayText(value))
                 : item != null ? item.GetDisplayText(value)

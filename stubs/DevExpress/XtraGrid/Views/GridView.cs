@@ -172,7 +172,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         internal override RepositoryItem GetCellRepositoryItem(int rowHandle, GridColumn column) =>
-            CustomRowCellEdit == null && CustomRowCellEditForEditing == null ? column.ColumnEdit : GetRowCellRepositoryItem(rowHandle, column);
+            CustomRowCellEdit == null && CustomRowCellEditForEditing == null || !IsValidRowHandle(rowHandle) ? column.ColumnEdit : GetRowCellRepositoryItem(rowHandle, column);
 
         /// <summary>The editor the code picks for one cell, or the column's own.</summary>
         public RepositoryItem GetRowCellRepositoryItem(int rowHandle, GridColumn column)
