@@ -25,12 +25,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
-            Grid = new DataGridView
-            {
-                Dock = DockStyle.Fill, VirtualMode = true, AutoGenerateColumns = false, AllowUserToAddRows = false,
-                AllowUserToDeleteRows = false, RowHeadersWidth = 24, SelectionMode = DataGridViewSelectionMode.FullRowSelect,
-                BackgroundColor = SystemColors.Window, BorderStyle = BorderStyle.None
-            };
+            Grid = CreateGrid();
             Controls.Add(Grid);
             // What happens in the inner grid is the control's own input, in the control's coordinates.
             MouseEventArgs Moved(MouseEventArgs e) => new MouseEventArgs(e.Button, e.Clicks, e.X + Grid.Left, e.Y + Grid.Top, e.Delta);
@@ -47,6 +42,40 @@ namespace DevExpress.XtraGrid
 
         /// <summary>The WinForms grid that draws the main view.</summary>
         internal DataGridView Grid { get; }
+
+        private static DataGridView CreateGrid() => new DataGridView
+        {
+            Dock = DockStyle.Fill, VirtualMode = true, AutoGenerateColumns = false, AllowUserToAddRows = false,
+            AllowUserToDeleteRows = false, RowHeadersWidth = 24, SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+            BackgroundColor = SystemColors.Window, BorderStyle = BorderStyle.None
+        };
+
+        private Panel detailPanel;
+        private DataGridView detailGrid;
+
+        /// <summary>The grid under the main one that shows the focused master row's details.</summary>
+        internal DataGridView DetailGrid
+        {
+            get
+            {
+                if (detailGrid != null) return detailGrid;
+                detailGrid = CreateGrid();
+                detailPanel = new Panel { Dock = DockStyle.Bottom, Height = Math.Max(120, Height / 3) };
+                detailPanel.Controls.Add(detailGrid);
+                Controls.Add(detailPanel);
+                Controls.Add(new Splitter { Dock = DockStyle.Bottom });
+                Grid.BringToFront();
+                return detailGrid;
+            }
+        }
+
+        internal void ShowDetail(bool visible)
+        {
+            if (detailPanel == null && !visible) return;
+            DataGridView g = DetailGrid;
+            detailPanel.Visible = visible;
+            foreach (Control c in Controls) if (c is Splitter) c.Visible = visible;
+        }
 
         public object DataSource
         {
@@ -106,7 +135,7 @@ namespace DevExpress.XtraGrid
         {
             if (Initializing) return;
             if (mainView == null) MainView = new DevExpress.XtraGrid.Views.Grid.GridView();
-            foreach (BaseView view in ViewCollection) view.OnDataSourceChanged();
+            mainView.OnDataSourceChanged();
         }
 
         public void ExportToXlsx(string filePath, object options = null) => (mainView as ColumnView)?.ExportToXlsx(filePath, options);

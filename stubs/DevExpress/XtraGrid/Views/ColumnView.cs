@@ -67,7 +67,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public DevExpress.Data.CurrencyDataController DataController => new DevExpress.Data.CurrencyDataController(this);
         public string FindFilterText => findText;
 
-        internal DataGridView Grid => GridControl != null && GridControl.MainView == this ? GridControl.Grid : null;
+        private DataGridView host;
+        internal DataGridView Grid => host;
+        /// <summary>The rows a detail view shows: the child list of its master's focused row.</summary>
+        private IList detailSource;
+        internal bool IsDetail { get; private set; }
         internal virtual bool Editable => true;
         internal virtual bool MultiSelect => false;
 
@@ -129,9 +133,10 @@ namespace DevExpress.XtraGrid.Views.Base
         internal override void OnDataSourceChanged()
         {
             if (IsInitializing || GridControl == null || GridControl.Initializing) return;
+            if (GridControl.MainView != this && !IsDetail) return;
             if (boundList != null) boundList.ListChanged -= OnListChanged;
-            object source = GridControl.DataSource;
-            list = source == null ? null : DataSourceHelper.GetList(source, GridControl.DataMember);
+            object source = IsDetail ? detailSource : GridControl.DataSource;
+            list = source == null ? null : DataSourceHelper.GetList(source, IsDetail ? "" : GridControl.DataMember);
             properties = DataSourceHelper.GetProperties(list);
             boundList = list as IBindingList;
             if (boundList != null) boundList.ListChanged += OnListChanged;
@@ -151,7 +156,7 @@ namespace DevExpress.XtraGrid.Views.Base
             int index = 0;
             foreach (PropertyDescriptor p in properties)
             {
-                if (!p.IsBrowsable || Columns.ColumnByFieldName(p.Name) != null) continue;
+                if (!p.IsBrowsable || Columns.ColumnByFieldName(p.Name) != null || p.PropertyType != typeof(byte[]) && typeof(IList).IsAssignableFrom(p.PropertyType)) continue;
                 GridColumn column = CreateColumn();
                 column.FieldName = p.Name;
                 column.Caption = p.DisplayName;
@@ -446,6 +451,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 SyncFocusToGrid();
             }
             if (prev != value) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, value));
+            if (prev != value || force) OnFocusedRowShown();
         }
 
         public void MoveFirst() => FocusedRowHandle = 0;
@@ -587,9 +593,16 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ---- the DataGridView that draws the main view ----
 
-        internal override void Attach()
+        internal override void Attach() => AttachTo(GridControl.Grid, null, false);
+
+        /// <summary>Shows this view in a grid: the control's own one, or the detail grid with a child list.</summary>
+        internal void AttachTo(DataGridView g, IList source, bool detail)
         {
-            DataGridView g = GridControl.Grid;
+            if (host != null && host != g) Detach();
+            detailSource = source;
+            IsDetail = detail;
+            if (host == g) { OnDataSourceChanged(); return; }
+            host = g;
             g.CellValueNeeded += OnCellValueNeeded;
             g.CellValuePushed += OnCellValuePushed;
             g.CellFormatting += OnCellFormatting;
@@ -620,7 +633,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal override void Detach()
         {
-            DataGridView g = GridControl.Grid;
+            DataGridView g = host;
+            if (g == null) return;
+            host = null;
             g.CellValueNeeded -= OnCellValueNeeded;
             g.CellValuePushed -= OnCellValuePushed;
             g.CellFormatting -= OnCellFormatting;
@@ -704,6 +719,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         internal virtual void ApplyGridOptions(DataGridView g) { }
+        internal virtual void OnFocusedRowShown() { }
 
         private void SyncFocusToGrid()
         {

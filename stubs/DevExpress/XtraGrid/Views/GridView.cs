@@ -1,5 +1,6 @@
 // Stands in for DevExpress.XtraGrid.Views.Grid.GridView: the grid's rows-and-columns view, its options and events.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -247,8 +248,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
-        public void ExpandMasterRow(int rowHandle, int relationIndex) { }
-        public void CollapseMasterRow(int rowHandle, int relationIndex) { }
+        public void ExpandMasterRow(int rowHandle, int relationIndex) => ExpandMasterRow(rowHandle);
+        public void CollapseMasterRow(int rowHandle, int relationIndex) => CollapseMasterRow(rowHandle);
 
         protected override void OnGridMouseUp(object sender, MouseEventArgs e)
         {
@@ -286,14 +287,102 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void ClearGrouping() { foreach (GridColumn c in Columns) c.GroupIndex = -1; }
         public void ExpandAllGroups() { }
         public void ExpandInitiallyExpandedGroups() { }
-        public void ExpandNotEmptyMasterRows() { }
+        public void ExpandNotEmptyMasterRows() { detailCollapsed = false; UpdateDetail(); }
         public void CollapseAllGroups() { }
         public void ExpandGroupRow(int rowHandle) { }
-        public void ExpandMasterRow(int rowHandle) { }
-        public void CollapseMasterRow(int rowHandle) { }
-        public bool GetMasterRowExpanded(int rowHandle) => false;
-        public BaseView GetDetailView(int rowHandle, int relationIndex) => null;
-        public BaseView GetVisibleDetailView(int rowHandle) => null;
+        // ---- master and detail: the focused row's child rows shown in the grid under the main one ----
+
+        private ColumnView shownDetail;
+        private GridView defaultDetail;
+        private int detailRow = GridControl.InvalidRowHandle;
+        private bool detailCollapsed;
+
+        public void ExpandMasterRow(int rowHandle)
+        {
+            detailCollapsed = false;
+            if (rowHandle != FocusedRowHandle) FocusedRowHandle = rowHandle;
+            else UpdateDetail();
+        }
+
+        public void CollapseMasterRow(int rowHandle)
+        {
+            if (rowHandle != detailRow) return;
+            detailCollapsed = true;
+            UpdateDetail();
+            MasterRowCollapsed?.Invoke(this, new CustomMasterRowEventArgs(rowHandle, 0));
+        }
+
+        public bool GetMasterRowExpanded(int rowHandle) => shownDetail != null && detailRow == rowHandle;
+        public BaseView GetDetailView(int rowHandle, int relationIndex) => GetMasterRowExpanded(rowHandle) ? shownDetail : null;
+        public BaseView GetVisibleDetailView(int rowHandle) => GetDetailView(rowHandle, 0);
+
+        internal override void OnFocusedRowShown() => UpdateDetail();
+
+        private void UpdateDetail()
+        {
+            if (GridControl == null || GridControl.MainView != this || IsDetail) return;
+            int handle = FocusedRowHandle;
+            IList children = null;
+            ColumnView template = null;
+            if (OptionsDetail.EnableMasterViewMode && !detailCollapsed && IsValidRowHandle(handle))
+            {
+                children = GetChildList(handle, out string relationName);
+                GridLevelNode level = GridControl.LevelTree.Nodes.FirstOrDefault(n => n.RelationName == relationName) ?? GridControl.LevelTree.Nodes.FirstOrDefault();
+                template = level?.LevelTemplate as ColumnView;
+            }
+            if (children == null || children.Count == 0 && !OptionsDetail.AllowExpandEmptyDetails)
+            {
+                shownDetail?.Detach();
+                shownDetail = null;
+                detailRow = GridControl.InvalidRowHandle;
+                GridControl.ShowDetail(false);
+                return;
+            }
+            template = template ?? defaultDetail ?? (defaultDetail = new GridView { OptionsBehavior = { Editable = false } });
+            if (shownDetail != null && shownDetail != template) shownDetail.Detach();
+            template.ParentView = this;
+            template.AttachTo(GridControl.DetailGrid, children, true);
+            shownDetail = template;
+            detailRow = handle;
+            GridControl.ShowDetail(true);
+            MasterRowExpanded?.Invoke(this, new CustomMasterRowEventArgs(handle, 0));
+        }
+
+        /// <summary>A row's child rows: from the code's events, a relation of its DataSet, or a list property of the row.</summary>
+        private IList GetChildList(int handle, out string relationName)
+        {
+            relationName = GridControl.LevelTree.Nodes.FirstOrDefault()?.RelationName;
+            if (MasterRowGetChildList == null && GridControl.LevelTree.Nodes.Count == 0) return null;
+            if (MasterRowGetRelationCount != null)
+            {
+                var count = new MasterRowGetRelationCountEventArgs(handle) { RelationCount = 1 };
+                MasterRowGetRelationCount(this, count);
+                if (count.RelationCount <= 0) return null;
+            }
+            if (MasterRowGetRelationName != null)
+            {
+                var name = new MasterRowGetRelationNameEventArgs(handle, 0) { RelationName = relationName };
+                MasterRowGetRelationName(this, name);
+                relationName = name.RelationName;
+            }
+            if (MasterRowEmpty != null)
+            {
+                var empty = new MasterRowEmptyEventArgs(handle, 0);
+                MasterRowEmpty(this, empty);
+                if (empty.IsEmpty && !OptionsDetail.AllowExpandEmptyDetails) return null;
+            }
+            if (MasterRowGetChildList != null)
+            {
+                var list = new MasterRowGetChildListEventArgs(handle, 0);
+                MasterRowGetChildList(this, list);
+                if (list.ChildList != null) return list.ChildList;
+            }
+            object row = GetRow(handle);
+            if (string.IsNullOrEmpty(relationName) || row == null) return null;
+            if (row is System.Data.DataRowView view)
+                return view.DataView.Table.ChildRelations.Contains(relationName) ? view.CreateChildView(relationName) : null;
+            return TypeDescriptor.GetProperties(row).Find(relationName, false)?.GetValue(row) as IList;
+        }
         public void MakeRowVisible(int rowHandle) { if (Grid != null && IsValidRowHandle(rowHandle) && rowHandle < Grid.RowCount && !Grid.Rows[rowHandle].Displayed) TopRowIndex = rowHandle; }
         public void MakeRowVisible(int rowHandle, bool invalidate) => MakeRowVisible(rowHandle);
         public void StartIncrementalSearch(string start) { }
