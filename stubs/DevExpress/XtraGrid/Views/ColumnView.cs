@@ -17,6 +17,21 @@ using DevExpress.XtraGrid.Columns;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
+    /// <summary>The filter of a view: clearing it drops the find text and the column filters.</summary>
+    public class ViewFilter
+    {
+        private readonly ColumnView view;
+        internal ViewFilter(ColumnView view) { this.view = view; }
+        public bool IsEmpty => string.IsNullOrEmpty(view.ActiveFilterString) && string.IsNullOrEmpty(view.FindFilterText);
+        public void Clear()
+        {
+            foreach (GridColumn c in view.Columns) c.FilterInfo.Clear();
+            view.ActiveFilterString = "";
+            view.ApplyFindFilter("");
+        }
+        public override string ToString() => view.ActiveFilterString;
+    }
+
     public abstract class ColumnView : BaseView
     {
         private IList list;
@@ -40,7 +55,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumnSortInfoCollection SortInfo { get; }
         public string ActiveFilterString { get; set; } = "";
         public bool ActiveFilterEnabled { get; set; } = true;
-        public ColumnFilterInfo ActiveFilter { get; } = new ColumnFilterInfo();
+        public ViewFilter ActiveFilter => new ViewFilter(this);
         public int RowCount => rows.Count;
         public int DataRowCount => rows.Count;
         public int SelectedRowsCount => GetSelectedRows().Length;
@@ -52,7 +67,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public DevExpress.Data.CurrencyDataController DataController => new DevExpress.Data.CurrencyDataController(this);
         public string FindFilterText => findText;
 
-        internal DataGridView Grid => GridControl != null && GridControl.MainView == this ? GridControl.Grid : null;
+        private DataGridView host;
+        internal DataGridView Grid => host;
+        /// <summary>The rows a detail view shows: the child list of its master's focused row.</summary>
+        private IList detailSource;
+        internal bool IsDetail { get; private set; }
         internal virtual bool Editable => true;
         internal virtual bool MultiSelect => false;
 
@@ -80,6 +99,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler HiddenEditor;
         public event RowFilterEventHandler CustomRowFilter;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
+        public event DragObjectOverEventHandler DragObjectOver;
 
         public virtual GridColumn CreateColumn() => new GridColumn();
 
@@ -113,9 +133,10 @@ namespace DevExpress.XtraGrid.Views.Base
         internal override void OnDataSourceChanged()
         {
             if (IsInitializing || GridControl == null || GridControl.Initializing) return;
+            if (GridControl.MainView != this && !IsDetail) return;
             if (boundList != null) boundList.ListChanged -= OnListChanged;
-            object source = GridControl.DataSource;
-            list = source == null ? null : DataSourceHelper.GetList(source, GridControl.DataMember);
+            object source = IsDetail ? detailSource : GridControl.DataSource;
+            list = source == null ? null : DataSourceHelper.GetList(source, IsDetail ? "" : GridControl.DataMember);
             properties = DataSourceHelper.GetProperties(list);
             boundList = list as IBindingList;
             if (boundList != null) boundList.ListChanged += OnListChanged;
@@ -135,7 +156,7 @@ namespace DevExpress.XtraGrid.Views.Base
             int index = 0;
             foreach (PropertyDescriptor p in properties)
             {
-                if (!p.IsBrowsable || Columns.ColumnByFieldName(p.Name) != null) continue;
+                if (!p.IsBrowsable || Columns.ColumnByFieldName(p.Name) != null || p.PropertyType != typeof(byte[]) && typeof(IList).IsAssignableFrom(p.PropertyType)) continue;
                 GridColumn column = CreateColumn();
                 column.FieldName = p.Name;
                 column.Caption = p.DisplayName;
@@ -280,16 +301,16 @@ namespace DevExpress.XtraGrid.Views.Base
             GetListSourceRowCellValue(GetDataSourceRowIndex(rowHandle), fieldName);
 
         public string GetRowCellDisplayText(int rowHandle, GridColumn column) =>
-            GetDisplayText(GetDataSourceRowIndex(rowHandle), column);
+            GetDisplayText(GetDataSourceRowIndex(rowHandle), column, rowHandle);
 
         public string GetRowCellDisplayText(int rowHandle, string fieldName) =>
             GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName));
 
-        private string GetDisplayText(int listIndex, GridColumn column)
+        private string GetDisplayText(int listIndex, GridColumn column, int rowHandle = GridControl.InvalidRowHandle)
         {
             if (column == null) return "";
             object value = GetListSourceRowCellValue(listIndex, column);
-            RepositoryItem item = GetCellRepositoryItem(rows.IndexOf(listIndex), column);
+            RepositoryItem item = GetCellRepositoryItem(rowHandle, column);
             string text = column.DisplayFormat.FormatType != FormatType.None && !string.IsNullOrEmpty(column.DisplayFormat.FormatString)
                     ? (value == null || value is DBNull ? "" : column.DisplayFormat.GetDisplayText(value))
                 : item != null ? item.GetDisplayText(value)
@@ -430,6 +451,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 SyncFocusToGrid();
             }
             if (prev != value) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, value));
+            if (prev != value || force) OnFocusedRowShown();
         }
 
         public void MoveFirst() => FocusedRowHandle = 0;
@@ -571,9 +593,16 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ---- the DataGridView that draws the main view ----
 
-        internal override void Attach()
+        internal override void Attach() => AttachTo(GridControl.Grid, null, false);
+
+        /// <summary>Shows this view in a grid: the control's own one, or the detail grid with a child list.</summary>
+        internal void AttachTo(DataGridView g, IList source, bool detail)
         {
-            DataGridView g = GridControl.Grid;
+            if (host != null && host != g) Detach();
+            detailSource = source;
+            IsDetail = detail;
+            if (host == g) { OnDataSourceChanged(); return; }
+            host = g;
             g.CellValueNeeded += OnCellValueNeeded;
             g.CellValuePushed += OnCellValuePushed;
             g.CellFormatting += OnCellFormatting;
@@ -584,6 +613,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CellBeginEdit += OnCellBeginEdit;
             g.CellEndEdit += OnCellEndEdit;
             g.Scroll += OnGridScroll;
+            g.ColumnDisplayIndexChanged += OnColumnMoved;
             g.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
             g.DataError += OnDataError;
             g.DoubleClick += OnGridDoubleClick;
@@ -603,7 +633,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal override void Detach()
         {
-            DataGridView g = GridControl.Grid;
+            DataGridView g = host;
+            if (g == null) return;
+            host = null;
             g.CellValueNeeded -= OnCellValueNeeded;
             g.CellValuePushed -= OnCellValuePushed;
             g.CellFormatting -= OnCellFormatting;
@@ -614,6 +646,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CellBeginEdit -= OnCellBeginEdit;
             g.CellEndEdit -= OnCellEndEdit;
             g.Scroll -= OnGridScroll;
+            g.ColumnDisplayIndexChanged -= OnColumnMoved;
             g.ColumnHeaderMouseClick -= OnColumnHeaderMouseClick;
             g.DataError -= OnDataError;
             g.DoubleClick -= OnGridDoubleClick;
@@ -644,7 +677,7 @@ namespace DevExpress.XtraGrid.Views.Base
             try
             {
                 List<GridColumn> visible = VisibleColumns;
-                bool same = g.Columns.Count == visible.Count && visible.Select((c, i) => g.Columns[i].Tag == c).All(x => x);
+                bool same = g.Columns.Count == visible.Count && visible.Select((c, i) => g.Columns[i].Tag == c && g.Columns[i].DisplayIndex == i).All(x => x);
                 if (!same)
                 {
                     g.RowCount = 0;
@@ -686,6 +719,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         internal virtual void ApplyGridOptions(DataGridView g) { }
+        internal virtual void OnFocusedRowShown() { }
 
         private void SyncFocusToGrid()
         {
@@ -872,6 +906,26 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal virtual bool AllowSort => true;
         private static Keys ModifierKeys => Control.ModifierKeys;
+
+        /// <summary>A column the user moved: the code may refuse the place, else the columns take the new order.</summary>
+        private void OnColumnMoved(object sender, DataGridViewColumnEventArgs e)
+        {
+            if (syncing || !(e.Column.Tag is GridColumn column)) return;
+            var args = new DragObjectOverEventArgs(column);
+            args.DropInfo.Index = e.Column.DisplayIndex;
+            DragObjectOver?.Invoke(this, args);
+            Grid.BeginInvoke(new Action(() =>
+            {
+                if (Grid == null) return;
+                if (args.DropInfo.Valid)
+                    foreach (DataGridViewColumn dc in Grid.Columns)
+                        if (dc.Tag is GridColumn c) c.VisibleIndexCore = dc.DisplayIndex;
+                SyncGrid();
+                ColumnPositionChanged?.Invoke(this, EventArgs.Empty);
+            }));
+        }
+
+        public event EventHandler ColumnPositionChanged;
 
         private void OnGridScroll(object sender, ScrollEventArgs e) => PostEditor();
         private void OnDataError(object sender, DataGridViewDataErrorEventArgs e) => e.ThrowException = false;
