@@ -5,15 +5,7 @@ using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Interfaces.Functional;
 using BaseClasses.Models;
-using BaseClasses.Utils;
-using DatabaseLibraries.DatabaseAccessLibrary;
-using DatabaseLibraries.DatabaseObjectProvider.WysylkaEmail;
 using System.Data;
-using DatabaseLibraries.DatabaseObjectProvider.WorkinProgress;
-using DatabaseLibraries.DatabaseObjectProvider.WydrukLib;
-using DatabaseLibraries.DatabaseObjectProvider.StrategiaKonfiguratora;
-using DatabaseLibraries.DatabaseObjectProvider.WydrukLib.Model;
-using DatabaseLibraries.DatabaseObjectProvider.OperacjeOryginalGenerator;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.SklepPS
 {
