@@ -409,7 +409,7 @@ namespace SqlServerStandIn
         {
           if ( sp != null ) Tx.Rollback( sp );
           if ( !textParams && ( e.SqlState == "42P18" || e.SqlState == "42725" || e.SqlState == "42883" || e.SqlState == "42804" )
-               && vars.Values.Any( v => v.DbType == NpgsqlDbType.Unknown ) )
+               && vars.Values.Any( v => v.DbType == NpgsqlDbType.Unknown || ( ( v.Value ?? DBNull.Value ) is DBNull && v.DbType == NpgsqlDbType.Text ) ) )
           {
             textParams = true;
             continue;
@@ -431,7 +431,11 @@ namespace SqlServerStandIn
           string name = v.Name.TrimStart( '@' );
           if ( sql.IndexOf( "@" + name, StringComparison.OrdinalIgnoreCase ) < 0 ) continue;
           var np = new NpgsqlParameter( name, v.Value ?? DBNull.Value );
-          np.NpgsqlDbType = v.DbType == NpgsqlDbType.Unknown && ( textParams || v.Value is DBNull ) ? NpgsqlDbType.Text : v.DbType;
+          // A NULL sent as nvarchar goes untyped, so PostgreSQL takes the column's type, as SQL
+          // Server converts a NULL implicitly; on the retry it goes as text.
+          bool untypedNull = !textParams && ( v.Value ?? DBNull.Value ) is DBNull && ( v.DbType == NpgsqlDbType.Text || v.DbType == NpgsqlDbType.Unknown );
+          np.NpgsqlDbType = untypedNull ? NpgsqlDbType.Unknown
+            : v.DbType == NpgsqlDbType.Unknown && ( textParams || v.Value is DBNull ) ? NpgsqlDbType.Text : v.DbType;
           if ( v.Value is DateTime dt ) np.Value = DateTime.SpecifyKind( dt, DateTimeKind.Unspecified );
           cmd.Parameters.Add( np );
         }

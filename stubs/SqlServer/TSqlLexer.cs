@@ -288,6 +288,8 @@ namespace SqlServerStandIn
         if ( u == "SELECT" && prev.Is( "AS" ) ) return false;
       }
       if ( first == "MERGE" && u != "MERGE" ) return u == "DECLARE" || u == "IF" || u == "BEGIN" || u == "EXEC" || u == "PRINT" || u == "RETURN";
+      // SET option ON|OFF (IDENTITY_INSERT, NOCOUNT ...) ends at its ON or OFF.
+      if ( first == "SET" && r.Count >= 3 && ( prev.Is( "ON" ) || prev.Is( "OFF" ) ) ) return true;
       if ( prev.Is( "THEN" ) || prev.Is( "ON" ) || prev.Is( "FOR" ) ) return false;
       switch ( u )
       {

@@ -16,7 +16,7 @@ namespace Faktury.Tests
 	{
 		private const string Server = "127.0.0.1,1433";
 
-		private static string ConnectionString(string database)
+		internal static string ConnectionString(string database)
 		{
 			// The form ConnectionParameters.CreateConnectionString gives with SQL Server authentication.
 			return string.Format("Data Source={0};Initial Catalog={1};User ID=dalbeno;Password=x;Workstation ID=127.0.0.1;Packet Size=8192;Connection Timeout=30;", Server, database);
@@ -31,7 +31,7 @@ namespace Faktury.Tests
 			catch (SocketException) { return false; }
 		}
 
-		private static SqlConnection Open()
+		internal static void EnsureStarted()
 		{
 			if (!Listening())
 			{
@@ -42,6 +42,11 @@ namespace Faktury.Tests
 				using (var p = Process.Start(new ProcessStartInfo("bash", "\"" + Path.Combine(dir, "stubs", "SqlServer", "start.sh") + "\"") { UseShellExecute = false }))
 					p.WaitForExit();
 			}
+		}
+
+		private static SqlConnection Open()
+		{
+			EnsureStarted();
 			using (var master = new SqlConnection(ConnectionString("master")))
 			{
 				master.Open();
