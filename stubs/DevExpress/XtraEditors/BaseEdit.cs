@@ -106,6 +106,9 @@ namespace DevExpress.XtraEditors
             return true;
         }
 
+        /// <summary>Sets the value an editor starts with, raising no event.</summary>
+        protected void InitEditValue(object value) { editValue = value; UpdateDisplay(); }
+
         protected virtual void OnEditValueChanged() => properties.Raise(RepositoryItem.EditValueChangedKey, this, EventArgs.Empty);
 
         /// <summary>Shows the current value.</summary>

@@ -24,6 +24,7 @@ namespace DevExpress.XtraEditors
             Controls.Add(check);
             Size = new Size(75, 19);
             OnPropertiesChanged();
+            InitEditValue(false);
         }
 
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCheckEdit();
@@ -153,6 +154,7 @@ namespace DevExpress.XtraEditors
             Controls.Add(check);
             Size = new Size(95, 24);
             OnPropertiesChanged();
+            InitEditValue(false);
         }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemToggleSwitch();
         public new RepositoryItemToggleSwitch Properties => (RepositoryItemToggleSwitch)base.Properties;
@@ -244,6 +246,7 @@ namespace DevExpress.XtraEditors
             Controls.Add(bar);
             Size = new Size(100, 18);
             OnPropertiesChanged();
+            InitEditValue(0);
         }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemProgressBar();
         public new RepositoryItemProgressBar Properties => (RepositoryItemProgressBar)base.Properties;
@@ -299,6 +302,7 @@ namespace DevExpress.XtraEditors
             Controls.Add(track);
             Size = new Size(104, 45);
             OnPropertiesChanged();
+            InitEditValue(0);
         }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTrackBar();
         public new RepositoryItemTrackBar Properties => (RepositoryItemTrackBar)base.Properties;

@@ -190,7 +190,7 @@ namespace DevExpress.XtraEditors
     public class PanelControl : Panel, ISupportInitialize
     {
         BorderStyles borderStyle;
-        public PanelControl() { AppearanceBinder.Bind(Appearance, this); }
+        public PanelControl() { AppearanceBinder.Bind(Appearance, this); base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public new BorderStyles BorderStyle

@@ -329,6 +329,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A number changed by typing, the spin buttons, the arrow keys or the mouse wheel, kept within MinValue..MaxValue.</summary>
     public class SpinEdit : ButtonEdit
     {
+        public SpinEdit() { InitEditValue(0m); }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSpinEdit();
         public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
 
@@ -357,6 +358,7 @@ namespace DevExpress.XtraEditors
 
     public class CalcEdit : PopupBaseEdit
     {
+        public CalcEdit() { InitEditValue(0m); }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCalcEdit();
         public new RepositoryItemCalcEdit Properties => (RepositoryItemCalcEdit)base.Properties;
         public decimal Value { get => EditValue == null || EditValue is DBNull ? 0m : Convert.ToDecimal(EditValue); set => EditValue = value; }
