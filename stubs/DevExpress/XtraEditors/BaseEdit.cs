@@ -62,10 +62,12 @@ namespace DevExpress.XtraEditors
         public virtual string EditorTypeName => properties.EditorTypeName;
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public BorderStyles BorderStyle { get => properties.BorderStyle; set => properties.BorderStyle = value; }
-        public string ToolTip { get; set; }
+        string toolTip; SuperToolTip superTip;
+        /// <summary>A hint shown over the editor.</summary>
+        public string ToolTip { get => toolTip; set { toolTip = value; (ToolTipController ?? ToolTipController.DefaultController).SetToolTip(InnerControl ?? this, value); } }
         public string ToolTipTitle { get; set; }
         public ToolTipIconType ToolTipIconType { get; set; }
-        public SuperToolTip SuperTip { get; set; }
+        public SuperToolTip SuperTip { get => superTip; set { superTip = value; (ToolTipController ?? ToolTipController.DefaultController).SetSuperTip(InnerControl ?? this, value); } }
         public ToolTipController ToolTipController { get; set; }
         public bool AllowHtmlTextInToolTip { get; set; }
         public string ErrorText { get; set; }

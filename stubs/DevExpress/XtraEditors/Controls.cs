@@ -138,8 +138,10 @@ namespace DevExpress.XtraEditors
         public LabelLineOrientation LineOrientation { get; set; }
         public Color LineColor { get; set; }
         public BorderStyles BorderStyle { get; set; }
-        public string ToolTip { get; set; }
-        public SuperToolTip SuperTip { get; set; }
+        string toolTip; SuperToolTip superTip;
+        /// <summary>A hint shown over the label.</summary>
+        public string ToolTip { get => toolTip; set { toolTip = value; (ToolTipController ?? ToolTipController.DefaultController).SetToolTip(this, value); } }
+        public SuperToolTip SuperTip { get => superTip; set { superTip = value; (ToolTipController ?? ToolTipController.DefaultController).SetSuperTip(this, value); } }
         public ToolTipController ToolTipController { get; set; }
         public BaseControlImageOptions ImageOptions { get; } = new BaseControlImageOptions();
         public ImageAlignToText ImageAlignToText { get; set; }
@@ -179,8 +181,10 @@ namespace DevExpress.XtraEditors
         public bool AllowFocus { get => GetStyle(ControlStyles.Selectable); set => SetStyle(ControlStyles.Selectable, value); }
         public bool AllowHtmlDraw { get; set; }
         public bool AutoWidthInLayoutControl { get; set; }
-        public string ToolTip { get; set; }
-        public SuperToolTip SuperTip { get; set; }
+        string toolTip; SuperToolTip superTip;
+        /// <summary>A hint shown over the button.</summary>
+        public string ToolTip { get => toolTip; set { toolTip = value; (ToolTipController ?? ToolTipController.DefaultController).SetToolTip(this, value); } }
+        public SuperToolTip SuperTip { get => superTip; set { superTip = value; (ToolTipController ?? ToolTipController.DefaultController).SetSuperTip(this, value); } }
         public ToolTipController ToolTipController { get; set; }
         public DefaultBoolean AllowGlyphSkinning { get; set; }
         public bool ShowFocus { get; set; } = true;

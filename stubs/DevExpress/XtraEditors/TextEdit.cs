@@ -161,7 +161,12 @@ namespace DevExpress.XtraEditors
     internal class EditorButtonControl : Button
     {
         readonly bool spin;
-        public EditorButtonControl(EditorButton button, bool spin) { Button = button; this.spin = spin; Text = button.Caption ?? ""; }
+        public EditorButtonControl(EditorButton button, bool spin)
+        {
+            Button = button; this.spin = spin; Text = button.Caption ?? "";
+            var hint = button.SuperTip?.ToString() ?? button.ToolTip;
+            if (!string.IsNullOrEmpty(hint)) Utils.ToolTipController.DefaultController.SetToolTip(this, hint);
+        }
         public EditorButton Button { get; }
 
         protected override void OnPaint(PaintEventArgs e)
