@@ -78,8 +78,10 @@ namespace DevExpress.XtraEditors.Controls
         }
         internal static bool ValuesEqual(object a, object b)
         {
+            if (a is DBNull) a = null;
+            if (b is DBNull) b = null;
             if (Equals(a, b)) return true;
-            if (a == null || b == null || a is DBNull || b is DBNull) return false;
+            if (a == null || b == null) return false;
             if (a is IConvertible && b is IConvertible && !(a is string) && !(b is string) && !(a is Enum) && !(b is Enum))
                 try { return Convert.ToDecimal(a) == Convert.ToDecimal(b); } catch { return false; }
             if (a is Enum || b is Enum)

@@ -106,6 +106,17 @@ namespace DevExpress.XtraEditors.Repository
             return -1;
         }
 
+        /// <summary>An item's description stands for its value, an empty value's too ("Brak" for null).</summary>
+        public override string GetDisplayText(FormatInfo format, object editValue)
+        {
+            var item = Items.GetItem(editValue);
+            if (item == null || !(editValue == null || editValue is DBNull)) return base.GetDisplayText(format, editValue);
+            var handler = Events[customDisplayText] as CustomDisplayTextEventHandler;
+            var e = new CustomDisplayTextEventArgs(editValue, item.Description);
+            handler?.Invoke((object)OwnerEdit ?? this, e);
+            return e.DisplayText;
+        }
+
         /// <summary>An item's description stands for its value.</summary>
         protected override string FormatValue(FormatInfo format, object value)
         {
