@@ -225,3 +225,19 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 }
+
+namespace DevExpress.XtraEditors.Repository
+{
+    /// <summary>The repository items a grid or tree keeps for its columns' editors.</summary>
+    public class RepositoryItemCollection : System.Collections.CollectionBase
+    {
+        public RepositoryItem this[int index] => (RepositoryItem)List[index];
+        public RepositoryItem this[string name] { get { foreach (RepositoryItem i in List) if (i.Name == name) return i; return null; } }
+        public int Add(RepositoryItem item) => List.Contains(item) ? List.IndexOf(item) : List.Add(item);
+        public void AddRange(RepositoryItem[] items) { foreach (var i in items) Add(i); }
+        public void Remove(RepositoryItem item) => List.Remove(item);
+        public bool Contains(RepositoryItem item) => List.Contains(item);
+        public int IndexOf(RepositoryItem item) => List.IndexOf(item);
+        public void RefreshResources() { }
+    }
+}
