@@ -1,4 +1,4 @@
-// Stand-in for small parts of the DevExpress WinForms suite (not served): namespaces the files import, with the few types they use.
+// Stand-in for DevExpress namespaces the files import (DevExpress WinForms suite, not served), with the few types they use.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
