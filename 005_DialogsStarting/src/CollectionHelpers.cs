@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-internal static class CollectionHelpers
+internal static partial class CollectionHelpers
 {
 	/// <summary>
 	/// Throws on null instead of treating it as empty.

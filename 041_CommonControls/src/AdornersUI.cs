@@ -27,7 +27,7 @@ namespace CommonControls
             badge.Properties.Text = "BETA";
             badge.Properties.Offset = new Point(leftOffset, topOffset);
             badge.Properties.StretchImage = DefaultBoolean.False;
-            badge.Properties.Image = global::ImageResources.GetBitmapIb();
+            badge.Properties.Image = global::CommonControls.ImageResources.GetBitmapIb();
             badge.Appearance.BackColor = Color.FromArgb(255, 212, 59);
             badge.Appearance.ForeColor = Color.Black;
             return badge;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-internal static class CollectionHelpers
+internal static partial class CollectionHelpers
 {
     /// <summary>
     /// Returns the first element, or default(T) for an empty list. A null list throws

@@ -2,7 +2,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Dalbeno.Base.Helpers;
+using BaseClasses.Helpers;
 using System.Windows.Forms;
 
 namespace CommonControls

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using Dalbeno.Base.Helpers;
+using BaseClasses.Helpers;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

@@ -407,12 +407,12 @@ namespace CommonControls
             if (Columns[_columnIndex].Frozen)
             {
                 _miPrzypnijKolumneDoLewejKrawedzi.Text = $@"Zwolnij kolumnę: {Columns[_columnIndex].HeaderText}";
-                _miPrzypnijKolumneDoLewejKrawedzi.Image = global::ImageResources.GetBitmapFb();
+                _miPrzypnijKolumneDoLewejKrawedzi.Image = global::CommonControls.ImageResources.GetBitmapFb();
             }
             else
             {
                 _miPrzypnijKolumneDoLewejKrawedzi.Text = $@"Przypnij kolumnę: {Columns[_columnIndex].HeaderText}";
-                _miPrzypnijKolumneDoLewejKrawedzi.Image = global::ImageResources.GetBitmapFc();
+                _miPrzypnijKolumneDoLewejKrawedzi.Image = global::CommonControls.ImageResources.GetBitmapFc();
             }
 
             if (DopasujSzerokoscKolumn)

@@ -14,8 +14,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DatabaseLibraries;
-using BaseClasses.Implementation.Entities;
-using CommonClasses.Implementation;
 
 namespace CommonControls
 {

@@ -5,7 +5,7 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using loc = Dalbeno.CommonControls.Locale.CommonControls;
+using loc = CommonControls.Locale.CommonControls;
 
 namespace CommonControls
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace CommonClasses.Helpers
 {
-    public static class ExceptionExtensions
+    public static partial class ExceptionExtensions
     {
         /// <summary>
         /// Runs lazily. canContinue is checked before every yield, the first one included, so a

@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace CommonClasses.Helpers
 {
-    public static class ExceptionExtensions
+    public static partial class ExceptionExtensions
     {
         /// <summary>
         /// This joins the messages from the outermost exception inward, one per line. A null
