@@ -1,6 +1,5 @@
 using System;
 using DevExpress.Utils.WaitForm;
-using Pulpit;
 
 namespace CommonClasses
 {

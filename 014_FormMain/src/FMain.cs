@@ -186,6 +186,7 @@ namespace FormMain
             // This runs before anything else in the constructor, so every later step already finds
             // this form in MainFormHolder.
             MainFormHolder.MainForm = this;
+            MainFormHolder.MenuManager = barManager1;
 
             // Data refresh stays off while the menus and skins are built. It is turned back on
             // further down, once the menu setup is finished.

@@ -75,7 +75,7 @@ namespace CommonControls
             // Shares the main form's menu manager so grid menus match the application's menus;
             // skipped when no main form is registered, such as in the designer.
             if (MainFormHolder.MainForm != null)
-                this.grid.MenuManager = MainFormHolder.MainForm.MenuManager;
+                this.grid.MenuManager = MainFormHolder.MenuManager;
         }
 
         [Browsable(false)]

@@ -43,7 +43,7 @@ namespace CommonControls
       GridView.SelectionChanged                     += new DevExpress.Data.SelectionChangedEventHandler( fGridView_SelectionChanged );
       // The grid uses the main form's menu manager when one is registered.
       if (MainFormHolder.MainForm != null)
-        Grid.MenuManager = MainFormHolder.MainForm.MenuManager;
+        Grid.MenuManager = MainFormHolder.MenuManager;
     }
     #endregion
 

@@ -1,3 +1,4 @@
+using CommonClasses.PolaDodatkowe.Consts;
 using System;
 using System.Collections.Generic;
 using CommonClasses.PolaDodatkowe.Enums;
@@ -18,10 +19,10 @@ namespace CommonClasses.PolaDodatkowe.Definitions
         }
 
         /// <summary>
-        /// Type is always the class name and is serialized with the item, so renaming the class
-        /// changes the stored value.
+        /// Type is the ControlInfoTypes constant and is serialized with the item, so JsonSubtypes
+        /// reads the item back as this class.
         /// </summary>
-        public string Type => nameof(ReferenceInfo);
+        public string Type => ControlInfoTypes.ReferenceInfo;
         public Guid? OriginId { get; set; }
         public string Name { get; set; }
         public string Description { get; set; }

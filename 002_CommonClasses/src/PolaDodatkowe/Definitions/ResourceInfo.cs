@@ -1,3 +1,4 @@
+using CommonClasses.PolaDodatkowe.Consts;
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
@@ -19,7 +20,7 @@ namespace CommonClasses.PolaDodatkowe.Definitions
             ExportAction = ExportAction.Export;
         }
 
-        public string Type => nameof(ResourceInfo);
+        public string Type => ControlInfoTypes.ResourceInfo;
         public Guid? OriginId { get; set; }
         public string Name { get; set; }
         public string Description { get; set; }

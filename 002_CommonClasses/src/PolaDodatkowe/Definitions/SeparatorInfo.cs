@@ -1,3 +1,4 @@
+using CommonClasses.PolaDodatkowe.Consts;
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
@@ -14,7 +15,7 @@ namespace CommonClasses.PolaDodatkowe.Definitions
         {
             IsVisible = true;
         }
-        public string Type => nameof(SeparatorInfo);
+        public string Type => ControlInfoTypes.SeparatorInfo;
         public Guid? OriginId { get; set; }
         public string Name { get; set; }
         public string Description { get; set; }

@@ -1,3 +1,4 @@
+using CommonClasses.PolaDodatkowe.Consts;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,7 +19,7 @@ namespace CommonClasses.PolaDodatkowe.Definitions
             IsVisible = true;
         }
 
-        public string Type => nameof(TabControlInfo);
+        public string Type => ControlInfoTypes.TabControlInfo;
         public Guid? OriginId { get; set; }
         public string Name { get; set; }
         public string Description { get; set; }

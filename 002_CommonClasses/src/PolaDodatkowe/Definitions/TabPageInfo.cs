@@ -1,3 +1,4 @@
+using CommonClasses.PolaDodatkowe.Consts;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -7,6 +8,11 @@ namespace CommonClasses.PolaDodatkowe.Definitions
 {
     public class TabPageInfo : IControlInfo
     {
+        /// <summary>
+        /// Caption of the tab that holds the fields of a new definition.
+        /// </summary>
+        public const string AdditionalFieldsElements = "Pola dodatkowe";
+
         private bool _exceedsLimitations;
 
         public TabPageInfo()
@@ -18,7 +24,7 @@ namespace CommonClasses.PolaDodatkowe.Definitions
             Controls = new List<IControlInfo>();
         }
 
-        public string Type => nameof(TabPageInfo);
+        public string Type => ControlInfoTypes.TabPageInfo;
         public Guid? OriginId { get; set; }
         public string Name { get; set; }
         public string Description { get; set; }

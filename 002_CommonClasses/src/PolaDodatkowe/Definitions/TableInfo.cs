@@ -1,3 +1,4 @@
+using CommonClasses.PolaDodatkowe.Consts;
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
@@ -20,7 +21,7 @@ namespace CommonClasses.PolaDodatkowe.Definitions
             Columns = new List<TableColumnInfo>();
         }
 
-        public string Type => nameof(TableInfo);
+        public string Type => ControlInfoTypes.TableInfo;
         public Guid? OriginId { get; set; }
         public string Name { get; set; }
         public string Description { get; set; }
