@@ -8,7 +8,6 @@ using BaseClasses.Enums;
 using BaseClasses.Helpers;
 using BaseClasses.Models;
 using DatabaseLibraries;
-using DatabaseLibraries.BaseSolution;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ;
 using DatabaseLibraries.Helpers;
 
