@@ -1,5 +1,5 @@
 using BaseClasses;
-using BaseClasses.Base;
+//@@STALE@@using BaseClasses.Base;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces;
@@ -14,7 +14,7 @@ using System.Linq;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
 {
-    public class KorektaZakupu : IAuditableDocument, IDocumentSummary, IStawkiVATProvider
+    public partial class KorektaZakupu : IAuditableDocument, IDocumentSummary, IStawkiVATProvider
     {
         private CKorektaZakupu _dokument;
 
