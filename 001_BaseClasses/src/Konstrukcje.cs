@@ -9,6 +9,16 @@ public enum StatusWiersza
     Modified,
 
     Deleted,
+
+    /// <summary>
+    /// An empty row added by the pricing panel's add button.
+    /// </summary>
+    Pusty,
+
+    /// <summary>
+    /// A row added for goods (CPanelWycena.DodajWiersz).
+    /// </summary>
+    Towar,
 }
 
 public enum StawkiVAT

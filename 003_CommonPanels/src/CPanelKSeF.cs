@@ -1,5 +1,4 @@
 using BaseClasses;
-using BaseClasses.Controllers.Events;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Models;
@@ -15,7 +14,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DokumentyKSeF.Common;
-using Serwis.Kolory;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 using BaseClasses;
-using BaseClasses.Managers;
 
 namespace CommonPanels
 {

@@ -9,7 +9,6 @@ namespace CommonPanels
 {
     using BaseClasses.Helpers;
     using CommonControls;
-    using CommonControls.Interfaces;
 
     /// <summary>
     /// Dialog for choosing the invoice sort column and direction; callers read the choice through

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using BaseClasses;
-using BaseClasses.CommonLibraries;
 using BaseClasses.DependencyResolver;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;

@@ -17,7 +17,6 @@ namespace CommonPanels
     using BaseClasses;
     using BaseClasses.Models;
     using BaseClasses.Database;
-    using BaseClasses.Database.Dictionaries;
     using BaseClasses.DependencyResolver;
     using BaseClasses.Enums;
     using BaseClasses.Helpers;

@@ -133,7 +133,7 @@ internal sealed class PzDocumentCollection : PzDocumentBase
         {
             CWierszWycenyFaktury Wiersz = new CWierszWycenyFaktury();
 
-            Wiersz.Status = StatusWiersza.Nowy;
+            Wiersz.Status = StatusWiersza.Added;
             Wiersz.NumeryId.IdMagazynu = Dokument.Dokument.IDMagazynu;
             // IdWZ ties every valuation row to its source document; UnassignDocument finds the
             // rows to remove by this value alone.

@@ -231,7 +231,7 @@ internal sealed class WzDocumentCollection : WzDocumentBase
         {
             CWierszWycenyFaktury Wiersz = new CWierszWycenyFaktury();
 
-            Wiersz.Status = StatusWiersza.Nowy;
+            Wiersz.Status = StatusWiersza.Added;
             Wiersz.NumeryId.IdMagazynu = Dokument.Dokument.IDMagazynu;
             // IdWZ ties every valuation row to its source issue; UnassignDocument finds the rows
             // to remove by this value alone.

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using BaseClasses.Annotations;
+using JetBrains.Annotations;
 using BaseClasses.Helpers;
 
 namespace CommonControls {
