@@ -27,6 +27,11 @@ namespace BaseClasses
         public static bool Autoryzowany { get; set; } = false;
 
         /// <summary>
+        /// The font the grids use for their rows and labels when it is installed.
+        /// </summary>
+        public const string SegoeUIFontName = "Segoe UI";
+
+        /// <summary>
         /// Keys sent by a barcode scanner before and after a code. Both default to Keys.None, the
         /// zero value of the enum.
         /// </summary>

@@ -244,7 +244,7 @@ namespace CommonClasses
         /// </summary>
         public void Save()
         {
-            using (var virtualRegistry = new Registry.VirtualRegistry(Registry.RegistryLocation.AllUsers))
+            using (var virtualRegistry = new Registry.VirtualRegistry(Registry.RegistryLocation.LocalMachine))
             {
                 var connectionsXML = virtualRegistry.GetString(rejestr_konfiguracje, string.Empty);
 
@@ -289,7 +289,7 @@ namespace CommonClasses
 
                     // The whole list is rewritten as a new DataSet. Columns in stored rows that
                     // are not named here are lost.
-                    using (var vr = new Registry.VirtualRegistry(Registry.RegistryLocation.AllUsers))
+                    using (var vr = new Registry.VirtualRegistry(Registry.RegistryLocation.LocalMachine))
                     {
                         var set = new DataSet("Parameters");
                         set.Tables.Add("Parameters");

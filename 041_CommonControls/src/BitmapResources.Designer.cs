@@ -24,7 +24,7 @@ internal sealed class BitmapResources {
     /// </summary>
     internal static global::System.Resources.ResourceManager GetResourceManager() {
         if (resourceMan == null) {
-            resourceMan = new global::System.Resources.ResourceManager(global::ResourceStrings.a(-1102762545), typeof(BitmapResources).Assembly);
+            resourceMan = new global::System.Resources.ResourceManager(global::CommonControls.StringResolver.a(-1102762545), typeof(BitmapResources).Assembly);
         }
         return resourceMan;
     }
@@ -42,78 +42,78 @@ internal sealed class BitmapResources {
     }
     
     internal static System.Drawing.Bitmap GetBitmapIl() {
-        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762719), resourceCulture);
+        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762719), resourceCulture);
     }
     
     internal static System.Drawing.Bitmap GetBitmapB() {
-        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762735), resourceCulture);
+        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762735), resourceCulture);
     }
     
     internal static System.Drawing.Bitmap GetBitmapC() {
-        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762752), resourceCulture);
+        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762752), resourceCulture);
     }
     
     internal static System.Drawing.Bitmap GetBitmapD() {
-        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762644), resourceCulture);
+        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762644), resourceCulture);
     }
     
     internal static System.Drawing.Bitmap GetBitmapE() {
-        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762657), resourceCulture);
+        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762657), resourceCulture);
     }
     
     internal static System.Drawing.Bitmap GetBitmapF() {
-        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762677), resourceCulture);
+        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762677), resourceCulture);
     }
     
     internal static System.Drawing.Bitmap GetBitmapG() {
-        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762826), resourceCulture);
+        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762826), resourceCulture);
     }
     
     internal static System.Drawing.Bitmap GetBitmapH() {
-        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762843), resourceCulture);
+        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762843), resourceCulture);
     }
     
     internal static System.Drawing.Bitmap GetBitmapI() {
-        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762861), resourceCulture);
+        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762861), resourceCulture);
     }
     
     internal static System.Drawing.Bitmap GetBitmapJ() {
-        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762756), resourceCulture);
+        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762756), resourceCulture);
     }
     
     internal static System.Drawing.Bitmap GetBitmapGu() {
-        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762771), resourceCulture);
+        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762771), resourceCulture);
     }
     
     internal static System.Drawing.Bitmap GetBitmapL() {
-        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762792), resourceCulture);
+        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762792), resourceCulture);
     }
     
     internal static System.Drawing.Bitmap GetBitmapM() {
-        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762811), resourceCulture);
+        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762811), resourceCulture);
     }
     
     internal static System.Drawing.Bitmap GetBitmapN() {
-        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762959), resourceCulture);
+        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762959), resourceCulture);
     }
     
     internal static System.Drawing.Bitmap GetBitmapO() {
-        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762978), resourceCulture);
+        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762978), resourceCulture);
     }
     
     internal static System.Drawing.Bitmap GetBitmapP() {
-        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762998), resourceCulture);
+        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762998), resourceCulture);
     }
     
     internal static System.Drawing.Bitmap GetBitmapQ() {
-        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762888), resourceCulture);
+        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762888), resourceCulture);
     }
     
     internal static System.Drawing.Bitmap GetBitmapR() {
-        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762908), resourceCulture);
+        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762908), resourceCulture);
     }
     
     internal static System.Drawing.Bitmap GetBitmapS() {
-        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762922), resourceCulture);
+        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762922), resourceCulture);
     }
 }

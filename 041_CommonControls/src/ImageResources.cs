@@ -29,7 +29,7 @@ internal sealed class ImageResources {
         // The check and the assignment are not locked, so two threads may each create a manager;
         // either one works for lookups.
         if (resourceMan == null) {
-            resourceMan = new global::System.Resources.ResourceManager(global::ResourceStrings.a(-1102761381), typeof(ImageResources).Assembly);
+            resourceMan = new global::System.Resources.ResourceManager(global::CommonControls.StringResolver.a(-1102761381), typeof(ImageResources).Assembly);
         }
         return resourceMan;
     }
@@ -47,19 +47,19 @@ internal sealed class ImageResources {
     /// of another type throws InvalidCastException.
     /// </summary>
     internal static System.Drawing.Bitmap GetBitmapIb() {
-        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762562), resourceCulture);
+        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762562), resourceCulture);
     }
     
     internal static System.Drawing.Icon GetIconIc() {
-        return (System.Drawing.Icon)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762578), resourceCulture);
+        return (System.Drawing.Icon)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762578), resourceCulture);
     }
     
     internal static System.Drawing.Bitmap GetBitmapFb() {
-        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762596), resourceCulture);
+        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762596), resourceCulture);
     }
     
     internal static System.Drawing.Bitmap GetBitmapFc() {
-        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::ResourceStrings.a(-1102762616), resourceCulture);
+        return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762616), resourceCulture);
     }
 }
 }

@@ -113,9 +113,9 @@ namespace CommonControls
             //
             _imageCaption.Cursor = Cursors.Default;
             _imageCaption.Dock = DockStyle.Fill;
-            _imageCaption.EditValue = resources.GetObject(ResourceStrings.a(-1102771026));
+            _imageCaption.EditValue = resources.GetObject(StringResolver.a(-1102771026));
             _imageCaption.Location = new Point(0, 0);
-            _imageCaption.Name = ResourceStrings.a(-1102771050);
+            _imageCaption.Name = StringResolver.a(-1102771050);
             _imageCaption.Properties.AllowFocused = false;
             _imageCaption.Properties.AllowScrollOnMouseWheel = DefaultBoolean.False;
             _imageCaption.Properties.AllowZoomOnMouseWheel = DefaultBoolean.False;
@@ -126,7 +126,7 @@ namespace CommonControls
             _imageCaption.Properties.Caption.Appearance.Options.UseBackColor = true;
             _imageCaption.Properties.Caption.Appearance.Options.UseFont = true;
             _imageCaption.Properties.Caption.Appearance.Options.UseForeColor = true;
-            _imageCaption.Properties.Caption.Text = ResourceStrings.a(-1102771068);
+            _imageCaption.Properties.Caption.Text = StringResolver.a(-1102771068);
             _imageCaption.Properties.Padding = new Padding(0, 0, 6, 0);
             _imageCaption.Properties.PictureAlignment = ContentAlignment.TopRight;
             _imageCaption.Properties.ReadOnly = true;
@@ -139,7 +139,7 @@ namespace CommonControls
             panelTextUnderline.BackColor = Color.FromArgb(235, 236, 239);
             panelTextUnderline.Dock = DockStyle.Bottom;
             panelTextUnderline.Location = new Point(0, 83);
-            panelTextUnderline.Name = ResourceStrings.a(-1102770969);
+            panelTextUnderline.Name = StringResolver.a(-1102770969);
             panelTextUnderline.Size = new Size(640, 1);
             panelTextUnderline.TabIndex = 3;
             //
@@ -149,7 +149,7 @@ namespace CommonControls
             BackColor = Color.Transparent;
             Controls.Add(_imageCaption);
             Controls.Add(panelTextUnderline);
-            Name = ResourceStrings.a(-1102762525);
+            Name = StringResolver.a(-1102762525);
             Size = new Size(640, 84);
             ((ISupportInitialize)_imageCaption.Properties).EndInit();
             ResumeLayout(false);

@@ -591,7 +591,7 @@ namespace CommonControls
         {
             // Without a saved branch only the hidden-column rule is applied and the designer
             // layout is kept.
-            if (!VirtualRegistry.BranchExists(RegistryLocation.CurrentUser, string.Format("Software\\Dalbeno\\User\\UserSettings\\{0}", Name)))
+            if (!VirtualRegistry.BranchExists(RegistryLocation.LocalUser, string.Format("Software\\Dalbeno\\User\\UserSettings\\{0}", Name)))
             {
                 foreach (DataGridViewColumn column in Columns)
                 {
@@ -603,7 +603,7 @@ namespace CommonControls
             }
             else
             {
-                using (var registry = new VirtualRegistry(RegistryLocation.CurrentUser, @"Software\Dalbeno\User\UserSettings\"+ Name))
+                using (var registry = new VirtualRegistry(RegistryLocation.LocalUser, @"Software\Dalbeno\User\UserSettings\"+ Name))
                 {
                     var index = 0;
                 
@@ -661,7 +661,7 @@ namespace CommonControls
         /// </summary>
         public void ZapiszUstawienieKolumn()
         {
-            using (var registry = new VirtualRegistry(RegistryLocation.CurrentUser, @"Software\Dalbeno\User\UserSettings\" + Name))
+            using (var registry = new VirtualRegistry(RegistryLocation.LocalUser, @"Software\Dalbeno\User\UserSettings\" + Name))
             {
                 foreach (DataGridViewColumn column in Columns)
                 {

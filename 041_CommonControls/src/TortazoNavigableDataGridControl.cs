@@ -296,6 +296,20 @@ namespace CommonControls
       get { return priorityStatusImages; }
     }
     /// <summary>
+    /// The data rows selected in the view; with none selected, the focused data row, as
+    /// SelectedRowsCount counts it. Group rows are left out.
+    /// </summary>
+    public DataRow[] SelectedRows
+    {
+      get
+      {
+        int[] handles = GridView.GetSelectedRows();
+        if (handles.Length == 0 && GridView.FocusedRowHandle >= 0)
+          handles = new[] { GridView.FocusedRowHandle };
+        return handles.Select(GridView.GetDataRow).Where(row => row != null).ToArray();
+      }
+    }
+    /// <summary>
     /// Metoda zwraca tablicę wierszy wybranych w danym widoku
     /// </summary>
     public DataRow[] SelectedDataRows

@@ -560,33 +560,33 @@ namespace CommonControls
 			// 
 			// tileColumn5
 			// 
-			this.tileColumn5.Caption = ResourceStrings.a(-1102773578);
-			this.tileColumn5.FieldName = ResourceStrings.a(-1102773595);
-			this.tileColumn5.Name = ResourceStrings.a(-1102773605);
+			this.tileColumn5.Caption = StringResolver.a(-1102773578);
+			this.tileColumn5.FieldName = StringResolver.a(-1102773595);
+			this.tileColumn5.Name = StringResolver.a(-1102773605);
 			this.tileColumn5.Visible = true;
 			this.tileColumn5.VisibleIndex = 4;
 			// 
 			// tileColumn1
 			// 
-			this.tileColumn1.Caption = ResourceStrings.a(-1102773628);
-			this.tileColumn1.FieldName = ResourceStrings.a(-1102773512);
-			this.tileColumn1.Name = ResourceStrings.a(-1102773527);
+			this.tileColumn1.Caption = StringResolver.a(-1102773628);
+			this.tileColumn1.FieldName = StringResolver.a(-1102773512);
+			this.tileColumn1.Name = StringResolver.a(-1102773527);
 			this.tileColumn1.Visible = true;
 			this.tileColumn1.VisibleIndex = 0;
 			// 
 			// tileColumn2
 			// 
-			this.tileColumn2.Caption = ResourceStrings.a(-1102773547);
-			this.tileColumn2.FieldName = ResourceStrings.a(-1102773560);
-			this.tileColumn2.Name = ResourceStrings.a(-1102773703);
+			this.tileColumn2.Caption = StringResolver.a(-1102773547);
+			this.tileColumn2.FieldName = StringResolver.a(-1102773560);
+			this.tileColumn2.Name = StringResolver.a(-1102773703);
 			this.tileColumn2.Visible = true;
 			this.tileColumn2.VisibleIndex = 1;
 			// 
 			// chkSplitPayment
 			// 
 			this.chkSplitPayment.Location = new System.Drawing.Point(0, 3);
-			this.chkSplitPayment.Name = ResourceStrings.a(-1102773723);
-			this.chkSplitPayment.Properties.Caption = ResourceStrings.a(-1102773742);
+			this.chkSplitPayment.Name = StringResolver.a(-1102773723);
+			this.chkSplitPayment.Properties.Caption = StringResolver.a(-1102773742);
 			this.chkSplitPayment.Size = new System.Drawing.Size(316, 19);
 			this.chkSplitPayment.TabIndex = 0;
 			this.chkSplitPayment.CheckedChanged += new System.EventHandler(this.chkSplitPayment_CheckedChanged);
@@ -594,16 +594,16 @@ namespace CommonControls
 			// lblNumerKontaVAT
 			// 
 			this.lblNumerKontaVAT.Location = new System.Drawing.Point(1, 4);
-			this.lblNumerKontaVAT.Name = ResourceStrings.a(-1102772689);
+			this.lblNumerKontaVAT.Name = StringResolver.a(-1102772689);
 			this.lblNumerKontaVAT.Size = new System.Drawing.Size(69, 13);
 			this.lblNumerKontaVAT.TabIndex = 3;
-			this.lblNumerKontaVAT.Text = ResourceStrings.a(-1102773681);
+			this.lblNumerKontaVAT.Text = StringResolver.a(-1102773681);
 			// 
 			// cmbKasa
 			// 
 			this.cmbKasa.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.cmbKasa.Location = new System.Drawing.Point(0, 19);
-			this.cmbKasa.Name = ResourceStrings.a(-1102758470);
+			this.cmbKasa.Name = StringResolver.a(-1102758470);
 			editorButtonImageOptions1.Image = BitmapResources.GetBitmapH();
 			this.cmbKasa.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
 				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, string.Empty, -1, true, true, false, editorButtonImageOptions1, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, serializableAppearanceObject2, serializableAppearanceObject3, serializableAppearanceObject4, string.Empty, null, null, DevExpress.Utils.ToolTipAnchor.Default)});
@@ -617,7 +617,7 @@ namespace CommonControls
 			// 
 			this.edtNumerKontaVAT.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.edtNumerKontaVAT.Location = new System.Drawing.Point(0, 19);
-			this.edtNumerKontaVAT.Name = ResourceStrings.a(-1102758488);
+			this.edtNumerKontaVAT.Name = StringResolver.a(-1102758488);
 			this.edtNumerKontaVAT.Properties.AutoHeight = false;
 			this.edtNumerKontaVAT.Properties.ReadOnly = true;
 			this.edtNumerKontaVAT.Size = new System.Drawing.Size(361, 22);
@@ -626,10 +626,10 @@ namespace CommonControls
 			// lblKasa
 			// 
 			this.lblKasa.Location = new System.Drawing.Point(1, 4);
-			this.lblKasa.Name = ResourceStrings.a(-1102758508);
+			this.lblKasa.Name = StringResolver.a(-1102758508);
 			this.lblKasa.Size = new System.Drawing.Size(128, 13);
 			this.lblKasa.TabIndex = 5;
-			this.lblKasa.Text = ResourceStrings.a(-1102758523);
+			this.lblKasa.Text = StringResolver.a(-1102758523);
 			// 
 			// gridLuKonto
 			// 
@@ -637,26 +637,26 @@ namespace CommonControls
 			this.gridLuKonto.EditValue = string.Empty;
 			this.gridLuKonto.Location = new System.Drawing.Point(0, 19);
 			this.gridLuKonto.Margin = new System.Windows.Forms.Padding(3, 3, 3, 0);
-			this.gridLuKonto.Name = ResourceStrings.a(-1102758450);
+			this.gridLuKonto.Name = StringResolver.a(-1102758450);
 			this.gridLuKonto.Properties.ActionButtonIndex = 2;
-			editorButtonImageOptions2.Image = (System.Drawing.Image)resources.GetObject(ResourceStrings.a(-1102758593));
-			editorButtonImageOptions3.Image = (System.Drawing.Image)resources.GetObject(ResourceStrings.a(-1102758635));
+			editorButtonImageOptions2.Image = (System.Drawing.Image)resources.GetObject(StringResolver.a(-1102758593));
+			editorButtonImageOptions3.Image = (System.Drawing.Image)resources.GetObject(StringResolver.a(-1102758635));
 			editorButtonImageOptions4.Image = BitmapResources.GetBitmapH();
 			this.gridLuKonto.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, string.Empty, -1, true, true, false, editorButtonImageOptions2, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject5, serializableAppearanceObject6, serializableAppearanceObject7, serializableAppearanceObject8, ResourceStrings.a(-1102758541), "CLEAR", null, DevExpress.Utils.ToolTipAnchor.Default),
-				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, string.Empty, -1, true, true, false, editorButtonImageOptions3, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject9, serializableAppearanceObject10, serializableAppearanceObject11, serializableAppearanceObject12, ResourceStrings.a(-1102758590), "ADD", null, DevExpress.Utils.ToolTipAnchor.Default),
-				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, string.Empty, -1, true, true, false, editorButtonImageOptions4, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject13, serializableAppearanceObject14, serializableAppearanceObject15, serializableAppearanceObject16, string.Empty, ResourceStrings.a(-1102758750), null, DevExpress.Utils.ToolTipAnchor.Default)});
+				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, string.Empty, -1, true, true, false, editorButtonImageOptions2, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject5, serializableAppearanceObject6, serializableAppearanceObject7, serializableAppearanceObject8, StringResolver.a(-1102758541), "CLEAR", null, DevExpress.Utils.ToolTipAnchor.Default),
+				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, string.Empty, -1, true, true, false, editorButtonImageOptions3, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject9, serializableAppearanceObject10, serializableAppearanceObject11, serializableAppearanceObject12, StringResolver.a(-1102758590), "ADD", null, DevExpress.Utils.ToolTipAnchor.Default),
+				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, string.Empty, -1, true, true, false, editorButtonImageOptions4, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject13, serializableAppearanceObject14, serializableAppearanceObject15, serializableAppearanceObject16, string.Empty, StringResolver.a(-1102758750), null, DevExpress.Utils.ToolTipAnchor.Default)});
 			this.gridLuKonto.Properties.DataSource = this.bindingSource;
-			this.gridLuKonto.Properties.DisplayMember = ResourceStrings.a(-1102758758);
+			this.gridLuKonto.Properties.DisplayMember = StringResolver.a(-1102758758);
 			this.gridLuKonto.Properties.NullText = string.Empty;
-			this.gridLuKonto.Properties.NullValuePrompt = ResourceStrings.a(-1102758780);
+			this.gridLuKonto.Properties.NullValuePrompt = StringResolver.a(-1102758780);
 			this.gridLuKonto.Properties.NullValuePromptShowForEmptyValue = true;
 			this.gridLuKonto.Properties.PopupFormSize = new System.Drawing.Size(0, 180);
 			this.gridLuKonto.Properties.PopupView = this.tileViewKonta;
 			this.gridLuKonto.Properties.PopupWidthMode = DevExpress.XtraEditors.PopupWidthMode.UseEditorWidth;
 			this.gridLuKonto.Properties.ShowFooter = false;
 			this.gridLuKonto.Properties.ShowPopupShadow = false;
-			this.gridLuKonto.Properties.ValueMember = ResourceStrings.a(-1102758669);
+			this.gridLuKonto.Properties.ValueMember = StringResolver.a(-1102758669);
 			this.gridLuKonto.Properties.ViewType = DevExpress.XtraEditors.Repository.GridLookUpViewType.TileView;
 			this.gridLuKonto.Size = new System.Drawing.Size(361, 22);
 			this.gridLuKonto.TabIndex = 2;
@@ -676,7 +676,7 @@ namespace CommonControls
 				this.tileColumn4,
 				this.tileColumn5,
 				this.tileColumn6});
-			this.tileViewKonta.Name = ResourceStrings.a(-1102758692);
+			this.tileViewKonta.Name = StringResolver.a(-1102758692);
 			this.tileViewKonta.OptionsBehavior.AllowMousePanning = false;
 			this.tileViewKonta.OptionsBehavior.AllowSmoothScrolling = true;
 			this.tileViewKonta.OptionsTiles.AllowPressAnimation = false;
@@ -695,15 +695,15 @@ namespace CommonControls
 			tileViewItemElement1.Appearance.Normal.Options.UseForeColor = true;
 			tileViewItemElement1.Column = this.tileColumn5;
 			tileViewItemElement1.RowIndex = 2;
-			tileViewItemElement1.Text = ResourceStrings.a(-1102773605);
+			tileViewItemElement1.Text = StringResolver.a(-1102773605);
 			tileViewItemElement1.TextAlignment = DevExpress.XtraEditors.TileItemContentAlignment.MiddleLeft;
-			tileViewItemElement2.Appearance.Normal.Font = new System.Drawing.Font(ResourceStrings.a(-1102767898), 8.25F, System.Drawing.FontStyle.Bold);
+			tileViewItemElement2.Appearance.Normal.Font = new System.Drawing.Font(StringResolver.a(-1102767898), 8.25F, System.Drawing.FontStyle.Bold);
 			tileViewItemElement2.Appearance.Normal.Options.UseFont = true;
 			tileViewItemElement2.Column = this.tileColumn1;
 			tileViewItemElement2.ImageOptions.ImageAlignment = DevExpress.XtraEditors.TileItemContentAlignment.MiddleCenter;
 			tileViewItemElement2.ImageOptions.ImageScaleMode = DevExpress.XtraEditors.TileItemImageScaleMode.ZoomInside;
 			tileViewItemElement2.StretchHorizontal = true;
-			tileViewItemElement2.Text = ResourceStrings.a(-1102773527);
+			tileViewItemElement2.Text = StringResolver.a(-1102773527);
 			tileViewItemElement2.TextAlignment = DevExpress.XtraEditors.TileItemContentAlignment.MiddleLeft;
 			tileViewItemElement3.Appearance.Normal.ForeColor = System.Drawing.Color.Gray;
 			tileViewItemElement3.Appearance.Normal.Options.UseForeColor = true;
@@ -712,7 +712,7 @@ namespace CommonControls
 			tileViewItemElement3.ImageOptions.ImageScaleMode = DevExpress.XtraEditors.TileItemImageScaleMode.ZoomInside;
 			tileViewItemElement3.RowIndex = 1;
 			tileViewItemElement3.StretchHorizontal = true;
-			tileViewItemElement3.Text = ResourceStrings.a(-1102773703);
+			tileViewItemElement3.Text = StringResolver.a(-1102773703);
 			tileViewItemElement3.TextAlignment = DevExpress.XtraEditors.TileItemContentAlignment.MiddleLeft;
 			this.tileViewKonta.TileTemplate.Add(tileViewItemElement1);
 			this.tileViewKonta.TileTemplate.Add(tileViewItemElement2);
@@ -720,42 +720,42 @@ namespace CommonControls
 			// 
 			// tileColumn3
 			// 
-			this.tileColumn3.Caption = ResourceStrings.a(-1102758711);
-			this.tileColumn3.FieldName = ResourceStrings.a(-1102758852);
-			this.tileColumn3.Name = ResourceStrings.a(-1102758863);
+			this.tileColumn3.Caption = StringResolver.a(-1102758711);
+			this.tileColumn3.FieldName = StringResolver.a(-1102758852);
+			this.tileColumn3.Name = StringResolver.a(-1102758863);
 			this.tileColumn3.Visible = true;
 			this.tileColumn3.VisibleIndex = 2;
 			// 
 			// tileColumn4
 			// 
-			this.tileColumn4.Caption = ResourceStrings.a(-1102758879);
-			this.tileColumn4.FieldName = ResourceStrings.a(-1102758896);
-			this.tileColumn4.Name = ResourceStrings.a(-1102758912);
+			this.tileColumn4.Caption = StringResolver.a(-1102758879);
+			this.tileColumn4.FieldName = StringResolver.a(-1102758896);
+			this.tileColumn4.Name = StringResolver.a(-1102758912);
 			this.tileColumn4.Visible = true;
 			this.tileColumn4.VisibleIndex = 3;
 			// 
 			// tileColumn6
 			// 
-			this.tileColumn6.Caption = ResourceStrings.a(-1102758797);
-			this.tileColumn6.FieldName = ResourceStrings.a(-1102758818);
-			this.tileColumn6.Name = ResourceStrings.a(-1102758833);
+			this.tileColumn6.Caption = StringResolver.a(-1102758797);
+			this.tileColumn6.FieldName = StringResolver.a(-1102758818);
+			this.tileColumn6.Name = StringResolver.a(-1102758833);
 			this.tileColumn6.Visible = true;
 			this.tileColumn6.VisibleIndex = 5;
 			// 
 			// lblKonto
 			// 
 			this.lblKonto.Location = new System.Drawing.Point(1, 4);
-			this.lblKonto.Name = ResourceStrings.a(-1102757957);
+			this.lblKonto.Name = StringResolver.a(-1102757957);
 			this.lblKonto.Size = new System.Drawing.Size(47, 13);
 			this.lblKonto.TabIndex = 1;
-			this.lblKonto.Text = ResourceStrings.a(-1102757973);
+			this.lblKonto.Text = StringResolver.a(-1102757973);
 			// 
 			// panelSplitPayment
 			// 
 			this.panelSplitPayment.Controls.Add(this.chkSplitPayment);
 			this.panelSplitPayment.Dock = System.Windows.Forms.DockStyle.Top;
 			this.panelSplitPayment.Location = new System.Drawing.Point(0, 0);
-			this.panelSplitPayment.Name = ResourceStrings.a(-1102757990);
+			this.panelSplitPayment.Name = StringResolver.a(-1102757990);
 			this.panelSplitPayment.Size = new System.Drawing.Size(361, 27);
 			this.panelSplitPayment.TabIndex = 7;
 			// 
@@ -765,7 +765,7 @@ namespace CommonControls
 			this.panelKonto.Controls.Add(this.gridLuKonto);
 			this.panelKonto.Dock = System.Windows.Forms.DockStyle.Top;
 			this.panelKonto.Location = new System.Drawing.Point(0, 27);
-			this.panelKonto.Name = ResourceStrings.a(-1102758014);
+			this.panelKonto.Name = StringResolver.a(-1102758014);
 			this.panelKonto.Size = new System.Drawing.Size(361, 41);
 			this.panelKonto.TabIndex = 8;
 			// 
@@ -775,7 +775,7 @@ namespace CommonControls
 			this.panelKontoVAT.Controls.Add(this.edtNumerKontaVAT);
 			this.panelKontoVAT.Dock = System.Windows.Forms.DockStyle.Top;
 			this.panelKontoVAT.Location = new System.Drawing.Point(0, 68);
-			this.panelKontoVAT.Name = ResourceStrings.a(-1102757906);
+			this.panelKontoVAT.Name = StringResolver.a(-1102757906);
 			this.panelKontoVAT.Size = new System.Drawing.Size(361, 41);
 			this.panelKontoVAT.TabIndex = 9;
 			// 
@@ -785,7 +785,7 @@ namespace CommonControls
 			this.panelKasa.Controls.Add(this.cmbKasa);
 			this.panelKasa.Dock = System.Windows.Forms.DockStyle.Top;
 			this.panelKasa.Location = new System.Drawing.Point(0, 109);
-			this.panelKasa.Name = ResourceStrings.a(-1102757931);
+			this.panelKasa.Name = StringResolver.a(-1102757931);
 			this.panelKasa.Size = new System.Drawing.Size(361, 41);
 			this.panelKasa.TabIndex = 10;
 			// 
@@ -797,7 +797,7 @@ namespace CommonControls
 			this.Controls.Add(this.panelKontoVAT);
 			this.Controls.Add(this.panelKonto);
 			this.Controls.Add(this.panelSplitPayment);
-			this.Name = ResourceStrings.a(-1102757947);
+			this.Name = StringResolver.a(-1102757947);
 			this.Size = new System.Drawing.Size(361, 150);
 			((System.ComponentModel.ISupportInitialize)(this.chkSplitPayment.Properties)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.cmbKasa.Properties)).EndInit();
