@@ -1017,7 +1017,7 @@ namespace CommonControls
         public void LoadSettings()
         {
             string layout = string.Empty;
-            using (var registry = new VirtualRegistry(RegistryLocation.CurrentUser))
+            using (var registry = new VirtualRegistry(RegistryLocation.LocalUser))
             {
                 layout = registry.GetString(LayoutRegistryKey + Name, string.Empty);
                 fontSize = DataGettingHelper.ToInt(registry.GetInt(FontSizeRegistryKey + Name, 0));
@@ -1036,7 +1036,7 @@ namespace CommonControls
             // count is neither loaded nor saved.
             if (Grid.ViewCollection.Count == 2)
             {
-                using (VirtualRegistry registry = new VirtualRegistry(RegistryLocation.CurrentUser))
+                using (VirtualRegistry registry = new VirtualRegistry(RegistryLocation.LocalUser))
                     layout = registry.GetString(SecondViewLayoutRegistryKey + Name, string.Empty);
                 if (!string.IsNullOrEmpty(layout))
                 {
@@ -1068,7 +1068,7 @@ namespace CommonControls
             {
                 GridView.SaveLayoutToStream(layoutStream);
                 string layout = ZipHelper.ZipToString(layoutStream.ToArray());
-                using (VirtualRegistry registry = new VirtualRegistry(RegistryLocation.CurrentUser))
+                using (VirtualRegistry registry = new VirtualRegistry(RegistryLocation.LocalUser))
                 {
                     registry.SetString(LayoutRegistryKey + Name, layout);
                     registry.SetInt(FontSizeRegistryKey + Name, fontSize);
@@ -1082,7 +1082,7 @@ namespace CommonControls
                 {
                     Grid.ViewCollection[1].SaveLayoutToStream(secondLayoutStream);
                     string secondLayout = ZipHelper.ZipToString(secondLayoutStream.ToArray());
-                    using (VirtualRegistry registry = new VirtualRegistry(RegistryLocation.CurrentUser))
+                    using (VirtualRegistry registry = new VirtualRegistry(RegistryLocation.LocalUser))
                         registry.SetString(SecondViewLayoutRegistryKey + Name, secondLayout);
                 }
             }

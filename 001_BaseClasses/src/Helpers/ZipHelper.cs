@@ -42,6 +42,11 @@ namespace BaseClasses.Helpers
             return Convert.ToBase64String(ZipToBytes(Encoding.UTF8.GetBytes(text)));
         }
 
+        public static string ZipToString(byte[] data)
+        {
+            return Convert.ToBase64String(ZipToBytes(data));
+        }
+
         public static string UnzipToString(string base64)
         {
             return Encoding.UTF8.GetString(UnzipToBytes(base64));

@@ -1,0 +1,13 @@
+extern alias ResourceStringsLib;
+
+/// <summary>
+/// The name under which 003's files read a hidden string. It hands the id to 031's
+/// ResourceStrings, whose string table is not in the first commit: nothing is decoded here.
+/// </summary>
+internal static class TextResources
+{
+    internal static string a(int id)
+    {
+        return ResourceStringsLib::ResourceStrings.a(id);
+    }
+}
