@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-//@@STALE@@using DbManager;
+using DbManager;
 
 namespace DatabaseLibraries
 {

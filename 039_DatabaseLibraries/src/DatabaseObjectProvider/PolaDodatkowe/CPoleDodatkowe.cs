@@ -1,9 +1,9 @@
 using System;
 using System.Data;
 using BaseClasses.Helpers;
-//@@STALE@@using CommonClasses.PolaDodatkowe;
-//@@STALE@@using CommonClasses.PolaDodatkowe.Enums;
 using DatabaseLibraries.DatabaseObjectProvider.SklepPS;
+using CommonClasses.PolaDodatkowe.Enums;
+using CommonClasses.PolaDodatkowe;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe
 {
