@@ -1,3 +1,5 @@
+namespace Validation {
+
 [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "19.4.4.0")]
 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 internal sealed class ResourceStrings {
@@ -27,4 +29,5 @@ internal sealed class ResourceStrings {
             return ResourceManager.GetString("KodyPKWiULiasty", resourceCulture);
         }
     }
+}
 }
