@@ -1,5 +1,6 @@
 // Stands in for DevExpress.XtraGrid.Views.Grid.GridView: the grid's rows-and-columns view, its options and events.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -103,8 +104,44 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event CustomMasterRowEventHandler MasterRowCollapsed;
         public event RowAllowEventHandler MasterRowExpanding;
 
+        private Panel footer;
+
+        /// <summary>The footer under the rows: each column's summary drawn under the column.</summary>
+        private void UpdateFooter(DataGridView g)
+        {
+            bool show = OptionsView.ShowFooter && Columns.Any(c => c.Summary.Any(s => s.SummaryType != SummaryItemType.None));
+            if (show && footer == null)
+            {
+                footer = new Panel { Dock = DockStyle.Bottom, Height = 22, BackColor = SystemColors.Control };
+                footer.Paint += OnFooterPaint;
+                g.Scroll += (s, e) => footer?.Invalidate();
+                g.ColumnWidthChanged += (s, e) => footer?.Invalidate();
+                GridControl.Controls.Add(footer);
+                g.BringToFront();
+            }
+            if (footer == null) return;
+            footer.Visible = show;
+            footer.Invalidate();
+        }
+
+        private void OnFooterPaint(object sender, PaintEventArgs e)
+        {
+            DataGridView g = Grid;
+            if (g == null) return;
+            for (int i = 0; i < g.Columns.Count; i++)
+            {
+                if (!(g.Columns[i].Tag is GridColumn c) || c.Summary.Count == 0) continue;
+                Rectangle r = g.GetColumnDisplayRectangle(i, false);
+                if (r.Width <= 0) continue;
+                string text = string.Join(" ", c.Summary.Where(s => s.SummaryType != SummaryItemType.None).Select(s => s.GetDisplayText(s.SummaryValue)));
+                TextRenderer.DrawText(e.Graphics, text, g.Font, new Rectangle(r.X, 0, r.Width - 2, footer.Height), SystemColors.ControlText,
+                    TextFormatFlags.VerticalCenter | TextFormatFlags.Right | TextFormatFlags.EndEllipsis);
+            }
+        }
+
         internal override void ApplyGridOptions(DataGridView g)
         {
+            UpdateFooter(g);
             if (OptionsFind.AlwaysVisible && !IsFindPanelVisible) ShowFindPanel();
             g.RowHeadersVisible = OptionsView.ShowIndicator;
             g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
@@ -136,7 +173,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         internal override RepositoryItem GetCellRepositoryItem(int rowHandle, GridColumn column) =>
-            CustomRowCellEdit == null && CustomRowCellEditForEditing == null ? column.ColumnEdit : GetRowCellRepositoryItem(rowHandle, column);
+            CustomRowCellEdit == null && CustomRowCellEditForEditing == null || !IsValidRowHandle(rowHandle) ? column.ColumnEdit : GetRowCellRepositoryItem(rowHandle, column);
 
         /// <summary>The editor the code picks for one cell, or the column's own.</summary>
         public RepositoryItem GetRowCellRepositoryItem(int rowHandle, GridColumn column)
@@ -211,8 +248,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
-        public void ExpandMasterRow(int rowHandle, int relationIndex) { }
-        public void CollapseMasterRow(int rowHandle, int relationIndex) { }
+        public void ExpandMasterRow(int rowHandle, int relationIndex) => ExpandMasterRow(rowHandle);
+        public void CollapseMasterRow(int rowHandle, int relationIndex) => CollapseMasterRow(rowHandle);
 
         protected override void OnGridMouseUp(object sender, MouseEventArgs e)
         {
@@ -249,13 +286,103 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         public void ClearGrouping() { foreach (GridColumn c in Columns) c.GroupIndex = -1; }
         public void ExpandAllGroups() { }
+        public void ExpandInitiallyExpandedGroups() { }
+        public void ExpandNotEmptyMasterRows() { detailCollapsed = false; UpdateDetail(); }
         public void CollapseAllGroups() { }
         public void ExpandGroupRow(int rowHandle) { }
-        public void ExpandMasterRow(int rowHandle) { }
-        public void CollapseMasterRow(int rowHandle) { }
-        public bool GetMasterRowExpanded(int rowHandle) => false;
-        public BaseView GetDetailView(int rowHandle, int relationIndex) => null;
-        public BaseView GetVisibleDetailView(int rowHandle) => null;
+        // ---- master and detail: the focused row's child rows shown in the grid under the main one ----
+
+        private ColumnView shownDetail;
+        private GridView defaultDetail;
+        private int detailRow = GridControl.InvalidRowHandle;
+        private bool detailCollapsed;
+
+        public void ExpandMasterRow(int rowHandle)
+        {
+            detailCollapsed = false;
+            if (rowHandle != FocusedRowHandle) FocusedRowHandle = rowHandle;
+            else UpdateDetail();
+        }
+
+        public void CollapseMasterRow(int rowHandle)
+        {
+            if (rowHandle != detailRow) return;
+            detailCollapsed = true;
+            UpdateDetail();
+            MasterRowCollapsed?.Invoke(this, new CustomMasterRowEventArgs(rowHandle, 0));
+        }
+
+        public bool GetMasterRowExpanded(int rowHandle) => shownDetail != null && detailRow == rowHandle;
+        public BaseView GetDetailView(int rowHandle, int relationIndex) => GetMasterRowExpanded(rowHandle) ? shownDetail : null;
+        public BaseView GetVisibleDetailView(int rowHandle) => GetDetailView(rowHandle, 0);
+
+        internal override void OnFocusedRowShown() => UpdateDetail();
+
+        private void UpdateDetail()
+        {
+            if (GridControl == null || GridControl.MainView != this || IsDetail) return;
+            int handle = FocusedRowHandle;
+            IList children = null;
+            ColumnView template = null;
+            if (OptionsDetail.EnableMasterViewMode && !detailCollapsed && IsValidRowHandle(handle))
+            {
+                children = GetChildList(handle, out string relationName);
+                GridLevelNode level = GridControl.LevelTree.Nodes.FirstOrDefault(n => n.RelationName == relationName) ?? GridControl.LevelTree.Nodes.FirstOrDefault();
+                template = level?.LevelTemplate as ColumnView;
+            }
+            if (children == null || children.Count == 0 && !OptionsDetail.AllowExpandEmptyDetails)
+            {
+                shownDetail?.Detach();
+                shownDetail = null;
+                detailRow = GridControl.InvalidRowHandle;
+                GridControl.ShowDetail(false);
+                return;
+            }
+            template = template ?? defaultDetail ?? (defaultDetail = new GridView { OptionsBehavior = { Editable = false } });
+            if (shownDetail != null && shownDetail != template) shownDetail.Detach();
+            template.ParentView = this;
+            template.AttachTo(GridControl.DetailGrid, children, true);
+            shownDetail = template;
+            detailRow = handle;
+            GridControl.ShowDetail(true);
+            MasterRowExpanded?.Invoke(this, new CustomMasterRowEventArgs(handle, 0));
+        }
+
+        /// <summary>A row's child rows: from the code's events, a relation of its DataSet, or a list property of the row.</summary>
+        private IList GetChildList(int handle, out string relationName)
+        {
+            relationName = GridControl.LevelTree.Nodes.FirstOrDefault()?.RelationName;
+            if (MasterRowGetChildList == null && GridControl.LevelTree.Nodes.Count == 0) return null;
+            if (MasterRowGetRelationCount != null)
+            {
+                var count = new MasterRowGetRelationCountEventArgs(handle) { RelationCount = 1 };
+                MasterRowGetRelationCount(this, count);
+                if (count.RelationCount <= 0) return null;
+            }
+            if (MasterRowGetRelationName != null)
+            {
+                var name = new MasterRowGetRelationNameEventArgs(handle, 0) { RelationName = relationName };
+                MasterRowGetRelationName(this, name);
+                relationName = name.RelationName;
+            }
+            if (MasterRowEmpty != null)
+            {
+                var empty = new MasterRowEmptyEventArgs(handle, 0);
+                MasterRowEmpty(this, empty);
+                if (empty.IsEmpty && !OptionsDetail.AllowExpandEmptyDetails) return null;
+            }
+            if (MasterRowGetChildList != null)
+            {
+                var list = new MasterRowGetChildListEventArgs(handle, 0);
+                MasterRowGetChildList(this, list);
+                if (list.ChildList != null) return list.ChildList;
+            }
+            object row = GetRow(handle);
+            if (string.IsNullOrEmpty(relationName) || row == null) return null;
+            if (row is System.Data.DataRowView view)
+                return view.DataView.Table.ChildRelations.Contains(relationName) ? view.CreateChildView(relationName) : null;
+            return TypeDescriptor.GetProperties(row).Find(relationName, false)?.GetValue(row) as IList;
+        }
         public void MakeRowVisible(int rowHandle) { if (Grid != null && IsValidRowHandle(rowHandle) && rowHandle < Grid.RowCount && !Grid.Rows[rowHandle].Displayed) TopRowIndex = rowHandle; }
         public void MakeRowVisible(int rowHandle, bool invalidate) => MakeRowVisible(rowHandle);
         public void StartIncrementalSearch(string start) { }
