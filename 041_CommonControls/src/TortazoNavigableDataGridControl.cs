@@ -1981,7 +1981,7 @@ namespace CommonControls
     {
       string bytes = string.Empty;
 
-      using (Registry.VirtualRegistry registry = new VirtualRegistry(RegistryLocation.Default))
+      using (Registry.VirtualRegistry registry = new VirtualRegistry(RegistryLocation.LocalUser))
       {
         bytes = registry.GetString("GridControlLayout_" + this.Name, string.Empty);
         // AllRowsVisible is derived after the page size so the navigation and filter state match
@@ -2004,7 +2004,7 @@ namespace CommonControls
       // A second view's layout is stored only when the grid has exactly two views.
       if (Grid.ViewCollection.Count == 2)
       {
-        using (Registry.VirtualRegistry registry = new VirtualRegistry(RegistryLocation.Default))
+        using (Registry.VirtualRegistry registry = new VirtualRegistry(RegistryLocation.LocalUser))
         {
           bytes = registry.GetString("GridControlViewCollection_" + this.Name, 
               string.Empty);
@@ -2051,7 +2051,7 @@ namespace CommonControls
       {
         GridView.SaveLayoutToStream(ms);
         string base64Value = ZipHelper.ZipToString(ms.ToArray());
-        using (Registry.VirtualRegistry registry = new VirtualRegistry(RegistryLocation.Default))
+        using (Registry.VirtualRegistry registry = new VirtualRegistry(RegistryLocation.LocalUser))
         {
             registry.SetString("GridControlLayout_" + this.Name, base64Value);
             registry.SetInt("PageSize_" + this.Name, NavigableSource.PageSize);
@@ -2065,7 +2065,7 @@ namespace CommonControls
         {
           Grid.ViewCollection[1].SaveLayoutToStream(ms);
           string base64Value = ZipHelper.ZipToString(ms.ToArray());
-          using (Registry.VirtualRegistry registry = new VirtualRegistry(RegistryLocation.Default))
+          using (Registry.VirtualRegistry registry = new VirtualRegistry(RegistryLocation.LocalUser))
           {
               registry.SetString("GridControlViewCollection_" + this.Name, base64Value);
           }
