@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using BaseClasses;
+using BaseClasses.Database;
+using BaseClasses.Enums;
 using CommonClasses.BarCode;
+using CommonClasses.Mail;
 using CommonClasses.Enums;
 using ColumnStyle = CommonClasses.Enums.ColumnStyle;
 using CommonClasses.PolaDodatkowe.Definitions;
@@ -86,6 +89,18 @@ namespace Faktury.Tests
 			definition.ApplyLimitations(new CustomFieldsLimitations { MaxTabsCount = 1, MaxFieldsCount = 1, CanAccessContractors = true });
 
 			Assert.Equal(new[] { "a", "k" }, definition.GetVisibleFieldControlInfos().Select(x => x.Name));
+		}
+
+		[Fact]
+		public void MailRecipients_FollowTheDocumentsSendingMode()
+		{
+			var nabywca = new CKontrahent { NazwaFirmy = "Alfa", Email1 = "a@alfa.pl", Email2 = "b@alfa.pl" };
+			var odbiorca = new CKontrahent { NazwaFirmy = "Beta", Email2 = "c@beta.pl" };
+
+			Assert.Equal("\"Alfa\" <a@alfa.pl>, \"Alfa\" <b@alfa.pl>", MailHelper.GetClientAddress(nabywca, odbiorca, OdbiorcaWysylkiMaila.TylkoNabywca));
+			Assert.Equal("\"Beta\" <c@beta.pl>", MailHelper.GetClientAddress(nabywca, odbiorca, OdbiorcaWysylkiMaila.TylkoOdbiorca));
+			Assert.Equal("\"Beta\" <c@beta.pl>", MailHelper.GetClientAddress(new CKontrahent(), odbiorca, OdbiorcaWysylkiMaila.NabywcaIOdbiorca));
+			Assert.Equal(string.Empty, MailHelper.GetClientAddress(null, new CKontrahent(), OdbiorcaWysylkiMaila.NabywcaIOdbiorca));
 		}
 
 		private static void Scan(BarCodeResolver resolver, params Keys[] keys)

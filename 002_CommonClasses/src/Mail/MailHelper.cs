@@ -86,11 +86,11 @@ namespace CommonClasses.Mail
         /// </summary>
         public static string GetClientAddress(CKontrahent nabywca, CKontrahent odbiorca, OdbiorcaWysylkiMaila sposobWysylki)
         {
-            if (sposobWysylki == OdbiorcaWysylkiMaila.Nabywca)
+            if (sposobWysylki == OdbiorcaWysylkiMaila.TylkoNabywca)
             {
                 return GetClientAddress(nabywca);
             }
-            else if (sposobWysylki == OdbiorcaWysylkiMaila.Odbiorca)
+            else if (sposobWysylki == OdbiorcaWysylkiMaila.TylkoOdbiorca)
             {
                 return GetClientAddress(odbiorca);
             }
@@ -170,18 +170,18 @@ namespace CommonClasses.Mail
             DataRow configurationRow = null;
             switch (MailingKonfiguracja)
             {
-                case RodzajKonfiguracji.Firmowa:
+                case RodzajKonfiguracji.Globalna:
                     configurationRow = dataSet.Tables[0].Rows.OfType<DataRow>().FirstOrDefault(a => DataGettingHelper.ToInt(a["UserID"], -1) == 0);
 
                     break;
-                case RodzajKonfiguracji.Uzytkownik:
+                case RodzajKonfiguracji.WedlugUzytkownika:
                     configurationRow = dataSet.Tables[0].Rows.OfType<DataRow>().FirstOrDefault(a => DataGettingHelper.ToInt(a["UserID"], -1) == BaseClasses.CCommonSettings.CurrentUserProfile.Id);
                     if (configurationRow == null)
                     {
                         configurationRow = dataSet.Tables[0].Rows.OfType<DataRow>().FirstOrDefault(a => DataGettingHelper.ToInt(a["UserID"], -1) == 0);
                     }
                     break;
-                case RodzajKonfiguracji.UzytkownikOdPodmiotu:
+                case RodzajKonfiguracji.WedlugPodmiotu:
                     // Rows without a partner ID read as -1 here, so they never match a positive
                     // partner context.
                     configurationRow = dataSet.Tables[0].Rows.OfType<DataRow>().FirstOrDefault(a => DataGettingHelper.ToInt(a["KontrahentID"], -1) == MailSender.KontekstPodmiotu);
@@ -201,15 +201,15 @@ namespace CommonClasses.Mail
         public static MailConfiguration GetMailConfiguration(KonfiguracjaWysylki mailConfig)
         {
             var dostepneKonfiguracje = GetMailConfigurations(mailConfig.Typ);
-            if (mailConfig.Typ == RodzajKonfiguracji.Firmowa)
+            if (mailConfig.Typ == RodzajKonfiguracji.Globalna)
             {
                 return dostepneKonfiguracje.First(a => a.IdUzytkownika == 0);
             }
-            else if (mailConfig.Typ == RodzajKonfiguracji.UzytkownikOdPodmiotu)
+            else if (mailConfig.Typ == RodzajKonfiguracji.WedlugPodmiotu)
             {
                 return dostepneKonfiguracje.First(a => a.IdPodmiotu == mailConfig.IDPodmiotu);
             }
-            else if (mailConfig.Typ == RodzajKonfiguracji.Uzytkownik)
+            else if (mailConfig.Typ == RodzajKonfiguracji.WedlugUzytkownika)
             {
                 return dostepneKonfiguracje.First(a => a.IdUzytkownika == mailConfig.IDUzytkownika);
             }
@@ -342,15 +342,15 @@ namespace CommonClasses.Mail
         public static List<MailConfiguration> GetMailConfigurations(RodzajKonfiguracji rodzajKonfiguracji)
         {
             var dostepneKonfiguracje = GetMailConfigurations();
-            if (rodzajKonfiguracji == RodzajKonfiguracji.Firmowa)
+            if (rodzajKonfiguracji == RodzajKonfiguracji.Globalna)
             {
                 return new List<MailConfiguration> { dostepneKonfiguracje.First(a => a.IdUzytkownika == 0) };
             }
-            else if (rodzajKonfiguracji == RodzajKonfiguracji.UzytkownikOdPodmiotu)
+            else if (rodzajKonfiguracji == RodzajKonfiguracji.WedlugPodmiotu)
             {
                 return dostepneKonfiguracje.Where(a => a.IdPodmiotu > 0).ToList();
             }
-            else if (rodzajKonfiguracji == RodzajKonfiguracji.Uzytkownik)
+            else if (rodzajKonfiguracji == RodzajKonfiguracji.WedlugUzytkownika)
             {
                 return dostepneKonfiguracje.Where(a => a.IdUzytkownika > 0).ToList();
             }
@@ -364,14 +364,14 @@ namespace CommonClasses.Mail
             DataRow configurationRow = null;
             switch (mailConfig.Typ)
             {
-                case RodzajKonfiguracji.Firmowa:
+                case RodzajKonfiguracji.Globalna:
                     configurationRow = dataSet.Tables[0].Rows[0];
 
                     break;
-                case RodzajKonfiguracji.UzytkownikOdPodmiotu:
+                case RodzajKonfiguracji.WedlugPodmiotu:
                     configurationRow = dataSet.Tables[0].Rows.Cast<DataRow>().FirstOrDefault(a => DataGettingHelper.ToInt(a["KontrahentID"], -1) == mailConfig.IDPodmiotu);
                     break;
-                case RodzajKonfiguracji.Uzytkownik:
+                case RodzajKonfiguracji.WedlugUzytkownika:
                     configurationRow = dataSet.Tables[0].Rows.Cast<DataRow>().FirstOrDefault(a => DataGettingHelper.ToInt(a["UserID"], -1) == mailConfig.IDUzytkownika);
                     break;
             }
@@ -409,14 +409,14 @@ namespace CommonClasses.Mail
             DataRow configurationRow = null;
             switch (mailConfig.Typ)
             {
-                case RodzajKonfiguracji.Firmowa:
+                case RodzajKonfiguracji.Globalna:
                     configurationRow = dataSet.Tables[0].Rows[0];
 
                     break;
-                case RodzajKonfiguracji.UzytkownikOdPodmiotu:
+                case RodzajKonfiguracji.WedlugPodmiotu:
                     configurationRow = dataSet.Tables[0].Rows.Cast<DataRow>().FirstOrDefault(a => DataGettingHelper.ToInt(a["KontrahentID"], -1) == mailConfig.IDPodmiotu);
                     break;
-                case RodzajKonfiguracji.Uzytkownik:
+                case RodzajKonfiguracji.WedlugUzytkownika:
                     configurationRow = dataSet.Tables[0].Rows.Cast<DataRow>().FirstOrDefault(a => DataGettingHelper.ToInt(a["UserID"], -1) == mailConfig.IDUzytkownika);
                     break;
             }
@@ -476,7 +476,7 @@ namespace CommonClasses.Mail
 
         /// <summary>
         /// Maps one configuration row to a MailConfiguration. Missing user and partner IDs become
-        /// -1, and SendingMethod is always Network, regardless of the stored column.
+        /// -1, and SendingMethod is always SMTPServer, regardless of the stored column.
         /// </summary>
         private static MailConfiguration CreateMailConfiguration(DataRow row)
         {
@@ -499,7 +499,7 @@ namespace CommonClasses.Mail
             configuration.Port = DataGettingHelper.ToInt(row["Port"]);
             // The stored timeout is multiplied by 1000, so a stored 30 becomes 30000.
             configuration.TimeOut = DataGettingHelper.ToInt(row["Timeout"]) * 1000;
-            configuration.SendingMethod = MailConfiguration.SendingMethodType.Network;
+            configuration.SendingMethod = MailConfiguration.SendingMethodType.SMTPServer;
             configuration.ServerName = DataGettingHelper.ToString(row["OutgoingMailServerName"]);
             configuration.UserName = DataGettingHelper.ToString(row["UserName"]);
             configuration.Kopia1Nazwa = DataGettingHelper.ToString(row["NazwaKopiaDlaSiebie"]);
