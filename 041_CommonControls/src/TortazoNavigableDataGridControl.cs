@@ -43,7 +43,7 @@ namespace CommonControls
       GridView.SelectionChanged                     += new DevExpress.Data.SelectionChangedEventHandler( fGridView_SelectionChanged );
       // The grid uses the main form's menu manager when one is registered.
       if (MainFormHolder.MainForm != null)
-        Grid.MenuManager = MainFormHolder.MainForm.MenuManager;
+        Grid.MenuManager = MainFormHolder.MenuManager;
     }
     #endregion
 
@@ -294,6 +294,20 @@ namespace CommonControls
     public DevExpress.Utils.ImageCollection PriorityStatusImages
     {
       get { return priorityStatusImages; }
+    }
+    /// <summary>
+    /// The data rows selected in the view; with none selected, the focused data row, as
+    /// SelectedRowsCount counts it. Group rows are left out.
+    /// </summary>
+    public DataRow[] SelectedRows
+    {
+      get
+      {
+        int[] handles = GridView.GetSelectedRows();
+        if (handles.Length == 0 && GridView.FocusedRowHandle >= 0)
+          handles = new[] { GridView.FocusedRowHandle };
+        return handles.Select(GridView.GetDataRow).Where(row => row != null).ToArray();
+      }
     }
     /// <summary>
     /// Metoda zwraca tablicę wierszy wybranych w danym widoku
@@ -1967,7 +1981,7 @@ namespace CommonControls
     {
       string bytes = string.Empty;
 
-      using (Registry.VirtualRegistry registry = new VirtualRegistry(RegistryLocation.Default))
+      using (Registry.VirtualRegistry registry = new VirtualRegistry(RegistryLocation.LocalUser))
       {
         bytes = registry.GetString("GridControlLayout_" + this.Name, string.Empty);
         // AllRowsVisible is derived after the page size so the navigation and filter state match
@@ -1990,7 +2004,7 @@ namespace CommonControls
       // A second view's layout is stored only when the grid has exactly two views.
       if (Grid.ViewCollection.Count == 2)
       {
-        using (Registry.VirtualRegistry registry = new VirtualRegistry(RegistryLocation.Default))
+        using (Registry.VirtualRegistry registry = new VirtualRegistry(RegistryLocation.LocalUser))
         {
           bytes = registry.GetString("GridControlViewCollection_" + this.Name, 
               string.Empty);
@@ -2037,7 +2051,7 @@ namespace CommonControls
       {
         GridView.SaveLayoutToStream(ms);
         string base64Value = ZipHelper.ZipToString(ms.ToArray());
-        using (Registry.VirtualRegistry registry = new VirtualRegistry(RegistryLocation.Default))
+        using (Registry.VirtualRegistry registry = new VirtualRegistry(RegistryLocation.LocalUser))
         {
             registry.SetString("GridControlLayout_" + this.Name, base64Value);
             registry.SetInt("PageSize_" + this.Name, NavigableSource.PageSize);
@@ -2051,7 +2065,7 @@ namespace CommonControls
         {
           Grid.ViewCollection[1].SaveLayoutToStream(ms);
           string base64Value = ZipHelper.ZipToString(ms.ToArray());
-          using (Registry.VirtualRegistry registry = new VirtualRegistry(RegistryLocation.Default))
+          using (Registry.VirtualRegistry registry = new VirtualRegistry(RegistryLocation.LocalUser))
           {
               registry.SetString("GridControlViewCollection_" + this.Name, base64Value);
           }
