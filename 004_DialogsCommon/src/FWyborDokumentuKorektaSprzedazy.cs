@@ -10,7 +10,7 @@ namespace DialogsCommon
             Text = "Wybór Korekty sprzedaży";
         }
 
-        public override RodzajDokumentu DocumentType => RodzajDokumentu.KorektaSprzedazy;
+        public override RodzajDokumentu DocumentType => RodzajDokumentu.KorektaFakturySprzedazy;
 
         /// <summary>
         /// Builds a fresh navigable each call; it must list the sales corrections named by

@@ -14,7 +14,7 @@ namespace DialogsCommon
         /// Keep in step with GetDataSource below; both must name purchase corrections for this
         /// dialog.
         /// </summary>
-        public override RodzajDokumentu DocumentType => RodzajDokumentu.KorektaZakupu;
+        public override RodzajDokumentu DocumentType => RodzajDokumentu.KorektaFakturyZakupu;
 
         protected override BaseDescriptiveNavigable GetDataSource()
         {

@@ -15,7 +15,7 @@ namespace DialogsCommon
 
 		public override RodzajDokumentu DocumentType
 		{
-			get { return RodzajDokumentu.RW; }
+			get { return RodzajDokumentu.DokumentRW; }
 		}
 
 		/// <summary>

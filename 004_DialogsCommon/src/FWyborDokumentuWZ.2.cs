@@ -15,7 +15,7 @@ namespace DialogsCommon
 
 		public override RodzajDokumentu DocumentType
 		{
-			get { return RodzajDokumentu.WZ; }
+			get { return RodzajDokumentu.DokumentWZ; }
 		}
 
 		/// <summary>
