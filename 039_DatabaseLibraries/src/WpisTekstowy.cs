@@ -2,20 +2,12 @@ using System;
 using System.Data.SqlClient;
 using BaseClasses.Database;
 using BaseClasses.Models;
-//@@STALE@@using BaseClasses.Transakcje;
 using CommonClasses;
-//@@STALE@@using CommonClasses.Helpers;
-//@@STALE@@using CommonClasses.Models;
-//@@STALE@@using DatabaseLibraries.Databases;
 using DatabaseLibraries.DatabaseObjectProvider.Kontrahenci;
-//@@STALE@@using DatabaseLibraries.DatabaseObjectProvider.Transakcje;
-//@@STALE@@using DatabaseLibraries.Exceptions;
-//@@STALE@@using DatabaseLibraries.Transakcje;
-//@@STALE@@using DatabaseLibraries.TransactionManager;
-//@@STALE@@using DatabaseLibraries.Zasoby;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using CommonClasses.Helpers;
 
 /// <summary>
 /// Four-text record. Each instance gets its own identifier when it is constructed.
