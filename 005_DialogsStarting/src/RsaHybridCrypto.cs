@@ -1,3 +1,4 @@
+extern alias ResourceStringsLib;
 using System;
 using System.Security.Cryptography;
 using System.Text;
@@ -32,11 +33,11 @@ internal sealed class RsaHybridCrypto
 		{
 			if (data.Length == 0)
 			{
-				throw new ArgumentException(ResourceStrings.a(547580555), ResourceStrings.a(547580607));
+				throw new ArgumentException(ResourceStringsLib::ResourceStrings.a(547580555), ResourceStringsLib::ResourceStrings.a(547580607));
 			}
 			if (!IsValidKeySize(keySize))
 			{
-				throw new ArgumentException(ResourceStrings.a(547580586), ResourceStrings.a(547580630));
+				throw new ArgumentException(ResourceStringsLib::ResourceStrings.a(547580586), ResourceStringsLib::ResourceStrings.a(547580630));
 			}
 			RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(keySize);
 			try
@@ -65,17 +66,17 @@ internal sealed class RsaHybridCrypto
 		{
 			if (data.Length == 0)
 			{
-				throw new ArgumentException(ResourceStrings.a(547580555), ResourceStrings.a(547580607));
+				throw new ArgumentException(ResourceStringsLib::ResourceStrings.a(547580555), ResourceStringsLib::ResourceStrings.a(547580607));
 			}
 			// A 2048-bit key allows (2048-384)/8+37 = 245 bytes, or 215 with OAEP.
 			int maxLength = GetMaxDataLength(keySize);
 			if (data.Length > maxLength)
 			{
-				throw new ArgumentException(string.Format(ResourceStrings.a(547580608), maxLength), ResourceStrings.a(547580607));
+				throw new ArgumentException(string.Format(ResourceStringsLib::ResourceStrings.a(547580608), maxLength), ResourceStringsLib::ResourceStrings.a(547580607));
 			}
 			if (!IsValidKeySize(keySize))
 			{
-				throw new ArgumentException(ResourceStrings.a(547580586), ResourceStrings.a(547580630));
+				throw new ArgumentException(ResourceStringsLib::ResourceStrings.a(547580586), ResourceStringsLib::ResourceStrings.a(547580630));
 			}
 			RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(keySize);
 			try
@@ -98,11 +99,11 @@ internal sealed class RsaHybridCrypto
 		{
 			if (data.Length == 0)
 			{
-				throw new ArgumentException(ResourceStrings.a(547580555), ResourceStrings.a(547580607));
+				throw new ArgumentException(ResourceStringsLib::ResourceStrings.a(547580555), ResourceStringsLib::ResourceStrings.a(547580607));
 			}
 			if (!IsValidKeySize(keySize))
 			{
-				throw new ArgumentException(ResourceStrings.a(547580586), ResourceStrings.a(547580630));
+				throw new ArgumentException(ResourceStringsLib::ResourceStrings.a(547580586), ResourceStringsLib::ResourceStrings.a(547580630));
 			}
 			RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(keySize);
 			try
@@ -127,11 +128,11 @@ internal sealed class RsaHybridCrypto
 		{
 			if (data.Length == 0)
 			{
-				throw new ArgumentException(ResourceStrings.a(547580555), ResourceStrings.a(547580607));
+				throw new ArgumentException(ResourceStringsLib::ResourceStrings.a(547580555), ResourceStringsLib::ResourceStrings.a(547580607));
 			}
 			if (!IsValidKeySize(keySize))
 			{
-				throw new ArgumentException(ResourceStrings.a(547580586), ResourceStrings.a(547580630));
+				throw new ArgumentException(ResourceStringsLib::ResourceStrings.a(547580586), ResourceStringsLib::ResourceStrings.a(547580630));
 			}
 			RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(keySize);
 			try

@@ -569,7 +569,7 @@ namespace DialogsStarting
 				_imgComboConfigList.Properties.Items.Clear();
 				_imgComboConfigList.Properties.Items.AddRange(browseConfig);
 
-				var registry = new Registry.VirtualRegistry(Registry.RegistryLocation.HKEY_CURRENT_USER, "Dane logowania");
+				var registry = new Registry.VirtualRegistry(Registry.RegistryLocation.LocalUser, "Dane logowania");
 				try
 				{
 					var configName = registry.GetString("Database", _configuration.First().ConfigName);
@@ -707,7 +707,7 @@ namespace DialogsStarting
 
 			_imgComboConfigList.EditValue = browseConfig.First();
 
-			var registry = new Registry.VirtualRegistry(Registry.RegistryLocation.HKEY_CURRENT_USER, "Dane logowania");
+			var registry = new Registry.VirtualRegistry(Registry.RegistryLocation.LocalUser, "Dane logowania");
 			try
 			{
 				_checkSaveAccesPassword.Checked = true;
@@ -794,7 +794,7 @@ namespace DialogsStarting
 			CCommonSettings.MiejscPoPrzecinkuCena = (int)UstawieniaHelper.GetValue("liPowierzchniCena", 2);
 			CCommonSettings.MiejscPoPrzecinkuIlosc = (int)UstawieniaHelper.GetValue("liPowierzchniIlosc", 2);
 
-			var registry = new Registry.VirtualRegistry(Registry.RegistryLocation.HKEY_CURRENT_USER);
+			var registry = new Registry.VirtualRegistry(Registry.RegistryLocation.LocalUser);
 			try
 			{
 				CCommonSettings.PortionSize = registry.GetInt("PortionSize", 40);
@@ -953,7 +953,7 @@ namespace DialogsStarting
 					return;
 				}
 
-				var registry = new Registry.VirtualRegistry(Registry.RegistryLocation.HKEY_CURRENT_USER, "Dane logowania");
+				var registry = new Registry.VirtualRegistry(Registry.RegistryLocation.LocalUser, "Dane logowania");
 				try
 				{
 					registry.SetBool("SaveAuthorization", _checkSaveAccesPassword.Checked);
@@ -1350,7 +1350,7 @@ namespace DialogsStarting
 
 		private void SaveConfiguration()
 		{
-			var registry = new Registry.VirtualRegistry(Registry.RegistryLocation.LOCAL_MACHINE_POM);
+			var registry = new Registry.VirtualRegistry(Registry.RegistryLocation.LocalMachine);
 
 			try
 			{

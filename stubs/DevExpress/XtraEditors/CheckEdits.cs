@@ -424,7 +424,7 @@ namespace DevExpress.XtraEditors.Repository
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
         public DefaultBoolean AllowZoomOnMouseWheel { get; set; }
         public DefaultBoolean AllowScrollOnMouseWheel { get; set; }
-        public int ZoomAccelerationFactor { get; set; }
+        public double ZoomAccelerationFactor { get; set; }
         public Padding Padding { get; set; }
         public bool Stretch { get; set; }
         public InterpolationModeHelper PictureInterpolationMode { get; set; }

@@ -52,6 +52,8 @@ namespace DevExpress.XtraEditors
         public FormIconOptions IconOptions { get; } = new FormIconOptions();
         public DefaultBoolean AllowFormSkin { get; set; }
         public string HtmlText { get; set; }
+        public Image BackgroundImageStore { get => BackgroundImage; set => BackgroundImage = value; }
+        public ImageLayout BackgroundImageLayoutStore { get => BackgroundImageLayout; set => BackgroundImageLayout = value; }
     }
 
     public class FormIconOptions

@@ -1,0 +1,16 @@
+extern alias ResourceStringsLib;
+
+namespace DialogsStarting
+{
+    /// <summary>
+    /// The name under which 005's forms read a hidden string. It hands the id to 031's
+    /// ResourceStrings, whose string table is not in the first commit: nothing is decoded here.
+    /// </summary>
+    internal static class ResourceStrings
+    {
+        internal static string a(int id)
+        {
+            return ResourceStringsLib::ResourceStrings.a(id);
+        }
+    }
+}
