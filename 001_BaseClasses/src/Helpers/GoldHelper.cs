@@ -14,8 +14,8 @@ namespace BaseClasses.Helpers
     {
         public static T CreateClient<T>()
         {
-            var authUrl = GlobalHelper.GetSiteAddress("goldsrv");
-            var apiUrl = GlobalHelper.GetSiteAddress("goldapi");
+            var authUrl = GlobalHelper.GetSiteAddress("GOLDSRV");
+            var apiUrl = GlobalHelper.GetSiteAddress("GOLDAPI");
 
             // An empty or missing site address falls back to the fixed default below, so a client
             // is always built with some endpoint.

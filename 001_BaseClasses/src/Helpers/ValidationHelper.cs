@@ -14,5 +14,20 @@ namespace BaseClasses.Helpers
         {
             return text == null ? string.Empty : new string(text.Where(char.IsDigit).ToArray());
         }
+
+        /// <summary>
+        /// A NIP is ten digits whose last is the weighted sum of the first nine (weights
+        /// 6,5,7,2,3,4,5,6,7) modulo 11; a sum giving 10 makes no valid NIP.
+        /// </summary>
+        public static bool PoprawnyNIP(string nip)
+        {
+            if (nip == null || nip.Length != 10 || !nip.All(char.IsDigit))
+            {
+                return false;
+            }
+            int[] weights = { 6, 5, 7, 2, 3, 4, 5, 6, 7 };
+            int sum = weights.Select((weight, i) => weight * (nip[i] - '0')).Sum();
+            return sum % 11 == nip[9] - '0';
+        }
     }
 }
