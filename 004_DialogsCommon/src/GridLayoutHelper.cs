@@ -1,7 +1,7 @@
 using System.IO;
 using DevExpress.XtraGrid.Views.Base;
-using Dalbeno.BaseClasses.Helpers;
-using Dalbeno.Registry;
+using BaseClasses.Helpers;
+using Registry;
 
 namespace DialogsCommon
 {

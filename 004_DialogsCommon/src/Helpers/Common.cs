@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using Dalbeno.BaseClasses.Enums;
-using Dalbeno.BaseClasses.Helpers;
-using Dalbeno.BaseClasses.Models;
-using Dalbeno.CommonClasses.Mail;
-using Dalbeno.DatabaseLibraries.DatabaseObjectProvider.Kontrahenci;
+using BaseClasses.Enums;
+using BaseClasses.Helpers;
+using BaseClasses.Models;
+using CommonClasses.Mail;
+using DatabaseLibraries.DatabaseObjectProvider.Kontrahenci;
 
 namespace DialogsCommon.Helpers
 {

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using Dalbeno.BaseClasses;
+using BaseClasses;
 using CommonControls;
 
 namespace DialogsCommon.Panels

@@ -1,6 +1,6 @@
 using System;
-using Dalbeno.BaseClasses;
-using Dalbeno.BaseClasses.Helpers;
+using BaseClasses;
+using BaseClasses.Helpers;
 
 namespace DialogsCommon.Panels
 {
