@@ -13,7 +13,7 @@ namespace DialogsCommon
         /// </summary>
         public static void RestoreLayout(BaseView view, string key = null, string defaultLayout = null)
         {
-            using (var registry = new VirtualRegistry(RegistryLocation.Ini))
+            using (var registry = new VirtualRegistry(RegistryLocation.LocalUser))
             {
                 // Without an explicit key the view's Name decides where the layout lives, so
                 // renaming the view orphans the saved layout.
@@ -43,7 +43,7 @@ namespace DialogsCommon
         /// </summary>
         public static void StoreLayout(BaseView view, string key = null)
         {
-            using (var registry = new VirtualRegistry(RegistryLocation.Ini))
+            using (var registry = new VirtualRegistry(RegistryLocation.LocalUser))
             {
                 var gridKey = key ?? view.Name + "_layout";
                 using (var gridLayoutStream = new MemoryStream())

@@ -23,10 +23,10 @@ namespace DialogsStarting.WebAccess
             List<LicenceQuery> licenceQueryList = clients.Select<LicenceClient, LicenceQuery>(LicenceQueryMapper.mapperDelegateCache ?? (LicenceQueryMapper.mapperDelegateCache = new Func<LicenceClient, LicenceQuery>(LicenceQueryMapper.Instance.MapToLicenceQuery))).ToList<LicenceQuery>();
             UniversalXmlSerializer universalXmlSerializer = new UniversalXmlSerializer();
             List<LicenceQuery> t = licenceQueryList;
-            string str1 = universalXmlSerializer.Serialize<List<LicenceQuery>>(t);
+            string str1 = universalXmlSerializer.Serialize(t);
             string str2 = requestKey;
             string text = str1;
-            return WebRequestsHelper.ReadContent(WebRequestsHelper.PostText(GetLicenceServiceAddress() + h.a(-2022337685), d.b(str2, text)));
+            return WebRequestsHelper.ReadContent(WebRequestsHelper.PostText(GetLicenceServiceAddress() + h.a(-2022337685), RsaHybridCrypto.Encrypt(str2, text)));
         }
 
         public static StatementModel GetStatement(string statementName)
@@ -34,13 +34,13 @@ namespace DialogsStarting.WebAccess
             return JsonConvert.DeserializeObject<StatementModel>(WebRequestsHelper.ReadContent(WebRequestsHelper.Get(GetStatementServiceAddress() + h.a(-2022337727) + statementName)));
         }
 
-        internal static void SyncEmailConsent()
+        internal static void RefreshEmailConsent()
         {
             try
             {
                 Guid result;
                 Guid.TryParse(UstawieniaHelper.GetString(h.a(-2022337618), string.Empty), out result);
-                string urlBase64 = WebRequestsHelper.Base64ToUrlBase64(d.b(requestKey, string.Format(h.a(-2022337632), (object)result)));
+                string urlBase64 = WebRequestsHelper.Base64ToUrlBase64(RsaHybridCrypto.Encrypt(requestKey, string.Format(h.a(-2022337632), (object)result)));
                 HttpWebResponse httpWebResponse = WebRequestsHelper.Get(GetEmailServiceAddress() + h.a(-2022337655) + urlBase64);
                 EmailDataView emailDataView = new UniversalXmlSerializer().Deserialize<EmailDataView>(WebRequestsHelper.ReadAndDecryptContent(httpWebResponse, responseKey));
                 string key = h.a(-2022341707);
@@ -55,7 +55,7 @@ namespace DialogsStarting.WebAccess
             }
         }
 
-        internal static void SubscribeEmail(string email, IPodmiot company, bool technicalAccepted, bool marketingAccepted)
+        internal static void RegisterEmail(string email, IPodmiot company, bool technicalAccepted, bool marketingAccepted)
         {
             try
             {
@@ -77,8 +77,8 @@ namespace DialogsStarting.WebAccess
                 emailDataNew.DataSource = h.a(-2022337599);
                 emailDataNew.Company = ownCompany;
                 EmailDataNew emailDataNew1 = emailDataNew;
-                string str1 = new UniversalXmlSerializer().Serialize<EmailDataNew>(emailDataNew1);
-                string str2 = global::d.b(requestKey, str1);
+                string str1 = new UniversalXmlSerializer().Serialize(emailDataNew1);
+                string str2 = RsaHybridCrypto.Encrypt(requestKey, str1);
                 string str3 = WebRequestsHelper.ReadAndDecryptContent(WebRequestsHelper.Post(GetEmailServiceAddress() + h.a(-2022337484), str2), responseKey);
                 UstawieniaHelper.SetString(h.a(-2022337618), WebRequestsHelper.XmlToGuid(str3).ToString(h.a(-2022340170)).ToUpperInvariant());
                 UstawieniaHelper.SetInt(h.a(-2022341707), 0);
@@ -89,7 +89,7 @@ namespace DialogsStarting.WebAccess
             }
         }
 
-        internal static void SendResetPasswordEmail(string applicationName, string applicationYear, string userName, string newPassword)
+        internal static void SendPasswordResetEmail(string applicationName, string applicationYear, string userName, string newPassword)
         {
             try
             {
@@ -102,8 +102,8 @@ namespace DialogsStarting.WebAccess
                 passwordEmailData.ApplicationUserName = userName;
                 passwordEmailData.ApplicationNewPassword = newPassword;
                 ResetPasswordEmailData emailDataView = passwordEmailData;
-                string str1 = new UniversalXmlSerializer().Serialize<ResetPasswordEmailData>(emailDataView);
-                string str2 = global::d.b(requestKey, str1);
+                string str1 = new UniversalXmlSerializer().Serialize(emailDataView);
+                string str2 = RsaHybridCrypto.Encrypt(requestKey, str1);
                 WebRequestsHelper.Post(GetEmailServiceAddress() + h.a(-2022337411), str2);
             }
             catch (Exception ex)
@@ -112,11 +112,11 @@ namespace DialogsStarting.WebAccess
             }
         }
 
-        internal static string DecryptResponseValue(string value)
+        internal static string DecryptResponse(string value)
         {
             if (!string.IsNullOrWhiteSpace(value))
             {
-                return d.a(responseKey, value);
+                return RsaHybridCrypto.Decrypt(responseKey, value);
             }
             return string.Empty;
         }
