@@ -217,12 +217,12 @@ namespace DialogsCommon
 
         static Size GetDictionarySize(DictionaryDescription description, Size dfltSize)
         {
-            using (VirtualRegistry registry = new VirtualRegistry(RegistryLocation.hklmEncryptedMachine))
+            using (VirtualRegistry registry = new VirtualRegistry(RegistryLocation.LocalMachine))
             {
                 // The saved size is keyed by a hash of the list's full type name with dashes
                 // stripped. Every list type gets its own stored size, and both OpenDictionary
                 // overloads read and write the same key for the same type.
-                var hash = GlobalHelper.HashString(description.FullTypeName, GlobalHelper.HashReturnType.hrtString).Replace("-", string.Empty);
+                var hash = GlobalHelper.HashString(description.FullTypeName, GlobalHelper.HashReturnType.AsHexadecimalText).Replace("-", string.Empty);
                 // The passed-in size is used only when no value is stored yet.
                 int width = registry.GetInt(string.Format("DialogsCommon\\SelectDictionaryForm\\{0}\\Width", hash), dfltSize.Width);
                 int height = registry.GetInt(string.Format("DialogsCommon\\SelectDictionaryForm\\{0}\\Height", hash), dfltSize.Height);
@@ -232,9 +232,9 @@ namespace DialogsCommon
 
         static void SetDictionarySize(DictionaryDescription description, Size maximized)
         {
-            using (VirtualRegistry registry = new VirtualRegistry(RegistryLocation.hklmEncryptedMachine))
+            using (VirtualRegistry registry = new VirtualRegistry(RegistryLocation.LocalMachine))
             {
-                    var hash = GlobalHelper.HashString(description.FullTypeName, GlobalHelper.HashReturnType.hrtString).Replace("-", string.Empty);
+                    var hash = GlobalHelper.HashString(description.FullTypeName, GlobalHelper.HashReturnType.AsHexadecimalText).Replace("-", string.Empty);
                 registry.SetInt(string.Format("DialogsCommon\\SelectDictionaryForm\\{0}\\Width", hash), maximized.Width);
                 registry.SetInt(string.Format("DialogsCommon\\SelectDictionaryForm\\{0}\\Height", hash), maximized.Height);
             }

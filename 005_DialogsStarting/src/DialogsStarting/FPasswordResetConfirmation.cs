@@ -134,7 +134,7 @@ namespace DialogsStarting
                 Opis = "Administrator (reset hasła)",
                 DataUtworzenia = new DateTime(2010, 01, 01),
                 DataWaznosci = new DateTime(2100, 01, 01),
-                Haslo = GlobalHelper.HashString(pas, GlobalHelper.HashReturnType.Base64)
+                Haslo = GlobalHelper.HashString(pas, GlobalHelper.HashReturnType.AsNormalText)
             };
             // Must run before the parameters are built, because @Klucz reads user.Klucz.
             user.GenerujKlucz();
