@@ -261,19 +261,19 @@ namespace DialogsCommon
         /// </summary>
         private void LoadFormSize()
         {
-            using (var vReg = new VirtualRegistry(RegistryLocation.User))
+            using (var vReg = new VirtualRegistry(RegistryLocation.LocalUser))
             {
-                this.Width = vReg.GetInt(RegistryLocation.User + @"\DalbeNo\FormSize_FormSelect_Document_Width", this.Width);
-                this.Height = vReg.GetInt(RegistryLocation.User + @"\DalbeNo\FormSize_FormSelect_Document_Height", this.Height);
+                this.Width = vReg.GetInt(RegistryLocation.LocalUser + @"\DalbeNo\FormSize_FormSelect_Document_Width", this.Width);
+                this.Height = vReg.GetInt(RegistryLocation.LocalUser + @"\DalbeNo\FormSize_FormSelect_Document_Height", this.Height);
             }
         }
 
         private void SaveFormSize()
         {
-            using (var vReg = new VirtualRegistry(RegistryLocation.User))
+            using (var vReg = new VirtualRegistry(RegistryLocation.LocalUser))
             {
-                vReg.SetInt(RegistryLocation.User + @"\DalbeNo\FormSize_FormSelect_Document_Width", this.Width);
-                vReg.SetInt(RegistryLocation.User + @"\DalbeNo\FormSize_FormSelect_Document_Height", this.Height);
+                vReg.SetInt(RegistryLocation.LocalUser + @"\DalbeNo\FormSize_FormSelect_Document_Width", this.Width);
+                vReg.SetInt(RegistryLocation.LocalUser + @"\DalbeNo\FormSize_FormSelect_Document_Height", this.Height);
             }
         }
 

@@ -1,11 +1,9 @@
 using BaseClasses;
-using BaseClasses.CustomEvents;
 using BaseClasses.DependencyResolver;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Interfaces.Functional;
-using BaseClasses.Utils;
 using CommonControls;
 using DatabaseLibraries;
 using DevExpress.Utils;

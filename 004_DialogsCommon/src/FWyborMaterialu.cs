@@ -11,7 +11,6 @@ using BaseClasses.Database;
 using BaseClasses.DependencyResolver;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
-using BaseClasses.Interfaces.Events;
 using BaseClasses.Interfaces.Functional;
 using CommonControls;
 using DatabaseLibraries;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DatabaseLibraries.DatabaseObjectProvider.SchedulerEvents;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraScheduler;
-using DialogsCommon.Windows;
 
 namespace DialogsCommon.Panels
 {
