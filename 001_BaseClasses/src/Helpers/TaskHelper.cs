@@ -50,11 +50,14 @@ namespace BaseClasses.Helpers
         }
 
         /// <summary>
-        /// Hands the finished task itself to the action, so the action reads its state.
+        /// Hands the finished task itself to the action, so the action reads its state. The task
+        /// returned ends after the action and carries the first task's result (default when it did
+        /// not run to completion; its error was already handled).
         /// </summary>
-        public static Task ThenExecuteActionWithTask<T>(this Task<T> task, Control control, Action<Task<T>> action, bool runWhenFaulted = false)
+        public static Task<T> ThenExecuteActionWithTask<T>(this Task<T> task, Control control, Action<Task<T>> action, bool runWhenFaulted = false)
         {
-            return Then(task, control, () => action(task), runWhenFaulted);
+            return Then(task, control, () => action(task), runWhenFaulted)
+                .ContinueWith(t => task.Status == TaskStatus.RanToCompletion ? task.Result : default(T));
         }
 
         private static Task Then(Task task, Control control, Action action, bool runWhenFaulted)

@@ -1276,7 +1276,7 @@ namespace DialogsStarting
 				else
 				{
 					var licences = FMojeLicencje.Decode(jsonLicences);
-					using (var licenceManager = DependencyResolver.DependencyContainer.Resolve<BaseClasses.Interfaces.Functional.ILicenceManager>())
+					using (var licenceManager = BaseClasses.DependencyResolver.DependencyContainer.Resolve<BaseClasses.Interfaces.Functional.ILicenceManager>())
 					{
 						licenceManager.Instance.Initialize(licences);
 
