@@ -1,8 +1,8 @@
-using DbManager;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using DbManager;
 
 namespace DatabaseLibraries
 {

@@ -1,15 +1,9 @@
 using System.Data.SqlClient;
 using BaseClasses;
 using BaseClasses.Database;
-using BaseClasses.Models.Reports;
 using CommonClasses;
-using CommonClasses.Models;
-using DatabaseLibraries.Databases;
 using DatabaseLibraries.DatabaseObjectProvider.Kontrahenci;
-using DatabaseLibraries.Exceptions;
 using DatabaseLibraries.Helpers;
-using DatabaseLibraries.Helpers.Raporty;
-using DatabaseLibraries.TransactionManager;
 using DatabaseLibraries.DatabaseObjectProvider.Produkcja;
 
 /// <summary>

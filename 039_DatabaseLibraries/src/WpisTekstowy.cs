@@ -2,20 +2,12 @@ using System;
 using System.Data.SqlClient;
 using BaseClasses.Database;
 using BaseClasses.Models;
-using BaseClasses.Transakcje;
 using CommonClasses;
-using CommonClasses.Helpers;
-using CommonClasses.Models;
-using DatabaseLibraries.Databases;
 using DatabaseLibraries.DatabaseObjectProvider.Kontrahenci;
-using DatabaseLibraries.DatabaseObjectProvider.Transakcje;
-using DatabaseLibraries.Exceptions;
-using DatabaseLibraries.Transakcje;
-using DatabaseLibraries.TransactionManager;
-using DatabaseLibraries.Zasoby;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using CommonClasses.Helpers;
 
 /// <summary>
 /// Four-text record. Each instance gets its own identifier when it is constructed.

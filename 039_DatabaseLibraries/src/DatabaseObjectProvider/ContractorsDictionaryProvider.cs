@@ -5,7 +5,6 @@ using BaseClasses;
 using BaseClasses.Database;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;
-using BaseClasses.Statements;
 
 namespace DatabaseLibraries.DatabaseObjectProvider
 {

@@ -1,8 +1,8 @@
 using System.Linq;
 using BaseClasses.Interfaces.Entities;
-using CommonClasses.PolaDodatkowe;
 using CommonClasses.PolaDodatkowe.Enums;
-using DatabaseLibraries.DatabaseObjectProvider.Cache.CustomFieldsCache;
+using CommonClasses.PolaDodatkowe;
+using static DatabaseLibraries.DatabaseObjectProvider.Cache.CustomFieldsCache;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe
 {

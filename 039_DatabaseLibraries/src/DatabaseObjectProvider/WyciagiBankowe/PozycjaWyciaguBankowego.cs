@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 
-using BaseClasses.DatabaseObjectProvider;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.WyciagiBankowe
 {

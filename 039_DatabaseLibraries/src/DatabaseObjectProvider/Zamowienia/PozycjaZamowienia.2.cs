@@ -1,9 +1,6 @@
 using BaseClasses.Interfaces.Entities;
 using System.Data;
-using WHCommonClasses;
-using Optimalization;
 using BaseClasses.Helpers;
-using DatabaseLibraries.Systemowe;
 using System;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Zamowienia

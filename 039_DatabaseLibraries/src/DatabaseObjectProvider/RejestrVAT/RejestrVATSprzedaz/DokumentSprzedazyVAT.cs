@@ -1,8 +1,4 @@
-using DatabaseLibraries.BaseClasses;
-using DatabaseLibraries.BaseClasses.Helpers;
-using DatabaseLibraries.BaseClasses.Serialization;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
-using DatabaseLibraries.SourceFiles.DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATSprzedaz;
 using System;
 using System.Collections.Generic;
 using System.Data;
