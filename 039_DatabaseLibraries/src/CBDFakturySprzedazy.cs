@@ -9,8 +9,6 @@ using BaseClasses.Enums;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 
-using Base;
-using Base.Podmioty;
 
 namespace DatabaseLibraries
 {

@@ -1,8 +1,5 @@
 using System.Data;
 using Dalbeno;
-using Dalbeno.Base.DatabaseManagement;
-using Dalbeno.Base.Interfaces;
-using Dalbeno.FiscalDevices.Enums;
 using DatabaseLibraries.Enums;
 using Code = Dalbeno.Base.Code;
 using InvoicesCorrections = DatabaseLibraries.Enums.InvoicesCorrections;

@@ -1,7 +1,5 @@
 using BaseClasses.Filters;
 using System.Data;
-using BaseClasses.CommonClasses.SqlConnectionClasses;
-using DatabaseLibraries.BDsettings;
 using Status = BaseClasses.Enums.Filtr.Status;
 
 namespace DatabaseLibraries

@@ -1,7 +1,5 @@
 using System.Data;
 using BaseClasses.Filters;
-using BaseClasses.CommonClasses.SqlConnectionClasses;
-using DatabaseLibraries.BDsettings;
 using Status = BaseClasses.Enums.Filtr.Status;
 
 namespace DatabaseLibraries

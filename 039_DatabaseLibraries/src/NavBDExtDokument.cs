@@ -1,25 +1,12 @@
 using BaseClasses;
 using BaseClasses.Helpers;
-using BaseClasses.Json;
 using CommonClasses;
 using Dalbeno;
-using Dalbeno.AccountCommonDaos;
-using Dalbeno.DatabaseLibraries;
-using Dalbeno.DatabaseLibraries.Controllers;
-using Dalbeno.DatabaseLibraries.DatabaseContext.Tables;
-using ObraTia;
-using ObraTia.Contractor;
-using ObraTia.Dictionaries;
-using ObraTia.Document;
-using ObraTia.DocumentDekret;
-using ObraTia.EPlatnosci;
-using ObraTia.PrinterSetting;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
-using Dalbeno.Base.Extensions;
 
 namespace DatabaseLibraries
 {

@@ -1,4 +1,3 @@
-using DbManager;
 using System;
 using System.Collections.Generic;
 using System.Data;

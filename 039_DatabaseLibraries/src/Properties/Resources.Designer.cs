@@ -8,9 +8,6 @@ using System.Resources;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using CommonClasses;
-using DatabaseLibraries.Databases;
-using DatabaseLibraries.Papierowe;
-using DatabaseLibraries.TransactionManager;
 
 namespace DatabaseLibraries.Properties
 {

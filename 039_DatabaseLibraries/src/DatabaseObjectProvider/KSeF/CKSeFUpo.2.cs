@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using DatabaseLibraries.DatabaseObjectProvider._Base;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.KSeF
 {

@@ -1,5 +1,4 @@
 using BaseClasses;
-using BaseClasses.Zaleznosci;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using BaseClasses.Helpers;
-using CommonClasses.PolaDodatkowe;
-using CommonClasses.PolaDodatkowe.Enums;
 using DatabaseLibraries.DatabaseObjectProvider.SklepPS;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe

@@ -1,8 +1,6 @@
 using System.Linq;
 using BaseClasses.Interfaces.Entities;
-using CommonClasses.PolaDodatkowe;
-using CommonClasses.PolaDodatkowe.Enums;
-using DatabaseLibraries.DatabaseObjectProvider.Cache.CustomFieldsCache;
+using static DatabaseLibraries.DatabaseObjectProvider.Cache.CustomFieldsCache;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe
 {
