@@ -43,7 +43,7 @@ namespace CommonControls
       GridView.SelectionChanged                     += new DevExpress.Data.SelectionChangedEventHandler( fGridView_SelectionChanged );
       // The grid uses the main form's menu manager when one is registered.
       if (MainFormHolder.MainForm != null)
-        Grid.MenuManager = MainFormHolder.MainForm.MenuManager;
+        Grid.MenuManager = MainFormHolder.MenuManager;
     }
     #endregion
 
@@ -294,6 +294,20 @@ namespace CommonControls
     public DevExpress.Utils.ImageCollection PriorityStatusImages
     {
       get { return priorityStatusImages; }
+    }
+    /// <summary>
+    /// The data rows selected in the view; with none selected, the focused data row, as
+    /// SelectedRowsCount counts it. Group rows are left out.
+    /// </summary>
+    public DataRow[] SelectedRows
+    {
+      get
+      {
+        int[] handles = GridView.GetSelectedRows();
+        if (handles.Length == 0 && GridView.FocusedRowHandle >= 0)
+          handles = new[] { GridView.FocusedRowHandle };
+        return handles.Select(GridView.GetDataRow).Where(row => row != null).ToArray();
+      }
     }
     /// <summary>
     /// Metoda zwraca tablicę wierszy wybranych w danym widoku
