@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Text;
 using BaseClasses;
 using BaseClasses.Helpers;
-using BaseClasses.SQLUtils;
 
 namespace DatabaseLibraries
 {

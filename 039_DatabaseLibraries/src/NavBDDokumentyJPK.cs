@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using BaseClasses.Consts;
-using Dalbeno.Base.Querying;
-using Dalbeno.Base.Querying.Interfaces;
-using Dalbeno.Base.Querying.QueryParameters;
 using System.Data.SqlClient;
 
 namespace DatabaseLibraries

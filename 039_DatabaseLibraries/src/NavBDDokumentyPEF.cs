@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using BaseClasses;
-using BaseClasses.CommonClasses.SqlConnectionClasses;
 using BaseClasses.Helpers;
-using DatabaseLibraries.BDsettings;
 
 /// <summary>
 /// Definicja metod dostępu do bazy danych

@@ -4,19 +4,11 @@ using BaseClasses;
 using BaseClasses.Database;
 using BaseClasses.Helpers;
 using BaseClasses.Models;
-using BaseClasses.Models.Miejscowosci;
 using CommonClasses;
-using CommonClasses.Helpers;
-using CommonClasses.Kontrahenci;
-using CommonClasses.Models;
-using CommonClasses.PolaDodatkowe.EditorControls;
-using DatabaseLibraries.Clients;
-using DatabaseLibraries.Databases;
 using DatabaseLibraries.DatabaseObjectProvider.Kontrahenci;
-using DatabaseLibraries.Exceptions;
 using DatabaseLibraries.Helpers;
-using DatabaseLibraries.TransactionManager;
 using DevExpress.XtraEditors;
+using CommonClasses.Helpers;
 
 internal static class TextExtensions
 {

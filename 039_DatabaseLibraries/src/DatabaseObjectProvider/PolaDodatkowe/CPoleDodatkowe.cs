@@ -1,9 +1,9 @@
 using System;
 using System.Data;
 using BaseClasses.Helpers;
-using CommonClasses.PolaDodatkowe;
-using CommonClasses.PolaDodatkowe.Enums;
 using DatabaseLibraries.DatabaseObjectProvider.SklepPS;
+using CommonClasses.PolaDodatkowe.Enums;
+using CommonClasses.PolaDodatkowe;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Data;
-using BaseClasses.StringConsts;
-using BaseClasses.Classes;
 
-using BaseClasses.DateUtcConversion;
 using BaseClasses.Database;
 using BaseClasses.Helpers;
 
