@@ -1,5 +1,7 @@
 #pragma warning disable 1591
 
+namespace CommonControls {
+
 /// <summary>
 ///   A strongly-typed resource class, for looking up localized strings, etc.
 /// </summary>
@@ -59,4 +61,5 @@ internal sealed class ImageResources {
     internal static System.Drawing.Bitmap GetBitmapFc() {
         return (System.Drawing.Bitmap)GetResourceManager().GetObject(global::CommonControls.StringResolver.a(-1102762616), resourceCulture);
     }
+}
 }
