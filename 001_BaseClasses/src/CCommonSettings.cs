@@ -32,6 +32,12 @@ namespace BaseClasses
         public const string SegoeUIFontName = "Segoe UI";
 
         /// <summary>
+        /// The site link code of the address that takes a new firm's contact data (the code the other
+        /// version of WebAccess passes).
+        /// </summary>
+        public const string WebSitePostContactAddress = "840ab4ed-20fa-4d99-a94b-70e5c71663e2";
+
+        /// <summary>
         /// Keys sent by a barcode scanner before and after a code. Both default to Keys.None, the
         /// zero value of the enum.
         /// </summary>

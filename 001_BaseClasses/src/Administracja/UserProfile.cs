@@ -31,6 +31,17 @@ namespace BaseClasses.Administracja
 
         public bool KontoWazne => DataWaznosci >= DateTime.Today;
 
+        private static int ostatnieNoweId;
+
+        /// <summary>
+        /// A temporary negative id for a user not saved yet: -1, -2 and so on. UsersForm swaps it
+        /// for the table's next id when it saves.
+        /// </summary>
+        public static int GetNewUserId()
+        {
+            return System.Threading.Interlocked.Decrement(ref ostatnieNoweId);
+        }
+
         public void GenerujKlucz()
         {
             Klucz = WyliczKlucz();

@@ -158,7 +158,7 @@ namespace DialogsMenu
             // The stored hash is replaced only after the password panel was shown. Otherwise the
             // old hash stays.
             if (changePassword)
-                uzytkownik.Haslo = GlobalHelper.HashString(haslo.Text, GlobalHelper.HashReturnType.Base64);
+                uzytkownik.Haslo = GlobalHelper.HashString(haslo.Text, GlobalHelper.HashReturnType.AsNormalText);
             // The key is generated last, after every field above has its new value.
             uzytkownik.GenerujKlucz();
         }

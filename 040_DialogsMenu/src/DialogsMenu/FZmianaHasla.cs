@@ -116,7 +116,7 @@ namespace DialogsMenu
         /// </summary>
         private bool AktualneHasloWalidacja()
         {
-            string haslo = BaseClasses.Helpers.GlobalHelper.HashString(txtHasloAktualne.Text, BaseClasses.Helpers.GlobalHelper.HashReturnType.Hex);
+            string haslo = BaseClasses.Helpers.GlobalHelper.HashString(txtHasloAktualne.Text, BaseClasses.Helpers.GlobalHelper.HashReturnType.AsHexadecimalText);
             if (!_currentUserProfile.Haslo.Equals(haslo))
             {
                 errContainer.SetError(txtHasloAktualne, "Nieprawidłowe hasło");
@@ -133,7 +133,7 @@ namespace DialogsMenu
         {
             // The hash must be set before GenerujKlucz, and both before the row is filled, because
             // the row copies Haslo and Klucz from the profile.
-            _currentUserProfile.Haslo = BaseClasses.Helpers.GlobalHelper.HashString(txtHaslo1.Text, BaseClasses.Helpers.GlobalHelper.HashReturnType.Hex);
+            _currentUserProfile.Haslo = BaseClasses.Helpers.GlobalHelper.HashString(txtHaslo1.Text, BaseClasses.Helpers.GlobalHelper.HashReturnType.AsHexadecimalText);
             _currentUserProfile.GenerujKlucz();
 
             DatabaseLibraries.CBDAdmUzytkownicy admUzytkownicy = new DatabaseLibraries.CBDAdmUzytkownicy(DatabaseLibraries.CBDPolaczenie.Connection);

@@ -227,7 +227,7 @@ namespace DialogsMenu
 
       /// <summary>
       /// Stores a user's check or uncheck for the current user: checked means Allow, unchecked
-      /// means Deny. Nodes without an AccessTreeNode in cell 0 carry no right and are ignored.
+      /// means Deny. Nodes without a TreeNode in cell 0 carry no right and are ignored.
       /// </summary>
       private void OnRightsAfterCheckNode(object sender, NodeEventArgs e)
       {
@@ -236,9 +236,9 @@ namespace DialogsMenu
             return;
          }
 
-         if (e.Node[0] is AccessTreeNode node)
+         if (e.Node[0] is TreeNode node)
          {
-            this.SetAccessLevel(node.a(), e.Node.Checked ? AccessLevel.Allow : AccessLevel.Deny);
+            this.SetAccessLevel(node.GetId(), e.Node.Checked ? AccessLevel.Allow : AccessLevel.Deny);
          }
       }
 
@@ -250,9 +250,9 @@ namespace DialogsMenu
       {
          if (this.rightsTree.OptionsBehavior.AllowRecursiveNodeChecking)
          {
-            if (e.Node[0] is AccessTreeNode node)
+            if (e.Node[0] is TreeNode node)
             {
-               this.SetAccessLevel(node.a(), (e.Node.CheckState == CheckState.Checked) || (e.Node.CheckState == CheckState.Indeterminate)
+               this.SetAccessLevel(node.GetId(), (e.Node.CheckState == CheckState.Checked) || (e.Node.CheckState == CheckState.Indeterminate)
                   ? AccessLevel.Allow
                   : AccessLevel.Deny);
             }
@@ -481,7 +481,7 @@ namespace DialogsMenu
 
       /// <summary>
       /// Builds the fixed rights hierarchy from AccessMenuItem(guid text, name, Icon value), where
-      /// the Icon value goes to AccessTreeNode. The root uses -1 and is never shown: AddNodes
+      /// the Icon value goes to TreeNode. The root uses -1 and is never shown: AddNodes
       /// starts from the collection that CreateTreeNode filled with the root's children.
       /// </summary>
       private void BuildAccessTree()
@@ -989,10 +989,10 @@ namespace DialogsMenu
                }
             };
          // The two columns must match the object array AddNodes passes for each node. Column 0 is
-         // hidden and holds the AccessTreeNode that every handler reads through e.Node[0]. Column
+         // hidden and holds the TreeNode that every handler reads through e.Node[0]. Column
          // 1 is the only visible one.
          AccessMenuItem node = menuItem;
-         AccessTreeNode treeListNode = this.CreateTreeNode(node);
+         TreeNode treeListNode = this.CreateTreeNode(node);
          // BeginUpdate and EndUpdate batch the column setup into one refresh.
          this.rightsTree.BeginUpdate();
          this.rightsTree.Columns.Add();
@@ -1003,7 +1003,7 @@ namespace DialogsMenu
          // BeginUnboundLoad and EndUnboundLoad wrap the node creation so the tree is not refreshed
          // once per added node.
          this.rightsTree.BeginUnboundLoad();
-         this.AddNodes(this.rightsTree.Nodes, treeListNode.yt());
+         this.AddNodes(this.rightsTree.Nodes, treeListNode.GetChildren());
          this.rightsTree.EndUnboundLoad();
       }
 
@@ -1155,17 +1155,17 @@ namespace DialogsMenu
       }
 
       /// <summary>
-      /// Adds one tree node per AccessTreeNode, recursing through each one's own collection. Cell 0
-      /// gets the AccessTreeNode and cell 1 the display value, in the order of the two columns made
+      /// Adds one tree node per TreeNode, recursing through each one's own collection. Cell 0
+      /// gets the TreeNode and cell 1 the display value, in the order of the two columns made
       /// in BuildAccessTree.
       /// </summary>
-      private void AddNodes(TreeListNodes aCName, IEnumerable<AccessTreeNode> aCGuidList)
+      private void AddNodes(TreeListNodes aCName, IEnumerable<TreeNode> aCGuidList)
       {
-         foreach (AccessTreeNode aGuidList in aCGuidList)
+         foreach (TreeNode aGuidList in aCGuidList)
          {
-            TreeListNode treeListNode = aCName.Add(new object[] { aGuidList, aGuidList.ys() });
-            treeListNode.StateImageIndex = aGuidList.yr();
-            this.AddNodes(treeListNode.Nodes, aGuidList.yt());
+            TreeListNode treeListNode = aCName.Add(new object[] { aGuidList, aGuidList.GetLabel() });
+            treeListNode.StateImageIndex = aGuidList.GetIndex();
+            this.AddNodes(treeListNode.Nodes, aGuidList.GetChildren());
          }
       }
 
@@ -1173,14 +1173,14 @@ namespace DialogsMenu
       /// Converts the menu hierarchy depth-first. An item whose Children is null or empty becomes a
       /// leaf.
       /// </summary>
-      private AccessTreeNode CreateTreeNode(AccessMenuItem item)
+      private TreeNode CreateTreeNode(AccessMenuItem item)
       {
-         AccessTreeNode aCGuid = new AccessTreeNode(item.Guid, item.Name, item.Icon);
+         TreeNode aCGuid = new TreeNode(item.Guid, item.Name, item.Icon);
          if (item.Children != null && item.Children.Count > 0)
          {
             foreach (AccessMenuItem child in item.Children)
             {
-               aCGuid.yt().Add(this.CreateTreeNode(child));
+               aCGuid.GetChildren().Add(this.CreateTreeNode(child));
             }
          }
 
@@ -1208,15 +1208,15 @@ namespace DialogsMenu
 
       /// <summary>
       /// Only Allow shows as checked. Deny, Default and AllowForFocused all show unchecked. Below a
-      /// node without an AccessTreeNode in cell 0, the children are not visited.
+      /// node without a TreeNode in cell 0, the children are not visited.
       /// </summary>
       private void LoadNodeChecks(IEnumerable<TreeListNode> nodes)
       {
          foreach (TreeListNode aTreeListNode in nodes)
          {
-            if (aTreeListNode[0] is AccessTreeNode node)
+            if (aTreeListNode[0] is TreeNode node)
             {
-               AccessLevel accessLevel = this.GetAccessLevel(node.a());
+               AccessLevel accessLevel = this.GetAccessLevel(node.GetId());
                aTreeListNode.Checked = accessLevel == AccessLevel.Allow;
                if (aTreeListNode.Nodes != null)
                {
@@ -1235,9 +1235,9 @@ namespace DialogsMenu
       {
          foreach (TreeListNode aTreeListNode in nodes)
          {
-            if (aTreeListNode[0] is AccessTreeNode node && aTreeListNode.Nodes != null)
+            if (aTreeListNode[0] is TreeNode node && aTreeListNode.Nodes != null)
             {
-               AccessLevel accessLevel = this.GetAccessLevel(node.a());
+               AccessLevel accessLevel = this.GetAccessLevel(node.GetId());
                // Resets the node to its own level first. A state left over from an earlier user or
                // mode does not survive.
                aTreeListNode.Checked = accessLevel == AccessLevel.Allow;
@@ -1274,16 +1274,16 @@ namespace DialogsMenu
 
       /// <summary>
       /// Sets every node of the tree to one level for the given user, not for currentUserId. Nodes
-      /// without an AccessTreeNode in cell 0, and their children, are skipped.
+      /// without a TreeNode in cell 0, and their children, are skipped.
       /// </summary>
       private void SetAccessLevelForUser(IEnumerable<TreeListNode> nodes, AccessLevel level, int userId)
       {
          foreach (TreeListNode treeListNode in nodes)
          {
-            AccessTreeNode node = treeListNode[0] as AccessTreeNode;
+            TreeNode node = treeListNode[0] as TreeNode;
             if (node != null)
             {
-               RightsManager.UserPluginAccessLevel[userId][node.a()] = level;
+               RightsManager.UserPluginAccessLevel[userId][node.GetId()] = level;
                if (treeListNode.Nodes != null)
                {
                   this.SetAccessLevelForUser(treeListNode.Nodes, level, userId);
