@@ -7,7 +7,7 @@ internal static class TabControlSearchExtensions {
 	/// Does nothing unless the selected page is an TortazoTabPage whose nested form implements
 	/// ISearchable.
 	/// </summary>
-	public static void Search(XtraTabControl inControl) 
+	public static void CallSearch(this XtraTabControl inControl) 
 	{
 		Search(inControl.SelectedTabPage as TortazoTabPage);
 	}

@@ -224,7 +224,7 @@ namespace FormMain.Tabs.Magazyn
         /// </summary>
         public void Search()
         {
-            xtraTabControl.FindFocusedControl();
+            xtraTabControl.CallSearch();
         }
 
         public void ChangeTab(object parameters, params ETabKind[] path)
