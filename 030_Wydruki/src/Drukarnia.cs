@@ -44,7 +44,6 @@ using Wydruki.Projektowanie;
 using Wydruki.Projektowanie.Modele;
 using Wydruki.RaportyPDF;
 using Wydruki.Dokumenty;
-using Wydruki.Dokumenty.Etykiety;
 using Wydruki.Helpers;
 using Wydruki.RaportyPDF.Nowe;
 

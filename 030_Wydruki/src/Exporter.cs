@@ -5,7 +5,6 @@ using BaseClasses.Helpers;
 using DatabaseLibraries;
 using DatabaseLibraries.DatabaseObjectProvider;
 using DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATZakup;
-using Dalbeno.CommonClasses.Common;
 using Dalbeno.Exporter;
 using Dalbeno.Exporter.Models.InvoiceSummary;
 using Dalbeno.Exporter.Models.SalesVatRegister;

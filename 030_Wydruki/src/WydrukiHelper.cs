@@ -5,11 +5,6 @@ namespace Wydruki
 
   using DatabaseLibraries;
   using DatabaseLibraries.DatabaseObjectProvider;
-  using DatabaseLibraries.Entities;
-  using DatabaseLibraries.Entities.SqlQueries;
-  using DatabaseLibraries.Records;
-  using DatabaseLibraries.Records.NonPersistentRecords;
-  using DatabaseLibraries.ValueProviders;
   
   using Dalbeno;
   using Dalbeno.Exporter;

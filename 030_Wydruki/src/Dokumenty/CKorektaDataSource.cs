@@ -9,7 +9,7 @@ namespace Wydruki.Dokumenty
     /// </summary>
     public class CKorektaDataSource : List<CKorektaWierszWyceny>
     {
-        public CKorektaDataSource(BaseClasses.Dokumenty.CKorekta korekta)
+        public CKorektaDataSource(CKorekta korekta)
         {
 
             for(int iIlosc=korekta.LiczbaWierszyKorekty,i=0;i<iIlosc;i++)

@@ -5,17 +5,17 @@ namespace Wydruki.Dokumenty
     /// </summary>
     public class CKorektaWierszWyceny
     {
-        private BaseClasses.Wyceny.B2B.CWierszWyceny faktura;
-        private BaseClasses.Wyceny.B2B.CWierszWyceny korekta;
-        private BaseClasses.Wyceny.B2B.CWierszWyceny roznica;
+        private CWierszWyceny faktura;
+        private CWierszWyceny korekta;
+        private CWierszWyceny roznica;
 
-        public BaseClasses.Wyceny.B2B.CWierszWyceny Faktura
+        public CWierszWyceny Faktura
         {
             get { return this.faktura; }
             set { this.faktura = value; }
         }
 
-        public BaseClasses.Wyceny.B2B.CWierszWyceny Korekta
+        public CWierszWyceny Korekta
         {
             get { return this.korekta; }
             set { this.korekta = value; }
@@ -25,7 +25,7 @@ namespace Wydruki.Dokumenty
         /// Computed by subtracting the invoice line from the correction line, so positive means an
         /// increase.
         /// </summary>
-        public BaseClasses.Wyceny.B2B.CWierszWyceny Roznica
+        public CWierszWyceny Roznica
         {
             get { return this.roznica; }
             set { this.roznica = value; }

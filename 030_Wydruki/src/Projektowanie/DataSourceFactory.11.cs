@@ -5,7 +5,6 @@ using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Interfaces.Functional;
 using BaseClasses.Models;
-using BaseClasses.Models.Cache;
 using BaseClasses.PriceComputator;
 using DatabaseLibraries.DatabaseObjectProvider;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;

@@ -13,12 +13,8 @@ using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.Korekty;
 using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
 using DatabaseLibraries.DatabaseObjectProvider.Rachunki;
-using DatabaseLibraries.DatabaseObjectProvider.StawkiKwotowe;
 using Wydruki.Projektowanie.Modele;
 using Wydruki.Projektowanie.Modele.Dokumenty;
-using Wydruki.Projektowanie.Modele.Item;
-using Wydruki.Projektowanie.Modele.PolaDodatkowe;
-using Wydruki.Projektowanie.Modele.StawkiKwotowe;
 
 #endregion
 

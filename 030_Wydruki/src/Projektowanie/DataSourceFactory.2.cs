@@ -4,16 +4,12 @@ using System.Linq;
 using BaseClasses;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
-using BaseClasses.Models.Cennik;
-using BaseClasses.Models.NazwyPowiazane;
 using BaseClasses.PriceComputator;
 using DatabaseLibraries;
 using DatabaseLibraries.DatabaseObjectProvider;
 using DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe;
-using DatabaseLibraries.DatabaseObjectProvider.HandelZewnetrzny;
 using Wydruki.Projektowanie.Modele;
 using Wydruki.Projektowanie.Modele.Dokumenty;
-using Wydruki.Projektowanie.Modele.KodyKreskowe;
 
 namespace Wydruki.Projektowanie
 {
@@ -33,7 +29,7 @@ namespace Wydruki.Projektowanie
             //
             // dane podmiotu
             //
-            PobierzDaneSprzedawcyFakturyKSeF(faktura.IDPodmiotu, fakturaZaliczkowa, faktura);
+            FillKSeFInfo(faktura.IDPodmiotu, fakturaZaliczkowa, faktura);
 
             // The barcode holds the invoice ID after an "FZ;" prefix, padded to at least two
             // digits, so ID 7 becomes "FZ;07".

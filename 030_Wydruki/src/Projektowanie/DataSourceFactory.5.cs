@@ -114,7 +114,7 @@ namespace Wydruki.Projektowanie
             // The local-currency outstanding amount uses the counter's local-currency totals, so
             // it is consistent with RazemBruttoPLN on the sales invoice.
             res.WartoscDoZaplatyPLN = faktura.Licznik.SumaBruttoPoRabacieWPLN - faktura.Licznik.ZaplaconoWPLN;
-            DataSourceFactory.UstawKwoteSlownie(res, faktura.Licznik, symbolWaluta);
+            DataSourceFactory.CalculateSlownie(res, faktura.Licznik, symbolWaluta);
             res.Stawki = DataSourceFactory.BuildSalesVatRates(faktura);
             res.StawkiFaktury = new StawkiFaktury(faktura);
             res.Informacje = faktura.Dokument.Informacje;
@@ -240,7 +240,7 @@ namespace Wydruki.Projektowanie
             res.WartoscZaplaconaPLN = faktura.Licznik.ZaplaconoWPLN;
             res.WartoscDoZaplaty = faktura.Licznik.SumaBruttoPoRabacie - faktura.Licznik.Zaplacono;
             res.WartoscDoZaplatyPLN = faktura.Licznik.SumaBruttoPoRabacieWPLN - faktura.Licznik.ZaplaconoWPLN;
-            DataSourceFactory.UstawKwoteSlownie(res, faktura.Licznik, faktura.Dokument.WalutaSymbol);
+            DataSourceFactory.CalculateSlownie(res, faktura.Licznik, faktura.Dokument.WalutaSymbol);
             res.Stawki = DataSourceFactory.BuildProformaVatRates(faktura);
             res.StawkiFaktury = new StawkiFaktury(faktura);
             res.Informacje = faktura.Dokument.Informacje;

@@ -1,10 +1,7 @@
 using DatabaseLibraries;
 using DatabaseLibraries.DatabaseObjectProvider;
-using DatabaseLibraries.DatabaseObjectProvider.Faktury;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.Kontrahenci;
-using DatabaseLibraries.DatabaseObjectProvider.Materialy;
-using DatabaseLibraries.DatabaseObjectProvider.RodzajeCennikowMarzowychHelper;
 using Wydruki.Helpers;
 using BaseClasses;
 using BaseClasses.Database;
@@ -16,9 +13,6 @@ using System;
 using Wydruki.Projektowanie;
 using Wydruki.Projektowanie.Modele;
 using Wydruki.Projektowanie.Modele.Dokumenty;
-using Wydruki.Projektowanie.Raporty.Wydruki;
-using Wydruki.Projektowanie.Controls;
-using Wydruki.Projektowanie.RTF;
 
 namespace Wydruki.Projektowanie
 {
@@ -104,7 +98,7 @@ namespace Wydruki.Projektowanie
             result.WartoscDoZaplaty = paragon.Licznik.SumaBruttoPoRabacie - paragon.Licznik.Zaplacono;
             result.WartoscDoZaplatyPLN = paragon.Licznik.SumaBruttoPoRabacieWPLN - paragon.Licznik.ZaplaconoWPLN;
 
-            Mapper_KwotySlownie(result, paragon.Licznik, paragon.Dokument.WalutaSymbol);
+            CalculateSlownie(result, paragon.Licznik, paragon.Dokument.WalutaSymbol);
             result.Stawki = Mapper_Stawki(paragon);
             result.StawkiParagonu = new StawkiFaktury(paragon);
             result.Informacje = paragon.Dokument.Informacje;
@@ -403,7 +397,7 @@ namespace Wydruki.Projektowanie
             result.EtykietyTowarow = LabelBuilder.BuildLabels(zlecenie.Pozycje, materialsDictionaryProvider);
             result.EtykietyTowarowZbiorcze = LabelBuilder.BuildQuantityLabels(zlecenie.Pozycje, materialsDictionaryProvider);
 
-            Mapper_KwotySlownie(result, zlecenie.Licznik, zlecenie.Dokument.WalutaSymbol);
+            CalculateSlownie(result, zlecenie.Licznik, zlecenie.Dokument.WalutaSymbol);
 
             //link do płatności
             var integracjaPlatnosci = Payments.DajIntegracjePlatnosci();

@@ -3,7 +3,6 @@ using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using DatabaseLibraries.DatabaseObjectProvider;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentMM;
-using DatabaseLibraries.DatabaseObjectProvider.DokumentSprzedazy;
 using Wydruki.Projektowanie.Modele;
 using Wydruki.Projektowanie.Modele.Dokumenty;
 using System.Collections.Generic;

@@ -10,7 +10,6 @@ using DatabaseLibraries;
 using Wydruki.Helpers;
 using Wydruki.Projektowanie.Modele;
 using Wydruki.Projektowanie.Modele.Dokumenty;
-using Wydruki.Projektowanie.Modele.Etykiety;
 
 namespace Wydruki.Projektowanie
 {

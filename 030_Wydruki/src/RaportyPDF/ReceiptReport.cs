@@ -10,11 +10,8 @@ using DevExpress.XtraReports.UI;
 using BaseClasses.Database;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
-using BaseClasses.Managers.Interfaces;
-using BaseClasses.Settings;
 using DatabaseLibraries.DatabaseObjectProvider;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
-using DatabaseLibraries.DatabaseObjectProvider.Interface;
 using Wydruki.Dokumenty;
 using Wydruki.Helpers;
 

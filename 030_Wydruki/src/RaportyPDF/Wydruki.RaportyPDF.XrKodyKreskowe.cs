@@ -1,5 +1,6 @@
 namespace Wydruki.RaportyPDF
 {
+    using DevExpress.XtraPrinting;
     using DevExpress.XtraPrinting.BarCode;
     using DevExpress.XtraReports.UI;
     using System;

@@ -1,8 +1,6 @@
 using System;
-using Wydruki.PDFParts;
 using Wydruki.Dokumenty;
 using System.Drawing;
-using BaseClasses.Extensions;
 using BaseClasses.Database;
 using BaseClasses.Helpers;
 using DevExpress.XtraReports.UI;

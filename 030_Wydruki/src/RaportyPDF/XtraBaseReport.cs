@@ -12,7 +12,6 @@ namespace Wydruki.RaportyPDF
   using DevExpress.XtraReports.UI;
 
   using Dalbeno;
-  using Dalbeno.Registry;
 
   using Wydruki.Dokumenty;
 

@@ -1,5 +1,4 @@
 using DatabaseLibraries.DatabaseObjectProvider.Kontrahenci;
-using BaseClasses.Enums.Kontrahenci;
 using Wydruki.PolaDodatkowe.Providers;
 using Wydruki.Projektowanie.Modele.Dokumenty;
 

@@ -6,9 +6,7 @@ using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
 using Wydruki.PolaDodatkowe.Providers;
 using Wydruki.Helpers;
 using Wydruki.PolaDodatkowe;
-using Wydruki.PolaDodatkowe.Helpers;
 using Wydruki.Projektowanie.Modele.Dokumenty;
-using Wydruki.Projektowanie.Modele.Platnosci;
 
 namespace Wydruki.Projektowanie.Modele
 {

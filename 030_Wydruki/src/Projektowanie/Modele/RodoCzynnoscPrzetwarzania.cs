@@ -1,4 +1,3 @@
-using Wydruki.Projektowanie.Wspolne;
 using System;
 
 namespace Wydruki.Projektowanie.Modele

@@ -1,11 +1,7 @@
 using BaseClasses;
 using BaseClasses.PriceComputator;
-using BaseClasses.Wspolne;
-using Wydruki.Projektowanie.Wspolne;
 using DatabaseLibraries;
 using DatabaseLibraries.DatabaseObjectProvider;
-using DatabaseLibraries.DatabaseObjectProvider.GlowneDanePozycjeDokumentu;
-using ExportDalbeno;
 
 namespace Wydruki.Projektowanie.Modele
 {

@@ -1,6 +1,4 @@
 using BaseClasses;
-using DatabaseLibraries.DatabaseObjectProvider.Sprzedaz;
-using ExportDalbeno;
 using System.Collections.Generic;
 
 namespace Wydruki.Projektowanie.Modele

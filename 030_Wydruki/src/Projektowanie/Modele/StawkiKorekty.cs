@@ -4,7 +4,6 @@ using BaseClasses.Helpers;
 using BaseClasses.PriceComputator;
 using DatabaseLibraries.DatabaseObjectProvider.Korekty;
 using Wydruki.Dokumenty;
-using Wydruki.Projektowanie.Dokumenty.RejestrVAT;
 
 namespace Wydruki.Projektowanie.Modele {
 

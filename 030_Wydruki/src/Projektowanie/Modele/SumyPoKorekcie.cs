@@ -1,4 +1,3 @@
-using Wydruki.Projektowanie.Dokumenty.RejestrVAT;
 
 namespace Wydruki.Projektowanie.Modele {
 

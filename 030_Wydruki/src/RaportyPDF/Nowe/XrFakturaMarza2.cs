@@ -3,7 +3,6 @@ using BaseClasses.Interfaces.Entities;
 using BaseClasses.Models;
 using DatabaseLibraries;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
-using DatabaseLibraries.DatabaseObjectProvider.Objects.DataProviders;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.UI;

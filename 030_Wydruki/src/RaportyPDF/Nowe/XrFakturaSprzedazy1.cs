@@ -10,8 +10,6 @@ using Wydruki.Helpers;
 using BaseClasses.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using Wydruki.Dokumenty;
-using Dalbeno.Base.Dane;
-using Dalbeno.Base.Other;
 using DevExpress.XtraReports.UI;
 
 namespace Wydruki.RaportyPDF.Nowe
@@ -30,8 +28,6 @@ namespace Wydruki.RaportyPDF.Nowe
     using System.Collections.Generic;
     using Wydruki.Helpers;
     using Wydruki.Dokumenty;
-    using Dalbeno.Base.Dane;
-    using Dalbeno.Base.Other;
     using DatabaseLibraries;
     using DatabaseLibraries.DatabaseObjectProvider.Helpers;
     using BaseClasses.Helpers;

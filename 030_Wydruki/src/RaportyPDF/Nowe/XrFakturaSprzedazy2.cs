@@ -10,7 +10,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using Wydruki.Dokumenty;
 using Wydruki.Helpers;
-using Wydruki.Properties;
 
 namespace Wydruki.RaportyPDF.Nowe
 {

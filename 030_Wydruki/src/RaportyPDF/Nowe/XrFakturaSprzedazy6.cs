@@ -20,9 +20,7 @@ using BaseClasses.PriceComputator;
 using DatabaseLibraries;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 
-using Wydruki.Core;
 using Wydruki.Dokumenty;
-using Wydruki.Formatki;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI.Native;

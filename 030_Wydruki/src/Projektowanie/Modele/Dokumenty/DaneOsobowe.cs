@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BaseClasses.Database;
-using BaseClasses.Instrumenty;
 using Wydruki.Projektowanie;
 using DaneDoWydruku_19_1.Szablony;
 using Wydruki.PolaDodatkowe.Providers;

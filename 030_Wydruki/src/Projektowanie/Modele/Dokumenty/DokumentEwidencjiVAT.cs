@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Wydruki.BaseClasses.Interfaces.Entities;
 
 namespace Wydruki.Projektowanie.Modele.Dokumenty
 {

@@ -3,7 +3,6 @@ namespace Wydruki.Projektowanie.Modele.Dokumenty
 	using System;
 	using System.Collections.Generic;
 	using BaseClasses.Interfaces.Entities;
-	using Wydruki.Projektowanie.Modele.WydrukiPodstawowe;
 	using DevExpress.XtraReports.Design;
 
 	[CalculatedFieldsProviderAttribute(typeof(Wydruki.PolaDodatkowe.Providers.FakturaMarzaCalculatedFieldsProvider))]

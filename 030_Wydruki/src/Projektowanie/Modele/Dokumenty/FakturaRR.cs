@@ -1,18 +1,8 @@
 using BaseClasses;
 using BaseClasses.Interfaces.Entities;
 using BazaDanych;
-using Dalbeno.DatabaseLibraries.Funkcje;
-using Dalbeno.DatabaseLibraries.Funkcje.ElementyFirmy.Drukarki;
-using Dalbeno.DatabaseLibraries.Funkcje.Reports;
-using Dalbeno.DatabaseLibraries.Funkcje.Slowne;
-using Dalbeno.DatabaseLibraries.Struktury;
-using Dalbeno.DatabaseLibraries.Struktury.Domyslne;
 using System;
-using Wydruki.Projektowanie.Modele.CommonClasses;
 using Wydruki.Projektowanie.Modele.Dokumenty;
-using Wydruki.Projektowanie.Modele.NaglowkiPozycji;
-using Wydruki.Projektowanie.Modele.Slowne;
-using Wydruki.Projektowanie.Properties;
 
 namespace Wydruki.Projektowanie.Modele.Dokumenty
 {

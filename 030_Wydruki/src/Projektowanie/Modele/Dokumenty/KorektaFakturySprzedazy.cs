@@ -1,7 +1,4 @@
 using System;
-using Dalbeno.Wydruki.BaseClasses;
-using Dalbeno.Wydruki.BaseClasses.Interfaces.Entities;
-using Dalbeno.Wydruki.BaseClasses.NewModelHelpers;
 using Wydruki.PolaDodatkowe.Providers;
 
 

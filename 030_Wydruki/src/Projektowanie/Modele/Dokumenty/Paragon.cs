@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using Dalbeno.Base;
 
-using Wydruki.Projektowanie.Modele.Interfaces.Entities;
 
 namespace Wydruki.Projektowanie.Modele.Dokumenty
 {

@@ -1,7 +1,6 @@
-using Dalbeno.Base.Extensions;
 using System;
 
-using DataObjects = Dalbeno.DataObjects.RepositoryItems;
+using DataObjects = Wydruki.Projektowanie.Modele;
 
 namespace Wydruki.Projektowanie.Modele.Dokumenty
 {

@@ -1,7 +1,3 @@
-using Dalbeno.Base.Description;
-using Dalbeno.Base.Extensions;
-using Dalbeno.Base.Models;
-using Wydruki.Wydruki.Weryfikatory;
 
 namespace Wydruki.Projektowanie.Modele.Dokumenty
 {

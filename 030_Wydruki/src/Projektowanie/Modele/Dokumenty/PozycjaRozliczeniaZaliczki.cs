@@ -1,4 +1,3 @@
-using Dalbeno.Base.PriceComputator;
 using System;
 
 namespace Wydruki.Projektowanie.Modele.Dokumenty

@@ -1,10 +1,7 @@
 using System;
 
-using DataObjects = Dalbeno.DataObjects.RepositoryItems;
-using Dalbeno.Base.Models;
-using Dalbeno.Base.DescriptionBasic;
+using DataObjects = Wydruki.Projektowanie.Modele;
 using Wydruki.PolaDodatkowe.Providers;
-using BaseClasses = Dalbeno.Base;
 
 namespace Wydruki.Projektowanie.Modele.Dokumenty
 {

@@ -1,62 +1,6 @@
 using Dalbeno;
-using Dalbeno.Base;
-using Dalbeno.Base.Classes.Terms;
-using Dalbeno.Base.Constants;
-using Dalbeno.Base.Constants.Enums;
-using Dalbeno.Base.Constants.TradeCommerceEnumerator;
-using Dalbeno.Base.Delegates;
-using Dalbeno.Base.Enum;
-using Dalbeno.Base.Exception;
-using Dalbeno.Base.Extended;
-using Dalbeno.Base.Global;
-using Dalbeno.Base.Interfaces;
-using Dalbeno.Base.JPK;
-using Dalbeno.Base.Payment;
-using Dalbeno.Base.PaymentResult;
-using Dalbeno.Base.Rejestrator;
-using Dalbeno.DatabaseLibraries;
-using Dalbeno.DatabaseLibraries.OLE.Command;
-using Dalbeno.DatabaseLibraries.PreparedFieldsModels;
-using Dalbeno.DatabaseLibraries.ResultSet.Evaluation;
-using Dalbeno.DatabaseLibraries.ResultSet.OperatorResult;
-using Dalbeno.DatabaseLibraries.ResultSet.Reading;
-using Dalbeno.DatabaseLibraries.ResultSet.Reading.Base;
-using Dalbeno.DatabaseLibraries.ResultSet.Writing;
-using Dalbeno.DatabaseLibraries.Retrieve;
-using Dalbeno.DatabaseLibraries.Retrieve.Base;
-using Dalbeno.DatabaseLibraries.Retrieve.Functions;
-using Dalbeno.DatabaseLibraries.Retrieve.Methods;
-using Dalbeno.DatabaseLibraries.Retrieve.Models;
-using Dalbeno.DatabaseLibraries.Scripts.ApplyModels.Guids.Tradenet;
-using Dalbeno.DatabaseLibraries.Services;
-using Dalbeno.DatabaseLibraries.Services.Extensions;
-using Dalbeno.DatabaseLibraries.Services.GlobalSerivce;
-using Dalbeno.DatabaseLibraries.Services.Impl;
-using Dalbeno.DatabaseLibraries.Services.Manager;
-using Dalbeno.DatabaseLibraries.Services.Providers;
-using Dalbeno.DatabaseLibraries.Services.Scripts;
-using Dalbeno.DatabaseLibraries.Services.Scripts.Methods.Reports;
-using Dalbeno.DatabaseLibraries.Services.Scripts.Methods.Reports.Classes;
-using Dalbeno.DatabaseLibraries.Services.Scripts.Writing.Catalog.Suppliers.Impl;
-using Dalbeno.DatabaseLibraries.Services.Scripts.Writing.Tradenet.Orders;
-using Dalbeno.DatabaseLibraries.Services.Scripts.Writing.Tradenet.TradingDocument;
-using Dalbeno.DatabaseLibraries.Services.Writing;
-using Dalbeno.DatabaseLibraries.Services.Writing.TradeCommerce.Invoices.Impl;
-using Dalbeno.DatabaseLibraries.Services.Writing.TradeCommerce.Orders.Impl;
-using Dalbeno.DatabaseLibraries.Xml;
-using Dalbeno.Exporter.Helpers;
-using Dalbeno.Registry.AdministrationCommands;
-using Dalbeno.Registry.Entities;
-using Dalbeno.Registry.Modules.Enum;
-using Dalbeno.Registry.Modules.GetFormModuleData;
-using Dalbeno.Registry.Modules.Providers;
-using Dalbeno.Registry.Modules.RejestryModules.Commands;
-using Dalbeno.Registry.Replication.Pulling.ModuleCommands.CommandHelpers.Adapters;
-using Dalbeno.Registry.Replication.Pulling.ModuleCommands.CommandHelpers.Adapters.JPK;
-using Dalbeno.Registry.Replication.Pulling.ModuleCommands.EntityCommands.JPK;
 using System;
 using System.Collections.Generic;
-using Wydruki.Projektowanie.Modele.Tradenet;
 namespace Wydruki.Projektowanie.Modele.Dokumenty
 {
 	/// <summary>
@@ -78,8 +22,8 @@ namespace Wydruki.Projektowanie.Modele.Dokumenty
 		/// Stawki and StawkiZamowienia are separate members of different types. Setting one never
 		/// updates the other.
 		/// </summary>
-		private Dalbeno.DatabaseLibraries.Services.Manager.Stawki _Stawki;
-		private Dalbeno.DatabaseLibraries.Services.Manager.StawkiFaktury _StawkiZamowienia;
+		private Stawki _Stawki;
+		private StawkiFaktury _StawkiZamowienia;
 		private Podmiot _DanePodmiotu;
 		private OpisKontrahenta _DaneKontrahenta;
 		/// <summary>
@@ -169,7 +113,7 @@ namespace Wydruki.Projektowanie.Modele.Dokumenty
 		/// EtykietyTowarow stays null until assigned. Iterating it without a null check fails for
 		/// orders where no labels were loaded.
 		/// </summary>
-		private System.Collections.Generic.List<Dalbeno.Base.Variables.OpisEtykiety> _EtykietyTowarow;
+		private System.Collections.Generic.List<OpisEtykiety> _EtykietyTowarow;
 		private OpisFlagi _Flaga;
 
 		/// <summary>
@@ -183,7 +127,7 @@ namespace Wydruki.Projektowanie.Modele.Dokumenty
 		/// <summary>
 		///	<para>Stawki.</para>
 		/// </summary>
-		public Dalbeno.DatabaseLibraries.Services.Manager.Stawki Stawki
+		public Stawki Stawki
 		{
 			get { return _Stawki; }
 			set { _Stawki = value; }
@@ -191,7 +135,7 @@ namespace Wydruki.Projektowanie.Modele.Dokumenty
 		/// <summary>
 		///	<para>Stawki faktury używane w dokumencie.</para>
 		/// </summary>
-		public Dalbeno.DatabaseLibraries.Services.Manager.StawkiFaktury StawkiZamowienia
+		public StawkiFaktury StawkiZamowienia
 		{
 			get { return _StawkiZamowienia; }
 			set { _StawkiZamowienia = value; }
@@ -599,7 +543,7 @@ namespace Wydruki.Projektowanie.Modele.Dokumenty
 		/// <summary>
 		///	<para>Lista etykiet z towarów.</para>
 		/// </summary>
-		public System.Collections.Generic.List<Dalbeno.Base.Variables.OpisEtykiety> EtykietyTowarow
+		public System.Collections.Generic.List<OpisEtykiety> EtykietyTowarow
 		{
 			get { return _EtykietyTowarow; }
 			set { _EtykietyTowarow = value; }
@@ -690,7 +634,7 @@ namespace Wydruki.Projektowanie.Modele.Dokumenty
 		/// <summary>
 		/// The label list is null until assigned, like the other reference members here.
 		/// </summary>
-		private List<Dalbeno.Base.Variables.OpisEtykiety> _EtykietyTowarow;
+		private List<OpisEtykiety> _EtykietyTowarow;
 		private OpisFlagi _Flaga;
 
 		/// <summary>
@@ -965,7 +909,7 @@ namespace Wydruki.Projektowanie.Modele.Dokumenty
 		/// <summary>
 		///	<para>Etykiety towarów</para>
 		/// </summary>
-		public List<Dalbeno.Base.Variables.OpisEtykiety> EtykietyTowarow
+		public List<OpisEtykiety> EtykietyTowarow
 		{
 			get { return _EtykietyTowarow; }
 			set { _EtykietyTowarow = value; }

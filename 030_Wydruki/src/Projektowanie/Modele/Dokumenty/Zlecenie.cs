@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Dalbeno.DatabaseLibraries.WydrukiDokumentow;
 using Wydruki.PolaDodatkowe.Providers;
 using Wydruki.Projektowanie.Modele;
 
