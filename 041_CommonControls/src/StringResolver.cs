@@ -1,16 +1,15 @@
-extern alias ResourceStringsLib;
-
 namespace CommonControls
 {
     /// <summary>
-    /// The name under which 041's files read a hidden string. It hands the id to 031's
-    /// ResourceStrings, whose string table is not in the first commit: nothing is decoded here.
+    /// The name under which 041's resource classes read a hidden string; it hands the id to the
+    /// program's one reader (031's ResourceStrings, through its StringResolver). Nothing is decoded
+    /// here.
     /// </summary>
     internal static class StringResolver
     {
         internal static string a(int id)
         {
-            return ResourceStringsLib::ResourceStrings.a(id);
+            return global::StringResolver.a(id);
         }
     }
 }
