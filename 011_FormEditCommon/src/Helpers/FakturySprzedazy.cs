@@ -11,7 +11,7 @@ using DatabaseLibraries.DatabaseObjectProvider.SzablonyMaili;
 using DialogsCommon.FileDialogs;
 using DialogsCommon.Helpers;
 using DialogsCommon.Interfaces;
-using FormEditCommon.Mail;
+using Mail;
 using Registry;
 using System;
 using System.Collections.Generic;

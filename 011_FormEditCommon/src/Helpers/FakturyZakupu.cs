@@ -3,7 +3,6 @@ using BaseClasses.DependencyResolver;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Functional;
 using DatabaseLibraries;
-using DatabaseLibraries.DatabaseObjectProvider.SposobyWysylki;
 using DialogsCommon.FileDialogs;
 using System;
 using System.Windows.Forms;

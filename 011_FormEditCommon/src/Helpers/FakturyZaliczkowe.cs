@@ -11,7 +11,6 @@ using DatabaseLibraries;
 using DatabaseLibraries.DatabaseObjectProvider;
 using DatabaseLibraries.DatabaseObjectProvider.Kontrahenci;
 using DatabaseLibraries.DatabaseObjectProvider.Maile;
-using DatabaseLibraries.DatabaseObjectProvider.SposobyWysylki;
 using DatabaseLibraries.DatabaseObjectProvider.SzablonyMaili;
 using DialogsCommon.FileDialogs;
 using DialogsCommon.Helpers;

@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using CommonControls;
-using Dalbeno.DataConsistency;
 
 namespace FormEditCommon.Helpers
 {

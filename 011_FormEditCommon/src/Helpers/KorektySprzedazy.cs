@@ -21,7 +21,7 @@ using System.Text;
 using System.Windows.Forms;
 using Wydruki;
 using Wydruki.Models.Exports;
-using static BaseClasses.Enums;
+using BaseClasses.Enums;
 using static BaseClasses.Helpers.DataGettingHelper;
 using static BaseClasses.Helpers.GlobalHelper;
 using static System.String;

@@ -19,7 +19,7 @@ using DatabaseLibraries.DatabaseObjectProvider.Maile;
 using DatabaseLibraries.DatabaseObjectProvider.SzablonyMaili;
 using DialogsCommon.FileDialogs;
 using DialogsCommon.Helpers;
-using FormEditCommon.Mail;
+using Mail;
 using Wydruki;
 
 namespace FormEditCommon.Helpers

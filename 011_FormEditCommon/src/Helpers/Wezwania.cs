@@ -7,7 +7,7 @@ using DatabaseLibraries.DatabaseObjectProvider.Maile;
 using DatabaseLibraries.DatabaseObjectProvider.SzablonyMaili;
 using DatabaseLibraries.DatabaseObjectProvider.Wezwania;
 using DialogsCommon.FileDialogs;
-using FormEditCommon.Mail;
+using Mail;
 using Wydruki;
 using BaseClasses.Models.Mail;
 

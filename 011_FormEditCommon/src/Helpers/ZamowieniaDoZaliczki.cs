@@ -9,7 +9,7 @@ using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.Maile;
 using DatabaseLibraries.DatabaseObjectProvider.SzablonyMaili;
 using DialogsCommon.FileDialogs;
-using FormEditCommon.Mail;
+using Mail;
 using System;
 using System.IO;
 using System.Windows.Forms;

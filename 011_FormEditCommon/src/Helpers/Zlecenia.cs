@@ -9,7 +9,7 @@ using DatabaseLibraries.DatabaseObjectProvider.Maile;
 using DatabaseLibraries.DatabaseObjectProvider.SzablonyMaili;
 using DatabaseLibraries.DatabaseObjectProvider.Zlecenia;
 using DialogsCommon.FileDialogs;
-using FormEditCommon.Mail;
+using Mail;
 using System;
 using System.Windows.Forms;
 using Wydruki;

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dalbeno.Ksef.DocumentModel.DocumentModel;
 using Dalbeno.Ksef.DocumentModel.Models;
+using Dalbeno.Ksef.DocumentModel.Models.Fa1v10e;
 
 namespace FormEditCommon.KSeF
 {

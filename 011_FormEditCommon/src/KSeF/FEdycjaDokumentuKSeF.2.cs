@@ -17,7 +17,6 @@ using Dalbeno.Ksef.DocumentModel.Models;
 using BaseClasses.Helpers;
 using BaseClasses;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF;
-using Dalbeno.Base;
 #endregion
 
 namespace FormEditCommon.KSeF

@@ -1,4 +1,3 @@
-using DocumentModel.Models;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -6,21 +5,13 @@ using System.Linq.Expressions;
 using System.Resources;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Dalbeno.FormEditCommon;
-using Dalbeno.DatabaseLibraries.Transactions;
-using Dalbeno.Base.Polecenia;
-using Dalbeno.Base;
-using Dalbeno.Base.Forms;
-using Dalbeno.Base.Exceptions;
-using Dalbeno.Base.Utils;
 using Dalbeno.Ksef.DocumentModel.DocumentModel;
 using Dalbeno.Ksef.DocumentModel.Models;
+using Dalbeno.Ksef.DocumentModel.Models.Fa1v10e;
 using DevExpress.XtraBars;
-using Dalbeno.Base.Pomoce;
 using DevExpress.Storage.Extensions;
 using DevExpress.XtraTab;
 using Dalbeno.Jpk;
-using EWyd = Dalbeno.Base.SingletonEWyd;
 
 namespace FormEditCommon.KSeF
 {

@@ -1,10 +1,9 @@
 using BaseClasses;
-using BaseClasses.ControlsClasses;
-using Dalbeno.CommonControls;
 using Dalbeno.Ksef.DocumentModel.DocumentModel;
 using Dalbeno.Ksef.DocumentModel.DocumentModel.Config;
 using Dalbeno.Ksef.DocumentModel.DocumentModel.Extensions;
 using Dalbeno.Ksef.DocumentModel.Models;
+using Dalbeno.Ksef.DocumentModel.Models.Fa1v10e;
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;

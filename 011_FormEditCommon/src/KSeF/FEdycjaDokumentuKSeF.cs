@@ -11,6 +11,7 @@ using Dalbeno.Ksef.DocumentModel.DocumentModel;
 using Dalbeno.Ksef.DocumentModel.DocumentModel.Extensions;
 using Dalbeno.Ksef.DocumentModel.Helpers;
 using Dalbeno.Ksef.DocumentModel.Models;
+using Dalbeno.Ksef.DocumentModel.Models.Fa1v10e;
 
 namespace FormEditCommon.KSeF
 {

@@ -1,8 +1,5 @@
 using Dalbeno.Ksef.DocumentModel.DocumentModel;
-using Dalbeno.Ksef.DocumentModel.Extensions;
-using Dalbeno.Ksef.DocumentModel.Models.Fa2.Helpers;
 using Dalbeno.Ksef.DocumentModel.Models.Fa2v10e;
-using FormEditCommon.Helpers.KSeF.v2;
 using System.Collections.Generic;
 using System.Linq;
 
