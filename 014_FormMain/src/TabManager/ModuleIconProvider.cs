@@ -3,7 +3,7 @@ using BaseClasses.Interfaces.Controls;
 using FormMain.Tabs.Home;
 using FormMain.Tabs.Pulpit;
 using FormMain.Tabs.Search;
-using FormMainCore.Properties;
+using FormMain.Properties;
 
 namespace FormMain.TabManager
 {
