@@ -12,7 +12,6 @@ using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Functional;
-using BaseClasses.Logger;
 
 using DatabaseLibraries;
 using DatabaseLibraries.DatabaseObjectProvider.WeryfikacjeKontrahenta;

@@ -12,7 +12,7 @@ using CommonControls;
 using DialogsCommon;
 using System.ComponentModel;
 using BaseClasses;
-using Dalbeno.DokumentyKSeF;
+using DokumentyKSeF;
 
 namespace DialogsMenu
 {
