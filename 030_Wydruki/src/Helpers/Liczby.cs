@@ -60,21 +60,21 @@ namespace Wydruki.Helpers
                 sLiczba += KtoreGrupy((int)lMld);
                 // Odmiany picks the group noun by the group's last digits, e.g. 2 gives "tysiące"
                 // and 5 gives "tysięcy". Each group ends with ", ".
-                sLiczba += Odmiany((int)lMld, 3) + ", ";
+                sLiczba += " " + Odmiany((int)lMld, 3) + ", ";
             }
 
 
             if (lMln > 0)
             {
                 sLiczba += KtoreGrupy((int)lMln);
-                sLiczba += Odmiany((int)lMln, 2) + ", ";
+                sLiczba += " " + Odmiany((int)lMln, 2) + ", ";
             }
 
 
             if (lTys > 0)
             {
                 sLiczba += KtoreGrupy((int)lTys);
-                sLiczba += Odmiany((int)lTys, 1) + ", ";
+                sLiczba += " " + Odmiany((int)lTys, 1) + ", ";
             }
 
 
@@ -316,31 +316,31 @@ namespace Wydruki.Helpers
             switch ((a / 100) % 10)
             {
                 case 1:
-                    result_str += "sto";
+                    result_str += " sto";
                     break;
                 case 2:
-                    result_str += "dwieście";
+                    result_str += " dwieście";
                     break;
                 case 3:
-                    result_str += "trzysta";
+                    result_str += " trzysta";
                     break;
                 case 4:
-                    result_str += "czterysta";
+                    result_str += " czterysta";
                     break;
                 case 5:
-                    result_str += "pięćset";
+                    result_str += " pięćset";
                     break;
                 case 6:
-                    result_str += "sześćset";
+                    result_str += " sześćset";
                     break;
                 case 7:
-                    result_str += "siedemset";
+                    result_str += " siedemset";
                     break;
                 case 8:
-                    result_str += "osiemset";
+                    result_str += " osiemset";
                     break;
                 case 9:
-                    result_str += "dziewiećset";
+                    result_str += " dziewięćset";
                     break;
                 case 0:
                     break;
@@ -351,31 +351,31 @@ namespace Wydruki.Helpers
             {
                 // "dziesięć" is written only for exactly 10; 11-19 come from the teen words below.
                 case 1:
-                    if (jednostka == 0) result_str += "dziesięć"; //przypadek tylko gdy dziesiątki = 1 jednostki = 0
+                    if (jednostka == 0) result_str += " dziesięć"; //przypadek tylko gdy dziesiątki = 1 jednostki = 0
                     break;
                 case 2:
-                    result_str += "dwadzieścia";
+                    result_str += " dwadzieścia";
                     break;
                 case 3:
-                    result_str += "trzydzieści";
+                    result_str += " trzydzieści";
                     break;
                 case 4:
-                    result_str += "czterdzieści";
+                    result_str += " czterdzieści";
                     break;
                 case 5:
-                    result_str += "pięćdziesiąt";
+                    result_str += " pięćdziesiąt";
                     break;
                 case 6:
-                    result_str += "sześćdziesiąt";
+                    result_str += " sześćdziesiąt";
                     break;
                 case 7:
-                    result_str += "siedemdziesiąt";
+                    result_str += " siedemdziesiąt";
                     break;
                 case 8:
-                    result_str += "osiemdziesiąt";
+                    result_str += " osiemdziesiąt";
                     break;
                 case 9:
-                    result_str += "dziewięćdziesiąt";
+                    result_str += " dziewięćdziesiąt";
                     break;
                 case 0:
                     break;
@@ -389,31 +389,31 @@ namespace Wydruki.Helpers
                     case 0:
                         break;
                     case 1:
-                        result_str += "jedenaście";
+                        result_str += " jedenaście";
                         break;
                     case 2:
-                        result_str += "dwanaście";
+                        result_str += " dwanaście";
                         break;
                     case 3:
-                        result_str += "trzynaście";
+                        result_str += " trzynaście";
                         break;
                     case 4:
-                        result_str += "czternaście";
+                        result_str += " czternaście";
                         break;
                     case 5:
-                        result_str += "piętnaście";
+                        result_str += " piętnaście";
                         break;
                     case 6:
-                        result_str += "szesnaście";
+                        result_str += " szesnaście";
                         break;
                     case 7:
-                        result_str += "siedemnaście";
+                        result_str += " siedemnaście";
                         break;
                     case 8:
-                        result_str += "osiemnaście";
+                        result_str += " osiemnaście";
                         break;
                     case 9:
-                        result_str += "dziewiętnaście";
+                        result_str += " dziewiętnaście";
                         break;
                 }
             }
@@ -422,38 +422,38 @@ namespace Wydruki.Helpers
                 switch (jednostka)
                 {
                     case 1:
-                        result_str += "jeden";
+                        result_str += " jeden";
                         break;
                     case 2:
-                        result_str += "dwa";
+                        result_str += " dwa";
                         break;
                     case 3:
-                        result_str += "trzy";
+                        result_str += " trzy";
                         break;
                     case 4:
-                        result_str += "cztery";
+                        result_str += " cztery";
                         break;
                     case 5:
-                        result_str += "pięć";
+                        result_str += " pięć";
                         break;
                     case 6:
-                        result_str += "sześć";
+                        result_str += " sześć";
                         break;
                     case 7:
-                        result_str += "siedem";
+                        result_str += " siedem";
                         break;
                     case 8:
-                        result_str += "osiem";
+                        result_str += " osiem";
                         break;
                     case 9:
-                        result_str += "dziewięć";
+                        result_str += " dziewięć";
                         break;
                     // With units zero, round tens such as 20 or 30 get no unit word.
                     case 0: //przypadek tylko dziesiątki dla dziesiątek 20, 30, 40 okazuje się nie wchodzi w skład obliczeń...
                         break;
                 }
             }
-            return result_str;
+            return result_str.TrimStart();
         }
     }
 }

@@ -1,0 +1,75 @@
+using System.IO;
+using System.Text;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraReports.UserDesigner;
+using Wydruki;
+using Wydruki.Helpers;
+using Wydruki.ReportConverter;
+using Xunit;
+
+namespace Faktury.Tests
+{
+	public class PrintsTests
+	{
+		private static string Layout(XtraReport report)
+		{
+			using (var stream = new MemoryStream())
+			{
+				report.SaveLayoutToXml(stream);
+				return Encoding.UTF8.GetString(stream.ToArray());
+			}
+		}
+
+		private static XtraReport InvoiceTemplate()
+		{
+			var label = new XRLabel { Name = "NrFaktury" };
+			label.DataBindings.Add("Text", null, "NrFaktury");
+			var detail = new DetailBand { Name = "Detail" };
+			detail.Controls.Add(label);
+			var report = new XtraReport();
+			report.Bands.Add(detail);
+			return report;
+		}
+
+		[Fact]
+		public void TemplateBindingsAreRewrittenAsExpressionsAndLayoutsWithoutThemComeBackUnchanged()
+		{
+			var converter = new ReportBindingConverter();
+
+			var converted = converter.ConvertBindingsToExpression(Layout(InvoiceTemplate()));
+			Assert.Contains("ExpressionBinding", converted);
+			Assert.Contains("[NrFaktury]", converted);
+			Assert.DoesNotContain("<Binding ", converted);
+
+			var plain = Layout(new XtraReport { Name = "Pusty" });
+			Assert.Same(plain, converter.ConvertBindingsToExpression(plain));
+		}
+
+		[Fact]
+		public void TemplateDesignerSavesOnSaveAndSwallowsClosingWithoutSaving()
+		{
+			using (var designer = new FReportDesigner())
+			{
+				designer.OpenReportDefinition(Layout(InvoiceTemplate()), string.Empty, "faktura.repx");
+				var panel = (XRDesignPanel)designer.Controls[0];
+				panel.Report.Bands[0].Controls[0].Name = "Numer";
+
+				panel.ExecCommand(ReportCommand.Closing);
+				Assert.DoesNotContain("Numer\"", designer.XmlDefinition);
+
+				panel.ExecCommand(ReportCommand.SaveFile);
+				Assert.Contains("Name=\"Numer\"", designer.XmlDefinition);
+				Assert.Equal(System.Windows.Forms.DialogResult.OK, designer.DialogResult);
+			}
+		}
+
+		[Fact]
+		public void AmountsInWordsDeclineThousandsAndWriteGroszeAsHundredths()
+		{
+			Assert.Equal("dwa tysiące, trzysta czterdzieści pięć 07/100", Liczby.Slownie(2345.07m));
+			Assert.Equal("dwanaście tysięcy, sto 00/100", Liczby.Slownie(12100m));
+			Assert.Equal("zero 50/100", Liczby.Slownie(0.5m));
+			Assert.Equal("minus dwanaście 99/100", Liczby.Slownie(-12.99m));
+		}
+	}
+}
