@@ -564,7 +564,7 @@ namespace Wydruki
 
 				// The counter is set up only after the decimal places are assigned, because it
 				// takes them as constructor arguments; setting it up first would pass zeros.
-				this.LicznikCen = new LicznikCen(this.LiczbaMiejscPPCena, this.LiczbaMiejscPPIlosc, SposobLiczenia.od_wartoshi);
+				this.LicznikCen = new LicznikCen(this.LiczbaMiejscPPCena, this.LiczbaMiejscPPIlosc, SposobLiczenia.PoCenachNetto);
 				this.LicznikCen.Wyzeruj();
 
 				// Totals are built once, here, from the rows present at construction; rows added

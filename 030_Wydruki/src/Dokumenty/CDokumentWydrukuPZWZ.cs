@@ -40,7 +40,7 @@ namespace Wydruki.Dokumenty
             fz = opisDokumentu;
             c = pozycjePZ;
             fy = kontrahent;
-            a(new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.OdCenyNetto));
+            a(new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.PoCenachNetto));
             // The counter is filled only here, from every row, so totals and VAT rates reflect the
             // rows present at construction; rows added to the table later are not summed.
             LicznikCen.Wyzeruj();

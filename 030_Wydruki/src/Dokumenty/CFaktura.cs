@@ -94,8 +94,8 @@ namespace Wydruki.Dokumenty
                 // Two separate counters are kept: the first recalculates single rows for printing,
                 // the second accumulates the invoice totals and VAT rates, so row recalculation
                 // never touches the sums.
-                gi = new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.OdCenyBrutto);
-                a(new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.OdCenyBrutto));
+                gi = new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.PoCenachBrutto);
+                a(new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.PoCenachBrutto));
             }
             else
             {
@@ -135,7 +135,7 @@ namespace Wydruki.Dokumenty
                     param3 = (double)wierszeFaktury[y]["ZS_CENA_NETTO"];
                 }
                 decimal num = DataGettingHelper.ToDecimal(wierszeFaktury[y]["ZS_RABAT"]);
-                int param5 = (int)(byte)wierszeFaktury[y]["ZS_STVAT"];
+                byte param5 = (byte)wierszeFaktury[y]["ZS_STVAT"];
                 LicznikFaktury.DodajWierszDoSumy(param3, param4, param5, param2, Convert.ToDouble(num));
             }
             // The paid amount defaults to 0 when missing and is rounded to 2 places. It is set
@@ -195,7 +195,7 @@ namespace Wydruki.Dokumenty
             LicznikCen licznikCen;
             if (gh)
             {
-                licznikCen = new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.OdCenyBrutto);
+                licznikCen = new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.PoCenachBrutto);
             }
             else
             {

@@ -91,8 +91,8 @@ namespace Wydruki.Dokumenty
             // branch, the counters exist only through this path.
             if (gk)
             {
-                gl = new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.OdCenyBrutto);
-                a(new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.OdCenyBrutto));
+                gl = new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.PoCenachBrutto);
+                a(new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.PoCenachBrutto));
             }
             a(OpisFaktury["WA_SYMBOL"].ToString().ToUpper());
             // Unlike a normal invoice, the rate is kept as a double rounded to 6 places,
@@ -158,7 +158,7 @@ namespace Wydruki.Dokumenty
         /// </summary>
         public decimal ObliczWartoscRabatuBrutto()
         {
-            LicznikCen licznikCen = new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.OdCenyBrutto);
+            LicznikCen licznikCen = new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.PoCenachBrutto);
             foreach (DataRowView item in d)
             {
                 CWierszWyceny cWierszWyceny = new CWierszWyceny

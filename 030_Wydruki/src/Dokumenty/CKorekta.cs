@@ -101,8 +101,8 @@ namespace Wydruki.Dokumenty
 
             if (WartoscKorektyBrutto == true)
             {
-                licznikKorekty = new LicznikCen(this.LiczbaMiejscPPCena, this.LiczbaMiejscPPIlosc, SposobLiczenia.MetodaBrutto);
-                LicznikKorekty = new LicznikCen(this.LiczbaMiejscPPCena, this.LiczbaMiejscPPIlosc, SposobLiczenia.MetodaBrutto);
+                licznikKorekty = new LicznikCen(this.LiczbaMiejscPPCena, this.LiczbaMiejscPPIlosc, SposobLiczenia.PoCenachBrutto);
+                LicznikKorekty = new LicznikCen(this.LiczbaMiejscPPCena, this.LiczbaMiejscPPIlosc, SposobLiczenia.PoCenachBrutto);
             }
             else
             {
@@ -111,8 +111,8 @@ namespace Wydruki.Dokumenty
             }
             if (WartoscFakturyBrutto == true)
             {
-                licznikFaktury = new LicznikCen(this.LiczbaMiejscPPCena, this.LiczbaMiejscPPIlosc, SposobLiczenia.MetodaBrutto);
-                LicznikFaktury = new LicznikCen(this.LiczbaMiejscPPCena, this.LiczbaMiejscPPIlosc, SposobLiczenia.MetodaBrutto);
+                licznikFaktury = new LicznikCen(this.LiczbaMiejscPPCena, this.LiczbaMiejscPPIlosc, SposobLiczenia.PoCenachBrutto);
+                LicznikFaktury = new LicznikCen(this.LiczbaMiejscPPCena, this.LiczbaMiejscPPIlosc, SposobLiczenia.PoCenachBrutto);
             }
             else
             {

@@ -17,9 +17,9 @@ namespace Wydruki.Dokumenty
                 // The cursor must be set before each fetch, since the correction line is read from
                 // the current position.
                 korekta.NumerWiersza = i;
-                BaseClasses.Wyceny.B2B.CWierszWyceny wierszKorekty = korekta.DajWierszWycenyKorekty();
-                BaseClasses.Wyceny.B2B.CWierszWyceny wierszWyjsciowy = korekta.DajWierszWycenyFaktury(wierszKorekty.Guid);
-                BaseClasses.Wyceny.B2B.CWierszWyceny wierszRoznica = wierszKorekty - wierszWyjsciowy;
+                CWierszWyceny wierszKorekty = korekta.DajWierszWycenyKorekty();
+                CWierszWyceny wierszWyjsciowy = korekta.DajWierszWycenyFaktury(wierszKorekty.Guid);
+                CWierszWyceny wierszRoznica = wierszKorekty - wierszWyjsciowy;
 
                 // Numbering starts at 1 for printing, while the cursor index starts at 0.
                 wierszWyjsciowy.NumerWiersza = i+1;

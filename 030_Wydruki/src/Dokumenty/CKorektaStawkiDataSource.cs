@@ -46,7 +46,7 @@ namespace Wydruki.Dokumenty
             // once per pass.
             korekta.NumerStawki = 0;
     
-                while (korekta.NumerStawki < korekta.iStR)
+                while (korekta.NumerStawki < korekta.LiczbaStawekRoznicy)
                 {
 
                    

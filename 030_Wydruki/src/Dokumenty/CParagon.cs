@@ -278,8 +278,8 @@ public class CParagon : CDokument
 		LiczbaMiejscPPIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
 		if (LiczOdCenBrutto)
 		{
-			licznikParagonu = new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.BruttoDoNetto);
-			Licznik = new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.BruttoDoNetto);
+			licznikParagonu = new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.PoCenachBrutto);
+			Licznik = new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.PoCenachBrutto);
 		}
 		else
 		{
@@ -378,7 +378,7 @@ public class CParagon : CDokument
 	/// </summary>
 	public decimal ObliczWartoscRabatuNetto()
 	{
-		LicznikCen licznikCen = (LiczOdCenBrutto ? new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.BruttoDoNetto) : new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc));
+		LicznikCen licznikCen = (LiczOdCenBrutto ? new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.PoCenachBrutto) : new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc));
 		foreach (DataRowView wierszeParagonu in this.wierszeParagonu)
 		{
 			CWierszWyceny cWierszWyceny = new CWierszWyceny
@@ -410,7 +410,7 @@ public class CParagon : CDokument
 	/// </summary>
 	public decimal ObliczWartoscRabatuBrutto()
 	{
-		LicznikCen licznikCen = (LiczOdCenBrutto ? new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.BruttoDoNetto) : new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc));
+		LicznikCen licznikCen = (LiczOdCenBrutto ? new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.PoCenachBrutto) : new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc));
 		foreach (DataRowView wierszeParagonu in this.wierszeParagonu)
 		{
 			CWierszWyceny cWierszWyceny = new CWierszWyceny

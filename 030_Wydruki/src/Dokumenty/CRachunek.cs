@@ -292,8 +292,8 @@ public class CRachunek : CDokument
 		LiczbaMiejscPPIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
 		if (c_wyliczerabatbrutto)
 		{
-			licznikRachunku = new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.BruttoDoNetto);
-			LicznikRachunku = new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.BruttoDoNetto);
+			licznikRachunku = new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.PoCenachBrutto);
+			LicznikRachunku = new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.PoCenachBrutto);
 		}
 		SymbolWaluty = OpisRachunku["SymbolWaluty"].ToString().ToUpper();
 		KursWaluty = DataGettingHelper.ToDecimalRounded(OpisRachunku["Kurs"], 1m, 6);
@@ -354,7 +354,7 @@ public class CRachunek : CDokument
 	/// </summary>
 	public decimal ObliczWartoscRabatuBrutto()
 	{
-		LicznikCen licznikCen = (c_wyliczerabatbrutto ? new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.BruttoDoNetto) : new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc));
+		LicznikCen licznikCen = (c_wyliczerabatbrutto ? new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.PoCenachBrutto) : new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc));
 		foreach (DataRow row in wierszeRachunku.Rows)
 		{
 			CWierszWyceny cWierszWyceny = new CWierszWyceny

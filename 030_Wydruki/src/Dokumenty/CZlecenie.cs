@@ -59,8 +59,8 @@ namespace Wydruki.Dokumenty
             // adding up with VAT; otherwise the price is net.
             if (cenyNetto)
             {
-                zapasowyLicznik = new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.DoLaczneUVat);
-                LicznikZlecenia = new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.DoLaczneUVat);
+                zapasowyLicznik = new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.PoCenachBrutto);
+                LicznikZlecenia = new LicznikCen(LiczbaMiejscPPCena, LiczbaMiejscPPIlosc, SposobLiczenia.PoCenachBrutto);
             }
             else
             {

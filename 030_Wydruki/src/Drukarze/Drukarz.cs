@@ -200,7 +200,7 @@ namespace Wydruki.Drukarze
         {
             string printerName;
 
-            using (var virtualRegistry = new Registry.VirtualRegistry(Registry.RegistryLocation.Local, "Configuracja_Wydruk"))
+            using (var virtualRegistry = new Registry.VirtualRegistry(Registry.RegistryLocation.LocalMachine, "Configuracja_Wydruk"))
             {
                 Dokument.Stopka = virtualRegistry.GetString("FakturaStopka", string.Empty);
                 Dokument.DatujWydruk = virtualRegistry.GetBool("FakturaDatujWydruk", false);
