@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using BaseClasses.Database;
 using Wydruki.Projektowanie;
-using DaneDoWydruku_19_1.Szablony;
 using Wydruki.PolaDodatkowe.Providers;
 using DevExpress.XtraReports.UI;
-using DaneDoWydruku_19_2.Szablony.Dodatkowe;
 
 namespace Wydruki.Projektowanie.Modele.Dokumenty
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using BaseClasses.Interfaces.Entities;
 
 namespace Wydruki.Projektowanie.Modele.Dokumenty
 {

@@ -1,6 +1,5 @@
 using BaseClasses;
 using BaseClasses.Interfaces.Entities;
-using BazaDanych;
 using System;
 using Wydruki.Projektowanie.Modele.Dokumenty;
 

@@ -4,7 +4,6 @@ namespace Wydruki.Projektowanie.Modele.Dokumenty
     using System.Collections.Generic;
     using BaseClasses.Interfaces.Entities;
     using BaseClasses.Models;
-    using Models;
     using PolaDodatkowe.Providers;
 
     [CalculatedFieldsProvider(typeof(FakturaSprzedazyCalculatedFieldsProvider))]

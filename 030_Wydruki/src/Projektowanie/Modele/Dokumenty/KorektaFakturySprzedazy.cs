@@ -1,5 +1,6 @@
 using System;
 using Wydruki.PolaDodatkowe.Providers;
+using BaseClasses.Interfaces.Entities;
 
 
 namespace Wydruki.Projektowanie.Modele.Dokumenty

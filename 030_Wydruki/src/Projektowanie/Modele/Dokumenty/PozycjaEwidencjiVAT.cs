@@ -45,8 +45,8 @@ namespace Wydruki.Projektowanie.Modele.Dokumenty
         /// <summary>
         /// NP and ZW compare against whatever integer the helper maps, not a fixed number.
         /// </summary>
-        public StawkaPozycjiEwidencji StawkaNP { get { return StawkaKod == BaseClasses.StawkiVATHelper.ToInt(BaseClasses.StawkiVAT.StawkaNP) ? StawkaFill() : StawkaEmpty(); } }
-        public StawkaPozycjiEwidencji StawkaZW { get { return StawkaKod == BaseClasses.StawkiVATHelper.ToInt(BaseClasses.StawkiVAT.StawkaZW) ? StawkaFill() : StawkaEmpty(); } }
+        public StawkaPozycjiEwidencji StawkaNP { get { return StawkaKod == BaseClasses.StawkiVATHelper.ToInt(BaseClasses.StawkiVAT.NP) ? StawkaFill() : StawkaEmpty(); } }
+        public StawkaPozycjiEwidencji StawkaZW { get { return StawkaKod == BaseClasses.StawkiVATHelper.ToInt(BaseClasses.StawkiVAT.ZW) ? StawkaFill() : StawkaEmpty(); } }
 
         /// <summary>
         /// Kod operacji
