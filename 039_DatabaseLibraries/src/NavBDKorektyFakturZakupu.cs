@@ -135,7 +135,7 @@ namespace DatabaseLibraries
             // @Panstwo values are not reused.
             ClearUserParameters();
 
-            if (filtr.StatusDatyOdDo == Filtr.Status.YES)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 if (filtr.WyborWedlugDaty == DataRejestruVAT.DATA_DOSTAWA_WYKONANIA_USLUGI)
                 {
@@ -159,7 +159,7 @@ namespace DatabaseLibraries
 
             // A status_splaty of 5 counts as settled. Any other value, including 0, counts as
             // remaining.
-            if (filtr.StatusRozliczenie == Filtr.Status.YES)
+            if (filtr.StatusRozliczenie == Filtr.Status.Aktywny)
             {
                 if (filtr.Rozliczenie == Filtr.Rozliczenie.ROZLICZONA)
                 {
@@ -171,17 +171,17 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusPodmiot == Filtr.Status.YES)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 wyrazenie += " AND Id_zakupywanego_podmiotu = " + filtr.IdPodmiotu;
             }
 
-            if (filtr.StatusKontrahent == Filtr.Status.YES)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 wyrazenie += " AND Id_kontrahenta = " + filtr.IdKontrahenta;
             }
 
-            if (filtr.StatusKontrahentPanstwo == Filtr.Status.YES)
+            if (filtr.StatusKontrahentPanstwo == Filtr.Status.Aktywny)
             {
                 // KontrahentPanstwo goes in as a parameter, so any % or _ in it still act as LIKE
                 // wildcards.
@@ -189,7 +189,7 @@ namespace DatabaseLibraries
                 SetUserParameter("@Panstwo", filtr.KontrahentPanstwo);
             }
 
-            if (filtr.StatusBlokada == Filtr.Status.YES)
+            if (filtr.StatusBlokada == Filtr.Status.Aktywny)
             {
                 // A NULL zablokuj_job is compared as 0.
                 if (filtr.Blokada == Filtr.Blokada.ODBLOKOWANE)
@@ -202,7 +202,7 @@ namespace DatabaseLibraries
                 }
             }
 
-            if (filtr.StatusMail == Filtr.Status.YES)
+            if (filtr.StatusMail == Filtr.Status.Aktywny)
             {
                 if (filtr.Mail == Filtr.Mail.WYSLANO)
                 {
@@ -240,7 +240,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
 
                 Command.Transaction = Connection.BeginTransaction("USTAW DO ZAPLATY");
 
@@ -313,7 +313,7 @@ namespace DatabaseLibraries
                 Command.Parameters.Clear();
                 Command.Transaction = null;
 
-                Disconnect();
+                CloseConnection();
             }
         }
 
@@ -342,7 +342,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
 
                 Command.Transaction = Connection.BeginTransaction("USUN KOREKTE");
 
@@ -372,7 +372,7 @@ namespace DatabaseLibraries
                 Command.Parameters.Clear();
                 Command.Transaction = null;
 
-                Disconnect();
+                CloseConnection();
             }
         }
 
@@ -398,7 +398,7 @@ namespace DatabaseLibraries
 
             try
             {
-                Connect();
+                OpenConnection();
 
                 using (SqlTransaction transakcja = m_Connection.BeginTransaction("UTWORZNOWAKOREKTE"))
                 {
@@ -441,7 +441,7 @@ namespace DatabaseLibraries
             {
                 m_Command.Parameters.Clear();
 
-                Disconnect();
+                CloseConnection();
             }
 
             // Read back in a separate query after disconnecting, so that the defaults filled in by
@@ -458,7 +458,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                Connect();
+                OpenConnection();
 
                 Command.CommandText = string.Format("SELECT SUM(wartosc_brutto) FROM Korekty_faktur_pozycje_zakupu WHERE dokument_id = {0}", idKorekty);
                 decimal powinnoBycSprzedane = DataGettingHelper.ToDecimalRounded(Command.ExecuteScalar());
@@ -470,7 +470,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                Disconnect();
+                CloseConnection();
             }
         }
     }
