@@ -15,7 +15,7 @@ using CommonClasses.Enums;
 using CommonClasses.PolaDodatkowe;
 using CommonClasses.PolaDodatkowe.Definitions;
 using DatabaseLibraries;
-using DatabaseLibraries.CBDStanyMagazynowe;
+using static DatabaseLibraries.CBDStanyMagazynowe;
 using DatabaseLibraries.DatabaseObjectProvider.Cache;
 using DatabaseLibraries.DatabaseObjectProvider.CenyTowarow;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ;

@@ -14,7 +14,7 @@ using CommonClasses.Enums;
 using CommonClasses.PolaDodatkowe;
 using CommonClasses.PolaDodatkowe.Definitions;
 using DatabaseLibraries;
-using DatabaseLibraries.CBDStanyMagazynowe;
+using static DatabaseLibraries.CBDStanyMagazynowe;
 using DatabaseLibraries.DatabaseObjectProvider.Cache;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ;
 using DatabaseLibraries.DatabaseObjectProvider.Kontrahenci;

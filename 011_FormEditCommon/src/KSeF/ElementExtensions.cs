@@ -15,8 +15,9 @@ namespace FormEditCommon.KSeF
             // The element itself comes first, so a pre-order walk yields parents before their
             // children.
             yield return parentElement;
-            // Fields are treated as leaves; their Elements are never visited, even if present.
-            if (parentElement.Type() != ElementType.Field)
+            // Fields (simple values) are treated as leaves; their Elements are never visited, even if present.
+            var type = parentElement.Type();
+            if (type == ElementType.ComplexType || type == ElementType.Collection)
             {
                 // Recursion depth follows tree depth, and each level adds a nested iterator.
                 foreach (var childElement in parentElement.Elements)

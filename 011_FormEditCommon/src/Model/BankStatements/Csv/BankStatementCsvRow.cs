@@ -72,6 +72,22 @@ namespace FormEditCommon.Model.BankStatements.Csv
             return ConversionHelper.ToNullableDateTime(this.GetDate(schema)).HasValue;
         }
 
+        /// <summary>
+        /// A data row holds both a valid amount and a valid date.
+        /// </summary>
+        public bool IsValid(BankStatementCsvImportSchema schema)
+        {
+            return IsAmountValid(schema) && IsDateValid(schema);
+        }
+
+        /// <summary>
+        /// Both bounds are line numbers of data rows, inclusive.
+        /// </summary>
+        public bool IsDataRow(long firstDataLine, long lastDataLine)
+        {
+            return LineNumber >= firstDataLine && LineNumber <= lastDataLine;
+        }
+
         public override string ToString()
         {
             return LineNumber + ": " + string.Join(", ", this.Fields);
