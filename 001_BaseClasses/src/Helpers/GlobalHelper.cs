@@ -295,7 +295,7 @@ namespace BaseClasses.Helpers
       {
         // The code must be given in upper case, because only the link name is upper-cased before
         // comparing.
-        var found = SiteLinks.Links.FirstOrDefault(a => a.Name.ToUpperInvariant() == code);
+        var found = SiteLinks.Links.FirstOrDefault(a => a.Name.ToUpperInvariant() == code.ToUpperInvariant());
 
         if (found != null)
         {
@@ -322,7 +322,7 @@ namespace BaseClasses.Helpers
     {
       try
       {
-        var found = SiteLinks.Links.FirstOrDefault(a => a.Name.ToUpperInvariant() == code);
+        var found = SiteLinks.Links.FirstOrDefault(a => a.Name.ToUpperInvariant() == code.ToUpperInvariant());
         return found?.Value;
       }
       catch (Exception e)
