@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BaseClasses.Dokumenty;
 using BaseClasses.PriceComputator;
 using BaseClasses;
 
@@ -47,7 +46,7 @@ namespace Wydruki.Dokumenty
             // once per pass.
             korekta.NumerStawki = 0;
     
-                while (korekta.NumerStawki < korekta.iStR)
+                while (korekta.NumerStawki < korekta.LiczbaStawekRoznicy)
                 {
 
                    
