@@ -185,15 +185,6 @@ namespace DevExpress.XtraGrid
     }
 }
 
-namespace DevExpress.XtraEditors.Repository
-{
-    /// <summary>The editors a grid or tree list holds for its columns.</summary>
-    public class RepositoryItemCollection : Collection<RepositoryItem>
-    {
-        public void AddRange(RepositoryItem[] items) { foreach (RepositoryItem item in items) Add(item); }
-    }
-}
-
 namespace DevExpress.XtraGrid
 {
     /// <summary>The rows and fields of a data source: a DataTable, DataView, DataSet with a member, BindingSource or list.</summary>
