@@ -440,6 +440,17 @@ Kolejne próby uruchomienia programu (po wielokroć) skasują wettników prób u
       }
     }
 
+    /// <summary>The buy-licence question for production (FP) and inter-warehouse moves (FM), the same offer.</summary>
+    public static void ShowBuyLicenceInfoFP()
+    {
+      ShowBuyLicenceInfo();
+    }
+
+    public static void ShowBuyLicenceInfoFM()
+    {
+      ShowBuyLicenceInfo();
+    }
+
     public static void ShowEndOfTrialInfo()
     {
       if (DH.ShowYesNoQuestion("Zakończyłeś okres testowy programu.&&&Aby móc kontynuwać pracę na wybranym programie wymagane jest zakupienie odpowiedniego klucza rejestracyjnego.  Pragnesz kupić klucz rejestracyjny ?????") == System.Windows.Forms.DialogResult.Yes)

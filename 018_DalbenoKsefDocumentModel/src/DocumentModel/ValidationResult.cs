@@ -15,5 +15,7 @@ namespace Dalbeno.Ksef.DocumentModel.DocumentModel
         public IElement Element { get; set; }
         public string Error { get; set; }
         public bool IsVisible { get; set; }
+        /// <summary>The text a validation window's grid shows for the message (011's FWalidacjaSchematuKSeF).</summary>
+        public string ErrorMessage { get; set; }
     }
 }
