@@ -13,7 +13,6 @@ using BaseClasses.Helpers;
 using BaseClasses.Interfaces;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Interfaces.Functional;
-using BaseClasses.Interfaces.Functional.Commands;
 using BaseClasses.Models;
 using BaseClasses.PriceComputator;
 using CommonClasses;

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using BaseClasses;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Functional;
-using BaseClasses.Localization;
 using CommonClasses.PolaDodatkowe;
 using CommonControls;
 using DatabaseLibraries;

@@ -5,7 +5,6 @@ using BaseClasses.Helpers;
 using BaseClasses.Interfaces;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Interfaces.Functional;
-using BaseClasses.Logger;
 using CommonClasses.PolaDodatkowe;
 using CommonClasses.PolaDodatkowe.Definitions;
 using DatabaseLibraries;

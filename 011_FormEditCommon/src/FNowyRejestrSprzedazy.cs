@@ -8,7 +8,6 @@ using BaseClasses;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 
-using Catalogs;
 
 using CommonControls;
 

@@ -1,6 +1,5 @@
 using CommonClasses.PolaDodatkowe.Definitions;
 using CommonControls;
-using CommonClasses.Gui;
 using DevExpress.XtraGrid.Columns;
 using System.Linq;
 using DatabaseLibraries;

@@ -10,7 +10,6 @@ using DatabaseLibraries.DatabaseObjectProvider.Maile;
 using DatabaseLibraries.DatabaseObjectProvider.SzablonyMaili;
 using DialogsCommon.FileDialogs;
 using DialogsCommon.Helpers;
-using DialogsCommon.Interfaces;
 using Mail;
 using Registry;
 using System;

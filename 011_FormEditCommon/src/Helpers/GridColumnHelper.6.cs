@@ -1,5 +1,4 @@
 using CommonClasses;
-using CommonClasses.Utilities;
 using CommonControls;
 using DevExpress.Data;
 using DevExpress.Utils;

@@ -1,5 +1,4 @@
 using CommonClasses.Enums;
-using CommonClasses.Models;
 using CommonControls;
 using DatabaseLibraries.Helpers;
 using DevExpress.Data;
@@ -9,7 +8,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Koala;
 using System;
 
 namespace FormEditCommon.Helpers

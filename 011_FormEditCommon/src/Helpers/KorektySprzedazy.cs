@@ -20,7 +20,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Wydruki;
-using Wydruki.Models.Exports;
 using BaseClasses.Enums;
 using static BaseClasses.Helpers.DataGettingHelper;
 using static BaseClasses.Helpers.GlobalHelper;

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using BaseClasses.CommonTypes;
 using BaseClasses.DependencyResolver;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;

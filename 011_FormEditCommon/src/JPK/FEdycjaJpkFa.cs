@@ -16,7 +16,6 @@ using DatabaseLibraries.DatabaseObjectProvider.Cache;
 using BaseClasses.Filters;
 using DatabaseLibraries.DatabaseObjectProvider.Korekty;
 using BaseClasses.PriceComputator;
-using Dalbeno.Base.Extensions;
 using Dalbeno.Jpk.Common;
 using Dalbeno.Jpk.Fa.DocumentModel;
 using Dalbeno.Jpk.Fa2.DocumentModel;

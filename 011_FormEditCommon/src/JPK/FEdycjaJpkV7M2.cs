@@ -22,7 +22,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using FormEditCommon.Properties;
 
 namespace FormEditCommon.JPK
 {

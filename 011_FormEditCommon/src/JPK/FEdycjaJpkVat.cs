@@ -16,7 +16,6 @@ using Dalbeno.Jpk.Common.Model.Vat;
 using Dalbeno.Jpk.Vat2.DocumentModel;
 using Dalbeno.Jpk.Vat3.DocumentModel;
 using FormEditCommon.Helpers;
-using FormEditCommon.Interface;
 using Registry;
 using System;
 using System.Collections.Generic;

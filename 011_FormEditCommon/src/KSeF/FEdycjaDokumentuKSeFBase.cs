@@ -13,7 +13,6 @@ using CommonClasses;
 using CommonControls;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF;
 using DatabaseLibraries.Helpers;
-using DatabaseLibraries.ListObjectProvider.Helpers;
 using DevExpress.Images;
 using DevExpress.Utils;
 using DevExpress.Utils.Controls;
