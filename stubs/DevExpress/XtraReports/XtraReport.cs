@@ -56,6 +56,8 @@ namespace DevExpress.XtraReports.UI
         public void AddRange(XRCrossBandControl[] controls) { foreach (var c in controls) Add(c); }
     }
 
+    public enum SnappingMode { None, SnapLines, SnapToGrid, SnapLinesAndSnapToGrid }
+
     public class XtraReport : XtraReportBase
     {
         private PrintingSystemBase printingSystem;
@@ -74,6 +76,7 @@ namespace DevExpress.XtraReports.UI
         public bool Landscape { get; set; }
         public Margins Margins { get; set; } = new Margins(100, 100, 100, 100);
         public string PrinterName { get; set; } = string.Empty;
+        public SnappingMode SnappingMode { get; set; }
 
         public PrintingSystemBase PrintingSystem { get { return printingSystem ?? (printingSystem = new PrintingSystem()); } }
         public PageList Pages { get { return PrintingSystem.Pages; } }

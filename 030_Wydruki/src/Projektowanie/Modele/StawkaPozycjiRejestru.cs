@@ -22,7 +22,7 @@ namespace Wydruki.Projektowanie.Modele
         {
             get
             {
-                return PriceComputator.LordaRel.DecimalRound( Netto + PTU, 2 );
+                return LordaRel.DecimalRound( Netto + PTU, 2 );
             }
         }
 
@@ -58,8 +58,8 @@ namespace Wydruki.Projektowanie.Modele
         {
             if ( Waluty.WalutaObca( walutaSymbol ) )
             {
-                Netto = PriceComputator.LordaRel.DecimalRound( wartoscNetto * walutaKurs, 2 );
-                PTU = PriceComputator.LordaRel.DecimalRound( kwotaVat * walutaKurs, 2 );
+                Netto = LordaRel.DecimalRound( wartoscNetto * walutaKurs, 2 );
+                PTU = LordaRel.DecimalRound( kwotaVat * walutaKurs, 2 );
             }
             else
             {
@@ -76,13 +76,13 @@ namespace Wydruki.Projektowanie.Modele
         {
             if ( Waluty.WalutaObca(walutaSymbol) )
             {
-                PTU = PriceComputator.LordaRel.DecimalRound( kwotaVat * walutaKurs, 2 );
-                var brutto = PriceComputator.LordaRel.DecimalRound( wartoscBrutto * walutaKurs,2 );
-                Netto = PriceComputator.LordaRel.DecimalRound( brutto -PTU,2);
+                PTU = LordaRel.DecimalRound( kwotaVat * walutaKurs, 2 );
+                var brutto = LordaRel.DecimalRound( wartoscBrutto * walutaKurs,2 );
+                Netto = LordaRel.DecimalRound( brutto -PTU,2);
             }else
             {
                 PTU = kwotaVat;
-                Netto = PriceComputator.LordaRel.DecimalRound( wartoscBrutto - kwotaVat, 2 );
+                Netto = LordaRel.DecimalRound( wartoscBrutto - kwotaVat, 2 );
             }
         }
 

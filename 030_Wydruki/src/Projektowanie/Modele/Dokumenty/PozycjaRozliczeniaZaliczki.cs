@@ -1,4 +1,5 @@
 using System;
+using BaseClasses.PriceComputator;
 
 namespace Wydruki.Projektowanie.Modele.Dokumenty
 {
