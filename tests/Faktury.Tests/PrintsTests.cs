@@ -3,6 +3,7 @@ using System.Text;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.UserDesigner;
 using Wydruki;
+using Wydruki.Dokumenty;
 using Wydruki.Helpers;
 using Wydruki.ReportConverter;
 using Xunit;
@@ -70,6 +71,21 @@ namespace Faktury.Tests
 			Assert.Equal("dwanaście tysięcy, sto 00/100", Liczby.Slownie(12100m));
 			Assert.Equal("zero 50/100", Liczby.Slownie(0.5m));
 			Assert.Equal("minus dwanaście 99/100", Liczby.Slownie(-12.99m));
+		}
+
+		[Fact]
+		public void CorrectionDifferenceRowSubtractsTheInvoiceLineAndCountsExemptRatesAsZero()
+		{
+			var faktura = new CWierszWyceny { Ilosc = 5m, Vat = 253 /* zw. */, WartoscNetto = 100m, WartoscBrutto = 100m };
+			var korekta = new CWierszWyceny { Ilosc = 3m, Vat = 23, WartoscNetto = 60m, WartoscBrutto = 73.8m };
+
+			var roznica = korekta - faktura;
+
+			Assert.Equal("RÓŻNICA", roznica.NazwaTowaru);
+			Assert.Equal(-2m, roznica.Ilosc);
+			Assert.Equal(23, roznica.Vat);
+			Assert.Equal(-40m, roznica.WartoscNetto);
+			Assert.Equal(-26.2m, roznica.WartoscBrutto);
 		}
 	}
 }
