@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using BaseClasses.CommonTypes;
 using BaseClasses.DependencyResolver;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;
@@ -19,7 +18,7 @@ using DatabaseLibraries.DatabaseObjectProvider.Maile;
 using DatabaseLibraries.DatabaseObjectProvider.SzablonyMaili;
 using DialogsCommon.FileDialogs;
 using DialogsCommon.Helpers;
-using FormEditCommon.Mail;
+using Mail;
 using Wydruki;
 
 namespace FormEditCommon.Helpers

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Wydruki.BaseClasses.Interfaces.Entities;
+using BaseClasses.Interfaces.Entities;
 
 namespace Wydruki.Projektowanie.Modele.Dokumenty
 {

@@ -1,8 +1,6 @@
 using System;
-using Dalbeno.Wydruki.BaseClasses;
-using Dalbeno.Wydruki.BaseClasses.Interfaces.Entities;
-using Dalbeno.Wydruki.BaseClasses.NewModelHelpers;
 using Wydruki.PolaDodatkowe.Providers;
+using BaseClasses.Interfaces.Entities;
 
 
 namespace Wydruki.Projektowanie.Modele.Dokumenty

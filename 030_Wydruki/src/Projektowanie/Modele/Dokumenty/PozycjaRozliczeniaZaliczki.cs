@@ -1,5 +1,5 @@
-using Dalbeno.Base.PriceComputator;
 using System;
+using BaseClasses.PriceComputator;
 
 namespace Wydruki.Projektowanie.Modele.Dokumenty
 {
