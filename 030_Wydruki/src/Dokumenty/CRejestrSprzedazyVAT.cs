@@ -1069,8 +1069,8 @@ public class CRejestrSprzedazyVAT
 			// The first row's flag decides net or gross counting for the whole document.
 			var zaokraglaniePLN = data.GetIsGross();
 			var sposobPrzeliczania = zaokraglaniePLN
-				? SposobLiczenia.Brutto
-				: SposobLiczenia.Netto;
+				? SposobLiczenia.PoCenachBrutto
+				: SposobLiczenia.PoCenachNetto;
 
 			// The 2 and 6 match the precision used when the amount and factor are read in
 			// CreateInvoiceRow. The exchange rate is set before any row is added.
@@ -1233,8 +1233,8 @@ public class CRejestrSprzedazyVAT
 			var data = grupaWierszy.First();
 			var zaokraglaniePLN = data.GetIsGross();
 			var sposobPrzeliczania = zaokraglaniePLN
-				? SposobLiczenia.Brutto
-				: SposobLiczenia.Netto;
+				? SposobLiczenia.PoCenachBrutto
+				: SposobLiczenia.PoCenachNetto;
 
 			LicznikCen licznik = new LicznikCen(2, 6, sposobPrzeliczania);
 			licznik.UstawKursWaluty(data.GetExchangeRate(), data.GetCurrencyCode());

@@ -295,7 +295,7 @@ namespace Wydruki.Dokumenty {
                 bool brutto = fakturaWiersz.IsGrossPricing;
                 // A fresh calculator per document keeps the totals of one invoice out of the next.
                 LicznikCen licznikCen = new LicznikCen(2, 6,
-                    brutto ? SposobLiczenia.CenaBrutto : SposobLiczenia.CenaNetto);
+                    brutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto);
                 licznikCen.UstawKursWaluty(fakturaWiersz.ExchangeRate, fakturaWiersz.CurrencySymbol);
                 foreach (var fa in dfg) {
                     // With gross pricing the amount goes in the second argument and the first is
@@ -408,7 +408,7 @@ namespace Wydruki.Dokumenty {
                 WierszParagonu wiersz = dfg.First();
                 bool brutto = wiersz.IsGrossPricing;
                 LicznikCen licznikCen = new LicznikCen(2, 6,
-                    brutto ? SposobLiczenia.CenaBrutto : SposobLiczenia.CenaNetto);
+                    brutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto);
                 licznikCen.UstawKursWaluty(wiersz.ExchangeRate, wiersz.CurrencySymbol);
                 foreach (var fa in dfg) {
                     if (brutto)

@@ -484,7 +484,7 @@ namespace Wydruki.Projektowanie
       string twyIlosci = string.Format("### ##0.{0}", precyzjaIlosci);
 
       // Przelicz changes dokument.Pozycje in place before they are read below.
-      LicznikCen.Przelicz(dokument.Pozycje, (liczCenyOdNetto) ? SposobLiczenia.OdWartosciNettoPLN : SposobLiczenia.OdWartosciBruttoPLN, precyzjaCeny, precyzjaIlosci, 1, BaseClasses.Helpers.Waluty.SYMBOL_WALUTY_PLN);
+      LicznikCen.Przelicz(dokument.Pozycje, (liczCenyOdNetto) ? SposobLiczenia.PoCenachNetto : SposobLiczenia.PoCenachBrutto, precyzjaCeny, precyzjaIlosci, 1, BaseClasses.Helpers.Waluty.SYMBOL_WALUTY_PLN);
 
       PozycjeMM result = new PozycjeMM();
       for (int i = 0; i < dokument.Pozycje.Count; i++)

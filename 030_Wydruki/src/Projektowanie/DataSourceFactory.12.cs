@@ -36,7 +36,7 @@ namespace Wydruki.Projektowanie
 
       // Prices and values are recalculated before the loop, so the formatted fields below show the
       // net- or gross-based results. The chosen basis follows computationByNet.
-      LicznikCen.Przelicz(wyceny.Pozycje, computationByNet ? SposobLiczenia.Netto : SposobLiczenia.Brutto,
+      LicznikCen.Przelicz(wyceny.Pozycje, computationByNet ? SposobLiczenia.PoCenachNetto : SposobLiczenia.PoCenachBrutto,
         miejscPoPrzecinkuCenyW, miejscPoPrzecinkuIloscW, 1, "#,##0.0000");
       PozycjePZ pozycje = new PozycjePZ();
 
@@ -105,7 +105,7 @@ namespace Wydruki.Projektowanie
       string format_cen = string.Format("#,##0.{0}", miejscPoPrzecinkuCenyW);
       string format_ilosci = string.Format("#,##0.{0}", miejscPoPrzecinkuIloscW);
 
-      LicznikCen.Przelicz(wyceny.Pozycje, computationByNet ? SposobLiczenia.Netto : SposobLiczenia.Brutto,
+      LicznikCen.Przelicz(wyceny.Pozycje, computationByNet ? SposobLiczenia.PoCenachNetto : SposobLiczenia.PoCenachBrutto,
         miejscPoPrzecinkuCenyW, miejscPoPrzecinkuIloscW, 1, "#,##0.0000");
       PozycjePZ pozycje = new PozycjePZ();
 
@@ -219,7 +219,7 @@ namespace Wydruki.Projektowanie
       string format_cen = $"#,##0.{miejscPoPrzecinkuCenyW}";
       string format_ilosci = $"#,##0.{miejscPoPrzecinkuIloscW}";
 
-      LicznikCen.Przelicz(wyceny.Pozycje, computationByNet ? SposobLiczenia.Netto : SposobLiczenia.Brutto,
+      LicznikCen.Przelicz(wyceny.Pozycje, computationByNet ? SposobLiczenia.PoCenachNetto : SposobLiczenia.PoCenachBrutto,
         miejscPoPrzecinkuCenyW, miejscPoPrzecinkuIloscW, 1, "#,##0.0000");
       PozycjeWZ pozycje = new PozycjeWZ();
 

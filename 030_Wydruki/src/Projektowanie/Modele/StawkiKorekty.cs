@@ -63,7 +63,7 @@ namespace Wydruki.Projektowanie.Modele {
 				// The PLN amounts are derived from whichever side the counter calculated from, so
 				// PLN net + VAT = gross holds exactly. For example, net 100.00 and VAT 23.00 at a
 				// rate of 4.2153 give 421.53 + 96.95 = 518.48.
-				if (korekta.LicznikFaktury.SposobLiczenia == SposobLiczenia.Netto) {
+				if (korekta.LicznikFaktury.SposobLiczenia == SposobLiczenia.PoCenachNetto) {
 					pos.Faktura.KwotaNettoPLN = LordaRel.DecimalRound(pos.Faktura.KwotaNetto * przelicznik1, 2);
 					pos.Faktura.KwotaVATPLN = LordaRel.DecimalRound(pos.Faktura.KwotaVAT * przelicznik1, 2);
 					pos.Faktura.KwotaBruttoPLN = LordaRel.DecimalRound(pos.Faktura.KwotaNettoPLN + pos.Faktura.KwotaVATPLN, 2);
@@ -80,7 +80,7 @@ namespace Wydruki.Projektowanie.Modele {
 
 				// The correction side follows the same rule as the invoice side, but uses its own
 				// counter's method and the third rate.
-				if (korekta.LicznikKorekty.SposobLiczenia == SposobLiczenia.Netto) {
+				if (korekta.LicznikKorekty.SposobLiczenia == SposobLiczenia.PoCenachNetto) {
 					pos.Korekta.KwotaNettoPLN = LordaRel.DecimalRound(pos.Korekta.KwotaNetto * przelicznik2, 2);
 					pos.Korekta.KwotaVATPLN = LordaRel.DecimalRound(pos.Korekta.KwotaVAT * przelicznik2, 2);
 					pos.Korekta.KwotaBruttoPLN = LordaRel.DecimalRound(pos.Korekta.KwotaNettoPLN + pos.Korekta.KwotaVATPLN, 2);
