@@ -77,16 +77,14 @@ namespace DokumentyKSeF.V2
                 default:
                     switch ((BaseClasses.StawkiVAT)value)
                     {
-                        case StawkiVAT.VAT_RR:
-                            return TStawkaPodatku.Item0kr;
-                        case StawkiVAT.WDT:
-                            return TStawkaPodatku.zw;
-                        case StawkiVAT.Eksport:
-                            return TStawkaPodatku.Item0ez;
+                        case StawkiVAT.ZeroProcentWDT:
+                            return TStawkaPodatku.Zw;
+                        case StawkiVAT.ZeroProcentEksport:
+                            return TStawkaPodatku.Item0;
 
                         // Zwolniona and unknown codes yield no schema rate, so callers must handle
                         // null.
-                        case StawkiVAT.Zwolniona:
+                        case StawkiVAT.ZW:
                             return null;
 
                         default:
