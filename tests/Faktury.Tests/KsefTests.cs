@@ -25,7 +25,7 @@ namespace Faktury.Tests
 	{
 		private static readonly XNamespace Fa2 = "http://crd.gov.pl/wzor/2023/06/29/12648/";
 
-		private static Faktura OneRowInvoice()
+		internal static Faktura OneRowInvoice()
 		{
 			var faktura = new Faktura
 			{

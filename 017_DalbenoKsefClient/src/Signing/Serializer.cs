@@ -48,11 +48,13 @@ namespace Dalbeno.Ksef.Client.Signing
         }
 
         /// <summary>
-        /// Rewinds first, so the whole stream is read no matter where the caller left it.
+        /// Rewinds first where the stream can seek (a downloaded body can't, and is read from its start), so
+        /// the whole stream is read no matter where the caller left it.
         /// </summary>
         public T Deserialize<T>(Stream xml)
         {
-            xml.Position = 0;
+            if (xml.CanSeek)
+                xml.Position = 0;
             var xmlSerializer = new XmlSerializer(typeof(T));
             return (T)xmlSerializer.Deserialize(xml);
         }
