@@ -21,6 +21,7 @@ namespace KsefServer
 		private class Session
 		{
 			public string Reference, Token, Nip;
+			public DateTimeOffset Created, LastUpdate;
 			public bool Terminated;
 			public byte[] Upo;
 			public readonly List<Invoice> Invoices = new List<Invoice>();
@@ -95,7 +96,7 @@ namespace KsefServer
 				if (challenge == null || !_challenges.TryGetValue(challenge, out var issued) || issued.Nip != nip)
 					return Error(401, 21301, "Brak autoryzacji.");
 				_challenges.Remove(challenge);
-				var session = new Session { Reference = NextReference("SE"), Token = Guid.NewGuid().ToString("N"), Nip = nip };
+				var session = new Session { Reference = NextReference("SE"), Token = Guid.NewGuid().ToString("N"), Nip = nip, Created = now, LastUpdate = now };
 				_sessions.Add(session);
 				return (201, new { timestamp = now, referenceNumber = session.Reference, sessionToken = new { token = session.Token } });
 			}
@@ -116,7 +117,7 @@ namespace KsefServer
 					return (200, new
 					{
 						timestamp = now, referenceNumber = session.Reference, processingCode = code, processingDescription = description,
-						numberOfElements = session.Invoices.Count, pageSize, pageOffset,
+						creationTimestamp = session.Created, lastUpdateTimestamp = session.LastUpdate, numberOfElements = session.Invoices.Count, pageSize, pageOffset,
 						invoiceStatusList = session.Invoices.Skip(pageOffset * pageSize).Take(pageSize).Select(i => new
 						{
 							invoiceNumber = i.Number, ksefReferenceNumber = i.KsefReference, elementReferenceNumber = i.ElementReference,
@@ -125,6 +126,7 @@ namespace KsefServer
 					});
 				case "GET online/Session/Terminate":
 					current.Terminated = true;
+					current.LastUpdate = now;
 					current.Upo = CreateUpo(current, now);
 					return (200, new { timestamp = now, referenceNumber = current.Reference, processingCode = 200, processingDescription = "Sesja zamknięta" });
 				case "PUT online/Invoice/Send":
@@ -201,6 +203,7 @@ namespace KsefServer
 				Number = number, SellerNip = sellerNip, Hash = hash, InvoicingDate = date, Acquired = now, Body = bytes
 			};
 			session.Invoices.Add(invoice);
+			session.LastUpdate = now;
 			return (202, new { timestamp = now, referenceNumber = session.Reference, processingCode = 100, processingDescription = "Proces rozpoczęty", elementReferenceNumber = invoice.ElementReference });
 		}
 

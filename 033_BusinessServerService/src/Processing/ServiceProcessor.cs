@@ -182,7 +182,7 @@ namespace BusinessServer.Service.Processing
                 {
                     // The inner catch logs through the company logger; the outer catch covers
                     // failures before that logger exists, such as missing settings.
-                    logger.LogError<ServiceProcessor>(new LogParams() { Exception = ex}, MsgTemplate.ServiceFirmProcessingUnhandledError, idPodmiotu.ToString(), context.ConfigName);
+                    logger.LogError<ServiceProcessor>(new LogParams() { Exception = ex}, MsgTemplate.OwnCompanyProcessingError, idPodmiotu.ToString(), context.ConfigName);
                 }
             }
             catch (Exception ex)

@@ -70,6 +70,12 @@ namespace Dalbeno.Ksef.Client.Services.Online
 
     public class SessionStatusResponse : ProcessingResponse
     {
+        [JsonProperty("creationTimestamp")]
+        public DateTimeOffset CreationTimestamp { get; set; }
+
+        [JsonProperty("lastUpdateTimestamp")]
+        public DateTimeOffset LastUpdateTimestamp { get; set; }
+
         [JsonProperty("numberOfElements")]
         public long? NumberOfElements { get; set; }
 

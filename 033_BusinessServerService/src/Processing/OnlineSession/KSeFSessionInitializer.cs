@@ -59,7 +59,7 @@ namespace BusinessServer.Service.Processing.OnlineSession
                     Exception = e, 
                     SessionNumber = onlineSession?.InitSessionResponse.ReferenceNumber 
                 };
-                m_Log.LogError<KSeFSessionInitializer>(logParams, MsgTemplate.KSEF_SESSION_INIT_FAILED, nip, ksefApiAddress);
+                m_Log.LogError<KSeFSessionInitializer>(logParams, MsgTemplate.KSeFSessionOpenFailed, nip, ksefApiAddress);
                 return null;
             }
         }
@@ -78,14 +78,14 @@ namespace BusinessServer.Service.Processing.OnlineSession
             // only once the session is authenticated.
             if (await Task.WhenAny(statusTask, Task.Delay(m_TimeoutDuration)) == statusTask)
             {
-                m_Log.LogInfo<KSeFSessionInitializer>(logParams, MsgTemplate.KSEF_SESSION_INITIALIZED);
+                m_Log.LogInfo<KSeFSessionInitializer>(logParams, MsgTemplate.KSeFSessionOpen);
                 return true;
             }
 
             // Cancellation is observed by the polling loop only after its current request and
             // delay finish.
             cancelSource.Cancel();
-            m_Log.LogInfo<KSeFSessionInitializer>(logParams, MsgTemplate.KSEF_SESSION_INIT_TIMEOUT, m_TimeoutDuration.TotalSeconds.ToString());
+            m_Log.LogInfo<KSeFSessionInitializer>(logParams, MsgTemplate.KSeFSessionAuthTimeout, m_TimeoutDuration.TotalSeconds.ToString());
             return false;
         }
 
@@ -128,7 +128,7 @@ namespace BusinessServer.Service.Processing.OnlineSession
                         SessionNumber = session?.InitSessionResponse?.ReferenceNumber
                     };
 
-                    m_Log.LogError<KSeFSessionInitializer>(id, MsgTemplate.KSEF_SESSION_GET_STATUS_FAILED);
+                    m_Log.LogError<KSeFSessionInitializer>(id, MsgTemplate.KSeFSessionStatusError);
                     await Task.Delay(m_Interval);
                 }
                 finally

@@ -112,7 +112,7 @@ namespace BusinessServer.Service.Processing.OnlineSession
                     SessionNumber = m_OnlineSession.InitSessionResponse?.ReferenceNumber
                 };
 
-                m_Log.LogInfo<KSeFSessionWrapper>(logParams, MsgTemplate.KSEF_SESSION_TERMINATED);
+                m_Log.LogInfo<KSeFSessionWrapper>(logParams, MsgTemplate.KSeFSessionClose);
                 await m_OnlineSession.Terminate();
             }
         }

@@ -48,7 +48,7 @@ namespace BusinessServer.Service.Processing.OnlineSession
                 // Logs the wrapper's own session number while the requested reference number goes
                 // into the message parameters.
                 var sessionNumber = m_KsefSession?.ReferenceNumber;
-                m_Log.LogError<KSeFSessionsStatusRepository>(new LogParams{ SessionNumber = sessionNumber, Exception = x }, MsgTemplate.KSEF_SESSION_GET_STATUS_FAILED, referenceNumber );
+                m_Log.LogError<KSeFSessionsStatusRepository>(new LogParams{ SessionNumber = sessionNumber, Exception = x }, MsgTemplate.KSeFSessionStatusError, referenceNumber );
                 return null;
             }
         }

@@ -65,7 +65,7 @@ namespace BusinessServer.Service.Processing.SendDocuments.Stages
 
         private void HandleError(CKSeFDokumentSprzedazy document, Exception exception, ProcessingStageResult result)
         {
-            m_Log.LogError<DuplicatesDetectProcessingStage>(LogParams(document, exception), DokumentyKSeF.Logging.MsgTemplate.TestDuplicatesError);
+            m_Log.LogError<DuplicatesDetectProcessingStage>(LogParams(document, exception), DokumentyKSeF.Logging.MsgTemplate.SendingCheckDuplicateFailed);
             // Add throws if this document number is already in the result.
             result.DocumentExceptions.Add(document.DokumentNumer, exception);
             // Counted only if the detector set SendingError before throwing.

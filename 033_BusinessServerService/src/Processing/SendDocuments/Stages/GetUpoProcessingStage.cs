@@ -41,7 +41,7 @@ namespace BusinessServer.Service.Processing.SendDocuments.Stages
                 }
                 catch (Exception ex)
                 {
-                    m_Log.LogError<GetUpoProcessingStage>(LogParams(SprzedazyDocument, ex), DokumentyKSeF.Logging.MsgTemplate.SendError);
+                    m_Log.LogError<GetUpoProcessingStage>(LogParams(SprzedazyDocument, ex), DokumentyKSeF.Logging.MsgTemplate.SendingFailed);
                     result.DocumentExceptions.Add(SprzedazyDocument.DokumentNumer, ex);
                 }
             }
@@ -62,7 +62,7 @@ namespace BusinessServer.Service.Processing.SendDocuments.Stages
             m_StatusBuilder.IncrementUpoDownloaded(document.KSeFUpoGuid != null);
             m_Log.LogInfo<GetUpoProcessingStage>(
                 LogParams(document), 
-                document.KSeFUpoGuid == null ? DokumentyKSeF.Logging.MsgTemplate.GetUpoFailed : DokumentyKSeF.Logging.MsgTemplate.GetUpoSucceed, 
+                document.KSeFUpoGuid == null ? DokumentyKSeF.Logging.MsgTemplate.GetUpoResultFailed : DokumentyKSeF.Logging.MsgTemplate.GetUpoResultSuccess, 
                 document.KSeFUpoGuid?.ToString()
                 );
             // Saved even without a GUID, so the document is retried in a later run.

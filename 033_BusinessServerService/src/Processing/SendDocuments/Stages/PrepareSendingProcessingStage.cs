@@ -43,7 +43,7 @@ namespace BusinessServer.Service.Processing.SendDocuments.Stages
                 }
                 catch (Exception ex)
                 {
-                    m_Log.LogError<PrepareSendingProcessingStage>(LogParams(document, ex), DokumentyKSeF.Logging.MsgTemplate.PrepareError, document.DokumentNumer);
+                    m_Log.LogError<PrepareSendingProcessingStage>(LogParams(document, ex), DokumentyKSeF.Logging.MsgTemplate.PrepareSendingError, document.DokumentNumer);
                     result.DocumentExceptions.Add(document.DokumentNumer, ex);
                 }
             }

@@ -45,7 +45,7 @@ namespace BusinessServer.Service.Processing.SendDocuments.Stages
                     {
                         m_Log.LogInfo<SendProcessingStage>(
                             LogParams(document), 
-                            DokumentyKSeF.Logging.MsgTemplate.NoSend,
+                            DokumentyKSeF.Logging.MsgTemplate.SendingInterruptedProcessingError,
                             document.DokumentNumer, document.StatusKodPrzetwarzania.ToString()
                             );
                         return result;
@@ -74,7 +74,7 @@ namespace BusinessServer.Service.Processing.SendDocuments.Stages
 
         private void HandleError(DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF.CKSeFDokumentSprzedazy document, Exception exception, ProcessingStageResult result)
         {
-            m_Log.LogError<SendProcessingStage>(LogParams(document, exception), DokumentyKSeF.Logging.MsgTemplate.SendError);
+            m_Log.LogError<SendProcessingStage>(LogParams(document, exception), DokumentyKSeF.Logging.MsgTemplate.SendingFailed);
             result.DocumentExceptions.Add(document.DokumentNumer, exception);
             // Counted as an error only when the service set SendingError before throwing.
             m_StatusBuilder.IncrementSendingErrors(document.StatusWysylki == BaseClasses.Models.KSeF.StatusWysylkiDokumentuKSeF.SendingError);

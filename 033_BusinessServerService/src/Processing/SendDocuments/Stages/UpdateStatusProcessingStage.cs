@@ -42,7 +42,7 @@ namespace BusinessServer.Service.Processing.SendDocuments.Stages
                 }
                 catch (Exception ex)
                 {
-                    m_Log.LogError<UpdateStatusProcessingStage>(LogParams(document, ex), DokumentyKSeF.Logging.MsgTemplate.SendUpdateStatus, document.DokumentNumer, document.ElementReferenceNumber);
+                    m_Log.LogError<UpdateStatusProcessingStage>(LogParams(document, ex), DokumentyKSeF.Logging.MsgTemplate.CheckDocumentStatusFailed, document.DokumentNumer, document.ElementReferenceNumber);
                     // Add throws if this document number is already in the result.
                     result.DocumentExceptions.Add(document.DokumentNumer, ex);
                 }
@@ -55,7 +55,7 @@ namespace BusinessServer.Service.Processing.SendDocuments.Stages
         {
             await m_UpdateStatusService.Update(document);
             m_Log.LogInfo<UpdateStatusProcessingStage>(
-                LogParams(document), DokumentyKSeF.Logging.MsgTemplate.Updated, document.DokumentNumer, document.StatusWysylki.ToString(), document.StatusKodPrzetwarzania.ToString());
+                LogParams(document), DokumentyKSeF.Logging.MsgTemplate.CheckDocumentStatusResult, document.DokumentNumer, document.StatusWysylki.ToString(), document.StatusKodPrzetwarzania.ToString());
             // Both the KSeF row and the referenced sales document receive the new status, in that
             // order.
             m_Repository.EditKSeFDokumentSprzedazy(document);
