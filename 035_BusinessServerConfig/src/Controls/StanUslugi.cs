@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using BusinessServerConfig.Annotations;
+using JetBrains.Annotations;
 using CommonClasses;
 
 namespace BusinessServerConfig.Controls
