@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -8,6 +9,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using BaseClasses;
+using BusinessServer.Service.Processing.Logging;
+using BusinessServer.Service.Processing.OnlineSession;
 using Dalbeno.Ksef.Client;
 using Dalbeno.Ksef.Client.Common;
 using Dalbeno.Ksef.Client.Online;
@@ -68,6 +71,27 @@ namespace Faktury.Tests
 				Assert.Equal(ksefNumber, upo.Element("Dokument").Element("NumerKSeFDokumentu").Value);
 				Assert.Equal(sent.InvoiceHash, upo.Element("Dokument").Element("SkrotDokumentu").Value);
 			}
+		}
+
+		private class RecordingLogger : IKSeFLogger
+		{
+			public readonly List<string> Entries = new List<string>();
+			public void LogDebug<T>(string message) { }
+			public void LogInfo<T>(MsgTemplate template, params string[] msgParameters) => Entries.Add("I " + template + " " + string.Join(",", msgParameters));
+			public void LogInfo<T>(LogParams logParameters, MsgTemplate template, params string[] msgParameters) => LogInfo<T>(template, msgParameters);
+			public void LogError<T>(MsgTemplate template, params string[] msgParameters) => Entries.Add("E " + template + " " + string.Join(",", msgParameters));
+			public void LogError<T>(LogParams logParameters, MsgTemplate template, params string[] msgParameters) => LogError<T>(template, msgParameters.Concat(new[] { "" + logParameters.Exception }).ToArray());
+		}
+
+		[Fact]
+		public async Task ServiceSessionInitializer_LogsAnUnreachableService_WithItsNipAndAddress_AndGivesNoSession()
+		{
+			var log = new RecordingLogger();
+			var initializer = new KSeFSessionInitializer(log, TimeSpan.FromMilliseconds(50), TimeSpan.FromSeconds(10));
+			var dead = $"http://127.0.0.1:{FreePort()}/api/";
+
+			Assert.Null(await initializer.InitSessionAsync("5261040828", "TOKEN", dead));
+			Assert.StartsWith("E KSeFSessionOpenFailed 5261040828," + dead + ",", log.Entries.Single());
 		}
 
 		[Fact]
