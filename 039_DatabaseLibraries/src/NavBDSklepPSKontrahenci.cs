@@ -4,7 +4,6 @@ using BaseClasses.Helpers;
 using CommonClasses.Interfaces;
 using System.Data;
 using System.Text;
-using Dalbeno.Registry;
 
 namespace DatabaseLibraries
 {

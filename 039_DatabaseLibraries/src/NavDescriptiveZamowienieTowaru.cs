@@ -1,4 +1,3 @@
-using BaseClasses.Tools;
 using System.Data;
 
 namespace DatabaseLibraries

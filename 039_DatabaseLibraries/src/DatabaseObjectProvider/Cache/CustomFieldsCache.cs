@@ -1,9 +1,9 @@
-using CommonClasses.PolaDodatkowe.Definitions;
 using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
 using DatabaseLibraries.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using CommonClasses.PolaDodatkowe.Definitions;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.Cache
 {

@@ -1,7 +1,4 @@
-using BaseClasses.StringConsts;
-using BaseClasses.Classes;
 
-using BaseClasses.DateUtcConversion;
 using BaseClasses.Database;
 using BaseClasses.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.Projekty;
