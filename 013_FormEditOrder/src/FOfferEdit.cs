@@ -1,7 +1,5 @@
 using BaseClasses;
 using BaseClasses.Database;
-using BaseClasses.Definitions.Class;
-using BaseClasses.Definitions.Struct;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Interfaces.Functional;
@@ -12,9 +10,6 @@ using CommonControls;
 using CommonPanels;
 using DatabaseLibraries;
 using DatabaseLibraries.DatabaseObjectProvider.Cache;
-using DatabaseLibraries.DatabaseObjectProvider.Cache.DatabaseCache;
-using DatabaseLibraries.DatabaseObjectProvider.CDatabaseObject.DictionaryFactory;
-using DatabaseLibraries.DatabaseObjectProvider.CDatabaseObject.DictionaryFactory.PDFromDatabase;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.Oferty;
 using DatabaseLibraries.Helpers;

@@ -7,7 +7,6 @@ using BaseClasses.PriceComputator;
 using CommonClasses.PolaDodatkowe;
 using CommonClasses.PolaDodatkowe.Definitions;
 using DatabaseLibraries.DatabaseObjectProvider.Cache;
-using DatabaseLibraries.DatabaseObjectProvider.Parametry;
 using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
 using DatabaseLibraries.DatabaseObjectProvider.Projekty;
 using DevExpress.XtraEditors;

@@ -115,3 +115,52 @@ internal static class Strings
 {
     internal static string Get(int id) { return ResourceStrings.DecryptString(id); }
 }
+
+internal static class catalog
+{
+    internal static string _222 => ResourceStrings.DecryptString(222);
+    internal static string _334 => ResourceStrings.DecryptString(334);
+    internal static string _358 => ResourceStrings.DecryptString(358);
+    internal static string _527 => ResourceStrings.DecryptString(527);
+    internal static string _532 => ResourceStrings.DecryptString(532);
+    internal static string _535 => ResourceStrings.DecryptString(535);
+    internal static string _536 => ResourceStrings.DecryptString(536);
+    internal static string _537 => ResourceStrings.DecryptString(537);
+    internal static string _538 => ResourceStrings.DecryptString(538);
+    internal static string _1192 => ResourceStrings.DecryptString(1192);
+    internal static string _1834 => ResourceStrings.DecryptString(1834);
+    internal static string _2312 => ResourceStrings.DecryptString(2312);
+    internal static string _2458 => ResourceStrings.DecryptString(2458);
+    internal static string _2537 => ResourceStrings.DecryptString(2537);
+    internal static string _3097 => ResourceStrings.DecryptString(3097);
+    internal static string _3169 => ResourceStrings.DecryptString(3169);
+    internal static string _3179 => ResourceStrings.DecryptString(3179);
+    internal static string _3233 => ResourceStrings.DecryptString(3233);
+    internal static string _3263 => ResourceStrings.DecryptString(3263);
+    internal static string _3450 => ResourceStrings.DecryptString(3450);
+    internal static string _3890 => ResourceStrings.DecryptString(3890);
+    internal static string _3947 => ResourceStrings.DecryptString(3947);
+    internal static string _4003 => ResourceStrings.DecryptString(4003);
+    internal static string _4029 => ResourceStrings.DecryptString(4029);
+    internal static string _4032 => ResourceStrings.DecryptString(4032);
+    internal static string _4036 => ResourceStrings.DecryptString(4036);
+    internal static string _4166 => ResourceStrings.DecryptString(4166);
+    internal static string _4173 => ResourceStrings.DecryptString(4173);
+    internal static string _4179 => ResourceStrings.DecryptString(4179);
+    internal static string _4436 => ResourceStrings.DecryptString(4436);
+    internal static string _4453 => ResourceStrings.DecryptString(4453);
+    internal static string _4519 => ResourceStrings.DecryptString(4519);
+    internal static string _4584 => ResourceStrings.DecryptString(4584);
+    internal static string _4589 => ResourceStrings.DecryptString(4589);
+    internal static string _4705 => ResourceStrings.DecryptString(4705);
+    internal static string _4881 => ResourceStrings.DecryptString(4881);
+    internal static string _5013 => ResourceStrings.DecryptString(5013);
+    internal static string _5527 => ResourceStrings.DecryptString(5527);
+    internal static string _5545 => ResourceStrings.DecryptString(5545);
+    internal static string _5555 => ResourceStrings.DecryptString(5555);
+    internal static string _5760 => ResourceStrings.DecryptString(5760);
+    internal static string _5910 => ResourceStrings.DecryptString(5910);
+    internal static string _6142 => ResourceStrings.DecryptString(6142);
+    internal static string _6273 => ResourceStrings.DecryptString(6273);
+    internal static string _6293 => ResourceStrings.DecryptString(6293);
+}

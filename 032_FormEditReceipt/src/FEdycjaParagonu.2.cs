@@ -5,38 +5,28 @@ using BaseClasses;
 using BaseClasses.Database;
 using BaseClasses.Models;
 using CommonClasses;
-using CommonClasses.Drukowanie;
 using CommonClasses.PolaDodatkowe;
 using CommonControls;
 using CommonPanels;
 using DatabaseLibraries.DatabaseObjectProvider;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ;
-using DatabaseLibraries.DatabaseObjectProvider.DokumentTowarowPrzyjecie.Enums;
 using DatabaseLibraries.DatabaseObjectProvider.FakturyProforma;
 using DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.Kontrahenci;
-using DatabaseLibraries.DatabaseObjectProvider.Magazyny;
 using DatabaseLibraries.DatabaseObjectProvider.Oferty;
 using DatabaseLibraries.DatabaseObjectProvider.Paragony;
 using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
-using DatabaseLibraries.DatabaseObjectProvider.PracownicySzablonSlownik;
-using DatabaseLibraries.DatabaseObjectProvider.PrzyjeciaRozchody;
-using DatabaseLibraries.DatabaseObjectProvider.Sklepy;
 using DatabaseLibraries.DatabaseObjectProvider.SklepBL;
 using DatabaseLibraries.DatabaseObjectProvider.Towary;
-using DatabaseLibraries.DatabaseObjectProvider.WydrukiUOW;
-using DatabaseLibraries.DatabaseObjectProvider.ZlecenieSerwisowe;
 using DevExpress.XtraEditors;
 using FormEditCommon;
-using FormEditInvoice.Wydruki;
 using Wydruki;
 using PolaDodatkowe.Helpers;
 using static PolaDodatkowe.Helpers.DokumentPolaDodatkoweHelper;
 using BaseClasses.Interfaces.Entities;
 using static PolaDodatkowe.Helpers.CustomFieldsEditFormHelper;
 using PolaDodatkowe.Forms;
-using PolaDodatkowe.Libraries;
 
 namespace FormEditReceipt
 {

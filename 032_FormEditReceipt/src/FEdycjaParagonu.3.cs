@@ -35,7 +35,7 @@ namespace FormEditReceipt
 		/// Replaces all rows with the job's lines. A null material or job id is stored as -1. After
 		/// recalculation, the rows are linked to delivery notes.
 		/// </summary>
-		private void WczytajPozycjeZlecenia(DatabaseObjectProvider.Zlecenia.Zlecenie zlecenie)
+		private void WczytajPozycjeZlecenia(DatabaseLibraries.DatabaseObjectProvider.Zlecenia.Zlecenie zlecenie)
 		{
 			X.LiczbaWierszy = zlecenie.Pozycje.Count;
 			for (int i = 0; i < zlecenie.Pozycje.Count; i++)

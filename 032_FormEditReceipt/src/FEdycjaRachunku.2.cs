@@ -14,24 +14,19 @@ using DatabaseLibraries.DatabaseObjectProvider.Cache;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.NumeryDokumentow;
-using DatabaseLibraries.DatabaseObjectProvider.Podmioty;
 using DatabaseLibraries.DatabaseObjectProvider.Zlecenia;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DialogsCommon;
 using FormEditCommon;
-using FormEditCommon.FormsHelpers;
-using FormEditCommon.ListExtensions;
 using PolaDodatkowe.Forms;
 using PolaDodatkowe.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using FormEditCommon.Helpers.Kontrahenci;
 using DatabaseLibraries.DatabaseObjectProvider.Towary;
 using BaseClasses.Models;
-using FormEditCommon.Mediators;
 
 namespace FormEditReceipt
 {

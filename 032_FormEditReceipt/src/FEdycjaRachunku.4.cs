@@ -10,17 +10,14 @@ using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
 using DatabaseLibraries.DatabaseObjectProvider.Rachunki;
 using DatabaseLibraries.Helpers;
-using DatabaseLibraries.Logging;
 using BaseClasses;
 using BaseClasses.Database;
-using BaseClasses.Database.DefinitionComponents;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using DialogsCommon;
 
 using FormEditCommon;
 
-using Nat = BaseClasses.NatFilters;
 using FO = FormEditReceipt;
 using FormEditInvoice;
 

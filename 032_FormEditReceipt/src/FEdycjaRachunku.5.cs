@@ -7,10 +7,8 @@ using DevExpress.XtraEditors.Controls;
 using System.Data;
 using CommonControls;
 using DatabaseLibraries.DatabaseObjectProvider.Cache;
-using DatabaseLibraries.DatabaseObjectProvider.Adresy;
 using PolaDodatkowe.Forms;
 using DatabaseLibraries.DatabaseObjectProvider;
-using DatabaseLibraries.DatabaseObjectProvider.Material;
 using DatabaseLibraries.DatabaseObjectProvider.Rachunki;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Helpers;
@@ -19,12 +17,8 @@ using Registry;
 using BaseClasses.Models;
 using BaseClasses.Interfaces.Functional;
 using FormEditInvoice;
-using FormEditInvoice.CommonPanelsExtensions;
 using System.ComponentModel.Design;
-using BaseClasses.Models.Flags;
-using Dalbeno.DokumentyKSeF.Api.Models.Invoice;
 using BaseClasses;
-using FiscalDevices.Aronet;
 namespace FormEditReceipt
 {
 	public partial class FEdycjaRachunku : FCustomFieldsTabEdit, BaseClasses.ILicenceValidableForm, BaseClasses.Interfaces.Functional.IEdycjaRachunku, BaseClasses.Interfaces.Functional.IShowableDialog, PolaDodatkowe.Forms.IRefreshCustomFieldsForm

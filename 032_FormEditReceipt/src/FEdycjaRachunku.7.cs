@@ -103,11 +103,6 @@ namespace FormEditReceipt
         }
 
 
-        private void WybierzKontrahenta(int idKontrahenta)
-        {
-            this.a(this, DialogsCommon.FWyborKontrahenta.CreateArgs(idKontrahenta));
-        }
-
         private void OdbiorcaWybrany(object sender, DialogsCommon.WyborKontrahentaEventArgs e)
         {
 

@@ -165,10 +165,6 @@ namespace FormEditInvoice
 			this.Ga.Text = e.Pracownik.ImieNazwisko;
 			this.Ga.Tag = this.Ga.Text;
 		}
-		void WybierzKontrahenta(int idKontrahenta)
-		{
-			this.a(this, FWyborKontrahenta.CreateArgs(idKontrahenta));
-		}
 		void OnOdbiorcaWybrany(object sender, WyborKontrahentaEventArgs e)
 		{
 			this.hk.Dokument.OdbiorcaNazwa = e.Kontrahent.DoDrukuNazwa;

@@ -2,7 +2,6 @@ using BaseClasses;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Interfaces.Functional;
-using BaseClasses.Interfaces.Input;
 using BaseClasses.Models;
 using CommonClasses;
 using CommonControls;

@@ -1,7 +1,6 @@
 using BaseClasses;
 using BaseClasses.Database;
 using BaseClasses.Enums;
-using BaseClasses.Exceptions;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Models;

@@ -275,7 +275,7 @@ namespace FormEditInvoice
             }
 
             bindingSource.DataSource = pozycjePrzeliczenia;
-            cbSposobLiczenia.EditValue = sposobLiczenia == SposobLiczenia.CenyStale ? 0 : 1;
+            cbSposobLiczenia.EditValue = sposobLiczenia == SposobLiczenia.PoCenachNetto ? 0 : 1;
 
 
             // This explicit recount is needed because setting cbSposobLiczenia to its current
@@ -308,7 +308,7 @@ namespace FormEditInvoice
         /// </summary>
         private void PrzeliczCeny()
         {
-            SposobLiczenia sposobLiczenia = DataGettingHelper.ToInt(cbSposobLiczenia.EditValue) == 0 ? SposobLiczenia.CenyStale : SposobLiczenia.MnozenieKursu;
+            SposobLiczenia sposobLiczenia = DataGettingHelper.ToInt(cbSposobLiczenia.EditValue) == 0 ? SposobLiczenia.PoCenachNetto : SposobLiczenia.PoCenachBrutto;
 
             String kierunek = DataGettingHelper.ToString(cbKierunek.EditValue);
             if (kierunek == "Netto")
