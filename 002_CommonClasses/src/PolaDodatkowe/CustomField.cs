@@ -4,12 +4,14 @@ using CommonClasses.PolaDodatkowe.Enums;
 namespace CommonClasses.PolaDodatkowe
 {
     /// <summary>
-    /// The value of one extra field of a record while a form edits it; the field's controls follow
-    /// a new Value through PropertyChanged.
+    /// One extra field of a record as an editor form holds it: its name, type and value. A change of
+    /// the value is announced, so the controls built for the field follow it.
     /// </summary>
     public class CustomField : INotifyPropertyChanged
     {
-        private object _value;
+        private object value;
+
+        public event PropertyChangedEventHandler PropertyChanged;
 
         public string Name { get; set; }
 
@@ -17,18 +19,14 @@ namespace CommonClasses.PolaDodatkowe
 
         public object Value
         {
-            get => _value;
+            get { return value; }
             set
             {
-                if (Equals(_value, value))
-                {
+                if (Equals(this.value, value))
                     return;
-                }
-                _value = value;
+                this.value = value;
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Value)));
             }
         }
-
-        public event PropertyChangedEventHandler PropertyChanged;
     }
 }
