@@ -58,6 +58,7 @@ namespace FormEditInvoice
                 cbRodzajCeny.EditValue = value.Guid;
             }
         }
+        private readonly catalog catalog = new catalog();
         private Decimal aktualnyMnoznik = Decimal.One;
         private Decimal biezacyKurs = Decimal.One;
         private System.ComponentModel.IContainer components = null;
