@@ -295,7 +295,7 @@ namespace BaseClasses.Helpers
       {
         // The code must be given in upper case, because only the link name is upper-cased before
         // comparing.
-        var found = SiteLinks.Links.FirstOrDefault(a => a.Name.ToUpperInvariant() == code);
+        var found = SiteLinks.Links.FirstOrDefault(a => a.Name.ToUpperInvariant() == code.ToUpperInvariant());
 
         if (found != null)
         {
@@ -322,7 +322,7 @@ namespace BaseClasses.Helpers
     {
       try
       {
-        var found = SiteLinks.Links.FirstOrDefault(a => a.Name.ToUpperInvariant() == code);
+        var found = SiteLinks.Links.FirstOrDefault(a => a.Name.ToUpperInvariant() == code.ToUpperInvariant());
         return found?.Value;
       }
       catch (Exception e)
@@ -438,6 +438,17 @@ Kolejne próby uruchomienia programu (po wielokroć) skasują wettników prób u
       {
         OpenSite("ZAKUP");
       }
+    }
+
+    /// <summary>The buy-licence question for production (FP) and inter-warehouse moves (FM), the same offer.</summary>
+    public static void ShowBuyLicenceInfoFP()
+    {
+      ShowBuyLicenceInfo();
+    }
+
+    public static void ShowBuyLicenceInfoFM()
+    {
+      ShowBuyLicenceInfo();
     }
 
     public static void ShowEndOfTrialInfo()
