@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
 using CommonClasses;
+using CommonClasses.Enums;
 using DatabaseLibraries;
 using Xunit;
 
@@ -30,6 +31,43 @@ namespace Faktury.Tests
 			Assert.NotNull(dir);
 			using (var p = Process.Start(new ProcessStartInfo("bash", "\"" + Path.Combine(dir, "stubs", "SqlServer", "start.sh") + "\"") { UseShellExecute = false }))
 				p.WaitForExit();
+		}
+
+		[Fact]
+		public void CBDInit_CreatesTheDatabase_ThatThenExistsAtTheLoginsVersion()
+		{
+			StartStandIn();
+			var parameters = new ConnectionParameters
+			{
+				ConfigName = "TEST",
+				Workstation = "127.0.0.1,1433",
+				InstanceName = string.Empty,
+				DatabaseName = "FakturyInitTests",
+				UserName = "dalbeno",
+				Password = "x",
+				PacketSize = "8192",
+				Timeout = "30",
+				AuthenticationMode = 1
+			};
+			CBDPolaczenie.CurrentConnectionParameters = parameters;
+			CBDPolaczenie.CancelConnection();
+			using (var master = new SqlConnection(CBDPolaczenie.MasterDatabaseConnectionString))
+			{
+				master.Open();
+				new SqlCommand("IF DB_ID('FakturyInitTests') IS NOT NULL DROP DATABASE [FakturyInitTests]", master).ExecuteNonQuery();
+			}
+
+			Assert.True(CBDInit.SQLServerExists(parameters, 30));
+			Assert.NotEqual(DatabaseInfo.EXISTS, CBDInit.FakturyDatabaseExists(parameters, 30));
+			CBDInit.CreateDatabase();
+			Assert.Equal(DatabaseInfo.EXISTS, CBDInit.FakturyDatabaseExists(parameters, 30));
+			Assert.True(CBDInit.FakturyDatabaseExists());
+			// The stand-in lists database names folded to lower case.
+			Assert.Contains(CBDInit.GetDatabases(parameters), n => string.Equals(n, "FakturyInitTests", StringComparison.OrdinalIgnoreCase));
+
+			var polaczenie = new CBDPolaczenie();
+			polaczenie.Initialize();
+			Assert.Equal(563, CBDInit.BDWersja(polaczenie));
 		}
 
 		[Fact]
