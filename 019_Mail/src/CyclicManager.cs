@@ -9,7 +9,6 @@ using BaseClasses;
 using CommonClasses;
 using CommonClasses.Mail;
 using Wydruki;
-using Wydruki.Interfaces;
 using DatabaseLibraries.DatabaseObjectProvider;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentyCykliczne;
 using DatabaseLibraries.DatabaseObjectProvider.Maile;

@@ -2,7 +2,6 @@ using System;
 using System.Net;
 using System.Net.Mail;
 using System.Threading.Tasks;
-using BaseClasses.Exceptions;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Functional;
 using BaseClasses.Models;

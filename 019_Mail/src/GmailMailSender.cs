@@ -13,6 +13,9 @@ using Dalbeno.OAuth2.Google;
 
 namespace Mail
 {
+    // 041's global ObliczeniaWyrazen Token would hide the OAuth2 token otherwise
+    using Token = Dalbeno.OAuth2.Google.Token;
+
     public class GmailMailSender : IMailSender
     {
         private readonly MimeMessageFactory _mimeMessageFactory = new MimeMessageFactory();

@@ -108,7 +108,7 @@ namespace Mail
             {
                 if (_mailQueue.All(m => m.Mail.ID != mail.ID))
                 {
-                    var mailMessageContainer = AddToQueue(mail);
+                    var mailMessageContainer = CreateMailMessageContainer(mail);
                     _mailQueue.Enqueue(mailMessageContainer);
 
                     MainFormHolder.MainFormInterface.ShowStatusMessage($"Email wstawiony do kolejki wysyłki. Liczba wiadomości w kolejce: {_mailQueue.Count}");
@@ -138,14 +138,14 @@ namespace Mail
         private MailMessageContainer AddToQueue(DataRow mailRowData)
         {
             var mail = CDatabaseObjectProvider.DajMail(DataGettingHelper.ToInt(mailRowData["ID"]));
-            return AddToQueue(mail);
+            return CreateMailMessageContainer(mail);
         }
 
         /// <summary>
         /// Builds a System.Net.Mail message from the stored fields. Recipient strings that contain
         /// no usable address give empty lists rather than an error.
         /// </summary>
-        private MailMessageContainer AddToQueue(IMail mail)
+        private MailMessageContainer CreateMailMessageContainer(IMail mail)
         {
             var listaAdresatow = GetEmailAddressFromString(mail.Do);
             var listaAdresatow_DW = GetEmailAddressFromString(mail.Dw);

@@ -1,6 +1,5 @@
 namespace Mail
 {
-    using Base;
     using BaseClasses;
     using BaseClasses.DependencyResolver;
     using BaseClasses.Helpers;
@@ -9,7 +8,6 @@ namespace Mail
     using BaseClasses.Models;
     using BaseClasses.Models.Mail;
     using CommonClasses.Mail;
-    using Dalbeno.DatabaseLibraries.Dane;
     using Dalbeno.OAuth2.MicrosoftGraph;
     using MimeKit;
     using System;
@@ -89,13 +87,13 @@ namespace Mail
         {
             // The token is saved only when a refresh happened, so an unchanged token is not
             // written back.
-            if ((await this.RefreshTokenIfNeededAsync(mailConfig)).a())
+            if ((await this.RefreshTokenIfNeededAsync(mailConfig)).IsUpdated)
             {
                 MailHelper.StoreMsToken(mailUser, mailConfig.MsToken);
             }
         }
 
-        private async Task<c> RefreshTokenIfNeededAsync(MailConfiguration mailConfig)
+        private async Task<GoogleTokenChange> RefreshTokenIfNeededAsync(MailConfiguration mailConfig)
         {
             Token token = Token.FromJson(mailConfig.MsToken);
             // An unexpiring token skips the network call entirely.
@@ -121,14 +119,10 @@ namespace Mail
                     throw new ApplicationException("Nie udało się odświeżyć tokena" + result.ErrorMessage);
                 }
 
-                c refreshed = new c();
-                refreshed.a(true);
-                return refreshed;
+                return new GoogleTokenChange { IsUpdated = true };
             }
 
-            c notRefreshed = new c();
-            notRefreshed.a(false);
-            return notRefreshed;
+            return new GoogleTokenChange { IsUpdated = false };
         }
 
         private static void SetSecurityProtocol()

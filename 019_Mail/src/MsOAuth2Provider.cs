@@ -1,6 +1,5 @@
 namespace Mail
 {
-    using Base;
     using BaseClasses.Interfaces;
     using Dalbeno.OAuth2.MicrosoftGraph;
     using System;

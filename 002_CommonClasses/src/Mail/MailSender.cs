@@ -1,3 +1,7 @@
+using System.Net.Mail;
+using System.Threading.Tasks;
+using BaseClasses.DependencyResolver;
+using BaseClasses.Interfaces.Functional;
 using BaseClasses.Models.Mail;
 
 namespace CommonClasses.Mail
@@ -12,5 +16,19 @@ namespace CommonClasses.Mail
         public static int KontekstPodmiotu { get; set; }
 
         public static MailConfiguration MailConfiguration => MailHelper.GetCurrentMailConfig();
+
+        /// <summary>
+        /// Sends through the sender that the registered factory picks for the configuration.
+        /// </summary>
+        public static async Task<SendMailResponse> SendEmailAsync(KonfiguracjaWysylki mailConfig, MailMessage mailMessage)
+        {
+            IMailSender sender;
+            using (var factory = DependencyContainer.Resolve<IMailSenderFactory>())
+            {
+                sender = factory.Instance.CreateMailSender(mailConfig);
+            }
+
+            return await sender.SendEmailAsync(mailConfig, mailMessage);
+        }
     }
 }
