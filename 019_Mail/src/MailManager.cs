@@ -282,14 +282,14 @@ namespace Mail
                             var response = await MailSender.SendEmailAsync(mailMessageContainer.Mail.Konfiguracja, mailMessageContainer.MailMessage);
                             if (response.Succeed)
                             {
-                                NavBDMaile.SetStatusAndError(mailMessageContainer.Mail.ID, MailStatus.Sended, string.Empty);
-                                MainFormHolder.MainFormInterface.ShowPopupNotification("Wysłano email o temacie '" + mailMessageContainer.Mail.Temat + "'", PopupInfoType.Sucessfull);
+                                NavBDMaile.SetStatusAndError(mailMessageContainer.Mail.ID, MailStatus.Sent, string.Empty);
+                                MainFormHolder.MainFormInterface.ShowPopupNotification("Wysłano email o temacie '" + mailMessageContainer.Mail.Temat + "'", PopupInfoType.Success);
                             }
                             else
                             {
                                 NavBDMaile.SetStatusAndError(mailMessageContainer.Mail.ID, MailStatus.Error, response.ErrorMessage);
 
-                                MainFormHolder.MainFormInterface.ShowPopupNotification("Wysyłanie emaila o temacie '" + mailMessageContainer.Mail.Temat + "' nieudane.", PopupInfoType.Error);
+                                MainFormHolder.MainFormInterface.ShowPopupNotification("Wysyłanie emaila o temacie '" + mailMessageContainer.Mail.Temat + "' nieudane.", PopupInfoType.Failed);
                             }
 
                             // Optional pause between messages; only values from 1 to 120 seconds
@@ -399,7 +399,7 @@ namespace Mail
                 // Each pass loads at most one page of messages with start status.
                 pageManager.PageSize = CCommonSettings.WysylkaMailaRozmiarPaczki;
 
-                var mailsPage = pageManager.GetEmailsWithStatus(MailStatus.Start);
+                var mailsPage = pageManager.GetEmailsWithStatus(MailStatus.Unsent);
                 foreach (DataRow mailRowData in mailsPage.Rows)
                 {
                     var mailId = DataGettingHelper.ToInt(mailRowData["ID"]);
