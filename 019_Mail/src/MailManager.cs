@@ -108,7 +108,7 @@ namespace Mail
             {
                 if (_mailQueue.All(m => m.Mail.ID != mail.ID))
                 {
-                    var mailMessageContainer = AddToQueue(mail);
+                    var mailMessageContainer = CreateMailMessageContainer(mail);
                     _mailQueue.Enqueue(mailMessageContainer);
 
                     MainFormHolder.MainFormInterface.ShowStatusMessage($"Email wstawiony do kolejki wysyłki. Liczba wiadomości w kolejce: {_mailQueue.Count}");
@@ -138,14 +138,14 @@ namespace Mail
         private MailMessageContainer AddToQueue(DataRow mailRowData)
         {
             var mail = CDatabaseObjectProvider.DajMail(DataGettingHelper.ToInt(mailRowData["ID"]));
-            return AddToQueue(mail);
+            return CreateMailMessageContainer(mail);
         }
 
         /// <summary>
         /// Builds a System.Net.Mail message from the stored fields. Recipient strings that contain
         /// no usable address give empty lists rather than an error.
         /// </summary>
-        private MailMessageContainer AddToQueue(IMail mail)
+        private MailMessageContainer CreateMailMessageContainer(IMail mail)
         {
             var listaAdresatow = GetEmailAddressFromString(mail.Do);
             var listaAdresatow_DW = GetEmailAddressFromString(mail.Dw);
@@ -282,14 +282,14 @@ namespace Mail
                             var response = await MailSender.SendEmailAsync(mailMessageContainer.Mail.Konfiguracja, mailMessageContainer.MailMessage);
                             if (response.Succeed)
                             {
-                                NavBDMaile.SetStatusAndError(mailMessageContainer.Mail.ID, MailStatus.Sended, string.Empty);
-                                MainFormHolder.MainFormInterface.ShowPopupNotification("Wysłano email o temacie '" + mailMessageContainer.Mail.Temat + "'", PopupInfoType.Sucessfull);
+                                NavBDMaile.SetStatusAndError(mailMessageContainer.Mail.ID, MailStatus.Sent, string.Empty);
+                                MainFormHolder.MainFormInterface.ShowPopupNotification("Wysłano email o temacie '" + mailMessageContainer.Mail.Temat + "'", PopupInfoType.Success);
                             }
                             else
                             {
                                 NavBDMaile.SetStatusAndError(mailMessageContainer.Mail.ID, MailStatus.Error, response.ErrorMessage);
 
-                                MainFormHolder.MainFormInterface.ShowPopupNotification("Wysyłanie emaila o temacie '" + mailMessageContainer.Mail.Temat + "' nieudane.", PopupInfoType.Error);
+                                MainFormHolder.MainFormInterface.ShowPopupNotification("Wysyłanie emaila o temacie '" + mailMessageContainer.Mail.Temat + "' nieudane.", PopupInfoType.Failed);
                             }
 
                             // Optional pause between messages; only values from 1 to 120 seconds
@@ -399,7 +399,7 @@ namespace Mail
                 // Each pass loads at most one page of messages with start status.
                 pageManager.PageSize = CCommonSettings.WysylkaMailaRozmiarPaczki;
 
-                var mailsPage = pageManager.GetEmailsWithStatus(MailStatus.Start);
+                var mailsPage = pageManager.GetEmailsWithStatus(MailStatus.Unsent);
                 foreach (DataRow mailRowData in mailsPage.Rows)
                 {
                     var mailId = DataGettingHelper.ToInt(mailRowData["ID"]);
