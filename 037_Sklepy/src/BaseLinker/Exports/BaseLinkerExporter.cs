@@ -2,7 +2,7 @@ using Dalbeno.BaseLinker.Client;
 using System;
 using System.Collections.Generic;
 using BaseClasses.Database;
-using BLCommon;
+using Sklepy.BaseLinker;
 using DatabaseLibraries.DatabaseObjectProvider.SklepBL;
 using System.Linq;
 using Sklepy.BaseLinker.Helpers;

@@ -15,7 +15,7 @@ using DatabaseLibraries.DatabaseObjectProvider.Towary;
 using DatabaseLibraries.Helpers;
 using Dalbeno.BaseLinker.Client;
 using Newtonsoft.Json;
-using SklepBaseLinker;
+using CommonClasses;
 using Sklepy.BaseLinker.Exports;
 using Sklepy.BaseLinker.Helpers;
 using Sklepy.BaseLinker.ProductMatching;

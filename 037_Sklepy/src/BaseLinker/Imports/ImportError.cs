@@ -1,4 +1,4 @@
-using CommonClasses.ULogger;
+using CommonClasses;
 using System;
 using System.Linq;
 

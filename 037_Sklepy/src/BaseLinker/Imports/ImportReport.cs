@@ -1,4 +1,4 @@
-using CommonClasses.ULogger;
+using CommonClasses;
 using System.Collections.Generic;
 
 namespace Sklepy.BaseLinker.Imports

@@ -1,6 +1,5 @@
 using BaseClasses.Database;
-using BaseLinker;
-using CommonBaseLinker.Imports;
+using Sklepy.BaseLinker.Imports;
 using Dalbeno.BaseLinker.Client;
 using Sklepy.BaseLinker;
 using Sklepy.BaseLinker.Exports;
