@@ -317,6 +317,25 @@ namespace BaseClasses.Helpers
             return completeSource.Task;
         }
 
+        /// <summary>
+        /// Starts the action on the thread pool (TaskScheduler.Default), whatever scheduler is current.
+        /// </summary>
+        public static Task StartNewOnDefaultScheduler(this TaskFactory factory, Action action,
+            CancellationToken? cancellationToken = null)
+        {
+            return factory.StartNew(action, cancellationToken ?? CancellationToken.None, TaskCreationOptions.None, TaskScheduler.Default);
+        }
+
+        /// <summary>
+        /// Completes when every task has finished; a fault of any of them faults the returned task.
+        /// </summary>
+        public static Task WhenAll(this TaskFactory factory, System.Collections.Generic.IEnumerable<Task> tasks,
+            CancellationToken? cancellationToken = null)
+        {
+            return factory.ContinueWhenAll(System.Linq.Enumerable.ToArray(tasks), Task.WaitAll, cancellationToken ?? CancellationToken.None,
+                TaskContinuationOptions.None, TaskScheduler.Default);
+        }
+
         #endregion
 
         #region Private methods

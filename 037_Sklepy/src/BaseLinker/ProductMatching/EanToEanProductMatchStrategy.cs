@@ -47,7 +47,7 @@ namespace Sklepy.BaseLinker.ProductMatching
         /// <inheritdoc />
         public BaseLinkerProductMatchResult MatchBaseLinkerOldStorageProduct(BaseLinkerOldStorageProductMatchOptions options)
         {
-            Warehouse warehouse = options.Warehouse;
+            IWarehouse warehouse = options.Warehouse;
             string storageId = options.StorageId;
             var material = options.Material;
 
@@ -87,8 +87,8 @@ namespace Sklepy.BaseLinker.ProductMatching
         /// <inheritdoc />
         public BaseLinkerProductMatchResult MatchBaseLinkerInventoryProduct(BaseLinkerInventoryProductMatchOptions options)
         {
-            ProductCatalog productCatalog = options.ProductCatalog;
-            string inventoryId = options.InventoryId;
+            IProductCatalog productCatalog = options.ProductCatalog;
+            int inventoryId = options.InventoryId;
             var material = options.Material;
 
             GetInventoryProductsListParameters parameters = new GetInventoryProductsListParameters
@@ -124,7 +124,7 @@ namespace Sklepy.BaseLinker.ProductMatching
         /// <inheritdoc />
         public BaseLinkerProductMatchResult MatchBaseLinkerExternalStorageProduct(BaseLinkerExternalStorageProductMatchOptions options)
         {
-            ExternalStorages externalStorages = options.ExternalStorages;
+            IExternalStorages externalStorages = options.ExternalStorages;
             string storageId = options.StorageId;
             var material = options.Material;
 

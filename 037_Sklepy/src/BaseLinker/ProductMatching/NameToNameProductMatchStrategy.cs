@@ -46,7 +46,7 @@ namespace Sklepy.BaseLinker.ProductMatching
         /// <inheritdoc />
         public BaseLinkerProductMatchResult MatchBaseLinkerOldStorageProduct(BaseLinkerOldStorageProductMatchOptions options)
         {
-            Warehouse warehouse = options.Warehouse;
+            IWarehouse warehouse = options.Warehouse;
             string storageId = options.StorageId;
             var material = options.Material;
 
@@ -85,8 +85,8 @@ namespace Sklepy.BaseLinker.ProductMatching
         /// <inheritdoc />
         public BaseLinkerProductMatchResult MatchBaseLinkerInventoryProduct(BaseLinkerInventoryProductMatchOptions options)
         {
-            ProductCatalog productCatalog = options.ProductCatalog;
-            string inventoryId = options.InventoryId;
+            IProductCatalog productCatalog = options.ProductCatalog;
+            int inventoryId = options.InventoryId;
             var material = options.Material;
 
             GetInventoryProductsListParameters parameters = new GetInventoryProductsListParameters
@@ -121,7 +121,7 @@ namespace Sklepy.BaseLinker.ProductMatching
         /// <inheritdoc />
         public BaseLinkerProductMatchResult MatchBaseLinkerExternalStorageProduct(BaseLinkerExternalStorageProductMatchOptions options)
         {
-            ExternalStorages externalStorages = options.ExternalStorages;
+            IExternalStorages externalStorages = options.ExternalStorages;
             string storageId = options.StorageId;
             var material = options.Material;
 

@@ -14,7 +14,7 @@ namespace Sklepy.BaseLinker.Throttling
 
         public static void SaveConnectionsPerMinute(int connectionsPerMinute)
         {
-            using (var registry = new VirtualRegistry(RegistryLocation.CurrentUser))
+            using (var registry = new VirtualRegistry(RegistryLocation.LocalUser))
             {
                 registry.SetInt("BL_ConnectionsPerMinute", connectionsPerMinute);
             }
@@ -22,7 +22,7 @@ namespace Sklepy.BaseLinker.Throttling
 
         public static int GetConnectionsPerMinute()
         {
-            using (var registry = new VirtualRegistry(RegistryLocation.CurrentUser))
+            using (var registry = new VirtualRegistry(RegistryLocation.LocalUser))
             {
                 // The limit is stored per Windows user and defaults to 100 per minute.
                 return registry.GetInt("BL_ConnectionsPerMinute", 100);
