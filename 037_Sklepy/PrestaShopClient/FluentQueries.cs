@@ -157,6 +157,9 @@ namespace Dalbeno.PrestaShop.Client.FluentQueries
 
         public Query<T> In<TValue>(params TValue[] values) => In((IEnumerable<TValue>)values);
 
+        /// <summary>A list's values, which the params form would otherwise take as one value.</summary>
+        public Query<T> In<TValue>(List<TValue> values) => In((IEnumerable<TValue>)values);
+
         /// <summary>Records whose field is none of the values.</summary>
         public Query<T> NotIn<TValue>(IEnumerable<TValue> values) => m_Query.AddFilter(m_Field, "![" + string.Join("|", values.Select(Format)) + "]");
 

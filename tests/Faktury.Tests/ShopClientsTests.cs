@@ -150,7 +150,7 @@ namespace Faktury.Tests
 			+ "<product_id xlink:href=\"http://shop/api/products/31\" xmlns:xlink=\"http://www.w3.org/1999/xlink\">31</product_id>"
 			+ "<product_attribute_id>0</product_attribute_id><product_quantity>3</product_quantity></order_row></order_rows></associations></order>";
 
-		private class Request
+		internal class Request
 		{
 			public string Method;
 			public string PathAndQuery;
@@ -159,7 +159,7 @@ namespace Faktury.Tests
 		}
 
 		/// <summary>Answers each request with the handler's status and body; a failed check inside the handler fails the test.</summary>
-		private sealed class Server : IDisposable
+		internal sealed class Server : IDisposable
 		{
 			private readonly HttpListener m_Listener = new HttpListener();
 			private readonly Task m_Loop;

@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using CommonClasses;
+using Dalbeno.BaseLinker.Client;
+using Dalbeno.PrestaShop.Client.ApiClient;
+using Sklepy.BaseLinker.Helpers;
+using Sklepy.PrestaShop.Imports;
+using Xunit;
+
+namespace Faktury.Tests
+{
+	/// <summary>037's own import steps: PrestaShop's customer context read from a small shop on 127.0.0.1, BaseLinker's order lines keyed to their storage.</summary>
+	public class ShopsTests
+	{
+		[Fact]
+		public void PrestaShopCustomersContextLoadsCustomersWithTheirLatestAddressAndCountry()
+		{
+			var paths = new List<string>();
+			using (var server = new ShopClientsTests.Server(request =>
+			{
+				paths.Add(request.PathAndQuery);
+				string body;
+				if (request.PathAndQuery.StartsWith("/api/customers?"))
+					body = "<customers><customer><id>5</id><email>jan@example.com</email></customer></customers>";
+				else if (request.PathAndQuery.StartsWith("/api/addresses?"))
+				{
+					Assert.True(Uri.UnescapeDataString(request.PathAndQuery).Contains("filter[id_customer]=[5]"), request.PathAndQuery);
+					body = "<addresses>"
+						+ "<address><id>1</id><id_customer>5</id_customer><id_country>14</id_country><date_add>2024-01-01 10:00:00</date_add><date_upd>2024-01-01 10:00:00</date_upd><city>Kraków</city></address>"
+						+ "<address><id>2</id><id_customer>5</id_customer><id_country>14</id_country><date_add>2024-01-01 10:00:00</date_add><date_upd>2024-03-01 10:00:00</date_upd><city>Gdańsk</city></address>"
+						+ "</addresses>";
+				}
+				else
+				{
+					Assert.True(Uri.UnescapeDataString(request.PathAndQuery).Contains("filter[id]=[14]"), request.PathAndQuery);
+					body = "<countries><country><id>14</id><iso_code>PL</iso_code></country></countries>";
+				}
+				return (200, "<?xml version=\"1.0\"?><prestashop>" + body + "</prestashop>");
+			}))
+			{
+				var client = new PrestaShopClient(new PrestaShopClientOptions { ApiUrl = server.Url, ApiKey = "KEY" });
+
+				var context = CustomersContext.Create(null, null, new List<int> { 5 }, client);
+
+				var customer = Assert.Single(context.Customers);
+				Assert.Equal("jan@example.com", customer.Email);
+				var address = context.GetLatestAddress(customer);
+				Assert.Equal(2, (int)address.Id);
+				Assert.Equal("PL", context.GetCountry(address).IsoCode);
+				Assert.Equal(3, paths.Count);
+			}
+		}
+
+		[Fact]
+		public void BaseLinkerOrderLinesAreKeyedToTheirStorage()
+		{
+			var catalogue = new GetOrders_Product { Storage = "db", StorageId = 0, ProductId = "55" };
+			var warehouse = new GetOrders_Product { Storage = "db", StorageId = 5, ProductId = "55", WarehouseId = 7 };
+			var inline = new GetOrders_Product { Storage = "db", ProductId = "0", WarehouseId = 7 };
+
+			Assert.Equal("bl_1", catalogue.CreateStorageIdOrWarehouseId(NewStorageMode.Disabled));
+			Assert.Equal("5:bl_7", warehouse.CreateStorageIdOrWarehouseId(NewStorageMode.VirtualWarehouse));
+			Assert.Equal("0", inline.CreateStorageIdOrWarehouseId(NewStorageMode.VirtualWarehouse));
+		}
+	}
+}
