@@ -575,7 +575,7 @@ namespace Sklepy.PrestaShop.Imports
                 return new ItemImportResult()
                 {
                     ImportedItemType = ImportedItemType.Towar,
-                    OperationType = isNewAssociation ? ImportOperationType.Insert : ImportOperationType.Update,
+                    OperationType = isNewAssociation ? ImportOperationType.Added : ImportOperationType.Updated,
                     DokumentId = material?.Id,
                     PrestaShopId = (int)combination.Id,
                     PrestaShopDateUpd = (DateTime)product.DateUpd,
@@ -589,7 +589,7 @@ namespace Sklepy.PrestaShop.Imports
                 {
                     ImportedItemType = ImportedItemType.Towar,
                     Exception = exception,
-                    OperationType = isNewAssociation ? ImportOperationType.Insert : ImportOperationType.Update,
+                    OperationType = isNewAssociation ? ImportOperationType.Added : ImportOperationType.Updated,
                     DokumentId = material?.Id,
                     PrestaShopId = (int)combination.Id,
                 };
@@ -765,7 +765,7 @@ namespace Sklepy.PrestaShop.Imports
                 return new ItemImportResult()
                 {
                     ImportedItemType = ImportedItemType.Towar,
-                    OperationType = isNewAssociation ? ImportOperationType.Insert : ImportOperationType.Update,
+                    OperationType = isNewAssociation ? ImportOperationType.Added : ImportOperationType.Updated,
                     DokumentId = material?.Id,
                     PrestaShopId = (int)product.Id,
                     PrestaShopDateUpd = (DateTime)product.DateUpd,
@@ -779,7 +779,7 @@ namespace Sklepy.PrestaShop.Imports
                 {
                     ImportedItemType = ImportedItemType.Towar,
                     Exception = exception,
-                    OperationType = isNewAssociation ? ImportOperationType.Insert : ImportOperationType.Update,
+                    OperationType = isNewAssociation ? ImportOperationType.Added : ImportOperationType.Updated,
                     DokumentId = material?.Id,
                     PrestaShopId = (int)product.Id,
                 };
@@ -849,7 +849,7 @@ namespace Sklepy.PrestaShop.Imports
                 return new ItemImportResult()
                 {
                     ImportedItemType = ImportedItemType.Kontrahent,
-                    OperationType = isNewMaterial ? ImportOperationType.Insert : ImportOperationType.Update,
+                    OperationType = isNewMaterial ? ImportOperationType.Added : ImportOperationType.Updated,
                     DokumentId = kontrahent?.Dokument.Id,
                     PrestaShopId = (int)customer.Id,
                     PrestaShopDateUpd = (DateTime)customer.DateUpd,
@@ -863,7 +863,7 @@ namespace Sklepy.PrestaShop.Imports
                 {
                     ImportedItemType = ImportedItemType.Kontrahent,
                     Exception = exception,
-                    OperationType = isNewMaterial ? ImportOperationType.Insert : ImportOperationType.Update,
+                    OperationType = isNewMaterial ? ImportOperationType.Added : ImportOperationType.Updated,
                     DokumentId = kontrahent?.Dokument.Id,
                     PrestaShopId = (int)customer.Id,
                 };
@@ -1018,7 +1018,7 @@ namespace Sklepy.PrestaShop.Imports
                 return new ItemImportResult()
                 {
                     ImportedItemType = ImportedItemType.ZamowieniePrestaShop,
-                    OperationType = isNewDocument ? ImportOperationType.Insert : ImportOperationType.Update,
+                    OperationType = isNewDocument ? ImportOperationType.Added : ImportOperationType.Updated,
                     DokumentId = zamowieniePs?.Dokument.ID,
                     PrestaShopId = (int)order.Id,
                     PrestaShopDateUpd = (DateTime)order.DateUpd,
@@ -1032,7 +1032,7 @@ namespace Sklepy.PrestaShop.Imports
                 {
                     ImportedItemType = ImportedItemType.ZamowieniePrestaShop,
                     Exception = exception,
-                    OperationType = isNewDocument ? ImportOperationType.Insert : ImportOperationType.Update,
+                    OperationType = isNewDocument ? ImportOperationType.Added : ImportOperationType.Updated,
                     DokumentId = zamowieniePs?.Dokument.ID,
                     PrestaShopId = (int)order.Id,
                 };
