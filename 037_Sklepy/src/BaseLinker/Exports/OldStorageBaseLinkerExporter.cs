@@ -114,7 +114,7 @@ namespace Sklepy.BaseLinker.Exports
                     {
                         // Match: product already exists in BaseLinker storage.
                         //
-                        var powiazanie = MaterialyHelper.AddAssociation(material, storageId, strategyResult.BaseLinkerProductId, parentId: null);
+                        var powiazanie = MaterialyHelper.AddAssociation(material, storageId, strategyResult.BaseLinkerProductId, baseLinkerVariantId: null);
 
                         // Keeps the in-memory lookup in step with the link just stored.
                         existingMaterialAssociations[material.Id].Add(powiazanie);
@@ -496,7 +496,7 @@ namespace Sklepy.BaseLinker.Exports
 
                 // Add association to bazaTowaryPowiazania
                 var productId = addProductResponse.ProductId;
-                MaterialyHelper.AddAssociation(material, storageId, productId, parentId: null);
+                MaterialyHelper.AddAssociation(material, storageId, productId, baseLinkerVariantId: null);
 
                 return new ItemExportResult();
             }

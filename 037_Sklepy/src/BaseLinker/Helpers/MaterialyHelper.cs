@@ -48,7 +48,7 @@ namespace Sklepy.BaseLinker.Helpers
         /// The row is saved, then read back by its new Guid, so the returned object carries the
         /// database-assigned values; the cache gets the object built before saving.
         /// </summary>
-        public static CPowiazanyMaterial AddAssociation(CMaterial material, string baseLinkerStorageId, string baseLinkerProductId, string baseLinkerVariantId)
+        public static CPowiazanyMaterial AddAssociation(CMaterial material, string baseLinkerStorageId, string baseLinkerProductId, string baseLinkerVariantId = null)
         {
             var newGuid = Guid.NewGuid();
 

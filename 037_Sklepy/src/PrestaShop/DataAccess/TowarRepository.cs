@@ -85,7 +85,7 @@ namespace Sklepy.PrestaShop.DataAccess
 			return MaterialsById.Values.FirstOrDefault(m => m.Format == symbol);
 		}
 
-		public CMaterial FindMaterialByPrestaShopId(int idProduct, int? idCombination)
+		public CMaterial FindMaterialByPrestaShopId(int idProduct, int? idCombination = null)
 		{
 			var powiazanieId = new PowiazanieId
 			{
@@ -149,7 +149,7 @@ namespace Sklepy.PrestaShop.DataAccess
 			return material;
 		}
 
-		public void AddAssociation(int idMaterialu, int idProduct, int? idCombination)
+		public void AddAssociation(int idMaterialu, int idProduct, int? idCombination = null)
 		{
 			using (var nav = new NavBDSklepPSPowiazaneMaterialy())
 			{
