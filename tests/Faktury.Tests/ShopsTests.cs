@@ -4,6 +4,8 @@ using CommonClasses;
 using Dalbeno.BaseLinker.Client;
 using Dalbeno.PrestaShop.Client.ApiClient;
 using Sklepy.BaseLinker.Helpers;
+using Sklepy.BaseLinker.Imports;
+using Sklepy.BaseLinker.Throttling;
 using Sklepy.PrestaShop.Imports;
 using Xunit;
 
@@ -48,6 +50,29 @@ namespace Faktury.Tests
 				Assert.Equal(2, (int)address.Id);
 				Assert.Equal("PL", context.GetCountry(address).IsoCode);
 				Assert.Equal(3, paths.Count);
+			}
+		}
+
+		[Fact]
+		public void BaseLinkerCallsWaitForTheirWindowAndABlockedTokenIsLocked()
+		{
+			var answers = new Queue<string>(new[] { "{\"status\":\"SUCCESS\",\"orders\":[]}", "{\"status\":\"SUCCESS\",\"orders\":[]}",
+				"{\"status\":\"ERROR\",\"error_code\":\"ERROR_BLOCKED_TOKEN\",\"error_message\":\"ERROR_BLOCKED_TOKEN: token blocked\"}" });
+			using (var server = new ShopClientsTests.Server(request => (200, answers.Dequeue())))
+			using (var semaphore = new TimeSpanSemaphore(2, TimeSpan.FromMilliseconds(500)))
+			{
+				var orders = new OrdersThrottlingDecorator(BaseLinkerClient.Orders(new BaseLinkerOptions { Uri = server.Url, Token = "t" }), semaphore);
+				var watch = System.Diagnostics.Stopwatch.StartNew();
+
+				orders.GetOrders(new GetOrdersParameters());
+				orders.GetOrders(new GetOrdersParameters());
+				Assert.False(BaseLinkerTokenState.IsLocked);
+				var third = orders.GetOrders(new GetOrdersParameters());
+
+				Assert.True(watch.ElapsedMilliseconds >= 450, watch.ElapsedMilliseconds + " ms");
+				Assert.Equal("ERROR", third.Status);
+				Assert.True(BaseLinkerTokenState.IsLocked);
+				BaseLinkerTokenState.Reset();
 			}
 		}
 
