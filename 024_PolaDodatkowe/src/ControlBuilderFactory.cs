@@ -73,7 +73,7 @@ namespace PolaDodatkowe
                             return new KontrahentReferenceBuilder(info, parentBuilder);
                         case CommonClasses.PolaDodatkowe.Enums.ReferenceTarget.Pracownik:
                             return new PracownikReferenceBuilder(info, parentBuilder);
-                        case CommonClasses.PolaDodatkowe.Enums.ReferenceTarget.Wydruk:
+                        case CommonClasses.PolaDodatkowe.Enums.ReferenceTarget.SzablonWydruku:
                             return new SzablonWydrukuReferenceBuilder(info, parentBuilder);
                         case CommonClasses.PolaDodatkowe.Enums.ReferenceTarget.Flaga:
                             return new FlagaReferenceBuilder(info, parentBuilder);

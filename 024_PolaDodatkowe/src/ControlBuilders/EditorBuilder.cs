@@ -98,7 +98,7 @@ namespace PolaDodatkowe.ControlBuilders
 
             // A checkbox with no stored value is shown unchecked; this does not write false back
             // until the user changes it.
-            if (m_EditorInfo.EditorType == EditorType.CheckBox)
+            if (m_EditorInfo.EditorType == EditorType.CheckEditor)
             {
                 if (customField.Value == null)
                 {
@@ -140,7 +140,7 @@ namespace PolaDodatkowe.ControlBuilders
         private int GetHeight()
         {
             int height = DEFAULT_HEIGHT;
-            if (m_EditorInfo.EditorType == EditorType.Memo)
+            if (m_EditorInfo.EditorType == EditorType.NotesEditor)
             {
                 height = MEMO_HEIGHT;
             }
@@ -183,7 +183,7 @@ namespace PolaDodatkowe.ControlBuilders
         {
             switch (controlInfo.EditorType)
             {
-                case EditorType.TextString:
+                case EditorType.TextEditor:
                     TextEdit text = new TextEdit
                     {
                         Size = new Size(TEXT_EDIT_WIDTH, DEFAULT_HEIGHT)
@@ -200,7 +200,7 @@ namespace PolaDodatkowe.ControlBuilders
                     text.Properties.MaxLength = 200;
 
                     return text;
-                case EditorType.TextNumInt:
+                case EditorType.IntegerEditor:
                     TextEdit textInt = new TextEdit()
                     {
                         Size = new Size(NUMBER_EDIT_WIDTH, DEFAULT_HEIGHT),
@@ -221,7 +221,7 @@ namespace PolaDodatkowe.ControlBuilders
                     textInt.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                     textInt.Properties.Appearance.Options.UseTextOptions = true;
                     return textInt;
-                case EditorType.TextNum2Dec:
+                case EditorType.DecimalEditor:
                     TextEdit textNum2 = new TextEdit()
                     {
                         Size = new Size(NUMBER_EDIT_WIDTH, DEFAULT_HEIGHT),
@@ -239,7 +239,7 @@ namespace PolaDodatkowe.ControlBuilders
                     textNum2.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                     textNum2.Properties.Appearance.Options.UseTextOptions = true;
                     return textNum2;
-                case EditorType.TextNum4Dec:
+                case EditorType.Decimal4ScaleEditor:
                     TextEdit textNum4 = new TextEdit()
                     {
                         Size = new Size(NUMBER_EDIT_WIDTH, DEFAULT_HEIGHT),
@@ -257,14 +257,14 @@ namespace PolaDodatkowe.ControlBuilders
                     textNum4.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                     textNum4.Properties.Appearance.Options.UseTextOptions = true;
                     return textNum4;
-                case EditorType.Date:
+                case EditorType.DateEditor:
                     DateEdit date = new DateEdit()
                     {
                         Size = new Size(DATE_EDIT_WIDTH, DEFAULT_HEIGHT),
                     };
 
                     return date;
-                case EditorType.DateTime:
+                case EditorType.DateTimeEditor:
                     DateEdit dateTime = new DateEdit();
                     // "g" is the culture's short date plus short time pattern, so the display
                     // follows the user's regional settings.
@@ -272,7 +272,7 @@ namespace PolaDodatkowe.ControlBuilders
                     dateTime.Properties.Mask.UseMaskAsDisplayFormat = true;
                     dateTime.Size = new Size(DATE_EDIT_WIDTH, DEFAULT_HEIGHT);
                     return dateTime;
-                case EditorType.Time:
+                case EditorType.TimeEditor:
                     TimeEdit time = new TimeEdit();
                     // Fixed date that every time value is moved onto, so only hour and minute
                     // carry meaning when values are compared or stored.
@@ -298,7 +298,7 @@ namespace PolaDodatkowe.ControlBuilders
                     };
 
                     return time;
-                case EditorType.CheckBox:
+                case EditorType.CheckEditor:
                     CheckEdit checkbox = new CheckEdit()
                     {
                         Text = string.Empty,
@@ -306,14 +306,14 @@ namespace PolaDodatkowe.ControlBuilders
                     };
 
                     return checkbox;
-                case EditorType.Combo:
+                case EditorType.ListEditor:
                     ImageComboBoxEdit combo = new ImageComboBoxEdit()
                     {
                         Size = new Size(TEXT_EDIT_WIDTH, DEFAULT_HEIGHT),
                     };
 
                     return combo;
-                case EditorType.Memo:
+                case EditorType.NotesEditor:
                     MemoEdit memo = new MemoEdit()
                     {
                         Size = new Size(TEXT_EDIT_WIDTH, MEMO_HEIGHT)

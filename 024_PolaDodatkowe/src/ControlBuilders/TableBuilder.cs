@@ -114,11 +114,11 @@ namespace PolaDodatkowe.ControlBuilders
                     UnboundType = GetUnboundType(columnInfo.EditorType)
                 };
 
-                if (columnInfo.EditorType == EditorType.InternalResource)
+                if (columnInfo.EditorType == EditorType.ListEditor)
                 {
                     BuildResourceColumnEditor(columnInfo, column);
                 }
-                else if (columnInfo.EditorType == EditorType.File)
+                else if (columnInfo.EditorType == EditorType.FileLinkEditor)
                 {
                     BuildFileLinkEditor(view, column);
                 }
@@ -220,7 +220,7 @@ namespace PolaDodatkowe.ControlBuilders
 
                         // Yes/no columns start as false so a new row never holds a null check box
                         // value.
-                        foreach (var checkBoxColumn in m_TableInfo.Columns.Where(x => x.EditorType == EditorType.YesNo))
+                        foreach (var checkBoxColumn in m_TableInfo.Columns.Where(x => x.EditorType == EditorType.CheckEditor))
                         {
                             newRow[checkBoxColumn.Name] = false;
                         }
@@ -535,17 +535,17 @@ namespace PolaDodatkowe.ControlBuilders
         {
             switch (editorType)
             {
-                case EditorType.Text:
+                case EditorType.TextEditor:
                     return UnboundColumnType.String;
-                case EditorType.Date:
+                case EditorType.DateEditor:
                     return UnboundColumnType.DateTime;
-                case EditorType.NumberWith2Decimals:
+                case EditorType.DecimalEditor:
                     return UnboundColumnType.Decimal;
-                case EditorType.NumberWith4Decimals:
+                case EditorType.Decimal4ScaleEditor:
                     return UnboundColumnType.Decimal;
-                case EditorType.Integer:
+                case EditorType.IntegerEditor:
                     return UnboundColumnType.Integer;
-                case EditorType.YesNo:
+                case EditorType.CheckEditor:
                     return UnboundColumnType.Boolean;
                 default:
                     return UnboundColumnType.Object;

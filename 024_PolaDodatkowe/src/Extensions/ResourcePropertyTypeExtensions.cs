@@ -11,22 +11,22 @@ namespace PolaDodatkowe.Extensions
         {
             switch (type)
             {
-                case ResourcePropertyType.Tekst:
+                case ResourcePropertyType.Text:
                     return "Tekst";
 
-                case ResourcePropertyType.LiczbaCalkowita:
+                case ResourcePropertyType.Integer:
                     return "Liczba całkowita";
 
-                case ResourcePropertyType.Liczba2Miejsca:
+                case ResourcePropertyType.Decimal2Scale:
                     return "Liczba (0.00)";
 
-                case ResourcePropertyType.Liczba4Miejsca:
+                case ResourcePropertyType.Decimal4Scale:
                     return "Liczba (0.0000)";
 
-                case ResourcePropertyType.Data:
+                case ResourcePropertyType.Date:
                     return "Data";
 
-                case ResourcePropertyType.WartoscLogiczna:
+                case ResourcePropertyType.Boolean:
                     return "Wartość logiczna";
             }
 

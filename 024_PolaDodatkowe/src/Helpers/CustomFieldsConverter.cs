@@ -186,7 +186,7 @@ namespace PolaDodatkowe.Helpers
             // properties through GetProperties.
             switch (reference.ReferenceTarget)
             {
-                case ReferenceTarget.Customer:
+                case ReferenceTarget.Kontrahent:
                     node.DataType = CustomFieldDataType.Customer;
                     node.StoredDataType = CustomFieldDataType.Customer;
                     node.Properties = new PolaDodatkowe.UserControls.Properties.FieldProperties
@@ -198,7 +198,7 @@ namespace PolaDodatkowe.Helpers
                     };
                     break;
 
-                case ReferenceTarget.Staff:
+                case ReferenceTarget.Pracownik:
                     node.DataType = CustomFieldDataType.Employee;
                     node.StoredDataType = CustomFieldDataType.Employee;
                     node.Properties = new PolaDodatkowe.UserControls.Properties.FieldProperties
@@ -214,7 +214,7 @@ namespace PolaDodatkowe.Helpers
                 // GetDefaultTemplateId translates the Guid through the cache. The result is null
                 // if no cached template matches. Import and export flags are not carried into
                 // PrintTemplateProperties.
-                case ReferenceTarget.PrintTemplate:
+                case ReferenceTarget.SzablonWydruku:
                     node.DataType = CustomFieldDataType.SzablonWydruku;
                     node.StoredDataType = CustomFieldDataType.SzablonWydruku;
                     node.Properties = new PolaDodatkowe.UserControls.Properties.PrintTemplateProperties
@@ -227,7 +227,7 @@ namespace PolaDodatkowe.Helpers
 
                 // A flag default is already stored as an Id, so it is copied through without a
                 // lookup.
-                case ReferenceTarget.Flag:
+                case ReferenceTarget.Flaga:
                     node.DataType = CustomFieldDataType.Flaga;
                     node.StoredDataType = CustomFieldDataType.Flaga;
                     node.Properties = new PolaDodatkowe.UserControls.Properties.FlagProperties
@@ -457,59 +457,59 @@ namespace PolaDodatkowe.Helpers
                 // ConvertToEditorType then maps that default back to String.
                 switch (column.EditorType)
                 {
-                    case EditorType.String:
+                    case EditorType.TextEditor:
                         columnNode.DataType = CustomFieldDataType.Text;
                         columnNode.StoredDataType = CustomFieldDataType.Text;
                         break;
 
-                    case EditorType.Date:
+                    case EditorType.DateEditor:
                         columnNode.DataType = CustomFieldDataType.Date;
                         columnNode.StoredDataType = CustomFieldDataType.Date;
                         break;
 
-                    case EditorType.DateTime:
+                    case EditorType.DateTimeEditor:
                         columnNode.DataType = CustomFieldDataType.DateTime;
                         columnNode.StoredDataType = CustomFieldDataType.DateTime;
                         break;
 
-                    case EditorType.Time:
+                    case EditorType.TimeEditor:
                         columnNode.DataType = CustomFieldDataType.Time;
                         columnNode.StoredDataType = CustomFieldDataType.Time;
                         break;
 
-                    case EditorType.Decimal:
+                    case EditorType.DecimalEditor:
                         columnNode.DataType = CustomFieldDataType.Decimal;
                         columnNode.StoredDataType = CustomFieldDataType.Decimal;
                         break;
 
-                    case EditorType.Decimal4Scale:
+                    case EditorType.Decimal4ScaleEditor:
                         columnNode.DataType = CustomFieldDataType.Decimal4Scale;
                         columnNode.StoredDataType = CustomFieldDataType.Decimal4Scale;
                         break;
 
-                    case EditorType.Int:
+                    case EditorType.IntegerEditor:
                         columnNode.DataType = CustomFieldDataType.Int;
                         columnNode.StoredDataType = CustomFieldDataType.Int;
                         break;
 
-                    case EditorType.Bool:
+                    case EditorType.CheckEditor:
                         columnNode.DataType = CustomFieldDataType.Bool;
                         columnNode.StoredDataType = CustomFieldDataType.Bool;
                         break;
 
                     // Only resource columns carry a definition Guid. Both the edited and the
                     // stored copy are set, as for resource fields.
-                    case EditorType.CustomResource:
+                    case EditorType.ListEditor:
                         columnNode.DataType = CustomFieldDataType.CustomResource;
                         columnNode.StoredDataType = CustomFieldDataType.CustomResource;
                         columnNode.ResourceDefinitionGuid = column.ResourceDefinitionGuid;
                         columnNode.StoredResourceDefinitionGuid = column.ResourceDefinitionGuid;
                         break;
-                    case EditorType.Notes:
+                    case EditorType.NotesEditor:
                         columnNode.DataType = CustomFieldDataType.Notes;
                         columnNode.StoredDataType = CustomFieldDataType.Notes;
                         break;
-                    case EditorType.LinkDoPliku:
+                    case EditorType.FileLinkEditor:
                         columnNode.DataType = CustomFieldDataType.LinkDoPliku;
                         columnNode.StoredDataType = CustomFieldDataType.LinkDoPliku;
                         break;
@@ -626,7 +626,7 @@ namespace PolaDodatkowe.Helpers
 
             switch (editor.EditorType)
             {
-                case EditorType.String:
+                case EditorType.TextEditor:
                     node.DataType = CustomFieldDataType.Text;
                     node.StoredDataType = CustomFieldDataType.Text;
                     node.Properties = new PolaDodatkowe.UserControls.Properties.TextFieldProperties
@@ -639,7 +639,7 @@ namespace PolaDodatkowe.Helpers
                     };
                     break;
 
-                case EditorType.Date:
+                case EditorType.DateEditor:
                     node.DataType = CustomFieldDataType.Date;
                     node.StoredDataType = CustomFieldDataType.Date;
                     node.Properties = new PolaDodatkowe.UserControls.Properties.FieldProperties
@@ -651,7 +651,7 @@ namespace PolaDodatkowe.Helpers
                     };
                     break;
 
-                case EditorType.DateTime:
+                case EditorType.DateTimeEditor:
                     node.DataType = CustomFieldDataType.DateTime;
                     node.StoredDataType = CustomFieldDataType.DateTime;
                     node.Properties = new PolaDodatkowe.UserControls.Properties.FieldProperties
@@ -663,7 +663,7 @@ namespace PolaDodatkowe.Helpers
                     };
                     break;
 
-                case EditorType.Time:
+                case EditorType.TimeEditor:
                     node.DataType = CustomFieldDataType.Time;
                     node.StoredDataType = CustomFieldDataType.Time;
                     node.Properties = new PolaDodatkowe.UserControls.Properties.FieldProperties
@@ -675,7 +675,7 @@ namespace PolaDodatkowe.Helpers
                     };
                     break;
 
-                case EditorType.Decimal:
+                case EditorType.DecimalEditor:
                     node.DataType = CustomFieldDataType.Decimal;
                     node.StoredDataType = CustomFieldDataType.Decimal;
                     node.Properties = new PolaDodatkowe.UserControls.Properties.FieldProperties
@@ -687,7 +687,7 @@ namespace PolaDodatkowe.Helpers
                     };
                     break;
 
-                case EditorType.Decimal4Scale:
+                case EditorType.Decimal4ScaleEditor:
                     node.DataType = CustomFieldDataType.Decimal4Scale;
                     node.StoredDataType = CustomFieldDataType.Decimal4Scale;
                     node.Properties = new PolaDodatkowe.UserControls.Properties.FieldProperties
@@ -699,7 +699,7 @@ namespace PolaDodatkowe.Helpers
                     };
                     break;
 
-                case EditorType.Int:
+                case EditorType.IntegerEditor:
                     node.DataType = CustomFieldDataType.Int;
                     node.StoredDataType = CustomFieldDataType.Int;
                     node.Properties = new PolaDodatkowe.UserControls.Properties.FieldProperties
@@ -711,7 +711,7 @@ namespace PolaDodatkowe.Helpers
                     };
                     break;
 
-                case EditorType.Bool:
+                case EditorType.CheckEditor:
                     node.DataType = CustomFieldDataType.Bool;
                     node.StoredDataType = CustomFieldDataType.Bool;
                     node.Properties = new PolaDodatkowe.UserControls.Properties.FieldProperties
@@ -723,7 +723,7 @@ namespace PolaDodatkowe.Helpers
                     };
                     break;
 
-                case EditorType.CustomResource:
+                case EditorType.ListEditor:
                     node.DataType = CustomFieldDataType.CustomResource;
                     node.StoredDataType = CustomFieldDataType.CustomResource;
                     node.Properties = new PolaDodatkowe.UserControls.Properties.FieldProperties
@@ -734,7 +734,7 @@ namespace PolaDodatkowe.Helpers
                         IsExportable = editor.ExportAction == ExportAction.Export,
                     };
                     break;
-                case EditorType.Notes:
+                case EditorType.NotesEditor:
                     node.DataType = CustomFieldDataType.Notes;
                     node.StoredDataType = CustomFieldDataType.Notes;
                     node.Properties = new PolaDodatkowe.UserControls.Properties.FieldProperties
@@ -761,29 +761,29 @@ namespace PolaDodatkowe.Helpers
             switch (dataType)
             {
                 case CustomFieldDataType.Text:
-                    return EditorType.String;
+                    return EditorType.TextEditor;
                 case CustomFieldDataType.Notes:
-                    return EditorType.Notes;
+                    return EditorType.NotesEditor;
                 case CustomFieldDataType.Date:
-                    return EditorType.Date;
+                    return EditorType.DateEditor;
                 case CustomFieldDataType.DateTime:
-                    return EditorType.DateTime;
+                    return EditorType.DateTimeEditor;
                 case CustomFieldDataType.Time:
-                    return EditorType.Time;
+                    return EditorType.TimeEditor;
                 case CustomFieldDataType.Decimal:
-                    return EditorType.Decimal;
+                    return EditorType.DecimalEditor;
                 case CustomFieldDataType.Decimal4Scale:
-                    return EditorType.Decimal4Scale;
+                    return EditorType.Decimal4ScaleEditor;
                 case CustomFieldDataType.Int:
-                    return EditorType.Int;
+                    return EditorType.IntegerEditor;
                 case CustomFieldDataType.Bool:
-                    return EditorType.Bool;
+                    return EditorType.CheckEditor;
                 case CustomFieldDataType.CustomResource:
-                    return EditorType.CustomResource;
+                    return EditorType.ListEditor;
                 case CustomFieldDataType.LinkDoPliku:
-                    return EditorType.LinkDoPliku;
+                    return EditorType.FileLinkEditor;
                 default:
-                    return EditorType.String;
+                    return EditorType.TextEditor;
             }
         }
 
@@ -903,7 +903,7 @@ namespace PolaDodatkowe.Helpers
                                     VisibleOnGrid = node.VisibleOnGrid,
                                     ImportAction = node.ImportAction,
                                     ExportAction = node.ExportAction,
-                                    ReferenceTarget = ReferenceTarget.Customer,
+                                    ReferenceTarget = ReferenceTarget.Kontrahent,
                                     Color = node.Color,
                                 };
 
@@ -920,7 +920,7 @@ namespace PolaDodatkowe.Helpers
                                     VisibleOnGrid = node.VisibleOnGrid,
                                     ImportAction = node.ImportAction,
                                     ExportAction = node.ExportAction,
-                                    ReferenceTarget = ReferenceTarget.Staff,
+                                    ReferenceTarget = ReferenceTarget.Pracownik,
                                     Color = node.Color,
                                 };
 
@@ -937,7 +937,7 @@ namespace PolaDodatkowe.Helpers
                                     VisibleOnGrid = node.VisibleOnGrid,
                                     ImportAction = node.ImportAction,
                                     ExportAction = node.ExportAction,
-                                    ReferenceTarget = ReferenceTarget.PrintTemplate,
+                                    ReferenceTarget = ReferenceTarget.SzablonWydruku,
                                     Color = node.Color,
                                     DefaultValue = CreateDefaultPrintTemplate(node),
                                 };
@@ -955,7 +955,7 @@ namespace PolaDodatkowe.Helpers
                                     VisibleOnGrid = node.VisibleOnGrid,
                                     ImportAction = node.ImportAction,
                                     ExportAction = node.ExportAction,
-                                    ReferenceTarget = ReferenceTarget.Flag,
+                                    ReferenceTarget = ReferenceTarget.Flaga,
                                     Color = node.Color,
                                     DefaultValue = CreateDefaultFlag(node),
                                 };

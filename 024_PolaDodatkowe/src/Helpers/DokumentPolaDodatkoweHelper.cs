@@ -74,10 +74,10 @@ namespace PolaDodatkowe.Helpers
                 // A field is imported only when it is visible on the target, marked SetField for
                 // import, present by path in the source definition, marked GetField for export,
                 // and of the same type there.
-                if (info.IsVisible && info.ImportAction == ImportAction.SetField && sourceInfo.ContainsKey(name))
+                if (info.IsVisible && info.ImportAction == ImportAction.Import && sourceInfo.ContainsKey(name))
                 {
                     IFieldControlInfo source = sourceInfo[name];
-                    if (source.ExportAction == ExportAction.GetField && source.Type == info.Type)
+                    if (source.ExportAction == ExportAction.Export && source.Type == info.Type)
                     {
                         // Matching is by path, but the stored value is looked up by the source
                         // field's Name, which may differ from the target's Name.

@@ -30,12 +30,12 @@ namespace PolaDodatkowe.Models
                 if (Properties is IImportExportProperties importExportProperties)
                 {
                     if (!importExportProperties.IsImportable)
-                        return ImportAction.Niedostepne;
+                        return ImportAction.Ignore;
 
-                    return ImportAction.Dostepne;
+                    return ImportAction.Import;
                 }
 
-                return ImportAction.Questionable;
+                return ImportAction.NotApplicable;
             }
         }
         /// <summary>
@@ -48,12 +48,12 @@ namespace PolaDodatkowe.Models
                 if (Properties is IImportExportProperties importExportProperties)
                 {
                     if (!importExportProperties.IsExportable)
-                        return ExportAction.Niedostepne;
+                        return ExportAction.Ignore;
 
-                    return ExportAction.Dostepne;
+                    return ExportAction.Export;
                 }
 
-                return ExportAction.Questionable;
+                return ExportAction.NotApplicable;
             }
         }
 

@@ -187,7 +187,7 @@ namespace PolaDodatkowe.ControlBuilders.References
                 reference = new CommonClasses.PolaDodatkowe.Reference
                 {
                     Id = defaultPrintTemplate?.Id,
-                    Target = CommonClasses.PolaDodatkowe.Enums.ReferenceTarget.Szablon,
+                    Target = CommonClasses.PolaDodatkowe.Enums.ReferenceTarget.SzablonWydruku,
                     Description = defaultPrintTemplate?.Nazwa
                 };
                 // Assigning here raises PropertyChanged before the handler below is attached, so
@@ -217,7 +217,7 @@ namespace PolaDodatkowe.ControlBuilders.References
                     customField.Value = new CommonClasses.PolaDodatkowe.Reference
                     {
                         Id = newId,
-                        Target = CommonClasses.PolaDodatkowe.Enums.ReferenceTarget.Szablon,
+                        Target = CommonClasses.PolaDodatkowe.Enums.ReferenceTarget.SzablonWydruku,
                         Description = editor.Text
                     };
                 }
