@@ -287,7 +287,7 @@ namespace PolaDodatkowe
                 // For text types an empty string counts as no data. For example, {"Opis": ""} is
                 // not a conflict for a Text property, but {"Ilosc": 0} is one for any other type,
                 // because only a null token counts as empty there.
-                if (property.Type == ResourcePropertyType.Text || property.Type == ResourcePropertyType.LongText)
+                if (property.Type == ResourcePropertyType.Text)
                 {
                     if(resourceProperties.Any(x => !string.IsNullOrEmpty(x.Value.ToObject<string>())))
                     {

@@ -190,6 +190,10 @@ namespace DevExpress.XtraEditors
         public ToolTipController ToolTipController { get; set; }
         public DefaultBoolean AllowGlyphSkinning { get; set; }
         public bool ShowFocus { get; set; } = true;
+        /// <summary>False hides the dotted focus rectangle.</summary>
+        public DefaultBoolean ShowFocusRectangle { get => showFocusRectangle; set => showFocusRectangle = value; }
+        DefaultBoolean showFocusRectangle = DefaultBoolean.Default;
+        protected override bool ShowFocusCues => showFocusRectangle != DefaultBoolean.False && base.ShowFocusCues;
     }
 
     /// <summary>A WinForms panel with the suite's border style and appearance.</summary>

@@ -5,6 +5,7 @@ using DatabaseLibraries;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using SchemaType = CommonClasses.PrintTemplate.SchemaType;
 using System.Linq;
 
 namespace PolaDodatkowe.Profile.RequestHandlers
