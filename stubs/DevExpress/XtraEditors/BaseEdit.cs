@@ -22,6 +22,7 @@ namespace DevExpress.XtraEditors
 
         public BaseEdit()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true); // the suite's editors take a Transparent BackColor
             SetProperties(CreateRepositoryItem());
             properties.OwnerEdit = this;
             Size = new Size(100, 20);
@@ -48,7 +49,8 @@ namespace DevExpress.XtraEditors
             if (inner != null)
             {
                 var a = properties.Appearance;
-                if (a.Options.UseBackColor && !a.BackColor.IsEmpty) inner.BackColor = a.BackColor;
+                // WinForms inner controls take no Transparent colour: they keep their own there
+                if (a.Options.UseBackColor && !a.BackColor.IsEmpty && a.BackColor.A == 255) inner.BackColor = a.BackColor;
                 if (a.Options.UseForeColor && !a.ForeColor.IsEmpty) inner.ForeColor = a.ForeColor;
                 if (a.Options.UseFont) inner.Font = a.Font;
             }
