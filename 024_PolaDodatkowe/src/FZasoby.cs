@@ -12,7 +12,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using CommonClasses.DodatkoweInformacje;
 using CommonClasses.Zasoby;
 using PolaDodatkowe.Forms;
 using Registry;

@@ -203,6 +203,8 @@ namespace DevExpress.Data
         private readonly DevExpress.XtraGrid.Views.Base.ColumnView view;
         internal CurrencyDataController(DevExpress.XtraGrid.Views.Base.ColumnView view) { this.view = view; }
         public int FindRowByRowValue(object value) => view.FindRow(value);
+        /// <summary>The row holding this object, after startRowHandle (-1: from the first row).</summary>
+        public int FindRowByRowValue(object value, int startRowHandle) { int h = view.FindRow(value); return h > startRowHandle ? h : DevExpress.XtraGrid.GridControl.InvalidRowHandle; }
         public int FindRowByValue(string fieldName, object value) => view.LocateByValue(fieldName, value);
         public object GetRow(int rowHandle) => view.GetRow(rowHandle);
         public int GetRowHandle(int listSourceRowIndex) => view.GetRowHandle(listSourceRowIndex);
