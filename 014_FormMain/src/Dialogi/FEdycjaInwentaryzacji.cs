@@ -324,7 +324,7 @@ namespace FormMain.Dialogi
 
                     // Logged after idInwentaryzacji holds the database id, so the creation entry
                     // refers to the saved header.
-                    AuditorHolder.Auditor.SaveHistory(this, HistoryOfChangesOperation.Creation);
+                    AuditorHolder.Auditor.SaveHistory(this, HistoryOfChangesOperation.Create);
                 }
                 else
                 {

@@ -167,7 +167,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider
         /// </summary>
         public static void WyslanoMailem(RodzajDokumentu rodzajDokumentu, int id)
         {
-            if (rodzajDokumentu == RodzajDokumentu.FVS)
+            if (rodzajDokumentu == RodzajDokumentu.FakturaSprzedazy)
             {
                 using (var db = new NavBDFakturySprzedazy(string.Empty))
                 {
@@ -176,21 +176,21 @@ namespace DatabaseLibraries.DatabaseObjectProvider
                     db.UstawPoleBitowe(id, "KF_Wyslano", true);
                 }
             }
-            else if (rodzajDokumentu == RodzajDokumentu.WDS)
+            else if (rodzajDokumentu == RodzajDokumentu.Rachunek)
             {
                 using (var db = new NavBDRachunki(string.Empty))
                 {
                     db.UstawPoleBitowe(id, "RH_Wyslano", true);
                 }
             }
-            else if (rodzajDokumentu == RodzajDokumentu.PFV)
+            else if (rodzajDokumentu == RodzajDokumentu.FakturaProforma)
             {
                 using (var db = new NavBDFakturyProforma())
                 {
                     db.UstawPoleBitowe(id, "KF_Wyslano", true);
                 }
             }
-            else if (rodzajDokumentu == RodzajDokumentu.ZAM)
+            else if (rodzajDokumentu == RodzajDokumentu.Zlecenie)
             {
                 using (var db = new NavBDZlecenia(true))
                 {

@@ -669,7 +669,7 @@ namespace FormMain.Tabs.Fakturowanie
                     }
 
                     // History is written after all related deletions have run.
-                    AuditorHolder.Auditor.SaveHistory(idfaktury, EntitiesGuid.FFakturyRR, HistoryOfChangesOperation.Deleted);
+                    AuditorHolder.Auditor.SaveHistory(idfaktury, EntitiesGuid.FFakturyRR, HistoryOfChangesOperation.Delete);
 
                     _newOrChangedInvoice = true;
 

@@ -1196,7 +1196,7 @@ namespace FormMain.Tabs.Fakturowanie
                         FormEditCommon.Helpers.DokumentyMagazynowe.Usun(RodzajDokumentu.FakturaZakupu, idfakturazakupunav, okno.UsunDokumentyMagazynowe);
 
                         // One audit entry per deleted invoice.
-                        AuditorHolder.Auditor.SaveHistory(idfakturazakupunav, AppliedModulesSync.FAKTURY_ZAKUPOWE, HistoryOfChangesOperation.DELETE);
+                        AuditorHolder.Auditor.SaveHistory(idfakturazakupunav, AppliedModulesSync.FAKTURY_ZAKUPOWE, HistoryOfChangesOperation.Delete);
                     }
 
                     // usuniecie dok magazynowych skutkuje ponizsza instrukcja

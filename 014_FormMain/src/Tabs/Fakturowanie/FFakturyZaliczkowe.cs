@@ -398,7 +398,7 @@ namespace FormMain.Tabs.Fakturowanie
                     // bdr is set so the next refresh reloads the data rather than just locating
                     // the removed row again.
                     this.bdr = true;
-                    BaseClasses.AuditorHolder.Auditor.SaveHistory(id, r.a(-1386768198), HistoryOfChangesOperation.Removal);
+                    BaseClasses.AuditorHolder.Auditor.SaveHistory(id, r.a(-1386768198), HistoryOfChangesOperation.Delete);
 
                     this.StartujTimer();
                 }

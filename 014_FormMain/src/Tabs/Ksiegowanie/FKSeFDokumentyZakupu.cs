@@ -164,7 +164,7 @@ namespace FormMain.Tabs.Ksiegowanie
                     navBDKSeFDokumentyZakupu.UsunDokument(id);
 
                     // History is recorded only after a confirmed delete, keyed by the removed id.
-                    AuditorHolder.Auditor.SaveHistory(id, KSeFDokmentyZakupu.IdOperacji, HistoryOfChangesOperation.Remove);
+                    AuditorHolder.Auditor.SaveHistory(id, KSeFDokmentyZakupu.IdOperacji, HistoryOfChangesOperation.Delete);
 
                     RunCommandRefresh();
                 }

@@ -99,7 +99,7 @@ namespace FormMain.Tabs.Magazyn
 						{
 							int idDocWZ = DataGettingHelper.ToInt(rowDocWZ["ID_MAG"]);
 							m_NavBDDokumentyWZ.UsunWZ(idDocWZ);
-                            BaseClasses.AuditorHolder.Auditor.SaveHistory(idDocWZ, Modules.DocumentsW, BaseClasses.Enums.HistoryOfChangesOperation.Del);
+                            BaseClasses.AuditorHolder.Auditor.SaveHistory(idDocWZ, Modules.DocumentsW, BaseClasses.Enums.HistoryOfChangesOperation.Delete);
 						}
 
 						// Stock is recalculated once after the loop, even when every document was

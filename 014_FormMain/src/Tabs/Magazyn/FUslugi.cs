@@ -218,7 +218,7 @@ namespace FormMain.Tabs.Magazyn
                         _db.Usun(iterId);
                         // Each deletion is logged against the product table type with a delete
                         // operation, right after its own removal.
-                        AuditorHolder.Auditor.SaveHistory(iterId, TableClassType.Produkt, HistoryOfChangesOperation.DELETE);
+                        AuditorHolder.Auditor.SaveHistory(iterId, TableClassType.Produkt, HistoryOfChangesOperation.Delete);
                     }
 
                     // The list is refreshed only after a confirmed deletion.

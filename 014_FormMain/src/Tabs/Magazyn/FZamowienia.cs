@@ -558,7 +558,7 @@ namespace FormMain.Tabs.Magazyn
                     using (var bd = new NavBDZlecenia(true))
                         bd.UsunPowiazanieZamowieniaTowaru(idZamowienia);
 
-                    AuditorHolder.Auditor.SaveHistory(idZamowienia, "Usunięcie zamówienia towarów", HistoryOfChangesOperation.DeleteObject);
+                    AuditorHolder.Auditor.SaveHistory(idZamowienia, "Usunięcie zamówienia towarów", HistoryOfChangesOperation.Delete);
 
                     btnOdswiez_LinkClicked();
                 }

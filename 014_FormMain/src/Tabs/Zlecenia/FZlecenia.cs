@@ -672,7 +672,7 @@ namespace FormMain.Tabs.Zlecenia
                     FormEditCommon.Helpers.DokumentyKasowe.Usun(RodzajDokumentu.Zlecenie, zamId, fUsuwanie.UsunDokumentyKasowe);
                     FormEditCommon.Helpers.DokumentyMagazynowe.Usun(RodzajDokumentu.Zlecenie, zamId, fUsuwanie.UsunDokumentyMagazynowe);
 
-                    AuditorHolder.Auditor.SaveHistory(zamId, r.a(-1386844818), HistoryOfChangesOperation.Usuniecie);
+                    AuditorHolder.Auditor.SaveHistory(zamId, r.a(-1386844818), HistoryOfChangesOperation.Delete);
 
                     // Stock levels are recalculated only when warehouse documents were removed,
                     // since only those change them.

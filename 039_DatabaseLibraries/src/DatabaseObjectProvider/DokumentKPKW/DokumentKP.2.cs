@@ -104,7 +104,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentKPKW
                 // Reload after saving so the audit entry reflects what was stored.
                 var dokument = DokumentKP.WczytajDokument(kp.Dokument.ID);
 
-                AuditorHolder.Auditor.SaveHistory(dokument, HistoryOfChangesOperation.Edit);
+                AuditorHolder.Auditor.SaveHistory(dokument, HistoryOfChangesOperation.Update);
 
                 return dokument;
             }
@@ -138,7 +138,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentKPKW
 
                 var dokument = DokumentKP.WczytajDokument(kp.Dokument.ID);
 
-                AuditorHolder.Auditor.SaveHistory(dokument, HistoryOfChangesOperation.Add);
+                AuditorHolder.Auditor.SaveHistory(dokument, HistoryOfChangesOperation.Create);
 
                 return dokument;
             }

@@ -88,7 +88,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentKPKW
                     nav.UpdateData();
                 }
                 kpNew = WczytajDokument(kp.Dokument.ID);
-                AuditorHolder.Auditor.SaveHistory(kpNew, HistoryOfChangesOperation.Modify);
+                AuditorHolder.Auditor.SaveHistory(kpNew, HistoryOfChangesOperation.Update);
             }
             else
             {

@@ -154,7 +154,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentKPKW
                 // copy, not from the argument.
                 result = WczytajDokument(kw.Dokument.ID);
 
-                AuditorHolder.Auditor.SaveHistory(result, HistoryOfChangesOperation.Edit);
+                AuditorHolder.Auditor.SaveHistory(result, HistoryOfChangesOperation.Update);
             }
             else
             {

@@ -89,7 +89,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentKPKW
                 // state with the employee and contractor filled in. Callers should use the
                 // returned instance, not the one they passed in.
                 doc = WczytajDokument(kw.Dokument.ID);
-                BaseClasses.AuditorHolder.Auditor.SaveHistory(doc, BaseClasses.Enums.HistoryOfChangesOperation.EDIT);
+                BaseClasses.AuditorHolder.Auditor.SaveHistory(doc, BaseClasses.Enums.HistoryOfChangesOperation.Update);
             }
             else
             {
@@ -105,7 +105,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentKPKW
                     pragma.UpdateData();
                 }
                 doc = WczytajDokument(kw.Dokument.ID);
-                BaseClasses.AuditorHolder.Auditor.SaveHistory(doc, BaseClasses.Enums.HistoryOfChangesOperation.NEW);
+                BaseClasses.AuditorHolder.Auditor.SaveHistory(doc, BaseClasses.Enums.HistoryOfChangesOperation.Create);
             }
             return doc;
         }

@@ -145,7 +145,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentMM
                 // Reading the document back first means the audit entry records the state as
                 // stored in the database.
                 dokument = WczytajDokument(mm.Dokument.Id.Value);
-                Auditor.SaveHistory(dokument, HistoryOfChangesOperation.Modified);
+                Auditor.SaveHistory(dokument, HistoryOfChangesOperation.Update);
 
             }
             else
@@ -190,7 +190,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentMM
                 }
 
                 dokument = WczytajDokument(newIdFromTable);
-                Auditor.SaveHistory(dokument, HistoryOfChangesOperation.Added);
+                Auditor.SaveHistory(dokument, HistoryOfChangesOperation.Create);
             }
 			return dokument;
 		}

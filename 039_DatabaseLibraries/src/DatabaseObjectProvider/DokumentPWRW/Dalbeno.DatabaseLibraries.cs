@@ -136,7 +136,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentPWRW {
                 // and the history entry see what was actually stored, including values set by the
                 // database.
                 var wynik = WczytajDokument(rw.Dokument.Id.Value);
-                BaseClasses.AuditorHolder.Auditor.SaveHistory(wynik, BaseClasses.Enums.HistoryOfChangesOperation.Edit);
+                BaseClasses.AuditorHolder.Auditor.SaveHistory(wynik, BaseClasses.Enums.HistoryOfChangesOperation.Update);
                 return wynik;
             } else {
                 // New document: the number set is drawn before the header is written, so
@@ -178,7 +178,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentPWRW {
                 DatabaseLibraries.DatabaseObjectProvider.Helpers.PolaDodatkoweHelper.ZapiszPolaDodatkowe(rw.PolaDodatkowe, Guid.Parse(rw.Dokument.Guid));
 
                 var wynik = WczytajDokument(idNowy);
-                BaseClasses.AuditorHolder.Auditor.SaveHistory(wynik, BaseClasses.Enums.HistoryOfChangesOperation.Insert);
+                BaseClasses.AuditorHolder.Auditor.SaveHistory(wynik, BaseClasses.Enums.HistoryOfChangesOperation.Create);
                 return wynik;
             }
         }
@@ -338,7 +338,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ {
                 // Rereading after saving gives the caller and the change history the stored state
                 // rather than the edited object.
                 var wynik = WczytajDokument(pz.Dokument.Id.Value);
-                BaseClasses.AuditorHolder.Auditor.SaveHistory(wynik, BaseClasses.Enums.HistoryOfChangesOperation.Edit);
+                BaseClasses.AuditorHolder.Auditor.SaveHistory(wynik, BaseClasses.Enums.HistoryOfChangesOperation.Update);
                 return wynik;
             } else {
                 int idNowy;
@@ -384,7 +384,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ {
                 DatabaseLibraries.DatabaseObjectProvider.Helpers.PolaDodatkoweHelper.ZapiszPolaDodatkowe(pz.PolaDodatkowe, Guid.Parse(pz.Dokument.Guid));
 
                 var wynik = WczytajDokument(idNowy);
-                BaseClasses.AuditorHolder.Auditor.SaveHistory(wynik, BaseClasses.Enums.HistoryOfChangesOperation.Insert);
+                BaseClasses.AuditorHolder.Auditor.SaveHistory(wynik, BaseClasses.Enums.HistoryOfChangesOperation.Create);
                 return wynik;
             }
         }

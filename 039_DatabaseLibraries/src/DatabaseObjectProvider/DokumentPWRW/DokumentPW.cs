@@ -170,7 +170,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentPWRW
                 PolaDodatkoweHelper.ZapiszPolaDodatkowe(pw.PolaDodatkowe, Guid.Parse(pw.Dokument.Guid));
 
                 dokument = WczytajDokument(pw.Dokument.Id.Value);
-                Auditor.SaveHistory(dokument, HistoryOfChangesOperation.Modified);
+                Auditor.SaveHistory(dokument, HistoryOfChangesOperation.Update);
             }
             else
             {
@@ -215,7 +215,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentPWRW
                 PolaDodatkoweHelper.ZapiszPolaDodatkowe(pw.PolaDodatkowe, Guid.Parse(pw.Dokument.Guid));
 
                 dokument = WczytajDokument(newIdFromTable);
-                Auditor.SaveHistory(dokument, HistoryOfChangesOperation.Added);
+                Auditor.SaveHistory(dokument, HistoryOfChangesOperation.Create);
             }
 			return dokument;
 		}

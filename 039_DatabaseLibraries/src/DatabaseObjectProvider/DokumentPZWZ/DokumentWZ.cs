@@ -148,7 +148,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ
                 // the caller and the audit history both get the stored values and recalculated
                 // totals.
                 var dokumentAfter = WczytajDokument(wz.Dokument.Id.Value);
-                AuditorHolder.Auditor.SaveHistory(dokumentAfter, HistoryOfChangesOperation.Modify);
+                AuditorHolder.Auditor.SaveHistory(dokumentAfter, HistoryOfChangesOperation.Update);
                 return dokumentAfter;
             }
             else
@@ -200,7 +200,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ
 
                 PoleDodatkoweHelper.ZapiszPolaDodatkowe(wz.PolaDodatkowe, Guid.Parse(wz.Dokument.Guid));
                 var dokumentAfter = WczytajDokument(idWz);
-                AuditorHolder.Auditor.SaveHistory(dokumentAfter, HistoryOfChangesOperation.Add);
+                AuditorHolder.Auditor.SaveHistory(dokumentAfter, HistoryOfChangesOperation.Create);
                 return dokumentAfter;
             }
         }

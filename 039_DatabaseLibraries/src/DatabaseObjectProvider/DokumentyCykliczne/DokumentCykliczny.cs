@@ -138,7 +138,7 @@ public class DokumentCykliczny : IAuditableDocument {
 			// stored rows and freshly recalculated totals.
 			var audytowanyDokument = WczytajDokument(dokument.Dokument.ID);
 
-			AuditorHolder.Auditor.SaveHistory(audytowanyDokument, BaseClasses.Enums.HistoryOfChangesOperation.Edit);
+			AuditorHolder.Auditor.SaveHistory(audytowanyDokument, BaseClasses.Enums.HistoryOfChangesOperation.Update);
 
 			return audytowanyDokument;
 		} else {

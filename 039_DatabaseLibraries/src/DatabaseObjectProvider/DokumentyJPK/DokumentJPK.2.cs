@@ -70,7 +70,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyJPK
             // The add is recorded in history only after UpdateData has saved the row.
             var savedItem = WczytajDokument(dokument.Dokument.ID);
             AuditorHolder.Auditor
-                    .SaveHistory(savedItem, HistoryOfChangesOperation.Add);
+                    .SaveHistory(savedItem, HistoryOfChangesOperation.Create);
             return savedItem;
         }
 

@@ -53,7 +53,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyJPK
                 // History is taken from a fresh reload rather than from the caller's object, so it
                 // records what was stored; callers should use the returned instance.
                 var obj = DokumentJPK.WczytajDokument(dokument.Dokument.ID);
-                AuditorHolder.Auditor.SaveHistory(obj, Enums.HistoryOfChangesOperation.Modyfikacja);
+                AuditorHolder.Auditor.SaveHistory(obj, Enums.HistoryOfChangesOperation.Update);
                 return obj;
             }
             else
@@ -69,7 +69,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyJPK
                     nav.UpdateData();
                 }
                 var obj = DokumentJPK.WczytajDokument(dokument.Dokument.ID);
-                AuditorHolder.Auditor.SaveHistory(obj, Enums.HistoryOfChangesOperation.Dodanie);
+                AuditorHolder.Auditor.SaveHistory(obj, Enums.HistoryOfChangesOperation.Create);
                 return obj;
             }
         }

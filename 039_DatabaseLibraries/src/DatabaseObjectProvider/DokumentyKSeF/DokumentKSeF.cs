@@ -60,7 +60,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
                 // entry show what the database holds.
                 DokumentKSeF wyn = WczytajDokument(dokument.Dokument.ID);
 
-                AuditorHolder.Auditor.SaveHistory(wyn, HistoryOfChangesOperation.Modification);
+                AuditorHolder.Auditor.SaveHistory(wyn, HistoryOfChangesOperation.Update);
 
                 return wyn;
             }
@@ -79,7 +79,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
             DokumentKSeF result = WczytajDokument(dokument.Dokument.ID);
 
             // The history entry is written only after the reload, so it records the stored ID.
-            AuditorHolder.Auditor.SaveHistory(result, HistoryOfChangesOperation.Addition);
+            AuditorHolder.Auditor.SaveHistory(result, HistoryOfChangesOperation.Create);
 
             return result;
         }

@@ -172,7 +172,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
                 // The result is reloaded from the database so the caller gets the stored state,
                 // and the audit entry records that state rather than the in-memory copy.
                 zwrotka = KSeFDokumentSprzedazy.WczytajDokument(dokument.Dokument.ID);
-                AuditorHolder.Auditor.SaveHistory(zwrotka, HistoryOfChangesOperation.Edit);
+                AuditorHolder.Auditor.SaveHistory(zwrotka, HistoryOfChangesOperation.Update);
                 return zwrotka;
             }
 
@@ -202,7 +202,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
             // Audit history is saved only after UpdateData succeeds; if the write throws, no Add
             // entry is recorded.
             zwrotka = KSeFDokumentSprzedazy.WczytajDokument(dokument.Dokument.ID);
-            AuditorHolder.Auditor.SaveHistory(zwrotka, HistoryOfChangesOperation.Add);
+            AuditorHolder.Auditor.SaveHistory(zwrotka, HistoryOfChangesOperation.Create);
             return zwrotka;
         }
 

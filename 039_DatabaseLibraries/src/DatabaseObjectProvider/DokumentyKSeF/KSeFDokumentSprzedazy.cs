@@ -143,7 +143,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
                 // Holds the record as stored after the write. History is saved from this reloaded
                 // copy, not from the caller's object.
                 KSeFDokumentSprzedazy dokumentPrzedEdycja = KSeFDokumentSprzedazy.WczytajDokument(dokument.Dokument.ID);
-                AuditorHolder.Auditor.SaveHistory(dokumentPrzedEdycja, HistoryOfChangesOperation.Modified);
+                AuditorHolder.Auditor.SaveHistory(dokumentPrzedEdycja, HistoryOfChangesOperation.Update);
                 return dokumentPrzedEdycja;
             }
             else
@@ -169,7 +169,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
                     NavDokumenty.UpdateData();
                 }
                 KSeFDokumentSprzedazy dokumentPoEdycji = KSeFDokumentSprzedazy.WczytajDokument(dokument.Dokument.ID);
-                AuditorHolder.Auditor.SaveHistory(dokumentPoEdycji, HistoryOfChangesOperation.Added);
+                AuditorHolder.Auditor.SaveHistory(dokumentPoEdycji, HistoryOfChangesOperation.Create);
                 return dokumentPoEdycji;
             }
         }

@@ -125,7 +125,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
                 }
 
                 zwrotka = KSeFDokumentZakupu.WczytajDokument(dokument.Dokument.ID);
-                AuditorHolder.Auditor.SaveHistory(zwrotka, HistoryOfChangesOperation.Edit);
+                AuditorHolder.Auditor.SaveHistory(zwrotka, HistoryOfChangesOperation.Update);
                 return zwrotka;
             }
 
@@ -145,7 +145,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
             // Reloaded after the write so the returned object and audit entry reflect what was
             // stored.
             zwrotka = KSeFDokumentZakupu.WczytajDokument(dokument.Dokument.ID);
-            AuditorHolder.Auditor.SaveHistory(zwrotka, HistoryOfChangesOperation.Add);
+            AuditorHolder.Auditor.SaveHistory(zwrotka, HistoryOfChangesOperation.Create);
             return zwrotka;
         }
 

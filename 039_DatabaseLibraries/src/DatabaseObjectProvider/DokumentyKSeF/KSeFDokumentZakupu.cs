@@ -98,7 +98,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
                 // Holds the record as stored after the write, and history is saved from this
                 // reload.
                 KSeFDokumentZakupu dokumentPrzedEdycja = KSeFDokumentZakupu.WczytajDokument(dokument.Dokument.ID);
-                AuditorHolder.Auditor.SaveHistory(dokumentPrzedEdycja, HistoryOfChangesOperation.Modified);
+                AuditorHolder.Auditor.SaveHistory(dokumentPrzedEdycja, HistoryOfChangesOperation.Update);
                 return dokumentPrzedEdycja;
             }
             else
@@ -115,7 +115,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
                     NavDokumenty.UpdateData();
                 }
                 KSeFDokumentZakupu dokumentPoEdycji = KSeFDokumentZakupu.WczytajDokument(dokument.Dokument.ID);
-                AuditorHolder.Auditor.SaveHistory(dokumentPoEdycji, HistoryOfChangesOperation.Added);
+                AuditorHolder.Auditor.SaveHistory(dokumentPoEdycji, HistoryOfChangesOperation.Create);
                 return dokumentPoEdycji;
             }
         }

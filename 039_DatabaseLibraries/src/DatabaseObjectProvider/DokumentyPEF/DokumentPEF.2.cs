@@ -68,7 +68,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyPEF
                     dbDokumentyPEF.UpdateData();
                 }
                 zwrotka = DokumentPEF.WczytajDokument(dokument.Dokument.ID);
-                AuditorHolder.Auditor.SaveHistory(zwrotka, HistoryOfChangesOperation.Edit);
+                AuditorHolder.Auditor.SaveHistory(zwrotka, HistoryOfChangesOperation.Update);
                 return zwrotka;
             }
 
@@ -93,7 +93,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyPEF
             // Reloaded after the write so the returned object and the Add audit entry show the
             // stored state, including the assigned version.
             zwrotka = DokumentPEF.WczytajDokument(dokument.Dokument.ID);
-            AuditorHolder.Auditor.SaveHistory(zwrotka, HistoryOfChangesOperation.Add);
+            AuditorHolder.Auditor.SaveHistory(zwrotka, HistoryOfChangesOperation.Create);
             return zwrotka;
         }
 

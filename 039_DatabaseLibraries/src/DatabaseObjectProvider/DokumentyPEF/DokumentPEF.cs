@@ -53,7 +53,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyPEF
                 // Holds the record as stored after the write, and history is saved from this
                 // reload.
                 DokumentPEF dokumentPrzedEdycja = DokumentPEF.WczytajDokument(dokument.Dokument.ID);
-                AuditorHolder.Auditor.SaveHistory(dokumentPrzedEdycja, HistoryOfChangesOperation.Modified);
+                AuditorHolder.Auditor.SaveHistory(dokumentPrzedEdycja, HistoryOfChangesOperation.Update);
                 return dokumentPrzedEdycja;
             }
             else
@@ -71,7 +71,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyPEF
                     NavDokumenty.UpdateData();
                 }
                 DokumentPEF dokumentPoEdycji = DokumentPEF.WczytajDokument(dokument.Dokument.ID);
-                AuditorHolder.Auditor.SaveHistory(dokumentPoEdycji, HistoryOfChangesOperation.Added);
+                AuditorHolder.Auditor.SaveHistory(dokumentPoEdycji, HistoryOfChangesOperation.Create);
                 return dokumentPoEdycji;
             }
         }

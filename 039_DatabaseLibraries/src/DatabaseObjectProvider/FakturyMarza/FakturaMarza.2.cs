@@ -119,7 +119,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyMarza
                 // Reloaded from the database so the audit entry records what was stored, not the
                 // in-memory object.
                 historiaDocelowa = WczytajFakture(faktura.Dokument.ID);
-                BaseClasses.AuditorHolder.Auditor.SaveHistory(historiaDocelowa, HistoryOfChangesOperation.EDIT);
+                BaseClasses.AuditorHolder.Auditor.SaveHistory(historiaDocelowa, HistoryOfChangesOperation.Update);
             }
             else
             {
@@ -155,7 +155,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyMarza
                     dbManagerPozycje.UpdateData();
                 }
                 historiaDocelowa = WczytajFakture(faktura.Dokument.ID);
-                BaseClasses.AuditorHolder.Auditor.SaveHistory(historiaDocelowa, HistoryOfChangesOperation.ADD);
+                BaseClasses.AuditorHolder.Auditor.SaveHistory(historiaDocelowa, HistoryOfChangesOperation.Create);
             }
 
             return historiaDocelowa;

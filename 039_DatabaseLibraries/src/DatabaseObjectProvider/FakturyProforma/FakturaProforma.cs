@@ -237,7 +237,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyProforma
 				PolaDodatkoweHelper.ZapiszPolaDodatkowe(faktura.PolaDodatkowe, faktura.Dokument.Guid);
 
 				var zapisanaFaktura = WczytajFakture(faktura.Dokument.ID);
-				AuditorHolder.Auditor.SaveHistory(zapisanaFaktura, HistoryOfChangesOperation.Add);
+				AuditorHolder.Auditor.SaveHistory(zapisanaFaktura, HistoryOfChangesOperation.Create);
 
 				return zapisanaFaktura;
 			}

@@ -115,7 +115,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyRR
                 // line IDs.
                 savedFaktura = WczytajFakture(faktura.Dokument.ID);
 
-                AuditorHolder.Auditor.SaveHistory(savedFaktura, HistoryOfChangesOperation.Edit);
+                AuditorHolder.Auditor.SaveHistory(savedFaktura, HistoryOfChangesOperation.Update);
                 return savedFaktura;
             }
             else
@@ -154,7 +154,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyRR
 
                 savedFaktura = WczytajFakture(faktura.Dokument.ID);
 
-                AuditorHolder.Auditor.SaveHistory(savedFaktura, HistoryOfChangesOperation.Add);
+                AuditorHolder.Auditor.SaveHistory(savedFaktura, HistoryOfChangesOperation.Create);
                 return savedFaktura;
             }
         }

@@ -182,7 +182,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy
 
                 nowyBackupFaktury = WczytajFakture(faktura.Dokument.ID);
 
-                AuditorHolder.Auditor.SaveHistory(nowyBackupFaktury, Enums.HistoryOfChangesOperation.Edit);
+                AuditorHolder.Auditor.SaveHistory(nowyBackupFaktury, Enums.HistoryOfChangesOperation.Update);
             }
             else
             {
@@ -227,7 +227,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy
                 
                 nowyBackupFaktury = WczytajFakture(faktura.Dokument.ID);
                 
-                AuditorHolder.Auditor.SaveHistory(nowyBackupFaktury, Enums.HistoryOfChangesOperation.New);
+                AuditorHolder.Auditor.SaveHistory(nowyBackupFaktury, Enums.HistoryOfChangesOperation.Create);
             }
 
             return nowyBackupFaktury;

@@ -159,7 +159,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZakupu
 
 			PolaDodatkoweHelper.ZapiszPolaDodatkowe(faktura.PolaDodatkowe, faktura.Dokument.Guid);
 		    var wczytana2 = WczytajFakture(faktura.Dokument.ID);
-		    AuditorHolder.Auditor.SaveHistory(wczytana2, HistoryOfChangesOperation.Insert);
+		    AuditorHolder.Auditor.SaveHistory(wczytana2, HistoryOfChangesOperation.Create);
             return wczytana2;
 		}
 

@@ -170,7 +170,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
                 // The order is read back from the database, so the caller gets stored values and
                 // not the object it passed in. The history is saved from that reloaded copy.
                 zwracanyWynik = Zamowienie.DajZamowienie(zamowienie.ID);
-                BaseClasses.AuditorHolder.Auditor.SaveHistory(zwracanyWynik, BaseClasses.Enums.HistoryOfChangesOperation.Edit);
+                BaseClasses.AuditorHolder.Auditor.SaveHistory(zwracanyWynik, BaseClasses.Enums.HistoryOfChangesOperation.Update);
             }
             else  // nowe zamówienie
             {
@@ -202,7 +202,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
                     nawPoz.UpdateData();
                 }
                 zwracanyWynik = Zamowienie.DajZamowienie(zamowienie.ID);
-                BaseClasses.AuditorHolder.Auditor.SaveHistory(zwracanyWynik, BaseClasses.Enums.HistoryOfChangesOperation.New);
+                BaseClasses.AuditorHolder.Auditor.SaveHistory(zwracanyWynik, BaseClasses.Enums.HistoryOfChangesOperation.Create);
             }
 
             return zwracanyWynik;

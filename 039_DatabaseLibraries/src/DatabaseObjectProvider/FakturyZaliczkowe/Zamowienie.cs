@@ -127,7 +127,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
 				}
 				// Reloaded so the audit entry and the caller see what was actually stored.
 				poZapisieZamowienie = DajZamowienie(zamowienie.ID);
-				AuditorHolder.Auditor.SaveHistory(poZapisieZamowienie, HistoryOfChangesOperation.Edit);
+				AuditorHolder.Auditor.SaveHistory(poZapisieZamowienie, HistoryOfChangesOperation.Update);
 			}
 			else
 			{
@@ -152,7 +152,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
 
 				poZapisieZamowienie = DajZamowienie(zamowienie.ID);
 
-				AuditorHolder.Auditor.SaveHistory(poZapisieZamowienie, HistoryOfChangesOperation.New);
+				AuditorHolder.Auditor.SaveHistory(poZapisieZamowienie, HistoryOfChangesOperation.Create);
 			}
 			return poZapisieZamowienie;
 		}

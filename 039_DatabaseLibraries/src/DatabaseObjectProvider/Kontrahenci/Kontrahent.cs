@@ -165,7 +165,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Kontrahenci
                 // here leaves the counterparty row already written.
                 PolaDodatkoweHelper.ZapiszPolaDodatkowe(kontrahent.PolaDodatkowe, kontrahent.Dokument.Guid);
 
-                AuditorHolder.Auditor.SaveHistory(kontrahent, HistoryOfChangesOperation.Edit);
+                AuditorHolder.Auditor.SaveHistory(kontrahent, HistoryOfChangesOperation.Update);
 
                 // Reloading returns values as stored in the database, including any set there,
                 // rather than the caller's object.
@@ -192,7 +192,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Kontrahenci
 
             // History for an add is taken from the reloaded object so the audit entry carries the
             // database-assigned id.
-            AuditorHolder.Auditor.SaveHistory(kontrahent1, HistoryOfChangesOperation.Add);
+            AuditorHolder.Auditor.SaveHistory(kontrahent1, HistoryOfChangesOperation.Create);
 
             return kontrahent1;
         }

@@ -332,7 +332,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
                 // The saved state is reloaded so the audit history records what is actually in the
                 // database, including generated numbers and ids.
                 wczytanaKorekta = WczytajKorekte(korektaSprzedazy.Dokument.ID);
-                AuditorHolder.Auditor.SaveHistory(wczytanaKorekta, HistoryOfChangesOperation.UpdateData);
+                AuditorHolder.Auditor.SaveHistory(wczytanaKorekta, HistoryOfChangesOperation.Update);
             }
             else
             {
@@ -380,7 +380,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
                 UstawZaliczkeDoKorekty(korektaSprzedazy);
                 UstawKoncowaDoKorekty(korektaSprzedazy);
                 wczytanaKorekta = WczytajKorekte(korektaSprzedazy.Dokument.ID);
-                AuditorHolder.Auditor.SaveHistory(wczytanaKorekta, HistoryOfChangesOperation.InsertData);
+                AuditorHolder.Auditor.SaveHistory(wczytanaKorekta, HistoryOfChangesOperation.Create);
             }
             return wczytanaKorekta;
         }

@@ -230,7 +230,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
                 PolaDodatkoweHelper.ZapiszPolaDodatkowe(nota.PolaDodatkowe, nota.Dokument.Guid);
 
                 result = NotaOdsetkowa.WczytajNote(nota.Dokument.ID);
-                AuditorHolder.Auditor.SaveHistory(result, HistoryOfChangesOperation.Add);
+                AuditorHolder.Auditor.SaveHistory(result, HistoryOfChangesOperation.Create);
             }
             return result;
         }

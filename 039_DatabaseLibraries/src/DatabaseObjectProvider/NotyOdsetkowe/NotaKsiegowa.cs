@@ -132,7 +132,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
                 // not the object passed in.
                 result = WczytajNote(nota.Dokument.ID);
 
-                AuditorHolder.Auditor.SaveHistory(result, BaseClasses.Enums.HistoryOfChangesOperation.Modyfikacja);
+                AuditorHolder.Auditor.SaveHistory(result, BaseClasses.Enums.HistoryOfChangesOperation.Update);
             }
             else
             {
@@ -175,7 +175,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
 
                 result = WczytajNote(nota.Dokument.ID);
 
-                AuditorHolder.Auditor.SaveHistory(result, BaseClasses.Enums.HistoryOfChangesOperation.Utworzenie);
+                AuditorHolder.Auditor.SaveHistory(result, BaseClasses.Enums.HistoryOfChangesOperation.Create);
             }
 
             return result;

@@ -198,7 +198,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Paragony
                 // The receipt is read back from the database so that the history entry and the
                 // returned object show what was actually stored.
                 wczytanyParagon = WczytajParagon(paragon.Dokument.ID);
-                BaseClasses.AuditorHolder.Auditor.SaveHistory(wczytanyParagon, HistoryOfChangesOperation.UpdateOperation);
+                BaseClasses.AuditorHolder.Auditor.SaveHistory(wczytanyParagon, HistoryOfChangesOperation.Update);
             }
             else
             {
@@ -245,7 +245,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Paragony
                 // must come after the header insert.
                 PolaDodatkoweHelper.ZapiszPolaDodatkowe(paragon.PolaDodatkowe,paragon.Dokument.Guid);
                 wczytanyParagon = WczytajParagon(paragon.Dokument.ID);
-                BaseClasses.AuditorHolder.Auditor.SaveHistory(wczytanyParagon, HistoryOfChangesOperation.InsertOperation);
+                BaseClasses.AuditorHolder.Auditor.SaveHistory(wczytanyParagon, HistoryOfChangesOperation.Create);
             }
 
             return wczytanyParagon;

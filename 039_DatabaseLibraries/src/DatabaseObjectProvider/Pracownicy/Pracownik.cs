@@ -93,7 +93,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Pracownicy
                 // Guid, and before the history entry, so the audit sees the saved state.
                 PolaDodatkoweHelper.ZapiszPolaDodatkowe(pracownik.PolaDodatkowe, pracownik.Dokument.Guid);
                 
-                AuditorHolder.Auditor.SaveHistory(pracownik, HistoryOfChangesOperation.Edit);
+                AuditorHolder.Auditor.SaveHistory(pracownik, HistoryOfChangesOperation.Update);
                 
                 // Reloads the employee so the caller gets the state as stored, including values
                 // set by the database. The photo is loaded, because the optional argument defaults
@@ -124,7 +124,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Pracownicy
             PolaDodatkoweHelper.ZapiszPolaDodatkowe(zmienionyPracownik.PolaDodatkowe, zmienionyPracownik.Dokument.Guid);
             
             // Wyślij do Auditora historię zapisu
-            AuditorHolder.Auditor.SaveHistory(zmienionyPracownik, HistoryOfChangesOperation.Add);
+            AuditorHolder.Auditor.SaveHistory(zmienionyPracownik, HistoryOfChangesOperation.Create);
 
             return zmienionyPracownik;
         }

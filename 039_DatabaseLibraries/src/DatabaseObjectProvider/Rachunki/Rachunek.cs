@@ -114,7 +114,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rachunki
                 PolaDodatkoweHelper.ZapiszPolaDodatkowe(rachunek.PolaDodatkowe, rachunek.Dokument.Guid);
                 zapisanyRachunek = Rachunek.WczytajRachunek(rachunek.Dokument.ID);
 
-                AuditorHolder.Auditor.SaveHistory(zapisanyRachunek, HistoryOfChangesOperation.Edycja);
+                AuditorHolder.Auditor.SaveHistory(zapisanyRachunek, HistoryOfChangesOperation.Update);
             }
             else
             {
@@ -156,7 +156,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rachunki
 
                 zapisanyRachunek = Rachunek.WczytajRachunek(rachunek.Dokument.ID);
 
-                AuditorHolder.Auditor.SaveHistory(zapisanyRachunek, HistoryOfChangesOperation.Nowy);
+                AuditorHolder.Auditor.SaveHistory(zapisanyRachunek, HistoryOfChangesOperation.Create);
             }
             return zapisanyRachunek;
         }

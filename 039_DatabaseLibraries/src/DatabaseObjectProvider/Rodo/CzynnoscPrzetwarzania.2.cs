@@ -128,7 +128,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rodo
                 // The new record is read back by Guid, because the Id given by the database is not
                 // set on the passed object.
                 var czynnoscAfter = WczytajCzynnosc(czynnosc.Dokument.Guid);
-                AuditorHolder.Auditor.SaveHistory(czynnoscAfter, HistoryOfChangesOperation.Insert);
+                AuditorHolder.Auditor.SaveHistory(czynnoscAfter, HistoryOfChangesOperation.Create);
 
                 return czynnoscAfter;
             }

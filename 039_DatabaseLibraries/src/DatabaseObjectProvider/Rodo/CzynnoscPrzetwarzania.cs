@@ -113,7 +113,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rodo
                 // Reloaded from the database so that both the audit snapshot and the returned
                 // object show the stored state, not the caller's copy.
                 var changedczynnosc = WczytajCzynnosc(czynnosc.Dokument.Guid);
-                AuditorHolder.Auditor.SaveHistory(changedczynnosc, HistoryOfChangesOperation.Modify);
+                AuditorHolder.Auditor.SaveHistory(changedczynnosc, HistoryOfChangesOperation.Update);
                 return changedczynnosc;
             }
             else

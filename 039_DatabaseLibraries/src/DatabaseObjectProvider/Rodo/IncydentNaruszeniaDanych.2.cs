@@ -153,7 +153,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rodo
                 // and the Guid is what the caller already had.
                 IncydentNaruszeniaDanych dokument = IncydentNaruszeniaDanych.WczytajIncydent( incydent.Dokument.Guid );
 
-                AuditorHolder.Auditor.SaveHistory( dokument, HistoryOfChangesOperation.Add );
+                AuditorHolder.Auditor.SaveHistory( dokument, HistoryOfChangesOperation.Create );
 
                 return dokument;
             }

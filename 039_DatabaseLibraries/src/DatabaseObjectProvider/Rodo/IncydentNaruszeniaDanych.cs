@@ -114,7 +114,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rodo
                     bdRodoIncydenty.UpdateData();
                 }
                 var document = WczytajIncydent(incydent.Dokument.Guid);
-                AuditorHolder.Auditor.SaveHistory(document, HistoryOfChangesOperation.Insert);
+                AuditorHolder.Auditor.SaveHistory(document, HistoryOfChangesOperation.Create);
                 return document;
             }
         }

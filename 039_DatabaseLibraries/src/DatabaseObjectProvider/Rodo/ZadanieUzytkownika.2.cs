@@ -121,7 +121,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rodo
                 // The task is found again by Guid, so the document must carry a Guid before
                 // saving; the parameterless constructor does not set one.
                 ZadanieUzytkownika z = ZadanieUzytkownika.WczytajZadanie( zadanie.Dokument.Guid );
-                AuditorHolder.Auditor.SaveHistory( z, HistoryOfChangesOperation.Add );
+                AuditorHolder.Auditor.SaveHistory( z, HistoryOfChangesOperation.Create );
 
                 return z;
             }

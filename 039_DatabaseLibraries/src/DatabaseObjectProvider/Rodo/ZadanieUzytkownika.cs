@@ -103,7 +103,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rodo
                     bdRodoZadania.UpdateData();
                 }
                 var document = WczytajZadanie(zadanie.Dokument.Guid);
-                AuditorHolder.Auditor.SaveHistory(document, HistoryOfChangesOperation.Insert);
+                AuditorHolder.Auditor.SaveHistory(document, HistoryOfChangesOperation.Create);
                 return document;
             }
         }

@@ -181,7 +181,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.SchedulerEvents
 				// A new event is reloaded by Guid because its database ID is not known here yet.
 				zapisanyScheduler = WczytajEvent( schedulerEvent.Dokument.Guid );
 
-				AuditorHolder.Auditor.SaveHistory( zapisanyScheduler, HistoryOfChangesOperation.Add );
+				AuditorHolder.Auditor.SaveHistory( zapisanyScheduler, HistoryOfChangesOperation.Create );
 			}
 
 			// Touching this key after both insert and update lets readers of it notice a changed

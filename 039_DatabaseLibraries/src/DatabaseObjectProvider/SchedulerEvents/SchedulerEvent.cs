@@ -136,7 +136,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.SchedulerEvents
                     bdSchedulerEvents.UpdateData();
                 }
                 doc = WczytajEvent(schedulerEvent.Dokument.Guid);
-                AuditorHolder.Auditor.SaveHistory(doc, HistoryOfChangesOperation.Insert);
+                AuditorHolder.Auditor.SaveHistory(doc, HistoryOfChangesOperation.Create);
             }
             // Uses the IDs of the document passed in, not of the reloaded copy.
             StateHolderHelper.SetTimeStampFor($"{schedulerEvent.Dokument.ID_Podmiotu}-{schedulerEvent.Dokument.ID_Uzytkownika}");

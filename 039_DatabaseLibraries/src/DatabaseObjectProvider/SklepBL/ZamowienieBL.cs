@@ -155,7 +155,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.SklepBL
                     pozycje.UpdateData();
                 }
                 result = ZamowienieBL.WczytajZamowienie(zamowienieBL.Dokument.ID);
-                AuditorHolder.Auditor.SaveHistory(result, HistoryOfChangesOperation.Insert);
+                AuditorHolder.Auditor.SaveHistory(result, HistoryOfChangesOperation.Create);
             }
             return result;
 

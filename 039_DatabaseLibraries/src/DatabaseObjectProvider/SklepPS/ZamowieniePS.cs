@@ -120,7 +120,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.SklepPS
         // Reloads from the database so the caller and the audit history get the stored state, with
         // fresh totals and print data.
         zapisany = WczytajZamowienie(zamowieniePS.Dokument.ID);
-        AuditorHolder.Auditor.SaveHistory(zapisany, HistoryOfChangesOperation.Edycja);
+        AuditorHolder.Auditor.SaveHistory(zapisany, HistoryOfChangesOperation.Update);
       }
       else
       {
@@ -157,7 +157,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.SklepPS
           tablePoz.UpdateData();
         }
         zapisany = WczytajZamowienie(zamowieniePS.Dokument.ID);
-        AuditorHolder.Auditor.SaveHistory(zapisany, HistoryOfChangesOperation.Dodanie);
+        AuditorHolder.Auditor.SaveHistory(zapisany, HistoryOfChangesOperation.Create);
       }
       return zapisany;
     }

@@ -236,7 +236,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Wezwania
                 // The result is reloaded so the caller and the audit history see the stored state,
                 // not the object that was passed in.
                 wezwanieZapisane = WczytajWezwanie(wezwanie.Dokument.ID);
-                AuditorHolder.Auditor.SaveHistory(wezwanieZapisane, HistoryOfChangesOperation.ModifyOperation);
+                AuditorHolder.Auditor.SaveHistory(wezwanieZapisane, HistoryOfChangesOperation.Update);
             }
             else
             {
@@ -293,7 +293,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Wezwania
                 PolaDodatkoweHelper.ZapiszPolaDodatkowe(wezwanie.PolaDodatkowe, wezwanie.Dokument.Guid);
 
                 wezwanieZapisane = WczytajWezwanie(wezwanie.Dokument.ID);
-                AuditorHolder.Auditor.SaveHistory(wezwanieZapisane, HistoryOfChangesOperation.AddOperation);
+                AuditorHolder.Auditor.SaveHistory(wezwanieZapisane, HistoryOfChangesOperation.Create);
             }
 
             return wezwanieZapisane;

@@ -183,7 +183,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow
 				// written from that reloaded state.
 				result = WczytajZamowienie(zamowienieTowaru.Dokument.ID);
 
-				AuditorHolder.Auditor.SaveHistory(result, BaseClasses.Enums.HistoryOfChangesOperation.Edycja);
+				AuditorHolder.Auditor.SaveHistory(result, BaseClasses.Enums.HistoryOfChangesOperation.Update);
 			}
 			else
 			{
@@ -232,7 +232,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow
 
 				result = WczytajZamowienie(zamowienieTowaru.Dokument.ID);
 
-				AuditorHolder.Auditor.SaveHistory(result, BaseClasses.Enums.HistoryOfChangesOperation.Dodanie);
+				AuditorHolder.Auditor.SaveHistory(result, BaseClasses.Enums.HistoryOfChangesOperation.Create);
 			}
 
 			return result;

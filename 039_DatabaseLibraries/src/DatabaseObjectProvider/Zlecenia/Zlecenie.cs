@@ -198,7 +198,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Zlecenia
                 // exist in the database.
                 noweZlecenie = Zlecenie.WczytajZlecenie(zlecenie.Dokument.ID);
 
-                AuditorHolder.Auditor.SaveHistory(noweZlecenie, HistoryOfChangesOperation.ModificationExtended);
+                AuditorHolder.Auditor.SaveHistory(noweZlecenie, HistoryOfChangesOperation.Update);
             }
 
             //Insert nowego dokumentu
@@ -247,7 +247,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Zlecenia
 
                 noweZlecenie = Zlecenie.WczytajZlecenie(zlecenie.Dokument.ID);
 
-                AuditorHolder.Auditor.SaveHistory(noweZlecenie, HistoryOfChangesOperation.Creation);
+                AuditorHolder.Auditor.SaveHistory(noweZlecenie, HistoryOfChangesOperation.Create);
             }
 
             return noweZlecenie;

@@ -148,7 +148,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATSprzedaz
                 // the stored state.
                 var zwrotka = WczytajRejestr(rejestr.GUID);
 
-                AuditorHolder.Auditor.SaveHistory(zwrotka, HistoryOfChangesOperation.Change);
+                AuditorHolder.Auditor.SaveHistory(zwrotka, HistoryOfChangesOperation.Update);
 
                 return zwrotka;
             }
@@ -186,7 +186,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATSprzedaz
             // records.
             zwrot = WczytajRejestr(rejestr.GUID);
 
-            AuditorHolder.Auditor.SaveHistory(zwrot, HistoryOfChangesOperation.Add);
+            AuditorHolder.Auditor.SaveHistory(zwrot, HistoryOfChangesOperation.Create);
 
             return zwrot;
         }

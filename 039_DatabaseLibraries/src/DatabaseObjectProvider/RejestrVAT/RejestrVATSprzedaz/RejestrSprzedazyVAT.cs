@@ -270,7 +270,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATSprzedaz
 					bdPozycje.UpdateData();
 				}
 				var result = WczytajRejestr(rejestr.GUID);
-				AuditorHolder.Auditor.SaveHistory(result, HistoryOfChangesOperation.Add);
+				AuditorHolder.Auditor.SaveHistory(result, HistoryOfChangesOperation.Create);
 				return result;
 			}
 		}

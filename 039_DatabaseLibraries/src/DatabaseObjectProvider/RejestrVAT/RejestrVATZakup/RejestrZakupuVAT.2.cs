@@ -199,7 +199,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATZakup
                 // Reloads from the database so the caller and the audit record get stored values,
                 // not the in-memory copy.
                 RejestrZakupuVAT rejestrPoZapisieDoBazy = WczytajRejestr(rejestr.GUID);
-                AuditorHolder.Auditor.SaveHistory(rejestrPoZapisieDoBazy, HistoryOfChangesOperation.Modified);
+                AuditorHolder.Auditor.SaveHistory(rejestrPoZapisieDoBazy, HistoryOfChangesOperation.Update);
                 return rejestrPoZapisieDoBazy;
             }
             else
@@ -228,7 +228,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATZakup
                 }
                 // Reload and audit as New, mirroring the update branch.
                 RejestrZakupuVAT rejestrPoZapisieDoBazy = WczytajRejestr(rejestr.GUID);
-                AuditorHolder.Auditor.SaveHistory(rejestrPoZapisieDoBazy, HistoryOfChangesOperation.New);
+                AuditorHolder.Auditor.SaveHistory(rejestrPoZapisieDoBazy, HistoryOfChangesOperation.Create);
                 return rejestrPoZapisieDoBazy;
             }
         }

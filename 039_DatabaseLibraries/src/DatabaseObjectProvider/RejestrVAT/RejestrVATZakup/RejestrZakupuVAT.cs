@@ -201,7 +201,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATZakup
                 // audited and returned. Callers should keep the returned object, since it carries
                 // the stored ID and entries in LP order.
                 var wynik = WczytajRejestr(rejestr.GUID);
-                AuditorHolder.Auditor.SaveHistory(wynik, HistoryOfChangesOperation.Modified);
+                AuditorHolder.Auditor.SaveHistory(wynik, HistoryOfChangesOperation.Update);
                 return wynik;
             }
 
@@ -230,7 +230,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATZakup
                 nb.UpdateData();
             }
             var nowyDokument = WczytajRejestr(rejestr.GUID);
-            AuditorHolder.Auditor.SaveHistory(nowyDokument, HistoryOfChangesOperation.Created);
+            AuditorHolder.Auditor.SaveHistory(nowyDokument, HistoryOfChangesOperation.Create);
             return nowyDokument;
         }
 
