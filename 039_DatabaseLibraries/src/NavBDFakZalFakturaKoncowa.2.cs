@@ -311,7 +311,7 @@ namespace DatabaseLibraries
             
             if (filtr.StatusRozliczenie == Filtr.Status.Aktywny)
             {
-                if (filtr.Rozliczenie == Filtr.Rozliczenie.DoRozliczenia)
+                if (filtr.Rozliczenie == Filtr.Rozliczenie.Nierozliczone)
                 {
                     // These conditions reference joined tables such as DokumentyRozlicz,
                     // FakF_Platnosci and OpisFakF. They only work with the query built by

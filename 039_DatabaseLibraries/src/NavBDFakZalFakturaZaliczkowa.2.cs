@@ -273,7 +273,7 @@ namespace DatabaseLibraries
                 {
                     str += " AND (FakturaZaliczkowa.Blokada = 0)";
                 }
-                if (filtr.Blokada == Filtr.Blokada.Blokujace)
+                if (filtr.Blokada == Filtr.Blokada.Zablokowane)
                 {
                     str += " AND (FakturaZaliczkowa.Blokada = 1)";
                 }

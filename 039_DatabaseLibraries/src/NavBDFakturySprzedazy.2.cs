@@ -278,12 +278,12 @@ namespace DatabaseLibraries
             {
                 // Status 4 is the "settled" status that UstawDoZaplaty sets when nothing is left
                 // to pay.
-                if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Rozliczona)
+                if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Rozliczone)
                 {
                     warunek += " AND (Faktury.IDStatusFaktury = 4) ";
                 }
 
-                if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.DoRozliczenia)
+                if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Nierozliczone)
                 {
                     warunek += " AND (Faktury.WystepujeDoRozliczenia = 1) ";
                 }
@@ -352,7 +352,7 @@ namespace DatabaseLibraries
                     // A due date of today matches both "overdue" and "to pay".
                     warunek += string.Format(" AND (Faktury.IDStatusFaktury <> 4) AND (Faktury.TerminPlatnosci <= {0}) ", dzisiaj);
                 }
-                if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.DoZaplaty)
+                if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Terminowe)
                 {
                     warunek += string.Format(" AND (Faktury.IDStatusFaktury <> 4) AND (Faktury.TerminPlatnosci >= {0}) ", dzisiaj);
                 }
@@ -388,13 +388,13 @@ namespace DatabaseLibraries
 
             if (filtr.StatusBlokada == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
-                if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Blokujace)
+                if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Zablokowane)
                 {
                     // Status 4 is settled and status 5 is overpaid, the two values UstawDoZaplaty
                     // sets. Every other status counts as blocking.
                     warunek += " AND (Faktury.IDStatusFaktury NOT IN (4, 5)) ";
                 }
-                if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Niezablokowane)
+                if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Odblokowane)
                 {
                     warunek += " AND (Faktury.IDStatusFaktury IN (4, 5)) ";
                 }

@@ -177,7 +177,7 @@ namespace DatabaseLibraries
             {
                 // If the lock filter is on but Blokada is neither Niezablokowane nor Zablokowane,
                 // no lock condition is added.
-                if (filtr.Blokada == Filtr.Blokada.Niezablokowane)
+                if (filtr.Blokada == Filtr.Blokada.Odblokowane)
                 {
                     filter += StronicowanieZapytania.FiltrBlokada;
                 }

@@ -56,7 +56,7 @@ namespace DatabaseLibraries
 
             if ( filtr.StatusBlokada == Filtr.Status.Aktywny )
             {
-                if ( filtr.Blokada == Filtr.Blokada.Niezablokowane )
+                if ( filtr.Blokada == Filtr.Blokada.Odblokowane )
                 {
                     filter += StronicowanieZapytania.FiltrBlokada;
                 }

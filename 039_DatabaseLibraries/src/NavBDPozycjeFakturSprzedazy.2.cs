@@ -140,7 +140,7 @@ namespace DatabaseLibraries
                 int dzisiaj = BaseClasses.Helpers.DateTimeHelper.ToInt(DateTime.Today);
 
                 //termin uplynal
-                if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.TerminUplynal)
+                if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Przeterminowane)
                 {
                     // An overdue payment includes one due today (<=); an upcoming one starts
                     // tomorrow (>).

@@ -272,11 +272,11 @@ namespace DatabaseLibraries
             }
             if (filtr.StatusRozliczenie == Filtr.Status.Aktywny)
             {
-                if (filtr.Rozliczenie == Filtr.Rozliczenie.Nierozliczona)
+                if (filtr.Rozliczenie == Filtr.Rozliczenie.Nierozliczone)
                 {
                     where += " AND ( ( (SELECT SUM(NaliczoneZaliczki) FROM View_RachunkiPozycje WHERE IDRachunku = R.IDRachunku) <= [Platnosci].[Zaplacono] ) AND ( [Platnosci].[Zaplacono] > 0 ) ) ";
                 }
-                if (filtr.Rozliczenie == Filtr.Rozliczenie.Rozliczona)
+                if (filtr.Rozliczenie == Filtr.Rozliczenie.Rozliczone)
                 {
                     where += " AND ( ( (SELECT SUM(NaliczoneZaliczki) FROM View_RachunkiPozycje WHERE IDRachunku = R.IDRachunku) > [Platnosci].[Zaplacono] ) OR ( [Platnosci].[Zaplacono] <= 0 ) ) ";
                 }
@@ -297,14 +297,14 @@ namespace DatabaseLibraries
             }
             if (filtr.StatusTerminowosc == Filtr.Status.Aktywny)
             {
-                if (filtr.Terminowosc == Filtr.Terminowosc.Oplacona)
+                if (filtr.Terminowosc == Filtr.Terminowosc.Terminowe)
                 {
                     where += " AND ( ( [Platnosci].[Zaplacono] > 0 ) AND ( [R].[TerminPlatnosci] >= @DataSystemowa ) ) ";
                     // DataSystemowa is today's date at midnight; both branches set it, and only
                     // one can apply.
                     SetUserParameter("DataSystemowa", DateTime.Today);
                 }
-                if (filtr.Terminowosc == Filtr.Terminowosc.Nieoplacona)
+                if (filtr.Terminowosc == Filtr.Terminowosc.Przeterminowane)
                 {
                     where += " AND ( ( [Platnosci].[Zaplacono] <= 0 ) AND ( [R].[TerminPlatnosci] <= @DataSystemowa ) ) ";
                     SetUserParameter("DataSystemowa", DateTime.Today);
@@ -324,22 +324,22 @@ namespace DatabaseLibraries
             }
             if (filtr.StatusBlokada == Filtr.Status.Aktywny)
             {
-                if (filtr.Blokada == Filtr.Blokada.ZBlokada)
+                if (filtr.Blokada == Filtr.Blokada.Zablokowane)
                 {
                     where += " AND ( [R].[CzyBlokada] = 1 ) ";
                 }
-                if (filtr.Blokada == Filtr.Blokada.BezBlokady)
+                if (filtr.Blokada == Filtr.Blokada.Odblokowane)
                 {
                     where += " AND ( [R].[CzyBlokada] = 0 ) ";
                 }
             }
             if (filtr.StatusMail == Filtr.Status.Aktywny)
             {
-                if (filtr.Mail == Filtr.Mail.WyslaneMaile)
+                if (filtr.Mail == Filtr.Mail.Wyslane)
                 {
                     where += " AND ( [R].[CzyWyslanMail] = 1 ) ";
                 }
-                if (filtr.Mail == Filtr.Mail.NieWyslaneMaile)
+                if (filtr.Mail == Filtr.Mail.NieWyslane)
                 {
                     where += " AND ( [R].[CzyWyslanMail] = 0 ) ";
                 }

@@ -133,7 +133,7 @@ namespace FormMain.Tabs.Fakturowanie
                     else
                     {
                         result.StatusRozliczenie = Filtr.Status.Wlaczony;
-                        result.Rozliczenie = cbPrzeksiegowane.Checked ? Filtr.Rozliczenie.Rozliczona : Filtr.Rozliczenie.Niezaplacona;
+                        result.Rozliczenie = cbPrzeksiegowane.Checked ? Filtr.Rozliczenie.Rozliczone : Filtr.Rozliczenie.Niezaplacona;
                     }
                 }
 

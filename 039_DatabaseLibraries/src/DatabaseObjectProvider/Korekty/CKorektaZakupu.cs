@@ -6,7 +6,6 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
     using System.Data;
           
     using BaseClasses.Interfaces.Entities;
-    using static BaseClasses.DatabaseGlobals;
     using BaseClasses.Interfaces.Functional;
     using BaseClasses.Models;
 
