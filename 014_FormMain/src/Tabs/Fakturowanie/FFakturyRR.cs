@@ -133,7 +133,7 @@ namespace FormMain.Tabs.Fakturowanie
                     else
                     {
                         result.StatusRozliczenie = Filtr.Status.Wlaczony;
-                        result.Rozliczenie = cbPrzeksiegowane.Checked ? Filtr.Rozliczenie.Rozliczona : Filtr.Rozliczenie.Niezaplacona;
+                        result.Rozliczenie = cbPrzeksiegowane.Checked ? Filtr.Rozliczenie.Rozliczone : Filtr.Rozliczenie.Niezaplacona;
                     }
                 }
 
@@ -669,7 +669,7 @@ namespace FormMain.Tabs.Fakturowanie
                     }
 
                     // History is written after all related deletions have run.
-                    AuditorHolder.Auditor.SaveHistory(idfaktury, EntitiesGuid.FFakturyRR, HistoryOfChangesOperation.Deleted);
+                    AuditorHolder.Auditor.SaveHistory(idfaktury, EntitiesGuid.FFakturyRR, HistoryOfChangesOperation.Delete);
 
                     _newOrChangedInvoice = true;
 
