@@ -57,39 +57,40 @@ namespace PolaDodatkowe
             {
                 switch (editorInfo.EditorType)
                 {
-                    case EditorType.TextEdit:
-                    case EditorType.Password:
-                        return CustomFieldType.Tekst;
-                    case EditorType.CalcEdit:
-                    case EditorType.SpinEdit:
-                    case EditorType.Percent:
-                        return CustomFieldType.Liczba;
-                    case EditorType.DateEdit:
-                    case EditorType.TimeEdit:
-                        return CustomFieldType.Data;
-                    case EditorType.TextArea:
-                        return CustomFieldType.Memo;
-                    case EditorType.CheckBox:
-                        return CustomFieldType.CheckBox;
-                    case EditorType.Image:
-                        return CustomFieldType.Obraz;
-                    case EditorType.Resource:
+                    case EditorType.TextEditor:
+                    case EditorType.FileLinkEditor:
+                        return CustomFieldType.Text;
+                    case EditorType.IntegerEditor:
+                    case EditorType.DecimalEditor:
+                    case EditorType.Decimal4ScaleEditor:
+                        return CustomFieldType.Decimal;
+                    case EditorType.DateEditor:
+                    case EditorType.DateTimeEditor:
+                    case EditorType.TimeEditor:
+                        return CustomFieldType.Date;
+                    case EditorType.NotesEditor:
+                        return CustomFieldType.Text;
+                    case EditorType.CheckEditor:
+                        return CustomFieldType.Boolean;
+                    case EditorType.ImageEditor:
+                        return CustomFieldType.Image;
+                    case EditorType.ListEditor:
                         return CustomFieldType.Resource;
                 }
             }
             if (info is PricingPanelInfo)
             {
-                return CustomFieldType.PanelCenowy;
+                return CustomFieldType.Object;
             }
             // Tables share PanelCenowy with pricing panels, matching how Tabela is mapped for
             // stored values.
             if (info is TableInfo)
             {
-                return CustomFieldType.PanelCenowy;
+                return CustomFieldType.Object;
             }
             if (info is ReferenceInfo)
             {
-                return CustomFieldType.ListaWieloWyboru;
+                return CustomFieldType.Reference;
             }
             if (info is ResourceInfo)
             {
@@ -97,7 +98,7 @@ namespace PolaDodatkowe
             }
             if (info is ImageInfo)
             {
-                return CustomFieldType.Obraz;
+                return CustomFieldType.Image;
             }
             if (info is EmailInfo)
             {
@@ -105,36 +106,36 @@ namespace PolaDodatkowe
             }
             if (info is AttachmentInfo)
             {
-                return CustomFieldType.Zalacznik;
+                return CustomFieldType.Attachment;
             }
             // The checks are made in order and the first match wins. Anything unrecognised is
             // treated as text.
-            return CustomFieldType.Tekst;
+            return CustomFieldType.Text;
         }
         private CustomFieldType GetCustomFieldType(CPoleDodatkowe pole)
         {
             switch (pole.TypPola)
             {
                 case PoleDodatkoweTyp.Tekst:
-                    return CustomFieldType.Tekst;
+                    return CustomFieldType.Text;
                 case PoleDodatkoweTyp.Liczba:
-                    return CustomFieldType.Liczba;
+                    return CustomFieldType.Decimal;
                 case PoleDodatkoweTyp.Data:
-                    return CustomFieldType.Data;
+                    return CustomFieldType.Date;
                 case PoleDodatkoweTyp.Memo:
-                    return CustomFieldType.Memo;
+                    return CustomFieldType.Text;
                 case PoleDodatkoweTyp.CheckBox:
-                    return CustomFieldType.CheckBox;
+                    return CustomFieldType.Boolean;
                 case PoleDodatkoweTyp.Tabela:
-                    return CustomFieldType.PanelCenowy;
+                    return CustomFieldType.Object;
                 case PoleDodatkoweTyp.Slownik:
-                    return CustomFieldType.ListaWieloWyboru;
+                    return CustomFieldType.Reference;
                 case PoleDodatkoweTyp.Zasob:
                     return CustomFieldType.Resource;
                 case PoleDodatkoweTyp.Zalacznik:
-                    return CustomFieldType.Zalacznik;
+                    return CustomFieldType.Attachment;
                 default:
-                    return CustomFieldType.Tekst;
+                    return CustomFieldType.Text;
             }
         }
         private object GetDefaultValue(IFieldControlInfo info)
