@@ -66,7 +66,7 @@ namespace DatabaseLibraries
 				{
 					// The first page is always read, never the next one, because every saved row
 					// drops out of the filter once Skompresowane is 1.
-					var mail = nav.FirstPage("IdMaila");
+					var mail = nav.FirstPage("IdMaila", SortingDirection.Ascending);
 					if (mail.Rows.Count > 0)
 					{
 						foreach (DataRow row in mail.Rows)
@@ -172,7 +172,7 @@ namespace DatabaseLibraries
 		{
 			var sb = string.Empty;
 
-			if (filtr.StatusDatyOdDo == Filtr.Status.UwzglednijWszystkieDaty)
+			if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
 			{
 				// Only dates are kept, and the upper bound is the next midnight with a strict
 				// less-than, so the whole end day is included; for 1 to 3 March rows from 1 March
@@ -205,7 +205,7 @@ namespace DatabaseLibraries
 
 		public void SetStatus(int mailId, MailStatus status)
 		{
-			if (status == MailStatus.Wyslany)
+			if (status == MailStatus.Sent)
 			{
 				ExecuteQuery(string.Format("UPDATE {0} SET Status = {1}, DataWyslania = @Guid WHERE IdMaila = {2}",
 					TableName,

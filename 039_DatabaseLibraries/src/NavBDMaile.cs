@@ -170,7 +170,7 @@ namespace DatabaseLibraries
 
         public void SetStatus(int mailId, MailStatus status)
         {
-            if (status == MailStatus.Wyslana)
+            if (status == MailStatus.Sent)
                 ExecuteQuery(
                   string.Format(global::m.a(1087518919), TableName, CMail.ConvertStatus(status), mailId),
                   new[] { new SqlParameter(global::m.a(1087647862), DateTime.Now) });

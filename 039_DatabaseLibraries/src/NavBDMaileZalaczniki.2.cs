@@ -53,7 +53,7 @@ namespace DatabaseLibraries
 				{
 					// Only the first page is read, because compressed rows leave the filter; the
 					// loop ends when it comes back empty.
-					var mail = nav.FirstPage("IdZalacznika");
+					var mail = nav.FirstPage("IdZalacznika", CommonClasses.Interfaces.SortingDirection.Ascending);
 					if (mail.Rows.Count > 0)
 					{
 						foreach (DataRow row in mail.Rows)

@@ -4,14 +4,10 @@ using System.Data.SqlClient;
 using System.Linq;
 using BaseClasses;
 using BaseClasses.Consts;
-using BaseClasses.Consts.Drukarki;
 using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
-using BaseClasses.Wydruki;
-using BaseClasses.Wydruki.WlasciwoscPola;
-using Dalbeno.CommonClasses.WydrukiDanych.NumeracjaNumerow;
-using Dalbeno.Registry;
+using Registry;
 
 namespace DatabaseLibraries
 {

@@ -312,7 +312,7 @@ namespace DatabaseLibraries
         /// </summary>
         public static Int32? PobierzFlage(Int32 id)
         {
-            return GetNullableIntScalar(string.Format("SELECT IDFlagi FROM Zlecenia WHERE ID = {0}", id));
+            return CBDBaseConnection.GetNullableIntScalar(string.Format("SELECT IDFlagi FROM Zlecenia WHERE ID = {0}", id));
         }
 
         /// <summary>

@@ -149,10 +149,10 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Maile
         {
             switch (status)
             {
-                case 0: return MailStatus.Nowy;
+                case 0: return MailStatus.Unsent;
                 case 1: return MailStatus.Wysylany;
-                case 2: return MailStatus.Wyslany;
-                default: return MailStatus.Blad;
+                case 2: return MailStatus.Sent;
+                default: return MailStatus.Error;
             }
         }
 
@@ -164,9 +164,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Maile
         {
             switch (status)
             {
-                case MailStatus.Nowy: return 0;
+                case MailStatus.Unsent: return 0;
                 case MailStatus.Wysylany: return 1;
-                case MailStatus.Wyslany: return 2;
+                case MailStatus.Sent: return 2;
                 default: return 3;
             }
         }

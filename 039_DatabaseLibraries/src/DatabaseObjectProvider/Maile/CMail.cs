@@ -329,10 +329,10 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Maile
         {
             switch (status)
             {
-                case (int)MailStatus.Nieokreslony: return MailStatus.Nieokreslony;
-                case (int)MailStatus.WyslanoPoprawnie: return MailStatus.WyslanoPoprawnie;
-                case (int)MailStatus.OczekujeNaWyslanie: return MailStatus.OczekujeNaWyslanie;
-                default: return MailStatus.Niepowodzenie;
+                case (int)MailStatus.None: return MailStatus.None;
+                case (int)MailStatus.Sent: return MailStatus.Sent;
+                case (int)MailStatus.Unsent: return MailStatus.Unsent;
+                default: return MailStatus.Error;
             }
         }
 
@@ -343,10 +343,10 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Maile
         {
             switch (status)
             {
-                case MailStatus.Nieokreslony: return (int)MailStatus.Nieokreslony;
-                case MailStatus.WyslanoPoprawnie: return (int)MailStatus.WyslanoPoprawnie;
-                case MailStatus.OczekujeNaWyslanie: return (int)MailStatus.OczekujeNaWyslanie;
-                default: return (int)MailStatus.Niepowodzenie;
+                case MailStatus.None: return (int)MailStatus.None;
+                case MailStatus.Sent: return (int)MailStatus.Sent;
+                case MailStatus.Unsent: return (int)MailStatus.Unsent;
+                default: return (int)MailStatus.Error;
 
             }
         }

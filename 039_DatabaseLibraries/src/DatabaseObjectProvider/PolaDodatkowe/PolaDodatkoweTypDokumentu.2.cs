@@ -103,7 +103,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe
 		/// Fallback kind with an empty table name, no print template, no flag type and no
 		/// permission. Code that builds queries from DbTableName must not use it as a real table.
 		/// </summary>
-		private static readonly PolaDodatkoweTypDokumentu nieznany = new PolaDodatkoweTypDokumentu("Nieznany", "Nieznany", RodzajDokumentu.Nieznany, String.Empty, "ADM_PolaDodatkowe_Nieznany", null, null, null);
+		private static readonly PolaDodatkoweTypDokumentu nieznany = new PolaDodatkoweTypDokumentu("Nieznany", "Nieznany", RodzajDokumentu.Inny, String.Empty, "ADM_PolaDodatkowe_Nieznany", null, null, null);
 
 		private static readonly PolaDodatkoweTypDokumentu zlecenie = new PolaDodatkoweTypDokumentu("Zlecenie", "Zlecenie", RodzajDokumentu.Zlecenie,
 			"ADM_PolaDodatkowe_Zlecenia", "ADM_PolaDodatkowe_Zlecenia", "Zlecenia", "Akceptacji Zleceń", "Zlecenia", "{3709005C-48D2-4FEE-B90E-6A07CE2C3882}");
@@ -135,10 +135,10 @@ namespace DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe
 		private static readonly PolaDodatkoweTypDokumentu projekt = new PolaDodatkoweTypDokumentu("Projekt", "Projekt", RodzajDokumentu.Projekt,
 			"ADM_PolaDodatkowe_Projekty", "ADM_PolaDodatkowe_Projekty", "Projekty", null, "Projekty", null);
 
-		private static readonly PolaDodatkoweTypDokumentu dokumentWZ = new PolaDodatkoweTypDokumentu("DokumentWZ", "Dokument WZ", RodzajDokumentu.DokumentZew,
+		private static readonly PolaDodatkoweTypDokumentu dokumentWZ = new PolaDodatkoweTypDokumentu("DokumentWZ", "Dokument WZ", RodzajDokumentu.DokumentWZ,
 			"ADM_PolaDodatkowe_DokumentyWZ", "ADM_PolaDodatkowe_DokumentyWZ", "DokumentyWZ", "Akceptacji Dokumentów Magazynowych", "DokZew", "{D7ED6EBF-5D3D-478E-B6E8-6F01D2F97DB4}");
 
-		private static readonly PolaDodatkoweTypDokumentu dokumentPZ = new PolaDodatkoweTypDokumentu("DokumentPZ", "Ds. przyjęcia wewn.", RodzajDokumentu.DsPrzyjecia,
+		private static readonly PolaDodatkoweTypDokumentu dokumentPZ = new PolaDodatkoweTypDokumentu("DokumentPZ", "Ds. przyjęcia wewn.", RodzajDokumentu.DokumentPZ,
 			"ADM_PolaDodatkowe_DokumentyPZ", "ADM_PolaDodatkowe_DokumentyPZ", "DokumentyPZ", "Akceptacji Dokumentów Magazynowych", "DokPrzyjecia", "{46D0E61A-8361-42BD-8A9D-387462996096}");
 
 		/// <summary>
@@ -146,10 +146,10 @@ namespace DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe
 		/// with DokumentPZ. Lookups must therefore go through Name, which stays unique, not
 		/// DisplayName.
 		/// </summary>
-		private static readonly PolaDodatkoweTypDokumentu dokumentPW = new PolaDodatkoweTypDokumentu("DokumentPW", "Ds. przyjęcia wewn.", RodzajDokumentu.DsPrzyjeciaWewn,
+		private static readonly PolaDodatkoweTypDokumentu dokumentPW = new PolaDodatkoweTypDokumentu("DokumentPW", "Ds. przyjęcia wewn.", RodzajDokumentu.DokumentPW,
 			"ADM_PolaDodatkowe_DokumentyPW", "ADM_PolaDodatkowe_DokumentyPW", "DokumentyPZ", "Akceptacji Dokumentów Magazynowych", "DokPrzyjeciaWewn", "{D3B727B3-3E8A-4F1F-A407-1DF5936271DE}");
 
-		private static readonly PolaDodatkoweTypDokumentu dokumentRW = new PolaDodatkoweTypDokumentu("DokumentRW", "Ds. rozchodu wewn.", RodzajDokumentu.DsRozchodu,
+		private static readonly PolaDodatkoweTypDokumentu dokumentRW = new PolaDodatkoweTypDokumentu("DokumentRW", "Ds. rozchodu wewn.", RodzajDokumentu.DokumentRW,
 			"ADM_PolaDodatkowe_DokumentyRW", "ADM_PolaDodatkowe_DokumentyRW", "DokumentyRW", "Akceptacji Dokumentów Magazynowych", "DokRozchodu", "{266B55D3-EB22-43F3-A3EE-5BC82F020524}");
 
 		private static readonly PolaDodatkoweTypDokumentu notaKsiegowa = new PolaDodatkoweTypDokumentu("NotaKsiegowa", "Nota Ksiegowa", RodzajDokumentu.NotaKsiegowa,
@@ -159,7 +159,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe
 			"ADM_PolaDodatkowe_NotyOdsetkowe", "ADM_PolaDodatkowe_NotyOdsetkowe", "NotyOdsetkowe", "Akceptacji Not", "NotyOdsetkowe", "{2E0E6CE3-835C-43C7-B341-A607AFFB5C25}");
 
 		private static readonly PolaDodatkoweTypDokumentu wezwanieDoZaplaty = new PolaDodatkoweTypDokumentu(
-			"WezwanieDoZaplaty", "Wezwanie do zapłaty", RodzajDokumentu.WezwanieDoZaplaty,
+			"WezwanieDoZaplaty", "Wezwanie do zapłaty", RodzajDokumentu.Wezwanie,
 			"ADM_PolaDodatkowe_WezwaniaDoZaplaty", "ADM_PolaDodatkowe_WezwaniaDoZaplaty", "WezwaniaDoZaplaty", null, "WezwaniaDoZaplaty", "{64793DC6-CE40-465A-80BD-F92413CEB200}");
 
 		private static readonly PolaDodatkoweTypDokumentu zamowienieTowaru = new PolaDodatkoweTypDokumentu("ZamowienieTowaru", "Zamówienie towaru", RodzajDokumentu.ZamowienieTowaru,
