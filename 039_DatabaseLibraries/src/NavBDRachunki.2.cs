@@ -107,12 +107,12 @@ namespace DatabaseLibraries
             AddColumn(aliasWersji + ".RowVersion", SqlDbType.NVarChar, true, null, aliasWersji);
             // Columns from joined tables are marked non-core, so they are read for display
             // alongside the bill columns.
-            AddColumn("Operniks", "o.Nazwa", SqlDbType.VarChar, coreColumn: false);
-            AddColumn("Operniks", "o.Operator", SqlDbType.VarChar, coreColumn: false);
-            AddColumn("Operniks", "o.ID", SqlDbType.Int, coreColumn: false);
-            AddColumn("KasyBankowe", "kb.NazwaKasyBanku", SqlDbType.NVarChar, coreColumn: false);
-            AddColumn("KasyBankowe", "kb.NrRachunku", SqlDbType.NVarChar, coreColumn: false);
-            AddColumn("KasyBankowe", "kb.Waluta", SqlDbType.Int, coreColumn: false);
+            AddColumn("Operniks", "o.Nazwa", SqlDbType.VarChar);
+            AddColumn("Operniks", "o.Operator", SqlDbType.VarChar);
+            AddColumn("Operniks", "o.ID", SqlDbType.Int);
+            AddColumn("KasyBankowe", "kb.NazwaKasyBanku", SqlDbType.NVarChar);
+            AddColumn("KasyBankowe", "kb.NrRachunku", SqlDbType.NVarChar);
+            AddColumn("KasyBankowe", "kb.Waluta", SqlDbType.Int);
 
             AddColumn("Koszt", SqlDbType.Decimal, true, null, "k");
             AddColumn("KosztRzeczywisty", SqlDbType.Decimal, true, null, "k1");
