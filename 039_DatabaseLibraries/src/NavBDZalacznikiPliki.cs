@@ -1,7 +1,3 @@
-using Dalbeno.CommonClasses.WydrukiDanych;
-using Dalbeno.CommonClasses.WydrukiDanych.Headers;
-using Dalbeno.CommonClasses.WydrukiDanych.Types;
-using Dalbeno.CommonClasses.WydrukiDanych.Types.Data;
 using DatabaseLibraries;
 using System;
 using System.Data;
