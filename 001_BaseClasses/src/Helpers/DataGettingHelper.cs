@@ -321,7 +321,7 @@ namespace BaseClasses.Helpers
             return Convert.ToBoolean(value);
         }
 
-        public static object ToNullableDatabase(string value)
+        public static object ToNullableDatabase(this string value)
         {
             if (value == null)
             {
@@ -331,7 +331,7 @@ namespace BaseClasses.Helpers
             return value;
         }
 
-        public static object ToNullableDatabase(int? value)
+        public static object ToNullableDatabase(this int? value)
         {
             if (value == null)
             {
@@ -341,7 +341,7 @@ namespace BaseClasses.Helpers
             return value.Value;
         }
 
-        public static object ToNullableDatabase(DateTime? value)
+        public static object ToNullableDatabase(this DateTime? value)
         {
             if (value == null)
             {
@@ -351,7 +351,7 @@ namespace BaseClasses.Helpers
             return value.Value;
         }
 
-        public static object ToNullableDatabase(Guid? value)
+        public static object ToNullableDatabase(this Guid? value)
         {
             if (value == null)
             {
