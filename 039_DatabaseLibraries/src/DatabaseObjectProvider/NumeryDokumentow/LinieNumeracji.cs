@@ -15,7 +15,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NumeryDokumentow {
         }
 
         public static void Zapisz(CLiniaNumeracji dokument) {
-            using (var reader = new NavBDLinieNumeracji(includeDeleted: false)) {
+            using (var reader = new NavBDLinieNumeracji(includeDeletedEntries: false)) {
                 // An existing line updates the first row fetched for its ID; a line without ID is
                 // inserted as a new row.
                 if (dokument.ID.HasValue) {
