@@ -21,10 +21,6 @@ namespace BaseClasses
         public EExKontrahenci(string message) : base(message)
         {
         }
-
-        public EExKontrahenci(string message, Exception innerException) : base(message, innerException)
-        {
-        }
     }
 
     public class EExPracownicy : EExBase
@@ -43,19 +39,11 @@ namespace BaseClasses
         public EExZlecenia(string message) : base(message)
         {
         }
-
-        public EExZlecenia(string message, Exception innerException) : base(message, innerException)
-        {
-        }
     }
 
     public class EExPolaczenie : EExBase
     {
         public EExPolaczenie(string message) : base(message)
-        {
-        }
-
-        public EExPolaczenie(string message, Exception innerException) : base(message, innerException)
         {
         }
     }
@@ -65,19 +53,11 @@ namespace BaseClasses
         public EExPodmioty(string message) : base(message)
         {
         }
-
-        public EExPodmioty(string message, Exception innerException) : base(message, innerException)
-        {
-        }
     }
 
     public class EExWydruki : EExBase
     {
         public EExWydruki(string message) : base(message)
-        {
-        }
-
-        public EExWydruki(string message, Exception innerException) : base(message, innerException)
         {
         }
     }
@@ -107,10 +87,6 @@ namespace BaseClasses
     public class EExRowNotFound : EExBase
     {
         public EExRowNotFound(string message) : base(message)
-        {
-        }
-
-        public EExRowNotFound(string message, Exception innerException) : base(message, innerException)
         {
         }
     }
