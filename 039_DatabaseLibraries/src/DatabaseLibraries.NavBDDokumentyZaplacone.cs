@@ -5,8 +5,6 @@ using BaseClasses;
 using BaseClasses.Enums;
 using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
-using BaseClasses.Log;
-using BaseClasses.SQLCommandHelper;
 
 namespace DatabaseLibraries
 {

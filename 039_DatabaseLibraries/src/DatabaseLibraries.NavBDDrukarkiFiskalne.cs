@@ -2,7 +2,6 @@ using System.Data;
 using System.Data.SqlTypes;
 using BaseClasses;
 using BaseClasses.Enums;
-using BaseClasses.Log;
 using DatabaseLibraries.Model;
 
 namespace DatabaseLibraries

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlTypes;
 using BaseClasses;
 using BaseClasses.Enums;
-using BaseClasses.Log;
 
 namespace DatabaseLibraries
 {

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using BaseClasses;
 using BaseClasses.Enums;
-using BaseClasses.Log;
 using DatabaseLibraries.Model;
 
 namespace DatabaseLibraries

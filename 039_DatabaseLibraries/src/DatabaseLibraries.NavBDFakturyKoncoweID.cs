@@ -4,7 +4,6 @@ using BaseClasses;
 using BaseClasses.Enums;
 using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
-using BaseClasses.Log;
 
 namespace DatabaseLibraries
 {

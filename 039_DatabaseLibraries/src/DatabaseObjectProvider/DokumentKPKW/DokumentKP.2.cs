@@ -2,9 +2,7 @@ using BaseClasses;
 using BaseClasses.Database;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;
-using BaseClasses.Interfaces.DatabaseProvider;
 using BaseClasses.Interfaces.Entities;
-using BaseClasses.Sql;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using System;
 

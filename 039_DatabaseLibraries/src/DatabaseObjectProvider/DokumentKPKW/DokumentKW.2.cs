@@ -6,7 +6,6 @@ using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentKPKW;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
-using DatabaseLibraries.DataSet;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.DokumentKPKW
 {

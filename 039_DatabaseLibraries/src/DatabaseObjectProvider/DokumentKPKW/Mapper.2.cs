@@ -4,7 +4,6 @@ using BaseClasses;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
-using DatabaseLibraries.DataSet;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.DokumentKPKW
 {
