@@ -46,11 +46,11 @@ namespace DatabaseLibraries
 			}
 			if (filtr.StatusRozliczenie == Status.Aktywny)
 			{
-				if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Zaplacony)
+				if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Rozliczone)
 				{
 					str += " AND _x.Rozliczona=1";
 				}
-				if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.DoZaplaty)
+				if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Nierozliczone)
 				{
 					str += " AND _x.Rozliczona=0";
 				}
@@ -75,11 +75,11 @@ namespace DatabaseLibraries
 				// @Dzis is today at midnight. Overdue means unsettled with today after the due
 				// date, so an invoice due today counts as on time.
 				base.SetUserParameter("@Dzis", DateTime.Today);
-				if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Przeterminowany)
+				if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Przeterminowane)
 				{
 					str += string.Format(" AND (_x.Rozliczona=0) AND (@Dzis>_x.Termin)", new object[0]);
 				}
-				if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Doterminie)
+				if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Terminowe)
 				{
 					str += string.Format(" AND (_x.Rozliczona=0) AND (@Dzis<=_x.Termin)", new object[0]);
 				}

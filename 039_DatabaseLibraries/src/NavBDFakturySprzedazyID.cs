@@ -34,7 +34,7 @@ namespace DatabaseLibraries
             string filterCommand = string.Empty;            
             if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
-                if (filtr.WyborWedlugDaty == DataRejestruVAT.WgDatyFaktury)
+                if (filtr.WyborWedlugDaty == DataRejestruVAT.DataWystawienia)
                 {
                     // Invoice-date bounds are compared as integers from DateTimeHelper.ToInt, and
                     // both ends are inclusive.
@@ -43,7 +43,7 @@ namespace DatabaseLibraries
                     filterCommand += Columns.DataWystawienia + " >= " + OD;
                     filterCommand += " AND " + Columns.DataWystawienia + " <= " + DO;
                 }
-                else if (filtr.WyborWedlugDaty == DataRejestruVAT.WgDatyOperacji)
+                else if (filtr.WyborWedlugDaty == DataRejestruVAT.DataSprzedazy)
                 {
                     // The operation date is compared as a datetime, so the range is half-open.
                     // DataDo moves to midnight of the next day, so an operation at 14:30 on the
@@ -110,7 +110,7 @@ namespace DatabaseLibraries
                 }
                 // This is the same remainder test for a due date of today or later. Overpaid
                 // invoices match this branch as well.
-                if (filtr.Terminowosc == Filtr.Terminowosc.Nieterminowe)
+                if (filtr.Terminowosc == Filtr.Terminowosc.Terminowe)
                 {
                     filterCommand += string.Format(
                             " AND ((" + Columns.TerminPlatnosci + " >= {0} "
@@ -144,11 +144,11 @@ namespace DatabaseLibraries
             }
             // Unlike the other parts, this is not gated by Filtr.Status.Aktywny. Any other
             // StatusDetaliczny value adds no condition.
-            if (filtr.StatusDetaliczny == Filtr.StatusDetaliczny.Detaliczne)
+            if (filtr.StatusDetaliczny == Filtr.StatusDetaliczny.TylkoDetaliczne)
             {
                 filterCommand += " AND " + Columns.RodzajSprzedazy + "=" + Flags.Detaliczny;
             }
-            else if (filtr.StatusDetaliczny == Filtr.StatusDetaliczny.Hurtowe)
+            else if (filtr.StatusDetaliczny == Filtr.StatusDetaliczny.TylkoNieDetaliczne)
             {
                 filterCommand += " AND " + Columns.RodzajSprzedazy + "=" + Flags.Hurtowy;
             }

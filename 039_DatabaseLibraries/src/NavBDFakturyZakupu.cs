@@ -199,7 +199,7 @@ namespace DatabaseLibraries
                             + " OR (" + Columns.RozliczonoGotowkaSprzedacz + "+" + Columns.RozliczonoKarta + "+" + Columns.RozliczonoPrzelew + ">" + Columns.Wartosc + "))"
                             , dzis);
                 }
-                if (filtr.Terminowosc == Filtr.Terminowosc.Nieterminowe)
+                if (filtr.Terminowosc == Filtr.Terminowosc.Terminowe)
                 {
                     filterCommand += string.Format(
                             " AND ((" + Columns.TerminPlatnosci + " >= {0} "

@@ -21,6 +21,14 @@ namespace BaseClasses.Helpers
   {
     private static WebLinks mSiteLinks;
 
+    /// <summary>
+    /// The name of the Id column that the document tables are read back by.
+    /// </summary>
+    public static string DajNazweKolumnyWId()
+    {
+      return "Id";
+    }
+
     /// <summary>Checks if the aero composition is enabled. </summary>
     /// <returns>
     /// True if it is enabled, otherwise false.

@@ -112,12 +112,12 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentKPKW
             // leaves them unset, with no lookup.
             if (result.Dokument.KtoWystawilID > 0)
             {
-                result.Dokument.SetKtoWystawilPracownik(PracownicyHelper.Pracownik(result.Dokument.KtoWystawilID));
+                result.Dokument.UstawPracownika(PracownicyHelper.Pracownik(result.Dokument.KtoWystawilID));
             }
 
             if (result.Dokument.KtoOtrzymalID > 0)
             {
-                result.Dokument.SetKtoOtrzymal(KontrahenciHelper.Kontrahent(result.Dokument.KtoOtrzymalID, false));
+                result.Dokument.UstawKontrahenta(KontrahenciHelper.Kontrahent(result.Dokument.KtoOtrzymalID, false));
             }
 
             return result;

@@ -201,7 +201,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentMM
         /// </summary>
         public void PrzeliczDokument()
         {
-            this.Licznik = LicznikCen.Przelicz(this.Pozycje, SposobLiczenia.OdNetto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc);
+            this.Licznik = LicznikCen.Przelicz(this.Pozycje, SposobLiczenia.PoCenachNetto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc);
 
             this.Licznik.UstawKursWaluty(this.Dokument.WalutaKurs, this.Dokument.WalutaSymbol);
 

@@ -82,7 +82,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentPWRW {
             DatabaseLibraries.DatabaseObjectProvider.Helpers.PolaDodatkoweHelper.WczytajPolaDodatkowe(dokument);
             // The document has no stored gross/net flag of its own here: it takes the flag of the
             // first line, and an empty document is treated as priced from net prices.
-            dokument.Dokument.LiczOdCenBrutto = dokument.Pozycje.AnyNotEmpty() && dokument.Pozycje.First().LiczOdCenBrutto;
+            dokument.Dokument.LiczOdCenBrutto = dokument.Pozycje.Any() && dokument.Pozycje.First().LiczOdCenBrutto;
             // Recalculation after loading fills Licznik and refreshes the header totals from the
             // loaded lines, overriding the totals read from the header row.
             dokument.PrzeliczDokument();
@@ -190,7 +190,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentPWRW {
             // Prices are rounded to 2 decimal places and quantities to the configured number of
             // places; the computation mode follows LiczOdCenBrutto. For example, with the flag
             // set, lines are computed from gross unit prices and net is derived from them.
-            Licznik = BaseClasses.PriceComputator.LicznikCen.Przelicz(Pozycje, Dokument.LiczOdCenBrutto ? BaseClasses.PriceComputator.SposobLiczenia.BruttoCenyI : BaseClasses.PriceComputator.SposobLiczenia.NettoCenyI, 2, BaseClasses.CCommonSettings.MiejscPoPrzecinkuIlosc, Decimal.One, "Mag.DocumentPZ.PrzeliczDokument");
+            Licznik = BaseClasses.PriceComputator.LicznikCen.Przelicz(Pozycje, Dokument.LiczOdCenBrutto ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto, 2, BaseClasses.CCommonSettings.MiejscPoPrzecinkuIlosc, Decimal.One, "Mag.DocumentPZ.PrzeliczDokument");
             // The exchange rate and currency symbol are set after the totals are computed, so the
             // sums below are in the document currency.
             Licznik.UstawKursWaluty(Dokument.WalutaKurs, Dokument.WalutaSymbol);
@@ -296,7 +296,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ {
             DatabaseLibraries.DatabaseObjectProvider.Helpers.PolaDodatkoweHelper.WczytajPolaDodatkowe(dokument);
             // The gross/net flag is rebuilt from the first line; a PZ with no lines is treated as
             // priced from net prices.
-            dokument.Dokument.LiczOdCenBrutto = dokument.Pozycje.AnyNotEmpty() && dokument.Pozycje.First().LiczOdCenBrutto;
+            dokument.Dokument.LiczOdCenBrutto = dokument.Pozycje.Any() && dokument.Pozycje.First().LiczOdCenBrutto;
             dokument.PrzeliczDokument();
 
             return dokument;
@@ -393,7 +393,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ {
         /// Na podstawie listy pozycji dokonuje przeliczenia dokumentu.
         /// </summary>
         public void PrzeliczDokument() {
-            Licznik = BaseClasses.PriceComputator.LicznikCen.Przelicz(Pozycje, Dokument.LiczOdCenBrutto ? BaseClasses.PriceComputator.SposobLiczenia.BruttoCenyI : BaseClasses.PriceComputator.SposobLiczenia.NettoCenyI, 2, BaseClasses.CCommonSettings.MiejscPoPrzecinkuIlosc, Decimal.One, "Mag.DocumentPZ.PrzeliczDokument");
+            Licznik = BaseClasses.PriceComputator.LicznikCen.Przelicz(Pozycje, Dokument.LiczOdCenBrutto ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto, 2, BaseClasses.CCommonSettings.MiejscPoPrzecinkuIlosc, Decimal.One, "Mag.DocumentPZ.PrzeliczDokument");
             Licznik.UstawKursWaluty(Dokument.WalutaKurs, Dokument.WalutaSymbol);
 
             Dokument.WartoscNetto = Licznik.SumaNettoPoRabacie;

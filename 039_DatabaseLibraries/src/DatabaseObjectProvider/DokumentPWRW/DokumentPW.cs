@@ -224,7 +224,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentPWRW
         {
             // Uses gross or net as the base depending on the header flag, rounding to 2 decimal
             // places.
-            this.Licznik = LicznikCen.Przelicz(this.Pozycje, this.Dokument.LiczOdCenBrutto ? SposobLiczenia.OdBrutto : SposobLiczenia.OdNetto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc);
+            this.Licznik = LicznikCen.Przelicz(this.Pozycje, this.Dokument.LiczOdCenBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc);
 
             this.Licznik.UstawKursWaluty(this.Dokument.WalutaKurs, this.Dokument.WalutaSymbol);
 

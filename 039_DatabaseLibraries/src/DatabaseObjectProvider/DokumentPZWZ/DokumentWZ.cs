@@ -143,7 +143,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ
                     pozycjeWZTable.UpdateData();
                 }
 
-                PoleDodatkoweHelper.ZapiszPolaDodatkowe(wz.PolaDodatkowe, Guid.Parse(wz.Dokument.Guid));
+                PolaDodatkoweHelper.ZapiszPolaDodatkowe(wz.PolaDodatkowe, Guid.Parse(wz.Dokument.Guid));
                 // The result is reloaded from the database rather than returned as passed in, so
                 // the caller and the audit history both get the stored values and recalculated
                 // totals.
@@ -198,7 +198,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ
                     pozycjeWZTable.UpdateData();
                 }              
 
-                PoleDodatkoweHelper.ZapiszPolaDodatkowe(wz.PolaDodatkowe, Guid.Parse(wz.Dokument.Guid));
+                PolaDodatkoweHelper.ZapiszPolaDodatkowe(wz.PolaDodatkowe, Guid.Parse(wz.Dokument.Guid));
                 var dokumentAfter = WczytajDokument(idWz);
                 AuditorHolder.Auditor.SaveHistory(dokumentAfter, HistoryOfChangesOperation.Create);
                 return dokumentAfter;
@@ -210,7 +210,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ
             // Amounts are rounded to 2 decimal places and quantities to the configured precision;
             // the currency rate is applied afterwards, so the stored net and gross totals are the
             // post-discount sums.
-            Licznik = LicznikCen.Przelicz(Pozycje, Dokument.LiczOdCenBrutto ? SposobLiczenia.OdCenyBrutto : SposobLiczenia.OdCenyNetto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc, decimal.One);
+            Licznik = LicznikCen.Przelicz(Pozycje, Dokument.LiczOdCenBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc, decimal.One);
             Licznik.UstawKursWaluty(Dokument.WalutaKurs, Dokument.WalutaSymbol);
             Dokument.WartoscNetto = Licznik.SumaNettoPoRabacie;
             Dokument.WartoscBrutto = Licznik.SumaBruttoPoRabacie;

@@ -313,7 +313,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyCykliczne
                 // Historia is read with ToString(string.Empty) on the raw value rather than
                 // DataGettingHelper.ToString like the other text columns, so an empty column is
                 // read as an empty string.
-                dokument.Historia = row["DocCyc_Historia"].ToString(string.Empty);
+                dokument.Historia = DataGettingHelper.ToString(row["DocCyc_Historia"], string.Empty);
 
                 dokument.SplitPayment = row["DocCyc_SplitPayment"].ToBool(false);
 

@@ -153,6 +153,14 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
         }
 
         /// <summary>
+        /// Adds to the document's list the extra fields stored for its type and Guid.
+        /// </summary>
+        public static void WczytajPolaDodatkowe<TDokument>(IDokumentPolaDodatkowe<TDokument> dokument) where TDokument : BaseClasses.Interfaces.Entities.IIdentifiableDocument
+        {
+            dokument.PolaDodatkowe.AddRange(WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.FromDocument(dokument), dokument.Dokument.Guid));
+        }
+
+        /// <summary>
         /// Saves each kind of field through its own storage object; kinds with no fields in the
         /// list are left untouched (see ZapiszPola).
         /// </summary>
