@@ -43,6 +43,12 @@ namespace DatabaseLibraries
         private bool _insertCommandConfigured;
         private bool _updateCommandConfigured;
         private bool _deleteCommandConfigured;
+
+        /// <summary>
+        /// Name of the local transaction in which a new numbered document row is inserted.
+        /// </summary>
+        protected const string COMMIT_TRANSACTION = "CommitTransaction";
+
         public BaseNavigable(string tableName, string idColumn, string connectionString = "")
         {
             if (!string.IsNullOrEmpty(connectionString))

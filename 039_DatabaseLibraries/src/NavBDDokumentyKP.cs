@@ -140,7 +140,7 @@ namespace DatabaseLibraries
                                                           }).NumerSformatowany;
 
                 // Pobranie numeru ID dla nowego dokumentu KP:
-                PrzygotujPolaczenie();
+                OpenConnection();
 
                 using (SqlTransaction transaction = m_Connection.BeginTransaction(COMMIT_TRANSACTION))
                 {
@@ -186,7 +186,7 @@ namespace DatabaseLibraries
             {
                 // The connection is released on every path. On success it is released before
                 // GetRow reads the row back.
-                ZwolnijPolaczenie();
+                CloseConnection();
             }
 
             // The row is read back through the navigator so that it has the registered columns and

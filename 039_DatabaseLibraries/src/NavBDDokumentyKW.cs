@@ -369,7 +369,7 @@ namespace DatabaseLibraries
 
 
                 // Pobranie numeru ID dla nowego dokumentu KW:
-                PrzygotujPolaczenie();
+                OpenConnection();
 
                 // The transaction must be assigned to m_Command before the command executes, and
                 // m_Command is reset afterwards because it is shared.
@@ -409,7 +409,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                ZwolnijPolaczenie();
+                CloseConnection();
             }
 
 

@@ -2,6 +2,7 @@ using BaseClasses.Enums;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 using System;
+using DatabaseLibraries.Names;
 using System.Data;
 using System.Text;
 

@@ -6,6 +6,7 @@ using BaseClasses.Models;
 using BaseClasses.PriceComputator;
 using System;
 using System.Collections.Generic;
+using DatabaseLibraries.Names;
 using System.Data;
 using System.Data.SqlClient;
 
@@ -260,7 +261,7 @@ namespace DatabaseLibraries
             // the update.
             try
             {
-                this.Open();
+                this.OpenConnection();
                 using (SqlTransaction cbTran = this.m_Connection.BeginTransaction("UstawDoZaplat"))
                 {
                     this.m_Command.Transaction = cbTran;
@@ -330,7 +331,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                this.Close();
+                this.CloseConnection();
             }
         }
         /// <summary>
@@ -357,7 +358,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                this.Open();
+                this.OpenConnection();
                 // -1 remains when no row is read. UsunGMR then returns without touching numbering.
                 int IDPodmiotu = -1;
                 Guid Guid = Guid.Empty;
@@ -381,7 +382,7 @@ namespace DatabaseLibraries
             finally
             {
                 // There is no catch, so errors reach the caller once the connection is closed.
-                this.Close();
+                this.CloseConnection();
             }
         }
 
@@ -392,7 +393,7 @@ namespace DatabaseLibraries
             int nowyID;
             try
             {
-                this.Open();
+                this.OpenConnection();
                 using (SqlTransaction tran = this.m_Connection.BeginTransaction("UTNOWAFK"))
                 {
                     this.m_Command.Transaction = tran;
@@ -438,7 +439,7 @@ namespace DatabaseLibraries
             }
             try
             {
-                this.Open();
+                this.OpenConnection();
                 //Usuwamy z GMR
                 this.m_Command.CommandText = string.Format("SELECT Wartosc FROM " + Tables.BDWersjeNumeracji + " WHERE IDPodmiotu={0} AND GuidLiniiNumeracji='{1}'", kluczBazy.IDPodmiotu, kluczBazy.GuidLiniiNumeracji);
 
@@ -465,7 +466,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                this.Close();
+                this.CloseConnection();
             }
         }
         #region Flagi

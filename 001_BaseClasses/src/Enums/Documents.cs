@@ -52,7 +52,20 @@ namespace BaseClasses.Enums
         KSeFDokumentZakupu =30,
         Towar = 31,
         Kontrahent = 32,
-        Pracownik = 33
+        Pracownik = 33,
+        DokumentMMMM = 34,
+        DokumentMMWM = 35,
+        DokumentInwentaryzacji = 36,
+        DokumentMMRW = 37,
+        DokumentMMPW = 38,
+        DokumentMMPZ = 39,
+        DokumentPHPZ = 40,
+        DokumentPWPZ = 41,
+        DokumentPAKP = 42,
+        DokumentMMPAKP = 43,
+        DokumentWZPAKP = 44,
+        DokumentPAKW = 45,
+        DokumentMMPAKW = 46
     }
 
     /// <summary>
