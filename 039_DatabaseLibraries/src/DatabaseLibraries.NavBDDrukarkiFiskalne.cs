@@ -11,6 +11,29 @@ namespace DatabaseLibraries
 	/// </summary>
 	public class NavBDDrukarkiFiskalne : BaseNavigable
 	{
+		/// <summary>
+		/// Column names the printer document (CDrukarkaFiskalna) reads and writes.
+		/// </summary>
+		public const string KColId = "ID";
+		public const string KColGuid = "GUID";
+		public const string KColNazwa = "Nazwa";
+		public const string KColDrukujNipNabywcy = "DrukujNipNabywcy";
+		public const string KColDrukujNrSystemowy = "DrukujNrSystemowy";
+		public const string KColUzyjDowolnieDlugichNazwTowarow = "UzyjDowolnieDlugichNazwTowarow";
+		public const string KColUzyjMapowaniaStawek = "UzyjMapowaniaStawek";
+		public const string KColMapowanieStawek = "MapowanieStawek";
+		public const string KColRodzajPolaczenia = "RodzajPolaczenia";
+		public const string KColUsbPort = "UsbPort";
+		public const string KColUsbTimeout = "UsbTimeout";
+		public const string KColUsbProtokol = "UsbProtokol";
+		public const string KColUsbHandshake = "UsbHandshake";
+		public const string KColUsbKodowanie = "UsbKodowanie";
+		public const string KColTcpHost = "TcpHost";
+		public const string KColTcpPort = "TcpPort";
+		public const string KColTcpTimeout = "TcpTimeout";
+		public const string KColTcpProtokol = "TcpProtokol";
+		public const string KColTcpKodowanie = "TcpKodowanie";
+
 		public NavBDDrukarkiFiskalne() : base("Prd.DrukarkaFiskalna", "ID", "")
 		{
 			base.PageSize = int.MaxValue;
@@ -34,6 +57,22 @@ namespace DatabaseLibraries
 			base.AddColumn("WSieci", System.Data.SqlDbType.Bit, false, null, null);
 			base.AddColumn("Adres", System.Data.SqlDbType.NVarChar, false, null, null);
 			base.AddColumn("ObslugiwanyModul", System.Data.SqlDbType.Bit, false, null, null);
+			base.AddColumn(KColDrukujNipNabywcy, System.Data.SqlDbType.Bit, false, null, null);
+			base.AddColumn(KColDrukujNrSystemowy, System.Data.SqlDbType.Bit, false, null, null);
+			base.AddColumn(KColUzyjDowolnieDlugichNazwTowarow, System.Data.SqlDbType.Bit, false, null, null);
+			base.AddColumn(KColUzyjMapowaniaStawek, System.Data.SqlDbType.Bit, false, null, null);
+			base.AddColumn(KColMapowanieStawek, System.Data.SqlDbType.NVarChar, false, null, null);
+			base.AddColumn(KColRodzajPolaczenia, System.Data.SqlDbType.NVarChar, false, null, null);
+			base.AddColumn(KColUsbPort, System.Data.SqlDbType.NVarChar, false, null, null);
+			base.AddColumn(KColUsbTimeout, System.Data.SqlDbType.Int, false, null, null);
+			base.AddColumn(KColUsbProtokol, System.Data.SqlDbType.NVarChar, false, null, null);
+			base.AddColumn(KColUsbHandshake, System.Data.SqlDbType.NVarChar, false, null, null);
+			base.AddColumn(KColUsbKodowanie, System.Data.SqlDbType.NVarChar, false, null, null);
+			base.AddColumn(KColTcpHost, System.Data.SqlDbType.NVarChar, false, null, null);
+			base.AddColumn(KColTcpPort, System.Data.SqlDbType.Int, false, null, null);
+			base.AddColumn(KColTcpTimeout, System.Data.SqlDbType.Int, false, null, null);
+			base.AddColumn(KColTcpProtokol, System.Data.SqlDbType.NVarChar, false, null, null);
+			base.AddColumn(KColTcpKodowanie, System.Data.SqlDbType.NVarChar, false, null, null);
 		}
 
 		/// <summary>

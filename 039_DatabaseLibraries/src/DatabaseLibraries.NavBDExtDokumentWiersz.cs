@@ -16,6 +16,26 @@ namespace DatabaseLibraries
 	/// </summary>
 	public class NavBDExtDokumentWiersz : BaseNavigable
 	{
+		/// <summary>
+		/// Column names the line of an external document (PozycjaDokumentuZewnetrznego) reads and writes.
+		/// </summary>
+		public const string KColId = "ID";
+		public const string KColGuidDokumentu = "GuidExtDokumentNagl";
+		public const string KColIdMagazynu = "MagID";
+		public const string KColKodTowaru = "TowarKod";
+		public const string KColNazwaTowaru = "NazwaTowaru";
+		public const string KColJednostka = "Jm";
+		public const string KColIlosc = "Ilosc";
+		public const string KColVAT = "VATid";
+		public const string KColIdMaterialu = "IdMaterialu";
+		public const string KColKodGTU = "KodGTU";
+		public const string KColKodPKWiU = "KodPKWiU";
+		public const string KColKodCN = "KodCN";
+		public const string KColCena = "Cena";
+		public const string KColRabatProcentowy = "RabatProcentowy";
+		public const string KColLiczOdCenyBrutto = "LiczOdCenyBrutto";
+		public const string KColUsunety = "Usuniety";
+
 		public NavBDExtDokumentWiersz() : base("Pl.ExtDokumentWiersz", "ID", "")
 		{
 			base.PageSize = int.MaxValue;
@@ -35,6 +55,14 @@ namespace DatabaseLibraries
 			base.AddColumn("WartoscBrutto", System.Data.SqlDbType.Money, false, null, null);
 			base.AddColumn("Scalony", System.Data.SqlDbType.Bit, false, null, null);
 			base.AddColumn("RabatWiersz", System.Data.SqlDbType.Bit, false, null, null);
+			base.AddColumn(KColIdMaterialu, System.Data.SqlDbType.Int, false, null, null);
+			base.AddColumn(KColKodGTU, System.Data.SqlDbType.NVarChar, false, null, null);
+			base.AddColumn(KColKodPKWiU, System.Data.SqlDbType.NVarChar, false, null, null);
+			base.AddColumn(KColKodCN, System.Data.SqlDbType.NVarChar, false, null, null);
+			base.AddColumn(KColCena, System.Data.SqlDbType.Money, false, null, null);
+			base.AddColumn(KColRabatProcentowy, System.Data.SqlDbType.Decimal, false, null, null);
+			base.AddColumn(KColLiczOdCenyBrutto, System.Data.SqlDbType.Bit, false, null, null);
+			base.AddColumn(KColUsunety, System.Data.SqlDbType.Bit, false, null, null);
 		}
 
 		/// <summary>

@@ -3048,7 +3048,23 @@ CREATE TABLE [Prd].[DrukarkaFiskalna] (
   [Adres] nvarchar(max) NULL,
   [ObslugiwanyModul] bit NULL DEFAULT 0,
   [IsDeleted] bit NULL DEFAULT 0,
-  [DELETED] bit NULL DEFAULT 0
+  [DELETED] bit NULL DEFAULT 0,
+  [DrukujNipNabywcy] bit NULL DEFAULT 0,
+  [DrukujNrSystemowy] bit NULL DEFAULT 0,
+  [UzyjDowolnieDlugichNazwTowarow] bit NULL DEFAULT 0,
+  [UzyjMapowaniaStawek] bit NULL DEFAULT 0,
+  [MapowanieStawek] nvarchar(max) NULL,
+  [RodzajPolaczenia] nvarchar(max) NULL,
+  [UsbPort] nvarchar(max) NULL,
+  [UsbTimeout] int NULL,
+  [UsbProtokol] nvarchar(max) NULL,
+  [UsbHandshake] nvarchar(max) NULL,
+  [UsbKodowanie] nvarchar(max) NULL,
+  [TcpHost] nvarchar(max) NULL,
+  [TcpPort] int NULL,
+  [TcpTimeout] int NULL,
+  [TcpProtokol] nvarchar(max) NULL,
+  [TcpKodowanie] nvarchar(max) NULL
 );
 CREATE TABLE [BD_WierszeKorektPoprzedniejZaliczki] (
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -5571,7 +5587,15 @@ CREATE TABLE [Pl].[ExtDokumentWiersz] (
   [Scalony] bit NULL DEFAULT 0,
   [RabatWiersz] bit NULL DEFAULT 0,
   [IsDeleted] bit NULL DEFAULT 0,
-  [DELETED] bit NULL DEFAULT 0
+  [DELETED] bit NULL DEFAULT 0,
+  [IdMaterialu] int NULL,
+  [KodGTU] nvarchar(max) NULL,
+  [KodPKWiU] nvarchar(max) NULL,
+  [KodCN] nvarchar(max) NULL,
+  [Cena] money NULL,
+  [RabatProcentowy] decimal(19,4) NULL,
+  [LiczOdCenyBrutto] bit NULL DEFAULT 0,
+  [Usuniety] bit NULL DEFAULT 0
 );
 CREATE TABLE [KSeFStatusyUslugi] (
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
