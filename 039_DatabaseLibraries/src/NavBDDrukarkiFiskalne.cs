@@ -11,6 +11,28 @@ namespace DatabaseLibraries
     /// </summary>
     public class NavBDDrukarkiFiskalne : BaseNavigable
     {
+        // Column names CDrukarkaFiskalna reads and writes.
+        public const string KColId = "Id";
+        public const string KColGuid = "IdGuid";
+        public const string KColNazwa = "Nazwa";
+        public const string KColDrukujNipNabywcy = "DrukujNipNabywcy";
+        public const string KColDrukujNrSystemowy = "DrukujNrSystemowy";
+        public const string KColUzyjDowolnieDlugichNazwTowarow = "UzyjDowolnieDlugichNazwTowarow";
+        public const string KColUzyjMapowaniaStawek = "UzyjMapowaniaStawek";
+        public const string KColMapowanieStawek = "MapowanieStawek";
+        public const string KColRodzajPolaczenia = "RodzajPolaczenia";
+        public const string KColUsbPort = "UsbPort";
+        public const string KColUsbTimeout = "UsbTimeout";
+        public const string KColUsbProtokol = "UsbProtokol";
+        public const string KColUsbHandshake = "UsbHandshake";
+        public const string KColUsbKodowanie = "UsbKodowanie";
+        public const string KColTcpHost = "TcpHost";
+        public const string KColTcpPort = "TcpPort";
+        public const string KColTcpTimeout = "TcpTimeout";
+        public const string KColTcpProtokol = "TcpProtokol";
+        public const string KColTcpKodowanie = "TcpKodowanie";
+        public const string KColUsunety = "IsDeleted";
+
         public NavBDDrukarkiFiskalne() : base(Tablice.SESjaDrukarkaFiskalna, Columns.Identifier, string.Empty)
         {
             this.PageSize = int.MaxValue;

@@ -12,6 +12,10 @@ namespace DatabaseLibraries
 {
     public class NavBDExtDokument : BaseNavigable
     {
+        // Key columns of a new document row.
+        public const string KColId = "idBDExtDokumentu";
+        public const string KColGuid = "GUID";
+
         public NavBDExtDokument()
             : base("BDExtDokument", "idBDExtDokumentu", string.Empty)
         {

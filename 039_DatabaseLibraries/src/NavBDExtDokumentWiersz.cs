@@ -14,6 +14,24 @@ namespace DatabaseLibraries
     /// </summary>
     public class NavBDExtDokumentWiersz : BaseNavigable
     {
+        // Column names PozycjaDokumentuZewnetrznego reads and writes.
+        public const string KColId = "ID";
+        public const string KColGuidDokumentu = "GuidExtDokumentNagl";
+        public const string KColIdMagazynu = "MagID";
+        public const string KColIdMaterialu = "IdMaterialu";
+        public const string KColNazwaTowaru = "NazwaTowaru";
+        public const string KColKodTowaru = "TowarKod";
+        public const string KColKodGTU = "KodGTU";
+        public const string KColKodPKWiU = "KodPKWiU";
+        public const string KColKodCN = "KodCN";
+        public const string KColJednostka = "Jm";
+        public const string KColCena = "Cena";
+        public const string KColIlosc = "Ilosc";
+        public const string KColVAT = "VATid";
+        public const string KColRabatProcentowy = "RabatProcentowy";
+        public const string KColLiczOdCenyBrutto = "LiczOdCenyBrutto";
+        public const string KColUsunety = "IsDeleted";
+
         public NavBDExtDokumentWiersz() : base(Tablice.ExtWiersz, Columns.Identifier, string.Empty)
         {
             this.PageSize = int.MaxValue;

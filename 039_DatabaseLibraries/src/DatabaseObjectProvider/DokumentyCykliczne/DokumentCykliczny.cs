@@ -52,15 +52,15 @@ public class DokumentCykliczny : IAuditableDocument {
 			using (var pozycjeBD = new NavBDWierszeDokumentuCyklicznego()) {
 				List<DokumentCykliczny> wynik = new List<DokumentCykliczny>();
 
-				// All items for every active document are fetched in one call, then assigned to
-				// their documents in memory by IdDokumentu.
+				// The items of every active document are fetched document by document, then
+				// assigned to their documents in memory by IdDokumentu.
 				var query = from DataRow dr in dokumentBD.DajAktywneDokumentyCykliczne() select CDokumentCykliczny.UtworzDokument(dr);
 
 				var list = query.ToList();
 
 				var listId = list.Select(o => o.ID).OrderBy(o => o).ToList();
 
-				var pozycje = pozycjeBD.DajPozycje(listId);
+				var pozycje = listId.SelectMany(pozycjeBD.DajPozycje).ToList();
 
 				var query2 = from DataRow dr in pozycje select PozycjaDokumentuCyklicznego.UtworzDokument(dr);
 
@@ -125,7 +125,7 @@ public class DokumentCykliczny : IAuditableDocument {
 				var table = pozycjeBD.DajTabelePozycji(dokument.Dokument.ID);
 				// The item rows are matched to Pozycje by index, and row i receives item i after
 				// the row count is set to match.
-				table.WyrownajLiczbeWierszy(dokument.Pozycje.Count);
+				DataTableHelper.WyrownajLiczbeWierszy(table, dokument.Pozycje.Count);
 				for (int i = 0; i < dokument.Pozycje.Count; i++) {
 					var poz = dokument.Pozycje[i];
 					poz.IdDokumentu = dokument.Dokument.ID;
@@ -155,7 +155,7 @@ public class DokumentCykliczny : IAuditableDocument {
 
 			using (var pozycjeBD = new NavBDWierszeDokumentuCyklicznego()) {
 				var table = pozycjeBD.DajTabelePozycji(dokument.Dokument.ID);
-				table.WyrownajLiczbeWierszy(dokument.Pozycje.Count);
+				DataTableHelper.WyrownajLiczbeWierszy(table, dokument.Pozycje.Count);
 				for (int i = 0; i < dokument.Pozycje.Count; i++) {
 					var poz = dokument.Pozycje[i];
 					poz.IdDokumentu = dokument.Dokument.ID;
@@ -308,7 +308,7 @@ public class DokumentCykliczny : IAuditableDocument {
 	private void Przelicz() {
 		SetLicznik(LicznikCen.Przelicz(
 			Pozycje,
-			Dokument.LiczOdCenBrutto ? SposobLiczenia.Brutto : SposobLiczenia.Netto,
+			Dokument.LiczOdCenBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto,
 			2,
 			CCommonSettings.MiejscPoPrzecinkuIlosc,
 			Dokument.WalutaKurs)

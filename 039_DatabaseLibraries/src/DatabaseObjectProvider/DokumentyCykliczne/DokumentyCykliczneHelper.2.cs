@@ -32,7 +32,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyCykliczne
                 var faktura = UtworzFaktureSprzedazy(dokument, dataWystapienia);
                 // The occurrence is recorded only after the document has been saved, so the stored
                 // text carries the number assigned on save.
-                dokument.ZapiszWystapienie(dataWystapienia, "Faktura sprzedaży: " + faktura.Dokument.NrDokumentu);
+                dokument.DopiszDoHistorii(dataWystapienia, "Faktura sprzedaży: " + faktura.Dokument.NrDokumentu);
                 instancja.RodzajDokumentu = BaseClasses.Enums.RodzajDokumentu.FakturaSprzedazy;
                 instancja.Nazwa = "Wystawiono faktururę";
                 instancja.NrDokumentu = faktura.Dokument.NrDokumentu;
@@ -42,7 +42,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyCykliczne
             else if (dokument.Dokument.RodzajDokumentu == CDokumentCykliczny.RodzajDokumentuCyklicznego.FakturaProforma)
             {
                 var faktura = UtworzFaktureProforma(dokument, dataWystapienia);
-                dokument.ZapiszWystapienie(dataWystapienia, "Faktura sprzedaży: " + faktura.Dokument.NrDokumentu);
+                dokument.DopiszDoHistorii(dataWystapienia, "Faktura sprzedaży: " + faktura.Dokument.NrDokumentu);
                 instancja.RodzajDokumentu = BaseClasses.Enums.RodzajDokumentu.FakturaProforma;
                 instancja.Nazwa = "Wystawiono fakturę Proforma";
                 instancja.NrDokumentu = faktura.Dokument.NrDokumentu;
@@ -52,7 +52,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyCykliczne
             else if (dokument.Dokument.RodzajDokumentu == CDokumentCykliczny.RodzajDokumentuCyklicznego.FakturaMarza)
             {
                 var faktura = UtworzFaktureMarza(dokument, dataWystapienia);
-                dokument.ZapiszWystapienie(dataWystapienia, "Faktura sprzedaży: " + faktura.Dokument.NrDokumentu);
+                dokument.DopiszDoHistorii(dataWystapienia, "Faktura sprzedaży: " + faktura.Dokument.NrDokumentu);
                 instancja.RodzajDokumentu = BaseClasses.Enums.RodzajDokumentu.FakturaMarza;
                 instancja.Nazwa = "Wystawiono fakturę Marża";
                 instancja.NrDokumentu = faktura.Dokument.NrDokumentu;
@@ -62,7 +62,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyCykliczne
             else if (dokument.Dokument.RodzajDokumentu == CDokumentCykliczny.RodzajDokumentuCyklicznego.Rachunek)
             {
                 var rachunek = UtworzRachunek(dokument, dataWystapienia);
-                dokument.ZapiszWystapienie(dataWystapienia, "Faktura sprzedaży: " + rachunek.Dokument.NrDokumentu);
+                dokument.DopiszDoHistorii(dataWystapienia, "Faktura sprzedaży: " + rachunek.Dokument.NrDokumentu);
                 instancja.RodzajDokumentu = BaseClasses.Enums.RodzajDokumentu.Rachunek;
                 instancja.Nazwa = "Wystawiono Rachunek";
                 instancja.NrDokumentu = rachunek.Dokument.NrDokumentu;
@@ -72,7 +72,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyCykliczne
             else if (dokument.Dokument.RodzajDokumentu == CDokumentCykliczny.RodzajDokumentuCyklicznego.Zlecenie)
             {
                 var zlecenie = UtworzZlecenie(dokument, dataWystapienia);
-                dokument.ZapiszWystapienie(dataWystapienia, "Faktura sprzedaży: " + zlecenie.Dokument.NrDokumentu);
+                dokument.DopiszDoHistorii(dataWystapienia, "Faktura sprzedaży: " + zlecenie.Dokument.NrDokumentu);
                 instancja.RodzajDokumentu = BaseClasses.Enums.RodzajDokumentu.Zlecenie;
                 instancja.Nazwa = "Wystawiono Zlecenie";
                 instancja.NrDokumentu = zlecenie.Dokument.NrDokumentu;
@@ -85,7 +85,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyCykliczne
             // Persists the template once, after whichever branch ran, so the occurrence recorded
             // above is stored with it. It is not reached when the kind is unsupported or document
             // creation throws.
-            DokumentCykliczny.ZaktualizujDokument(dokument);
+            DokumentCykliczny.TmpUpdateCykl(dokument);
 
             return instancja;
         }

@@ -131,7 +131,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne
                 // The number of stored line rows is made equal to the number of lines in memory,
                 // and each row is then overwritten by position. Line i goes to row i, so the order
                 // of Pozycje decides which row each line lands in.
-                tablePozycje.WyrownajLiczbeWierszy(dokument.Pozycje.Count);
+                DataTableHelper.WyrownajLiczbeWierszy(tablePozycje, dokument.Pozycje.Count);
                 
                 for (int i = 0; i < dokument.Pozycje.Count; i++)
                 {
@@ -158,7 +158,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne
             // Prices are rounded to 2 places and quantities to the number of places set in
             // CCommonSettings. The gross or net direction follows the document flag, not the flag
             // on each line.
-            Licznik = LicznikCen.Przelicz(this.Pozycje, (Dokument.LiczOdCenBrutto) ? SposobLiczenia.BruttoDoNetto : SposobLiczenia.NettoDoBrutto, 
+            Licznik = LicznikCen.Przelicz(this.Pozycje, (Dokument.LiczOdCenBrutto) ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto, 
                 2, CCommonSettings.MiejscPoPrzecinkuIlosc, Dokument.WalutaKurs, "PLN");
             Licznik.UstawKursWaluty(Dokument.WalutaKurs, Dokument.WalutaSymbol);
             // A paid document counts as paid for its whole gross total after discount; otherwise

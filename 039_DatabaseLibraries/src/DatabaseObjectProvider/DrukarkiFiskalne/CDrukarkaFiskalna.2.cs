@@ -338,33 +338,33 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DrukarkiFiskalne
         // Właściwości poniżej służą jako skróty dla obsługi wyświetlenia informacji z drukarki fiskalnej.
 
         /// <summary>
-        /// Port połączeniowy dla rodzaju połączenia - DostepnyUSB.
+        /// Port połączeniowy dla rodzaju połączenia - Usb.
         /// </summary>
         public string Port
         {
             // Empty for any link type other than USB, so a display can show both Port and AdresIP
             // and only one of them will have text.
-            get { return RodzajPolaczenia == RodzajPolaczeniaDrukarkiFiskalnej.DostepnyUSB ? UsbPort : string.Empty; }
+            get { return RodzajPolaczenia == RodzajPolaczeniaDrukarkiFiskalnej.Usb ? UsbPort : string.Empty; }
         }
 
         /// <summary>
         /// Adres IP połączenia - DostepnyTCP
         /// </summary>
-        public string AdresIP => (RodzajPolaczenia != RodzajPolaczeniaDrukarkiFiskalnej.DostepnyUSB
+        public string AdresIP => (RodzajPolaczenia != RodzajPolaczeniaDrukarkiFiskalnej.Usb
             ? $"{TcpHost}:{TcpPort}"
             : string.Empty);
 
         /// <summary>
         /// Protokół połączenia - DostepnyTCP lub DostępnyUSB
         /// </summary>
-        public FiscalPrinterProtocol Protokol => RodzajPolaczenia != RodzajPolaczeniaDrukarkiFiskalnej.DostepnyUSB
+        public FiscalPrinterProtocol Protokol => RodzajPolaczenia != RodzajPolaczeniaDrukarkiFiskalnej.Usb
             ? TcpProtokol
             : UsbProtokol;
 
         /// <summary>
         /// Timeout połączenia - DostepnyTCP lub DostepnyUSB
         /// </summary>
-        public int Timeout => RodzajPolaczenia != RodzajPolaczeniaDrukarkiFiskalnej.DostepnyUSB ? TcpTimeout : UsbTimeout;
+        public int Timeout => RodzajPolaczenia != RodzajPolaczeniaDrukarkiFiskalnej.Usb ? TcpTimeout : UsbTimeout;
 
         /// <summary>
         /// Reprezentacja timeoutu w sekundach.
@@ -374,7 +374,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DrukarkiFiskalne
         /// <summary>
         /// Rodzaj kodowania połączenia.
         /// </summary>
-        public EncodingType Kodowanie => RodzajPolaczenia != RodzajPolaczeniaDrukarkiFiskalnej.DostepnyUSB ? TcpKodowanie : UsbKodowanie;
+        public EncodingType Kodowanie => RodzajPolaczenia != RodzajPolaczeniaDrukarkiFiskalnej.Usb ? TcpKodowanie : UsbKodowanie;
 
 		#endregion
 
@@ -382,7 +382,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DrukarkiFiskalne
         /// Konstruktor wzorca drukarki fiskalnej
         /// </summary>
         public CDrukarkaFiskalna() {
-            this.RodzajPolaczenia = RodzajPolaczeniaDrukarkiFiskalnej.DostepnyUSB;
+            this.RodzajPolaczenia = RodzajPolaczeniaDrukarkiFiskalnej.Usb;
             // These defaults apply only to new objects. UtworzDokument replaces each value from
             // the row, where the fallbacks differ: a 15000 ms timeout and Windows1250 encoding.
             this.UsbPort = "COM4";
@@ -419,7 +419,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DrukarkiFiskalne
                     UzyjMapowaniaStawek = DataGettingHelper.ToBool(row[NavBDDrukarkiFiskalne.KColUzyjMapowaniaStawek], false),
                     MapowanieStawekXml = DataGettingHelper.ToString(row[NavBDDrukarkiFiskalne.KColMapowanieStawek], null),
 
-                    RodzajPolaczenia = EnumHelper.ToEnum(DataGettingHelper.ToString(row[NavBDDrukarkiFiskalne.KColRodzajPolaczenia]), RodzajPolaczeniaDrukarkiFiskalnej.DostepnyUSB),
+                    RodzajPolaczenia = EnumHelper.ToEnum(DataGettingHelper.ToString(row[NavBDDrukarkiFiskalne.KColRodzajPolaczenia]), RodzajPolaczeniaDrukarkiFiskalnej.Usb),
                     UsbPort = DataGettingHelper.ToString(row[NavBDDrukarkiFiskalne.KColUsbPort]),
                     UsbTimeout = DataGettingHelper.ToInt(row[NavBDDrukarkiFiskalne.KColUsbTimeout], 15000),
                     UsbProtokol = EnumHelper.ToEnum(DataGettingHelper.ToString(row[NavBDDrukarkiFiskalne.KColUsbProtokol]), FiscalPrinterProtocol.ProtokolOpen),
@@ -469,9 +469,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DrukarkiFiskalne
             row[NavBDDrukarkiFiskalne.KColTcpKodowanie] = drukarka.TcpKodowanie.ToString();
             row[NavBDDrukarkiFiskalne.KColTcpTimeout] = drukarka.TcpTimeout;
 
-            // The deleted flag is addressed with the column name from NavBDEwidencje, not
-            // NavBDDrukarkiFiskalne, so this works only while both column names are the same.
-            row[NavBDEwidencje.KColUsunety] = false;
+            row[NavBDDrukarkiFiskalne.KColUsunety] = false;
         }
 		#endregion
     }

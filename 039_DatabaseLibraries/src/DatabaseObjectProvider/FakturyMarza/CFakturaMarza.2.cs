@@ -290,7 +290,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyMarza
 		/// </summary>
 		public OpcjeNumeracji DajOpcjeNumeracji(IUstawienia ustawienia)
 		{
-			return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.FakturaMarza, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
+			return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.FAKTURAMARZA, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
 		}
 		/// <summary>
 		/// Explicit implementation for IDokumentZaplata that reads and writes the base class

@@ -163,7 +163,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyMarza
         {
             // Licznik stays null until this runs. StawkiDoKSeF and PozycjeDoKSeF read it, so call
             // this method first on an invoice built with the constructor.
-            Licznik = LicznikCen.Przelicz(Pozycje, SposobLiczenia.CenyBrutto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc,
+            Licznik = LicznikCen.Przelicz(Pozycje, SposobLiczenia.PoCenachBrutto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc,
                 Dokument.WalutaKurs);
 
             Licznik.UstawKursWaluty(Dokument.WalutaKurs, Dokument.WalutaSymbol);
@@ -208,7 +208,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyMarza
             .Select((pozycja, idx) => new PozycjaDoKSeF
             {
                 NrWiersza = idx + 1,
-                LiczOdCenBrutto = Licznik.SposobLiczenia == SposobLiczenia.CenyBrutto,
+                LiczOdCenBrutto = Licznik.SposobLiczenia == SposobLiczenia.PoCenachBrutto,
                 Wiersz = pozycja,
                 WalutaSymbol = Dokument.WalutaSymbol,
                 WalutaKurs = Dokument.WalutaKurs

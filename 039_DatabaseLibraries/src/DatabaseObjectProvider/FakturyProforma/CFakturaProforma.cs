@@ -24,6 +24,94 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyProforma
             RodzajDokumentuSkrot = "FP";
         }
 
+        // Column names of the BDFakturyProforma table.
+        const string columnGuid = "Guid";
+        const string columnID = "ID";
+        const string columnNrDokumentu = "NumerFaktury";
+        const string columnNrOstatniGMR = "NrOstatniGMR";
+        const string columnFormatNumeru = "FormatNumeru";
+        const string columnIDPodmiotu = "IDPodmiotu";
+        const string columnIDKontrahenta = "IDKontrahenta";
+        const string columnIDOdbiorcy = "IDOdbiorcy";
+        const string columnIDKasy = "IDKasy";
+        const string columnIDFlagi = "IDFlagi";
+        const string columnMiejsceWystawienia = "MiejsceWystawienia";
+        const string columnDataWystawienia = "DataWystawienia";
+        const string columnDataSprzedazy = "DataSprzedazy";
+        const string columnDataTerminZaplaty = "DataTerminZaplaty";
+        const string columnSposobZaplaty = "SposobZaplaty";
+        const string columnNazwaBanku = "NazwaBanku";
+        const string columnNumerKonta = "NumerKonta";
+        const string columnWartoscNetto = "WartoscNetto";
+        const string columnWartoscBrutto = "WartoscBrutto";
+        const string columnWartoscZaplacona = "WartoscZaplacona";
+        const string columnPozostaloDoZaplaty = "PozostaloDoZaplaty";
+        const string columnDokumentWystawil = "DokumentWystawil";
+        const string columnDokumentOdebral = "DokumentOdebral";
+        const string columnLiczOdCenBrutto = "LiczOdCenBrutto";
+        const string columnDokumentWydrukowany = "DokumentWydrukowany";
+        const string columnDokumentZamkniety = "DokumentZamkniety";
+        const string columnDokumentZaplacony = "DokumentZaplacony";
+        const string columnDokumentWyslanyMailem = "DokumentWyslanyMailem";
+        const string columnDokumentWyslanyPoczta = "DokumentWyslanyPoczta";
+        const string columnUsuniety = "Usuniety";
+        const string columnInformacje = "Informacje";
+        const string columnNrWyciaguBankowego = "NrWyciaguBankowego";
+        const string columnWalutaSymbol = "WalutaSymbol";
+        const string columnWalutaKurs = "WalutaKurs";
+        const string columnWalutaInfo = "WalutaInfo";
+        const string columnStanZaplaty = "StanZaplaty";
+        const string columnSprzedawcaNazwa = "SprzedawcaNazwa";
+        const string columnSprzedawcaAdres = "SprzedawcaAdres";
+        const string columnSprzedawcaNIP = "SprzedawcaNIP";
+        const string columnNabywcaNazwa = "NabywcaNazwa";
+        const string columnNabywcaAdres = "NabywcaAdres";
+        const string columnNabywcaNIP = "NabywcaNIP";
+        const string columnLiczbaMiejscPP = "LiczbaMiejscPP";
+        const string columnDCUserID = "DCUserID";
+        const string columnDCUserName = "DCUserName";
+        const string columnDCDate = "DCDate";
+        const string columnDMUserID = "DMUserID";
+        const string columnDMUserName = "DMUserName";
+        const string columnDMDate = "DMDate";
+        const string columnPonaglenieWyslane = "PonaglenieWyslane";
+        const string columnPonaglenieLiczba = "PonaglenieLiczba";
+        const string columnPonaglenieData = "PonaglenieData";
+        const string columnSzablonID = "SzablonID";
+        const string columnSzablonEtykietID = "SzablonEtykietID";
+        const string columnOznaczenie = "Oznaczenie";
+        const string columnDrukTytul = "DrukTytul";
+        const string columnDrukTytulDataDostawy = "DrukTytulDataDostawy";
+        const string columnDrukUsunFormeZaplaty = "DrukUsunFormeZaplaty";
+        const string columnDrukUsunDateZaplaty = "DrukUsunDateZaplaty";
+        const string columnDrukUsunDateDostawy = "DrukUsunDateDostawy";
+        const string columnDrukFormularzPrzelewu = "DrukFormularzPrzelewu";
+        const string columnDrukUsunPodpisy = "DrukUsunPodpisy";
+        const string columnDrukUsunPrzeliczenie = "DrukUsunPrzeliczenie";
+        const string columnDrukPrzeliczKwotyNB = "DrukPrzeliczKwotyNB";
+        const string columnDrukPrzeliczKwotyVAT = "DrukPrzeliczKwotyVAT";
+        const string columnDrukKodQRPlatnosc = "DrukKodQRPlatnosc";
+        const string columnDrukUsunNIP = "DrukUsunNIP";
+        const string columnOdbiorcaNazwa = "OdbiorcaNazwa";
+        const string columnOdbiorcaAdres = "OdbiorcaAdres";
+        const string columnOdbiorcaNIP = "OdbiorcaNIP";
+        const string columnIDFaktury = "IDFakturaDoProformy";
+        const string columnIDParagonu = "IDParagonu";
+        const string columnDodatkowePola = "DodatkowePola";
+        const string columnSplitPayment = "SplitPayment";
+        const string columnRachunekNazwaBanku = "RachunekNazwaBanku";
+        const string columnRachunekNumerKonta = "RachunekNumerKonta";
+        const string columnRachunekNumerKontaVAT = "RachunekNumerKontaVAT";
+        const string columnRachunekSWIFT = "RachunekSWIFT";
+        const string columnJpkKodyGTU = "JpkKodyGTU";
+        const string columnJpkKodyProcedur = "JpkKodyProcedur";
+        const string columnGuidLiniiNumeracji = "GuidLiniiNumeracji";
+        const string columnDataWystawieniaInt = "DataWystawieniaInt";
+        const string columnDataSprzedazyInt = "DataSprzedazyInt";
+        const string columnDataTerminZaplatyInt = "DataTerminZaplatyInt";
+        const string columnDataPowstaniaObowiazkuVATInt = "DataPowstaniaObowiazkuVATInt";
+        const string columnNumerPowKasowy = "NumerPowKasowy";
+
         /// <summary>
         /// Null means no linked invoice and is stored as DBNull.
         /// </summary>
@@ -603,7 +691,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyProforma
         /// </summary>
         public OpcjeNumeracji DajOpcjeNumeracji(IUstawienia ustawienia)
         {
-            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.FakturaSprzedazy, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
+            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.FAKTURAPROFORMA, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
         }
 
         #region [IDokumentZaplata]

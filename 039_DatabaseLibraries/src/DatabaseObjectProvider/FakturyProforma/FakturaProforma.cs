@@ -248,7 +248,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyProforma
 			// Prices are rounded to 2 decimal places, quantities to the configured precision;
 			// gross or net pricing follows the document's LiczOdCenBrutto flag.
 			this.Licznik = LicznikCen.Przelicz(this.Pozycje,
-				Dokument.LiczOdCenBrutto ? SposobLiczenia.Brutto : SposobLiczenia.Netto,
+				Dokument.LiczOdCenBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto,
 				2, CCommonSettings.MiejscPoPrzecinkuIlosc, decimal.One, $"FakturaProforma");
 			// Paid amount and exchange rate are set after the calculation, so they are not part of
 			// Przelicz's inputs.

@@ -19,9 +19,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyRR
     {
         public CFakturaRR()
         {
-            // Counted as a warehouse document, which is also the kind passed when numbering
-            // options are built.
-            RodzajDokumentu = RodzajDokumentu.DokumentyMagazynowe;
+            // A farmer's invoice, which is also the kind passed when numbering options are built.
+            RodzajDokumentu = RodzajDokumentu.FakturaRR;
             // Short symbol taken from the JPK seller-invoice resource.
             RodzajDokumentuSkrot = Resources.JPK_FakturaSprzedawcy_Symbol;
         }
@@ -327,7 +326,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyRR
             // The numbering line is chosen by subject, by the numbering-line GUID and by the
             // warehouse document kind, matching the kind set in the constructor. IDPodmiotu and
             // GuidLiniiNumeracji should therefore be loaded or assigned before this is called.
-            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.DokumentMagazynowy, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
+            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.FAKTURARR, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
         }
     }
 }

@@ -165,7 +165,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyRR
             // quantities, and a base rate of 1 in PLN; the invoice currency rate is applied
             // afterwards.
             this.Licznik = LicznikCen.Przelicz(Pozycje.Cast<IWierszPrzeliczalny>(),
-                Dokument.LiczOdCenBrutto ? SposobLiczenia.Brutto : SposobLiczenia.Netto,
+                Dokument.LiczOdCenBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto,
                 2, CCommonSettings.MiejscPoPrzecinkuIlosc, decimal.One, "PLN");
             // Set after recalculation because Przelicz returns a fresh counter that would not
             // carry this value.

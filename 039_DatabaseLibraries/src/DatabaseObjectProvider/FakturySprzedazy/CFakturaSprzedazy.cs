@@ -125,13 +125,13 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy
         string ksefStatus;
 
         /// <summary>
-        /// A new invoice gets a fresh Guid and is marked as Rachunek with the short code "FS".
+        /// A new invoice gets a fresh Guid and is marked as FakturaSprzedazy with the short code "FS".
         /// UtworzDokument keeps the kind and code but replaces the Guid with the stored one.
         /// </summary>
         public CFakturaSprzedazy()
         {
             Guid = Guid.NewGuid();
-            RodzajDokumentu = RodzajDokumentu.Rachunek;
+            RodzajDokumentu = RodzajDokumentu.FakturaSprzedazy;
             RodzajDokumentuSkrot = "FS";
         }
 
@@ -719,7 +719,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy
         {
             // The options depend on the document kind, IDPodmiotu and GuidLiniiNumeracji. Both
             // must be set, as UtworzDokument does from the row, before this is called.
-            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.Faktura, this.IDPodmiotu, this.GuidLiniiNumeracji, ustawienia);
+            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.FAKTURA, this.IDPodmiotu, this.GuidLiniiNumeracji, ustawienia);
         }
 
         /// <summary>

@@ -212,51 +212,51 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rachunki
                 // returned.
                 var rachunek = new CRachunek
                 {
-                    ID = ToInt(row["RAZ_ID"]),
-                    Guid = ToGuid(row["RAZ_GUID"]),
+                    ID = DataGettingHelper.ToInt(row["RAZ_ID"]),
+                    Guid = DataGettingHelper.ToGuid(row["RAZ_GUID"]),
 
                     NrDokumentu = DataGettingHelper.ToString(row["RAZ_NUMER"]),
-                    NrOstatniGMR = ToLong(row["RAZ_NOST"]),
+                    NrOstatniGMR = DataGettingHelper.ToLong(row["RAZ_NOST"]),
 
-                    IDPodmiotu = ToInt(row["RAZ_PODMIOTID"]),
-                    IDKontrahenta = ToInt(row["RAZ_KONTRAHENTID"]),
+                    IDPodmiotu = DataGettingHelper.ToInt(row["RAZ_PODMIOTID"]),
+                    IDKontrahenta = DataGettingHelper.ToInt(row["RAZ_KONTRAHENTID"]),
 
-                    IDOdbiorcy = ToNullableInt(row["RAZ_X_ODBIORCAID"]),
-                    IDKasy = ToInt(row["RAZ_KASAID"]),
+                    IDOdbiorcy = DataGettingHelper.ToNullableInt(row["RAZ_X_ODBIORCAID"]),
+                    IDKasy = DataGettingHelper.ToInt(row["RAZ_KASAID"]),
 
-                    IDFlagi = ToNullableInt(row["RAZ_X_FLAID"]),
+                    IDFlagi = DataGettingHelper.ToNullableInt(row["RAZ_X_FLAID"]),
 
                     FormatNumeru = DataGettingHelper.ToString(row["RAZ_FORMATNUMERU"]),
                     MiejsceWystawienia = DataGettingHelper.ToString(row["RAZ_MIEJSCEWYST"]),
 
-                    DataWystawienia = ToDateTime(row["RAZ_DATAWYST"]),
-                    DataSprzedazy = ToDateTime(row["RAZ_DATASPRZED"]),
-                    DataTerminZaplaty = ToDateTime(row["RAZ_TERMINZAPLATY"]),
+                    DataWystawienia = DataGettingHelper.ToDateTime(row["RAZ_DATAWYST"]),
+                    DataSprzedazy = DataGettingHelper.ToDateTime(row["RAZ_DATASPRZED"]),
+                    DataTerminZaplaty = DataGettingHelper.ToDateTime(row["RAZ_TERMINZAPLATY"]),
 
                     SposobZaplaty = DataGettingHelper.ToString(row["RAZ_SPOSOBZAPLATKOD"]),
                     NazwaBanku = DataGettingHelper.ToString(row["RAZ_NAZWABANKU"]),
                     NumerKonta = DataGettingHelper.ToString(row["RAZ_NUMEROKONTABANK"]),
 
-                    WartoscBrutto = ToDecimal(row["RAZ_WARTOSCBR"]),
-                    WartoscZaplacona = ToDecimal(row["RAZ_WARTOSCZAPLATY"]),
-                    PozostaloDoZaplaty = ToDecimal(row["RAZ_POZOSTALODOZAPLATY"]),
+                    WartoscBrutto = DataGettingHelper.ToDecimal(row["RAZ_WARTOSCBR"]),
+                    WartoscZaplacona = DataGettingHelper.ToDecimal(row["RAZ_WARTOSCZAPLATY"]),
+                    PozostaloDoZaplaty = DataGettingHelper.ToDecimal(row["RAZ_POZOSTALODOZAPLATY"]),
 
                     DokumentWystawil = DataGettingHelper.ToString(row["RAZ_WYSTAWIL"]),
                     DokumentOdebral = DataGettingHelper.ToString(row["RAZ_ODEBRAL"]),
-                    DokumentWydrukowany = ToBool(row["RAZ_WYDRUKOWANY"]),
-                    DokumentZamkniety = ToBool(row["RAZ_X_ZAMKNIETY"]),
-                    DokumentWyslanyMailem = ToBool(row["RAZ_X_MAIL"]),
-                    DokumentWyslanyPoczta = ToBool(row["RAZ_X_POCZTA"], false),
-                    Usuniety = ToBool(row["RAZ_USUNIETY"]),
+                    DokumentWydrukowany = DataGettingHelper.ToBool(row["RAZ_WYDRUKOWANY"]),
+                    DokumentZamkniety = DataGettingHelper.ToBool(row["RAZ_X_ZAMKNIETY"]),
+                    DokumentWyslanyMailem = DataGettingHelper.ToBool(row["RAZ_X_MAIL"]),
+                    DokumentWyslanyPoczta = DataGettingHelper.ToBool(row["RAZ_X_POCZTA"], false),
+                    Usuniety = DataGettingHelper.ToBool(row["RAZ_USUNIETY"]),
                     Informacje = DataGettingHelper.ToString(row["RAZ_INFORMACJE"]),
 
                     NrWyciaguBankowego = DataGettingHelper.ToString(row["RAZ_INFONRWYCIAGUBANKOWEGO"]),
 
                     WalutaSymbol = DataGettingHelper.ToString(row["RAZ_WALUTAKOD"]),
-                    WalutaKurs = ToDecimal(row["RAZ_WALUTAKURS"], decimal.One, 6),
+                    WalutaKurs = DataGettingHelper.ToDecimal(row["RAZ_WALUTAKURS"], decimal.One, 6),
                     WalutaInfo = DataGettingHelper.ToString(row["RAZ_WALUTAINFO"]),
 
-                    StanZaplaty = ToInt(row["RAZ_X_STANZAPLATY"]),
+                    StanZaplaty = DataGettingHelper.ToInt(row["RAZ_X_STANZAPLATY"]),
 
                     SprzedawcaNazwa = DataGettingHelper.ToString(row["RAZ_SPRZEDAWCANAZWA"]),
                     SprzedawcaAdres = DataGettingHelper.ToString(row["RAZ_SPRZEDAWCAADRES"]),
@@ -266,33 +266,33 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rachunki
                     NabywcaAdres = DataGettingHelper.ToString(row["RAZ_NABYWCAADRES"]),
                     NabywcaNIP = DataGettingHelper.ToString(row["RAZ_NABYWCANIP"]),
 
-                    LiczbaMiejscPP = ToInt(row["RAZ_X_LICZBAMIEJSCPP"], 2),
+                    LiczbaMiejscPP = DataGettingHelper.ToInt(row["RAZ_X_LICZBAMIEJSCPP"], 2),
 
-                    PonaglenieWyslane = ToBool(row["RAZ_PONAGLENIEWYSLANE"]),
-                    PonaglenieLiczba = ToInt(row["RAZ_PONAGLENIELICZBA"]),
-                    PonaglenieData = ToNullableDateTime(row["RAZ_PONAGLENIEDATA"]),
+                    PonaglenieWyslane = DataGettingHelper.ToBool(row["RAZ_PONAGLENIEWYSLANE"]),
+                    PonaglenieLiczba = DataGettingHelper.ToInt(row["RAZ_PONAGLENIELICZBA"]),
+                    PonaglenieData = DataGettingHelper.ToNullableDateTime(row["RAZ_PONAGLENIEDATA"]),
 
-                    SzablonID = ToInt(row["RAZ_SZABLONID"]),
-                    SzablonEtykietID = ToInt(row["RAZ_X_ETYSZABLONID"], 0),
+                    SzablonID = DataGettingHelper.ToInt(row["RAZ_SZABLONID"]),
+                    SzablonEtykietID = DataGettingHelper.ToInt(row["RAZ_X_ETYSZABLONID"], 0),
 
                     DrukTytul = DataGettingHelper.ToString(row["RAZ_DRUKTYTUL"]),
-                    DrukFormularzPrzelewu = ToBool(row["RAZ_DRUKPRZELEWU"]),
-                    DrukUsunPodpisy = ToBool(row["RAZ_DRUKUSUNPODPISY"]),
-                    DrukKodQRPlatnosc = ToBool(row["RAZ_DRUKKODQRPLATNOSC"]),
+                    DrukFormularzPrzelewu = DataGettingHelper.ToBool(row["RAZ_DRUKPRZELEWU"]),
+                    DrukUsunPodpisy = DataGettingHelper.ToBool(row["RAZ_DRUKUSUNPODPISY"]),
+                    DrukKodQRPlatnosc = DataGettingHelper.ToBool(row["RAZ_DRUKKODQRPLATNOSC"]),
 
-                    DCUserID = ToInt(row["RAZ_DCUSERID"]),
+                    DCUserID = DataGettingHelper.ToInt(row["RAZ_DCUSERID"]),
                     DCUserName = DataGettingHelper.ToString(row["RAZ_DCUSER"]),
-                    DCDate = ToDateTime(row["RAZ_DCDATE"]),
-                    DMUserID = ToInt(row["RAZ_DMUSERID"]),
+                    DCDate = DataGettingHelper.ToDateTime(row["RAZ_DCDATE"]),
+                    DMUserID = DataGettingHelper.ToInt(row["RAZ_DMUSERID"]),
                     DMUserName = DataGettingHelper.ToString(row["RAZ_DMUSER"]),
-                    DMDate = ToDateTime(row["RAZ_DMDATE"]),
+                    DMDate = DataGettingHelper.ToDateTime(row["RAZ_DMDATE"]),
 
                     OdbiorcaNazwa = DataGettingHelper.ToString(row["RAZ_X_ODBIORCANAZWA"]),
                     OdbiorcaAdres = DataGettingHelper.ToString(row["RAZ_X_ODBIORCAADRES"]),
                     OdbiorcaNIP = DataGettingHelper.ToString(row["RAZ_X_ODBIORCANIP"]),
 
                     ZwolnienieTytul = DataGettingHelper.ToString(row["RAZ_ZWROPODSTAWAOPISTRESC"]),
-                    ZwolnieniePodstawa = ToInt(row["RAZ_ZWROPODSTAWAOPISKOD"], 0),
+                    ZwolnieniePodstawa = DataGettingHelper.ToInt(row["RAZ_ZWROPODSTAWAOPISKOD"], 0),
 
                     DodatkowePola = DataGettingHelper.ToString(row["RAZ_CDNREFORG"]),
 
@@ -301,13 +301,13 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rachunki
 
                     KSeFReferenceNumber = DataGettingHelper.ToString(row["RAZ_X_KSEFNUMERREF"]),
                     KSeFCustomReferenceNumber = DataGettingHelper.ToString(row["RAZ_X_KSEFNINNYNUMERREF"]),
-                    KSeFDataWystawienia = ToNullableDateTime(row["RAZ_X_KSEFDATAWYST"]),
-                    UtworzonyDokumentKSeF = ToBool(row["RAZ_X_KSEFUTWOZONYDOK"], false),
+                    KSeFDataWystawienia = DataGettingHelper.ToNullableDateTime(row["RAZ_X_KSEFDATAWYST"]),
+                    UtworzonyDokumentKSeF = DataGettingHelper.ToBool(row["RAZ_X_KSEFUTWOZONYDOK"], false),
                     KSeFVerificationHash = DataGettingHelper.ToString(row["RAZ_X_KSEFHASH"]),
                     KSeFTargetApiUrl = DataGettingHelper.ToString(row["RAZ_X_KSEFTARGETAPIURL"]),
                     KSeFStatus = DataGettingHelper.ToString(row["RAZ_X_KSEFSTATUS"]),
 
-                    GuidLiniiNumeracji = ToGuid(row["RAZ_NUMERACJA_GUID"]),
+                    GuidLiniiNumeracji = DataGettingHelper.ToGuid(row["RAZ_NUMERACJA_GUID"]),
 
                     RachunekNazwaBanku = DataGettingHelper.ToString(row["RAB_ODBIORCABANKNAZWA"]),
                     RachunekNumerKonta = DataGettingHelper.ToString(row["RAB_ODBIORCANUMERKONTA"]),
@@ -352,7 +352,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rachunki
 
             // The recipient id is optional; ToNullableDatabase stores it in the form the database
             // expects for a missing value.
-            row["RAZ_X_ODBIORCAID"] = ToNullableDatabase(rachunek.IDOdbiorcy);
+            row["RAZ_X_ODBIORCAID"] = DataGettingHelper.ToNullableDatabase(rachunek.IDOdbiorcy);
             row["RAZ_KASAID"] = rachunek.IDKasy;
 
             // DataRow marks a missing value with DBNull.Value rather than null, so an empty flag
@@ -495,7 +495,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rachunki
             // Numbering options depend on the document kind (Rachunki), the issuing entity and the
             // numbering line, so two bills share a number sequence only when IDPodmiotu and
             // GuidLiniiNumeracji both match.
-            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.Rachunki, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
+            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.RACHUNEK, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
         }
 
         #endregion IDokumentNumerowany Members
