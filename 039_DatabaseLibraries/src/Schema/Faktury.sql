@@ -8355,7 +8355,25 @@ CREATE TABLE [Zewnetrzny].[DokumentyPEF] (
   [IDW] int NULL,
   [Aktualny] bit NULL DEFAULT 0,
   [GuidDokumentu] nvarchar(max) NULL,
-  [NrPEFWersja] nvarchar(max) NULL
+  [NrPEFWersja] nvarchar(max) NULL,
+  -- columns CDokumentPEF and DokumentPEF read and write
+  [ID] int NULL,
+  [Guid] uniqueidentifier NULL,
+  [id_Dokument] int NULL,
+  [id_Podmiot] int NULL,
+  [id_Kontrahent] int NULL,
+  [DokumentTyp] nvarchar(max) NULL,
+  [DokumentNumer] nvarchar(max) NULL,
+  [DokumentGemma] uniqueidentifier NULL,
+  [czy_Zamkniety] bit NULL,
+  [DC_UserID] int NULL,
+  [DC_UserName] nvarchar(max) NULL,
+  [DC_Date] datetime NULL,
+  [DM_UserID] int NULL,
+  [DM_UserName] nvarchar(max) NULL,
+  [DM_Date] datetime NULL,
+  [Wersja] int NULL,
+  [Xml] nvarchar(max) NULL
 );
 CREATE TABLE [BDSklepPSImporty] (
   [IdImportu] int NULL,

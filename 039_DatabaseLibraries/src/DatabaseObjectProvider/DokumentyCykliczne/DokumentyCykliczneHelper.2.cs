@@ -375,7 +375,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyCykliczne
             dokument.OdbiorcaAdres = dokumentBazowy.OdbiorcaAdres;
             dokument.OdbiorcaNIP = dokumentBazowy.OdbiorcaNIP;
 
-            if (Waluty.WalutaObca(dokument.WalutaSymbol))
+            if (BaseClasses.Helpers.Waluty.WalutaObca(dokument.WalutaSymbol))
             {
                 // The rate is taken for the day before the sale date. A sale on the 10th uses the
                 // rate table for the 9th.
@@ -398,7 +398,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyCykliczne
             {
                 var wiersz = new PozycjaFakturyMarza();
                 UzupełnijPozycjeDokumentu(wiersz, pozycja, dataWystapienia);
-                wiersz.VAT = StawkiVATHelper.ToInt(StawkiVAT.NiePodlega);
+                wiersz.VAT = BaseClasses.StawkiVATHelper.ToInt(StawkiVAT.NP);
 				// A row counts as goods only when it links to a material with an ID above zero.
 				// Null, 0 and negative IDs mean a service.
 				wiersz.CzyTowar = pozycja.IdMaterialu.HasValue && pozycja.IdMaterialu.Value > 0;
@@ -449,7 +449,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyCykliczne
             {
                 var wiersz = new PozycjaRachunku();
                 UzupełnijPozycjeDokumentu(wiersz, pozycja, dataWystapienia);
-                wiersz.VAT = StawkiVATHelper.ToInt(StawkiVAT.Zwolniony);
+                wiersz.VAT = BaseClasses.StawkiVATHelper.ToInt(StawkiVAT.ZW);
                 wiersz.IdMagazynu = pozycja.IdMagazynu;
                 wiersz.IdMaterialu = pozycja.IdMaterialu;
                 wiersz.IdWZ = -1;

@@ -53,7 +53,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyJPK
                 // History is taken from a fresh reload rather than from the caller's object, so it
                 // records what was stored; callers should use the returned instance.
                 var obj = DokumentJPK.WczytajDokument(dokument.Dokument.ID);
-                AuditorHolder.Auditor.SaveHistory(obj, Enums.HistoryOfChangesOperation.Update);
+                AuditorHolder.Auditor.SaveHistory(obj, BaseClasses.Enums.HistoryOfChangesOperation.Update);
                 return obj;
             }
             else
@@ -69,7 +69,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyJPK
                     nav.UpdateData();
                 }
                 var obj = DokumentJPK.WczytajDokument(dokument.Dokument.ID);
-                AuditorHolder.Auditor.SaveHistory(obj, Enums.HistoryOfChangesOperation.Create);
+                AuditorHolder.Auditor.SaveHistory(obj, BaseClasses.Enums.HistoryOfChangesOperation.Create);
                 return obj;
             }
         }
@@ -91,7 +91,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyJPK
 
         public string ToModelPreviewXml()
         {
-            return new UniversalXmlSerializer().Serialize<CDokumentJPK>(this.Dokument);
+            return new UniversalXmlSerializer().Serialize(this.Dokument);
         }
     }
 }

@@ -88,7 +88,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
             set => guid = value;
         }
 
-        private RodzajDokumentu rodzajDokumentu = RodzajDokumentu.KSeF;
+        private RodzajDokumentu rodzajDokumentu = RodzajDokumentu.DokumentKSeF;
         public RodzajDokumentu RodzajDokumentu
         {
             get => rodzajDokumentu;

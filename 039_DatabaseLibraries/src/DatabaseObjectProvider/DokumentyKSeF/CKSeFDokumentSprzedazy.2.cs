@@ -48,7 +48,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
     /// Fixed per class so code handling IDokument can tell a sales record from a purchase record;
     /// the setter still allows it to be overwritten.
     /// </summary>
-    private RodzajDokumentu _typEnum = RodzajDokumentu.CKSeFDokumentSprzedazy;
+    private RodzajDokumentu _typEnum = RodzajDokumentu.KSeFDokumentSprzedazy;
     private string _typSkrot = "Wystawione";
 
     public CKSeFDokumentSprzedazy()
@@ -418,7 +418,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
         XML = ZipHelper.UnzipToString(row["XML"].ToString()),
         WersjaXML = DataGettingHelper.ToString(row["WersjaXML"]),
         DataWysylki = DataGettingHelper.ToNullableDateTime(row["DataWysylki"]),
-        StatusWysylki = EnumHelper.ToEnum<StatusWysylkiDokumentuKSeF>(DataGettingHelper.ToString(row["StatusWysylki"]), StatusWysylkiDokumentuKSeF.Wyslano),
+        StatusWysylki = EnumHelper.ToEnum<StatusWysylkiDokumentuKSeF>(DataGettingHelper.ToString(row["StatusWysylki"]), StatusWysylkiDokumentuKSeF.Sent),
         StatusKodPrzetwarzania = DataGettingHelper.ToInt(row["StatusKodPrzetwarzania"], 0),
         SessionReferenceNumber = DataGettingHelper.ToString(row["SessionReferenceNumber"]),
         ElementReferenceNumber = DataGettingHelper.ToString(row["ElementReferenceNumber"]),

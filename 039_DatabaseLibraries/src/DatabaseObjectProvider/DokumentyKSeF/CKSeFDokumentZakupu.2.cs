@@ -35,7 +35,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
     /// <summary>
     /// Fixed per class so code handling IDokument can tell a purchase record from a sales record.
     /// </summary>
-    private RodzajDokumentu _typEnum = RodzajDokumentu.CKSeFDokumentZakupu;
+    private RodzajDokumentu _typEnum = RodzajDokumentu.KSeFDokumentZakupu;
     private string _typSkrot = "Przyjęte";
 
     public CKSeFDokumentZakupu()

@@ -67,7 +67,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
                 {
                     return false;
                 }
-                if (Dokument.StatusWysylki != StatusWysylkiDokumentuKSeF.BladWysylki)
+                if (Dokument.StatusWysylki != StatusWysylkiDokumentuKSeF.Error)
                 {
                     return false;
                 }

@@ -14,26 +14,26 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
         public LiczbaDokumentowSprzedazyKSeF(string rodzaj, int liczba)
         {
             // A code not listed here, including null, leaves RodzajDokumentu at the enum's default
-            // value. "PARAGON" maps to PARAGON_Z_NIP.
+            // value. "PARAGON" maps to Paragon.
             switch (rodzaj)
             {
                 case "PARAGON":
-                    RodzajDokumentu = RodzajDokumentu.PARAGON_Z_NIP;
+                    RodzajDokumentu = RodzajDokumentu.Paragon;
                     break;
                 case "WZ":
-                    RodzajDokumentu = RodzajDokumentu.WZ;
+                    RodzajDokumentu = RodzajDokumentu.DokumentWZ;
                     break;
                 case "ZAMOWIENIE_K":
-                    RodzajDokumentu = RodzajDokumentu.ZAMOWIENIE;
+                    RodzajDokumentu = RodzajDokumentu.ZamowienieDoZaliczki;
                     break;
                 case "FV_ZAL_K":
-                    RodzajDokumentu = RodzajDokumentu.FAKTURA_ZALICZKOWA;
+                    RodzajDokumentu = RodzajDokumentu.FakturaZaliczkowa;
                     break;
                 case "FV_K":
-                    RodzajDokumentu = RodzajDokumentu.FAKTURA_VAT;
+                    RodzajDokumentu = RodzajDokumentu.FakturaSprzedazy;
                     break;
                 case "FV_KG":
-                    RodzajDokumentu = RodzajDokumentu.FAKTURA_VAT_GASTRONOMICZNA;
+                    RodzajDokumentu = RodzajDokumentu.FakturaSprzedazy;
                     break;
             }
 

@@ -5,7 +5,6 @@ using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using System;
 using System.Data;
-using static BaseClasses.Enums.Dictionaries;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyPEF
 {
@@ -35,12 +34,12 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyPEF
         private string _rodzajDokumentuskrot;
 
         /// <summary>
-        /// UtworzDokument builds through this constructor, so loaded rows also get kind PEF and
+        /// UtworzDokument builds through this constructor, so loaded rows also get kind DokumentPEF and
         /// abbreviation "PEF".
         /// </summary>
         public CDokumentPEF()
         {
-            RodzajDokumentu = RodzajDokumentu.PEF;
+            RodzajDokumentu = RodzajDokumentu.DokumentPEF;
             RodzajDokumentuSkrot = "PEF";
         }
 

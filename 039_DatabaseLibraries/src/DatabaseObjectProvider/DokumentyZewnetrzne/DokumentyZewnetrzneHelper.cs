@@ -72,7 +72,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne
       {
         Zlecenie zlecenie = UtworzZlecenieSerwisowe(dokument);
 
-        id.RodzajDokumentu = RodzajDokumentu.ZlecenieSerwisowe;
+        id.RodzajDokumentu = RodzajDokumentu.Zlecenie;
         id.Nazwa = "Zlecenie serwisowe";
         id.NrDokumentu = zlecenie.Dokument.NrDokumentu;
         id.NazwaKontrahenta = zlecenie.Dokument.NabywcaNazwa;
@@ -155,7 +155,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne
       dokumentKP.Dokument.SzablonWydruku = CCommonSettings.DomyslnySzablonKP;
       dokumentKP.Dokument.Usuniety = false;
       dokumentKP.Dokument.Wydrukowany = false;
-      dokumentKP.Dokument.Typ = CDokKPKW.DokumentKPTyp.Nowy;
+      dokumentKP.Dokument.Typ = 0;
       dokumentKP.Dokument.DCDate = DateTime.Now;
       dokumentKP.Dokument.DCUserID = CCommonSettings.CurrentUserProfile.Id;
       dokumentKP.Dokument.DCUserName = "System";
@@ -191,7 +191,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne
       dokumentWZ.Dokument.SzablonWydruku = CCommonSettings.DomyslnySzablonWZ;
       dokumentWZ.Dokument.Usuniety = false;
       dokumentWZ.Dokument.Wydrukowany = false;
-      dokumentWZ.Dokument.Typ = CDokPZWZ.DokumentWZTyp.Normalny;
+      dokumentWZ.Dokument.Typ = 0;
       dokumentWZ.Dokument.DCDate = DateTime.Now;
       dokumentWZ.Dokument.DCUserID = CCommonSettings.CurrentUserProfile.Id;
       dokumentWZ.Dokument.DCUserName = "System";
@@ -433,7 +433,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne
       // gives a date 14 days after today, and the source's own dates play no part.
       dokument.DataTerminZaplaty = DateTime.Now.Date.AddDays(zrodlo.Dokument.ZaplataDni);
       dokument.LiczOdCenBrutto = zrodlo.Dokument.LiczOdCenBrutto;
-      dokument.StanZaplaty = StanZaplaty.Brak;
+      dokument.StanZaplaty = 0; // 0 - brak zapłaty
       dokument.PozostaloDoZaplaty = zrodlo.Licznik.DoZaplaty;
       dokument.WartoscNetto = zrodlo.Licznik.SumaNettoPoRabacie;
       dokument.WartoscBrutto = zrodlo.Licznik.SumaBruttoPoRabacie;
@@ -470,7 +470,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne
 
       // For a bill, only the gross total is set here; no net total is assigned.
       dokument.DataTerminZaplaty = DateTime.Now.Date.AddDays(zrodlo.Dokument.ZaplataDni);
-      dokument.StanZaplaty = StanZaplaty.Brak;
+      dokument.StanZaplaty = 0; // 0 - brak zapłaty
       dokument.PozostaloDoZaplaty = zrodlo.Licznik.DoZaplaty;
       dokument.WartoscBrutto = zrodlo.Licznik.SumaBruttoPoRabacie;
       dokument.WartoscZaplacona = zrodlo.Dokument.Zaplacony ? zrodlo.Licznik.SumaBruttoPoRabacie : 0;
@@ -491,7 +491,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne
 
       dokument.DataTerminZaplaty = DateTime.Now.Date.AddDays(zrodlo.Dokument.ZaplataDni);
       dokument.LiczOdCenBrutto = zrodlo.Dokument.LiczOdCenBrutto;
-      dokument.StanZaplaty = StanZaplaty.Brak;
+      dokument.StanZaplaty = 0; // 0 - brak zapłaty
       dokument.PozostaloDoZaplaty = zrodlo.Licznik.DoZaplaty;
       dokument.WartoscNetto = zrodlo.Licznik.SumaNettoPoRabacie;
       dokument.WartoscBrutto = zrodlo.Licznik.SumaBruttoPoRabacie;
@@ -543,7 +543,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne
 
       // The order follows the same currency rule: for example, a rate of 4.25 sent with a symbol
       // WalutaObca rejects is replaced by PLN at 1.0.
-      if (Waluty.WalutaObca(zrodlo.Dokument.WalutaSymbol))
+      if (BaseClasses.Helpers.Waluty.WalutaObca(zrodlo.Dokument.WalutaSymbol))
       {
         zamowienie.WalutaKurs = zrodlo.Dokument.WalutaKurs;
         zamowienie.WalutaSymbol = zrodlo.Dokument.WalutaSymbol;
@@ -612,7 +612,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne
       dokument.SposobZaplaty = zrodlo.Dokument.ZaplataSposob;
       // The invoice is marked paid up front; the receipt written in UtworzZaliczke carries the
       // matching amount.
-      dokument.StanZaplaty = StanZaplaty.Zaplacony;
+      dokument.StanZaplaty = 4; // 4 - zapłacony
       dokument.PozostaloDoZaplaty = 0;
       dokument.ZaliczkaBrutto = zrodlo.Dokument.ZaliczkaBrutto;
       dokument.DokumentOdebral = zrodlo.Dokument.DokumentOdebral;
@@ -639,7 +639,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne
 
       // The source currency was already copied above; it is kept only when WalutaObca accepts the
       // symbol.
-      if (Waluty.WalutaObca(zrodlo.Dokument.WalutaSymbol))
+      if (BaseClasses.Helpers.Waluty.WalutaObca(zrodlo.Dokument.WalutaSymbol))
       {
         dokument.WalutaKurs = zrodlo.Dokument.WalutaKurs;
         dokument.WalutaSymbol = zrodlo.Dokument.WalutaSymbol;
@@ -701,7 +701,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne
 
       // The symbol has just been copied from the source. When WalutaObca rejects it, the document
       // is stored in PLN at rate 1.0 whatever rate was sent.
-      if (Waluty.WalutaObca(dokument.WalutaSymbol))
+      if (BaseClasses.Helpers.Waluty.WalutaObca(dokument.WalutaSymbol))
       {
         dokument.WalutaKurs = zrodlo.WalutaKurs;
         dokument.WalutaSymbol = zrodlo.WalutaSymbol;
@@ -770,7 +770,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne
         // Bill lines are always stored VAT-exempt and computed from gross prices, whatever the
         // source line sent. The line copy just above must stay first, or the source rate and flag
         // would win.
-        pozycjaRachunku.VAT = StawkiVATHelper.ToInt(StawkiVAT.VAT_Zwolniony);
+        pozycjaRachunku.VAT = BaseClasses.StawkiVATHelper.ToInt(StawkiVAT.ZW);
         pozycjaRachunku.IdMagazynu = p.IdMagazynu ?? 1;
         pozycjaRachunku.IdMaterialu = p.IdMaterialu ?? -1;
         pozycjaRachunku.IdWZ = -1;
@@ -793,7 +793,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne
 
         // Service order lines get the same override: VAT-exempt and gross-based, after the source
         // line has been copied.
-        pozycjaZlecenia.VAT = StawkiVATHelper.ToInt(StawkiVAT.VAT_Zwolniony);
+        pozycjaZlecenia.VAT = BaseClasses.StawkiVATHelper.ToInt(StawkiVAT.ZW);
         pozycjaZlecenia.IdMagazynu = p.IdMagazynu ?? 1;
         pozycjaZlecenia.IdMaterialu = p.IdMaterialu ?? -1;
         pozycjaZlecenia.IdWZ = -1;
@@ -807,7 +807,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne
       }
     }
 
-    private static void ConvertInstance(this IWierszPrzeliczalny wiersz, PozycjaDokumentuZewnetrznego pozycja)
+    private static void ConvertInstance(this PozycjaDokumentuZewnetrznego pozycja, IWierszPrzeliczalny wiersz)
     {
       // A missing material becomes -1, the value the WZ check and CzyTowar treat as having no
       // material. Prices and values are taken over as sent.

@@ -109,7 +109,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyMarza
                 // one they passed in.
                 zapisywanyDokument = WczytajFakture(faktura.Dokument.ID);
                 AuditorHolder.Auditor.SaveHistory(zapisywanyDokument,
-                    Enums.HistoryOfChangesOperation.Update);
+                    BaseClasses.Enums.HistoryOfChangesOperation.Update);
             }
             else
             {
@@ -153,7 +153,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyMarza
 
                 zapisywanyDokument = WczytajFakture(faktura.Dokument.ID);
                 AuditorHolder.Auditor.SaveHistory(zapisywanyDokument,
-                    Enums.HistoryOfChangesOperation.Create);
+                    BaseClasses.Enums.HistoryOfChangesOperation.Create);
             }
 
             return zapisywanyDokument;

@@ -1,0 +1,17 @@
+namespace BaseClasses.Helpers
+{
+    /// <summary>
+    /// Currency checks of the documents.
+    /// </summary>
+    public static class Waluty
+    {
+        /// <summary>
+        /// True for a currency other than the home currency PLN; a document without a currency
+        /// symbol is in PLN.
+        /// </summary>
+        public static bool WalutaObca(string walutaSymbol)
+        {
+            return !string.IsNullOrWhiteSpace(walutaSymbol) && !string.Equals(walutaSymbol.Trim(), "PLN", System.StringComparison.OrdinalIgnoreCase);
+        }
+    }
+}
