@@ -465,6 +465,11 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy
         }
 
         /// <summary>
+        /// The key column of the invoice row, read by UtworzDokument as ID.
+        /// </summary>
+        public const string ColumnIdDokumentu = Faktura.IDDokumentu;
+
+        /// <summary>
         /// Tworzy dokument na podstawie danych z wiersza.
         /// </summary>
         public static CFakturaSprzedazy UtworzDokument(DataRow row)
