@@ -111,7 +111,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne
                         NumerKonta = DataGettingHelper.ToString(row["NumerKonta"]),
                         DokumentWystawil = DataGettingHelper.ToString(row["DokumentWystawil"]),
                         DokumentOdebral = DataGettingHelper.ToString(row["DokumentOdebral"]),
-                        WalutaSymbol = row["WalutaSymbol"].ToString("PLN"),
+                        WalutaSymbol = DataGettingHelper.ToString(row["WalutaSymbol"], "PLN"),
                         WalutaKurs = row["WalutaKurs"].ToDecimal(1, 6),
                         LiczOdCenBrutto = row["LiczOdCenBrutto"].ToBool(false),
                         ZaliczkaBrutto = row["ZaliczkaBrutto"].ToDecimal(),
