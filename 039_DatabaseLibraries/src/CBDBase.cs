@@ -364,6 +364,50 @@ namespace DatabaseLibraries
                 m_Connection.Open();
         }
 
+        // The names that the data classes of other versions give OpenConnection and CloseConnection.
+        internal void Open() { OpenConnection(); }
+        internal void Close() { CloseConnection(); }
+        internal void Polacz() { OpenConnection(); }
+        internal void Rozlacz() { CloseConnection(); }
+        internal void Zablokuj() { OpenConnection(); }
+        internal void Odblokuj() { CloseConnection(); }
+        internal void Begin() { OpenConnection(); }
+        internal void End() { CloseConnection(); }
+        internal void LockWrite() { OpenConnection(); }
+        internal void UnLockWrite() { CloseConnection(); }
+        internal void StartTransaction() { OpenConnection(); }
+        internal void RejectTransaction() { CloseConnection(); }
+        internal void SafeOpenConnection() { OpenConnection(); }
+        internal void SafeCloseConnection() { CloseConnection(); }
+
+        // The names that they give AddInsertCommandParameter and AddUpdateCommandParameter; a
+        // leading "@" of the name is dropped, as those add it.
+        internal void AddParameter(string parameterName, SqlDbType dbType) { AddInsertParameter(parameterName, dbType); }
+        internal void AddInsertParameter(string parameterName, SqlDbType dbType) { AddInsertCommandParameter(parameterName.TrimStart('@'), dbType); }
+        internal void AddUpdateParameter(string parameterName, SqlDbType dbType) { AddUpdateCommandParameter(parameterName.TrimStart('@'), dbType); }
+
+        /// <summary>
+        /// UstawNumerGMR for the subject's main numbering line.
+        /// </summary>
+        internal void UstawNumerGMR(string dokument, long numerGMR, int idPodmiotu)
+        {
+            UstawNumerGMR(dokument, numerGMR, new KluczNumeracji(idPodmiotu, BaseClasses.Consts.Numeracja.LINIA_GLOWNA));
+        }
+
+        /// <summary>
+        /// Issues and saves the next main number of the document on the subject's main numbering
+        /// line.
+        /// </summary>
+        internal int GetNextMainDocumentNumber(string dokument, int idPodmiotu)
+        {
+            CNumeryDokumentow numery = DatabaseObjectProvider.CDatabaseObjectProvider.NumeryDokumentow;
+            numery.WczytajZBazy();
+            CNumerDokumentu record = numery[dokument, new KluczNumeracji(idPodmiotu, BaseClasses.Consts.Numeracja.LINIA_GLOWNA)];
+            record.NrGlowny++;
+            numery.ZapiszDoBazy();
+            return record.NrGlowny;
+        }
+
         #endregion
 
         #region private methods

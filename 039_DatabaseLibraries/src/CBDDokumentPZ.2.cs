@@ -16,6 +16,7 @@ namespace DatabaseLibraries
     /// </summary>
     public class CBDDokumentPZ : CBDBase
     {
+        private const string _nazwaTabeliDokPZ = "DokPZ";
         private readonly string _selectCommand;
 
         #region Konstruktory
@@ -108,7 +109,7 @@ namespace DatabaseLibraries
                 m_Adapter.Fill(m_DataSet, _nazwaTabeliDokPZ);
                 // The lookup runs on the filled table, not in SQL. If no row matches, the method
                 // throws EExRowNotFound instead of returning null.
-                DataRow[] rows = m_DataSet.Tables[_nazwaTabeliDokPZ].Select($"{CBDBase.KolumnaIdSuffix}={id}");
+                DataRow[] rows = m_DataSet.Tables[_nazwaTabeliDokPZ].Select($"DP_ID={id}");
                 if (rows != null && rows.Length > 0)
                     return rows[0];
                 throw new EExRowNotFound($"Dokument PZ o id={id} nie istnieje w bazie danych");

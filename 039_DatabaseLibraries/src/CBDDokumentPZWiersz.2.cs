@@ -12,6 +12,7 @@ namespace DatabaseLibraries
     /// </summary>
     public class CBDDokumentPZWiersz : CBDBase
     {
+        private const string _nazwaTabeliWyposDokPZElementy = "WyposDokPzElementy";
         private readonly string _selectCommand;
 
         #region Konstruktory
@@ -94,7 +95,7 @@ namespace DatabaseLibraries
                 // can be found here.
                 m_Adapter.Fill(m_DataSet, _nazwaTabeliWyposDokPZElementy);
 
-                DataRow[] rows = m_DataSet.Tables[_nazwaTabeliWyposDokPZElementy].Select($"{CBDBase.KolumnaIdSuffix}={id}");
+                DataRow[] rows = m_DataSet.Tables[_nazwaTabeliWyposDokPZElementy].Select($"WDP_ID={id}");
                 if (rows.Length > 0)
                     return rows[0];
                 else
@@ -135,7 +136,7 @@ namespace DatabaseLibraries
                 Polacz();
                 // Only the single line is deleted. Stock and the receipt totals are not adjusted
                 // here.
-                m_Command.CommandText = $"DELETE FROM {_nazwaTabeliWyposDokPZElementy} WHERE {CBDBase.KolumnaIdSuffix}={id}";
+                m_Command.CommandText = $"DELETE FROM {_nazwaTabeliWyposDokPZElementy} WHERE WDP_ID={id}";
                 m_Command.ExecuteNonQuery();
             }
             finally

@@ -343,11 +343,11 @@ namespace DatabaseLibraries
                 // Both due-date options keep only unpaid invoices. A due date equal to today
                 // counts as past due; only dates after today count as before the deadline.
                 int iDzis = (int)BaseClasses.Helpers.DateTimeHelper.ToInt(DateTime.Today);
-                if (filtrFaktur.Terminowosc == Filtr.Terminowosc.PoTerminie)/* filtrowanie faktura upłynął termin płatności */
+                if (filtrFaktur.Terminowosc == Filtr.Terminowosc.Przeterminowane)/* filtrowanie faktura upłynął termin płatności */
                 {
                     strFilter = strFilter + string.Format(" and dbo.udfFvToPay(fv_id) > 0 and fv_data_platnosci <= {0}", iDzis);
                 }
-                if (filtrFaktur.Terminowosc == Filtr.Terminowosc.PrzedTerminem)/* filtrowanie faktur do zapłaty przed terminem płatności */
+                if (filtrFaktur.Terminowosc == Filtr.Terminowosc.Terminowe)/* filtrowanie faktur do zapłaty przed terminem płatności */
                 {
                     strFilter = strFilter + string.Format(" and dbo.udfFvToPay(fv_id) > 0 and fv_data_platnosci > {0}", iDzis);
                 }
@@ -373,11 +373,11 @@ namespace DatabaseLibraries
                 // Zablokowana selects invoices with fv_anulowana = 1 and Odblokowana those with
                 // fv_anulowana = 0. Rows where it is NULL match neither, and any other Blokada
                 // value adds no condition.
-                if (filtrFaktur.Blokada == Filtr.Blokada.Zablokowana)/* filtrowanie faktur anulowanych */
+                if (filtrFaktur.Blokada == Filtr.Blokada.Zablokowane)/* filtrowanie faktur anulowanych */
                 {
                     strFilter = strFilter + " and fv_anulowana = 1";
                 }
-                if (filtrFaktur.Blokada == Filtr.Blokada.Odblokowana)/* filtrowanie faktur nieanulowanych */
+                if (filtrFaktur.Blokada == Filtr.Blokada.Odblokowane)/* filtrowanie faktur nieanulowanych */
                 {
                     strFilter = strFilter + " and fv_anulowana = 0";
                 }

@@ -509,13 +509,13 @@ namespace DatabaseLibraries
                 // Today's date is converted with the same helper as the date range, so any
                 // comparison against it uses the same integer form.
                 int intDzis = BaseClasses.Helpers.DateTimeHelper.ToInt(DateTime.Today);
-                if (filtrFaktur.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Terminowa)
+                if (filtrFaktur.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Terminowe)
                 {
                     zapytanieSQL += String.Format(@"
                 ", intDzis);
                 }
 
-                if (filtrFaktur.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Przeterminowana)
+                if (filtrFaktur.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Przeterminowane)
                 {
                     zapytanieSQL += String.Format(@"
                 ", intDzis);
@@ -618,6 +618,24 @@ namespace DatabaseLibraries
             };
 
             ExecuteQuery(String.Format("UPDATE fb_pozycje_faktur SET wyciag = @wyciag WHERE (id = {0})", idFaktury), parametry);
+        }
+
+        /// <summary>
+        /// Opens the connection for the fill that follows.
+        /// </summary>
+        private void PrzygotujSet()
+        {
+            OpenConnection();
+        }
+
+        /// <summary>
+        /// Puts back the standard select of the constructor, with its timeout, and closes the
+        /// connection.
+        /// </summary>
+        private void WczytajSetStandardowo()
+        {
+            m_Adapter.SelectCommand = new SqlCommand(select, m_Connection) { CommandTimeout = m_Command.CommandTimeout };
+            CloseConnection();
         }
     }
 }

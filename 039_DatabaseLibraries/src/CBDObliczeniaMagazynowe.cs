@@ -158,14 +158,14 @@ namespace DatabaseLibraries
             rowMagazynowy[ "StanNarastajaco" ] = dokumentyMagazynowe;
             // OperacjaMagazynowa is set on the same rows that move the balance. RO and WZ without
             // a warehouse get Brak, and all other rows keep DBNull.
-            rowMagazynowy[ "OperacjaMagazynowa" ] = OperacjaMagazynowa.Przychód;
+            rowMagazynowy[ "OperacjaMagazynowa" ] = OperacjaMagazynowa.Przychod;
           }
           else if ( typDokumentuMagazynowego == "RW" || typDokumentuMagazynowego == "MM" || ( idMagazynu.HasValue && typDokumentuMagazynowego == "WZ" ) )
           {
             decimal ilosc = Convert.ToDecimal( rowMagazynowy[ "Ilosc" ] );
             dokumentyMagazynowe = Math.Round( dokumentyMagazynowe - ilosc, 6 );
             rowMagazynowy[ "StanNarastajaco" ] = dokumentyMagazynowe;
-            rowMagazynowy[ "OperacjaMagazynowa" ] = OperacjaMagazynowa.Rozchód;
+            rowMagazynowy[ "OperacjaMagazynowa" ] = OperacjaMagazynowa.Rozchod;
           }
           else if ( !idMagazynu.HasValue )
           {
@@ -173,7 +173,7 @@ namespace DatabaseLibraries
             { //W przypadku gdy jest obliczenie global dla kazdego magazynu potrzebuj
               //wstawic dokument zewnetrzny RO i WZ
               rowMagazynowy[ "StanNarastajaco" ] = dokumentyMagazynowe;
-              rowMagazynowy[ "OperacjaMagazynowa" ] = OperacjaMagazynowa.Brak;
+              rowMagazynowy[ "OperacjaMagazynowa" ] = OperacjaMagazynowa.Null;
             }
           }
         }
@@ -217,7 +217,7 @@ namespace DatabaseLibraries
         {
           CenaNetto = DataGettingHelper.ToDecimal( row[ "CenaNetto" ] ),
           CenaBrutto = DataGettingHelper.ToDecimal( row[ "CenaBrutto" ] ),
-          WalutaSymbol = DataGettingHelper.ToString( row[ "WalutaSymbol" ], CommonClasses.CurrentProgram.DefaultCurrency ),
+          WalutaSymbol = DataGettingHelper.ToString( row[ "WalutaSymbol" ], BaseClasses.CCommonSettings.DomyslnaWaluta ),
           WalutaKurs = DataGettingHelper.ToDecimal( row[ "WalutaKurs" ], Decimal.One, 6 ),
           Data = DataGettingHelper.ToDateTime( row[ "Data" ] ),
           IdDokumentu = DataGettingHelper.ToInt( row[ "IdDokumentu" ] ),
@@ -257,7 +257,7 @@ namespace DatabaseLibraries
         {
           CenaNetto = DataGettingHelper.ToDecimal(row["CenaNetto"]),
           CenaBrutto = DataGettingHelper.ToDecimal(row["CenaBrutto"]),
-          WalutaSymbol = DataGettingHelper.ToString(row["WalutaSymbol"], CommonClasses.CurrentProgram.DefaultCurrency),
+          WalutaSymbol = DataGettingHelper.ToString(row["WalutaSymbol"], BaseClasses.CCommonSettings.DomyslnaWaluta),
           WalutaKurs = DataGettingHelper.ToDecimal(row["WalutaKurs"], Decimal.One, 6),
           Data = DataGettingHelper.ToDateTime(row["Data"]),
           IdDokumentu = DataGettingHelper.ToInt(row["IdDokumentu"]),
@@ -424,7 +424,7 @@ namespace DatabaseLibraries
       foreach ( DataRow row in dokumentyMagazynowe.Rows )
       {
         BaseClasses.PriceComputator.LicznikCen licznik = new BaseClasses.PriceComputator.LicznikCen( 2, 6,
-          ( DataGettingHelper.ToBool( row[ "CenyBruttoIloscMiejscPoPrzecinku" ], false ) ? BaseClasses.PriceComputator.SposobLiczenia.LiczacWedluwCennikaBrutto : BaseClasses.PriceComputator.SposobLiczenia.LiczacWedluwCennikaNetto ) );
+          ( DataGettingHelper.ToBool( row[ "CenyBruttoIloscMiejscPoPrzecinku" ], false ) ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto ) );
         decimal cenaNetto = DataGettingHelper.ToDecimal( row[ "Cenanetto" ], Decimal.Zero, 6 );
         decimal rabat = DataGettingHelper.ToDecimal( row[ "Rabat" ], Decimal.Zero, 2 );
         decimal vat = DataGettingHelper.ToDecimal( row[ "Vat" ], Decimal.Zero, 2 );
@@ -432,7 +432,7 @@ namespace DatabaseLibraries
         // missing.
         int typVat = DataGettingHelper.ToInt( row[ "Vat" ], 0 );
         decimal ilosc = DataGettingHelper.ToDecimal( row[ "Ilosc" ], Decimal.Zero, 4 );
-        string walutaSymbol = DataGettingHelper.ToString( row[ "WalutaSymbol" ], CommonClasses.CurrentProgram.DefaultCurrency );
+        string walutaSymbol = DataGettingHelper.ToString( row[ "WalutaSymbol" ], BaseClasses.CCommonSettings.DomyslnaWaluta );
         decimal walutaKurs = DataGettingHelper.ToDecimal( row[ "WalutaKurs" ], Decimal.One, 6 );
         bool cenyBruttoUstalane = DataGettingHelper.ToBool( row[ "CenyBruttoIloscMiejscPoPrzecinku" ], false );
         decimal cenaNettoTmp;

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using BaseClasses;
 using BaseClasses.Administracja;
 using BaseClasses.Helpers;
+using FormEditCommon;
 
 #endregion
 
@@ -16,6 +17,15 @@ namespace DatabaseLibraries
 {
     public class CBDPracownicy : CBDBase
     {
+        // The employees' table, its key and the columns the list is sorted by.
+        private static class Pracownik
+        {
+            public const string nazwaTabeli = "BDPracownicy";
+            public const string idFieldName = "IDPracownika";
+            public const string databaseName = "Nazwisko";
+            public const string displayField = "Imie";
+        }
+
         private SqlDataAdapter adpt;
         private DataSet ds;
 
@@ -551,12 +561,7 @@ namespace DatabaseLibraries
                 {
                     while (sqlDataReader.Read())
                     {
-                        var dataIdIlosc = new DataIdIlosc
-                        {
-                            Data = ((DateTime) sqlDataReader["Data"]).Date,
-                            IdMaterialu = sqlDataReader["IDMaterialu"].ToInt(),
-                            Ilosc = sqlDataReader["Ilosc"].ToDecimalRounded(6)
-                        };
+                        var dataIdIlosc = new DataIdIlosc(((DateTime) sqlDataReader["Data"]).Date, 0, sqlDataReader["IDMaterialu"].ToInt(), sqlDataReader["Ilosc"].ToDecimalRounded(6));
                         list.Add(dataIdIlosc);
                     }
                     sqlDataReader.Close();
@@ -610,12 +615,7 @@ namespace DatabaseLibraries
                 {
                     while (sqlDataReader.Read())
                     {
-                        var dataIdIlosc = new DataIdIlosc
-                        {
-                            Data = ((DateTime) sqlDataReader["Data"]).Date,
-                            IdMaterialu = sqlDataReader["IDMaterialu"].ToInt(),
-                            Ilosc = sqlDataReader["Ilosc"].ToDecimalRounded(6)
-                        };
+                        var dataIdIlosc = new DataIdIlosc(((DateTime) sqlDataReader["Data"]).Date, 0, sqlDataReader["IDMaterialu"].ToInt(), sqlDataReader["Ilosc"].ToDecimalRounded(6));
                         list.Add(dataIdIlosc);
                     }
                     sqlDataReader.Close();

@@ -17,6 +17,9 @@ namespace DatabaseLibraries
     /// </summary>
     public class CBDStatystyka : CBDBase
     {
+        // The name of the table each query fills in m_DataSet.
+        private const string m_TableName = "Statystyka";
+
         #region Konstruktor
         public CBDStatystyka() { }
         #endregion

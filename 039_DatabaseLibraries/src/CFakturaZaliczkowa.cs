@@ -121,7 +121,7 @@ namespace DatabaseLibraries
             /// Created lazily with 2 decimal places for prices, quantity precision from the
             /// settings, and gross unification.
             /// </summary>
-            public LicznikCen Licznik => (licznik ?? (licznik = new LicznikCen(2, CCommonSettings.MiejscPoPrzecinkuIlosc, SposobLiczenia.UjednolicenieBrutto)));
+            public LicznikCen Licznik => (licznik ?? (licznik = new LicznikCen(2, CCommonSettings.MiejscPoPrzecinkuIlosc, SposobLiczenia.PoCenachBrutto)));
 
             public bool MaKorekte { get => this.maKorekte; set => this.maKorekte = value; }
             public int NrKolejny { get => this.nrKolejny; set => this.nrKolejny = value; }
@@ -531,7 +531,7 @@ namespace DatabaseLibraries
                     ZamowienieDoZaliczki.Licznik.Wyzeruj();
                     // The calculation mode is set before items are added, so each item is computed
                     // in gross or net mode.
-                    ZamowienieDoZaliczki.Licznik.SposobLiczenia = ZamowienieDoZaliczki.LiczOdCenBrutto ? BaseClasses.PriceComputator.SposobLiczenia.UjednolicenieBrutto : BaseClasses.PriceComputator.SposobLiczenia.UjednolicenieNetto;
+                    ZamowienieDoZaliczki.Licznik.SposobLiczenia = ZamowienieDoZaliczki.LiczOdCenBrutto ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
                     // Saved order items for this invoice are preferred. When there are none, the
                     // current order items are used.
                     if (dane.Count > 0)
@@ -637,7 +637,7 @@ namespace DatabaseLibraries
 
             public OpcjeNumeracji DajOpcjeNumeracji(IUstawienia ustawienia)
             {
-                return OpcjeNumeracji.UtworzDlaDokumentu(BaseClasses.Enums.DokumentNumerowany.FakturaZaliczkowa, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
+                return OpcjeNumeracji.UtworzDlaDokumentu(BaseClasses.Enums.DokumentNumerowany.FAKTURA_ZAL_ZAL, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
             }
 
             #endregion

@@ -24,6 +24,9 @@ namespace DatabaseLibraries
             AddColumn("Info", SqlDbType.NVarChar, false, null, null);
             AddColumn("id_Symbol_Waluty", SqlDbType.Int, false, null, null);
             AddColumn("Domyslny", SqlDbType.Bit, false, null, null);
+            AddColumn("Grupa", SqlDbType.NVarChar, false, null, null);
+            AddColumn("DomyslnaStawkaVAT", SqlDbType.Int, false, null, null);
+            AddColumn("Aktywny", SqlDbType.Bit, false, null, null);
         }
 
         public DataTable DajRodzajeCen()

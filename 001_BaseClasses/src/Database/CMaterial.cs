@@ -19,6 +19,12 @@ namespace BaseClasses.Database
 
         public decimal CenaZakupuBrutto { get; set; }
 
+        public int CenaZakupuVat { get; set; }
+
+        public System.Collections.Generic.List<CenaTowaru> Ceny { get; set; } = new System.Collections.Generic.List<CenaTowaru>();
+
+        public bool AktualizujCeneSprzedazy { get; set; }
+
         public RodzajDokumentu RodzajDokumentu { get; set; } = RodzajDokumentu.Towar;
 
         public string RodzajDokumentuSkrot { get; set; }

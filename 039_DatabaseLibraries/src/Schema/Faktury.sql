@@ -1591,7 +1591,10 @@ CREATE TABLE [RodzajeCen] (
   [Nazwa] nvarchar(max) NULL,
   [Info] nvarchar(max) NULL,
   [id_Symbol_Waluty] int NULL,
-  [Domyslny] bit NULL DEFAULT 0
+  [Domyslny] bit NULL DEFAULT 0,
+  [Grupa] nvarchar(max) NULL,
+  [DomyslnaStawkaVAT] int NULL,
+  [Aktywny] bit NULL DEFAULT 0
 );
 CREATE TABLE [obi_HistoriaCenSprzedazy] (
   [ID_Kontrahenta] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -8362,7 +8365,7 @@ CREATE TABLE [Numeracja] (
   [typ_numeracji] int NULL
 );
 CREATE TABLE [DokPZ] (
-  [DP_ID] int NULL,
+  [DP_ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [DP_Numer] nvarchar(max) NULL,
   [DP_Data] datetime NULL,
   [DP_WartoscNetto] float NULL,
@@ -8381,7 +8384,20 @@ CREATE TABLE [WyposDokPzElementy] (
   [WDP_DP_Id] int NULL,
   [WDP_WartoscVat] decimal(19,4) NULL,
   [WDP_MA_ID] int NULL,
-  [WDP_Ilosc] decimal(19,4) NULL
+  [WDP_Ilosc] float NULL,
+  [WDP_ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [WDP_NrSeryjny] nvarchar(max) NULL,
+  [WDP_Symbol] nvarchar(max) NULL,
+  [WDP_Nazwa] nvarchar(max) NULL,
+  [WDP_MiaraSymbol] nvarchar(max) NULL,
+  [WDP_Vat_Id] int NULL,
+  [WDP_VatStawka] decimal(19,4) NULL,
+  [WDP_VatSymbol] nvarchar(max) NULL,
+  [WDP_CenaNetto] decimal(19,4) NULL,
+  [WDP_Brutto] decimal(19,4) NULL,
+  [WDP_WydanyWaga] decimal(19,4) NULL,
+  [WDP_Jakosc] nvarchar(max) NULL,
+  [WDP_CenaNettoWProcentach] decimal(19,4) NULL
 );
 CREATE TABLE [dane_adresowe_kontrahenta] (
   [panstwo] nvarchar(max) NULL,
@@ -8766,7 +8782,9 @@ CREATE TABLE [ewz_WZ_wiersze] (
   [ilosc] float NULL,
   [cena_netto_zakupu] decimal(19,4) NULL,
   [vat] nvarchar(max) NULL,
-  [id_magazynu] int NULL
+  [id_magazynu] int NULL,
+  [id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [id_materialu] int NULL
 );
 CREATE TABLE [KWDokMag] (
   [KWDokMag_Miesiac] int NULL,
@@ -8819,10 +8837,14 @@ CREATE TABLE [ek_DokumentyKasowe] (
   [data_wystawienia] datetime NULL,
   [numer] nvarchar(max) NULL,
   [numer_dokumentu] nvarchar(max) NULL,
-  [id_podmiotu] int NULL
+  [id_podmiotu] int NULL,
+  [Typ] nvarchar(max) NULL,
+  [wartosc_netto] decimal(19,4) NULL
 );
 CREATE TABLE [m_Konfig] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [PoleID] nvarchar(max) NULL,
+  [m_ID_P] int NULL
 );
 CREATE TABLE [m_Podmiot] (
   [nazwa] nvarchar(max) NULL,
@@ -9589,5 +9611,5 @@ VALUES (1, 'Administrator', 'Administrator', 1, 'Administrator', 'Administrator'
 -- The home currency.
 INSERT INTO [Waluty] ([ID], [Kod], [Nazwa], [Waluta], [kurs]) VALUES (1, 'PLN', 'złoty polski', 'PLN', 1);
 -- The document types the links between documents (edok_Dokumenty) look up by symbol.
-INSERT INTO [edok_Typy] ([Symbol]) VALUES ('WZ'), ('WZbezMarzy'), ('WZMarza'), ('WZMarzaZak'), ('FS'), ('FZ'), ('KFS'), ('KFZ'), ('PF');
+INSERT INTO [edok_Typy] ([Symbol]) VALUES ('WZ'), ('WZbezMarzy'), ('WZMarza'), ('WZMarzaZak'), ('FS'), ('FZ'), ('KFS'), ('KFZ'), ('PF'), ('PA');
 GO

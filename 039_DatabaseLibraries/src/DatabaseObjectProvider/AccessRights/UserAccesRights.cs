@@ -29,20 +29,20 @@ namespace DatabaseLibraries.DatabaseObjectProvider.AccessRights
         {
             return new AccessRights
             {
-                Id = row["Id"].ToInt(),
-                IdUzytkownika = row["IdUzytkownika"].ToInt(),
-                Dostepnosc = row["Dostepnosc"].ToInt(0),
-                Guid = DataGettingHelper.ToString(row["Guid"]).ToUpper(),
-                Klucz = DataGettingHelper.ToString(row["Klucz"]).ToUpper(),
+                Id = row["ID"].ToInt(),
+                IdUzytkownika = row["id_user"].ToInt(),
+                Dostepnosc = row["di"].ToInt(0),
+                Guid = DataGettingHelper.ToString(row["cObiekt"]).ToUpper(),
+                Klucz = DataGettingHelper.ToString(row["rekord"]).ToUpper(),
             };
         }
 
         public static void SaveToRow(DataRow row, AccessRights accessRights)
         {
-            row["IdUzytkownika"] = accessRights.IdUzytkownika;
-            row["Dostepnosc"] = accessRights.Dostepnosc;
-            row["Guid"] = accessRights.Guid;
-            row["Klucz"] = accessRights.Klucz;
+            row["id_user"] = accessRights.IdUzytkownika;
+            row["di"] = accessRights.Dostepnosc;
+            row["cObiekt"] = accessRights.Guid;
+            row["rekord"] = accessRights.Klucz;
         }
     }
 
@@ -96,7 +96,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.AccessRights
                 // The hashed text is "userId:GUID:level", for example "7:ABC...:2"; changing this
                 // format invalidates every stored key.
                 string toHash = $"{it.IdUzytkownika}:{it.Guid}:{it.Dostepnosc}";
-                it.Klucz = toHash.HashString(GlobalHelper.HashReturnType.Hex);
+                it.Klucz = toHash.HashString(GlobalHelper.HashReturnType.AsHexadecimalText);
             }
 
             return ZapiszUprawnienia(result);

@@ -92,7 +92,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Cache
 					{
 						// Rows are mapped through Flaga.LoadFromRow in the order the query returns
 						// them. No sorting is applied.
-						_flagi = flag.FirstPage().Rows.Cast<DataRow>().Select(Flaga.LoadFromRow).ToList();
+						_flagi = flag.FirstPage().Rows.Cast<DataRow>().Select<DataRow, IFlaga>(Flaga.LoadFromRow).ToList();
 					}
 				}
 

@@ -32,7 +32,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.CenyTowarow
                 // Loads every price row of every product at once and groups the rows by product,
                 // keeping each row paired with its document so changes can be written back.
                 var towaryCenyGrupa = navTowaryCeny.AllDataRows()
-                    .Select(t => new { Row = t, Dokument = CMaterialCena.UtworzDokument(t) })
+                    .Select(t => new { Row = t, Dokument = CenaTowaru.UtworzDokument(t) })
                     .ToList()
                     .GroupBy(t => t.Dokument.IdTowaru)
                     .ToList();
@@ -54,7 +54,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.CenyTowarow
                         // of 0.
                         decimal netto = cenaZakupu?.Dokument.Netto ?? 0m;
 
-                        cena.Dokument.WyznaczNarzutIMarze(netto);
+                        CenaTowaruHelper.WyznaczNarzutIMarze(cena.Dokument, netto);
                         cena.Dokument.SaveToRow(cena.Row);
                     }
                 }

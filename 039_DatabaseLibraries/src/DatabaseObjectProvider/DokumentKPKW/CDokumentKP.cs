@@ -128,7 +128,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentKPKW
         public OpcjeNumeracji DajOpcjeNumeracji(IUstawienia ustawienia)
         {
             return OpcjeNumeracji.UtworzDlaDokumentuKasowego(
-                DokumentNumerowanyKasowy.KasaPrzyjeciowa,
+                DokumentNumerowanyKasowy.KP,
                 IDPodmiotu, 
                 IDKasy,
                 GuidLiniiNumeracji,

@@ -110,7 +110,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentKPKW
         public OpcjeNumeracji DajOpcjeNumeracji(IUstawienia ustawienia)
         {
             return OpcjeNumeracji.UtworzDlaDokumentuKasowego(
-                DokumentNumerowanyKasowy.KasaWyplatowa,
+                DokumentNumerowanyKasowy.KW,
                 IDPodmiotu,
                 IDKasy,
                 GuidLiniiNumeracji,
