@@ -8869,14 +8869,18 @@ CREATE TABLE [ewz_WZ] (
   [do_korekty_faktury_sprzedazy_id] int NULL,
   [do_korekty_faktury_zakupu_id] int NULL,
   [numer_guid] uniqueidentifier NULL,
-  [wydrukowany] bit NULL DEFAULT 0
+  [wydrukowany] bit NULL DEFAULT 0,
+  [nie_powiazaj_z_fakturami] bit NULL DEFAULT 0,
+  [numer_zewnetrzny] nvarchar(max) NULL
 );
 CREATE TABLE [edok_Dokumenty] (
   [id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [IdDokumentuZrodlowego] int NULL,
   [IdTypuZrodlowego] int NULL,
   [IdDokumentuDocelowego] int NULL,
-  [IdTypuDocelowego] int NULL
+  [IdTypuDocelowego] int NULL,
+  [IdTypu] int NULL,
+  [NumerIdZapisuDokumentuZrodlowego] nvarchar(max) NULL
 );
 CREATE TABLE [edok_Typy] (
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -8884,7 +8888,7 @@ CREATE TABLE [edok_Typy] (
 );
 CREATE TABLE [edok_Dokumenty_relacje] (
   [id_dokumentu] int NULL,
-  [typ] int NULL,
+  [typ] nvarchar(max) NULL,
   [id_elementu] int NULL
 );
 CREATE TABLE [ecin_magazyny] (
@@ -9599,7 +9603,8 @@ CREATE TABLE [Admin_Uprawnienia] (
   [idAdmUzyUpr] int NULL,
   [adpPoziom] int NULL,
   [prgNazwaProgramu] nvarchar(max) NULL,
-  [prgKlucz] nvarchar(max) NULL
+  [prgKlucz] nvarchar(max) NULL,
+  [GUID] nvarchar(max) NULL
 );
 GO
 -- The database version BDWersja reads (the version FLogging accepts).
