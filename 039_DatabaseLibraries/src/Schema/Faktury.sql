@@ -1592,7 +1592,10 @@ CREATE TABLE [RodzajeCen] (
   [Nazwa] nvarchar(max) NULL,
   [Info] nvarchar(max) NULL,
   [id_Symbol_Waluty] int NULL,
-  [Domyslny] bit NULL DEFAULT 0
+  [Domyslny] bit NULL DEFAULT 0,
+  [Grupa] nvarchar(max) NULL,
+  [DomyslnaStawkaVAT] int NULL,
+  [Aktywny] bit NULL DEFAULT 0
 );
 CREATE TABLE [obi_HistoriaCenSprzedazy] (
   [ID_Kontrahenta] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -8920,7 +8923,7 @@ CREATE TABLE [Numeracja] (
   [typ_numeracji] int NULL
 );
 CREATE TABLE [DokPZ] (
-  [DP_ID] int NULL,
+  [DP_ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [DP_Numer] nvarchar(max) NULL,
   [DP_Data] datetime NULL,
   [DP_WartoscNetto] float NULL,
@@ -8939,7 +8942,20 @@ CREATE TABLE [WyposDokPzElementy] (
   [WDP_DP_Id] int NULL,
   [WDP_WartoscVat] decimal(19,4) NULL,
   [WDP_MA_ID] int NULL,
-  [WDP_Ilosc] decimal(19,4) NULL
+  [WDP_Ilosc] float NULL,
+  [WDP_ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [WDP_NrSeryjny] nvarchar(max) NULL,
+  [WDP_Symbol] nvarchar(max) NULL,
+  [WDP_Nazwa] nvarchar(max) NULL,
+  [WDP_MiaraSymbol] nvarchar(max) NULL,
+  [WDP_Vat_Id] int NULL,
+  [WDP_VatStawka] decimal(19,4) NULL,
+  [WDP_VatSymbol] nvarchar(max) NULL,
+  [WDP_CenaNetto] decimal(19,4) NULL,
+  [WDP_Brutto] decimal(19,4) NULL,
+  [WDP_WydanyWaga] decimal(19,4) NULL,
+  [WDP_Jakosc] nvarchar(max) NULL,
+  [WDP_CenaNettoWProcentach] decimal(19,4) NULL
 );
 CREATE TABLE [dane_adresowe_kontrahenta] (
   [panstwo] nvarchar(max) NULL,
@@ -9324,7 +9340,9 @@ CREATE TABLE [ewz_WZ_wiersze] (
   [ilosc] float NULL,
   [cena_netto_zakupu] decimal(19,4) NULL,
   [vat] nvarchar(max) NULL,
-  [id_magazynu] int NULL
+  [id_magazynu] int NULL,
+  [id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [id_materialu] int NULL
 );
 CREATE TABLE [KWDokMag] (
   [KWDokMag_Miesiac] int NULL,
@@ -9377,10 +9395,14 @@ CREATE TABLE [ek_DokumentyKasowe] (
   [data_wystawienia] datetime NULL,
   [numer] nvarchar(max) NULL,
   [numer_dokumentu] nvarchar(max) NULL,
-  [id_podmiotu] int NULL
+  [id_podmiotu] int NULL,
+  [Typ] nvarchar(max) NULL,
+  [wartosc_netto] decimal(19,4) NULL
 );
 CREATE TABLE [m_Konfig] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [PoleID] nvarchar(max) NULL,
+  [m_ID_P] int NULL
 );
 CREATE TABLE [m_Podmiot] (
   [nazwa] nvarchar(max) NULL,
@@ -9405,14 +9427,18 @@ CREATE TABLE [ewz_WZ] (
   [do_korekty_faktury_sprzedazy_id] int NULL,
   [do_korekty_faktury_zakupu_id] int NULL,
   [numer_guid] uniqueidentifier NULL,
-  [wydrukowany] bit NULL DEFAULT 0
+  [wydrukowany] bit NULL DEFAULT 0,
+  [nie_powiazaj_z_fakturami] bit NULL DEFAULT 0,
+  [numer_zewnetrzny] nvarchar(max) NULL
 );
 CREATE TABLE [edok_Dokumenty] (
   [id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [IdDokumentuZrodlowego] int NULL,
   [IdTypuZrodlowego] int NULL,
   [IdDokumentuDocelowego] int NULL,
-  [IdTypuDocelowego] int NULL
+  [IdTypuDocelowego] int NULL,
+  [IdTypu] int NULL,
+  [NumerIdZapisuDokumentuZrodlowego] nvarchar(max) NULL
 );
 CREATE TABLE [edok_Typy] (
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -9420,7 +9446,7 @@ CREATE TABLE [edok_Typy] (
 );
 CREATE TABLE [edok_Dokumenty_relacje] (
   [id_dokumentu] int NULL,
-  [typ] int NULL,
+  [typ] nvarchar(max) NULL,
   [id_elementu] int NULL
 );
 CREATE TABLE [ecin_magazyny] (
@@ -10363,7 +10389,8 @@ CREATE TABLE [Admin_Uprawnienia] (
   [idAdmUzyUpr] int NULL,
   [adpPoziom] int NULL,
   [prgNazwaProgramu] nvarchar(max) NULL,
-  [prgKlucz] nvarchar(max) NULL
+  [prgKlucz] nvarchar(max) NULL,
+  [GUID] nvarchar(max) NULL
 );
 GO
 -- The database version BDWersja reads (the version FLogging accepts).
@@ -10375,5 +10402,5 @@ VALUES (1, 'Administrator', 'Administrator', 1, 'Administrator', 'Administrator'
 -- The home currency.
 INSERT INTO [Waluty] ([ID], [Kod], [Nazwa], [Waluta], [kurs]) VALUES (1, 'PLN', 'złoty polski', 'PLN', 1);
 -- The document types the links between documents (edok_Dokumenty) look up by symbol.
-INSERT INTO [edok_Typy] ([Symbol]) VALUES ('WZ'), ('WZbezMarzy'), ('WZMarza'), ('WZMarzaZak'), ('FS'), ('FZ'), ('KFS'), ('KFZ'), ('PF');
+INSERT INTO [edok_Typy] ([Symbol]) VALUES ('WZ'), ('WZbezMarzy'), ('WZMarza'), ('WZMarzaZak'), ('FS'), ('FZ'), ('KFS'), ('KFZ'), ('PF'), ('PA');
 GO
