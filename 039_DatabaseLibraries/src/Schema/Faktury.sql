@@ -9524,6 +9524,7 @@ CREATE TABLE [WierszeFaktur_VAT] (
   [fakturaVAT_id] int NULL
 );
 CREATE TABLE [ROZLICZENIA] (
+  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [ID_Platnosci] int NULL,
   [TypRozliczenia] nvarchar(max) NULL,
   [TypDokumentuRozliczonego] nvarchar(max) NULL,
@@ -9859,9 +9860,6 @@ CREATE TABLE [KsiegaHandlowa] (
   [RozliczonoKarta] float NULL,
   [RozliczonoPrzelew] float NULL,
   [RodzajOperacji] int NULL
-);
-CREATE TABLE [Rozliczenia] (
-  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY
 );
 CREATE TABLE [BDFakturySprzedazy] (
   [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
