@@ -122,6 +122,11 @@ namespace DatabaseLibraries
             }
         }
 
+        public object ExecuteScalar(string query, params SqlParameter[] parameters)
+        {
+            return ExecuteScalar(query, (IEnumerable<SqlParameter>)parameters);
+        }
+
         public object ExecuteScalar(string query, IEnumerable<SqlParameter> parameters)
         {
             try

@@ -7,6 +7,11 @@ namespace DatabaseLibraries
 
     public class NavBDKategorieTowarow : BaseNavigable
     {
+        /// <summary>
+        /// The Guid that stands for "no category assigned".
+        /// </summary>
+        public static readonly Guid GuidNieprzypisane = Guid.Empty;
+
         public NavBDKategorieTowarow()
             : base("BDKategorieTowarow", "BDKT_ID", string.Empty)
         {

@@ -23,6 +23,8 @@ namespace BaseClasses.Database
 
         public string RodzajDokumentuSkrot { get; set; }
 
+        public System.Collections.Generic.List<CenaTowaru> Ceny { get; } = new System.Collections.Generic.List<CenaTowaru>();
+
         int IdentifiableEntity.ID { get => Id; set => Id = value; }
 
         System.Guid IDokument.Guid

@@ -491,7 +491,7 @@ namespace BaseClasses.Helpers
             return null;
         }
 
-        public static T ToEnumFromInt<T>(object wartosc) where T : struct
+        public static T ToEnumFromInt<T>(this object wartosc) where T : struct
         {
             // Null or DBNull becomes 0, so the enum member with value 0 is returned.
             int value = DataGettingHelper.ToInt(wartosc, 0);

@@ -7,7 +7,7 @@ namespace BaseClasses.PriceComputator
         /// <summary>
         /// Midpoint goes away from zero, so 2.345 becomes 2.35 and -2.345 becomes -2.35.
         /// </summary>
-        public static Decimal DecimalRound(Decimal d, int liczbaCyfr = 2)
+        public static Decimal DecimalRound(this Decimal d, int liczbaCyfr = 2)
         {
             return Math.Round(d, liczbaCyfr, MidpointRounding.AwayFromZero);
         }

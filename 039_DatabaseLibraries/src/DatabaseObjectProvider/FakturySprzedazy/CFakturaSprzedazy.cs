@@ -34,6 +34,11 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy
         BaseClasses.Models.IDokumentZwolnienie,
         BaseClasses.Models.ISupportPaymentDescription
     {
+        /// <summary>
+        /// The key column of the invoice row (NavBDFakturySprzedazy's key).
+        /// </summary>
+        public const string ColumnIdDokumentu = "ID";
+
         DateTime dataTerminZaplaty;
 
         bool drukFormularzPrzelewu;

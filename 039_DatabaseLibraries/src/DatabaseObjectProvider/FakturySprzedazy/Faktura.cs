@@ -182,7 +182,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy
 
                 nowyBackupFaktury = WczytajFakture(faktura.Dokument.ID);
 
-                AuditorHolder.Auditor.SaveHistory(nowyBackupFaktury, Enums.HistoryOfChangesOperation.Update);
+                AuditorHolder.Auditor.SaveHistory(nowyBackupFaktury, BaseClasses.Enums.HistoryOfChangesOperation.Update);
             }
             else
             {
@@ -227,7 +227,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy
                 
                 nowyBackupFaktury = WczytajFakture(faktura.Dokument.ID);
                 
-                AuditorHolder.Auditor.SaveHistory(nowyBackupFaktury, Enums.HistoryOfChangesOperation.Create);
+                AuditorHolder.Auditor.SaveHistory(nowyBackupFaktury, BaseClasses.Enums.HistoryOfChangesOperation.Create);
             }
 
             return nowyBackupFaktury;
@@ -238,7 +238,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy
             // Prices are rounded to 2 decimals and quantities to the configured precision; the
             // gross flag on the header decides whether lines are computed from gross or net
             // prices.
-            Licznik = LicznikCen.Przelicz(Pozycje, Dokument.LiczOdCenBrutto ? SposobLiczenia.OdBrutta : SposobLiczenia.OdNetta, 2, CCommonSettings.MiejscPoPrzecinkuIlosc, 1m, "faktura");
+            Licznik = LicznikCen.Przelicz(Pozycje, Dokument.LiczOdCenBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc, 1m, "faktura");
             Licznik.Zaplacono = Dokument.WartoscZaplacona;
             Licznik.UstawKursWaluty(Dokument.WalutaKurs, Dokument.WalutaSymbol);
 

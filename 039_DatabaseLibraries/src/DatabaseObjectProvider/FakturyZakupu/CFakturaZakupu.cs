@@ -12,7 +12,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZakupu
     /// Purchase invoice from a supplier. Built from a table row by UtworzDokument, written back by
     /// WriteRow, and numbered through the line held in GuidLiniiNumeracji.
     /// </summary>
-    public class CFakturaZakupu : DokumentKupnaSprzedazyBase, ISzablonEtykiet
+    public class CFakturaZakupu : DokumentKupnaSprzedazyBase, ISzablonEtykiet, IDokumentNumerowany
     {
         #region pola
                 
@@ -87,7 +87,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZakupu
 			RodzajDokumentuSkrot = "FZ";
             // New invoices start as the FV kind; a loaded invoice takes its kind from the row
             // instead.
-            RodzajFakturyZakupu = RodzajFakturyZakupu.FV;
+            RodzajFakturyZakupu = RodzajFakturyZakupu.Faktura;
         }
 
         #endregion
@@ -423,7 +423,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZakupu
             // The numbering options depend on the document kind FakturaZakupu, the entity
             // IDPodmiotu and GuidLiniiNumeracji. These come from the row on load, so set them
             // before asking for options on a new invoice.
-            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.FakturaZakupu, IDPodmiotu, GuidLiniiNumeracji,ustawienia);
+            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.FAKTURAZAKUP, IDPodmiotu, GuidLiniiNumeracji,ustawienia);
         }
     }
 }

@@ -167,7 +167,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZakupu
 		{
 			// Totals use 2 decimal places for money, the configured precision for quantity, and a
 			// base of PLN at rate 1; the document currency rate is applied afterwards.
-			Licznik = LicznikCen.Przelicz(Pozycje, Dokument.LiczOdCenBrutto ? SposobLiczenia.CenaBrutto : SposobLiczenia.CenaNetto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc, 1.0000M, "PLN");
+			Licznik = LicznikCen.Przelicz(Pozycje, Dokument.LiczOdCenBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc, 1.0000M, "PLN");
 			Licznik.Zaplacono = this.Dokument.WartoscZaplacona;
 			Licznik.UstawKursWaluty(this.Dokument.WalutaKurs, this.Dokument.WalutaSymbol);
 			Dokument.WartoscNetto = Licznik.SumaNettoPoRabacie;

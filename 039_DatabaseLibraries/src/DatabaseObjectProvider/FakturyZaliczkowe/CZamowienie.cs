@@ -95,10 +95,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
     public CZamowienie()
     {
       this.Guid = System.Guid.NewGuid();
-      this.RodzajDokumentu = RodzajDokumentu.Zamowienie;
-      // The short kind name is translated once, at construction, in whatever language is active
-      // then. It is not refreshed if the language changes later.
-      this.RodzajDokumentuSkrot = Translations.LanguageTranslator.Translate(Translations.TranslatedResourceKey.ZamowienieSkrot);
+      this.RodzajDokumentu = RodzajDokumentu.ZamowienieDoZaliczki;
+      this.RodzajDokumentuSkrot = "ZKL";
       this.Pozycje = new List<CZamowieniePozycja>();
     }
 
@@ -319,7 +317,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
         // The first constructor argument is the literal 2 and does not follow LiczbaMiejscPP. The
         // quantity precision comes from the global setting, not from this order.
         if (this.o_Licznik == null)
-          this.o_Licznik = new LicznikCen(2, CCommonSettings.MiejscPoPrzecinkuIlosc, this.LiczOdCenBrutto ? SposobLiczenia.KwotaBruttoPodstawQuantity : SposobLiczenia.KwotaNettoPodstawQuantity);
+          this.o_Licznik = new LicznikCen(2, CCommonSettings.MiejscPoPrzecinkuIlosc, this.LiczOdCenBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto);
         return this.o_Licznik;
       }
     }
@@ -950,7 +948,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
       row[CZamowienie.CDBColumns.ID] = z.ID <= 0 ? (object) DBNull.Value : (object) z.ID;
       // The Guid is stored as an upper-case string in the shared Guid format. A different case or
       // format would not compare equal to values written elsewhere in that format.
-      row[CZamowienie.CDBColumns.GUID] = (object) z.Guid.ToString(Format.GuidFormat).ToUpperInvariant();
+      row[CZamowienie.CDBColumns.GUID] = (object) z.Guid.ToString("D").ToUpperInvariant();
       row[CZamowienie.CDBColumns.NR_ZAMOWIENIA] = (object) z.NrZamowienia;
       row[CZamowienie.CDBColumns.NR_OSTATNI_GMR] = (object) z.NrOstatniGMR;
       row[CZamowienie.CDBColumns.FORMAT_NUMERU] = (object) z.FormatNumeru;
@@ -1097,15 +1095,11 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
       }
     }
 
-    /// <summary>
-    /// The name is translated on every read, so it follows the current language, unlike
-    /// RodzajDokumentuSkrot.
-    /// </summary>
     public string AuditDocumentName
     {
       get
       {
-        return Translations.LanguageTranslator.Translate(Translations.TranslatedResourceKey.Zamowienie);
+        return "Zamówienie klienta";
       }
     }
 
@@ -1120,7 +1114,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
     /// </summary>
     public string ToModelPreviewXml()
     {
-      return new UniversalXmlSerializer().Serialize<CZamowienie>(this);
+      return new UniversalXmlSerializer().Serialize(this);
     }
 
     /// <summary>
@@ -1140,6 +1134,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
       public const string ID_ODBIORCY = "ID_Odbiorcy";
       public const string ID_KASY = "ID_Kasy";
       public const string ID_FLAGI = "ID_Flagi";
+      public const string ID_ZLECENIE = "ID_Zlecenia";
       public const string DATA_WYSTAWIENIA = "D_DataWystawienia";
       public const string TERMIN_ZAPLATY = "D_TerminZaplaty";
       public const string SPOSOB_ZAPLATY = "S_SposobZaplaty";
@@ -1237,7 +1232,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
     /// </summary>
     public OpcjeNumeracji DajOpcjeNumeracji(IUstawienia ustawienia)
     {
-      return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.Zamowienie, this.m_IDPodmiotu, this.m_GuidLiniiNumeracji, ustawienia);
+      return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.FAKTURA_ZAL_ZAM, this.m_IDPodmiotu, this.m_GuidLiniiNumeracji, ustawienia);
     }
 
     /// <summary>

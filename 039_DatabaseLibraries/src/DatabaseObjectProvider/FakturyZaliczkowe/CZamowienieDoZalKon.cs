@@ -31,7 +31,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
                 // switch an existing calculator between gross and net.
                 if (licznik == null)
                 {
-                    licznik = new LicznikCen(2, CCommonSettings.MiejscPoPrzecinkuIlosc, LiczOdCenBrutto ? SposobLiczenia.OdBruttoIlosciowo : SposobLiczenia.OdNetto);
+                    licznik = new LicznikCen(2, CCommonSettings.MiejscPoPrzecinkuIlosc, LiczOdCenBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto);
                 }
                 return licznik;
             }

@@ -70,7 +70,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
 
 			Guid connectedPrinter;
 
-			using (VirtualRegistry virtualRegistry = new VirtualRegistry(RegistryLocation.User))
+			using (VirtualRegistry virtualRegistry = new VirtualRegistry(RegistryLocation.LocalUser))
 			{
 				// The setting is stored per user and per fiscal configuration, under the key
 				// FISCAL.{config}.CONNECTED_PRINTER.

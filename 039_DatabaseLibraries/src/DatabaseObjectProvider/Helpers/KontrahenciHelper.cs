@@ -168,10 +168,10 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
         {
             //Odczytujemy podstawowe dane kontrahenta
             //te dane zapisujemy do klasy CKontrahent
-            CBDKontrahenci navBDKontrahenci = new CBDKontrahenci();
+            NavBDKontrahenci navBDKontrahenci = new NavBDKontrahenci();
             // The base row is read before the optional addresses, and the navigator created here
             // is not disposed.
-            DataRow r = navBDKontrahenci.DajKontrahent(idKontrahenta);
+            DataRow r = navBDKontrahenci.DajKontrahenta(idKontrahenta);
             DataTable adresy = null;
             CKontrahent k;
             if (dolaczAdresyWysylki)

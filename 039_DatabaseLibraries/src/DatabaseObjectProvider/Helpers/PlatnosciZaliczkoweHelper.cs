@@ -116,7 +116,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
                     WalutaKurs = zaliczka.WalutaKurs,
                     StawkaVAT = stawka.StawkaVat,
                     WartoscBrutto = kwotaDoRozliczenia,
-                    WartoscNetto = LicznikCen.PrzeliczCeny(SposobLiczenia.ObliczNettoBruttoWgCeny, 0, kwotaDoRozliczenia, stawka.StawkaVat).Netto
+                    WartoscNetto = LicznikCen.PrzeliczCeny(SposobLiczenia.PoCenachBrutto, 0, kwotaDoRozliczenia, stawka.StawkaVat, 0).Netto
                 });
             }
             // The last rate takes the remainder, so the sum always equals zaliczka.WartoscBrutto.
@@ -131,7 +131,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
                 WalutaKurs = zaliczka.WalutaKurs,
                 StawkaVAT = stawki.Last().StawkaVat,
                 WartoscBrutto = pozostalejRozliczyc,
-                WartoscNetto = LicznikCen.PrzeliczCeny(SposobLiczenia.ObliczNettoBruttoWgCeny, 0, pozostalejRozliczyc, stawki.Last().StawkaVat).Netto
+                WartoscNetto = LicznikCen.PrzeliczCeny(SposobLiczenia.PoCenachBrutto, 0, pozostalejRozliczyc, stawki.Last().StawkaVat, 0).Netto
 
             });
 

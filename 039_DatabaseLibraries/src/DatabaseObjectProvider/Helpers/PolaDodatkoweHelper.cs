@@ -153,6 +153,16 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
         }
 
         /// <summary>
+        /// Fills the document's list of extra fields from the database, for the document type it
+        /// belongs to.
+        /// </summary>
+        public static void WczytajPolaDodatkowe<TDokument>(IDokumentPolaDodatkowe<TDokument> dokument) where TDokument : BaseClasses.Interfaces.Entities.IIdentifiableDocument
+        {
+            dokument.PolaDodatkowe.Clear();
+            dokument.PolaDodatkowe.AddRange(WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.FromDocument(dokument), dokument.Dokument.Guid));
+        }
+
+        /// <summary>
         /// Saves each kind of field through its own storage object; kinds with no fields in the
         /// list are left untouched (see ZapiszPola).
         /// </summary>

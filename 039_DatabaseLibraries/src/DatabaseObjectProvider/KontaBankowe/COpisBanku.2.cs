@@ -71,9 +71,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.KontaBankowe
                 this.NazwaPodstawowa = DataGettingHelper.ToString(row["NazwaPodstawowa"]);
                 this.NazwaOddzialu  = DataGettingHelper.ToString(row["NazwaOddzialu"]);
                 var nazwaMiejscowosci = DataGettingHelper.ToString(row["OddzialMiejscowosc"]);
-                // The postal-code column name comes from NaglowkiPlatnosci, unlike the string
-                // literals around it.
-                var kodPocztowy     = DataGettingHelper.ToString(row[DataBaseArchitecture.NaglowkiPlatnosci.OddzialKodPocztowy]);
+                var kodPocztowy     = DataGettingHelper.ToString(row["OddzialKodPocztowy"]);
                 var ulica           = DataGettingHelper.ToString(row["OddzialUlica"]);
                 // Parts are joined with single spaces even when empty. Example: street "A 1", town
                 // "B", code "00-001" gives "A 1 B 00-001"; all three empty gives two spaces.

@@ -12,7 +12,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Kontrahenci
     /// <summary>
     /// Obiekt dostępu do bazy danych jednego dokumentu <see cref="CKontrahent"/>.
     /// </summary>
-    public class Kontrahent : IDokumentPolaDodatkowe<CKontrahent>
+    public class Kontrahent : IDokumentPolaDodatkowe<CKontrahent>, IAuditableDocument
     {
         #region Konstruktory
 
@@ -208,7 +208,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Kontrahenci
 
         public string AuditDocumentName
         {
-            get { return Dokument.Nazwa; }
+            get { return Dokument.NazwaFirmy; }
         }
 
         public string ToAuditableXml()

@@ -16,8 +16,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
         {
             // The document kind and its short code are set here and are not read from or written
             // to the row. Every instance carries these values whether it is new or loaded.
-            RodzajDokumentu = BaseClasses.Enums.RodzajDokumentu.KorektaSprzedazy;
-            RodzajDokumentuSkrot = "КОР";
+            RodzajDokumentu = BaseClasses.Enums.RodzajDokumentu.KorektaFakturySprzedazy;
+            RodzajDokumentuSkrot = "KOR";
 
             // New corrections default to correcting an invoice. UtworzDokument replaces this with
             // the stored value when it loads a row.
@@ -406,7 +406,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
         public BaseClasses.Models.OpcjeNumeracji DajOpcjeNumeracji(BaseClasses.Interfaces.Functional.IUstawienia ustawienia)
         {
             return BaseClasses.Models.OpcjeNumeracji.UtworzDlaDokumentu(
-                BaseClasses.Enums.DokumentNumerowany.CKorektaSprzedazy,
+                BaseClasses.Enums.DokumentNumerowany.KOREKTA,
                 IDPodmiotu,
                 GuidLiniiNumeracji,
                 ustawienia

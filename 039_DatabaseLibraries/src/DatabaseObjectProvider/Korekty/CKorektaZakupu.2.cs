@@ -27,7 +27,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
         /// </summary>
         public CKorektaZakupu()
         {
-            RodzajDokumentu = BaseClasses.Enums.RodzajDokumentu.PK_KorektaZakupu;
+            RodzajDokumentu = BaseClasses.Enums.RodzajDokumentu.KorektaFakturyZakupu;
             RodzajDokumentuSkrot = "PKK";
             IDKontrahenta = -1;
             IDFakturyDoKorekty = null;
@@ -341,7 +341,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
         public BaseClasses.Models.OpcjeNumeracji DajOpcjeNumeracji(BaseClasses.Interfaces.Functional.IUstawienia ustawienia)
         {
             return BaseClasses.Models.OpcjeNumeracji.UtworzDlaDokumentu(
-                BaseClasses.Enums.DokumentNumerowany.PK_KorektaZakupu,
+                BaseClasses.Enums.DokumentNumerowany.KOREKTAZAKUP,
                 this.IDPodmiotu,
                 this.GuidLiniiNumeracji,
                 ustawienia);

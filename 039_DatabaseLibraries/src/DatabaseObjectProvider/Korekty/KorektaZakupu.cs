@@ -286,11 +286,11 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
         /// </summary>
         public void Przelicz()
         {
-            LicznikOryginal = LicznikCen.Przelicz(PozycjePrzedKorekta, Dokument.LiczOdCenBruttoOryginal ? SposobLiczenia.VATOdBruttoRabatPrzedPrzeliczeniem : SposobLiczenia.VATOdNetto, 2, 6, Decimal.One, "document");
+            LicznikOryginal = LicznikCen.Przelicz(PozycjePrzedKorekta, Dokument.LiczOdCenBruttoOryginal ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto, 2, 6, Decimal.One, "document");
 
             LicznikOryginal.UstawKursWaluty(Dokument.WalutaKursOryginal, Dokument.WalutaSymbolOryginal);
 
-            LicznikKorekta = LicznikCen.Przelicz(PozycjePoKorekcie, Dokument.LiczOdCenBruttoKorekta ? SposobLiczenia.VATOdBruttoRabatPrzedPrzeliczeniem : SposobLiczenia.VATOdNetto, 2, 6, Decimal.One, "document");
+            LicznikKorekta = LicznikCen.Przelicz(PozycjePoKorekcie, Dokument.LiczOdCenBruttoKorekta ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto, 2, 6, Decimal.One, "document");
 
             LicznikKorekta.UstawKursWaluty(Dokument.WalutaKursKorekta, Dokument.WalutaSymbolKorekta);
 
@@ -455,7 +455,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
             // only on the original side.
             foreach (var item in opisyStawek)
             {
-                item.UstawKursWaluty(Dokument.WalutaSymbolKorekta, Dokument.WalutaKursKorekta, LicznikKorekta.SposobLiczenia == SposobLiczenia.VATOdBruttoRabatPrzedPrzeliczeniem);
+                item.UstawKursWaluty(Dokument.WalutaSymbolKorekta, Dokument.WalutaKursKorekta, LicznikKorekta.SposobLiczenia == SposobLiczenia.PoCenachBrutto);
             }
 
             return opisyStawek;
@@ -558,7 +558,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
 
         public string ToModelPreviewXml()
         {
-            return new UniversalXmlSerializer().Serialize<CKorektaZakupu>(Dokument);
+            return new UniversalXmlSerializer().Serialize(Dokument);
         }
 
         #endregion IDocumentSummary
@@ -582,13 +582,13 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
             foreach (var stawka in this.Stawki.Pozycje)
             {
                 var wiersz = new PozycjaStawkiVAT();
-                wiersz.StawkaVAT = stawka.Roznica.StopaProcentowa;
-                wiersz.StawkaVatActualString = stawka.Roznica.StawkaVAT;
+                wiersz.StopaProcentowa = stawka.Roznica.StopaProcentowa;
+                wiersz.StawkaVAT = stawka.Roznica.StawkaVAT;
                 wiersz.KwotaNetto = stawka.Roznica.KwotaNetto;
-                wiersz.KwotaPodatku = stawka.Roznica.KwotaVAT;
+                wiersz.KwotaVAT = stawka.Roznica.KwotaVAT;
                 wiersz.KwotaBrutto = stawka.Roznica.KwotaBrutto;
                 wiersz.KwotaNettoPLN = stawka.Roznica.KwotaNettoPLN;
-                wiersz.KwotaPodatkuPLN = stawka.Roznica.KwotaVATPLN;
+                wiersz.KwotaVATPLN = stawka.Roznica.KwotaVATPLN;
                 wiersz.KwotaBruttoPLN = stawka.Roznica.KwotaBruttoPLN;
                 yield return wiersz;
             }

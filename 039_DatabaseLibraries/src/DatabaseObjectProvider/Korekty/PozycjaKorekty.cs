@@ -11,6 +11,12 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
     /// </summary>
     public class PozycjaKorekty : IWierszPrzeliczalny
     {
+        /// <summary>
+        /// The Rodzaj column's texts of the lines before and after the correction (see SaveToRow).
+        /// </summary>
+        public const string StatusOryginal = "NET";
+        public const string StatusKorekta = "PODATKOWA";
+
         public PozycjaKorekty()
         {
             // Each new line gets its own Guid; all ids stay null until a row is loaded.

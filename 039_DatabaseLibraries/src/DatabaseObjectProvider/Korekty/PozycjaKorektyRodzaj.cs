@@ -6,6 +6,10 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
     public enum PozycjaKorektyRodzaj
     {
         ORYGINAL = 0,
-        KOREKTA = 1
+        KOREKTA = 1,
+        // The names PozycjaKorekty stores in its Rodzaj column ("NET" for the original lines,
+        // "PODATKOWA" for the corrected ones).
+        Netto = ORYGINAL,
+        Podatkowa = KOREKTA
     }
 }
