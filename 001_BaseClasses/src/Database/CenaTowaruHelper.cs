@@ -26,7 +26,7 @@ namespace BaseClasses.Database
         /// 12.50 gives 25.0000. A zero or negative purchase price gives markup 0, and an unchanged
         /// price skips the division.
         /// </summary>
-        public static void WyznaczNarzutIMarze(ICena cena, decimal cenaZakupuNetto)
+        public static void WyznaczNarzutIMarze(this ICena cena, decimal cenaZakupuNetto)
         {
             var po = DataGettingHelper.ToDecimalRounded(cenaZakupuNetto, 0M, 2);
             var nt = DataGettingHelper.ToDecimalRounded(cena.Netto, 0M, 2);

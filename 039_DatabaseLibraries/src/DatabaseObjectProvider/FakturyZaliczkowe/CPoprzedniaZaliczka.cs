@@ -12,6 +12,15 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
     /// </summary>
     public class CPoprzedniaZaliczka
     {
+        /// <summary>
+        /// Columns of the row that are not the advance's own: the invoice it is listed on
+        /// (NavBDFakZalPoprzednieZaliczki filters on it).
+        /// </summary>
+        public static class GediKolumny
+        {
+            public const string GuidFakturyZal = "GuidDokumentu";
+        }
+
         #region Public implements
         public CPoprzedniaZaliczka()
             => Guid = Guid.NewGuid();

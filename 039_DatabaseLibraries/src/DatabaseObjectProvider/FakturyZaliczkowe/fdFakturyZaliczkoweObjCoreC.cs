@@ -1,14 +1,14 @@
 namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
 {
     /// <summary>
-    /// Column names of the advance-invoice payment rows that CPlatnoscZaliczkowa,
-    /// CZaliczkaPlatnoscZaliczkowa and CPoprzedniaZaliczka read and write. Each holds the name of
-    /// the property it carries.
+    /// Column names of the rows that CPlatnoscZaliczkowa (BDFakZalFakturaKoncowaPlatnosci),
+    /// CZaliczkaPlatnoscZaliczkowa (FakZalFakturaZaliczkowaPlatnosci) and CPoprzedniaZaliczka
+    /// (FakZalPoprzednieZaliczki) read and write; the shared ones name the property they carry.
     /// </summary>
     public static class fdFakturyZaliczkoweObjCoreC
     {
         public const string F_GUID = "Guid";
-        public const string F_NAGL_GUID = "GuidFakturyKoncowej";
+        public const string F_NAGL_GUID = "PziIdDokFinale";
         public const string F_NAGL_ZALICZKOWA_GUID = "GuidFakturyZaliczkowej";
         public const string F_NAGL_ZALICZKOWA_GUID_POP = "GuidPoprzedniejZaliczki";
         public const string F_NUMER_KOLEJNY = "NumerKolejny";
@@ -17,15 +17,15 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
         public const string F_NR_KSEF = "NrKSeF";
         public const string F_DATA_WYSTAWIENIA = "DataWystawienia";
         public const string F_DATA_PLATNOSCI = "DataPlatnosci";
-        public const string F_DATA_ZALICZKI = "DataZaliczki";
+        public const string F_DATA_ZALICZKI = "DataOperacji";
         public const string F_STAWKA_VAT = "StawkaVAT";
         public const string F_KWOTA_NETTO = "WartoscNetto";
         public const string F_KWOTA_BRUTTO = "WartoscBrutto";
         public const string F_KWOTA_WALUTY_SYMBOL = "WalutaSymbol";
         public const string F_KWOTA_WALUTY_KURS = "WalutaKurs";
         public const string F_DOKUMENT_ZALICZKI_GUID_DAT_WYST = "GuidDokumentuZaliczki";
-        public const string F_DOKUMENT_ZALICZKI_GUID_DAT_WYST_POP = "GuidDokumentuZaliczki";
+        public const string F_DOKUMENT_ZALICZKI_GUID_DAT_WYST_POP = "GuidZaliczki";
         public const string F_KOREKTY_GUID = "GuidKorekty";
-        public const string F_KOREKTY_GUID_USUNIETEJ = "GuidKorekty";
+        public const string F_KOREKTY_GUID_USUNIETEJ = "GuidKorektyUsunietej";
     }
 }

@@ -53,7 +53,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
                     int j = dt.Rows.Count;
                     for (int i = 0; i < j; i++)
                     {
-                        var cena = CMaterialCena.UtworzDokument(dt.Rows[i]);
+                        var cena = CenaTowaru.UtworzDokument(dt.Rows[i]);
                         // Several lines can share a material; the first line's prices win.
                         var pozycjaWyceny = listaTowarow.First(t => t.NumeryId.IdMaterialu == cena.IdTowaru);
                         cena.Netto = pozycjaWyceny.CenaNettoPoRabacie;
@@ -73,7 +73,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
                     {
                         var idTowaru = idsTowarow[i];
                         var pozycjaWyceny = listaTowarow.First(t => t.NumeryId.IdMaterialu == idTowaru);
-                        var cena = new CMaterialCena
+                        var cena = new CenaTowaru
                         {
                             Id = null,
                             GuidRodzajuCeny = rodzajCeny.Guid,
@@ -118,7 +118,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
                     {
                         var pozycjaWyceny = przyjecieWyceny.First(t => t.NumeryId.IdMaterialu == idTowaru);
                         DataTable dt = cenyTowarow.DajCenyDoTowarow(new List<int>() { idTowaru });
-                        List<CMaterialCena> ceny = dt.Rows.OfType<DataRow>().Select(CMaterialCena.UtworzDokument).ToList();
+                        List<CenaTowaru> ceny = dt.Rows.OfType<DataRow>().Select(CenaTowaru.UtworzDokument).ToList();
                         // Pads the table to one row per price kind; row i then holds the price for
                         // kind i.
                         DataTableHelper.WyrownajLiczbeWierszy(dt, rodzajeCen.Count);
@@ -129,7 +129,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
                             if (cena == null)
                             {
                                 // A missing price kind starts at zero with a fixed VAT rate of 23.
-                                cena = new CMaterialCena
+                                cena = new CenaTowaru
                                 {
                                     Id = null,
                                     GuidRodzajuCeny = rc.Guid,
@@ -239,14 +239,14 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
         /// Metoda pobiera z DataBase aktualne ceny wskazanych towarów w domyślnym rodzaju ceny zakupu.
         /// </summary>
         /// <param name="idsTowarow"></param>
-        private static List<CMaterialCena> pobierzAktualnaCeneZakupuTowarow(List<int> idsTowarow)
+        private static List<CenaTowaru> pobierzAktualnaCeneZakupuTowarow(List<int> idsTowarow)
         {
             // Throws if the default purchase price kind is not in the cache.
             var rodzajCenyZakupu = DatabaseCache.Cache.RodzajeCen.First(r => r.Guid == CCommonSettings.DomyslnyRodzajCenyZakupu);
             using (var cenyTowarow = new NavBDMaterialyCenyBezRodzaju())
             {
                 DataTable dt = cenyTowarow.DajCenyDoTowarow(idsTowarow, rodzajCenyZakupu);
-                return dt.Rows.OfType<DataRow>().Select(CMaterialCena.UtworzDokument).ToList();
+                return dt.Rows.OfType<DataRow>().Select(CenaTowaru.UtworzDokument).ToList();
             }
         }
         #endregion

@@ -5,6 +5,7 @@ using BaseClasses.Interfaces.Entities;
 using BaseClasses.Models.KSeF;
 using BaseClasses.PriceComputator;
 using System;
+using DokumentyKSeF.Common;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -1263,7 +1264,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
 
         public string WalutaSymbol => Dokument.WalutaSymbolKorekta;
 
-        public List<DokumentyKSeF.Common.MapowanieTransakcjiKSeF> MapowanieTransakcji
+        public List<MapowanieTransakcjiKSeF> MapowanieTransakcji
         {
             get
             {
@@ -1271,9 +1272,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
                 // ignore the stored mapping. The setter still overwrites the stored JSON.
                 if (Dokument.RodzajKorygowanegoDokumentu == RodzajKorygowanegoDokumentu.FakturaMarza)
                 {
-                    return new List<DokumentyKSeF.Common.MapowanieTransakcjiKSeF>()
+                    return new List<MapowanieTransakcjiKSeF>()
                 {
-                    new DokumentyKSeF.Common.MapowanieTransakcjiKSeF(StawkiVAT.FakturaMarza)
+                    new MapowanieTransakcjiKSeF(StawkiVAT.FakturaMarza)
                     {
                         RodzajTransakcji = RodzajTransakcjiKSeF.FakturaW_MarzyPrzyStVATInnej__,
                     }
