@@ -79,7 +79,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
 		public CFakturaKoncowa()
 			: base()
 		{
-			this.RodzajDokumentu = RodzajDokumentu.FakturaKoncowaZaliczkowa;
+			this.RodzajDokumentu = RodzajDokumentu.FakturaKoncowa;
 			this.RodzajDokumentuSkrot = "FV.KON";
 			FakturyZaliczkowe = new List<CFakturaZaliczkowa>();
 			PlatnosciZaliczkowe = new List<CPlatnoscZaliczkowa>();
@@ -121,7 +121,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
 		{
 			get {
 				if (licznikCen == null)
-					licznikCen = new LicznikCen(2, CCommonSettings.MiejscPoPrzecinkuIlosc, SposobLiczenia.OdCenyBrutto);
+					licznikCen = new LicznikCen(2, CCommonSettings.MiejscPoPrzecinkuIlosc, SposobLiczenia.PoCenachBrutto);
 				return licznikCen;
 			}
 		}
@@ -524,7 +524,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
 		/// </summary>
 		private static LicznikCen NewCalculator(CZamowienieDoZalKon zamowieniePrzebieg, decimal kwota, decimal kurs, string waluta)
 		{
-			var licznik = new LicznikCen(2, CCommonSettings.MiejscPoPrzecinkuIlosc, SposobLiczenia.OdCenyBrutto);
+			var licznik = new LicznikCen(2, CCommonSettings.MiejscPoPrzecinkuIlosc, SposobLiczenia.PoCenachBrutto);
 			var pozycje = new List<CFakturaPozycja>();
 			var brutto = kwota;
 			// A zero SumaBruttoPoRabacie makes the division throw. With no rates at all, the index
@@ -806,7 +806,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
 
 				ZamowienieDoKoncowej.Pozycje.Clear();
 				ZamowienieDoKoncowej.Licznik.Wyzeruj();
-				ZamowienieDoKoncowej.Licznik.SposobLiczenia = LiczOdCenBrutto ? SposobLiczenia.OdCenyBrutto : SposobLiczenia.OdCenyNetto;
+				ZamowienieDoKoncowej.Licznik.SposobLiczenia = LiczOdCenBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto;
 
 				// Items saved for this final invoice take priority. Only when there are none are
 				// the order's current items used.
@@ -851,7 +851,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
     /// </summary>
     public OpcjeNumeracji DajOpcjeNumeracji(IUstawienia ustawienia)
     {
-      return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.FakturaKoncowaZaliczkowa, this.IDPodmiotu, GuidLiniiNumeracji, ustawienia);
+      return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.FAKTURA_ZAL_KON, this.IDPodmiotu, GuidLiniiNumeracji, ustawienia);
     }
 
     #endregion

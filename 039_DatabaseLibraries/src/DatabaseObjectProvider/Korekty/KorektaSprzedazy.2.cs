@@ -14,7 +14,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
         /// </summary>
         public IEnumerable<PozycjaStawkiVAT> GetEnumerator()
         {
-            foreach (PozycjaStawkiTuple pozycja in this.Stawki.Pozycje.OrderBy(x => x.Stawka))
+            foreach (PozycjaStawkiTuple pozycja in this.Stawki.Pozycje.OrderBy(x => x.Roznica.StopaProcentowa))
             {
                 // Only the difference part of each rate tuple is returned, not the original or
                 // corrected values.

@@ -721,7 +721,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
             // that come only from the original.
             foreach (COpisStawki opisStawki in stawki)
             {
-                opisStawki.UstawKursWaluty(Dokument.WalutaSymbolKorekta, Dokument.WalutaKursKorekta, LicznikKorekta.SposobLiczenia == SposobLiczenia.Brutto);
+                opisStawki.UstawKursWaluty(Dokument.WalutaSymbolKorekta, Dokument.WalutaKursKorekta, LicznikKorekta.SposobLiczenia == SposobLiczenia.PoCenachBrutto);
             }
             return stawki;
         }
@@ -765,9 +765,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
         {
             // Fixed arguments are passed to the price counter: 2 and 6 decimal places and a 1M
             // factor. The original side always uses the original currency rate.
-            LicznikOryginal = LicznikCen.Przelicz(PozycjePrzedKorekta, Dokument.LiczOdCenBruttoOryginal ? SposobLiczenia.Brutto : SposobLiczenia.Netto, 2, 6, 1M, Dokument.WalutaKursOryginal);
+            LicznikOryginal = LicznikCen.Przelicz(PozycjePrzedKorekta, Dokument.LiczOdCenBruttoOryginal ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto, 2, 6, Dokument.WalutaKursOryginal, Dokument.WalutaSymbolOryginal);
             LicznikOryginal.UstawKursWaluty(Dokument.WalutaKursOryginal, Dokument.WalutaSymbolOryginal);
-            LicznikKorekta = LicznikCen.Przelicz(PozycjePoKorekcie, Dokument.LiczOdCenBruttoKorekta ? SposobLiczenia.Brutto : SposobLiczenia.Netto, 2, 6, 1M, Dokument.WalutaKursKorekta);
+            LicznikKorekta = LicznikCen.Przelicz(PozycjePoKorekcie, Dokument.LiczOdCenBruttoKorekta ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto, 2, 6, Dokument.WalutaKursKorekta, Dokument.WalutaSymbolKorekta);
             LicznikKorekta.UstawKursWaluty(Dokument.WalutaKursKorekta, Dokument.WalutaSymbolKorekta);
             // The document totals here are after-discount totals of the correction minus those of
             // the original.
@@ -818,11 +818,11 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
 
         private void PrzeliczZamowioneFaktura()
         {
-            SposobLiczenia skz = Dokument.LiczOdCenBruttoOryginalZamowienia ? SposobLiczenia.Brutto : SposobLiczenia.Netto;
-            LicznikZamowieniaOryginal = LicznikCen.Przelicz(PozycjeZamowieniaPrzedKorekta, skz, 2, 6, 1M, Dokument.WalutaKursOryginal);
+            SposobLiczenia skz = Dokument.LiczOdCenBruttoOryginalZamowienia ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto;
+            LicznikZamowieniaOryginal = LicznikCen.Przelicz(PozycjeZamowieniaPrzedKorekta, skz, 2, 6, Dokument.WalutaKursOryginal, Dokument.WalutaSymbolOryginal);
             LicznikZamowieniaOryginal.UstawKursWaluty(Dokument.WalutaKursOryginal, Dokument.WalutaSymbolOryginal);
-            SposobLiczenia ss = Dokument.LiczOdCenBruttoKorektaZamowienia ? SposobLiczenia.Brutto : SposobLiczenia.Netto;
-            LicznikZamowieniaKorekta = LicznikCen.Przelicz(PozycjeZamowieniaPoKorekcie, ss, 2, 6, 1M, Dokument.WalutaKursKorekta);
+            SposobLiczenia ss = Dokument.LiczOdCenBruttoKorektaZamowienia ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto;
+            LicznikZamowieniaKorekta = LicznikCen.Przelicz(PozycjeZamowieniaPoKorekcie, ss, 2, 6, Dokument.WalutaKursKorekta, Dokument.WalutaSymbolKorekta);
             LicznikZamowieniaKorekta.UstawKursWaluty(Dokument.WalutaKursKorekta, Dokument.WalutaSymbolKorekta);
             PozycjeZamowieniaRazem.Clear();
             foreach (PozycjaKorektyZamowienia k in PozycjeZamowieniaPoKorekcie)
@@ -1224,11 +1224,11 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
             {
                 if (Dokument.RodzajKorygowanegoDokumentu == RodzajKorygowanegoDokumentu.FakturaZaliczkowa)
                 {
-                    return Dokument.SposobLiczeniaKorektaZaliczki == SposobLiczeniaVAT.Brutto ? SposobLiczenia.Brutto : SposobLiczenia.Netto;
+                    return Dokument.SposobLiczeniaKorektaZaliczki == SposobLiczeniaVAT.Brutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto;
                 }
                 else if (Dokument.RodzajKorygowanegoDokumentu == RodzajKorygowanegoDokumentu.FakturaKoncowa)
                 {
-                    return Dokument.LiczOdCenBruttoKorektaZamowienia ? SposobLiczenia.Brutto : SposobLiczenia.Netto;
+                    return Dokument.LiczOdCenBruttoKorektaZamowienia ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto;
                 }
                 else
                 {
@@ -1274,9 +1274,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
                 {
                     return new List<MapowanieTransakcjiKSeF>()
                 {
-                    new MapowanieTransakcjiKSeF(StawkiVAT.FakturaMarza)
+                    new MapowanieTransakcjiKSeF((int)StawkiVAT.Pusta)
                     {
-                        RodzajTransakcji = RodzajTransakcjiKSeF.FakturaW_MarzyPrzyStVATInnej__,
+                        RodzajTransakcji = RodzajTransakcjiKSeF.Marza,
                     }
                 };
                 }
@@ -1336,7 +1336,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
                             NrWiersza = i + 1,
                             LiczOdCenBrutto = pozycja.Oryginal.LiczOdCenBrutto,
                             Wiersz = pozycja.Oryginal,
-                            RodzajPozycjiKorekty = RodzajPozycjiKorekty.Oryginalna,
+                            RodzajPozycjiKorekty = RodzajPozycjiKorekty.Oryginal,
                             WalutaSymbol = Dokument.WalutaSymbolOryginal,
                             WalutaKurs = Dokument.WalutaKursOryginal
                         });
@@ -1345,7 +1345,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
                             NrWiersza = i + 1,
                             LiczOdCenBrutto = pozycja.Korekta.LiczOdCenBrutto,
                             Wiersz = pozycja.Korekta,
-                            RodzajPozycjiKorekty = RodzajPozycjiKorekty.NowaKorekta,
+                            RodzajPozycjiKorekty = RodzajPozycjiKorekty.Korekta,
                             WalutaSymbol = Dokument.WalutaSymbolKorekta,
                             WalutaKurs = Dokument.WalutaKursKorekta
                         });
@@ -1361,7 +1361,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
                             NrWiersza = i + 1,
                             LiczOdCenBrutto = pozycja.Oryginal.LiczOdCenBrutto,
                             Wiersz = pozycja.Oryginal,
-                            RodzajPozycjiKorekty = RodzajPozycjiKorekty.Oryginalna,
+                            RodzajPozycjiKorekty = RodzajPozycjiKorekty.Oryginal,
                             WalutaSymbol = Dokument.WalutaSymbolOryginal,
                             WalutaKurs = Dokument.WalutaKursOryginal
                         });
@@ -1370,7 +1370,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
                             NrWiersza = i + 1,
                             LiczOdCenBrutto = pozycja.Korekta.LiczOdCenBrutto,
                             Wiersz = pozycja.Korekta,
-                            RodzajPozycjiKorekty = RodzajPozycjiKorekty.NowaKorekta,
+                            RodzajPozycjiKorekty = RodzajPozycjiKorekty.Korekta,
                             WalutaSymbol = Dokument.WalutaSymbolKorekta,
                             WalutaKurs = Dokument.WalutaKursKorekta
                         });
