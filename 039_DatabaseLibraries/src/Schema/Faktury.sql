@@ -3443,7 +3443,12 @@ CREATE TABLE [FakZalPoprzednieZaliczki] (
   [OpisPlatnosci] nvarchar(max) NULL,
   [DoRozliczenia] decimal(19,4) NULL,
   [GuidZamowieniaFinansowego] uniqueidentifier NULL,
-  [GuidZaliczki] uniqueidentifier NULL
+  [GuidZaliczki] uniqueidentifier NULL,
+  [NrKSeF] nvarchar(max) NULL,
+  [WartoscPlatnosci] decimal(19,4) NULL,
+  [WalutaSymbol] nvarchar(max) NULL,
+  [KursPlatnosci] decimal(19,6) NULL,
+  [GuidKorektyUsunietej] uniqueidentifier NULL
 );
 CREATE TABLE [KorektyFakturKoncowych] (
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -6102,7 +6107,21 @@ CREATE TABLE [BDFakZalFakturaKoncowaPlatnosci] (
   [PziWalutaKod] nvarchar(max) NULL,
   [PziWalutaKurs] decimal(19,4) NULL,
   [PziIdentyfikatorPlatnosci] uniqueidentifier NULL,
-  [PziIdDokumentuZewnetrznego] uniqueidentifier NULL
+  [PziIdDokumentuZewnetrznego] uniqueidentifier NULL,
+  [Guid] uniqueidentifier NULL,
+  [NrPlatnosci] int NULL,
+  [OpisPlatnosci] nvarchar(max) NULL,
+  [NrDokumentu] nvarchar(max) NULL,
+  [NrKSeF] nvarchar(max) NULL,
+  [DataWystawienia] datetime NULL,
+  [DataZaplaty] datetime NULL,
+  [StawkaVAT] int NULL,
+  [WartoscNetto] decimal(19,4) NULL,
+  [WartoscPlatnosci] decimal(19,4) NULL,
+  [WalutaSymbol] nvarchar(max) NULL,
+  [KursPlatnosci] decimal(19,6) NULL,
+  [GuidDokumentuZaliczki] uniqueidentifier NULL,
+  [GuidKorekty] uniqueidentifier NULL
 );
 CREATE TABLE [BL_PowiazaneMaterialy] (
   [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -6948,7 +6967,16 @@ CREATE TABLE [FakZalFakturaZaliczkowaPlatnosci] (
   [KursPlatnosci] decimal(19,4) NULL,
   [AnulujacaPlatnosc] uniqueidentifier NULL,
   [GuidZamowieniaFinansowego] uniqueidentifier NULL,
-  [GuidFakturyZaliczkowej] uniqueidentifier NULL
+  [GuidFakturyZaliczkowej] uniqueidentifier NULL,
+  [NrDokumentu] nvarchar(max) NULL,
+  [NrKSeF] nvarchar(max) NULL,
+  [DataWystawienia] datetime NULL,
+  [StawkaVAT] int NULL,
+  [WartoscNetto] decimal(19,4) NULL,
+  [WalutaSymbol] nvarchar(max) NULL,
+  [GuidDokumentuZaliczki] uniqueidentifier NULL,
+  [GuidKorekty] uniqueidentifier NULL,
+  [GuidPoprzedniejZaliczki] uniqueidentifier NULL
 );
 CREATE TABLE [Kupiec].[vParagony] (
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
