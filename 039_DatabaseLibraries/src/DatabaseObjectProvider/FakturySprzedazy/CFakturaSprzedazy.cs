@@ -34,6 +34,11 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy
         BaseClasses.Models.IDokumentZwolnienie,
         BaseClasses.Models.ISupportPaymentDescription
     {
+        /// <summary>
+        /// The key column of the invoice row (NavBDFakturySprzedazy's key).
+        /// </summary>
+        public const string ColumnIdDokumentu = "ID";
+
         DateTime dataTerminZaplaty;
 
         bool drukFormularzPrzelewu;
@@ -464,10 +469,6 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy
             set { ksefStatus = value; }
         }
 
-        /// <summary>
-        /// The key column of the invoice row, read by UtworzDokument as ID.
-        /// </summary>
-        public const string ColumnIdDokumentu = Faktura.IDDokumentu;
 
         /// <summary>
         /// Tworzy dokument na podstawie danych z wiersza.
