@@ -53,7 +53,7 @@ namespace DatabaseLibraries
 
 			try
 			{
-				this.Connect();
+				this.OpenConnection();
 
                 m_Command.CommandText = query;
                 m_Command.CommandType = CommandType.Text;
@@ -85,22 +85,10 @@ namespace DatabaseLibraries
 					switch (nazwa)
 					{
 						case "FS":
-							dok.Rodzaj = RodzajDokumentu.Faktura;
+							dok.Rodzaj = RodzajDokumentu.FakturaSprzedazy;
 							break;
 						case "PARAGON":
 							dok.Rodzaj = RodzajDokumentu.Paragon;
-							break;
-						case "FZWEWN":
-							dok.Rodzaj = RodzajDokumentu.FakturaZakupuWewnetrzana;
-							break;
-						case "FSNIEREJEST":
-							dok.Rodzaj = RodzajDokumentu.FakturaSprzedazyNiezarejestrowana;
-							break;
-						case "FSZAL":
-							dok.Rodzaj = RodzajDokumentu.FakturaSprzedazyNiezarejestrowanaZaliczkowa;
-							break;
-						case "FSLIMIT":
-							dok.Rodzaj = RodzajDokumentu.FakturaSprzedazyNiezarejestrowanaLimitowa;
 							break;
 					}
 
@@ -111,7 +99,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				this.Disconnect();
+				this.CloseConnection();
 			}
 		}
 

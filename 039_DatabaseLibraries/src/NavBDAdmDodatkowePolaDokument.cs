@@ -95,7 +95,7 @@ namespace DatabaseLibraries
 
             // nameof supplies "rodzajDokumentu" as the column name. The enum is matched by its
             // RodzajToString text, not its numeric value.
-            return this.GetRows(nameof(rodzajDokumentu), rodzajDokumentu.RodzajToString()).Tables[this.TableName];
+            return this.GetRows(nameof(rodzajDokumentu), RodzajDokumentuHelper.RodzajToString(rodzajDokumentu)).Tables[this.TableName];
         }
 
         #endregion Public Methods

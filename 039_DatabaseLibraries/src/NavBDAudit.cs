@@ -64,7 +64,7 @@ namespace DatabaseLibraries
         {
             using (NavBDAudit nav = new NavBDAudit(false, true))
             {
-                DataTable tabela = nav.FirstPage("DataCzas", SortingDirection.Desc);
+                DataTable tabela = nav.FirstPage("DataCzas", SortingDirection.Descending);
                 // IP is removed from the export. Komputer, ProgramSkrot and OS are kept but hashed
                 // later.
                 tabela.Columns.Remove("IP");

@@ -103,7 +103,7 @@ namespace DatabaseLibraries
             int? result;
             try
             {
-                AssertConnection();
+                OpenConnection();
                 m_Command.CommandText = "SELECT TOP 1 CLSContrahensPW.IDpW FROM CLSContrahensPW WHERE GUID = @Guid";
                 m_Command.Parameters.Clear();
                 // A null GUID is sent as DBNull, so the comparison matches no row and the method
@@ -157,7 +157,7 @@ namespace DatabaseLibraries
 
             try
             {
-                AssertConnection();
+                OpenConnection();
                 // The id is an int, so formatting it straight into the SQL text cannot break the
                 // statement.
                 m_Command.CommandText = string.Format("SELECT TOP 1 CLSContrahensPW.Numer FROM CLSContrahensPW WHERE CLSContrahensPW.IDpW = {0}", id);

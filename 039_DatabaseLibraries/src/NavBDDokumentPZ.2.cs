@@ -389,33 +389,21 @@ namespace DatabaseLibraries
             string id;
             switch (rodzajDokumentu)
             {
-                case RodzajDokumentu.FVZ:
+                case RodzajDokumentu.FakturaZakupu:
                     id = "ROW_ID_DOK_FZP";
                     break;
-                case RodzajDokumentu.KFZ:
+                case RodzajDokumentu.KorektaFakturyZakupu:
                     id = "ROW_ID_DOK_KR_FZP";
                     break;
-                case RodzajDokumentu.KFS:
+                case RodzajDokumentu.KorektaFakturySprzedazy:
                     id = "ROW_ID_DOK_KR_FSP";
                     break;
-                case RodzajDokumentu.ZK:
+                case RodzajDokumentu.ZamowienieTowaru:
                     id = "ROW_ID_DOK_ZB";
-                    break;
-                case RodzajDokumentu.PNP:
-                    id = "ROW_ID_DOK_PNP";
-                    break;
-                case RodzajDokumentu.PNW:
-                    id = "ROW_ID_DOK_PNW";
-                    break;
-                case RodzajDokumentu.DIS:
-                    id = "ROW_ID_DOK_IN";
                     break;
                 // These kinds are never stored on a receipt, so there is nothing to unlink and the
                 // method returns without touching the database.
-                case RodzajDokumentu.RW:
-                case RodzajDokumentu.FSINB:
-                case RodzajDokumentu.KPR:
-                case RodzajDokumentu.XFS:
+                case RodzajDokumentu.DokumentRW:
                     return;
                 default:
                     // Any kind not listed above raises an error instead of silently skipping the
@@ -449,36 +437,24 @@ namespace DatabaseLibraries
             string id;
             switch (rodzajDokumentu)
             {
-                case RodzajDokumentu.FVZ:
+                case RodzajDokumentu.FakturaZakupu:
                     id = "ROW_ID_DOK_FZP";
                     break;
-                case RodzajDokumentu.RR:
+                case RodzajDokumentu.FakturaRR:
                     id = "ROW_ID_DOK_RR";
                     break;
-                case RodzajDokumentu.KFZ:
+                case RodzajDokumentu.KorektaFakturyZakupu:
                     id = "ROW_ID_DOK_KR_FZP";
                     break;
-                case RodzajDokumentu.KFS:
+                case RodzajDokumentu.KorektaFakturySprzedazy:
                     id = "ROW_ID_DOK_KR_FSP";
                     break;
-                case RodzajDokumentu.ZK:
+                case RodzajDokumentu.ZamowienieTowaru:
                     id = "ROW_ID_DOK_ZB";
-                    break;
-                case RodzajDokumentu.PNP:
-                    id = "ROW_ID_DOK_PNP";
-                    break;
-                case RodzajDokumentu.PNW:
-                    id = "ROW_ID_DOK_PNW";
-                    break;
-                case RodzajDokumentu.DIS:
-                    id = "ROW_ID_DOK_IN";
                     break;
                 // Document kinds with no link column on the receipt return without running any
                 // query.
-                case RodzajDokumentu.RW:
-                case RodzajDokumentu.XFS:
-                case RodzajDokumentu.KPR:
-                case RodzajDokumentu.FSINB:
+                case RodzajDokumentu.DokumentRW:
                     return;
                 default:
                     throw new ArgumentException("Nieznany rodzaj dokumentu: " + rodzajDokumentu);

@@ -102,7 +102,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                ConnectionOpen();
+                OpenConnection();
 
                 m_Command.CommandText = string.Format(
                     @"select Numer from {0} where Id = {1}", TableName, id);
@@ -118,7 +118,7 @@ namespace DatabaseLibraries
             {
                 // Closes the connection even when the query throws, so the shared command's
                 // connection is not left open.
-                ConnectionClose();
+                CloseConnection();
             }
         }
 
@@ -154,7 +154,7 @@ namespace DatabaseLibraries
             // with the new query.
             ClearUserParameters();
 
-            if (filtr.StatusDatyOdDo == Filtr.Status.PODSTAWOWY)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 DateTime from = filtr.DataOd.Date;
                 // The upper bound is midnight at the start of the day after DataDo, used with "<".
@@ -169,17 +169,17 @@ namespace DatabaseLibraries
                 SetUserParameter("filter_dataDo", to);
             }
 
-            if (filtr.StatusPodmiot == Filtr.Status.PODSTAWOWY)
+            if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
                 // The subject is matched on the joined warehouse table, not on the document's own
                 // IdPodmiotu.
                 filterString += string.Format(@" and NavBDMagazyny.IdPodmiotu = {1} ", TableName, filtr.IdPodmiotu);
             }
-            if (filtr.StatusMagazyn == Filtr.Status.PODSTAWOWY)
+            if (filtr.StatusMagazyn == Filtr.Status.Aktywny)
             {
                 filterString += string.Format(@" and {0}.idmagazynu = {1} ", TableName, filtr.IdMagazynu);
             }
-            if (filtr.StatusUzytkownik == Filtr.Status.PODSTAWOWY)
+            if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
             {
                 filterString += " and " + TableName + ".idUzytkownika = " + filtr.IdUzytkownika;
             }

@@ -335,7 +335,7 @@ namespace DatabaseLibraries
         }
         /// <summary>
         /// Clears the link column on every note that points at the given document; the notes are
-        /// kept. Kaucja, KaucjaZlecenie and FakturaZaliczkowa leave everything unchanged. Any kind
+        /// kept. FakturaZaliczkowa leaves everything unchanged. Any kind
         /// not listed throws ArgumentException.
         /// </summary>
         public void UsunPowiazanieWZZDokumentem(int idDokumentu, RodzajDokumentu rodzajDokumentu)
@@ -352,10 +352,10 @@ namespace DatabaseLibraries
                 case RodzajDokumentu.FakturaKoncowa:
                     fk = "IdFakturyKoncowej";
                     break;
-                case RodzajDokumentu.KorektaZakupu:
+                case RodzajDokumentu.KorektaFakturyZakupu:
                     fk = "IdKorektyZakupu";
                     break;
-                case RodzajDokumentu.KorektaSprzedazy:
+                case RodzajDokumentu.KorektaFakturySprzedazy:
                     fk = "IdKorektySprzedazy";
                     break;
                 case RodzajDokumentu.Paragon:
@@ -365,11 +365,9 @@ namespace DatabaseLibraries
                     fk = "IdRachunku";
                     break;
                 // A pro-forma invoice is linked through the IdZlecenia column.
-                case RodzajDokumentu.FakturaProForma:
+                case RodzajDokumentu.FakturaProforma:
                     fk = "IdZlecenia";
                     break;
-                case RodzajDokumentu.Kaucja:
-                case RodzajDokumentu.KaucjaZlecenie:
                 case RodzajDokumentu.FakturaZaliczkowa:
                     return;
                 default:
@@ -384,8 +382,8 @@ namespace DatabaseLibraries
             ExecuteQuery($"DELETE FROM DokumentyWZ WHERE DokumentyWZ.IdDokumentu = {idWZ}");
         }
         /// <summary>
-        /// Deletes the notes themselves, not just the link. Here only Kaucja is a no-op.
-        /// KaucjaZlecenie and FakturaZaliczkowa reach default and throw, unlike in
+        /// Deletes the notes themselves, not just the link. FakturaZaliczkowa reaches default and
+        /// throws, unlike in
         /// UsunPowiazanieWZZDokumentem.
         /// </summary>
         public void UsunWZDoDokumentu(int idDokumentu, RodzajDokumentu rodzajDokumentu)
@@ -402,15 +400,10 @@ namespace DatabaseLibraries
                 case RodzajDokumentu.FakturaSprzedazy:
                     fk = "IdFaktury";
                     break;
-                // An external receipt is matched through the Powiazany column rather than a
-                // dedicated id column.
-                case RodzajDokumentu.PrzyjecieZewnetrzne:
-                    fk = "Powiazany";
-                    break;
-                case RodzajDokumentu.KorektaZakupu:
+                case RodzajDokumentu.KorektaFakturyZakupu:
                     fk = "IdKorektyZakupu";
                     break;
-                case RodzajDokumentu.KorektaSprzedazy:
+                case RodzajDokumentu.KorektaFakturySprzedazy:
                     fk = "IdKorektySprzedazy";
                     break;
                 case RodzajDokumentu.Paragon:
@@ -419,11 +412,9 @@ namespace DatabaseLibraries
                 case RodzajDokumentu.Rachunek:
                     fk = "IdRachunku";
                     break;
-                case RodzajDokumentu.FakturaProForma:
+                case RodzajDokumentu.FakturaProforma:
                     fk = "IdZlecenia";
                     break;
-                case RodzajDokumentu.Kaucja:
-                    return;
                 default:
                     throw new System.ArgumentException("Nieznany rodzaj dokumentu: " + rodzajDokumentu);
             }
@@ -513,7 +504,7 @@ namespace DatabaseLibraries
 
                         break;
 
-                    case StatusPrzypisania.Niepizypisane:
+                    case StatusPrzypisania.Nieprzypisane:
 
                         // "Unassigned" is the exact negation: all eight of the same columns must
                         // be NULL.
@@ -578,7 +569,7 @@ namespace DatabaseLibraries
                     return;
                 }
 
-                OpenConnection_();
+                OpenConnection();
 
                 System.Text.StringBuilder idWZ = new System.Text.StringBuilder();
 
@@ -600,7 +591,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                CloseConnection_();
+                CloseConnection();
             }
         }
         internal void PowiazanieUsun(List<int> usunieteWZ, string kolumna)
@@ -614,7 +605,7 @@ namespace DatabaseLibraries
                     return;
                 }
 
-                OpenConnection_();
+                OpenConnection();
 
                 System.Text.StringBuilder idWZ = new System.Text.StringBuilder();
 
@@ -633,7 +624,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                CloseConnection_();
+                CloseConnection();
             }
         }
         /// <summary>

@@ -46,7 +46,7 @@ namespace DatabaseLibraries
         {
             string warunek = string.Empty;
 
-            if (filtr.StatusDniPoTerminie == BaseClasses.Enums.Filtr.Status.DaneFiltrowania)
+            if (filtr.StatusDniPoTerminie == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 this.SetUserParameter("@IloscDniPoTerminie", filtr.DniPoTerminie);
                 // Only documents with zero or negative remaining days, that is, at or past their
@@ -54,12 +54,12 @@ namespace DatabaseLibraries
                 warunek += " AND (sys.Dokumenty.PozostaloDni <= 0)";
             }
 
-            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.DaneFiltrowania)
+            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 warunek += " AND sys.Dokumenty.IDP = " + filtr.IdPodmiotu.ToString();
             }
 
-            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.DaneFiltrowania)
+            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 warunek += " AND sys.Dokumenty.IDK = " + filtr.IdKontrahenta.ToString();
             }

@@ -86,12 +86,12 @@ namespace DatabaseLibraries
             // use does not linger.
             this.ClearUserParameters();
             string sql = string.Empty;
-            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.DaneFiltrowania)
+            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 sql += " AND sys.Dokumenty.IDP = " + filtr.IdPodmiotu.ToString();
             }
 
-            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.DaneFiltrowania)
+            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 this.SetUserParameter("DataOd", filtr.DataOd);
                 // The end bound is moved one day forward and compared with <, so documents from
@@ -104,7 +104,7 @@ namespace DatabaseLibraries
                             )";
             }
 
-            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.DaneFiltrowania)
+            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 sql += " AND sys.Kontrahenci.ID = " + filtr.IdKontrahenta.ToString();
             }

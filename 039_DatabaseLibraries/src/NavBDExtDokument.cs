@@ -114,17 +114,17 @@ namespace DatabaseLibraries
         /// <param name="idDokumentu"></param>
         public void UsunDokument(int idDokumentu)
         {
-            // CloseDatabase sits in finally, so the connection is closed even when the procedure
+            // CloseConnection sits in finally, so the connection is closed even when the procedure
             // throws.
             try
             {
-                OpenDatabase();
+                OpenConnection();
                 m_Command.CommandText = string.Format("Exec SP_DOKUMENT_USUN @TABLE_NAME,@ID,0", TableName, idDokumentu);
                 m_Command.ExecuteNonQuery();
             }
             finally
             {
-                CloseDatabase();
+                CloseConnection();
             }
         }
         

@@ -206,7 +206,7 @@ namespace DatabaseLibraries
 
         public string DajNumerFaktury(int idFaktury)
         {
-            return ExecuteScalar(String.Format(@"SELECT NrDokumentu FROM {0} WHERE {1} = {2}", TableName, IdColumn, idFaktury)).ToString(string.Empty);
+            return DataGettingHelper.ToString(ExecuteScalar(String.Format(@"SELECT NrDokumentu FROM {0} WHERE {1} = {2}", TableName, IdColumn, idFaktury)), string.Empty);
         }
 
         /// <summary>
@@ -269,12 +269,12 @@ namespace DatabaseLibraries
                 // The upper bound is exclusive and set to midnight of the following day, so the
                 // whole DataDo day is included whatever its time part.
                 SetUserParameter("@DataDo", (filtr.DataDo.Date).AddDays(1));
-                if (filtr.WyborWedlugDaty == DataRejestruVAT.WgDatyWystawienia)
+                if (filtr.WyborWedlugDaty == DataRejestruVAT.DataWystawienia)
                 {
                     where += $" [WYSTAWIENIA] >= @DataOd";
                     where += $" AND [WYSTAWIENIA] < @DataDo";
                 }
-                else if (filtr.WyborWedlugDaty == DataRejestruVAT.WgDatyDostawyLubUslugi)
+                else if (filtr.WyborWedlugDaty == DataRejestruVAT.DataSprzedazy)
                 {
                     where += $" ([NASTAWIENIA_0] >= @DataOd or [ZALICZKOWYCH_01] >= @DataOd)";
                     where += $" AND ([NASTAWIENIA_0] < @DataDo or [ZALICZKOWYCH_01] < @DataDo)";
@@ -292,18 +292,18 @@ namespace DatabaseLibraries
 
             if (filtr.StatusBlokada == Status.Aktywny)
             {
-                // Only Odblokowana and Zablokowana add a condition. Any other Blokada value leaves
+                // Only Odblokowane and Zablokowane add a condition. Any other Blokada value leaves
                 // the lock state unfiltered.
-                if (filtr.Blokada == Blokada.Odblokowana)
+                if (filtr.Blokada == Blokada.Odblokowane)
                     where += " AND vwFakZalFakturyZaliczkowe.CzyBlokada = 0 ";
-                if (filtr.Blokada == Blokada.Zablokowana)
+                if (filtr.Blokada == Blokada.Zablokowane)
                     where += " AND vwFakZalFakturyZaliczkowe.CzyBlokada = 1 ";
             }
 
-            if (filtr.StatusZaksiegowania != StatusZaksiegowania.Nieustawiony)
+            if (filtr.StatusZaksiegowania != StatusZaksiegowania.Dowolny)
             {
-                // Any status other than Zaksiegowana maps to AKTUALNA = 'N'.
-                string statusZaksieg = (filtr.StatusZaksiegowania == StatusZaksiegowania.Zaksiegowana) ? "= 'T'" : "= 'N'";
+                // Any status other than Zaksiegowane maps to AKTUALNA = 'N'.
+                string statusZaksieg = (filtr.StatusZaksiegowania == StatusZaksiegowania.Zaksiegowane) ? "= 'T'" : "= 'N'";
                 where += " AND vwFakZalFakturyZaliczkowe.AKTUALNA " + statusZaksieg;
             }
 

@@ -54,7 +54,7 @@ namespace DatabaseLibraries
 			SetFilter("GuidFakturyZaliczkowej = @guid");
 
 			// Rows come back ordered by NrPlatnosci.
-			return FirstPage("NrPlatnosci");
+			return FirstPage("NrPlatnosci", CommonClasses.Interfaces.SortingDirection.Ascending);
 		}
 
 		public int DajId(Guid guid)

@@ -39,7 +39,7 @@ namespace DatabaseLibraries
 			SetUserParameter("@guid", guidDokumentu);
 			SetFilter("GuidDokumentu = @guid");
 
-			return FirstPage("Nr");
+			return FirstPage("Nr", CommonClasses.Interfaces.SortingDirection.Ascending);
 		}
 
 		/// <summary>

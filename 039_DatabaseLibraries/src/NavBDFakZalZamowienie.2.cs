@@ -151,7 +151,7 @@ WHERE ZAM_JestFakturaZaliczkowa = 1 AND ZAM_Typ = 14 AND ZAM_IDOriginalu = (sele
 
 			// Every clause is written with a leading " AND " and the leading AND is removed at the
 			// end, so the enabled filters can be combined in any mix.
-			if (filtr.StatusDatyOdDo == FiltrStatus.Wlaczony)
+			if (filtr.StatusDatyOdDo == FiltrStatus.Aktywny)
 			{
 				SetUserParameter("@DataOd", filtr.DataOd.Date);
 				// The upper bound is the day after DataDo, compared with <, so all times on DataDo
@@ -161,11 +161,11 @@ WHERE ZAM_JestFakturaZaliczkowa = 1 AND ZAM_Typ = 14 AND ZAM_IDOriginalu = (sele
 				querry += $"ZAM_DataWystawienia>=@DataOd";
 				querry += $" AND ZAM_DataWystawienia<@DataDo";
 			}
-			if (filtr.StatusKontrahent == FiltrStatus.Wlaczony)
+			if (filtr.StatusKontrahent == FiltrStatus.Aktywny)
 				querry += $" AND ZAM_IdPodmiotu = {filtr.IdKontrahenta}";
 			// When both contractor and entity filters are on, both compare ZAM_IdPodmiotu, so the
 			// rows must match both ids.
-			if (filtr.StatusPodmiot == FiltrStatus.Wlaczony)
+			if (filtr.StatusPodmiot == FiltrStatus.Aktywny)
 				querry += $" AND ZAM_IdPodmiotu = {filtr.IdPodmiotu}";
 
 			querry += " AND ZAM_Typ IN (0, 14)";

@@ -256,13 +256,13 @@ namespace DatabaseLibraries
 			}
 			if (filtr.StatusRozliczenie == Status.Aktywny)
 			{
-				if (filtr.Rozliczenie == Rozliczenie.RozliczoneFaktury)
+				if (filtr.Rozliczenie == Rozliczenie.Rozliczone)
 				{
 					// 'R' in Rozliczona marks a settled invoice. A NULL Rozliczona matches neither
 					// branch, because a comparison with NULL is never true.
 					text += " and Rozliczona='R'";
 				}
-				if (filtr.Rozliczenie == Rozliczenie.NieRozliczoneFaktury)
+				if (filtr.Rozliczenie == Rozliczenie.Nierozliczone)
 				{
 					text += " and Rozliczona<>'R'";
 				}
@@ -299,11 +299,11 @@ namespace DatabaseLibraries
 			}
 			if (filtr.StatusBlokada == Status.Aktywny)
 			{
-				if (filtr.Blokada == Blokada.Tak)
+				if (filtr.Blokada == Blokada.Zablokowane)
 				{
 					text += " and (Blokada=1)";
 				}
-				if (filtr.Blokada == Blokada.Nie)
+				if (filtr.Blokada == Blokada.Odblokowane)
 				{
 					// A NULL Blokada counts as not blocked.
 					text += " and ((Blokada=0) or (Blokada is NULL))";

@@ -24,7 +24,7 @@ namespace DatabaseLibraries
 			string text = string.Empty;
 			if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
 			{
-				if (filtr.WyborWedlugDaty == DataRejestruVAT.WYSTAWIENIA)
+				if (filtr.WyborWedlugDaty == DataRejestruVAT.DataWystawienia)
 				{
 					text += "    {{table}}.stan <> -1 AND{{table}}.x_edit {{>=}} {{data_od}} AND{{table}}.x_edit {{<}} {{data_do}}\r\n";
 					string name = "data_od";
@@ -37,7 +37,7 @@ namespace DatabaseLibraries
 					// counts: 14:30 on day D becomes midnight starting D+1.
 					this.SetUserParameter(name2, date.AddDays(1.0));
 				}
-				else if (filtr.WyborWedlugDaty == DataRejestruVAT.WYKONANIA_USLUGI)
+				else if (filtr.WyborWedlugDaty == DataRejestruVAT.DataSprzedazy)
 				{
 					text += "    {{table}}.id_rodzaju_faktury <> 13 AND {{table}}.data_faktury {{>=}} {{data_od}} AND {{table}}.data_faktury {{<}} {{data_do}}\r\n";
 					string name3 = "data_od";
@@ -51,11 +51,11 @@ namespace DatabaseLibraries
 			}
 			if (filtr.StatusRozliczenie == Filtr.Status.Aktywny)
 			{
-				if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.ROZLICZONE)
+				if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Rozliczone)
 				{
 					text += "    {{table}}.kwota_faktury = {{table}}.kwota_zaplata\r\n";
 				}
-				if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.NIEROZLICZONE)
+				if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Nierozliczone)
 				{
 					// Unsettled means the invoice amount exceeds the amount paid. A row paid
 					// beyond its amount matches neither choice.
@@ -98,11 +98,11 @@ namespace DatabaseLibraries
 				int num = DateTimeHelper.ToInt(DateTime.Today);
 				// A due date of today still counts as on time. Overdue means strictly before
 				// today.
-				if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.W_TERMINIE)
+				if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Terminowe)
 				{
 					text += string.Format("    AND {{{{table}}}}.termin_platnosci >= {0}\r\n", num);
 				}
-				if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.PO_TERMINIE)
+				if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Przeterminowane)
 				{
 					text += string.Format("    AND {{{{table}}}}.termin_platnosci < {0}\r\n", num);
 				}
@@ -121,11 +121,11 @@ namespace DatabaseLibraries
 			}
 			if (filtr.StatusBlokada == Filtr.Status.Aktywny)
 			{
-				if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.WLACZONE)
+				if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Zablokowane)
 				{
 					text += "    AND {{table}}.blokada = 1\r\n";
 				}
-				if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.WYLACZONE)
+				if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Odblokowane)
 				{
 					text += "    AND {{table}}.blokada = 0\r\n";
 				}

@@ -28,13 +28,13 @@ namespace DatabaseLibraries
 				date = filtr.DataDo;
 				date = date.Date;
 				this.SetUserParameter(name2, date.AddDays(1.0));
-				if (filtr.WyborWedlugDaty == DataRejestruVAT.WYSTAWIENIA)
+				if (filtr.WyborWedlugDaty == DataRejestruVAT.DataWystawienia)
 				{
 					text += "    {{table}}.x_edit {{>=}} {data_od} AND {{table}}.x_edit {{<}} {data_do}\r\n";
 					// Kind 12 is left out under both date choices.
 					text += "    AND {{table}}.id_rodzaju_faktury <> 12\r\n";
 				}
-				else if (filtr.WyborWedlugDaty == DataRejestruVAT.WYKONANIA_USLUGI)
+				else if (filtr.WyborWedlugDaty == DataRejestruVAT.DataSprzedazy)
 				{
 					text += "     {{table}}.data_faktury {{>=}} {data_od} AND {{table}}.data_faktury {{<}} {data_do}\r\n";
 					text += "     AND {{table}}.id_rodzaju_faktury <> 12\r\n";
@@ -54,11 +54,11 @@ namespace DatabaseLibraries
 			}
 			if (filtr.StatusBlokada == Filtr.Status.Aktywny)
 			{
-				if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.WLACZONE)
+				if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Zablokowane)
 				{
 					text += "    AND {{table}}.blokada = 1\r\n";
 				}
-				if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.WYLACZONE)
+				if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Odblokowane)
 				{
 					text += "    AND {{table}}.blokada = 0\r\n";
 				}

@@ -49,7 +49,7 @@ namespace DatabaseLibraries
 
             // The whole result is loaded because the page size is unlimited, but only the first,
             // newest row is used.
-            return FirstPage("DataDodania", CommonClasses.Interfaces.SortingDirection.Desc).Rows.Cast<DataRow>().FirstOrDefault();
+            return FirstPage("DataDodania", CommonClasses.Interfaces.SortingDirection.Descending).Rows.Cast<DataRow>().FirstOrDefault();
         }
     }
 }

@@ -63,6 +63,8 @@ namespace DatabaseLibraries
 			AddColumn("PolaUzytkownika3", SqlDbType.NVarChar, false, null, null);
 			AddColumn("PolaUzytkownika4", SqlDbType.NVarChar, false, null, null);
 			AddColumn("Utracony", SqlDbType.Bit, false, null, null);
+			AddColumn("IdDostawcy", SqlDbType.Int, false, null, null);
+			AddColumn("Composed", SqlDbType.Bit, false, null, null);
 
 			if (!excludeImage)
 				AddColumn("Obrazek", SqlDbType.VarBinary, false, null, null);

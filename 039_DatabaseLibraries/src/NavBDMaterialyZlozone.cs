@@ -19,6 +19,7 @@ namespace DatabaseLibraries
             AddColumn("Symbol", SqlDbType.VarChar, false, null, null);
             AddColumn("Nazwa", SqlDbType.VarChar, false, null, null);
             AddColumn("Ilosc", SqlDbType.Decimal, false, null, null);
+            AddColumn("GuidSkladnika", SqlDbType.UniqueIdentifier, false, null, null);
         }
 
         /// <summary>

@@ -176,7 +176,7 @@ namespace DatabaseLibraries
 				object wartosc = defaultValue;
 				try
 				{
-					b();
+					OpenConnection();
 					m_Command.CommandText = m.a(1087523456) + TableName + m.a(1087523455);
 					m_Command.Parameters.Clear();
 					m_Command.Parameters.Add(new SqlParameter(m.a(1087523332), SqlDbType.NVarChar) { Value = klucz });
@@ -195,7 +195,7 @@ namespace DatabaseLibraries
 					else if (defaultValue != null)
 					{
 						//wiec ją ustawiam
-						a();
+						CloseConnection();
 						// A missing key with a non-null default gets the default written, so later
 						// reads find it. GetValue(klucz) never writes.
 						ZapiszWartosc(klucz, defaultValue);
@@ -203,7 +203,7 @@ namespace DatabaseLibraries
 				}
 				finally
 				{
-					a();
+					CloseConnection();
 				}
 				// Returns defaultValue when the key is missing.
 				return wartosc;

@@ -30,6 +30,7 @@ namespace DatabaseLibraries
       this.AddColumn("UstawowoZwolniona", SqlDbType.Bit);
       this.AddColumn("ProduktLekowy", SqlDbType.Bit);
       this.AddColumn("Aktywne", SqlDbType.Bit);
+      this.AddColumn("LiczOdCenBrutto", SqlDbType.Bit);
     }
 
     /// <summary>

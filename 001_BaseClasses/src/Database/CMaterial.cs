@@ -1,4 +1,7 @@
+using System.Collections.Generic;
+using System.Data;
 using BaseClasses.Enums;
+using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 
 namespace BaseClasses.Database
@@ -21,7 +24,60 @@ namespace BaseClasses.Database
 
         public RodzajDokumentu RodzajDokumentu { get; set; } = RodzajDokumentu.Towar;
 
+        public string OznaczenieKodowe { get; set; }
+
+        public string Jednostka { get; set; }
+
+        public decimal CenaSprzedazyNetto { get; set; }
+
+        public bool LiczOdCenBrutto { get; set; }
+
+        public int IdDostawcy { get; set; }
+
+        /// <summary>
+        /// A composed product (a set) lists its components in Skladniki.
+        /// </summary>
+        public bool Composed { get; set; }
+
+        public List<CenaTowaru> Ceny { get; } = new List<CenaTowaru>();
+
+        public List<CSkladnik> Skladniki { get; } = new List<CSkladnik>();
+
         public string RodzajDokumentuSkrot { get; set; }
+
+        /// <summary>
+        /// Reads a row of the Materialy table (NavBDMaterialy).
+        /// </summary>
+        public static CMaterial UtworzDokument(DataRow row)
+        {
+            return new CMaterial
+            {
+                Id = row["IdTowaru"].ToInt(),
+                Guid = DataGettingHelper.ToString(row["Guid"]),
+                Nazwa = DataGettingHelper.ToString(row["Nazwa"]),
+                OznaczenieKodowe = DataGettingHelper.ToString(row["Kod"]),
+                Jednostka = DataGettingHelper.ToString(row["Jednostka"]),
+                CenaZakupuNetto = row["CenaZakupu"].ToDecimal(0m),
+                LiczOdCenBrutto = row["CzyCenaSprzedazyBrutto"].ToBool(false),
+                IdDostawcy = row["IdDostawcy"].ToInt(-1),
+                Composed = row["Composed"].ToBool(false)
+            };
+        }
+
+        /// <summary>
+        /// Writes the stored fields back; the key column IdTowaru is left to the database.
+        /// </summary>
+        public void SaveToRow(DataRow row)
+        {
+            row["Guid"] = Guid;
+            row["Nazwa"] = Nazwa;
+            row["Kod"] = OznaczenieKodowe;
+            row["Jednostka"] = Jednostka;
+            row["CenaZakupu"] = CenaZakupuNetto;
+            row["CzyCenaSprzedazyBrutto"] = LiczOdCenBrutto;
+            row["IdDostawcy"] = IdDostawcy;
+            row["Composed"] = Composed;
+        }
 
         int IdentifiableEntity.ID { get => Id; set => Id = value; }
 

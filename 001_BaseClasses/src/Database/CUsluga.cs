@@ -1,3 +1,6 @@
+using System.Data;
+using BaseClasses.Helpers;
+
 namespace BaseClasses.Database
 {
     /// <summary>
@@ -5,8 +8,43 @@ namespace BaseClasses.Database
     /// </summary>
     public partial class CUsluga
     {
-        public int Id { get; set; }
+        /// <summary>
+        /// Null until the service is stored.
+        /// </summary>
+        public int? ID { get; set; }
+
+        public System.Guid Guid { get; set; }
 
         public string Nazwa { get; set; }
+
+        public int StawkaVAT { get; set; }
+
+        public bool LiczOdCenBrutto { get; set; }
+
+        /// <summary>
+        /// Reads a row of the Uslugi table (NavBDUslugi).
+        /// </summary>
+        public static CUsluga UtworzDokument(DataRow row)
+        {
+            return new CUsluga
+            {
+                ID = row["ID"].ToNullableInt(),
+                Guid = row["Guid"].ToGuidOrEmpty(),
+                Nazwa = DataGettingHelper.ToString(row["Nazwa"]),
+                StawkaVAT = row["StawkaVAT"].ToInt(0),
+                LiczOdCenBrutto = row["LiczOdCenBrutto"].ToBool(false)
+            };
+        }
+
+        /// <summary>
+        /// Writes the stored fields back; the key column ID is left to the database.
+        /// </summary>
+        public void SaveToRow(DataRow row)
+        {
+            row["Guid"] = Guid;
+            row["Nazwa"] = Nazwa;
+            row["StawkaVAT"] = StawkaVAT;
+            row["LiczOdCenBrutto"] = LiczOdCenBrutto;
+        }
     }
 }

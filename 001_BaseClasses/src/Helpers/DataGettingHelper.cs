@@ -204,6 +204,11 @@ namespace BaseClasses.Helpers
             return Math.Round(ToDecimal(value, defaultValue), precision);
         }
 
+        public static decimal ToDecimalRounded(this object value)
+        {
+            return ToDecimalRounded(value, 2);
+        }
+
         public static decimal ToDecimalRounded(this object value, int precision)
         {
             return Math.Round(ToDecimal(value), precision);

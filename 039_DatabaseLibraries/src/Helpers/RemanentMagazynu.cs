@@ -188,7 +188,7 @@ namespace DatabaseLibraries.Helpers
                 pozycja.CenaBrutto = DataGettingHelper.ToDecimal(wiersz["CenaBrutto"]);
                 pozycja.WartoscNetto = DataGettingHelper.ToDecimal(wiersz["WartoscNetto"]);
                 pozycja.WartoscBrutto = DataGettingHelper.ToDecimal(wiersz["WartoscBrutto"]);
-                pozycja.UstawMaterial(materialsProvider.DajMaterial(pozycja.ID));
+                pozycja.ustaw_Towar(materialsProvider.DajMaterial(pozycja.ID));
                 pozycja.Magazyn = magazyny.First(t => t.ID == idMagazynu);
                 wynik.Add(pozycja);
             }
@@ -198,7 +198,7 @@ namespace DatabaseLibraries.Helpers
 
         public static List<PozycjaStanuTowaru> DajStanSzczegolowyTowarow(int? idMagazynu, IEnumerable<int> idTowarow, DateTime date)
         {
-            // The same provider feeds both the table names and UstawMaterial, so all requested
+            // The same provider feeds both the table names and ustaw_Towar, so all requested
             // products are loaded once.
             var materialsProvider = CDatabaseObjectProvider.GetMaterialsProvider(idTowarow, true, true);
             var magazyny = DatabaseCache.Cache.WszystkieMagazyny;
@@ -215,7 +215,7 @@ namespace DatabaseLibraries.Helpers
                 pozycja.CenaBrutto = DataGettingHelper.ToDecimal(wiersz["CenaBrutto"]);
                 pozycja.WartoscNetto = DataGettingHelper.ToDecimal(wiersz["WartoscNetto"]);
                 pozycja.WartoscBrutto = DataGettingHelper.ToDecimal(wiersz["WartoscBrutto"]);
-                pozycja.UstawMaterial(materialsProvider.DajMaterial(pozycja.ID));
+                pozycja.ustaw_Towar(materialsProvider.DajMaterial(pozycja.ID));
                 // Without a warehouse argument, the row's ID column is looked up as a warehouse
                 // ID, and First throws if no cached warehouse has that ID.
                 pozycja.Magazyn = idMagazynu.HasValue
@@ -252,7 +252,7 @@ namespace DatabaseLibraries.Helpers
                 pozycja.CenaBrutto = DataGettingHelper.ToDecimal(wiersz["CenaBrutto"]);
                 pozycja.WartoscNetto = DataGettingHelper.ToDecimal(wiersz["WartoscNetto"]);
                 pozycja.WartoscBrutto = DataGettingHelper.ToDecimal(wiersz["WartoscBrutto"]);
-                pozycja.UstawMaterial(materialsProvider.DajMaterial(pozycja.ID));
+                pozycja.ustaw_Towar(materialsProvider.DajMaterial(pozycja.ID));
                 pozycja.Magazyn = idMagazynu.HasValue
                                 ? magazyny.First(t => t.ID == idMagazynu)
                                 : magazyny.First(t => t.ID == DataGettingHelper.ToInt(wiersz["ID"]));
@@ -279,7 +279,7 @@ namespace DatabaseLibraries.Helpers
                 pozycja.CenaBrutto = DataGettingHelper.ToDecimal(wiersz["CenaBrutto"]);
                 pozycja.WartoscNetto = DataGettingHelper.ToDecimal(wiersz["WartoscNetto"]);
                 pozycja.WartoscBrutto = DataGettingHelper.ToDecimal(wiersz["WartoscBrutto"]);
-                pozycja.UstawMaterial(towar.Dokument);
+                pozycja.ustaw_Towar(towar.Dokument);
                 pozycja.Magazyn = idMagazynu.HasValue
                                 ? magazyny.First(t => t.ID == idMagazynu)
                                 : magazyny.First(t => t.ID == DataGettingHelper.ToInt(wiersz["ID"]));
@@ -302,7 +302,7 @@ namespace DatabaseLibraries.Helpers
             decimal przelicznik = DataGettingHelper.ToDecimal(row["Przelicznik"], decimal.One, 6);
             var liczOdCenBrutto = DataGettingHelper.ToBool(row["LiczOdCenBrutto"], false);
 
-            LicznikCen licznik = new LicznikCen(2, 6, liczOdCenBrutto ? SposobLiczenia.OdBrutto : SposobLiczenia.OdNetto);
+            LicznikCen licznik = new LicznikCen(2, 6, liczOdCenBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto);
             licznik.PrzeliczWierszCenowy(cena, cenaBrutto, stawkaVat, mnoznik, ilosc, out decimal cenaZakupuNettoPoRabacieIUpuscie,
                 out decimal cenaZakupuBruttoPoRabacieIUpuscie,
                 out decimal cenaZakupuUpustNetto, out decimal cenaZakupuUpustBrutto,
@@ -349,7 +349,7 @@ namespace DatabaseLibraries.Helpers
             decimal przelicznik = DataGettingHelper.ToDecimal(row["Przelicznik"], decimal.One, 6);
             var liczOdCenBrutto = DataGettingHelper.ToBool(row["LiczOdCenBrutto"], false);
 
-            LicznikCen licznik = new LicznikCen(2, 6, liczOdCenBrutto ? SposobLiczenia.OdBrutto : SposobLiczenia.OdNetto);
+            LicznikCen licznik = new LicznikCen(2, 6, liczOdCenBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto);
             licznik.PrzeliczWierszCenowy(cena, cenaBrutto, stawkaVat, mnoznik, ilosc,
                 out decimal cenaZakupuNettoPoRabacieIUpuscie,
                 out decimal cenaZakupuBruttoPoRabacieIUpuscie,

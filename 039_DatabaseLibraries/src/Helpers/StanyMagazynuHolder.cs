@@ -63,7 +63,7 @@ namespace DatabaseLibraries.Helpers
                             CenaNetto = towar.CenaSprzedazyNetto,
                             WartoscNetto = 0
                         };
-                        pozycja.UstawDaneTowaru(towar);
+                        pozycja.ustaw_Towar(towar);
                         pozycja.Magazyn = magazyny.First(x => x.ID == idMagazynu);
                         stan.Add(pozycja);
                     }

@@ -142,7 +142,7 @@ namespace DatabaseLibraries.Helpers
             System.Data.DataTable DTAccessRights = BDAdmAccessRights.DajUprawnienia(singleUserId);
             foreach (System.Data.DataRow row in DTAccessRights.Rows)
             {
-                AccessLevel[] levels = { AccessLevel.Edycja, AccessLevel.ReadOnly, AccessLevel.Ukryte };
+                AccessLevel[] levels = { AccessLevel.Full, AccessLevel.View, AccessLevel.None };
                 int userId = row["idAdmUzyUpr"].ToInt();
                 int level = row["adpPoziom"].ToInt(0);               
                 string pluginName = DataGettingHelper.ToString(row["prgNazwaProgramu"]);

@@ -1511,7 +1511,9 @@ CREATE TABLE [Materialy] (
   [MA_IloscMagazynowa] nvarchar(max) NULL,
   [MA_ID] int NULL,
   [IsDeleted] bit NULL DEFAULT 0,
-  [DELETED] bit NULL DEFAULT 0
+  [DELETED] bit NULL DEFAULT 0,
+  [IdDostawcy] int NULL,
+  [Composed] bit NULL DEFAULT 0
 );
 CREATE TABLE [Grupy] (
   [KodGrupy] nvarchar(max) NULL,
@@ -7752,7 +7754,8 @@ CREATE TABLE [MaterialyZlozone] (
   [Nazwa] nvarchar(max) NULL,
   [Ilosc] decimal(19,4) NULL,
   [IsDeleted] bit NULL DEFAULT 0,
-  [DELETED] bit NULL DEFAULT 0
+  [DELETED] bit NULL DEFAULT 0,
+  [GuidSkladnika] uniqueidentifier NULL
 );
 CREATE TABLE [obi_GrupyKontrahentow] (
   [ID_Grupy] int NOT NULL IDENTITY(1,1) PRIMARY KEY,

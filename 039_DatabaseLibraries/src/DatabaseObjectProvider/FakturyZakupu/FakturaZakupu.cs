@@ -18,6 +18,11 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZakupu
 	/// </summary>
 	public class FakturaZakupu : IDokumentPolaDodatkowe<CFakturaZakupu>, IDokument<CFakturaZakupu>, IAuditableDocument, IDokumentPolaDodatkowe
 	{
+		/// <summary>
+		/// Id column of the purchase invoice lists (NavBDFakturyZakupuID).
+		/// </summary>
+		public const string COL_ID = "id_faktury_zakupu";
+
 		public CFakturaZakupu Dokument { get; private set; }
 		private CKontrahent kontrahent;
 		public CKontrahent Kontrahent

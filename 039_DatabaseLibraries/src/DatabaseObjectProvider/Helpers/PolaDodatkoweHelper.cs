@@ -153,6 +153,16 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
         }
 
         /// <summary>
+        /// Replaces the document's extra fields with those stored for its kind and Guid.
+        /// </summary>
+        public static void WczytajPolaDodatkowe<TDokument>(IDokumentPolaDodatkowe<TDokument> dokument) where TDokument : BaseClasses.Interfaces.Entities.IIdentifiableDocument
+        {
+            var pola = WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.FromDocument(dokument), dokument.Dokument.Guid);
+            dokument.PolaDodatkowe.Clear();
+            dokument.PolaDodatkowe.AddRange(pola);
+        }
+
+        /// <summary>
         /// Saves each kind of field through its own storage object; kinds with no fields in the
         /// list are left untouched (see ZapiszPola).
         /// </summary>

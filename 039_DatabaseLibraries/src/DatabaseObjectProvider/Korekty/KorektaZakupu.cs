@@ -15,6 +15,11 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
 {
     public partial class KorektaZakupu : IAuditableDocument, IDocumentSummary, IStawkiVATProvider
     {
+        /// <summary>
+        /// Id column of the purchase correction lists (NavBDKorektyZakupuID).
+        /// </summary>
+        public const string COL_ID = "dokument_id";
+
         private CKorektaZakupu _dokument;
 
         private LicznikCen _licznikKorekta;

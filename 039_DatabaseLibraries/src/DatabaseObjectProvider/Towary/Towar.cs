@@ -15,7 +15,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Towary
     /// Product with its prices, components and extra fields, plus audit support. Prices and extra
     /// fields are loaded by WczytajTowar; components only on request through WczytajSkladniki.
     /// </summary>
-    public class Towar : IDokumentPolaDodatkowe<CMaterial>
+    public class Towar : IDokumentPolaDodatkowe<CMaterial>, BaseClasses.Interfaces.Entities.IAuditableDocument
     {
         #region Fields
         private CKontrahent kontrahent;
@@ -121,7 +121,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Towary
                 var dataRow = s.UtworzNowyTowar();
                 // The id of the new row is taken before prices are saved, since ZapiszCeny stamps
                 // it on every price.
-                towar.Dokument.Id = DataGettingHelper.ToInt(dataRow["id"]);
+                towar.Dokument.Id = DataGettingHelper.ToInt(dataRow["IdTowaru"]);
                 towar.Dokument.SaveToRow(dataRow);
                 s.UpdateData();
             }
@@ -131,7 +131,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Towary
 
             var yyy = WczytajTowar(towar.Dokument.Id);
 
-            AuditorHolder.Auditor.SaveHistory(yyy);
+            AuditorHolder.Auditor.SaveHistory(yyy, HistoryOfChangesOperation.Create);
             return yyy;
         }
 

@@ -87,7 +87,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Uslugi
             }
 
             var zapisana = WczytajUsluge(usluga.Dokument.Guid);
-            AuditorHolder.Auditor.SaveHistory(zapisana);
+            AuditorHolder.Auditor.SaveHistory(zapisana, HistoryOfChangesOperation.Create);
             return zapisana;
         }
 

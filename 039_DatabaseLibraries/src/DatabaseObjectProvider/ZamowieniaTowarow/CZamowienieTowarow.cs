@@ -91,7 +91,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow
             // The kind and its short code are set only here. UtworzDokument does not read them
             // from the row and WriteRow does not store them, so every instance built from a row
             // keeps these values.
-            RodzajDokumentu = RodzajDokumentu.ZamowienieTowarow;
+            RodzajDokumentu = RodzajDokumentu.ZamowienieTowaru;
             // Short code that pairs with the kind above. Change both together so the document kind
             // and its code stay in step.
             RodzajDokumentuSkrot = "ZD";
@@ -694,7 +694,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow
         /// </summary>
         public OpcjeNumeracji DajOpcjeNumeracji(IUstawienia ustawienia)
         {
-            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.ZD, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
+            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.ZAMOWIENIE, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
         }
 
         #endregion Operations

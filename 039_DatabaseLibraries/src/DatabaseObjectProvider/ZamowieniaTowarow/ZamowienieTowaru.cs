@@ -242,7 +242,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow
 		{
 			// Items are priced from gross or net as the header says, with 2 decimals for amounts
 			// and the configured precision for quantities.
-			Wczytaj(LicznikCen.Przelicz(_pozycje, Dokument.LiczOdCenBrutto ? SposobLiczenia.OdBrutto : SposobLiczenia.OdNetto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc, 1M));
+			Wczytaj(LicznikCen.Przelicz(_pozycje, Dokument.LiczOdCenBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc, 1M));
 			// Payments are not counted on an order, so Zaplacono is always reset to zero.
 			Licznik.Zaplacono = 0;
 			Licznik.UstawKursWaluty(Dokument.WalutaKurs, Dokument.WalutaSymbol);

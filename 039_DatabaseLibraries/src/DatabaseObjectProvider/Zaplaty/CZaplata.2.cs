@@ -101,7 +101,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Zaplaty
 		{
 			List<ZaplataFaktury> result = new List<ZaplataFaktury>();
 
-			using (DatabaseObjectProvider.DataBases.NavBDZaplatyFaktury bDZaplatyFaktury = new DatabaseObjectProvider.DataBases.NavBDZaplatyFaktury())
+			using (DatabaseLibraries.NavBDZaplatyFaktury bDZaplatyFaktury = new DatabaseLibraries.NavBDZaplatyFaktury())
 			{
 				foreach (System.Data.DataRow navZaplataFakturyRow in bDZaplatyFaktury.DajWplatyDoFaktury(idFaktury).Rows)
 				{

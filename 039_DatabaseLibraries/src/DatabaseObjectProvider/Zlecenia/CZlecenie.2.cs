@@ -214,7 +214,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Zlecenia
     /// </summary>
     public OpcjeNumeracji DajOpcjeNumeracji(IUstawienia ustawienia)
     {
-      return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.Zlecenie_, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
+      return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.ZLECENIE, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
     }
   }
 }

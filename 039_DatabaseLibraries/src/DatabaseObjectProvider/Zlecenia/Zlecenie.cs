@@ -261,7 +261,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Zlecenia
             // Amounts are rounded to 2 decimal places, and quantities use the configured
             // precision. Gross or net prices are the starting point, depending on the document's
             // flag.
-            Licznik_Set(LicznikCen.Przelicz(Pozycje, Dokument.LiczOdCenBrutto ? SposobLiczenia.CenyBrutto : SposobLiczenia.CenyNetto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc));
+            Licznik_Set(LicznikCen.Przelicz(Pozycje, Dokument.LiczOdCenBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc));
 
             Licznik.Zaplacono = Dokument.WartoscZaplacona;
 
