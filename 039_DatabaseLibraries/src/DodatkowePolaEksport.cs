@@ -102,7 +102,7 @@ internal sealed partial class DodatkowePolaEksport
         DodatkowePola dodatkowePola = DodatkowePola.Wczytaj(typDokumentu.RodzajDokumentu);
         // A missing definition or a failed check on its item fields gives null rather than an
         // empty script.
-        if (dodatkowePola == null || !global::b.a<CDodatkowePolePozycja>(dodatkowePola.Dokument.Pola))
+        if (dodatkowePola == null || !dodatkowePola.Dokument.Pola.IsValid())
         {
             return null;
         }
@@ -131,16 +131,16 @@ internal sealed partial class DodatkowePolaEksport
                 {
                     Name = nazwaKontrolki,
                     Description = pole.Etykieta,
-                    EditorType = EditorType.TextBoxEditor
+                    EditorType = EditorType.TextEditor
                 });
             }
-            else if (pole.Rodzaj == DodatkowePoleRodzaj.TekstWielowierszowy)
+            else if (pole.Rodzaj == DodatkowePoleRodzaj.Memo)
             {
                 tabPageInfo.Controls.Add(new EditorInfo
                 {
                     Name = nazwaKontrolki,
                     Description = pole.Etykieta,
-                    EditorType = EditorType.MemoEditor
+                    EditorType = EditorType.NotesEditor
                 });
             }
             else if (pole.Rodzaj == DodatkowePoleRodzaj.Data)
@@ -152,7 +152,7 @@ internal sealed partial class DodatkowePolaEksport
                     EditorType = EditorType.DateEditor
                 });
             }
-            else if (pole.Rodzaj == DodatkowePoleRodzaj.TakNie)
+            else if (pole.Rodzaj == DodatkowePoleRodzaj.Checkbox)
             {
                 tabPageInfo.Controls.Add(new EditorInfo
                 {
@@ -165,7 +165,7 @@ internal sealed partial class DodatkowePolaEksport
             {
                 // Other kinds keep their generated name in nazwyKontrolek but get no control.
                 // Their stored values also match none of the branches below.
-                if (pole.Rodzaj != DodatkowePoleRodzaj.Zasob)
+                if (pole.Rodzaj != DodatkowePoleRodzaj.Lista)
                 {
                     continue;
                 }
@@ -231,7 +231,7 @@ internal sealed partial class DodatkowePolaEksport
                     continue;
                 }
 
-                if (dodatkowePoleOpis.Rodzaj == DodatkowePoleRodzaj.TekstWielowierszowy && !string.IsNullOrWhiteSpace(wartosc))
+                if (dodatkowePoleOpis.Rodzaj == DodatkowePoleRodzaj.Memo && !string.IsNullOrWhiteSpace(wartosc))
                 {
                     // Multiline values are split into lines and rejoined with a different format
                     // string. Single-line values use the same statement as plain text.
@@ -268,7 +268,7 @@ internal sealed partial class DodatkowePolaEksport
                     }
                 }
 
-                if (dodatkowePoleOpis.Rodzaj == DodatkowePoleRodzaj.TakNie)
+                if (dodatkowePoleOpis.Rodzaj == DodatkowePoleRodzaj.Checkbox)
                 {
                     // Yes/no fields always add a row; a value that cannot be read as a bool is
                     // written as 0.
@@ -279,7 +279,7 @@ internal sealed partial class DodatkowePolaEksport
 
                 // The JSON holds the trimmed raw value under the resource's only property. Single
                 // throws if the resource has more than one property.
-                if (dodatkowePoleOpis.Rodzaj == DodatkowePoleRodzaj.Zasob && !string.IsNullOrWhiteSpace(wartosc))
+                if (dodatkowePoleOpis.Rodzaj == DodatkowePoleRodzaj.Lista && !string.IsNullOrWhiteSpace(wartosc))
                 {
                     ResourceModel zasob = zasoby[nazwaPola];
                     string jsonWartosci = JsonConvert.SerializeObject(

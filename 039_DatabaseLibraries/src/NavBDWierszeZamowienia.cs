@@ -35,6 +35,14 @@ namespace DatabaseLibraries
       this.AddColumn("WierszZamowieniaTowarStawkaVat", SqlDbType.TinyInt);
       this.AddColumn("WierszZamowieniaKasowe", SqlDbType.Bit);
       this.AddColumn("WierszZamowieniaTowarGrupaId", SqlDbType.Int);
+      this.AddColumn("WierszZamowieniaTowarId", SqlDbType.Int);
+      this.AddColumn("WierszZamowieniaTowarKodGTU", SqlDbType.NVarChar);
+      this.AddColumn("WierszZamowieniaTowarKodPKWiU", SqlDbType.NVarChar);
+      this.AddColumn("WierszZamowieniaTowarKodCN", SqlDbType.NVarChar);
+      this.AddColumn("WierszZamowieniaTowarIloscDostarczona", SqlDbType.Float);
+      this.AddColumn("WierszZamowieniaTowarRabat", SqlDbType.Decimal);
+      this.AddColumn("WierszZamowieniaLiczOdCenBrutto", SqlDbType.Bit);
+      this.AddColumn("IsDeleted", SqlDbType.Bit);
     }
 
     /// <summary>

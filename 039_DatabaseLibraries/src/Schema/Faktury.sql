@@ -3756,7 +3756,14 @@ CREATE TABLE [BD_WierszeZamowienia] (
   [WierszZamowieniaKasowe] bit NULL DEFAULT 0,
   [WierszZamowieniaTowarGrupaId] int NULL,
   [IsDeleted] bit NULL DEFAULT 0,
-  [DELETED] bit NULL DEFAULT 0
+  [DELETED] bit NULL DEFAULT 0,
+  [WierszZamowieniaTowarId] int NULL,
+  [WierszZamowieniaTowarKodGTU] nvarchar(max) NULL,
+  [WierszZamowieniaTowarKodPKWiU] nvarchar(max) NULL,
+  [WierszZamowieniaTowarKodCN] nvarchar(max) NULL,
+  [WierszZamowieniaTowarIloscDostarczona] float NULL,
+  [WierszZamowieniaTowarRabat] decimal(19,4) NULL,
+  [WierszZamowieniaLiczOdCenBrutto] bit NULL DEFAULT 0
 );
 CREATE TABLE [BDFakturyProforma] (
   [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -9581,6 +9588,35 @@ CREATE TABLE [Admin_Uprawnienia] (
   [adpPoziom] int NULL,
   [prgNazwaProgramu] nvarchar(max) NULL,
   [prgKlucz] nvarchar(max) NULL
+);
+CREATE TABLE [DokumentyMagazynowe] (
+  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [NumerOdwolujacy] int NULL,
+  [MagzSysDokumentRodzaj_Typ] nvarchar(max) NULL,
+  [MagzSysDataDokumentu] datetime NULL,
+  [MagzSysDataAnulowania] datetime NULL,
+  [MagzSysMagazyn_IdCentrumUzytkownika] int NULL,
+  [MagzSysPodmiot_IdCentrumUzytkownika] int NULL,
+  [IdPodmiotuKontrahenta] int NULL,
+  [MagzSysWaluta_Symbol] nvarchar(max) NULL,
+  [MagzSysDokumentRozchodowy] bit NULL DEFAULT 0,
+  [IsDeleted] bit NULL DEFAULT 0,
+  [DELETED] bit NULL DEFAULT 0
+);
+CREATE TABLE [Zalaczniki] (
+  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [Guid] uniqueidentifier NULL,
+  [ParentDocGuid] uniqueidentifier NULL,
+  [DataUtworzenia] datetime NULL,
+  [IdFlagi] int NULL,
+  [Nazwa] nvarchar(max) NULL,
+  [Opis] nvarchar(max) NULL,
+  [PlikNazwa] nvarchar(max) NULL,
+  [PlikTyp] nvarchar(max) NULL,
+  [FlagaNazwa] nvarchar(max) NULL,
+  [FlagaKolor] nvarchar(max) NULL,
+  [FlagaWartosc] int NULL,
+  [PoleDodatkoweNazwa] nvarchar(max) NULL
 );
 GO
 -- The database version BDWersja reads (the version FLogging accepts).
