@@ -8,7 +8,7 @@ namespace DatabaseLibraries
     /// <summary>
     /// Lines of a stock-issue document, tied to their header through IDDokumentRW.
     /// </summary>
-    public class NavBDDokumentRWWiersz : BaseClasses.BaseNavigable
+    public class NavBDDokumentRWWiersz : BaseNavigable
     {
         #region Konstruktory
         public NavBDDokumentRWWiersz() : base("DokumentRWWiersz", "IDDokumentRWWiersz", "")

@@ -52,6 +52,10 @@ namespace DatabaseLibraries
       this.AddColumn("DataKoncowaPlatnosci2", SqlDbType.DateTime, false, (string) null, (string) null);
       this.AddColumn("GenerujOplatyManualne", SqlDbType.NVarChar, false, (string) null, (string) null);
       this.AddColumn("IdentyfikatorPayU", SqlDbType.UniqueIdentifier, false, (string) null, (string) null);
+      this.AddColumn("IDKontrahenta", SqlDbType.Int, false, (string) null, (string) null);
+      this.AddColumn("IDPracownika", SqlDbType.Int, false, (string) null, (string) null);
+      this.AddColumn("FormatNumeru", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("NrOstatniGMR", SqlDbType.BigInt, false, (string) null, (string) null);
       // Columns given with a table name are read from the joined table, not from Wezwania.
       this.AddColumn("NumeracjeFaktur", "Numer", SqlDbType.VarChar, false, (string) null, (string) null, false);
       this.AddColumn("NumeracjeFaktur", "Flaga", SqlDbType.VarChar, false, (string) null, (string) null, false);

@@ -678,5 +678,19 @@ namespace DatabaseLibraries.Properties
             object @object = GetResourceManager().GetObject(global::m.a(-602023647), resourceCulture);
             return (Bitmap)@object;
         }
+
+        // The icons of RepositoryHelper's editors: the first commit holds no image for them, so
+        // each is a blank placeholder.
+        internal static Bitmap Goods_Product_16x16 => new Bitmap(16, 16);
+        internal static Bitmap Goods_Service_16x16 => new Bitmap(16, 16);
+        internal static Bitmap Money_Canceled_16x16 => new Bitmap(16, 16);
+        internal static Bitmap Money_Checked_16x16 => new Bitmap(16, 16);
+        internal static Bitmap Money_Expectation_16x16 => new Bitmap(16, 16);
+        internal static Bitmap Money_Ignored_16x16 => new Bitmap(16, 16);
+        internal static Bitmap VAT_Come_16x16 => new Bitmap(16, 16);
+        internal static Bitmap VAT_Done_16x16 => new Bitmap(16, 16);
+        internal static Bitmap VAT_Done_by_16x16 => new Bitmap(16, 16);
+        internal static Bitmap VAT_Expectation_16x16 => new Bitmap(16, 16);
+        internal static Bitmap VAT_Not_Done_16x16 => new Bitmap(16, 16);
     }
 }

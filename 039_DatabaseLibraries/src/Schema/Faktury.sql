@@ -5802,7 +5802,11 @@ CREATE TABLE [Wezwania] (
   [GuidNumeracji] uniqueidentifier NULL,
   [InformacjeDodatkowe] nvarchar(max) NULL,
   [IsDeleted] bit NULL DEFAULT 0,
-  [DELETED] bit NULL DEFAULT 0
+  [DELETED] bit NULL DEFAULT 0,
+  [IDKontrahenta] int NULL,
+  [IDPracownika] int NULL,
+  [FormatNumeru] nvarchar(max) NULL,
+  [NrOstatniGMR] bigint NULL
 );
 CREATE TABLE [NumeracjeFaktur] (
   [Numer] nvarchar(max) NULL,

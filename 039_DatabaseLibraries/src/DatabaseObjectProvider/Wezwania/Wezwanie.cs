@@ -12,7 +12,7 @@ using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
 namespace DatabaseLibraries.DatabaseObjectProvider.Wezwania
 {
     /// <summary>Klasa reprezentuje wezwanie do zapłaty</summary>
-    public class Wezwanie : IDokumentPolaDodatkowe<CWezwanie>
+    public class Wezwanie : IDokumentPolaDodatkowe<CWezwanie>, IAuditableDocument
     {
         #region Private fields
 
