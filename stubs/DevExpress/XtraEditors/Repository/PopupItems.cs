@@ -258,6 +258,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public override string EditorTypeName => "GridLookUpEdit";
         public GridLookUpViewType ViewType { get; set; }
+        public DevExpress.XtraGrid.Views.Base.ColumnView PopupView { get; set; }
     }
 
     public partial class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEdit
