@@ -8,7 +8,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using static BaseClasses.Enums.Filtr;
-using static BaseClasses.Enums;
+using BaseClasses.Enums;
+using static DatabaseLibraries.KorektyFakturSprzedazyDB;
 using static BaseClasses.PriceComputator.LordaRel;
 
 namespace DatabaseLibraries
@@ -218,7 +219,7 @@ namespace DatabaseLibraries
             // Parameters from an earlier filter are removed first, so a filter without dates does
             // not keep an old DataOD or DataDO.
             ClearUserParameters();
-            if (filtr.StatusDatyOdDo == Status.Włączony)
+            if (filtr.StatusDatyOdDo == Status.Aktywny)
             {
                 if (filtr.WyborWedlugDaty == DataRejestruVAT.DataKorekty)
                 {
@@ -244,65 +245,65 @@ namespace DatabaseLibraries
                     SetUserParameter("DataDO", filtr.DataDo.Date.AddDays(1));
                 }
             }
-            if (filtr.StatusRozliczenie == Status.Włączony)
+            if (filtr.StatusRozliczenie == Status.Aktywny)
             {
-                if (filtr.Rozliczenie == Rozliczenie.Rozliczono)
+                if (filtr.Rozliczenie == Rozliczenie.Rozliczone)
                 {
                     strWhere += " AND " + TABELA_KOREKTY_FAKTUR_SPRZEDAZY + ".ROZLICZONA = 1";
                 }
-                if (filtr.Rozliczenie == Rozliczenie.NieRozliczono)
+                if (filtr.Rozliczenie == Rozliczenie.Nierozliczone)
                 {
                     strWhere += " AND " + TABELA_KOREKTY_FAKTUR_SPRZEDAZY + ".ROZLICZONA = 0";
                 }
             }
-            if (filtr.StatusPodmiot == Status.Włączony)
+            if (filtr.StatusPodmiot == Status.Aktywny)
             {
                 strWhere += " AND " + TABELA_KOREKTY_FAKTUR_SPRZEDAZY + ".ID_PODMIOTU=" + filtr.IdPodmiotu;
             }
-            if (filtr.StatusKontrahent == Status.Włączony)
+            if (filtr.StatusKontrahent == Status.Aktywny)
             {
                 strWhere += " AND " + TABELA_KOREKTY_FAKTUR_SPRZEDAZY + ".ID_KONTRAHENTA=" + filtr.IdKontrahenta;
             }
-            if (filtr.StatusKontrahentPanstwo == Status.Włączony)
+            if (filtr.StatusKontrahentPanstwo == Status.Aktywny)
             {
                 // This condition and the OSS condition below filter on the contractor table. They
                 // rely on the contractor join added in the constructor.
                 strWhere += @" AND " + TABELA_KONTRAHENCI + @".ID_SKAZNIKA = @idSkazniki";
                 SetUserParameter("idSkazniki", filtr.KontrahentPanstwo);
             }
-            if (filtr.StatusBlokada == Status.Włączony)
+            if (filtr.StatusBlokada == Status.Aktywny)
             {
-                if (filtr.Blokada == Blokada.Włączony)
+                if (filtr.Blokada == Blokada.Zablokowane)
                 {
                     strWhere += " AND " + TABELA_KOREKTY_FAKTUR_SPRZEDAZY + ".BLOKADA_EDYCJI = 1";
                 }
-                if (filtr.Blokada == Blokada.Wyłączony)
+                if (filtr.Blokada == Blokada.Odblokowane)
                 {
                     strWhere += " AND " + TABELA_KOREKTY_FAKTUR_SPRZEDAZY + ".BLOKADA_EDYCJI = 0";
                 }
             }
-            if (filtr.StatusMail == Status.Włączony)
+            if (filtr.StatusMail == Status.Aktywny)
             {
-                if (filtr.Mail == BaseClasses.Enums.Filtr.Mail.Wysły)
+                if (filtr.Mail == BaseClasses.Enums.Filtr.Mail.Wyslane)
                 {
                     strWhere += " AND " + TABELA_KOREKTY_FAKTUR_SPRZEDAZY + ".MAIL_WYSLANY = 1";
                 }
-                if (filtr.Mail == BaseClasses.Enums.Filtr.Mail.NieWysły)
+                if (filtr.Mail == BaseClasses.Enums.Filtr.Mail.NieWyslane)
                 {
                     strWhere += " AND " + TABELA_KOREKTY_FAKTUR_SPRZEDAZY + ".MAIL_WYSLANY = 0";
                 }
             }
 
-            if (filtr.StatusZaksiegowania != StatusZaksiegowania.Brak)
+            if (filtr.StatusZaksiegowania != StatusZaksiegowania.Dowolny)
             {
-                // Any status other than Brak and Zaksięgowany filters on DATA_PLATNOSCI instead of
+                // Any status other than Dowolny and Zaksiegowane filters on DATA_PLATNOSCI instead of
                 // DATA_ZAKSIEGOWANIA.
                 strWhere += " AND " + TABELA_KOREKTY_FAKTUR_SPRZEDAZY + "." +
-                            (filtr.StatusZaksiegowania == StatusZaksiegowania.Zaksięgowany ? DATA_ZAKSIEGOWANIA : DATA_PLATNOSCI) +
+                            (filtr.StatusZaksiegowania == StatusZaksiegowania.Zaksiegowane ? DATA_ZAKSIEGOWANIA : DATA_PLATNOSCI) +
                             " IS NOT NULL";
             }
 
-            if (filtr.StatusProceduraOSS == Status.Włączony)
+            if (filtr.StatusProceduraOSS == Status.Aktywny)
             {
                 if (filtr.ProceduraOSS == true)
                 {

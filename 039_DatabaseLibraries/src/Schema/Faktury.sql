@@ -699,7 +699,9 @@ CREATE TABLE [Kontrahenci] (
   [ID_Skojarzenia] int NULL,
   [IdGrupa] int NULL,
   [IsDeleted] bit NULL DEFAULT 0,
-  [DELETED] bit NULL DEFAULT 0
+  [DELETED] bit NULL DEFAULT 0,
+  [ID_SKAZNIKA] int NULL,
+  [PROCEDURA_OSS] bit NULL DEFAULT 0
 );
 CREATE TABLE [KsiegaRaportKw] (
   [KontrahentNazwa] nvarchar(max) NULL,
@@ -2276,7 +2278,8 @@ CREATE TABLE [Paragony] (
   [nIDPKP] nvarchar(max) NULL,
   [nIDPodmiotu] nvarchar(max) NULL,
   [IsDeleted] bit NULL DEFAULT 0,
-  [DELETED] bit NULL DEFAULT 0
+  [DELETED] bit NULL DEFAULT 0,
+  [ID_KOREKTY] int NULL
 );
 CREATE TABLE [Transakcje] (
   [VerifyNumber1DependingOnTransaction] bit NULL DEFAULT 0
@@ -9518,7 +9521,9 @@ CREATE TABLE [HM].[ZP] (
 CREATE TABLE [FAKTURY_SPRZEDAZY] (
   [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [ID_KONTR] int NULL,
-  [NUMER_FAKTURY] nvarchar(max) NULL
+  [NUMER_FAKTURY] nvarchar(max) NULL,
+  [ID_FAKTURY] int NULL,
+  [B_NALEZNOSC] float NULL
 );
 CREATE TABLE [BD_PROJEKTY] (
   [IDPodmiot] int NULL,
@@ -9621,6 +9626,132 @@ CREATE TABLE [Zalaczniki] (
   [FlagaKolor] nvarchar(max) NULL,
   [FlagaWartosc] int NULL,
   [PoleDodatkoweNazwa] nvarchar(max) NULL
+);
+CREATE TABLE [KOREKTY_FAKTUR_SPRZEDAZY] (
+  [KOREKTA_GUID] uniqueidentifier NULL,
+  [ID_KOREKTY] int NOT NULL PRIMARY KEY,
+  [ID_PODMIOTU] int NULL,
+  [ID_KONTRAHENTA] int NULL,
+  [ID_FAKTURY] int NULL,
+  [ID_PRACOWNIKA] int NULL,
+  [ID_MAGAZYNU] int NULL,
+  [ID_MAGAZYNU_RW] int NULL,
+  [ID_CECHY] int NULL,
+  [ID_CECHY_KW] uniqueidentifier NULL,
+  [ID_DOSTAWCY] int NULL,
+  [ID_FORMA_PLATNOSCI] int NULL,
+  [ID_KONTRAHENT_BANK] int NULL,
+  [NUMER_KOREKTY] nvarchar(max) NULL,
+  [NUMER] nvarchar(max) NULL,
+  [NUMER_OBCY] bigint NULL,
+  [NAZWA] nvarchar(max) NULL,
+  [OPIS] nvarchar(max) NULL,
+  [UWAGI] nvarchar(max) NULL,
+  [NR_ZEWNETRZNY] nvarchar(max) NULL,
+  [DATA_DOSTAWY] datetime NULL,
+  [DATA_PRZEPLYWU] datetime NULL,
+  [DNI_TERMINU] int NULL,
+  [SPRZEDAZ_DATA] datetime NULL,
+  [DATA] datetime NULL,
+  [STATUS] int NULL,
+  [DATA_ZM] datetime NULL,
+  [TYP_RABATU] int NULL,
+  [ID_ZM] nvarchar(max) NULL,
+  [ODBIORCA] nvarchar(max) NULL,
+  [ZAMOWIENIE_NA] nvarchar(max) NULL,
+  [B_ZALICZKA] float NULL,
+  [B_CENA_D] float NULL,
+  [B_CENA_B] float NULL,
+  [M_MARZA_PROCENT] int NULL,
+  [M_POZIOM_CEN] int NULL,
+  [SPRZEDAJACY_SAD] float NULL,
+  [DATA_ZAKSIEGOWANIA] nvarchar(max) NULL,
+  [DATA_PLATNOSCI] nvarchar(max) NULL,
+  [ID_RODZAJU_CENY] int NULL,
+  [ID_DEFINICJI_KOSZTU] int NULL,
+  [ID_PARAGONU] int NULL,
+  [ID_KASY] int NULL,
+  [KS_PO_KW_PO_RW] int NULL,
+  [ROZLICZONA] bit NULL DEFAULT 0,
+  [BLOKADA_EDYCJI] bit NULL DEFAULT 0,
+  [DRUKOWANA] bit NULL DEFAULT 0,
+  [WYDRUKOWANO] bit NULL DEFAULT 0,
+  [DOKUMENT_ZATWIERDZONY] bit NULL DEFAULT 0,
+  [PRZEPLYW_ZUZYCIE_MAGAZYNU] bit NULL DEFAULT 0,
+  [EMAIL] nvarchar(max) NULL,
+  [MAIL_WYSLANY] int NULL,
+  [MAIL_LOG_ID] int NULL,
+  [PDF_NAZWA] nvarchar(max) NULL,
+  [PDF_PLIK_LOKALNY] nvarchar(max) NULL,
+  [PDF_NAZWA_TEMATU] nvarchar(max) NULL,
+  [PDF_TRESC_MAILA] nvarchar(max) NULL,
+  [KSEF_NUMBER] nvarchar(max) NULL,
+  [KSEF_OBSERWOWAC] bit NULL DEFAULT 0,
+  [KSEF_PLIKI] nvarchar(max) NULL,
+  [KSEF_REFERENCE_NUMBER] nvarchar(max) NULL,
+  [KSEF_UPO] nvarchar(max) NULL,
+  [KSEF_PDF_FILE] nvarchar(max) NULL,
+  [KSEF_XML_FILE] nvarchar(max) NULL,
+  [KSEF_FAKTURA_FA2] bit NULL DEFAULT 0,
+  [KSEF_ERROR_ID] int NULL,
+  [KSEF_CUSTOM_REFERENCE_NUMBER] nvarchar(max) NULL,
+  [KSEF_SCIEZKA_XML] nvarchar(max) NULL,
+  [KSEF_VERIFICATION_HASH] nvarchar(max) NULL,
+  [KSEF_DATA_WYSTAWIENIA] datetime NULL,
+  [KSEF_DOKUMENT_ANULOWANE] bit NULL DEFAULT 0,
+  [KSEF_STATUS] nvarchar(max) NULL,
+  [KSEF_STATUS_OPIS] nvarchar(max) NULL,
+  [KSEF_QR_CODE_URL] nvarchar(max) NULL,
+  [BK_WARIANT] int NULL,
+  [BK_WIERSZ] int NULL,
+  [QUAROTIX_HASH] nvarchar(max) NULL,
+  [QUAROTIX_OPERATION_NUMBER] nvarchar(max) NULL,
+  [KSEF_TARGET_API] nvarchar(max) NULL,
+  [B_NALEZNOSC] float NULL,
+  [B_NALEZNOSC_ZAPLACONO] float NULL,
+  [B_NALEZNOSC_DO_ZAPLATY] float NULL,
+  [SELECTED] bit NULL DEFAULT 0
+);
+CREATE TABLE [KOREKTY_FAKTUR_SPRZEDAZY_STAWKI_PODATKU] (
+  [ID_KOREKTY] int NULL
+);
+CREATE TABLE [POZYCJE_KOREKT_FAKTUR_SPRZEDAZY] (
+  [ID_KOREKTY] int NULL
+);
+CREATE TABLE [ROZLICZENIA_KOREKT_FAKTUR_SPRZEDAZY] (
+  [ID_KOREKTY] int NULL
+);
+CREATE TABLE [RATY_SPRZEDAZY] (
+  [ID_KOREKTY] int NULL
+);
+CREATE TABLE [PLATNOSCI_KOREKT_FAKTUR_SPRZEDAZY] (
+  [ID_KOREKTY] int NULL
+);
+CREATE TABLE [RUCHY_FINANSOWE_KOREKT_FAKTUR_SPRZEDAZY] (
+  [ID_KOREKTY] int NULL
+);
+CREATE TABLE [RABATY] (
+  [TABELA_DOKUMENTU] nvarchar(max) NULL,
+  [WIERSZ_DOKUMENTU_ID] int NULL
+);
+CREATE TABLE [WPLATY] (
+  [TABELA_DOKUMENTU] nvarchar(max) NULL,
+  [WIERSZ_DOKUMENTU_ID] int NULL
+);
+CREATE TABLE [WYPLATY] (
+  [TABELA_DOKUMENTU] nvarchar(max) NULL,
+  [WIERSZ_DOKUMENTU_ID] int NULL
+);
+CREATE TABLE [PLATNOSCI_ZEWNETRZNE] (
+  [TABELA_DOKUMENTU] nvarchar(max) NULL,
+  [WIERSZ_DOKUMENTU_ID] int NULL
+);
+CREATE TABLE [PLATNOSCI_FAKTURY_SPRZEDAZY] (
+  [KOREKTA_SPRZEDAZY_ID] int NULL
+);
+CREATE TABLE [GRUPY_KONTRAHENTA] (
+  [ID_KONTRAHENTA] int NULL,
+  [ID_GRUPY] int NULL
 );
 GO
 -- The database version BDWersja reads (the version FLogging accepts).
