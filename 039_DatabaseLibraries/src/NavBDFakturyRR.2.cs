@@ -78,17 +78,17 @@ namespace DatabaseLibraries
             AddColumn("sPowodTworzeniaDok", SqlDbType.NVarChar);
             AddColumn("vSendEmailDocument", SqlDbType.NVarChar);
             AddColumn("uIDLiniiNumeracji", SqlDbType.UniqueIdentifier);
-            AddColumn("Rejestry", "ID_Rejestru", SqlDbType.VarChar, isNullable: false);
-            AddColumn("Uzytkownicy", "lFilterPrawa", SqlDbType.NVarChar, isNullable: false);
-            AddColumn("Uzytkownicy", "Login", SqlDbType.NVarChar, isNullable: false);
-            AddColumn("Uzytkownicy", "iFiltrSposobPracy", SqlDbType.Int, isNullable: false);
+            AddColumn("Rejestry", "ID_Rejestru", SqlDbType.VarChar, false);
+            AddColumn("Uzytkownicy", "lFilterPrawa", SqlDbType.NVarChar, false);
+            AddColumn("Uzytkownicy", "Login", SqlDbType.NVarChar, false);
+            AddColumn("Uzytkownicy", "iFiltrSposobPracy", SqlDbType.Int, false);
             // The numbering register comes from the user's own register whenever a CBU user is set
             // (iCBUUzytkownika not 0), and from the invoice's numbering line otherwise.
-            AddJoinCondition("LEFT JOIN Rejestry ON Rejestry.uIDLiniiNumeracji = iif(icbuuzytkownika <> 0, uzytkownicy.uidrejestru, FakturyRR.uIDLiniiNumeracji)", isDistinct: false);
+            AddJoinCondition("LEFT JOIN Rejestry ON Rejestry.uIDLiniiNumeracji = iif(icbuuzytkownika <> 0, uzytkownicy.uidrejestru, FakturyRR.uIDLiniiNumeracji)", false);
             // The user row is the one who entered the invoice when the work mode is 4, or when the
             // CBU activation year is missing or more than two years before the current year.
             // Otherwise it is the CBU user.
-            AddJoinCondition("LEFT JOIN Uzytkownicy ON iif(FakturyRR.iFiltrSposobPracy = 4 or (iaktywacjarokcbu is null or (iaktywacjarokcbu < year(getdate()) -2)), FakturyRR.iIDUzytkownika_Wprowadzil, FakturyRR.iCBUUzytkownika) = Uzytkownicy.iPos", isDistinct: false);
+            AddJoinCondition("LEFT JOIN Uzytkownicy ON iif(FakturyRR.iFiltrSposobPracy = 4 or (iaktywacjarokcbu is null or (iaktywacjarokcbu < year(getdate()) -2)), FakturyRR.iIDUzytkownika_Wprowadzil, FakturyRR.iCBUUzytkownika) = Uzytkownicy.iPos", false);
         }
 
         public bool CzyWyslanaMailem(int idFaktury)
@@ -181,7 +181,7 @@ namespace DatabaseLibraries
         {
             ClearUserParameters();
             string text = string.Empty;
-            if (filtr.StatusDatyOdDo == Enums.Filtr.Status.Aktywny)
+            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 SetUserParameter("@pDataOd", filtr.DataOd.Date);
                 // The upper bound is exclusive and moved to the next midnight so the whole last
@@ -198,54 +198,54 @@ namespace DatabaseLibraries
                     text += string.Format("(FakturyRR.dDataWyst < @pDataDo) AND ");
                 }
             }
-            if (filtr.StatusRozliczenie == Enums.Filtr.Status.Aktywny)
+            if (filtr.StatusRozliczenie == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
-                if (filtr.Rozliczenie == Enums.Filtr.Rozliczenie.Rozliczone)
+                if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Rozliczone)
                 {
                     // iWartoscSaldo = 1 is treated as settled here. Every other value counts as
                     // unsettled.
                     text += "(FakturyRR.iWartoscSaldo = 1) AND ";
                 }
-                if (filtr.Rozliczenie == Enums.Filtr.Rozliczenie.Nierozliczone)
+                if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Nierozliczone)
                 {
                     text += "(FakturyRR.iWartoscSaldo <> 1) AND ";
                 }
             }
-            if (filtr.StatusTerminowosc == Enums.Filtr.Status.Aktywny)
+            if (filtr.StatusTerminowosc == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 // "Today" is taken at midnight on the client, so an invoice due today is neither
                 // past due nor within term.
                 SetUserParameter("@pDataObliczen", DateTime.Today);
-                if (filtr.Terminowosc == Enums.Filtr.Terminowosc.PoTerminie)
+                if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Przeterminowane)
                 {
                     // Past due also requires the invoice to be unsettled. The within-term branch
                     // has no such condition.
                     text += "((@pDataObliczen > FakturyRR.dDataTermin) AND (FakturyRR.iWartoscSaldo <> 1)) AND ";
                 }
-                if (filtr.Terminowosc == Enums.Filtr.Terminowosc.WTerminie)
+                if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Terminowe)
                 {
                     text += "(FakturyRR.dDataTermin > @pDataObliczen) AND ";
                 }
             }
-            if (filtr.StatusKontrahent == Enums.Filtr.Status.Aktywny)
+            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 text = text + "(FakturyRR.iIDKontrahenta = " + filtr.IdKontrahenta;
             }
-            if (filtr.StatusPodmiot == Enums.Filtr.Status.Aktywny)
+            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 text = text + "(FakturyRR.iIDPodmiotu = " + filtr.IdPodmiotu;
             }
-            if (filtr.StatusUzytkownik == Enums.Filtr.Status.Aktywny)
+            if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 text = text + "(FakturyRR.iIDUzytkownika_Wprowadzil = " + filtr.IdUzytkownika;
             }
-            if (filtr.StatusBlokada == Enums.Filtr.Status.Aktywny)
+            if (filtr.StatusBlokada == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
-                if (filtr.Blokada == Enums.Filtr.Blokada.Odblokowane)
+                if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Odblokowane)
                 {
                     text += "(FakturyRR.bBlokada = 0) AND ";
                 }
-                if (filtr.Blokada == Enums.Filtr.Blokada.Zablokowane)
+                if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Zablokowane)
                 {
                     text += "(FakturyRR.bBlokada = 1) AND ";
                 }

@@ -221,7 +221,7 @@ namespace DatabaseLibraries
             ClearUserParameters();
             if (filtr.StatusDatyOdDo == Status.Aktywny)
             {
-                if (filtr.WyborWedlugDaty == DataRejestruVAT.DataKorekty)
+                if (filtr.WyborWedlugDaty == DataRejestruVAT.DataWystawienia)
                 {
                     strWhere += " AND ";
                     // The upper bound is exclusive and moved to midnight of the following day.
@@ -235,7 +235,7 @@ namespace DatabaseLibraries
                 }
                 // Only one of the two date branches can match, so the shared DataOD and DataDO
                 // parameter names are never set twice.
-                if (filtr.WyborWedlugDaty == DataRejestruVAT.DataOperacji)
+                if (filtr.WyborWedlugDaty == DataRejestruVAT.DataSprzedazy)
                 {
                     strWhere += " AND ";
                     strWhere += TABELA_KOREKTY_FAKTUR_SPRZEDAZY + "." + SPRZEDAZ_DATA + ">=@DataOD";
