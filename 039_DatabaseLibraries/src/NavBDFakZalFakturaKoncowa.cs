@@ -291,7 +291,7 @@ namespace DatabaseLibraries
         public DataRow DajFakture(string guid)
         {
             //zwraca fakturę na pdostawie guid'a 
-            return this.GetRow(columnName: "Guid", guid).Tables[this.TableName].Rows[0];
+            return this.GetRow("Guid", guid).Tables[this.TableName].Rows[0];
         }
 
         /// <summary>
@@ -302,7 +302,7 @@ namespace DatabaseLibraries
         public DataRow DajFakture(System.Guid guid)
         {
             //zwraca fakturę na pdostawie guid'a 
-            return this.GetRow(columnName: "Guid", guid.ToString(format:"D").ToUpper()).Tables[this.TableName].Rows[0];
+            return this.GetRow("Guid", guid.ToString(format:"D").ToUpper()).Tables[this.TableName].Rows[0];
         }
 
         /// <summary>
@@ -353,7 +353,7 @@ namespace DatabaseLibraries
         {
             // All invoices of the order are loaded. The newest by issue date is returned, with
             // ties going to the higher ID. With no rows, LastOrDefault gives null.
-            return this.GetRow(columnName: "GuidZamowienia", guidZamowienia.ToString(format:"D").ToUpper()).Tables[0].Rows.OfType<DataRow>()
+            return this.GetRow("GuidZamowienia", guidZamowienia.ToString(format:"D").ToUpper()).Tables[0].Rows.OfType<DataRow>()
             .Select(x => CFakturaKoncowa.ReadRow(x))
             .OrderBy(x => x.DataWystawienia)
             .ThenBy(x => x.ID)
@@ -388,7 +388,7 @@ namespace DatabaseLibraries
                     // without one is judged by issue date alone.
                     Warunki += " AND ((DataRejestruVAT >= @DataOd AND DataRejestruVAT <= @DataDo) OR (DataRejestruVAT is NULL AND DataWystawienia BETWEEN @DataOd AND @DataDo))";
                 }
-                else if (filtr.WyborWedlugDaty == DataRejestruVAT.DataSprzedarzy)
+                else if (filtr.WyborWedlugDaty == DataRejestruVAT.DataSprzedazy)
                 {
                     Warunki += " AND datasprzedazy between @DataOd and @DataDo";
                     // The same rule applies with the sale date: when it is NULL, the issue date is
@@ -405,7 +405,7 @@ namespace DatabaseLibraries
                 {
                     Warunki += " AND Rozliczona=1";
                 }
-                if (filtr.Rozliczenie == Filtr.Rozliczenie.NieRozliczone)
+                if (filtr.Rozliczenie == Filtr.Rozliczenie.Nierozliczone)
                 {
                     Warunki += " AND Rozliczona=0";
                 }
@@ -468,7 +468,7 @@ namespace DatabaseLibraries
                 }
             }
             //status zaksięgowania
-            if (filtr.StatusZaksiegowania != Filtr.StatusZaksiegowania.BezFiltra)
+            if (filtr.StatusZaksiegowania != Filtr.StatusZaksiegowania.Dowolny)
             {
                 string status = filtr.StatusZaksiegowania == Filtr.StatusZaksiegowania.Zaksiegowane ? $"{(int)Switch.Flaga.ZaksiegowanoFaktureKoncowa}" : $"{(int)Switch.Flaga.WyksiegowanoFakture}";
 
@@ -569,7 +569,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                this.WarunekPolaczeniaBD();
+                this.OpenConnection();
                 {
                     using (var trans = this.m_Connection.BeginTransaction("UstawStanZaplaty"))
                     {
@@ -658,7 +658,7 @@ namespace DatabaseLibraries
             {
                 // The shared m_Command is detached from the finished transaction and stripped of
                 // parameters, so nothing carries over into the next call that uses it.
-                this.ZamknijPolaczenieBD();
+                this.CloseConnection();
                 m_Command.Transaction = null;
                 m_Command.Parameters.Clear();
             }
@@ -794,7 +794,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                this.WarunekPolaczeniaBD();
+                this.OpenConnection();
                 // The Guid, IDPodmiotu and GuidLiniiNumeracji are read before the DELETE, because
                 // the stored procedures and the numbering key need them once the row is gone.
                 m_Command.CommandText = $"SELECT Guid FROM {this.TableName} WHERE {this.IdColumn} = {idFaktury};";
@@ -847,7 +847,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                this.ZamknijPolaczenieBD();
+                this.CloseConnection();
             }
         }
 
@@ -903,7 +903,7 @@ namespace DatabaseLibraries
             try
             {
                 // Nawiązuje połączenie z bazą danych.
-                this.WarunekPolaczeniaBD();
+                this.OpenConnection();
 
                 // Pobiera ostatnią fakturę z tej samej linii numeracji.
                 m_Command.CommandText = $"SELECT MAX({this.IdColumn}) FROM {this.TableName} WHERE IDPodmiotu = {klucz.IDPodmiotu} AND GuidLiniiNumeracji = '{klucz.GuidLiniiNumeracji}'";
@@ -936,7 +936,7 @@ namespace DatabaseLibraries
             finally
             {
                 // Kończy połączenie z bazą danych.
-                this.ZamknijPolaczenieBD();
+                this.CloseConnection();
             }
         }
 

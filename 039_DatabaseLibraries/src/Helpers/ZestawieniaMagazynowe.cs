@@ -191,7 +191,7 @@ namespace DatabaseLibraries.Helpers
 				{
 					// The same quantity goes to the stock balance and to the report row, so the
 					// two agree.
-					RemanentMagazynu.AktualizujRozchod(pozycjaRW, remanentPozycjiWZRW);
+					RemanentMagazynu.PrzemnozWartosci(pozycjaRW, remanentPozycjiWZRW);
 
 					var idMaterialuSprzedazy = DataGettingHelper.ToInt(pozycjaRW["IDMaterial"]);
 
@@ -264,8 +264,8 @@ namespace DatabaseLibraries.Helpers
 							// table.
 							PZ[pozPZ]["Ilosc"] = roznicaPZ - remanentPozycjiWZRW;
 
-							RemanentMagazynu.AktualizujPrzychod(PZ[pozPZ], remanentPozycjiWZRW);
-							RemanentMagazynu.AktualizujRozchod(pozycjaRW, remanentPozycjiWZRW);
+							RemanentMagazynu.MnozWartosci(PZ[pozPZ], remanentPozycjiWZRW);
+							RemanentMagazynu.PrzemnozWartosci(pozycjaRW, remanentPozycjiWZRW);
 
 							var ps = new PozycjaSprzedazy
 							{
@@ -318,8 +318,8 @@ namespace DatabaseLibraries.Helpers
 						{
 							PZ[pozPZ]["Ilosc"] = 0;
 
-							RemanentMagazynu.AktualizujPrzychod(PZ[pozPZ], roznicaPZ);
-							RemanentMagazynu.AktualizujRozchod(pozycjaRW, roznicaPZ);
+							RemanentMagazynu.MnozWartosci(PZ[pozPZ], roznicaPZ);
+							RemanentMagazynu.PrzemnozWartosci(pozycjaRW, roznicaPZ);
 
 							var ps = new PozycjaSprzedazy
 							{
