@@ -23,6 +23,25 @@ namespace BaseClasses.Database
 
         public string RodzajDokumentuSkrot { get; set; }
 
+        /// <summary>
+        /// The item's price list, filled by whoever loads the prices.
+        /// </summary>
+        public System.Collections.Generic.List<CenaTowaru> Ceny { get; } = new System.Collections.Generic.List<CenaTowaru>();
+
+        /// <summary>
+        /// Builds an item from a row of the Materialy table.
+        /// </summary>
+        public static CMaterial UtworzDokument(System.Data.DataRow row)
+        {
+            return new CMaterial
+            {
+                Id = BaseClasses.Helpers.DataGettingHelper.ToInt(row["IdTowaru"]),
+                Guid = BaseClasses.Helpers.DataGettingHelper.ToString(row["Guid"]),
+                Nazwa = BaseClasses.Helpers.DataGettingHelper.ToString(row["Nazwa"]),
+                CenaZakupuNetto = BaseClasses.Helpers.DataGettingHelper.ToDecimal(row["CenaZakupu"], 0m)
+            };
+        }
+
         int IdentifiableEntity.ID { get => Id; set => Id = value; }
 
         System.Guid IDokument.Guid

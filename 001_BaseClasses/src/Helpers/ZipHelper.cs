@@ -51,5 +51,15 @@ namespace BaseClasses.Helpers
         {
             return Encoding.UTF8.GetString(UnzipToBytes(base64));
         }
+
+        public static byte[] ZipToBytes(string text)
+        {
+            return text == null ? null : ZipToBytes(Encoding.UTF8.GetBytes(text));
+        }
+
+        public static string UnzipToString(byte[] data)
+        {
+            return data == null ? null : Encoding.UTF8.GetString(UnzipToBytes(data));
+        }
     }
 }

@@ -678,5 +678,22 @@ namespace DatabaseLibraries.Properties
             object @object = GetResourceManager().GetObject(global::m.a(-602023647), resourceCulture);
             return (Bitmap)@object;
         }
+
+        // The address and label formats CPodmiot prints with (as its other copy, CPodmiot.2.cs, writes them).
+        internal static string AdresUlica => "{0}{1}{2}";
+
+        internal static string AdresKodMiasto => "{0}{1}{2}{3}";
+
+        internal static string AdresPanstwo => "{0}(";
+
+        internal static string EtykietaNip => "NIP: ";
+
+        internal static string NumerAdresuObszar => "{0} {1}";
+
+        internal static string NumerAdresuObszarPanstwo => "{0} {1}{2}";
+
+        internal static string NumerNrDomuNrMieszkania => "{0}/{1}";
+
+        internal static string TelFax => "Tel: {0}";
     }
 }

@@ -3334,6 +3334,12 @@ CREATE TABLE [Maile] (
   [IdPowiazania] int NULL,
   [Id_typu] int NULL,
   [Id_typu_maila] int NULL,
+  [AdresDw] nvarchar(max) NULL,
+  [AdresUdw] nvarchar(max) NULL,
+  [MaZalaczniki] bit NULL DEFAULT 0,
+  [RodzajKonfiguracji] int NULL,
+  [IdUzytkownika] int NULL,
+  [IdPodmiotu] int NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );

@@ -9,7 +9,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
 		/// Adds blank rows or deletes trailing rows until the target is met, e.g. 5 rows and a
 		/// target of 3 delete rows 5 and 4, while a target of 7 appends two.
 		/// </summary>
-		public static void WyrownajLiczbeWierszy(DataTable table, Int32 docelowaLiczbaWierszy)
+		public static void WyrownajLiczbeWierszy(this DataTable table, Int32 docelowaLiczbaWierszy)
 		{
 			Int32 roznica = docelowaLiczbaWierszy - table.Rows.Count;
 			if (roznica > 0)

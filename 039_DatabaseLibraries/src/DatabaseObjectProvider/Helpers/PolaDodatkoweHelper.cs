@@ -17,6 +17,15 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
     public static class PolaDodatkoweHelper
     {
         /// <summary>
+        /// Replaces the document's extra fields with those stored under its header's Guid.
+        /// </summary>
+        public static void WczytajPolaDodatkowe<TDokument>(IDokumentPolaDodatkowe<TDokument> dokument) where TDokument : BaseClasses.Interfaces.Entities.IIdentifiableDocument
+        {
+            dokument.PolaDodatkowe.Clear();
+            dokument.PolaDodatkowe.AddRange(WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.FromDocument(dokument), dokument.Dokument.Guid));
+        }
+
+        /// <summary>
         /// Returns the document's extra fields of every kind, in a fixed order: Object, Referencja,
         /// Zasob, Obraz, Text, Date, Decimal, Integer, Boolean, then attachments.
         /// </summary>

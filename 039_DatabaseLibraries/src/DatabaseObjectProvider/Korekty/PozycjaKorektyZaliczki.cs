@@ -27,7 +27,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
         private string walutaSymbol;
         private decimal walutaKurs;
         private SposobLiczeniaVAT sposobLiczeniaVAT = SposobLiczeniaVAT.Brutto;
-        private PozycjaKorektyRodzaj rodzaj = PozycjaKorektyRodzaj.EdycjaPredefiniowana;
+        private PozycjaKorektyRodzaj rodzaj = PozycjaKorektyRodzaj.KOREKTA;
 
         /// <summary>
         /// Each new line gets its own Guid. ReadFromRow replaces it with the stored one.
@@ -178,8 +178,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
             // The rate goes through the same 6-place rounding helper on write and on read, so a
             // stored rate reads back unchanged.
             row["WalutaKurs"] = DataGettingHelper.ToDecimalRounded(WalutaKurs, 1m, 6);
-            // Only EdycjaPredefiniowana is stored as "P". Every other kind is stored as "O".
-            row["TypProformy"] = Rodzaj == PozycjaKorektyRodzaj.EdycjaPredefiniowana ? "P" : "O";
+            // Only KOREKTA is stored as "P". Every other kind is stored as "O".
+            row["TypProformy"] = Rodzaj == PozycjaKorektyRodzaj.KOREKTA ? "P" : "O";
         }
 
 
@@ -235,7 +235,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
                 WartoscBrutto = DataGettingHelper.ToDecimal(row["WartoscBrutto"], 0m, 2),
                 WalutaSymbol = DataGettingHelper.ToString(row["WalutaSymbol"]),
                 WalutaKurs = DataGettingHelper.ToDecimalRounded(row["WalutaKurs"], 1m, 6),
-                Rodzaj = DataGettingHelper.ToString(row["TypProformy"]).ToUpperInvariant() == "P" ? PozycjaKorektyRodzaj.EdycjaPredefiniowana : PozycjaKorektyRodzaj.Odmierzania,
+                Rodzaj = DataGettingHelper.ToString(row["TypProformy"]).ToUpperInvariant() == "P" ? PozycjaKorektyRodzaj.KOREKTA : PozycjaKorektyRodzaj.ORYGINAL,
             };
         }
     }

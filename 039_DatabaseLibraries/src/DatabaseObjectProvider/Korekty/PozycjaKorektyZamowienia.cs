@@ -230,7 +230,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
             WartoscBruttoPoRabacie = 0;
             // Case-insensitive: "P" or "p" gives EdycjaPredefiniowana and anything else gives
             // Odmierzania. SaveToRow writes only "P" or "O".
-            Rodzaj = BaseClasses.Helpers.DataGettingHelper.ToString(row["TypProformy"]).ToUpperInvariant() == "P" ? PozycjaKorektyRodzaj.EdycjaPredefiniowana : PozycjaKorektyRodzaj.Odmierzania;
+            Rodzaj = BaseClasses.Helpers.DataGettingHelper.ToString(row["TypProformy"]).ToUpperInvariant() == "P" ? PozycjaKorektyRodzaj.KOREKTA : PozycjaKorektyRodzaj.ORYGINAL;
         }
 
         /// <summary>
@@ -262,7 +262,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
             // otherwise the net price.
             row["CenaNetto"] = LiczOdCenBrutto ? CenaBrutto : CenaNetto;
             row["LiczOdCenBrutto"] = LiczOdCenBrutto ? 1 : 0;
-            row["TypProformy"] = Rodzaj == PozycjaKorektyRodzaj.EdycjaPredefiniowana ? "P" : "O";
+            row["TypProformy"] = Rodzaj == PozycjaKorektyRodzaj.KOREKTA ? "P" : "O";
         }
 
         public string NazwaTowaru

@@ -550,7 +550,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Oferty
         /// </summary>
         public OpcjeNumeracji DajOpcjeNumeracji(IUstawienia ustawienia)
         {
-            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.Oferta, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
+            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.OFERTA, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
         }
 
         #endregion

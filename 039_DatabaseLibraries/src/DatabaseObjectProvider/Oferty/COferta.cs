@@ -19,7 +19,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Oferty
         {
             // Rows loaded by UtworzDokument also pass through this constructor, so every offer
             // gets this kind and label, which the row itself never stores.
-            RodzajDokumentu = BaseClasses.Enums.RodzajDokumentu.ofe;
+            RodzajDokumentu = BaseClasses.Enums.RodzajDokumentu.Oferta;
             RodzajDokumentuSkrot = "Oferta";
         }
 
@@ -77,6 +77,15 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Oferty
         public string OdbiorcaAdres { get; set; }
         public string OdbiorcaNIP { get; set; }
 
+        /// <summary>
+        /// Names of the offer row's key columns, for callers that index a row directly.
+        /// </summary>
+        public static class CO
+        {
+            public const string ID = "IDOfe";
+            public const string Guid = "guidOfe";
+        }
+
         public DateTime DCDate { get; set; }
         public int DCUserID { get; set; }
         public string DCUserName { get; set; }
@@ -129,7 +138,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Oferty
                 oferta.WartoscNetto = row["WartOfe"].ToDecimal();
                 oferta.WartoscBrutto = row["WartBruttoOfe"].ToDecimal();
                 // The PLN symbol is passed as the fallback for this column.
-                oferta.WalutaSymbol = row["SymbolWalOfe"].ToString(Waluta.PLN.Symbol);
+                oferta.WalutaSymbol = DataGettingHelper.ToString(row["SymbolWalOfe"], "PLN");
                 // One is passed as the fallback rate.
                 oferta.WalutaKurs = row["KursWalOfe"].ToDecimal(decimal.One, 6);
                 oferta.LiczOdCenBrutto = row["LiczOdCenBrutOfe"].ToBool(false);
@@ -246,7 +255,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Oferty
         /// </summary>
         public OpcjeNumeracji DajOpcjeNumeracji(BaseClasses.Interfaces.Functional.IUstawienia ustawienia)
         {
-            return OpcjeNumeracji.UtworzDlaDokumentu(BaseClasses.Enums.DokumentNumerowany.ofe, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
+            return OpcjeNumeracji.UtworzDlaDokumentu(BaseClasses.Enums.DokumentNumerowany.OFERTA, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
         }
     }
 }

@@ -197,7 +197,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Oferty
         {
             // Amounts are rounded to 2 places and unit prices to 6; gross-first or net-first
             // pricing follows the header flag.
-            this.Licznik = LicznikCen.Przelicz(this.Pozycje, this.Dokument.LiczOdCenBrutto ? SposobLiczenia.LiczOdBrutto : SposobLiczenia.LiczOdNetto, 2, 6, this.Dokument.WalutaKurs, ogolne.WalutaPodstawowa);
+            this.Licznik = LicznikCen.Przelicz(this.Pozycje, this.Dokument.LiczOdCenBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto, 2, 6, this.Dokument.WalutaKurs, this.Dokument.WalutaSymbol);
             this.Licznik.UstawKursWaluty(this.Dokument.WalutaKurs, this.Dokument.WalutaSymbol);
             // Quotes take no payment, so the paid amount is always zero.
             this.Licznik.Zaplacono = 0m;

@@ -293,7 +293,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Paragony
         /// </summary>
         public OpcjeNumeracji DajOpcjeNumeracji(IUstawienia ustawienia)
         {
-            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.DokumentParagon, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
+            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.PARAGON, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
         }
 
         private Guid guidLiniiNumeracji;

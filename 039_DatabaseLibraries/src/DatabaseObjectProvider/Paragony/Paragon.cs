@@ -139,7 +139,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Paragony
                 // net otherwise.
                 this.Licznik = LicznikCen.Przelicz(
                     this.Pozycje,
-                    this.Dokument.LiczOdCenBrutto ? SposobLiczenia.Brutto : SposobLiczenia.Netto,
+                    this.Dokument.LiczOdCenBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto,
                     2,
                     BaseClasses.CCommonSettings.MiejscPoPrzecinkuIlosc,
                     decimal.One,

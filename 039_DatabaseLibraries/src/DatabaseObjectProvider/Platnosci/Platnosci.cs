@@ -220,19 +220,19 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Platnosci
             {
                 return new CPlatnoscDokument()
                 {
-                    Typ = Helpers.DataGettingHelper.ToString(row[ModelExtensions.D<CPlatnoscDokument>.K.Field(f => f.Typ)]),
-                    NumerDokumentu = Helpers.DataGettingHelper.ToString(row[ModelExtensions.D<CPlatnoscDokument>.K.Field(f => f.NumerDokumentu)]),
-                    ID = Helpers.DataGettingHelper.ToInt(row[ModelExtensions.D<CPlatnoscDokument>.K.Field(f => f.ID)]),
-                    IDPodmiotu = Helpers.DataGettingHelper.ToInt(row[ModelExtensions.D<CPlatnoscDokument>.K.Field(f => f.IDPodmiotu)]),
-                    IDKontrahenta = Helpers.DataGettingHelper.ToInt(row[ModelExtensions.D<CPlatnoscDokument>.K.Field(f => f.IDKontrahenta)]),
-                    DataWystawienia = Helpers.DataGettingHelper.ToDateTime(row[ModelExtensions.D<CPlatnoscDokument>.K.Field(f => f.DataWystawienia)]),
-                    TerminZaplaty = Helpers.DataGettingHelper.ToDateTime(row[ModelExtensions.D<CPlatnoscDokument>.K.Field(f => f.TerminZaplaty)]),
-                    StanZaplaty = Helpers.DataGettingHelper.ToInt(row[ModelExtensions.D<CPlatnoscDokument>.K.Field(f => f.StanZaplaty)]),
-                    DniPoTerminie = Helpers.DataGettingHelper.ToInt(row[ModelExtensions.D<CPlatnoscDokument>.K.Field(f => f.DniPoTerminie)], 0),
-                    WartoscBrutto = Helpers.DataGettingHelper.ToDecimal(row[ModelExtensions.D<CPlatnoscDokument>.K.Field(f => f.WartoscBrutto)]),
-                    WartoscZaplacona = Helpers.DataGettingHelper.ToDecimal(row[ModelExtensions.D<CPlatnoscDokument>.K.Field(f => f.WartoscZaplacona)]),
-                    PozostaloDoZaplaty = Helpers.DataGettingHelper.ToDecimal(row[ModelExtensions.D<CPlatnoscDokument>.K.Field(f => f.PozostaloDoZaplaty)]),
-                    WalutaSymbol = Helpers.DataGettingHelper.ToString(row[ModelExtensions.D<CPlatnoscDokument>.K.Field(f => f.WalutaSymbol)], "Waluta")
+                    Typ = Helpers.DataGettingHelper.ToString(row["Typ"]),
+                    NumerDokumentu = Helpers.DataGettingHelper.ToString(row["NrDok"]),
+                    ID = Helpers.DataGettingHelper.ToInt(row["ID"]),
+                    IDPodmiotu = Helpers.DataGettingHelper.ToInt(row["IDPodmiotu"]),
+                    IDKontrahenta = Helpers.DataGettingHelper.ToInt(row["IDKontrahenta"]),
+                    DataWystawienia = Helpers.DataGettingHelper.ToDateTime(row["Data"]),
+                    TerminZaplaty = Helpers.DataGettingHelper.ToDateTime(row["TerminP"]),
+                    StanZaplaty = Helpers.DataGettingHelper.ToInt(row["Stan"]),
+                    DniPoTerminie = Helpers.DataGettingHelper.ToInt(row["DniPoT"], 0),
+                    WartoscBrutto = Helpers.DataGettingHelper.ToDecimal(row["WartoscBrutto"]),
+                    WartoscZaplacona = Helpers.DataGettingHelper.ToDecimal(row["WartoscZaplacona"]),
+                    PozostaloDoZaplaty = Helpers.DataGettingHelper.ToDecimal(row["Pozostalo"]),
+                    WalutaSymbol = Helpers.DataGettingHelper.ToString(row["WalutaSymbol"], "Waluta")
                 };
             }
             catch (Exception ex)
@@ -366,13 +366,13 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Platnosci
                 return new CPlatnoscWplata()
                 {
 
-                    ID = Helpers.DataGettingHelper.ToNullableInt(row[ModelExtensions.D<CPlatnoscDokument>.K.Field(f => f.ID)]),
-                    Numer = Helpers.DataGettingHelper.ToString(row[ModelExtensions.D<CPlatnoscDokument>.K.Field(f => f.NumerDokumentu)]),
-                    Tytul = Helpers.DataGettingHelper.ToString(row[ModelExtensions.D<CPlatnoscDokument>.K.Field(f => f.Typ)]),
-                    DataWplaty = Helpers.DataGettingHelper.ToNullableDateTime(row[ModelExtensions.D<CPlatnoscDokument>.K.Field(f => f.DataWystawienia)]),
-                    Wartosc = Helpers.DataGettingHelper.ToDecimal(row[ModelExtensions.D<CPlatnoscDokument>.K.Field(f => f.WartoscBrutto)], 0, 2),
-                    DniPoTerminie = Helpers.DataGettingHelper.ToNullableInt(row[ModelExtensions.D<CPlatnoscDokument>.K.Field(f => f.DniPoTerminie)]),
-                    WalutaSymbol = Helpers.DataGettingHelper.ToString(row[ModelExtensions.D<CPlatnoscDokument>.K.Field(f => f.WalutaSymbol)]),
+                    ID = Helpers.DataGettingHelper.ToNullableInt(row["ID"]),
+                    Numer = Helpers.DataGettingHelper.ToString(row["NrDok"]),
+                    Tytul = Helpers.DataGettingHelper.ToString(row["Typ"]),
+                    DataWplaty = Helpers.DataGettingHelper.ToNullableDateTime(row["Data"]),
+                    Wartosc = Helpers.DataGettingHelper.ToDecimal(row["WartoscBrutto"], 0, 2),
+                    DniPoTerminie = Helpers.DataGettingHelper.ToNullableInt(row["DniPoT"]),
+                    WalutaSymbol = Helpers.DataGettingHelper.ToString(row["WalutaSymbol"]),
 
 
                 };
@@ -468,7 +468,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Platnosci
                  // Rows are grouped by type text directly followed by id, for example "FV" and 12
                  // give "FV12". GroupBy keeps the order in which each key first appears, so the
                  // query's row order decides the document order.
-                 var dokumenty = rozliczeniaBD.DajPlatnosci(idKontrahenta).Rows.OfType<DataRow>().GroupBy(f => f[ModelExtensions.D<CPlatnoscDokument>.K.Field(d => d.Typ)].ToString() + f[ModelExtensions.D<CPlatnoscDokument>.K.Field(d => d.ID)]);
+                 var dokumenty = rozliczeniaBD.DajPlatnosci(idKontrahenta).Rows.OfType<DataRow>().GroupBy(f => f["Typ"].ToString() + f["ID"]);
            
                     foreach (var dane in dokumenty) {
                     

@@ -2,7 +2,7 @@ using System.Linq;
 using BaseClasses.Interfaces.Entities;
 using CommonClasses.PolaDodatkowe.Enums;
 using CommonClasses.PolaDodatkowe;
-using static DatabaseLibraries.DatabaseObjectProvider.Cache.CustomFieldsCache;
+using DatabaseLibraries.DatabaseObjectProvider.Cache;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe
 {

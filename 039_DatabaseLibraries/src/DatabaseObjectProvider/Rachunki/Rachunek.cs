@@ -166,7 +166,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rachunki
         /// <summary>Sumuje kwoty brutto i netto z pozycji rachunku po rabacie aby oszacować kwotę całego rachunku</summary>
         public void Przelicz()
         {
-            Licznik = LicznikCen.Przelicz(Pozycje, SposobLiczenia.OdCenBrutto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc);
+            Licznik = LicznikCen.Przelicz(Pozycje, SposobLiczenia.PoCenachBrutto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc);
             Licznik.Zaplacono = Dokument.WartoscZaplacona;
 
             Licznik.UstawKursWaluty(Dokument.WalutaKurs, Dokument.WalutaSymbol);
@@ -240,7 +240,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rachunki
                 return this.Pozycje.Select((pozycja, i) => new PozycjaDoKSeF()
                 {
                     NrWiersza = i + 1,
-                    LiczOdCenBrutto = Licznik.SposobLiczenia == SposobLiczenia.OdCenBrutto,
+                    LiczOdCenBrutto = Licznik.SposobLiczenia == SposobLiczenia.PoCenachBrutto,
                     Wiersz = pozycja,
                     WalutaSymbol = Dokument.WalutaSymbol,
                     WalutaKurs = Dokument.WalutaKurs

@@ -46,7 +46,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.SklepBL
         /// </summary>
         public CZamowienieBL()
         {
-            RodzajDokumentu = RodzajDokumentu.ZamowienieBL;
+            RodzajDokumentu = RodzajDokumentu.SklepBLZamowienie;
             RodzajDokumentuSkrot = "Z";
         }
         #endregion
@@ -299,7 +299,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.SklepBL
         /// </summary>
         public OpcjeNumeracji DajOpcjeNumeracji(BaseClasses.Interfaces.Functional.IUstawienia ustawienia)
         {
-            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.ZamowienieBL, this.IDPodmiotu, this.GuidLiniiNumeracji, ustawienia);
+            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.SKLEP_BL_ZAM, this.IDPodmiotu, this.GuidLiniiNumeracji, ustawienia);
         }
     }
 }

@@ -165,7 +165,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.SklepBL
         {
             // Prices are rounded to 2 decimal places and quantities to the configured places;
             // gross or net basis follows the header flag.
-            Licznik = LicznikCen.Przelicz(Pozycje, Dokument.LiczOdCenBrutto ? SposobLiczenia.OdBruttaLicz : SposobLiczenia.OdNettoLicz, 2, CCommonSettings.MiejscPoPrzecinkuIlosc, 1);
+            Licznik = LicznikCen.Przelicz(Pozycje, Dokument.LiczOdCenBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc, 1);
             Licznik.Zaplacono = Dokument.WartoscZaplacona;
             Licznik.UstawKursWaluty(Dokument.WalutaKurs, Dokument.WalutaSymbol);
             // Header totals always come from the discounted sums.

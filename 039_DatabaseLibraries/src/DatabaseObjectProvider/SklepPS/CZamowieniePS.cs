@@ -19,7 +19,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.SklepPS
         {
             // Every instance gets this document kind and the "ZKL" abbreviation, including those
             // built by UtworzDokument, which uses this constructor.
-            this.RodzajDokumentu = BaseClasses.Enums.RodzajDokumentu.ZP_SKLEP;
+            this.RodzajDokumentu = BaseClasses.Enums.RodzajDokumentu.SklepPSZamowienie;
             this.RodzajDokumentuSkrot = "ZKL";
         }
 
@@ -191,7 +191,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.SklepPS
         /// </summary>
         public OpcjeNumeracji DajOpcjeNumeracji(IUstawienia ustawienia)
         {
-            var typDokumentu = DokumentNumerowany.ZamowieniePS;
+            var typDokumentu = DokumentNumerowany.SKLEP_PS_ZAM;
             var podmiotId = this.IDPodmiotu;
             var guid = this.GuidLiniiNumeracji;
 

@@ -167,7 +167,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.SklepPS
     /// </summary>
     public void Przelicz()
     {
-      Licznik = LicznikCen.Przelicz(Pozycje, Dokument.LiczOdCenBrutto ? SposobLiczenia.OdCenBrutto : SposobLiczenia.OdCenNetto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc, 1, m.a(-601947361));
+      Licznik = LicznikCen.Przelicz(Pozycje, Dokument.LiczOdCenBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc, 1, m.a(-601947361));
       Licznik.Zaplacono = Dokument.WartoscZaplacona;
       Licznik.UstawKursWaluty(Dokument.WalutaKurs, Dokument.WalutaSymbol);
       Dokument.WartoscBrutto = Licznik.SumaBruttoPoRabacie;
