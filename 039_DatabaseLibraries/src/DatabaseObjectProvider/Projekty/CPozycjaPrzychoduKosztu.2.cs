@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 
+using BaseClasses;
 using BaseClasses.Database;
 using BaseClasses.Helpers;
 

@@ -12,7 +12,6 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Projekty
 {
     #region
 
-    using Base.Resources;
     using BaseClasses;
     using System;
     using System.Data;
@@ -30,7 +29,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Projekty
         /// </summary>
         public CProjekt()
         {
-            RodzajDokumentu = RodzajDokumentu.ProjektPlusMinus;
+            RodzajDokumentu = RodzajDokumentu.Projekt;
             RodzajDokumentuSkrot = NazwyPol.prj_projekt_rodzajdokumentu;
         }
 
@@ -334,7 +333,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Projekty
         /// </summary>
         public OpcjeNumeracji DajOpcjeNumeracji(IUstawienia ustawienia)
         {
-            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.dkeProjekt, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
+            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.PROJEKT, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
         }
 
         #endregion

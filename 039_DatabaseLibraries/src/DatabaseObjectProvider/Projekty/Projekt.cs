@@ -223,8 +223,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Projekty
 
             Projekt projekt = WczytajProjekt(idProjektu);
 
-            DodajPowiazanie(projekt, new WiazanieDokumentu() { DokumentTyp = RodzajDokumentu.Faktura, DokumentId = idFaktury, DokumentNumer = faktura.Dokument.NrDokumentu, DokumentData = faktura.Dokument.DataWystawienia });
-            DodajPrzychod(projekt, new WiazanieKosztu() { SumyDokumentu = faktura.Licznik, DokumentTyp = RodzajDokumentu.Faktura, DokumentId = faktura.Dokument.ID, DokumentNumer = faktura.Dokument.NrDokumentu });
+            DodajPowiazanie(projekt, new WiazanieDokumentu() { DokumentTyp = RodzajDokumentu.FakturaSprzedazy, DokumentId = idFaktury, DokumentNumer = faktura.Dokument.NrDokumentu, DokumentData = faktura.Dokument.DataWystawienia });
+            DodajPrzychod(projekt, new WiazanieKosztu() { SumyDokumentu = faktura.Licznik, DokumentTyp = RodzajDokumentu.FakturaSprzedazy, DokumentId = faktura.Dokument.ID, DokumentNumer = faktura.Dokument.NrDokumentu });
 
             PrzeliczSumy(projekt);
             ZapiszProjekt(projekt);

@@ -217,8 +217,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rachunki
         {
             get
             {
-                // A bill is always mapped to a single "Bez" rate; assignments are ignored.
-                return new List<MapowanieTransakcjiKSeF>() { new MapowanieTransakcjiKSeF(StawkiVAT.Bez) };
+                // A bill is always mapped to a single exempt (ZW) rate; assignments are ignored.
+                return new List<MapowanieTransakcjiKSeF>() { new MapowanieTransakcjiKSeF((int)StawkiVAT.ZW) };
             }
             set { }
         }

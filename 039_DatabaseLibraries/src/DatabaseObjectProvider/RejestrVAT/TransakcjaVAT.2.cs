@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces;
-using BaseClasses.Interfaces.Access;
-using DatabaseLibraries.DatabaseObjectProvider.CommonMethods;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT
 {

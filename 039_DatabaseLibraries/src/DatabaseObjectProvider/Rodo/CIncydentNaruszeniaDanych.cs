@@ -96,7 +96,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rodo
         /// </summary>
         public OpcjeNumeracji DajOpcjeNumeracji(IUstawienia ustawienia)
         {
-            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.IncydentyNaruszeniaDanychOsobowych,
+            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.NARUSZENIE_DO,
                                                                     this.IdPodmiotu,
                                                                     this.GuidLiniiNumeracji,
                                                                     ustawienia);

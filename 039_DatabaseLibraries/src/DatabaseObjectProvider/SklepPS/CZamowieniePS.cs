@@ -93,7 +93,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.SklepPS
                     WartoscNetto = row[CZamowienieSklepPSTable.FieldWartoscNetto].ToDecimal(),
                     WartoscBrutto = row[CZamowienieSklepPSTable.FieldWartoscBrutto].ToDecimal(),
                     Zaplacono = row[CZamowienieSklepPSTable.FieldZaplacono].ToDecimal(),
-                    WalutaSymbol = row[CZamowienieSklepPSTable.FieldWalutaSymbol].ToString(CCommonSettings.Slownik.WalutaPLN),
+                    WalutaSymbol = DataGettingHelper.ToString(row[CZamowienieSklepPSTable.FieldWalutaSymbol], "PLN"),
                     WalutaKurs = row[CZamowienieSklepPSTable.FieldWalutaKurs].ToDecimal(1, 6),
                     Usuniety = row[CZamowienieSklepPSTable.FieldUsuniety].ToBool(),
                     LiczOdCenBrutto = row[CZamowienieSklepPSTable.FieldLiczOdCenBrutto].ToBool(),

@@ -2,7 +2,6 @@ using System;
 using BaseClasses.Helpers;
 using BaseClasses;
 using System.Data;
-using DatabaseLibraries.DatabaseObjectProvider.ConventionRepository;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.SzablonyMaili
 {

@@ -1,3 +1,4 @@
+using BaseClasses.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using System;
 using System.Collections.Generic;
@@ -308,7 +309,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATSprzedaz
 				using (NavBDRejestrVatDokumentSprzedazyPozycja pozycje = new NavBDRejestrVatDokumentSprzedazyPozycja())
 					foreach (DataRow item in pozycje.DajTabelePozycji(dok.GUID).Rows.OfType<DataRow>())
 					{
-						TransakcjaVAT tr = TransakcjaVAT.ZwrocTransakcje(item);
+						TransakcjaVAT tr = TransakcjaVAT.TransakcjaVATLoadFromRow(item);
 						// Each line keeps a reference back to its owning document.
 						tr.Dokument = dok;
 						dok.Pozycje.Add(tr);
@@ -336,7 +337,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATSprzedaz
                 using (NavBDRejestrVatDokumentSprzedazyPozycja pozycje = new NavBDRejestrVatDokumentSprzedazyPozycja())
                     foreach (DataRow item in pozycje.DajTabelePozycji(dok.GUID).Rows.OfType<DataRow>())
                     {
-                        TransakcjaVAT tr = TransakcjaVAT.ZwrocTransakcje(item);
+                        TransakcjaVAT tr = TransakcjaVAT.TransakcjaVATLoadFromRow(item);
                         tr.Dokument = dok;
                         dok.Pozycje.Add(tr);
                     }
@@ -378,7 +379,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATSprzedaz
 						// Each line is stamped with this document's GUID before it is copied into
 						// its row. This happens even if the line was built without one.
 						tr.GuidDokumentu = dokument.GUID;
-						tr.DodajPodmiotPozycjiRejestru(tab.Rows[i]);
+						tr.TransakcjaVATSaveToRow(tab.Rows[i]);
 					}
 					pozycje.UpdateData();
 				}
@@ -408,7 +409,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATSprzedaz
 					{
 						TransakcjaVAT tr = dokument.Pozycje[i];
 						tr.GuidDokumentu = dokument.GUID;
-						tr.DodajPodmiotPozycjiRejestru(tab.Rows[i]);
+						tr.TransakcjaVATSaveToRow(tab.Rows[i]);
 					}
 					pozycje.UpdateData();
 

@@ -175,7 +175,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATSprzedaz
 		public static RejestrSprzedazyVAT WczytajRejestr(Guid guidRejestru)
 		{
 			// The GUID is resolved to an ID, and the register is loaded by that ID.
-			return WczytajRejestr(NavBDRejestrSprzedazy.IdRejestru(guidRejestru));
+			return WczytajRejestr(NavBDRejestrSprzedazy.DajIdRejestru(guidRejestru));
 		}
 
 		public static RejestrSprzedazyVAT WczytajRejestr(int idRejestru)
@@ -200,7 +200,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATSprzedaz
 
 		public static RejestrSprzedazyVAT WczytajRejestr(int idPodmiotu, int rok, int miesiac)
 		{
-			return WczytajRejestr(NavBDRejestrSprzedazy.IdRejestru(idPodmiotu, rok, miesiac));
+			return WczytajRejestr(NavBDRejestrSprzedazy.DajIdRejestru(idPodmiotu, rok, miesiac));
 		}
 
 		public static RejestrSprzedazyVAT ZapiszRejestr(RejestrSprzedazyVAT rejestr)

@@ -208,7 +208,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATZakup
                 // header's GUID. Each line gets a back-reference to the document that owns it.
                 foreach (DataRow drPozycja in navBdRejestrVatDokumentyZakupuPozycje.DajTabelePozycji(wynik.GUID).Rows.OfType<DataRow>())
                 {
-                    TransakcjaVAT transakcjaVAT = TransakcjaVAT.DataRow2TransakcjaVAT(drPozycja);
+                    TransakcjaVAT transakcjaVAT = TransakcjaVAT.TransakcjaVATLoadFromRow(drPozycja);
 
                     transakcjaVAT.Dokument = wynik;
 
@@ -241,7 +241,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATZakup
             {
                 foreach (DataRow drPozycja in navBdRejestrVatDokumentyZakupuPozycje.DajTabelePozycji(wynik.GUID).Rows.OfType<DataRow>())
                 {
-                    TransakcjaVAT transakcjaVAT = TransakcjaVAT.DataRow2TransakcjaVAT(drPozycja);
+                    TransakcjaVAT transakcjaVAT = TransakcjaVAT.TransakcjaVATLoadFromRow(drPozycja);
 
                     transakcjaVAT.Dokument = wynik;
 
@@ -291,7 +291,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATZakup
                         // elsewhere.
                         transakcjaVAT.GuidDokumentu = dokument.GUID;
 
-                        transakcjaVAT.TransakcjaVAT2DataRow(dt.Rows[i]);
+                        transakcjaVAT.TransakcjaVATSaveToRow(dt.Rows[i]);
                     }
 
                     navBdRejestrVatDokumentyZakupuPozycje.UpdateData();
@@ -326,7 +326,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATZakup
 
                         transakcjaVAT.GuidDokumentu = dokument.GUID;
 
-                        transakcjaVAT.TransakcjaVAT2DataRow(dt.Rows[i]);
+                        transakcjaVAT.TransakcjaVATSaveToRow(dt.Rows[i]);
                     }
 
                     navBdRejestrVatDokumentyZakupuPozycje.UpdateData();

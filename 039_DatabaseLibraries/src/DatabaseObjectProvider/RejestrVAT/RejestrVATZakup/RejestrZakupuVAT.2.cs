@@ -116,7 +116,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATZakup
         {
             // Resolves the GUID to an ID and reuses the ID overload, so both paths build the
             // register the same way.
-            return WczytajRejestr(NavBDRejestrZakupu.GetIDForGuid(guidRejestru));
+            return WczytajRejestr(NavBDRejestrZakupu.IDRejestruZakupu(guidRejestru));
         }
 
         /// <summary>
@@ -154,7 +154,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATZakup
         public static RejestrZakupuVAT WczytajRejestr(int idPodmiotu, int rok, int miesiac)
         {
             // Same as the GUID overload: lookup by entity, year and month, then a full load by ID.
-            return WczytajRejestr(NavBDRejestrZakupu.GetIDForPodmiotRokMiesiac(idPodmiotu, rok, miesiac));
+            return WczytajRejestr(NavBDRejestrZakupu.IDRejestruZakupu(idPodmiotu, rok, miesiac));
         }
 
         /// <summary>
