@@ -19,6 +19,30 @@ namespace BaseClasses.Database
 
         public decimal CenaZakupuBrutto { get; set; }
 
+        /// <summary>
+        /// VAT rate of the purchase price, as the whole number the document lines carry.
+        /// </summary>
+        public int CenaZakupuVat { get; set; }
+
+        public bool LiczOdCenBrutto { get; set; }
+
+        public string Jednostka { get; set; }
+
+        public string OznaczenieKodowe { get; set; }
+
+        /// <summary>
+        /// True for an item made of components (Skladniki).
+        /// </summary>
+        public bool Composed { get; set; }
+
+        public System.Collections.Generic.List<CSkladnik> Skladniki { get; } = new System.Collections.Generic.List<CSkladnik>();
+
+        /// <summary>
+        /// How a produced item is priced: 0 follows the global setting, 2 prices it at the cost of
+        /// its issued components.
+        /// </summary>
+        public int ProdukcjaCenaWytworzenia { get; set; }
+
         public RodzajDokumentu RodzajDokumentu { get; set; } = RodzajDokumentu.Towar;
 
         public string RodzajDokumentuSkrot { get; set; }
@@ -38,6 +62,8 @@ namespace BaseClasses.Database
                 Id = BaseClasses.Helpers.DataGettingHelper.ToInt(row["IdTowaru"]),
                 Guid = BaseClasses.Helpers.DataGettingHelper.ToString(row["Guid"]),
                 Nazwa = BaseClasses.Helpers.DataGettingHelper.ToString(row["Nazwa"]),
+                Jednostka = BaseClasses.Helpers.DataGettingHelper.ToString(row["Jednostka"]),
+                OznaczenieKodowe = BaseClasses.Helpers.DataGettingHelper.ToString(row["Kod"]),
                 CenaZakupuNetto = BaseClasses.Helpers.DataGettingHelper.ToDecimal(row["CenaZakupu"], 0m)
             };
         }

@@ -40,7 +40,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Produkcja
 				var wynik = IteratorOperacjiProdukcji(material, ilosc);
 				var brakujace = wynik.OfType<ProdukcjaBrakTowaru>().ToList();
 				if (brakujace.Any()) return new ProdukcjaWynik { Success = false, Message = "nie można wyprodukować towaru - brak towaru", BrakiTowarow = brakujace };
-				var towary = wynik.OfType<ProdukcjaTowaru>().Select(t => t.IdMaterialu).Distinct().ToList();
+				var towary = wynik.OfType<ProdukcjaTowaru>().Select(t => t.IdTowaru).Distinct().ToList();
 				// This list is mutated: allocation decrements its rows and each produced item is
 				// appended, so later passes can issue what earlier passes produced.
 				List<PozycjaStanuTowaru> stan = DatabaseLibraries.Helpers.RemanentMagazynu.DajStanSzczegolowyTowarow(idMagazynu, towary, DateTime.Today);
@@ -78,7 +78,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Produkcja
 					pozycja.Ilosc = pw.Ilosc;
 					pozycja.CenaNetto = pw.CenaNetto;
 					pozycja.CenaBrutto = pw.CenaBrutto;
-					pozycja.Towar = MaterialHelper.Material(pw.IdMaterialu.Value);
+					pozycja.ustaw_Towar(MaterialHelper.Material(pw.IdMaterialu.Value));
 					CenaTowaru cenaTowaru = new CenaTowaru();
 					cenaTowaru.GuidRodzajuCeny = BaseClasses.CCommonSettings.DomyslnyRodzajCenyZakupu;
 					cenaTowaru.Netto = pw.CenaNetto;
@@ -108,7 +108,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Produkcja
 				var dokpw = DokumentPwProdukcjaRozlozonego(material, idMagazynuDocelowego, towar.Dokument.Skladniki.Select(c =>
 					{
 						ProdukcjaOperacja towarpw = new ProdukcjaOperacja();
-						towarpw.IdMaterialu = c.Material.Id;
+						towarpw.IdTowaru = c.Material.Id;
 						towarpw.Ilosc = c.Ilosc * ilosc;
 						towarpw.Towar = c.Material;
 						towarpw.OperationType = OperationType.Przyjecie;
@@ -144,7 +144,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Produkcja
 			}
 			// Stock is read by component ids and today's date only; the warehouse id is not part
 			// of this query.
-			var stanTowaru = DatabaseLibraries.Helpers.RemanentMagazynu.DajStanSzczegolowyTowarow(towarIDS: material.Skladniki.Select(t => t.Material.Id).ToList(), stanNaDzien: DateTime.Today);
+			var stanTowaru = DatabaseLibraries.Helpers.RemanentMagazynu.DajStanSzczegolowyTowarow(null, material.Skladniki.Select(t => t.Material.Id).ToList(), DateTime.Today);
 			foreach (var skladnik in material.Skladniki)
 			{
 				var stanTowaruPojedynczyTowar = stanTowaru.Where(t => t.ID == skladnik.Material.Id).ToList();
@@ -184,14 +184,14 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Produkcja
 				wynik.Add(new ProdukcjaPozycja
 				{
 					Ilosc = zapotrzebowania,
-					IdMaterialu = skladnik.Material.Id,
+					IdTowaru = skladnik.Material.Id,
 					Towar = material,
 				});
 			}
 			wynik.Add(new ProdukcjaOperacja
 			{
 				Ilosc = ilosc,
-				IdMaterialu = material.Id,
+				IdTowaru = material.Id,
 				Towar = material
 			});
 			return wynik;
@@ -317,7 +317,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Produkcja
 			{
 				// Each component is split across stock rows; the shared stan list is reduced as
 				// rows are used.
-				var pobrane = DajTowaryProdukcjiRozpisanie(towar.IdMaterialu, towar.Ilosc, stan);
+				var pobrane = DajTowaryProdukcjiRozpisanie(towar.IdTowaru, towar.Ilosc, stan);
 				foreach (var pobrany in pobrane)
 				{
 					PozycjaRW pozycjaPw = new PozycjaRW();
