@@ -134,6 +134,16 @@ CREATE TABLE [RejestrSprzedazy] (
   [KontrahentDataDo] datetime NULL,
   [IDUzytkownikModyfikujacego] int NULL,
   [bKsiegowany] bit NULL DEFAULT 0,
+  [IDFlagi] int NULL,
+  [Okres] int NULL,
+  [DCUserID] int NULL,
+  [DCUserName] nvarchar(max) NULL,
+  [DCDate] datetime NULL,
+  [DMUserID] int NULL,
+  [DMUserName] nvarchar(max) NULL,
+  [DMDate] datetime NULL,
+  [SzablonWydruku] int NULL,
+  [IsSummarize] bit NULL DEFAULT 0,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
@@ -1591,7 +1601,10 @@ CREATE TABLE [RodzajeCen] (
   [Nazwa] nvarchar(max) NULL,
   [Info] nvarchar(max) NULL,
   [id_Symbol_Waluty] int NULL,
-  [Domyslny] bit NULL DEFAULT 0
+  [Domyslny] bit NULL DEFAULT 0,
+  [Grupa] nvarchar(max) NULL,
+  [DomyslnaStawkaVAT] int NULL,
+  [Aktywny] bit NULL DEFAULT 1
 );
 CREATE TABLE [obi_HistoriaCenSprzedazy] (
   [ID_Kontrahenta] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -3649,6 +3662,11 @@ CREATE TABLE [Srodowisko] (
 );
 CREATE TABLE [BaseLinker_Powiazane_Kategorie_Towarow] (
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [KategoriaTowaruGuid] uniqueidentifier NULL,
+  [BaseLinkerCategoryId] nvarchar(max) NULL,
+  [ParentId] nvarchar(max) NULL,
+  [BaseLinkerStorageId] nvarchar(max) NULL,
+  [Deleted] bit NULL DEFAULT 0,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
@@ -3983,6 +4001,15 @@ CREATE TABLE [SchematFK] (
 CREATE TABLE [BaseLinker_Powiazane_Materialy] (
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [dbo] nvarchar(max) NULL,
+  [BaseLinkerProductAndStorageId] uniqueidentifier NULL,
+  [Material_ID] int NULL,
+  [BaseLinkerProductId] nvarchar(max) NULL,
+  [BaseLinkerVariantId] nvarchar(max) NULL,
+  [BaseLinkerStorageId] nvarchar(max) NULL,
+  [BaseLinkerProductName] nvarchar(max) NULL,
+  [BaseLinkerProductEan] nvarchar(max) NULL,
+  [BaseLinkerProductSku] nvarchar(max) NULL,
+  [Deleted] bit NULL DEFAULT 0,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
