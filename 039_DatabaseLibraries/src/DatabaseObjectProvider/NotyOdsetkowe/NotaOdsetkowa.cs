@@ -2,7 +2,6 @@ using BaseClasses;
 using BaseClasses.Database;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
-using BaseClasses.Interfaces.Enums;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
 using System;
@@ -281,10 +280,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
 
                 #region Zapis w historii
 
-                // History is written from the re-read note, so it records what was stored. The
-                // enum cast keeps the numeric value, so EDYCJA must equal the intended
-                // HistoryOfChangesOperation value.
-                AuditorHolder.Auditor.SaveHistory(resultNota, (BaseClasses.Enums.HistoryOfChangesOperation)BaseClasses.Enums.TypZapisuDokumentu.EDYCJA);
+                // History is written from the re-read note, so it records what was stored.
+                AuditorHolder.Auditor.SaveHistory(resultNota, BaseClasses.Enums.HistoryOfChangesOperation.Update);
 
                 #endregion
             }
@@ -351,8 +348,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
 
                 #region Zapis w historii
 
-                // A new note is logged as DODANIE, while the edit path logs EDYCJA.
-                AuditorHolder.Auditor.SaveHistory(resultNota, (BaseClasses.Enums.HistoryOfChangesOperation)BaseClasses.Enums.TypZapisuDokumentu.DODANIE);
+                // A new note is logged as Create, while the edit path logs Update.
+                AuditorHolder.Auditor.SaveHistory(resultNota, BaseClasses.Enums.HistoryOfChangesOperation.Create);
 
                 #endregion
             }

@@ -1,0 +1,79 @@
+using System;
+using System.Data;
+using BaseClasses;
+using BaseClasses.Enums;
+using BaseClasses.Helpers;
+using BaseClasses.Interfaces.Entities;
+using BaseClasses.Interfaces.Functional;
+using BaseClasses.Models;
+
+namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
+{
+    /// <summary>
+    /// Header of an accounting note (nota księgowa): one row of the notes table, with the links, number and
+    /// numbering line that NotaKsiegowa loads, saves and numbers.
+    /// </summary>
+    public class CNotaKsiegowa : IIdentifiableDocument, IDokumentNumerowany
+    {
+        public CNotaKsiegowa()
+        {
+            RodzajDokumentu = RodzajDokumentu.NotaKsiegowa;
+            RodzajDokumentuSkrot = "NK";
+        }
+
+        public int ID { get; set; }
+        public Guid Guid { get; set; }
+        public RodzajDokumentu RodzajDokumentu { get; set; }
+        public string RodzajDokumentuSkrot { get; set; }
+        public int IDPodmiotu { get; set; }
+        public int? IDKontrahenta { get; set; }
+        public int? IDPracownika { get; set; }
+        public string NrDokumentu { get; set; }
+        public string FormatNumeru { get; set; }
+        public long NrOstatniGMR { get; set; }
+        public Guid GuidLiniiNumeracji { get; set; }
+
+        public static CNotaKsiegowa UtworzDokument(DataRow row)
+        {
+            try
+            {
+                return new CNotaKsiegowa
+                {
+                    ID = row["ID"].ToInt(),
+                    Guid = row["Guid"].ToGuid(),
+                    IDPodmiotu = row["IDPodmiotu"].ToInt(),
+                    IDKontrahenta = row["IDKontrahenta"].ToNullableInt(),
+                    IDPracownika = row["IDPracownika"].ToNullableInt(),
+                    NrDokumentu = DataGettingHelper.ToString(row["NrDokumentu"]),
+                    FormatNumeru = DataGettingHelper.ToString(row["FormatNumeru"]),
+                    NrOstatniGMR = row["NrOstatniGMR"].ToLong(),
+                    GuidLiniiNumeracji = row["GuidLiniiNumeracji"].ToGuidOrEmpty()
+                };
+            }
+            catch (Exception ex)
+            {
+                throw RowConversionException.GetException(row, ex);
+            }
+        }
+
+        /// <summary>
+        /// Writes every field but the key, which the database assigns.
+        /// </summary>
+        public void SaveToRow(DataRow row)
+        {
+            row["Guid"] = Guid;
+            row["IDPodmiotu"] = IDPodmiotu;
+            row["IDKontrahenta"] = IDKontrahenta.ToNullableDatabase();
+            row["IDPracownika"] = IDPracownika.ToNullableDatabase();
+            row["NrDokumentu"] = NrDokumentu;
+            row["FormatNumeru"] = FormatNumeru;
+            row["NrOstatniGMR"] = NrOstatniGMR;
+            row["GuidLiniiNumeracji"] = GuidLiniiNumeracji;
+        }
+
+        public OpcjeNumeracji DajOpcjeNumeracji(IUstawienia ustawienia)
+        {
+            return OpcjeNumeracji.UtworzDlaDokumentu(DokumentNumerowany.NOTAKSIEGOWA, IDPodmiotu, GuidLiniiNumeracji, ustawienia);
+        }
+    }
+}
