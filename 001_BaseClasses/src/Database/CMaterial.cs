@@ -28,6 +28,12 @@ namespace BaseClasses.Database
 
         public bool AktualizujCeneSprzedazy { get; set; }
 
+        /// <summary>
+        /// How a produced item is priced: 0 follows the global setting, 2 prices it at the cost of
+        /// its issued components.
+        /// </summary>
+        public int ProdukcjaCenaWytworzenia { get; set; }
+
         public RodzajDokumentu RodzajDokumentu { get; set; } = RodzajDokumentu.Towar;
 
         public string OznaczenieKodowe { get; set; }

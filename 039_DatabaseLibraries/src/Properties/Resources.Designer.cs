@@ -692,5 +692,22 @@ namespace DatabaseLibraries.Properties
         internal static Bitmap VAT_Done_by_16x16 => new Bitmap(16, 16);
         internal static Bitmap VAT_Expectation_16x16 => new Bitmap(16, 16);
         internal static Bitmap VAT_Not_Done_16x16 => new Bitmap(16, 16);
+
+        // The address and label formats CPodmiot prints with (as its other copy, CPodmiot.2.cs, writes them).
+        internal static string AdresUlica => "{0}{1}{2}";
+
+        internal static string AdresKodMiasto => "{0}{1}{2}{3}";
+
+        internal static string AdresPanstwo => "{0}(";
+
+        internal static string EtykietaNip => "NIP: ";
+
+        internal static string NumerAdresuObszar => "{0} {1}";
+
+        internal static string NumerAdresuObszarPanstwo => "{0} {1}{2}";
+
+        internal static string NumerNrDomuNrMieszkania => "{0}/{1}";
+
+        internal static string TelFax => "Tel: {0}";
     }
 }

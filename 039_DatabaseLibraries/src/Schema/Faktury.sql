@@ -134,6 +134,16 @@ CREATE TABLE [RejestrSprzedazy] (
   [KontrahentDataDo] datetime NULL,
   [IDUzytkownikModyfikujacego] int NULL,
   [bKsiegowany] bit NULL DEFAULT 0,
+  [IDFlagi] int NULL,
+  [Okres] int NULL,
+  [DCUserID] int NULL,
+  [DCUserName] nvarchar(max) NULL,
+  [DCDate] datetime NULL,
+  [DMUserID] int NULL,
+  [DMUserName] nvarchar(max) NULL,
+  [DMDate] datetime NULL,
+  [SzablonWydruku] int NULL,
+  [IsSummarize] bit NULL DEFAULT 0,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
@@ -1599,7 +1609,7 @@ CREATE TABLE [RodzajeCen] (
   [Domyslny] bit NULL DEFAULT 0,
   [Grupa] nvarchar(max) NULL,
   [DomyslnaStawkaVAT] int NULL,
-  [Aktywny] bit NULL DEFAULT 0
+  [Aktywny] bit NULL DEFAULT 1
 );
 CREATE TABLE [obi_HistoriaCenSprzedazy] (
   [ID_Kontrahenta] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -2945,7 +2955,20 @@ CREATE TABLE [NavBDRodoEwidencjaIncydentow] (
   [dDataZglosenia] datetime NULL,
   [cNumerDokumentu] nvarchar(max) NULL,
   [gIdNumer] uniqueidentifier NULL,
-  [nIdPracownika] nvarchar(max) NULL
+  [nIdPracownika] nvarchar(max) NULL,
+  [ID] int NULL,
+  [GUID] uniqueidentifier NULL,
+  [ID_PODMIOTU] int NULL,
+  [ID_FLAGI] int NULL,
+  [NUMER] nvarchar(max) NULL,
+  [NR_OSTATNI_GMR] bigint NULL,
+  [FORMAT_NUMERU] nvarchar(max) NULL,
+  [TYTUL] nvarchar(max) NULL,
+  [DATA_NARUSZENIA] datetime NULL,
+  [DATA_ZAWIADOMIENIA_ORGANU] datetime NULL,
+  [DATA_ZAWIADOMIENIA_UZYTKOWNIKA] datetime NULL,
+  [UWAGI] nvarchar(max) NULL,
+  [GUID_LINII_NUMERACJI] uniqueidentifier NULL
 );
 CREATE TABLE [NavBDPracownik] (
   [cImie] nvarchar(max) NULL,
@@ -3376,6 +3399,12 @@ CREATE TABLE [Maile] (
   [IdPowiazania] int NULL,
   [Id_typu] int NULL,
   [Id_typu_maila] int NULL,
+  [AdresDw] nvarchar(max) NULL,
+  [AdresUdw] nvarchar(max) NULL,
+  [MaZalaczniki] bit NULL DEFAULT 0,
+  [RodzajKonfiguracji] int NULL,
+  [IdUzytkownika] int NULL,
+  [IdPodmiotu] int NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
@@ -3690,6 +3719,10 @@ CREATE TABLE [Srodowisko] (
 );
 CREATE TABLE [BaseLinker_Powiazane_Kategorie_Towarow] (
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [KategoriaTowaruGuid] uniqueidentifier NULL,
+  [BaseLinkerCategoryId] nvarchar(max) NULL,
+  [ParentId] nvarchar(max) NULL,
+  [BaseLinkerStorageId] nvarchar(max) NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
@@ -4026,6 +4059,27 @@ CREATE TABLE [BD_WierszeParaguFiskalnego] (
   [WierszParaguFiskalnegoTowarOpis] nvarchar(max) NULL,
   [WierszParaguFiskalnegoTowarGrupaId] int NULL,
   [WierszParaguFiskalnegoTowarJm] nvarchar(max) NULL,
+  [ID] int NULL,
+  [IDParagonu] int NULL,
+  [IDZlecenia] int NULL,
+  [IDWZ] int NULL,
+  [IDWWZ] int NULL,
+  [Magazyn] int NULL,
+  [IDMaterialu] int NULL,
+  [TowarUslugaBOK] bit NULL DEFAULT 0,
+  [Towar] nvarchar(max) NULL,
+  [Opis] nvarchar(max) NULL,
+  [Kod] nvarchar(max) NULL,
+  [Jednostka] nvarchar(max) NULL,
+  [Ilosc] decimal(19,4) NULL,
+  [VAT] int NULL,
+  [Rabat] decimal(19,4) NULL,
+  [KodGTU] nvarchar(max) NULL,
+  [KodPKWiU] nvarchar(max) NULL,
+  [KodCN] nvarchar(max) NULL,
+  [Cena] decimal(19,4) NULL,
+  [LiczZBruttoBOK] bit NULL DEFAULT 0,
+  [CzyUsuniety] bit NULL DEFAULT 0,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
@@ -4110,6 +4164,14 @@ CREATE TABLE [SchematFK] (
 CREATE TABLE [BaseLinker_Powiazane_Materialy] (
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [dbo] nvarchar(max) NULL,
+  [BaseLinkerProductAndStorageId] uniqueidentifier NULL,
+  [Material_ID] int NULL,
+  [BaseLinkerProductId] nvarchar(max) NULL,
+  [BaseLinkerVariantId] nvarchar(max) NULL,
+  [BaseLinkerStorageId] nvarchar(max) NULL,
+  [BaseLinkerProductName] nvarchar(max) NULL,
+  [BaseLinkerProductEan] nvarchar(max) NULL,
+  [BaseLinkerProductSku] nvarchar(max) NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
@@ -7070,7 +7132,22 @@ CREATE TABLE [RejestrVatDokumentSprzedazyPozycja] (
   [cLacznaBNnp] money NULL,
   [dataDodania] bit NULL DEFAULT 0,
   [GuidWiersza] nvarchar(max) NULL,
-  [deleteFlag] bit NULL DEFAULT 0
+  [deleteFlag] bit NULL DEFAULT 0,
+  [IDKC_TransakcjaVAT] int NULL,
+  [GUID_TransakcjaVAT] uniqueidentifier NULL,
+  [GUID_DokumentVAT] uniqueidentifier NULL,
+  [Stawka] int NULL,
+  [Transakcjarodzaj] nvarchar(max) NULL,
+  [Transakcjapolejpk] nvarchar(max) NULL,
+  [WartoscNetto] decimal(19,4) NULL,
+  [WartoscVAT] decimal(19,4) NULL,
+  [WartoscBrutto] decimal(19,4) NULL,
+  [WartoscNetto_PLN] decimal(19,4) NULL,
+  [WartoscVAT_PLN] decimal(19,4) NULL,
+  [WartoscBrutto_PLN] decimal(19,4) NULL,
+  [Uwzglednijpozycje] bit NULL DEFAULT 0,
+  [Uwagi] nvarchar(max) NULL,
+  [GUID_TransakcjaLustrzana] uniqueidentifier NULL
 );
 CREATE TABLE [NavBDRemanentIlosciRequests] (
   [nId] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -7130,6 +7207,41 @@ CREATE TABLE [BD].[Projekty] (
   [KupNrIdent] nvarchar(max) NULL,
   [GuidLiniiNumeracji] uniqueidentifier NULL,
   [Symbol] nvarchar(max) NULL,
+  [Guid] uniqueidentifier NULL,
+  [idkontrahenta] int NULL,
+  [flagaid] int NULL,
+  [Kierownik] nvarchar(max) NULL,
+  [DataUtworzenia] datetime NULL,
+  [TerminRealizacji] datetime NULL,
+  [NrDokumentu] nvarchar(max) NULL,
+  [NrOstatniGMR] bigint NULL,
+  [FormatNumeru] nvarchar(max) NULL,
+  [nazwa] nvarchar(max) NULL,
+  [opis] nvarchar(max) NULL,
+  [SprzedawcaNazwa] nvarchar(max) NULL,
+  [SprzedawcaAdres] nvarchar(max) NULL,
+  [SprzedawcaNip] nvarchar(max) NULL,
+  [NabywcaNazwa] nvarchar(max) NULL,
+  [NabywcaAdres] nvarchar(max) NULL,
+  [NabywcaNip] nvarchar(max) NULL,
+  [OdbiorcaNazwa] nvarchar(max) NULL,
+  [OdbiorcaAdres] nvarchar(max) NULL,
+  [OdbiorcaNip] nvarchar(max) NULL,
+  [SumaPrzychodowBrutto] decimal(19,4) NULL,
+  [SumaKosztowBrutto] decimal(19,4) NULL,
+  [ZyskBrutto] decimal(19,4) NULL,
+  [SumaPrzychodowNetto] decimal(19,4) NULL,
+  [SumaKosztowNetto] decimal(19,4) NULL,
+  [ZyskNetto] decimal(19,4) NULL,
+  [statuswykonanie] int NULL,
+  [usuniety] bit NULL DEFAULT 0,
+  [DCUserID] int NULL,
+  [DCUserName] nvarchar(max) NULL,
+  [DCDate] datetime NULL,
+  [DMUserID] int NULL,
+  [DMUserName] nvarchar(max) NULL,
+  [DMDate] datetime NULL,
+  [DodatkowePola] nvarchar(max) NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
@@ -7279,7 +7391,22 @@ CREATE TABLE [NavBDRejestrVatDokumentZakupuPozycja] (
   [mNettoPozycjiWalutowej] money NULL,
   [bDoZaplaty] bit NULL DEFAULT 0,
   [cNumerDokumentu] nvarchar(max) NULL,
-  [gIdTowaru] uniqueidentifier NULL
+  [gIdTowaru] uniqueidentifier NULL,
+  [IDKC_TransakcjaVAT] int NULL,
+  [GUID_TransakcjaVAT] uniqueidentifier NULL,
+  [GUID_DokumentVAT] uniqueidentifier NULL,
+  [Stawka] int NULL,
+  [Transakcjarodzaj] nvarchar(max) NULL,
+  [Transakcjapolejpk] nvarchar(max) NULL,
+  [WartoscNetto] decimal(19,4) NULL,
+  [WartoscVAT] decimal(19,4) NULL,
+  [WartoscBrutto] decimal(19,4) NULL,
+  [WartoscNetto_PLN] decimal(19,4) NULL,
+  [WartoscVAT_PLN] decimal(19,4) NULL,
+  [WartoscBrutto_PLN] decimal(19,4) NULL,
+  [Uwzglednijpozycje] bit NULL DEFAULT 0,
+  [Uwagi] nvarchar(max) NULL,
+  [GUID_TransakcjaLustrzana] uniqueidentifier NULL
 );
 CREATE TABLE [BDKategorieTowarow] (
   [BDKT_ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -8008,7 +8135,21 @@ CREATE TABLE [NavBDRemanentIlosci] (
   [mIloscRemanentu] decimal(19,4) NULL,
   [mIloscPrzedRemanentem] decimal(19,4) NULL,
   [bPrzyjieteNaStan] bit NULL DEFAULT 0,
-  [gIdTowaru] uniqueidentifier NULL
+  [gIdTowaru] uniqueidentifier NULL,
+  [ID_Materialu] int NULL,
+  [NazwaTowaru] nvarchar(max) NULL,
+  [CenaNetto] decimal(19,4) NULL,
+  [CenaBrutto] decimal(19,4) NULL,
+  [WartoscNetto] decimal(19,4) NULL,
+  [WartoscBrutto] decimal(19,4) NULL,
+  [ID_Remanent_Ilosci] int NULL,
+  [Data] datetime NULL,
+  [ID_Magazynu] int NULL,
+  [Ilosc_Jedn_Miary] nvarchar(max) NULL,
+  [KodTowaru] nvarchar(max) NULL,
+  [ID_Klasyfikacji_Stawek_VAT] int NULL,
+  [LiczOdCenBrutto] bit NULL DEFAULT 0,
+  [TMPProcessingGUID] uniqueidentifier NULL
 );
 CREATE TABLE [v_PolaDodatkoweObraz] (
   [id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -8043,7 +8184,20 @@ CREATE TABLE [BDRodoEwidencjaZadan] (
   [wydane_przez] nvarchar(max) NULL,
   [edytowane_przez] nvarchar(max) NULL,
   [wlasciciel_przypomnienia] nvarchar(max) NULL,
-  [timestamp] nvarchar(max) NULL
+  [timestamp] nvarchar(max) NULL,
+  [GUID] uniqueidentifier NULL,
+  [ID_PODMIOTU] int NULL,
+  [ID_KONTRAHENTA] int NULL,
+  [ID_PRACOWNIKA] int NULL,
+  [ID_FLAGI] int NULL,
+  [DATA_OTRZYMANIA] datetime NULL,
+  [DATA_ODPOWIEDZI] datetime NULL,
+  [ZGLASZAJACY_NAZWA] nvarchar(max) NULL,
+  [TRESC_ZADANIA] nvarchar(max) NULL,
+  [TRESC_ODPOWIEDZI] nvarchar(max) NULL,
+  [KTO_PRZYJAL] nvarchar(max) NULL,
+  [KTO_ODPOWIEDZIAL] nvarchar(max) NULL,
+  [UWAGI] nvarchar(max) NULL
 );
 CREATE TABLE [BDZalacznikiAttachment] (
   [nazwa_zalacznika] nvarchar(max) NULL,

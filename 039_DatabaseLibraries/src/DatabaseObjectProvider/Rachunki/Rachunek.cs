@@ -166,7 +166,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rachunki
         /// <summary>Sumuje kwoty brutto i netto z pozycji rachunku po rabacie aby oszacować kwotę całego rachunku</summary>
         public void Przelicz()
         {
-            Licznik = LicznikCen.Przelicz(Pozycje, SposobLiczenia.OdCenBrutto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc);
+            Licznik = LicznikCen.Przelicz(Pozycje, SposobLiczenia.PoCenachBrutto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc);
             Licznik.Zaplacono = Dokument.WartoscZaplacona;
 
             Licznik.UstawKursWaluty(Dokument.WalutaKurs, Dokument.WalutaSymbol);
@@ -217,8 +217,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rachunki
         {
             get
             {
-                // A bill is always mapped to a single "Bez" rate; assignments are ignored.
-                return new List<MapowanieTransakcjiKSeF>() { new MapowanieTransakcjiKSeF(StawkiVAT.Bez) };
+                // A bill is always mapped to a single exempt (ZW) rate; assignments are ignored.
+                return new List<MapowanieTransakcjiKSeF>() { new MapowanieTransakcjiKSeF((int)StawkiVAT.ZW) };
             }
             set { }
         }
@@ -240,7 +240,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rachunki
                 return this.Pozycje.Select((pozycja, i) => new PozycjaDoKSeF()
                 {
                     NrWiersza = i + 1,
-                    LiczOdCenBrutto = Licznik.SposobLiczenia == SposobLiczenia.OdCenBrutto,
+                    LiczOdCenBrutto = Licznik.SposobLiczenia == SposobLiczenia.PoCenachBrutto,
                     Wiersz = pozycja,
                     WalutaSymbol = Dokument.WalutaSymbol,
                     WalutaKurs = Dokument.WalutaKurs
