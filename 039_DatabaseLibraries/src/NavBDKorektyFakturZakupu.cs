@@ -137,7 +137,7 @@ namespace DatabaseLibraries
 
             if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
-                if (filtr.WyborWedlugDaty == DataRejestruVAT.DATA_DOSTAWA_WYKONANIA_USLUGI)
+                if (filtr.WyborWedlugDaty == DataRejestruVAT.DataSprzedazy)
                 {
                     wyrazenie += "((data_dostawy >= @data_od";
                     wyrazenie += " AND data_dostawy <= @data_do)";
@@ -147,7 +147,7 @@ namespace DatabaseLibraries
                     // A DataDo at 14:30 becomes 00:00 of the next day.
                     SetUserParameter("@data_do", filtr.DataDo.Date.AddDays(1));
                 }
-                else if (filtr.WyborWedlugDaty == DataRejestruVAT.DATA_REJESTRU)
+                else if (filtr.WyborWedlugDaty == DataRejestruVAT.DataWystawienia)
                 {
                     wyrazenie += "((DataRejestruVAT >= @data_od";
                     wyrazenie += " AND DataRejestruVAT <= @data_do)";
@@ -161,11 +161,11 @@ namespace DatabaseLibraries
             // remaining.
             if (filtr.StatusRozliczenie == Filtr.Status.Aktywny)
             {
-                if (filtr.Rozliczenie == Filtr.Rozliczenie.ROZLICZONA)
+                if (filtr.Rozliczenie == Filtr.Rozliczenie.Rozliczone)
                 {
                     wyrazenie += " AND Korekty_faktur_zakupu.status_splaty = 5";
                 }
-                else if (filtr.Rozliczenie == Filtr.Rozliczenie.POZOSTALA)
+                else if (filtr.Rozliczenie == Filtr.Rozliczenie.Nierozliczone)
                 {
                     wyrazenie += " AND Korekty_faktur_zakupu.status_splaty <> 5";
                 }
@@ -192,11 +192,11 @@ namespace DatabaseLibraries
             if (filtr.StatusBlokada == Filtr.Status.Aktywny)
             {
                 // A NULL zablokuj_job is compared as 0.
-                if (filtr.Blokada == Filtr.Blokada.ODBLOKOWANE)
+                if (filtr.Blokada == Filtr.Blokada.Odblokowane)
                 {
                     wyrazenie += " AND ISNULL(Korekty_faktur_zakupu.zablokuj_job, 0) = 1";
                 }
-                else if (filtr.Blokada == Filtr.Blokada.ZABLOKOWANE)
+                else if (filtr.Blokada == Filtr.Blokada.Zablokowane)
                 {
                     wyrazenie += " AND ISNULL(Korekty_faktur_zakupu.zablokuj_job, 0) <> 1";
                 }
@@ -204,13 +204,13 @@ namespace DatabaseLibraries
 
             if (filtr.StatusMail == Filtr.Status.Aktywny)
             {
-                if (filtr.Mail == Filtr.Mail.WYSLANO)
+                if (filtr.Mail == Filtr.Mail.Wyslane)
                 {
                     // A correction counts as e-mailed when any Maile row of type 2 has its
                     // dokument_id in Id_typu.
                     wyrazenie += " AND (EXISTS (SELECT * FROM Maile WHERE Korekty_faktur_zakupu.dokument_id = Maile.Id_typu AND Maile.Id_typu_maila = 2))";
                 }
-                else if (filtr.Mail == Filtr.Mail.NIE_WYSLANO)
+                else if (filtr.Mail == Filtr.Mail.NieWyslane)
                 {
                     wyrazenie += " AND (NOT EXISTS (SELECT * FROM Maile WHERE Korekty_faktur_zakupu.dokument_id = Maile.Id_typu AND Maile.Id_typu_maila = 2))";
                 }
@@ -246,16 +246,16 @@ namespace DatabaseLibraries
 
                 Command.CommandText = string.Format("SELECT SUM(wartosc_brutto) FROM Korekty_faktur_pozycje_zakupu WHERE dokument_id = {0}", idKorekty);
                 // Gross total of the correction lines, which is the amount that should be settled.
-                decimal powinnoBycSprzedane = DataGettingHelper.ToDecimalRounded(Command.ExecuteScalar());
+                decimal powinnoBycSprzedane = DataGettingHelper.ToDecimalRounded(Command.ExecuteScalar(), 2);
 
                 // Cash-desk payments of types 1, 2, 3 and 7. Each is added when KSH.kierunek is 1
                 // and subtracted otherwise. If there are none, ISNULL makes the result 0.
                 Command.CommandText = string.Format("SELECT ISNULL(SUM(wartosc_brutto * (CASE WHEN (SELECT kierunek FROM KSH WHERE Korekty_faktur_zakupu.kasahandlowa_id = KSH.kasahandlowa_id) = 1 THEN 1 ELSE -1 END)), 0) FROM Korekty_faktur_zakupu WHERE dokument_id = {0} AND platnosc IN (1, 2, 3, 7) AND kasahandlowa_id > 0", idKorekty);
-                decimal jestSplacone = DataGettingHelper.ToDecimalRounded(Command.ExecuteScalar());
+                decimal jestSplacone = DataGettingHelper.ToDecimalRounded(Command.ExecuteScalar(), 2);
 
                 // Bank payments, signed by KasaBankowa.kierunek in the same way.
                 Command.CommandText = string.Format("SELECT ISNULL(SUM(wartosc_brutto * (CASE WHEN (SELECT kierunek FROM KasaBankowa WHERE Korekty_faktur_zakupu.korekta = KasaBankowa.korekta) = 1 THEN 1 ELSE -1 END)), 0) FROM Korekty_faktur_zakupu WHERE dokument_id = {0} AND bank_id > 0", idKorekty);
-                decimal jestZaplacone = DataGettingHelper.ToDecimalRounded(Command.ExecuteScalar());
+                decimal jestZaplacone = DataGettingHelper.ToDecimalRounded(Command.ExecuteScalar(), 2);
 
                 decimal doZaplaty = 0;
 
@@ -461,10 +461,10 @@ namespace DatabaseLibraries
                 OpenConnection();
 
                 Command.CommandText = string.Format("SELECT SUM(wartosc_brutto) FROM Korekty_faktur_pozycje_zakupu WHERE dokument_id = {0}", idKorekty);
-                decimal powinnoBycSprzedane = DataGettingHelper.ToDecimalRounded(Command.ExecuteScalar());
+                decimal powinnoBycSprzedane = DataGettingHelper.ToDecimalRounded(Command.ExecuteScalar(), 2);
 
                 Command.CommandText = string.Format("SELECT ISNULL(SUM(wartosc_brutto * (CASE WHEN (SELECT kierunek FROM KSH WHERE Korekty_faktur_zakupu.kasahandlowa_id = KSH.kasahandlowa_id) = 1 THEN 1 ELSE -1 END)), 0) FROM Korekty_faktur_zakupu WHERE dokument_id = {0} AND platnosc IN (1, 2, 3, 7) AND kasahandlowa_id > 0", idKorekty);
-                decimal jestZaplacone = DataGettingHelper.ToDecimalRounded(Command.ExecuteScalar());
+                decimal jestZaplacone = DataGettingHelper.ToDecimalRounded(Command.ExecuteScalar(), 2);
 
                 return LordaRel.DecimalRound(powinnoBycSprzedane - jestZaplacone, 2);
             }

@@ -24,7 +24,7 @@ namespace DatabaseLibraries
 
             if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
-                if (filtr.WyborWedlugDaty == DataRejestruVAT.DATA_REJESTRU)
+                if (filtr.WyborWedlugDaty == DataRejestruVAT.DataWystawienia)
                 {
                     // For the register date, the bounds are turned into integers by
                     // DateTimeHelper.ToInt and written into the SQL text, not passed as
@@ -35,7 +35,7 @@ namespace DatabaseLibraries
                     wyrazenie += " AND (DataRejestruVAT BETWEEN " + DataOd;
                     wyrazenie += " AND " + DataDo;
                 }
-                else if (filtr.WyborWedlugDaty == DataRejestruVAT.DATA_DOSTAWA_WYKONANIA_USLUGI)
+                else if (filtr.WyborWedlugDaty == DataRejestruVAT.DataSprzedazy)
                 {
                     wyrazenie += "((sprzedaz_dostawa_data >= @data_od";
                     wyrazenie += " AND sprzedaz_dostawa_data <= @data_do)";

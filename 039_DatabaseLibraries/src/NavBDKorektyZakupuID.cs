@@ -25,7 +25,7 @@ namespace DatabaseLibraries
 
             if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
-                if (filtr.WyborWedlugDaty == DataRejestruVAT.DATA_REJESTRU)
+                if (filtr.WyborWedlugDaty == DataRejestruVAT.DataWystawienia)
                 {
                     // For the register date, the bounds are integers from DateTimeHelper.ToInt and
                     // are written into the SQL text.
@@ -35,7 +35,7 @@ namespace DatabaseLibraries
                     wyrazenie += " AND (DataRejestruVAT BETWEEN " + DataOd;
                     wyrazenie += " AND " + DataDo;
                 }
-                else if (filtr.WyborWedlugDaty == DataRejestruVAT.DATA_DOSTAWA_WYKONANIA_USLUGI)
+                else if (filtr.WyborWedlugDaty == DataRejestruVAT.DataSprzedazy)
                 {
                     wyrazenie += "((data_dostawy >= @data_od";
                     wyrazenie += " AND data_dostawy <= @data_do)";

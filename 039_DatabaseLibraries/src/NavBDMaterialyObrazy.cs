@@ -21,7 +21,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                BeginTransaction();
+                OpenConnection();
                 // A null or empty image removes the stored row instead of saving zero bytes.
                 if (imageData == null || imageData.Length == 0)
                 {
@@ -47,7 +47,7 @@ namespace DatabaseLibraries
             }
             finally
             {
-                CommitTransaction();
+                CloseConnection();
             }
         }
 

@@ -1,7 +1,6 @@
 using BaseClasses;
 using BaseClasses.Consts;
 using BaseClasses.Enums;
-using BaseClasses.Extensions;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.Oferty;

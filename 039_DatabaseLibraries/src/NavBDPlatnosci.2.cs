@@ -56,7 +56,7 @@ namespace DatabaseLibraries
 
 			try
 			{
-				bd.BeginConnectionWithCreateCommand();
+				bd.OpenConnection();
 				// The amounts are added first and then subtracted; rows that are fully paid are
 				// already filtered out.
 				string command = string.Format(@"SELECT SUM( dbo.TabelaPlatnosci.nKwota ) - SUM (dbo.TabelaPlatnosci.nZaplacono) as [Należności],

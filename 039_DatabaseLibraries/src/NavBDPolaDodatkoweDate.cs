@@ -27,11 +27,11 @@ namespace DatabaseLibraries
 			// The integer column named after the table is the only one added without columns:
 			// Columns.Undefined.
 			this.AddColumn("Valbelor_PolaDodatkoweDate", SqlDbType.Int, false);
-			this.AddColumn("Valbelor_PolaDodatkoweDate_guid", SqlDbType.UniqueIdentifier, false,  columns: Columns.Undefined);
-			this.AddColumn("Guid_dokument", SqlDbType.UniqueIdentifier, false,  columns: Columns.Undefined);
-			this.AddColumn("Nazwa_pola", SqlDbType.NVarChar, false,  columns: Columns.Undefined);
-			this.AddColumn("Typdokumentu_pola", SqlDbType.NVarChar, false,  columns: Columns.Undefined);
-			this.AddColumn("WartoscData", SqlDbType.DateTime, false,  columns: Columns.Undefined);
+			this.AddColumn("Valbelor_PolaDodatkoweDate_guid", SqlDbType.UniqueIdentifier, false,  columnEquivalent: Columns.Undefined);
+			this.AddColumn("Guid_dokument", SqlDbType.UniqueIdentifier, false,  columnEquivalent: Columns.Undefined);
+			this.AddColumn("Nazwa_pola", SqlDbType.NVarChar, false,  columnEquivalent: Columns.Undefined);
+			this.AddColumn("Typdokumentu_pola", SqlDbType.NVarChar, false,  columnEquivalent: Columns.Undefined);
+			this.AddColumn("WartoscData", SqlDbType.DateTime, false,  columnEquivalent: Columns.Undefined);
 		}
 		#endregion
 

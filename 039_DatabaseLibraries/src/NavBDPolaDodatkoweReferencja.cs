@@ -24,15 +24,15 @@ namespace DatabaseLibraries
 			this.HasDeleteFlagColumn = false;
 
 			this.AddColumn("Valbelor_PolaDodatkoweReferencja", SqlDbType.Int, false);
-			this.AddColumn("Valbelor_PolaDodatkoweReferencja_guid", SqlDbType.UniqueIdentifier, false,  columns: Columns.Undefined);
-			this.AddColumn("Guid_dokument", SqlDbType.UniqueIdentifier, false,  columns: Columns.Undefined);
-			this.AddColumn("Nazwa_pola", SqlDbType.NVarChar, false,  columns: Columns.Undefined);
-			this.AddColumn("Typdokumentu_pola", SqlDbType.NVarChar, false,  columns: Columns.Undefined);
+			this.AddColumn("Valbelor_PolaDodatkoweReferencja_guid", SqlDbType.UniqueIdentifier, false,  columnEquivalent: Columns.Undefined);
+			this.AddColumn("Guid_dokument", SqlDbType.UniqueIdentifier, false,  columnEquivalent: Columns.Undefined);
+			this.AddColumn("Nazwa_pola", SqlDbType.NVarChar, false,  columnEquivalent: Columns.Undefined);
+			this.AddColumn("Typdokumentu_pola", SqlDbType.NVarChar, false,  columnEquivalent: Columns.Undefined);
 			// Unlike the other kinds, the value spans three columns: an int, a table name and a
 			// primary-key column name.
-			this.AddColumn("Valbelor_PolaDodatkoweReferencja_WartoscInt", SqlDbType.Int, false,  columns: Columns.Undefined);
-			this.AddColumn("Valbelor_PolaDodatkoweReferencja_Table", SqlDbType.NVarChar, false,  columns: Columns.Undefined);
-			this.AddColumn("Valbelor_PolaDodatkoweReferencja_PrimaryKeyColumn", SqlDbType.NVarChar, false,  columns: Columns.Undefined);
+			this.AddColumn("Valbelor_PolaDodatkoweReferencja_WartoscInt", SqlDbType.Int, false,  columnEquivalent: Columns.Undefined);
+			this.AddColumn("Valbelor_PolaDodatkoweReferencja_Table", SqlDbType.NVarChar, false,  columnEquivalent: Columns.Undefined);
+			this.AddColumn("Valbelor_PolaDodatkoweReferencja_PrimaryKeyColumn", SqlDbType.NVarChar, false,  columnEquivalent: Columns.Undefined);
 
 		}
 		#endregion

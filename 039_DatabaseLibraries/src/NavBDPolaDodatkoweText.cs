@@ -23,11 +23,11 @@ namespace DatabaseLibraries
 			this.HasDeleteFlagColumn = false;
 
 			this.AddColumn("Valbelor_PolaDodatkoweText", SqlDbType.Int, false);
-			this.AddColumn("Valbelor_PolaDodatkoweText_guid", SqlDbType.UniqueIdentifier, false,  columns: Columns.Undefined);
-			this.AddColumn("Guid_dokument", SqlDbType.UniqueIdentifier, false,  columns: Columns.Undefined);
-			this.AddColumn("Nazwa_pola", SqlDbType.NVarChar, false,  columns: Columns.Undefined);
-			this.AddColumn("Typdokumentu_pola", SqlDbType.NVarChar, false,  columns: Columns.Undefined);
-			this.AddColumn("WartoscText", SqlDbType.NVarChar, false,  columns: Columns.Undefined);
+			this.AddColumn("Valbelor_PolaDodatkoweText_guid", SqlDbType.UniqueIdentifier, false,  columnEquivalent: Columns.Undefined);
+			this.AddColumn("Guid_dokument", SqlDbType.UniqueIdentifier, false,  columnEquivalent: Columns.Undefined);
+			this.AddColumn("Nazwa_pola", SqlDbType.NVarChar, false,  columnEquivalent: Columns.Undefined);
+			this.AddColumn("Typdokumentu_pola", SqlDbType.NVarChar, false,  columnEquivalent: Columns.Undefined);
+			this.AddColumn("WartoscText", SqlDbType.NVarChar, false,  columnEquivalent: Columns.Undefined);
 		}
 		#endregion
 

@@ -67,7 +67,7 @@ namespace DatabaseLibraries
                 // Here the end bound is inclusive (<=) but is passed as the day after DataDo. For
                 // DataDo 2024-03-10 it is 2024-03-11 00:00, so documents issued exactly at
                 // midnight on the next day are included too.
-                if (filtr.WyborWedlugDaty == BaseClasses.Enums.DataRejestruVAT.DatyDokumentu) //od daty wystawienia do
+                if (filtr.WyborWedlugDaty == BaseClasses.Enums.DataRejestruVAT.DataWystawienia) //od daty wystawienia do
                 {
                     tmpFilter = $"{tmpFilter} AND DataWystawienia <= :DataDo";
                     tmpFilter = $"{tmpFilter} AND DataWystawienia >= :DataOd";
@@ -75,7 +75,7 @@ namespace DatabaseLibraries
                     SetUserParameter("DataOd", filtr.DataOd.Date);
                     SetUserParameter("DataDo", filtr.DataDo.Date.AddDays(1));
                 }
-                else if (filtr.WyborWedlugDaty == BaseClasses.Enums.DataRejestruVAT.DatyZaksiegowania) //od daty zaksiegowania do
+                else if (filtr.WyborWedlugDaty == BaseClasses.Enums.DataRejestruVAT.DataSprzedazy) //od daty zaksiegowania do
                 {
                     // Half-open range: from midnight on DataOd up to, but not including, midnight
                     // after DataDo. This covers every time on the last day.
@@ -91,12 +91,12 @@ namespace DatabaseLibraries
             {
                 // Only the Rozliczonych and NieRozliczonych values add a condition. Both bind
                 // :Rozliczenie, which this method never sets.
-                if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Rozliczonych)
+                if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Rozliczone)
                 {
                     tmpFilter = $"{tmpFilter} AND tabela.RozliczonaCalkowicie = :Rozliczenie";
                 }
 
-                if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.NieRozliczonych)
+                if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Nierozliczone)
                 {
                     tmpFilter = $"{tmpFilter} AND tabela.Niezaplacona = :Rozliczenie";
                 }
@@ -148,7 +148,7 @@ namespace DatabaseLibraries
                 }
 
                 //termin nadchodzil
-                if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.TerminNadchodzi)
+                if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Terminowe)
                 {
                     tmpFilter = string.Format("{0} AND TerminPlatnosci > {1}", tmpFilter, dzisiaj);
                 }
@@ -189,12 +189,12 @@ namespace DatabaseLibraries
                 // 2015.
                 tmpFilter = tmpFilter + " AND YEAR(DataWystawienia) < 2015";
             }
-            else if (filtr.StatusDetaliczny == BaseClasses.Enums.Filtr.StatusDetaliczny.BezDetalicznych)
+            else if (filtr.StatusDetaliczny == BaseClasses.Enums.Filtr.StatusDetaliczny.TylkoNieDetaliczne)
             {
                 tmpFilter += " AND YEAR(DataWystawienia) >= 2015";
             }
 
-            if (filtr.StatusZaksiegowania != BaseClasses.Enums.Filtr.StatusZaksiegowania.Wszystkie)
+            if (filtr.StatusZaksiegowania != BaseClasses.Enums.Filtr.StatusZaksiegowania.Dowolny)
             {
                 // Posted means ZaksiegowanoId is non-zero; not posted means it is 0.
                 string statusZaksiegowania = filtr.StatusZaksiegowania == BaseClasses.Enums.Filtr.StatusZaksiegowania.Zaksiegowane ? "tabela.ZaksiegowanoId <> 0" : "tabela.ZaksiegowanoId = 0";

@@ -52,7 +52,7 @@ namespace DatabaseLibraries
 
             if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
-                if (filtr.WyborWedlugDaty == BaseClasses.Enums.DataRejestruVAT.DatyDokumentu) //od daty wystawienia do
+                if (filtr.WyborWedlugDaty == BaseClasses.Enums.DataRejestruVAT.DataWystawienia) //od daty wystawienia do
                 {
                     // Unlike the invoice list, the issue-date range here uses int dates from
                     // DateTimeHelper.ToInt, inclusive at both ends, and not parameters.
@@ -61,7 +61,7 @@ namespace DatabaseLibraries
                     tmpFilter = tmpFilter + " AND DataWystawienia >= " + dataOd;
                     tmpFilter = tmpFilter + " AND DataWystawienia <= " + dataDo;
                 }
-                else if (filtr.WyborWedlugDaty == BaseClasses.Enums.DataRejestruVAT.DatyZaksiegowania) //od daty zaksiegowania do
+                else if (filtr.WyborWedlugDaty == BaseClasses.Enums.DataRejestruVAT.DataSprzedazy) //od daty zaksiegowania do
                 {
                     // Half-open range up to midnight after DataDo, so the whole last day is
                     // included.

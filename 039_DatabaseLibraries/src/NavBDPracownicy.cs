@@ -146,7 +146,7 @@ namespace DatabaseLibraries {
             // them throws. No transaction is opened here, so if the second update fails, the first
             // stays in effect.
             try {
-                Polacz();
+                OpenConnection();
                 m_Command.Parameters.Clear();
                 m_Command.CommandText =
                         string.Format(@"UPDATE {0} SET DeleteFlag = 1 WHERE {1} = {2}", TableName, IdColumn, rowId);
@@ -157,7 +157,7 @@ namespace DatabaseLibraries {
                 m_Command.ExecuteNonQuery();
             }
             finally {
-                Rozlacz();
+                CloseConnection();
             }
         }
 

@@ -251,7 +251,7 @@ namespace DatabaseLibraries {
                 )
         {
             try {
-                Polacz();
+                OpenConnection();
                 // These defaults stay in place when no row has this id. The updates still run, and
                 // numbering is then reset for IDPodmiotu -1 and an empty Guid.
                 var numerLinii = -1;
@@ -295,7 +295,7 @@ namespace DatabaseLibraries {
                 UstawNumeracje(projektNalezyDoNumracji);
             }
             finally {
-                Rozlacz();
+                CloseConnection();
             }
         }
 
@@ -340,7 +340,7 @@ namespace DatabaseLibraries {
                 )
         {
             try {
-                Polacz();
+                OpenConnection();
                 // The Guid is written as quoted text, which SQL Server converts for the comparison
                 // with GuidLiniiNumeracji.
                 m_Command.CommandText = string.Format(
@@ -367,7 +367,7 @@ namespace DatabaseLibraries {
                 }
             }
             finally {
-                Rozlacz();
+                CloseConnection();
             }
         }
     }

@@ -26,9 +26,9 @@ namespace DatabaseLibraries
         {
             string aFilter = string.Empty;
             //ustawienie filtra
-            if (filtr.StatusDatyOdDo == Enums.Filtr.Status.Program)
+            if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
-                if (filtr.WyborWedlugDaty == Enums.DataRejestruVAT.DataSprzedazyUslugi)
+                if (filtr.WyborWedlugDaty == BaseClasses.Enums.DataRejestruVAT.DataSprzedazy)
                 {
                     aFilter += "(dDataDokumentu >= @pDataOd and dDataDokumentu < @pDataDo) ";
                     aFilter += "and KategoriaDokumentu != 4 ";  // - odrzucenie proform 
@@ -38,7 +38,7 @@ namespace DatabaseLibraries
                     // March 14:00 gives pDataDo of 1 April 00:00.
                     SetUserParameter("pDataDo", filtr.DataDo.Date.AddDays(1));
                 }
-                else if (filtr.WyborWedlugDaty == Enums.DataRejestruVAT.DataVAT)
+                else if (filtr.WyborWedlugDaty == BaseClasses.Enums.DataRejestruVAT.DataWystawienia)
                 {
                     aFilter += "(dDataPodatkuVAT >= @pDataOd and dDataPodatkuVAT < @pDataDo) ";
                     aFilter += "and KategoriaDokumentu != 4 "; // - odrzucenie proform 
@@ -46,13 +46,13 @@ namespace DatabaseLibraries
                     SetUserParameter("pDataDo", filtr.DataDo.Date.AddDays(1));
                 }
             }
-            if (filtr.StatusPodmiot == Enums.Filtr.Status.Program) { aFilter += "and IDPodmiot like " + filtr.IdPodmiotu; }
-            if (filtr.StatusKontrahent == Enums.Filtr.Status.Program) { aFilter += "and IDKontrahent like " + filtr.IdKontrahenta; }
-            if (filtr.StatusUzytkownik == Enums.Filtr.Status.Program) { aFilter += "and IDUzytkownika like " + filtr.IdUzytkownika; }
-            if (filtr.StatusBlokada == Enums.Filtr.Status.Program)
+            if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Aktywny) { aFilter += "and IDPodmiot like " + filtr.IdPodmiotu; }
+            if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Aktywny) { aFilter += "and IDKontrahent like " + filtr.IdKontrahenta; }
+            if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Aktywny) { aFilter += "and IDUzytkownika like " + filtr.IdUzytkownika; }
+            if (filtr.StatusBlokada == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
-                if (filtr.Blokada == Enums.Filtr.Blokada.Zablokowane) aFilter += "and bKsiegowany = 1"; //pobierz zablokowane
-                if (filtr.Blokada == Enums.Filtr.Blokada.Odblokowane) aFilter += "and bKsiegowany = 0"; //pobierz odblokowane                                
+                if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Zablokowane) aFilter += "and bKsiegowany = 1"; //pobierz zablokowane
+                if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Odblokowane) aFilter += "and bKsiegowany = 0"; //pobierz odblokowane                                
             }
             // The cancelled-document condition is always appended, so the filter text is never
             // empty.

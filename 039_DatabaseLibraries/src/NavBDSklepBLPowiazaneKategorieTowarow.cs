@@ -41,7 +41,7 @@ where ParentId is not null)";
         {
             // Without ids no new filter is set, so the query runs with whatever filter this object
             // already holds.
-            if (baseLinkerCategoryIds.IsLoopable())
+            if (baseLinkerCategoryIds?.Any() == true)
             {
                 // Single quotes are doubled to keep each id inside its SQL literal, e.g. ids 12
                 // and a'b become '12', 'a''b'.

@@ -23,7 +23,7 @@ namespace DatabaseLibraries
 
         public int? DajIdOstatniegoImportu(int typImportu)
         {
-            this.CheckConnection();
+            this.OpenConnection();
             // MAX returns NULL when no run of this type exists, and this becomes null below. The
             // cast expects an int column.
             m_Command.CommandText = string.Format("SELECT MAX(IdImportu) FROM BDSklepPSImporty WHERE IdTypuImportu = {0}", typImportu);

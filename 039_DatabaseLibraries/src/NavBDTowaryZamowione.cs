@@ -89,7 +89,7 @@ namespace DatabaseLibraries
           pozycja.CenaBrutto = DataGettingHelper.ToDecimal(row["Cena"]);
 
           // The net argument is 0 because this calculation starts from the gross price.
-          var cena = LicznikCen.PrzeliczCeny(SposobLiczenia.odBruttoZPromocja, 0, pozycja.CenaBrutto, pozycja.VAT, pozycja.Rabat);
+          var cena = LicznikCen.PrzeliczCeny(SposobLiczenia.PoCenachBrutto, 0, pozycja.CenaBrutto, pozycja.VAT, pozycja.Rabat);
 
           pozycja.CenaNetto = cena.NettoPoRabacie;
           pozycja.CenaBrutto = cena.BruttoPoRabacie;
@@ -99,7 +99,7 @@ namespace DatabaseLibraries
           pozycja.CenaNetto = DataGettingHelper.ToDecimal(row["Cena"]);
 
           // The gross argument is 0 because this calculation starts from the net price.
-          var cena = LicznikCen.PrzeliczCeny(SposobLiczenia.odNettoZPromocja, pozycja.CenaNetto, 0, pozycja.VAT, pozycja.Rabat);
+          var cena = LicznikCen.PrzeliczCeny(SposobLiczenia.PoCenachNetto, pozycja.CenaNetto, 0, pozycja.VAT, pozycja.Rabat);
 
           pozycja.CenaNetto = cena.NettoPoRabacie;
           pozycja.CenaBrutto = cena.BruttoPoRabacie;

@@ -55,7 +55,7 @@ namespace DatabaseLibraries
 
       // EXISTS stops at the first matching row, and the CASE turns the result into 1 or 0, which
       // is read here as true or false.
-      return this.ExecuteScalar("SELECT CASE WHEN EXISTS  (SELECT * FROM BD_PozycjeDoDokumentu WHERE KontrahentBankowyId=@KontrahentBankowyId AND  WyciagiBankoweDokumentSprzedazyId=@WyciagiBankoweDokumentSprzedazyId) THEN 1 ELSE 0 END", param).SafeToBool(false);
+      return DataGettingHelper.SafeToBool(this.ExecuteScalar("SELECT CASE WHEN EXISTS  (SELECT * FROM BD_PozycjeDoDokumentu WHERE KontrahentBankowyId=@KontrahentBankowyId AND  WyciagiBankoweDokumentSprzedazyId=@WyciagiBankoweDokumentSprzedazyId) THEN 1 ELSE 0 END", param), false);
     }
   }
 }

@@ -15,21 +15,21 @@ namespace DatabaseLibraries
             : base("vNagDokRW", "ID", String.Empty)
         {
             //zdefiniuj tablice
-            AddColumn("ID", SqlDbType.Int, ColumnsSemantics: Columns.Id);
-            AddColumn("NumerOperacji", SqlDbType.VarChar, ColumnsSemantics: Columns.Numer);
-            AddColumn("OstatniNumer", SqlDbType.BigInt, ColumnsSemantics: Columns.Undefined);
-            AddColumn("DataWystawienia", SqlDbType.DateTime, ColumnsSemantics: Columns.DataWystawienia);
-            AddColumn("IDFlagi", SqlDbType.Int, ColumnsSemantics: Columns.IdFlagi);
-            AddColumn("WartoscNetto", SqlDbType.Float, ColumnsSemantics: Columns.WaroscNetto);
-            AddColumn("WartoscBrutto", SqlDbType.Float, ColumnsSemantics: Columns.WartoscBrutto);
-            AddColumn("DMDate", SqlDbType.DateTime, ColumnsSemantics: Columns.Undefined);
-            AddColumn("Usuniety", SqlDbType.VarChar, ColumnsSemantics: Columns.Usuniety);
-            AddColumn("GUID", SqlDbType.VarChar, ColumnsSemantics: Columns.Guid);
-            AddColumn("schNagRW.Symbol", SqlDbType.VarChar, ColumnsSemantics: Columns.Undefined);
-            AddColumn("schNagRW.Numer", SqlDbType.Decimal, ColumnsSemantics: Columns.Undefined);
-            AddColumn("schNagRW", "Waluta", SqlDbType.NVarChar, ColumnsSemantics: Columns.Undefined);
-            AddColumn("schNagRW", "Schemat", SqlDbType.NVarChar, ColumnsSemantics: Columns.Undefined);
-            AddColumn("schNagRW", "IdSchematu", SqlDbType.Int, ColumnsSemantics: Columns.Undefined);
+            AddColumn("ID", SqlDbType.Int, columnEquivalent: Columns.Id);
+            AddColumn("NumerOperacji", SqlDbType.VarChar, columnEquivalent: Columns.Numer);
+            AddColumn("OstatniNumer", SqlDbType.BigInt, columnEquivalent: Columns.Undefined);
+            AddColumn("DataWystawienia", SqlDbType.DateTime, columnEquivalent: Columns.DataWystawienia);
+            AddColumn("IDFlagi", SqlDbType.Int, columnEquivalent: Columns.IdFlagi);
+            AddColumn("WartoscNetto", SqlDbType.Float, columnEquivalent: Columns.WaroscNetto);
+            AddColumn("WartoscBrutto", SqlDbType.Float, columnEquivalent: Columns.WartoscBrutto);
+            AddColumn("DMDate", SqlDbType.DateTime, columnEquivalent: Columns.Undefined);
+            AddColumn("Usuniety", SqlDbType.VarChar, columnEquivalent: Columns.Usuniety);
+            AddColumn("GUID", SqlDbType.VarChar, columnEquivalent: Columns.Guid);
+            AddColumn("schNagRW.Symbol", SqlDbType.VarChar, columnEquivalent: Columns.Undefined);
+            AddColumn("schNagRW.Numer", SqlDbType.Decimal, columnEquivalent: Columns.Undefined);
+            AddColumn("schNagRW", "Waluta", SqlDbType.NVarChar, columnEquivalent: Columns.Undefined);
+            AddColumn("schNagRW", "Schemat", SqlDbType.NVarChar, columnEquivalent: Columns.Undefined);
+            AddColumn("schNagRW", "IdSchematu", SqlDbType.Int, columnEquivalent: Columns.Undefined);
             
             AddJoinCondition("[schNagRW].[ID] = [vNagDokRW].[ID]");
         }

@@ -43,7 +43,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				UstawPolaczenieInicjuj();
+				OpenConnection();
 				// Three sources are merged: the country of the head-office address (z_siedziby =
 				// 1), the country of the shipping address (z_wysylki = 1), and the free-text
 				// kontrahent_panstwo. The address lookups run only when the id is at least 36
@@ -68,7 +68,7 @@ namespace DatabaseLibraries
 			finally
 			{
 				// Runs even when Fill throws.
-				Finish();
+				CloseConnection();
 			}
 		}
 

@@ -63,7 +63,7 @@ namespace DatabaseLibraries
                 CCommonSettings.ProdukcjaCenaWytworzenia = settingManager.Instance.GetInt("Produkcja.CenaWytworzenia", 2);
                 // The portion size is read from the machine-level registry, separate from the
                 // shared settings store, so it can differ per computer.
-                using (var portionRegistry = new VirtualRegistry(RegistryLocation.Machine))
+                using (var portionRegistry = new VirtualRegistry(RegistryLocation.LocalMachine))
                 {
                     CCommonSettings.PortionSize = portionRegistry.GetInt("DataProvider.PortionSize", 40);
                 }
@@ -75,7 +75,7 @@ namespace DatabaseLibraries
 
                 // These options come from the per-user registry, so each machine and user keeps
                 // its own values.
-                using (var virtualRegistry = new VirtualRegistry(RegistryLocation.User))
+                using (var virtualRegistry = new VirtualRegistry(RegistryLocation.LocalUser))
                 {
                     CCommonSettings.CanThisMachineSendEmails = virtualRegistry.GetBool("CanThisMachineSendEmails");
                     CCommonSettings.CanThisMachineVerifyPayments = virtualRegistry.GetBool("CanThisMachineVerifyPayments");
@@ -128,13 +128,13 @@ namespace DatabaseLibraries
             switch (resolvable.Instance.GetInt("Dalbeno.Poczta.OdbiorcaWyslanej", 0))
             {
                 case 0:
-                    CCommonSettings.SposobWysylkiMaila = OdbiorcaWysylkiMaila.AutorTransakcji;
+                    CCommonSettings.SposobWysylkiMaila = OdbiorcaWysylkiMaila.TylkoNabywca;
                     break;
                 case 1:
-                    CCommonSettings.SposobWysylkiMaila = OdbiorcaWysylkiMaila.DanePodmiotu;
+                    CCommonSettings.SposobWysylkiMaila = OdbiorcaWysylkiMaila.TylkoOdbiorca;
                     break;
                 default:
-                    CCommonSettings.SposobWysylkiMaila = OdbiorcaWysylkiMaila.DrugaWoblaczka;
+                    CCommonSettings.SposobWysylkiMaila = OdbiorcaWysylkiMaila.NabywcaIOdbiorca;
                     break;
             }
             // Sending all day is enabled only by the exact value 1, which is also the default when

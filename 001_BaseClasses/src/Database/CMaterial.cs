@@ -1,4 +1,6 @@
+using System.Data;
 using BaseClasses.Enums;
+using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 
 namespace BaseClasses.Database
@@ -29,6 +31,22 @@ namespace BaseClasses.Database
         {
             get => System.Guid.TryParse(Guid, out var guid) ? guid : System.Guid.Empty;
             set => Guid = value.ToString();
+        }
+
+        /// <summary>
+        /// Builds the item from a row of the products table (Materialy) or of its stock view, which
+        /// carries no purchase prices.
+        /// </summary>
+        public static CMaterial UtworzDokument(DataRow row)
+        {
+            return new CMaterial
+            {
+                Id = row["IdTowaru"].ToInt(),
+                Guid = DataGettingHelper.ToString(row["Guid"]),
+                Nazwa = DataGettingHelper.ToString(row["Nazwa"]),
+                CenaZakupuNetto = row.Table.Columns.Contains("CenaZakupu") ? row["CenaZakupu"].ToDecimal(decimal.Zero) : decimal.Zero,
+                CenaZakupuBrutto = row.Table.Columns.Contains("CenaBrutto") ? row["CenaBrutto"].ToDecimal(decimal.Zero) : decimal.Zero
+            };
         }
     }
 }
