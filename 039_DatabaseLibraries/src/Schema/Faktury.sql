@@ -1244,7 +1244,9 @@ CREATE TABLE [Kupiec].[vFaktureSprzedazy] (
   [LosoweUnikalneId] nvarchar(max) NULL,
   [ZablokowanaproceduraOSS] bit NULL DEFAULT 0,
   [IsDeleted] bit NULL DEFAULT 0,
-  [DELETED] bit NULL DEFAULT 0
+  [DELETED] bit NULL DEFAULT 0,
+  [FakturaId] int NULL,
+  [GId] uniqueidentifier NULL
 );
 CREATE TABLE [Kupiec].[vFakturySprzedazyDodatkowe] (
   [Dostepne] float NULL,
@@ -2542,7 +2544,8 @@ CREATE TABLE [Kupiec].[vKorektySprzedazy] (
   [IdentyfikatorKrajowy] nvarchar(max) NULL,
   [JednostkaId] int NULL,
   [IsDeleted] bit NULL DEFAULT 0,
-  [DELETED] bit NULL DEFAULT 0
+  [DELETED] bit NULL DEFAULT 0,
+  [FakturaId] int NULL
 );
 CREATE TABLE [Kupiec].[vKorektySprzedazyDodatkowe] (
   [Dostepne] float NULL,
@@ -5800,7 +5803,9 @@ CREATE TABLE [NumeracjeFaktur] (
   [Flaga] nvarchar(max) NULL
 );
 CREATE TABLE [WartosciWPolach] (
-  [AktualnyUzytkownikBlokadyDokumentu] nvarchar(max) NULL
+  [AktualnyUzytkownikBlokadyDokumentu] nvarchar(max) NULL,
+  [IDDokumentu] int NULL,
+  [NazwaPola] nvarchar(max) NULL
 );
 CREATE TABLE [BDInwentaryzacja] (
   [BDIN_ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -8094,10 +8099,22 @@ CREATE TABLE [BDSklepPSImporty] (
   [IdTypuImportu] int NULL
 );
 CREATE TABLE [NavBDZalaczniki] (
-  [IdZalacznika] int NULL
+  [IdZalacznika] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [GuidDokumentu] uniqueidentifier NULL,
+  [Guid] uniqueidentifier NULL,
+  [Kolejnosc] int NULL,
+  [DataDodania] datetime NULL,
+  [Nazwa] nvarchar(max) NULL,
+  [Identyfikator] nvarchar(max) NULL,
+  [NazwiskoPracownika] nvarchar(max) NULL,
+  [ImiePracownika] nvarchar(max) NULL,
+  [Typ] nvarchar(max) NULL
 );
 CREATE TABLE [NavBDZalaczniki_DodatkowyOpis] (
-  [IdZalacznika] int NULL
+  [IdZalacznika] int NULL,
+  [NazwaPola] nvarchar(max) NULL,
+  [Wartosc] nvarchar(max) NULL,
+  [TypPola] int NULL
 );
 CREATE TABLE [DodatkowyOpis] (
   [NazwaPola] nvarchar(max) NULL
@@ -9578,6 +9595,13 @@ CREATE TABLE [Admin_Uprawnienia] (
   [adpPoziom] int NULL,
   [prgNazwaProgramu] nvarchar(max) NULL,
   [prgKlucz] nvarchar(max) NULL
+);
+CREATE TABLE [OdbiorcyDanych] (
+  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [IDKontrahenta] int NULL,
+  [DataUdostepnienia] datetime NULL,
+  [Odbiorca] nvarchar(max) NULL,
+  [Email] nvarchar(max) NULL
 );
 GO
 -- The database version BDWersja reads (the version FLogging accepts).
