@@ -123,7 +123,7 @@ namespace DatabaseLibraries
 
             DateTime dataOd, dataDo;
 
-            if (filtr.StatusDatyOdDo == Filtr.Status.Ok)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 dataOd = filtr.DataOd.Date;
                 // The upper bound is the day after DataDo, used with "<", so the whole last day is
@@ -143,12 +143,12 @@ namespace DatabaseLibraries
 
             // IdKontrahenta is an int, so putting it straight into the SQL text cannot change the
             // statement's shape.
-            if (filtr.StatusKontrahent == Filtr.Status.Ok)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 where += "AND (" + TableName + ".IdKontrahenta = " + filtr.IdKontrahenta + ")";
             }
 
-            where += "AND (" + TableName + ".IdKategoriiDok = " + (int)CKategoriaDokumentu.NotaKsiegowa + ")";
+            where += "AND (" + TableName + ".IdKategoriiDok = " + (int)RodzajDokumentu.NotaKsiegowa + ")";
 
             where = where.Trim().Replace("AND", "WHERE");
 

@@ -130,7 +130,7 @@ namespace DatabaseLibraries
 
             DateTime dataOd, dataDo;
 
-            if (filtr.StatusDatyOdDo == Filtr.Status.Ok)
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 dataOd = filtr.DataOd.Date;
                 // The exclusive upper bound is the next midnight. For example, DataDo 2024-05-31
@@ -146,7 +146,7 @@ namespace DatabaseLibraries
                 SetUserParameter("DataDoUserParameter", dataDo);
             }
 
-            if (filtr.StatusKontrahent == Filtr.Status.Ok)
+            if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
                 where += "AND (NotyOdsetkowe.IdKontrahenta = " + filtr.IdKontrahenta + ")";
             }

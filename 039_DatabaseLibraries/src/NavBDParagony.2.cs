@@ -144,7 +144,7 @@ namespace DatabaseLibraries
 		public decimal IleZaplacono(int idParagonu)
 		{
 			// SUM over no payment rows gives NULL, which the decimal.Zero default turns into 0.
-			return this.ExecuteScalar($"SELECT SUM(nKwota) FROM TabelaPlatnosci WHERE nTZ_IDParagonu = {idParagonu}").ToDecimalRounded(decimal.Zero);
+			return this.ExecuteScalar($"SELECT SUM(nKwota) FROM TabelaPlatnosci WHERE nTZ_IDParagonu = {idParagonu}").ToDecimalRounded(decimal.Zero, 2);
 		}
 
 		/// <summary>
@@ -174,11 +174,11 @@ namespace DatabaseLibraries
 			}
 			if (filtr.StatusBlokada == Status.Aktywny)
 			{
-				if (filtr.Blokada == Blokada.NIE)
+				if (filtr.Blokada == Blokada.Odblokowane)
 				{
 					whereClause += " AND Paragony.bZablokowany = 0";
 				}
-				if (filtr.Blokada == Blokada.TAK)
+				if (filtr.Blokada == Blokada.Zablokowane)
 				{
 					whereClause += " AND Paragony.bZablokowany = 1";
 				}
@@ -210,7 +210,7 @@ namespace DatabaseLibraries
 			// it must run after any change to the payments.
 			try
 			{
-				this.BeginConnectionWithCreateCommand();
+				this.OpenConnection();
 				// Both reads and the update run in one transaction so that the due amount and
 				// status come from a single snapshot.
 				using (SqlTransaction transaction = this.m_Connection.BeginTransaction("Ustaw do zapłaty"))
@@ -219,13 +219,13 @@ namespace DatabaseLibraries
 					this.m_Command.Parameters.Clear();
 					this.m_Command.Parameters.AddWithValue("@paramIdParagonu", idParagonu);
 					m_Command.CommandText = "SELECT SUM(nKwota) FROM TabelaPlatnosci WHERE nTZ_IDParagonu = @paramIdParagonu";
-					decimal kwotaLacznieZaplacona = m_Command.ExecuteScalar().ToDecimalRounded();
+					decimal kwotaLacznieZaplacona = m_Command.ExecuteScalar().ToDecimalRounded(2);
 					m_Command.Parameters.Clear();
 					this.m_Command.Parameters.AddWithValue("@paramIdParagonu", idParagonu);
 					// The total due is the summed gross value plus the summed VAT from the VAT
 					// lines of this receipt.
 					m_Command.CommandText = "SELECT SUM(nWartoscBrutto) + SUM(nKwotaVAT) FROM TabelaPolRVAT WHERE nIDRejestru = @paramIdParagonu";
-					decimal wartoscDlaTabeliPolRVAT = m_Command.ExecuteScalar().ToDecimalRounded();
+					decimal wartoscDlaTabeliPolRVAT = m_Command.ExecuteScalar().ToDecimalRounded(2);
 					// Example: lines total 123.00 and payments 100.00 give roznica 23.00; payments
 					// of 130.00 give -7.00.
 					decimal roznica = LordaRel.DecimalRound(wartoscDlaTabeliPolRVAT - kwotaLacznieZaplacona, 2);
@@ -305,7 +305,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				this.BeginConnectionWithCreateCommand();
+				this.OpenConnection();
 				// If the receipt is not found, -1 and Guid.Empty are passed on to the counter
 				// reset.
 				int idPodmiotu = -1;
@@ -385,7 +385,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				this.BeginConnectionWithCreateCommand();
+				this.OpenConnection();
 				m_Command.CommandText = $"SELECT MAX(nNumerGMR) FROM {this.TableName} WHERE nIDPodmiotu = {kluczNumeracji.IDPodmiotu} AND uGuidLiniiNumeracji = '{kluczNumeracji.GuidLiniiNumeracji}'";
 				object scalar = this.m_Command.ExecuteScalar();
 				// MAX over no matching rows gives DBNull, so the counter is reset to 0.

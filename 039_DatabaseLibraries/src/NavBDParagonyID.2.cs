@@ -38,7 +38,7 @@ namespace DatabaseLibraries
 			// removed further down.
 			if (filtr.StatusDatyOdDo == Status.Aktywny)
 			{
-				if (filtr.WyborWedlugDaty == DataRejestruVAT.WYSTAWIENIA)
+				if (filtr.WyborWedlugDaty == DataRejestruVAT.DataWystawienia)
 				{
 					whereClause += " Paragony.dDataWystawienia >= @parDateFrom";
 					whereClause += " AND Paragony.dDataWystawienia < @parDateTo";
@@ -47,7 +47,7 @@ namespace DatabaseLibraries
 					// the 5th gives the bound "< 6th 00:00".
 					SetUserParameter(FiltrPodstawowy.PARAM_DATADO, filtr.DataDo.Date.AddDays(1.0));
 				}
-				else if (filtr.WyborWedlugDaty == DataRejestruVAT.SPRZEDAZY)
+				else if (filtr.WyborWedlugDaty == DataRejestruVAT.DataSprzedazy)
 				{
 					whereClause += " Paragony.dDataSprzedazy >= @parDateFrom";
 					whereClause += " AND Paragony.dDataSprzedazy < @parDateTo";
@@ -65,11 +65,11 @@ namespace DatabaseLibraries
 			}
 			if (filtr.StatusBlokada == Status.Aktywny)
 			{
-				if (filtr.Blokada == Blokada.NIE)
+				if (filtr.Blokada == Blokada.Odblokowane)
 				{
 					whereClause += " AND Paragony.bZablokowany = 0";
 				}
-				if (filtr.Blokada == Blokada.TAK)
+				if (filtr.Blokada == Blokada.Zablokowane)
 				{
 					whereClause += " AND Paragony.bZablokowany = 1";
 				}

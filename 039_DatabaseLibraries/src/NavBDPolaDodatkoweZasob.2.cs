@@ -1,6 +1,5 @@
 using BaseClasses.Enums;
 using BaseClasses.Helpers;
-using DatabaseLibraries.DatabaseConnection;
 using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
 using System.Collections.Generic;
 using System.Data;

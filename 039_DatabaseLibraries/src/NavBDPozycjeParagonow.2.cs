@@ -1,5 +1,4 @@
 using BaseClasses.Enums;
-using DatabaseLibraries.DatabaseConnection;
 using System;
 using System.Data;
 

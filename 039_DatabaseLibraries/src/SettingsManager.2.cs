@@ -77,10 +77,10 @@ namespace DatabaseLibraries
                 // its own values.
                 using (var virtualRegistry = new VirtualRegistry(RegistryLocation.LocalUser))
                 {
-                    CCommonSettings.CanThisMachineSendEmails = virtualRegistry.GetBool("CanThisMachineSendEmails");
-                    CCommonSettings.CanThisMachineVerifyPayments = virtualRegistry.GetBool("CanThisMachineVerifyPayments");
-                    CCommonSettings.CanThisMachineCreateCyclicDocuments = virtualRegistry.GetBool("CanThisMachineCreateCyclicDocuments");
-                    CCommonSettings.CanThisMachineProcessDocumentsFromExternalSources = virtualRegistry.GetBool("CanThisMachineProcessDocumentsFromExternalSources");
+                    CCommonSettings.CanThisMachineSendEmails = virtualRegistry.GetBool("CanThisMachineSendEmails", false);
+                    CCommonSettings.CanThisMachineVerifyPayments = virtualRegistry.GetBool("CanThisMachineVerifyPayments", false);
+                    CCommonSettings.CanThisMachineCreateCyclicDocuments = virtualRegistry.GetBool("CanThisMachineCreateCyclicDocuments", false);
+                    CCommonSettings.CanThisMachineProcessDocumentsFromExternalSources = virtualRegistry.GetBool("CanThisMachineProcessDocumentsFromExternalSources", false);
                     var strFontName = virtualRegistry.GetString("DomyslnaCzcionkaNazwa", string.Empty);
                     // A blank or whitespace-only font name is stored as null rather than an empty
                     // string.

@@ -2268,7 +2268,7 @@ CREATE TABLE [Paragony] (
   [DoZaplaty] float NULL,
   [Flaga] int NULL,
   [nFlagi] nvarchar(max) NULL,
-  [nIDParagonu] int NULL,
+  [nIDParagonu] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [cNumerParagonu] nvarchar(max) NULL,
   [nKwotadoZaplaty] decimal(19,4) NULL,
   [nStatus] nvarchar(max) NULL,
@@ -2276,7 +2276,55 @@ CREATE TABLE [Paragony] (
   [nIDPKP] nvarchar(max) NULL,
   [nIDPodmiotu] nvarchar(max) NULL,
   [IsDeleted] bit NULL DEFAULT 0,
-  [DELETED] bit NULL DEFAULT 0
+  [DELETED] bit NULL DEFAULT 0,
+  [nIDUzytkownika] int NULL,
+  [nIDMagazynu] int NULL,
+  [nOperacjaMagazynowa] int NULL,
+  [nIDOperatora] int NULL,
+  [uGuidParagonu] uniqueidentifier NULL,
+  [nNumeracjaGMR] bigint NULL,
+  [nNumerGMR] int NULL,
+  [dDataWystawienia] datetime NULL,
+  [dDataSprzedazy] datetime NULL,
+  [cNumerRachunkuLicznika] nvarchar(max) NULL,
+  [cSymbolFiskalny] nvarchar(max) NULL,
+  [cPunkty] nvarchar(max) NULL,
+  [nWartoscBrutto] float NULL,
+  [nWartoscNetto] float NULL,
+  [nKwotaVAT] float NULL,
+  [nKurs] float NULL,
+  [nIDRodzajuPlatnosci] int NULL,
+  [cPlatnosc] nvarchar(max) NULL,
+  [cNrRejestracyjny] nvarchar(max) NULL,
+  [nRabatProcent] decimal(19,4) NULL,
+  [nIDTNS] int NULL,
+  [bZablokowany] bit NULL DEFAULT 0,
+  [bDodatkowe] bit NULL DEFAULT 0,
+  [cAdres] nvarchar(max) NULL,
+  [cOpis] nvarchar(max) NULL,
+  [cKluczRezerwacjiMagazynu] nvarchar(max) NULL,
+  [cLoginUzytkownika] nvarchar(max) NULL,
+  [cFlagiV1] nvarchar(max) NULL,
+  [cStawkiVAT] nvarchar(max) NULL,
+  [cLoginUzytkownikaAnulujacego] nvarchar(max) NULL,
+  [cIDWalDostawy] nvarchar(max) NULL,
+  [cIDWalStorna] nvarchar(max) NULL,
+  [nRodzajParagonu] int NULL,
+  [nIDPracownikaSprzedajacego] int NULL,
+  [cOpisAplikacyjny] nvarchar(max) NULL,
+  [dDataOstatniegoPobraniaParagonu] datetime NULL,
+  [nWartoscKredytu] int NULL,
+  [cLoginUzytkownikaModyfikujacego] nvarchar(max) NULL,
+  [dDataOstatniejModyfikacji] datetime NULL,
+  [bFlagaEksportuMaksymator] bit NULL DEFAULT 0,
+  [bFlagaEksportuEnemar] bit NULL DEFAULT 0,
+  [bFlagaPrzetworzonyPobranieDokumentuKsiegowego] bit NULL DEFAULT 0,
+  [nIDTransakcji] int NULL,
+  [nIDRaportuDobowego] int NULL,
+  [cFlagiPobraniaDokumentuKsiegowego] nvarchar(max) NULL,
+  [cStatusZatwierdzeniaDokumentuKsiegowego] nvarchar(max) NULL,
+  [cStatusPobraniaDokumentuKsiegowego] nvarchar(max) NULL,
+  [nFlagi_3] int NULL
 );
 CREATE TABLE [Transakcje] (
   [VerifyNumber1DependingOnTransaction] bit NULL DEFAULT 0
@@ -7228,7 +7276,8 @@ CREATE TABLE [Faktury] (
   [Flaga] int NULL,
   [IdFaktury] int NULL,
   [IsDeleted] bit NULL DEFAULT 0,
-  [DELETED] bit NULL DEFAULT 0
+  [DELETED] bit NULL DEFAULT 0,
+  [cNumerPelny] nvarchar(max) NULL
 );
 CREATE TABLE [Podmiot].[IDPH] (
   [RodzajAdresuEmail] nvarchar(max) NULL,
@@ -9192,7 +9241,8 @@ CREATE TABLE [BD].[UprawnieniaPracownikow] (
   [IDPracownika] int NULL
 );
 CREATE TABLE [TabelaKategoriiPodmiotow] (
-  [nID] int NULL
+  [nID] int NULL,
+  [cNazwa] nvarchar(max) NULL
 );
 CREATE TABLE [TabelaPolRVAT] (
   [nWartoscBrutto] decimal(19,4) NULL,
