@@ -91,8 +91,8 @@ namespace DatabaseLibraries
 			this.AddColumn(TabelaKategoriiPodmiotu.NAZWA, "LEFT JOIN Kontrahenci ON Paragony.nIDPodmiotu = Kontrahenci.nIDKontrahenta", SqlDbType.Int, false, null, null, false);
 			// Only the joins to Faktury and the category table are registered as separate join
 			// conditions.
-			this.AddJoinCondition("LEFT JOIN Faktury ON Paragony.nIDFaktury = Faktury.nIDFaktury", isJoinRequired: false);
-			this.AddJoinCondition("LEFT JOIN TabelaKategoriiPodmiotow ON Podmioty.nKategoria = TabelaKategoriiPodmiotow.nID", isJoinRequired: false);
+			this.AddJoinCondition("LEFT JOIN Faktury ON Paragony.nIDFaktury = Faktury.nIDFaktury", false);
+			this.AddJoinCondition("LEFT JOIN TabelaKategoriiPodmiotow ON Podmioty.nKategoria = TabelaKategoriiPodmiotow.nID", false);
 		}
 
 		#region Public Methods

@@ -49,7 +49,7 @@ namespace DatabaseLibraries
 
             if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
-                if (filtr.WyborWedlugDaty == DataRejestruVAT.DatyDokumentu) //od daty wystawienia do
+                if (filtr.WyborWedlugDaty == DataRejestruVAT.DataWystawienia) //od daty wystawienia do
                 {
                     // Both date modes use a half-open range: from midnight on DataOd up to, but
                     // not including, midnight after DataDo.
@@ -58,7 +58,7 @@ namespace DatabaseLibraries
                     SetUserParameter("DataOdWystawienia", filtr.DataOd.Date);
                     SetUserParameter("DataDoWystawienia", filtr.DataDo.Date.AddDays(1));
                 }
-                else if (filtr.WyborWedlugDaty == DataRejestruVAT.DatyZaksiegowania) //od daty zaksiegowania do
+                else if (filtr.WyborWedlugDaty == DataRejestruVAT.DataSprzedazy) //od daty zaksiegowania do
                 {
                     tmpFilter = tmpFilter + " AND DataSprzedazy < :DataDoSprzedazy";
                     tmpFilter = tmpFilter + " AND DataSprzedazy >= :DataOdSprzedazy";

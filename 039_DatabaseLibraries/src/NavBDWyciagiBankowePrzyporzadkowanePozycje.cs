@@ -4,12 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using BaseClasses;
-using BaseClasses.Wydruki;
 using DatabaseLibraries;
-using Dalbeno.CommonClasses.WydrukiDanych;
-using Dalbeno.CommonClasses.WydrukiDanych.Headers;
-using Dalbeno.CommonClasses.WydrukiDanych.Types;
-using Dalbeno.CommonClasses.WydrukiDanych.Types.Data;
 
 namespace DatabaseLibraries
 {

@@ -51,7 +51,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				openConnection();
+				OpenConnection();
 				if (fileData == null || fileData.Length == 0)
 				{
 					// The shared Command keeps its parameters between calls, so they are cleared
@@ -74,7 +74,7 @@ namespace DatabaseLibraries
 			{
 				// The connection is closed in finally so that a failed statement does not leave it
 				// open.
-				closeConnection();
+				CloseConnection();
 			}
 		}
 
@@ -82,7 +82,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				openConnection();
+				OpenConnection();
 				this.Command.Parameters.Clear();
 				this.Command.Parameters.Add(GlobalLanguageDatabase.Param_Guid, SqlDbType.UniqueIdentifier).Value = guid;
 				// Deletes by guid from this class's own table; this is separate from the
@@ -92,7 +92,7 @@ namespace DatabaseLibraries
 			}
 			finally
 			{
-				closeConnection();
+				CloseConnection();
 			}
 		}
 

@@ -1,8 +1,4 @@
 using BaseClasses;
-using Dalbeno.CommonClasses.WydrukiDanych;
-using Dalbeno.CommonClasses.WydrukiDanych.Headers;
-using Dalbeno.CommonClasses.WydrukiDanych.Types;
-using Dalbeno.CommonClasses.WydrukiDanych.Types.Data;
 using System.Data;
 using System.Data.SqlClient;
 

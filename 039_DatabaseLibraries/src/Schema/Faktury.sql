@@ -699,7 +699,8 @@ CREATE TABLE [Kontrahenci] (
   [ID_Skojarzenia] int NULL,
   [IdGrupa] int NULL,
   [IsDeleted] bit NULL DEFAULT 0,
-  [DELETED] bit NULL DEFAULT 0
+  [DELETED] bit NULL DEFAULT 0,
+  [NazwaDowolna] nvarchar(max) NULL
 );
 CREATE TABLE [KsiegaRaportKw] (
   [KontrahentNazwa] nvarchar(max) NULL,
@@ -2832,7 +2833,53 @@ CREATE TABLE [Zamowienia] (
   [Wydrukowane] bit NULL DEFAULT 0,
   [Wyslane] bit NULL DEFAULT 0,
   [Zamkniete] bit NULL DEFAULT 0,
-  [StanRealizacji] int NULL
+  [StanRealizacji] int NULL,
+  [DataDodania] datetime NULL,
+  [DataModyfikacji] datetime NULL,
+  [Flag1] bit NULL DEFAULT 0,
+  [Flag2] bit NULL DEFAULT 0,
+  [Flag3] bit NULL DEFAULT 0,
+  [Flag4] bit NULL DEFAULT 0,
+  [Flaga] nvarchar(max) NULL,
+  [Guid] uniqueidentifier NULL,
+  [GuidNumerator] uniqueidentifier NULL,
+  [GuidZrodlaDokumentu] nvarchar(max) NULL,
+  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [IdBlokadaDokumentu] int NULL,
+  [IdDzialu] int NULL,
+  [IdJednostki] int NULL,
+  [IdKontrahenta] int NULL,
+  [IdKontrahentaRegionu] int NULL,
+  [IdLiczbyRobocza] int NULL,
+  [IdMagazynu] int NULL,
+  [IdPlatnika] int NULL,
+  [IdSerii] int NULL,
+  [IdSposobuPlatnosci] int NULL,
+  [IdUzytkownika] int NULL,
+  [IdZrodlaDokumentu] bigint NULL,
+  [KodZrodlaDokumentu] nvarchar(max) NULL,
+  [Kurs] decimal(19,4) NULL,
+  [Opiekun] nvarchar(max) NULL,
+  [Opis] nvarchar(max) NULL,
+  [Rzutuj] nvarchar(max) NULL,
+  [Status] int NULL,
+  [StatusK10] nvarchar(max) NULL,
+  [StatusK11] nvarchar(max) NULL,
+  [StatusOpakowanie] nvarchar(max) NULL,
+  [StatusPrzyjmij] nvarchar(max) NULL,
+  [StatusRozlicz] nvarchar(max) NULL,
+  [StatusRzutuj] nvarchar(max) NULL,
+  [StatusWlasny] nvarchar(max) NULL,
+  [StatusWydaj] nvarchar(max) NULL,
+  [StatusZakup] nvarchar(max) NULL,
+  [TerminWykonaniaDatowo] datetime NULL,
+  [UwagiNaSekcjiPZ] nvarchar(max) NULL,
+  [UwagiZamowienia] nvarchar(max) NULL,
+  [Waluta] nvarchar(max) NULL,
+  [WartoscBrutto] money NULL,
+  [WartoscNetto] money NULL,
+  [IdFakturyZakupu] int NULL,
+  [IdFakturySprzedazy] int NULL
 );
 CREATE TABLE [Magazyn].[DokumentyUszczegolowienie] (
   [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -3360,7 +3407,14 @@ CREATE TABLE [schNagPZ] (
   [IdSchematu] int NULL
 );
 CREATE TABLE [PolaDodatkowe] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [DokumentNaglowekGuid] uniqueidentifier NULL,
+  [RodzajPolaGuid] uniqueidentifier NULL,
+  [Nazwa] nvarchar(max) NULL,
+  [TypPolaDokumentu] nvarchar(max) NULL,
+  [OkresMm] int NULL,
+  [OkresRrrr] nvarchar(max) NULL,
+  [Wartosc] nvarchar(max) NULL
 );
 CREATE TABLE [Maile] (
   [IdMaila] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -4272,7 +4326,10 @@ CREATE TABLE [Uzytkownicy] (
   [iaktywacjarokcbu] nvarchar(max) NULL,
   [Skrot] nvarchar(max) NULL,
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
-  [uidrejestru] nvarchar(max) NULL
+  [uidrejestru] nvarchar(max) NULL,
+  [IdUzytkownicy] int NULL,
+  [Imie] nvarchar(max) NULL,
+  [Nazwisko] nvarchar(max) NULL
 );
 CREATE TABLE [MaileZalaczniki] (
   [IdZalacznika] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -8010,7 +8067,17 @@ CREATE TABLE [Platnosci] (
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [FRozliczonoDnia] nvarchar(max) NULL,
   [WartoscPodana] decimal(19,4) NULL,
-  [Zaplacono] decimal(19,4) NULL
+  [Zaplacono] decimal(19,4) NULL,
+  [Guid] nvarchar(max) NULL,
+  [IdDokumentu] int NULL,
+  [IdDokumentuSubStr4] datetime NULL,
+  [IdKontrahenta] int NULL,
+  [IdSposobuPlatnosci] int NULL,
+  [Kwota] decimal(19,4) NULL,
+  [Oznaczenie] int NULL,
+  [Waluta] nvarchar(max) NULL,
+  [WartoscNaPodanyDzien] datetime NULL,
+  [WartoscOryginalna] decimal(19,4) NULL
 );
 CREATE TABLE [Platnoscis] (
   [Rozliczono] nvarchar(max) NULL,
@@ -9652,6 +9719,27 @@ CREATE TABLE [OdbiorcyDanych] (
   [DataUdostepnienia] datetime NULL,
   [Odbiorca] nvarchar(max) NULL,
   [Email] nvarchar(max) NULL
+);
+CREATE TABLE [ZalacznikiPliki] (
+  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [Guid] uniqueidentifier NULL,
+  [Plik] varbinary(max) NULL
+);
+CREATE TABLE [WyciagiBankowePrzyporzadkowanePozycje] (
+  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [DataKsiegowania] datetime NULL,
+  [DataOperacji] datetime NULL,
+  [GuidNastepnegoWyciaguBankowego] uniqueidentifier NULL,
+  [GuidPoprzedniegoWyciaguBankowego] uniqueidentifier NULL,
+  [GuidWyciaguBankowego] uniqueidentifier NULL,
+  [Kwota] decimal(19,4) NULL,
+  [KwotaPrzyporzadkowana] decimal(19,4) NULL,
+  [PCR] nvarchar(max) NULL,
+  [PozycjaId] nvarchar(max) NULL,
+  [PrzyczynaOperacji] nvarchar(max) NULL,
+  [RachunekKontrahenta] nvarchar(max) NULL,
+  [TytulPatny] nvarchar(max) NULL,
+  [Waluta] nvarchar(max) NULL
 );
 GO
 -- The database version BDWersja reads (the version FLogging accepts).
