@@ -33,6 +33,7 @@ namespace DatabaseLibraries
 		public const string KColTcpTimeout = "TcpTimeout";
 		public const string KColTcpProtokol = "TcpProtokol";
 		public const string KColTcpKodowanie = "TcpKodowanie";
+		public const string KColUsunety = "IsDeleted";
 
 		public NavBDDrukarkiFiskalne() : base("Prd.DrukarkaFiskalna", "ID", "")
 		{
@@ -73,6 +74,7 @@ namespace DatabaseLibraries
 			base.AddColumn(KColTcpTimeout, System.Data.SqlDbType.Int, false, null, null);
 			base.AddColumn(KColTcpProtokol, System.Data.SqlDbType.NVarChar, false, null, null);
 			base.AddColumn(KColTcpKodowanie, System.Data.SqlDbType.NVarChar, false, null, null);
+			base.AddColumn(KColUsunety, System.Data.SqlDbType.Bit, false, null, null);
 		}
 
 		/// <summary>

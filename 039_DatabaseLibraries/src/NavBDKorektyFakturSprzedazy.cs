@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using static BaseClasses.Enums.Filtr;
+using static BaseClasses.PriceComputator.LordaRel;
 using BaseClasses.Enums;
 using static DatabaseLibraries.KorektyFakturSprzedazyDB;
 using static BaseClasses.PriceComputator.LordaRel;

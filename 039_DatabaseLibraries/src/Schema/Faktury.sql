@@ -712,7 +712,8 @@ CREATE TABLE [Kontrahenci] (
   [DELETED] bit NULL DEFAULT 0,
   [Rejestracja] int NULL,
   [ID_SKAZNIKA] int NULL,
-  [PROCEDURA_OSS] bit NULL DEFAULT 0
+  [PROCEDURA_OSS] bit NULL DEFAULT 0,
+  [NazwaDowolna] nvarchar(max) NULL
 );
 CREATE TABLE [KsiegaRaportKw] (
   [KontrahentNazwa] nvarchar(max) NULL,
@@ -1257,7 +1258,9 @@ CREATE TABLE [Kupiec].[vFaktureSprzedazy] (
   [LosoweUnikalneId] nvarchar(max) NULL,
   [ZablokowanaproceduraOSS] bit NULL DEFAULT 0,
   [IsDeleted] bit NULL DEFAULT 0,
-  [DELETED] bit NULL DEFAULT 0
+  [DELETED] bit NULL DEFAULT 0,
+  [FakturaId] int NULL,
+  [GId] uniqueidentifier NULL
 );
 CREATE TABLE [Kupiec].[vFakturySprzedazyDodatkowe] (
   [Dostepne] float NULL,
@@ -2301,7 +2304,7 @@ CREATE TABLE [Paragony] (
   [DoZaplaty] float NULL,
   [Flaga] int NULL,
   [nFlagi] nvarchar(max) NULL,
-  [nIDParagonu] int NULL,
+  [nIDParagonu] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [cNumerParagonu] nvarchar(max) NULL,
   [nKwotadoZaplaty] decimal(19,4) NULL,
   [nStatus] nvarchar(max) NULL,
@@ -2310,7 +2313,55 @@ CREATE TABLE [Paragony] (
   [nIDPodmiotu] nvarchar(max) NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0,
-  [ID_KOREKTY] int NULL
+  [ID_KOREKTY] int NULL,
+  [nIDUzytkownika] int NULL,
+  [nIDMagazynu] int NULL,
+  [nOperacjaMagazynowa] int NULL,
+  [nIDOperatora] int NULL,
+  [uGuidParagonu] uniqueidentifier NULL,
+  [nNumeracjaGMR] bigint NULL,
+  [nNumerGMR] int NULL,
+  [dDataWystawienia] datetime NULL,
+  [dDataSprzedazy] datetime NULL,
+  [cNumerRachunkuLicznika] nvarchar(max) NULL,
+  [cSymbolFiskalny] nvarchar(max) NULL,
+  [cPunkty] nvarchar(max) NULL,
+  [nWartoscBrutto] float NULL,
+  [nWartoscNetto] float NULL,
+  [nKwotaVAT] float NULL,
+  [nKurs] float NULL,
+  [nIDRodzajuPlatnosci] int NULL,
+  [cPlatnosc] nvarchar(max) NULL,
+  [cNrRejestracyjny] nvarchar(max) NULL,
+  [nRabatProcent] decimal(19,4) NULL,
+  [nIDTNS] int NULL,
+  [bZablokowany] bit NULL DEFAULT 0,
+  [bDodatkowe] bit NULL DEFAULT 0,
+  [cAdres] nvarchar(max) NULL,
+  [cOpis] nvarchar(max) NULL,
+  [cKluczRezerwacjiMagazynu] nvarchar(max) NULL,
+  [cLoginUzytkownika] nvarchar(max) NULL,
+  [cFlagiV1] nvarchar(max) NULL,
+  [cStawkiVAT] nvarchar(max) NULL,
+  [cLoginUzytkownikaAnulujacego] nvarchar(max) NULL,
+  [cIDWalDostawy] nvarchar(max) NULL,
+  [cIDWalStorna] nvarchar(max) NULL,
+  [nRodzajParagonu] int NULL,
+  [nIDPracownikaSprzedajacego] int NULL,
+  [cOpisAplikacyjny] nvarchar(max) NULL,
+  [dDataOstatniegoPobraniaParagonu] datetime NULL,
+  [nWartoscKredytu] int NULL,
+  [cLoginUzytkownikaModyfikujacego] nvarchar(max) NULL,
+  [dDataOstatniejModyfikacji] datetime NULL,
+  [bFlagaEksportuMaksymator] bit NULL DEFAULT 0,
+  [bFlagaEksportuEnemar] bit NULL DEFAULT 0,
+  [bFlagaPrzetworzonyPobranieDokumentuKsiegowego] bit NULL DEFAULT 0,
+  [nIDTransakcji] int NULL,
+  [nIDRaportuDobowego] int NULL,
+  [cFlagiPobraniaDokumentuKsiegowego] nvarchar(max) NULL,
+  [cStatusZatwierdzeniaDokumentuKsiegowego] nvarchar(max) NULL,
+  [cStatusPobraniaDokumentuKsiegowego] nvarchar(max) NULL,
+  [nFlagi_3] int NULL
 );
 CREATE TABLE [Transakcje] (
   [VerifyNumber1DependingOnTransaction] bit NULL DEFAULT 0
@@ -2578,7 +2629,8 @@ CREATE TABLE [Kupiec].[vKorektySprzedazy] (
   [IdentyfikatorKrajowy] nvarchar(max) NULL,
   [JednostkaId] int NULL,
   [IsDeleted] bit NULL DEFAULT 0,
-  [DELETED] bit NULL DEFAULT 0
+  [DELETED] bit NULL DEFAULT 0,
+  [FakturaId] int NULL
 );
 CREATE TABLE [Kupiec].[vKorektySprzedazyDodatkowe] (
   [Dostepne] float NULL,
@@ -2817,7 +2869,53 @@ CREATE TABLE [Zamowienia] (
   [Wydrukowane] bit NULL DEFAULT 0,
   [Wyslane] bit NULL DEFAULT 0,
   [Zamkniete] bit NULL DEFAULT 0,
-  [StanRealizacji] int NULL
+  [StanRealizacji] int NULL,
+  [DataDodania] datetime NULL,
+  [DataModyfikacji] datetime NULL,
+  [Flag1] bit NULL DEFAULT 0,
+  [Flag2] bit NULL DEFAULT 0,
+  [Flag3] bit NULL DEFAULT 0,
+  [Flag4] bit NULL DEFAULT 0,
+  [Flaga] nvarchar(max) NULL,
+  [Guid] uniqueidentifier NULL,
+  [GuidNumerator] uniqueidentifier NULL,
+  [GuidZrodlaDokumentu] nvarchar(max) NULL,
+  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [IdBlokadaDokumentu] int NULL,
+  [IdDzialu] int NULL,
+  [IdJednostki] int NULL,
+  [IdKontrahenta] int NULL,
+  [IdKontrahentaRegionu] int NULL,
+  [IdLiczbyRobocza] int NULL,
+  [IdMagazynu] int NULL,
+  [IdPlatnika] int NULL,
+  [IdSerii] int NULL,
+  [IdSposobuPlatnosci] int NULL,
+  [IdUzytkownika] int NULL,
+  [IdZrodlaDokumentu] bigint NULL,
+  [KodZrodlaDokumentu] nvarchar(max) NULL,
+  [Kurs] decimal(19,4) NULL,
+  [Opiekun] nvarchar(max) NULL,
+  [Opis] nvarchar(max) NULL,
+  [Rzutuj] nvarchar(max) NULL,
+  [Status] int NULL,
+  [StatusK10] nvarchar(max) NULL,
+  [StatusK11] nvarchar(max) NULL,
+  [StatusOpakowanie] nvarchar(max) NULL,
+  [StatusPrzyjmij] nvarchar(max) NULL,
+  [StatusRozlicz] nvarchar(max) NULL,
+  [StatusRzutuj] nvarchar(max) NULL,
+  [StatusWlasny] nvarchar(max) NULL,
+  [StatusWydaj] nvarchar(max) NULL,
+  [StatusZakup] nvarchar(max) NULL,
+  [TerminWykonaniaDatowo] datetime NULL,
+  [UwagiNaSekcjiPZ] nvarchar(max) NULL,
+  [UwagiZamowienia] nvarchar(max) NULL,
+  [Waluta] nvarchar(max) NULL,
+  [WartoscBrutto] money NULL,
+  [WartoscNetto] money NULL,
+  [IdFakturyZakupu] int NULL,
+  [IdFakturySprzedazy] int NULL
 );
 CREATE TABLE [Magazyn].[DokumentyUszczegolowienie] (
   [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -3374,7 +3472,14 @@ CREATE TABLE [schNagPZ] (
   [IdSchematu] int NULL
 );
 CREATE TABLE [PolaDodatkowe] (
-  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [DokumentNaglowekGuid] uniqueidentifier NULL,
+  [RodzajPolaGuid] uniqueidentifier NULL,
+  [Nazwa] nvarchar(max) NULL,
+  [TypPolaDokumentu] nvarchar(max) NULL,
+  [OkresMm] int NULL,
+  [OkresRrrr] nvarchar(max) NULL,
+  [Wartosc] nvarchar(max) NULL
 );
 CREATE TABLE [Maile] (
   [IdMaila] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -4542,7 +4647,10 @@ CREATE TABLE [Uzytkownicy] (
   [iaktywacjarokcbu] nvarchar(max) NULL,
   [Skrot] nvarchar(max) NULL,
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
-  [uidrejestru] nvarchar(max) NULL
+  [uidrejestru] nvarchar(max) NULL,
+  [IdUzytkownicy] int NULL,
+  [Imie] nvarchar(max) NULL,
+  [Nazwisko] nvarchar(max) NULL
 );
 CREATE TABLE [MaileZalaczniki] (
   [IdZalacznika] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -6201,7 +6309,9 @@ CREATE TABLE [NumeracjeFaktur] (
   [Flaga] nvarchar(max) NULL
 );
 CREATE TABLE [WartosciWPolach] (
-  [AktualnyUzytkownikBlokadyDokumentu] nvarchar(max) NULL
+  [AktualnyUzytkownikBlokadyDokumentu] nvarchar(max) NULL,
+  [IDDokumentu] int NULL,
+  [NazwaPola] nvarchar(max) NULL
 );
 CREATE TABLE [BDInwentaryzacja] (
   [BDIN_ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -7770,7 +7880,8 @@ CREATE TABLE [Faktury] (
   [UtworzonyDokumentKSeF] bit NULL,
   [KSeFTargetApiUrl] nvarchar(max) NULL,
   [TryIDOdbioru] int NULL,
-  [WezwanieID] int NULL
+  [WezwanieID] int NULL,
+  [cNumerPelny] nvarchar(max) NULL
 );
 CREATE TABLE [Podmiot].[IDPH] (
   [RodzajAdresuEmail] nvarchar(max) NULL,
@@ -8698,7 +8809,17 @@ CREATE TABLE [Platnosci] (
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [FRozliczonoDnia] nvarchar(max) NULL,
   [WartoscPodana] decimal(19,4) NULL,
-  [Zaplacono] decimal(19,4) NULL
+  [Zaplacono] decimal(19,4) NULL,
+  [Guid] nvarchar(max) NULL,
+  [IdDokumentu] int NULL,
+  [IdDokumentuSubStr4] datetime NULL,
+  [IdKontrahenta] int NULL,
+  [IdSposobuPlatnosci] int NULL,
+  [Kwota] decimal(19,4) NULL,
+  [Oznaczenie] int NULL,
+  [Waluta] nvarchar(max) NULL,
+  [WartoscNaPodanyDzien] datetime NULL,
+  [WartoscOryginalna] decimal(19,4) NULL
 );
 CREATE TABLE [Platnoscis] (
   [Rozliczono] nvarchar(max) NULL,
@@ -8854,10 +8975,22 @@ CREATE TABLE [BDSklepPSImporty] (
   [IdTypuImportu] int NULL
 );
 CREATE TABLE [NavBDZalaczniki] (
-  [IdZalacznika] int NULL
+  [IdZalacznika] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [GuidDokumentu] uniqueidentifier NULL,
+  [Guid] uniqueidentifier NULL,
+  [Kolejnosc] int NULL,
+  [DataDodania] datetime NULL,
+  [Nazwa] nvarchar(max) NULL,
+  [Identyfikator] nvarchar(max) NULL,
+  [NazwiskoPracownika] nvarchar(max) NULL,
+  [ImiePracownika] nvarchar(max) NULL,
+  [Typ] nvarchar(max) NULL
 );
 CREATE TABLE [NavBDZalaczniki_DodatkowyOpis] (
-  [IdZalacznika] int NULL
+  [IdZalacznika] int NULL,
+  [NazwaPola] nvarchar(max) NULL,
+  [Wartosc] nvarchar(max) NULL,
+  [TypPola] int NULL
 );
 CREATE TABLE [DodatkowyOpis] (
   [NazwaPola] nvarchar(max) NULL
@@ -10184,7 +10317,8 @@ CREATE TABLE [BD].[UprawnieniaPracownikow] (
   [IDPracownika] int NULL
 );
 CREATE TABLE [TabelaKategoriiPodmiotow] (
-  [nID] int NULL
+  [nID] int NULL,
+  [cNazwa] nvarchar(max) NULL
 );
 CREATE TABLE [TabelaPolRVAT] (
   [nWartoscBrutto] decimal(19,4) NULL,
@@ -10743,6 +10877,34 @@ CREATE TABLE [PLATNOSCI_FAKTURY_SPRZEDAZY] (
 CREATE TABLE [GRUPY_KONTRAHENTA] (
   [ID_KONTRAHENTA] int NULL,
   [ID_GRUPY] int NULL
+);
+CREATE TABLE [OdbiorcyDanych] (
+  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [IDKontrahenta] int NULL,
+  [DataUdostepnienia] datetime NULL,
+  [Odbiorca] nvarchar(max) NULL,
+  [Email] nvarchar(max) NULL
+);
+CREATE TABLE [ZalacznikiPliki] (
+  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [Guid] uniqueidentifier NULL,
+  [Plik] varbinary(max) NULL
+);
+CREATE TABLE [WyciagiBankowePrzyporzadkowanePozycje] (
+  [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [DataKsiegowania] datetime NULL,
+  [DataOperacji] datetime NULL,
+  [GuidNastepnegoWyciaguBankowego] uniqueidentifier NULL,
+  [GuidPoprzedniegoWyciaguBankowego] uniqueidentifier NULL,
+  [GuidWyciaguBankowego] uniqueidentifier NULL,
+  [Kwota] decimal(19,4) NULL,
+  [KwotaPrzyporzadkowana] decimal(19,4) NULL,
+  [PCR] nvarchar(max) NULL,
+  [PozycjaId] nvarchar(max) NULL,
+  [PrzyczynaOperacji] nvarchar(max) NULL,
+  [RachunekKontrahenta] nvarchar(max) NULL,
+  [TytulPatny] nvarchar(max) NULL,
+  [Waluta] nvarchar(max) NULL
 );
 GO
 -- The database version BDWersja reads (the version FLogging accepts).

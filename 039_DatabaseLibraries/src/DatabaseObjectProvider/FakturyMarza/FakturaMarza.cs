@@ -56,7 +56,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyMarza
             using (NavBDWierszeFakturyMarza baza = new NavBDWierszeFakturyMarza())
             {
                 fakturaMarza.Pozycje = new List<PozycjaFakturyMarza>();
-                DataTable daneWierszy = baza.DajPozycje(idFaktury);
+                DataTable daneWierszy = baza.DajTabelePozycji(idFaktury);
 
                 foreach (DataRow row in daneWierszy.Rows)
                 {
