@@ -25,6 +25,11 @@ namespace BaseClasses.Administracja
 
         public bool Admin { get; set; }
 
+        /// <summary>
+        /// Marked for deletion in the users window; saved with the next save.
+        /// </summary>
+        public bool DoUsuniecia { get; set; }
+
         public PluginAccessLevel PluginAccessLevel { get; private set; } = new PluginAccessLevel();
 
         public bool KontoPoprawne => Klucz == WyliczKlucz();

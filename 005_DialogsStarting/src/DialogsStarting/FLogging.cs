@@ -14,6 +14,7 @@ using DatabaseLibraries;
 using DatabaseLibraries.Helpers;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
+using DatabaseObjectProvider = DatabaseLibraries.DatabaseObjectProvider;
 
 namespace DialogsStarting
 {
@@ -1187,9 +1188,9 @@ namespace DialogsStarting
 
 				var result = UserHelper.ValidateUser(textEditUserName.Text, textEditPassword.Text, null);
 
-				if (result.Result == UserHelper.UserValidationResult.ValidationResult.Successful)
+				if (result.Result == UserHelper.UserValidationResult.ValidationResult.OK)
 				{
-					DialogsMenu.FUzytkownicy.LoadAccessRights();
+					result.User.SetCustomPluginAccessLevel(UserHelper.LoadAccessRightsForUser(result.User.Id));
 					CCommonSettings.CurrentUserProfile = result.User;
 					State = RunState.UserAccountValidated;
 
@@ -1201,7 +1202,7 @@ namespace DialogsStarting
 					_errorProvider.ClearErrors();
 					_errorProviderUser.Clear();
 
-					if (result.Result == UserHelper.UserValidationResult.ValidationResult.WrongLogin)
+					if (result.Result == UserHelper.UserValidationResult.ValidationResult.WrongUserName)
 					{
 						_errorProviderUser.SetIconAlignment(textEditUserName, ErrorIconAlignment.MiddleLeft);
 						_errorProviderUser.SetError(textEditUserName, result.Message);
@@ -1213,12 +1214,12 @@ namespace DialogsStarting
 						_errorProviderUser.SetError(textEditPassword, result.Message);
 					}
 
-					if (result.Result == UserHelper.UserValidationResult.ValidationResult.NoReadAccess)
+					if (result.Result == UserHelper.UserValidationResult.ValidationResult.AccountExpired)
 					{
 						_errorProviderUser.SetIconAlignment(textEditUserName, ErrorIconAlignment.MiddleLeft);
 						_errorProviderUser.SetError(textEditUserName, result.Message);
 					}
-					if (result.Result == UserHelper.UserValidationResult.ValidationResult.NoWriteAccess)
+					if (result.Result == UserHelper.UserValidationResult.ValidationResult.AccountChanged)
 					{
 						_errorProviderUser.SetIconAlignment(textEditUserName, ErrorIconAlignment.MiddleLeft);
 						_errorProviderUser.SetError(textEditUserName, result.Message);

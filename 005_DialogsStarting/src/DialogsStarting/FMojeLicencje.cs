@@ -400,7 +400,7 @@ namespace DialogsStarting
                         foreach (var a in i.ApplicationLicences)
                         {
                             var l = new Licencja();
-                            l.Status = LicenceStatus.Ok;
+                            l.Status = LicenceStatus.OK;
                             l.NIP = taxId;
                             l.DataWaznosci = expirationDate;
                             l.ProgramFirma = a.ApplicationId == 3;

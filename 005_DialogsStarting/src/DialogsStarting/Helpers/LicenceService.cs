@@ -3,6 +3,7 @@ using BaseClasses;
 using BaseClasses.Helpers;
 using BaseClasses.Licencje;
 using DatabaseLibraries;
+using DatabaseObjectProvider = DatabaseLibraries.DatabaseObjectProvider;
 #endregion
 using System;
 using System.Collections.Generic;
