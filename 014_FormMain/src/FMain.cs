@@ -35,7 +35,6 @@ namespace FormMain
         private bool flagaZmian;
         private string ostatniKomunikat;
         private DateTime czasKomunikatu;
-        private System.ComponentModel.IContainer components;
         private DocumentManager.FineDocumentManager documentManager;
         private BarManager barManager;
         private Bar barMenu;
@@ -709,6 +708,86 @@ namespace FormMain
                 DatabaseCache.Cache.Reload();
             }
         }
+
+        #region IMainForm, IBarCodeResolver, IRefreshNeededNotifier
+
+        public void ShowStatusMessage(string message)
+        {
+            barStatusInfoItem.Caption = message;
+        }
+
+        public void ShowInstantMessage(string message)
+        {
+            ShowInstantMessage(message, ForeColor);
+        }
+
+        public void ShowInstantMessage(string message, System.Drawing.Color color)
+        {
+            barStatusInfoItem.Caption = message;
+            barStatusInfoItem.Appearance.ForeColor = color;
+        }
+
+        public void ShowPopupNotification(string message, PopupInfoType infoType)
+        {
+            ShowPopupNotification(message, infoType, null);
+        }
+
+        public void ShowPopupNotification(string message, PopupInfoType infoType, BaseClasses.Interfaces.Entities.IIdentifiableDocument dokument)
+        {
+            ShowInstantMessage(message);
+        }
+
+        public void ShowDialog(string message)
+        {
+            DH.ShowInfo(message);
+        }
+
+        public void ShowWaitForm()
+        {
+            FWait.ShowProgress(Bounds);
+        }
+
+        public void ShowWaitForm(string messageTitle, string messageText)
+        {
+            FWait.ShowProgress(Bounds, messageTitle, messageText);
+        }
+
+        public void CloseWaitForm()
+        {
+            FWait.HideProgress();
+        }
+
+        public void ShowWaitMessage(string message)
+        {
+            ShowStatusMessage(message);
+        }
+
+        public void NoLicenceInfo(BaseClasses.Interfaces.Entities.IPodmiot podmiot)
+        {
+            DH.ShowInfo(string.Format("Firma {0} (NIP {1}) nie ma ważnej licencji programu.", podmiot.DoDrukuNazwa, podmiot.DoDrukuNip));
+        }
+
+        public void ShowKSEFStatus(bool isServiceActive, string message)
+        {
+            ShowInstantMessage(message, isServiceActive ? ForeColor : System.Drawing.Color.Red);
+        }
+
+        public void RegisterForCode(CommonClasses.Enums.BarCodeType acceptedCodeType, Action<string> callBackDelegate, string message = null)
+        {
+            barCodeResolver.RegisterForCode(acceptedCodeType, callBackDelegate, message);
+        }
+
+        public void RegisterForCode(CommonClasses.Enums.BarCodeType acceptedCodeType, string codePrefix, string codeSuffix, Action<string> callBackDelegate, string message = null)
+        {
+            barCodeResolver.RegisterForCode(acceptedCodeType, codePrefix, codeSuffix, callBackDelegate, message);
+        }
+
+        public void RefreshNeeded()
+        {
+            fineDocumentManager1.RefreshActiveDocument();
+        }
+
+        #endregion
 
         private void BEksportFirmy_ItemClick(object sender, ItemClickEventArgs e)
         {
