@@ -26,5 +26,10 @@ namespace CommonClasses
         public static IBarCodeResolver BarCodeInterface => MainForm as IBarCodeResolver;
 
         public static ITabManager TabManagerInterface => MainForm as ITabManager;
+
+        /// <summary>
+        /// The main window's tab panel, which the main menu manager refreshes and tints.
+        /// </summary>
+        public static ITabController ITabControllerInterface => MainForm as ITabController;
     }
 }

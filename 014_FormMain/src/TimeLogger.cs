@@ -33,6 +33,13 @@ namespace FormMain {
 			}
 		}
 
+		/// <summary>
+		/// The start's first two marks: Main entered, and the editors registered.
+		/// </summary>
+		public const string STIMain = "STI-MAIN";
+
+		public const string STILoader = "STI-LOADER";
+
 		private static DateTime totalStart;
 
 		private static DateTime totalStop;

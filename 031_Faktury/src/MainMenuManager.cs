@@ -4,7 +4,7 @@ using BaseClasses.DependencyResolver;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Controls;
 using BaseClasses.TabManager;
-using CommonClasses.MainFormHolder;
+using static CommonClasses.MainFormHolder;
 using DevExpress.Data;
 using Registry;
 
@@ -129,7 +129,7 @@ public sealed class MainMenuManager : IMainMenuManager
                 Tint = ColorHelper.FromHex(ResourceStrings.DecryptString(-505733607)),
                 Name = ResourceStrings.DecryptString(-505733618),
                 Image = iconProvider.GetIconForModule(ResourceStrings.DecryptString(-505733436)),
-                TextAlignment = ResourceStrings.DecryptString(-505733629),
+                TextAlignment = (enTextAlignment)Enum.Parse(typeof(enTextAlignment), ResourceStrings.DecryptString(-505733629)),
                 IsIconVisible = true,
                 IsTitleVisible = false
             });
@@ -140,7 +140,7 @@ public sealed class MainMenuManager : IMainMenuManager
                 Tint = ColorHelper.FromHex(ResourceStrings.DecryptString(-505733567)),
                 Name = ResourceStrings.DecryptString(-505733194),
                 Image = iconProvider.GetIconForModule(ResourceStrings.DecryptString(-505733524)),
-                TextAlignment = ResourceStrings.DecryptString(-505733629),
+                TextAlignment = (enTextAlignment)Enum.Parse(typeof(enTextAlignment), ResourceStrings.DecryptString(-505733629)),
                 IsIconVisible = true,
                 IsTitleVisible = true
             });
@@ -150,7 +150,7 @@ public sealed class MainMenuManager : IMainMenuManager
                 Tint = ColorHelper.FromHex(ResourceStrings.DecryptString(-505733132)),
                 Name = ResourceStrings.DecryptString(-505733147),
                 Image = iconProvider.GetIconForModule(ResourceStrings.DecryptString(-505733213)),
-                TextAlignment = ResourceStrings.DecryptString(-505733158),
+                TextAlignment = (enTextAlignment)Enum.Parse(typeof(enTextAlignment), ResourceStrings.DecryptString(-505733158)),
                 IsIconVisible = true,
                 IsTitleVisible = true
             });
@@ -160,7 +160,7 @@ public sealed class MainMenuManager : IMainMenuManager
                 Tint = ColorHelper.FromHex(ResourceStrings.DecryptString(-505733567)),
                 Name = ResourceStrings.DecryptString(-505733350),
                 Image = iconProvider.GetIconForModule(ResourceStrings.DecryptString(-505733183)),
-                TextAlignment = ResourceStrings.DecryptString(-505733629),
+                TextAlignment = (enTextAlignment)Enum.Parse(typeof(enTextAlignment), ResourceStrings.DecryptString(-505733629)),
                 IsIconVisible = true,
                 IsTitleVisible = true
             });
@@ -170,7 +170,7 @@ public sealed class MainMenuManager : IMainMenuManager
                 Tint = ColorHelper.FromHex(ResourceStrings.DecryptString(-505733287)),
                 Name = ResourceStrings.DecryptString(-505733298),
                 Image = iconProvider.GetIconForModule(ResourceStrings.DecryptString(-505733372)),
-                TextAlignment = ResourceStrings.DecryptString(-505733629),
+                TextAlignment = (enTextAlignment)Enum.Parse(typeof(enTextAlignment), ResourceStrings.DecryptString(-505733629)),
                 IsIconVisible = true,
                 IsTitleVisible = true
             });
@@ -180,7 +180,7 @@ public sealed class MainMenuManager : IMainMenuManager
                 Tint = ColorHelper.FromHex(ResourceStrings.DecryptString(-505733998)),
                 Name = ResourceStrings.DecryptString(-505734013),
                 Image = iconProvider.GetIconForModule(ResourceStrings.DecryptString(-505733959)),
-                TextAlignment = ResourceStrings.DecryptString(-505733158),
+                TextAlignment = (enTextAlignment)Enum.Parse(typeof(enTextAlignment), ResourceStrings.DecryptString(-505733158)),
                 IsIconVisible = true,
                 IsTitleVisible = true
             });
@@ -190,7 +190,7 @@ public sealed class MainMenuManager : IMainMenuManager
                 Tint = ColorHelper.FromHex(ResourceStrings.DecryptString(-505733942)),
                 Name = ResourceStrings.DecryptString(-505734085),
                 Image = iconProvider.GetIconForModule(ResourceStrings.DecryptString(-505733903)),
-                TextAlignment = ResourceStrings.DecryptString(-505733158),
+                TextAlignment = (enTextAlignment)Enum.Parse(typeof(enTextAlignment), ResourceStrings.DecryptString(-505733158)),
                 IsIconVisible = true,
                 IsTitleVisible = true
             });
@@ -200,7 +200,7 @@ public sealed class MainMenuManager : IMainMenuManager
                 Tint = ColorHelper.FromHex(ResourceStrings.DecryptString(-505734019)),
                 Name = ResourceStrings.DecryptString(-505734030),
                 Image = iconProvider.GetIconForModule(ResourceStrings.DecryptString(-505734104)),
-                TextAlignment = ResourceStrings.DecryptString(-505733158),
+                TextAlignment = (enTextAlignment)Enum.Parse(typeof(enTextAlignment), ResourceStrings.DecryptString(-505733158)),
                 IsIconVisible = true,
                 IsTitleVisible = true
             });
@@ -210,7 +210,7 @@ public sealed class MainMenuManager : IMainMenuManager
                 Tint = ColorHelper.FromHex(ResourceStrings.DecryptString(-505733702)),
                 Name = ResourceStrings.DecryptString(-505733717),
                 Image = iconProvider.GetIconForModule(ResourceStrings.DecryptString(-505734047)),
-                TextAlignment = ResourceStrings.DecryptString(-505733158),
+                TextAlignment = (enTextAlignment)Enum.Parse(typeof(enTextAlignment), ResourceStrings.DecryptString(-505733158)),
                 IsIconVisible = true,
                 IsTitleVisible = true
             });
@@ -220,7 +220,7 @@ public sealed class MainMenuManager : IMainMenuManager
                 Tint = ColorHelper.FromHex(ResourceStrings.DecryptString(-505733647)),
                 Name = ResourceStrings.DecryptString(-505733658),
                 Image = iconProvider.GetIconForModule(ResourceStrings.DecryptString(-505733732)),
-                TextAlignment = ResourceStrings.DecryptString(-505733158),
+                TextAlignment = (enTextAlignment)Enum.Parse(typeof(enTextAlignment), ResourceStrings.DecryptString(-505733158)),
                 IsIconVisible = true,
                 IsTitleVisible = true
             });
@@ -230,7 +230,7 @@ public sealed class MainMenuManager : IMainMenuManager
                 Tint = ColorHelper.FromHex(ResourceStrings.DecryptString(-505733848)),
                 Name = ResourceStrings.DecryptString(-505733863),
                 Image = iconProvider.GetIconForModule(ResourceStrings.DecryptString(-505733673)),
-                TextAlignment = ResourceStrings.DecryptString(-505733158),
+                TextAlignment = (enTextAlignment)Enum.Parse(typeof(enTextAlignment), ResourceStrings.DecryptString(-505733158)),
                 IsIconVisible = true,
                 IsTitleVisible = true
             });
@@ -240,7 +240,7 @@ public sealed class MainMenuManager : IMainMenuManager
                 Tint = ColorHelper.FromHex(ResourceStrings.DecryptString(-505733702)),
                 Name = ResourceStrings.DecryptString(-505733786),
                 Image = iconProvider.GetIconForModule(ResourceStrings.DecryptString(-505733875)),
-                TextAlignment = ResourceStrings.DecryptString(-505733158),
+                TextAlignment = (enTextAlignment)Enum.Parse(typeof(enTextAlignment), ResourceStrings.DecryptString(-505733158)),
                 IsIconVisible = true,
                 IsTitleVisible = true
             });
@@ -250,7 +250,7 @@ public sealed class MainMenuManager : IMainMenuManager
                 Tint = ColorHelper.FromHex(ResourceStrings.DecryptString(-505740631)),
                 Name = ResourceStrings.DecryptString(-505740642),
                 Image = iconProvider.GetIconForModule(ResourceStrings.DecryptString(-505733804)),
-                TextAlignment = ResourceStrings.DecryptString(-505733158),
+                TextAlignment = (enTextAlignment)Enum.Parse(typeof(enTextAlignment), ResourceStrings.DecryptString(-505733158)),
                 IsIconVisible = true,
                 IsTitleVisible = true
             });
@@ -260,7 +260,7 @@ public sealed class MainMenuManager : IMainMenuManager
                 Tint = ColorHelper.FromHex(ResourceStrings.DecryptString(-505740573)),
                 Name = ResourceStrings.DecryptString(-505740592),
                 Image = iconProvider.GetIconForModule(ResourceStrings.DecryptString(-505740658)),
-                TextAlignment = ResourceStrings.DecryptString(-505733158),
+                TextAlignment = (enTextAlignment)Enum.Parse(typeof(enTextAlignment), ResourceStrings.DecryptString(-505733158)),
                 IsIconVisible = true,
                 IsTitleVisible = true
             });
@@ -270,7 +270,7 @@ public sealed class MainMenuManager : IMainMenuManager
                 Tint = ColorHelper.FromHex(ResourceStrings.DecryptString(-505733702)),
                 Name = ResourceStrings.DecryptString(-505740770),
                 Image = iconProvider.GetIconForModule(ResourceStrings.DecryptString(-505740603)),
-                TextAlignment = ResourceStrings.DecryptString(-505733158),
+                TextAlignment = (enTextAlignment)Enum.Parse(typeof(enTextAlignment), ResourceStrings.DecryptString(-505733158)),
                 IsIconVisible = true,
                 IsTitleVisible = true
             });
@@ -280,7 +280,7 @@ public sealed class MainMenuManager : IMainMenuManager
                 Tint = ColorHelper.FromHex(ResourceStrings.DecryptString(-505733702)),
                 Name = ResourceStrings.DecryptString(-505740702),
                 Image = iconProvider.GetIconForModule(ResourceStrings.DecryptString(-505740791)),
-                TextAlignment = ResourceStrings.DecryptString(-505733158),
+                TextAlignment = (enTextAlignment)Enum.Parse(typeof(enTextAlignment), ResourceStrings.DecryptString(-505733158)),
                 IsIconVisible = true,
                 IsTitleVisible = true
             });
@@ -290,7 +290,7 @@ public sealed class MainMenuManager : IMainMenuManager
                 Tint = ColorHelper.FromHex(ResourceStrings.DecryptString(-505733702)),
                 Name = ResourceStrings.DecryptString(-505740378),
                 Image = iconProvider.GetIconForModule(ResourceStrings.DecryptString(-505740723)),
-                TextAlignment = ResourceStrings.DecryptString(-505733158),
+                TextAlignment = (enTextAlignment)Enum.Parse(typeof(enTextAlignment), ResourceStrings.DecryptString(-505733158)),
                 IsIconVisible = true,
                 IsTitleVisible = true
             });
@@ -300,7 +300,7 @@ public sealed class MainMenuManager : IMainMenuManager
                 Tint = ColorHelper.FromHex(ResourceStrings.DecryptString(-505733702)),
                 Name = ResourceStrings.DecryptString(-505740311),
                 Image = iconProvider.GetIconForModule(ResourceStrings.DecryptString(-505740396)),
-                TextAlignment = ResourceStrings.DecryptString(-505733158),
+                TextAlignment = (enTextAlignment)Enum.Parse(typeof(enTextAlignment), ResourceStrings.DecryptString(-505733158)),
                 IsIconVisible = true,
                 IsTitleVisible = true
             });
@@ -310,7 +310,7 @@ public sealed class MainMenuManager : IMainMenuManager
                 Tint = ColorHelper.FromHex(ResourceStrings.DecryptString(-505740503)),
                 Name = ResourceStrings.DecryptString(-505740514),
                 Image = iconProvider.GetIconForModule(ResourceStrings.DecryptString(-505740332)),
-                TextAlignment = ResourceStrings.DecryptString(-505733158),
+                TextAlignment = (enTextAlignment)Enum.Parse(typeof(enTextAlignment), ResourceStrings.DecryptString(-505733158)),
                 IsIconVisible = true,
                 IsTitleVisible = true
             });
@@ -320,7 +320,7 @@ public sealed class MainMenuManager : IMainMenuManager
                 Tint = ColorHelper.FromHex(ResourceStrings.DecryptString(-505740441)),
                 Name = ResourceStrings.DecryptString(-505740460),
                 Image = iconProvider.GetIconForModule(ResourceStrings.DecryptString(-505740526)),
-                TextAlignment = ResourceStrings.DecryptString(-505733158),
+                TextAlignment = (enTextAlignment)Enum.Parse(typeof(enTextAlignment), ResourceStrings.DecryptString(-505733158)),
                 IsIconVisible = true,
                 IsTitleVisible = true
             });
@@ -331,7 +331,7 @@ public sealed class MainMenuManager : IMainMenuManager
                 Tint = ColorHelper.FromHex(ResourceStrings.DecryptString(-505733702)),
                 Name = ResourceStrings.DecryptString(-505741156),
                 Image = iconProvider.GetIconForModule(ResourceStrings.DecryptString(-505740469)),
-                TextAlignment = ResourceStrings.DecryptString(-505733158),
+                TextAlignment = (enTextAlignment)Enum.Parse(typeof(enTextAlignment), ResourceStrings.DecryptString(-505733158)),
                 IsIconVisible = false,
                 IsTitleVisible = false
             });

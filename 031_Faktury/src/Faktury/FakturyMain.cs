@@ -125,7 +125,7 @@ namespace Faktury
 
                 if ( args.Contains( "/reset" ) )
                 {
-                    VirtualRegistry.DeleteSubKeyTree( RegistryLocation.CurrentUser, FakturyRegPaths.RegPath );
+                    VirtualRegistry.DeleteSubKeyTree( RegistryLocation.LocalUser, FakturyRegPaths.RegPath );
                 }
 
                 if ( args.Contains( "/autologin" ) )
@@ -277,7 +277,7 @@ namespace Faktury
 
         private static void Restart()
         {
-            VirtualRegistry vrRejestr = new VirtualRegistry( RegistryLocation.CurrentUser );
+            VirtualRegistry vrRejestr = new VirtualRegistry( RegistryLocation.LocalUser );
 
             try
             {
@@ -559,7 +559,7 @@ namespace Faktury
             if ( !ustawienia.Exists( FakturyParamPaths.ServerDateInstallation ) )
             {
                 ustawienia.SetInt( FakturyParamPaths.ServerDateInstallation, DateTimeHelper.ToInt( CCommonSettings.FirstInstallation ) );
-                ustawienia.SetString( FakturyParamPaths.ServerDateHash, GlobalHelper.HashString( DateTimeHelper.ToInt( CCommonSettings.FirstInstallation ).ToString(), GlobalHelper.HashReturnType.MD5 ) );
+                ustawienia.SetString( FakturyParamPaths.ServerDateHash, GlobalHelper.HashString( DateTimeHelper.ToInt( CCommonSettings.FirstInstallation ).ToString(), GlobalHelper.HashReturnType.AsHexadecimalText ) );
             }
 
             int firstInstallation = (int)ustawienia.GetValue( FakturyParamPaths.ServerDateInstallation );
@@ -567,7 +567,7 @@ namespace Faktury
             // Sprawdzanie czy ciag daty jest prawidlowy
             string dateHash = ustawienia.GetString( FakturyParamPaths.ServerDateHash );
 
-            string computedHash = GlobalHelper.HashString( firstInstallation.ToString(), GlobalHelper.HashReturnType.MD5 );
+            string computedHash = GlobalHelper.HashString( firstInstallation.ToString(), GlobalHelper.HashReturnType.AsHexadecimalText );
 
             if ( dateHash != computedHash )
             {
