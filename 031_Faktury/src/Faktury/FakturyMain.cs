@@ -25,7 +25,6 @@ using BaseClasses.Interfaces.StateHolder;
 using CommonClasses;
 
 using DatabaseLibraries;
-using DatabaseLibraries.Auditor;
 
 using DatabaseLibraries.DatabaseObjectProvider;
 using DatabaseLibraries.DatabaseObjectProvider.Cache;
