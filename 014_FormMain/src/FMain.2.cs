@@ -248,10 +248,10 @@ namespace FormMain
             string key = r.a (-1386792939);
             // The tab is created only if its key is absent; otherwise the existing tab is reused.
             // Settings are reloaded on every activation.
-            if (!aqh.ContainsDocument (key))
+            if (!fineDocumentManager1.ContainsDocument (key))
                 ShowUpdatabelTabDocument (typeof (FormMain.Tabs.SzablonyWydrukow.FSzablonyWydrukow), CreateSzablonyWydrukowDocument, -1);
-            aqh.ActivateDocument (key);
-            if (aqh.ActiveDocument.Instance is CommonClasses.Interfaces.INestedableForm instance)
+            fineDocumentManager1.ActivateDocument (key);
+            if (fineDocumentManager1.ActiveDocument.Instance is CommonClasses.Interfaces.INestedableForm instance)
                 instance.LoadSettings ();
         }
 
@@ -270,10 +270,10 @@ namespace FormMain
         {
             string key = r.a (-1386804747);
             // A new company tab is created only for an admin.
-            if (BaseClasses.CCommonSettings.CurrentUserProfile.Admin && !aqh.ContainsDocument (key))
+            if (BaseClasses.CCommonSettings.CurrentUserProfile.Admin && !fineDocumentManager1.ContainsDocument (key))
                 ShowUpdatabelTabDocument (typeof (FormMain.Tabs.Firmy.FFirma), CreateFirmaDocument, -1);
-            aqh.ActivateDocument (key);
-            if (aqh.ActiveDocument.Instance is CommonClasses.Interfaces.INestedableForm instance)
+            fineDocumentManager1.ActivateDocument (key);
+            if (fineDocumentManager1.ActiveDocument.Instance is CommonClasses.Interfaces.INestedableForm instance)
                 instance.LoadSettings ();
         }
 
@@ -442,7 +442,7 @@ namespace FormMain
             DialogsMenu.FKursyWalut.Stop ();
             if (!CCommonSettings.BrakDanychFirmy)
             {
-                foreach (DocumentManager.Interfaces.NestedableDocumentDescription item in aqh.Documents)
+                foreach (DocumentManager.Interfaces.NestedableDocumentDescription item in fineDocumentManager1.Documents)
                 {
                     // Only documents already initialized save settings; tabs never opened in this
                     // session keep their stored settings.
@@ -456,8 +456,8 @@ namespace FormMain
                 using (R)
                 {
                     // With no active tab the stored tab key is left unchanged.
-                    if (aqh.ActiveDocument != null)
-                        R.SetString (r.a (-1386804992), aqh.ActiveDocument.Guid.ToString ());
+                    if (fineDocumentManager1.ActiveDocument != null)
+                        R.SetString (r.a (-1386804992), fineDocumentManager1.ActiveDocument.Guid.ToString ());
                     R.SetString (r.a (-1386804940), DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName);
                 }
                 RegistryHelper.FormPositionSave (this, r.a (-1386804953));
@@ -470,7 +470,7 @@ namespace FormMain
         {
             // ProcessKey gets the key first; the shortcuts below apply only when it leaves Handled
             // false.
-            aps.ProcessKey (e);
+            barCodeResolver.ProcessKey (e);
             if (!e.Handled)
             {
                 // Ctrl without Alt only.
@@ -483,12 +483,12 @@ namespace FormMain
                 }
                 else if (e.Control && !e.Alt && e.KeyCode == Keys.F)
                 {
-                    if (aqh.ActiveDocument.Instance.Form is CommonClasses.Interfaces.ISearchable SB)
+                    if (fineDocumentManager1.ActiveDocument.Instance.Form is CommonClasses.Interfaces.ISearchable SB)
                         SB.Search ();
                 }
                 else if (e.Control && !e.Alt && e.KeyCode == Keys.N)
                 {
-                    if (aqh.ActiveDocument.Instance.Form is CommonClasses.Interfaces.INewDocument ND)
+                    if (fineDocumentManager1.ActiveDocument.Instance.Form is CommonClasses.Interfaces.INewDocument ND)
                         ND.CallNewDocument ();
                 }
                 else if (e.Control && !e.Alt && e.KeyCode == Keys.G)
@@ -499,46 +499,51 @@ namespace FormMain
                 }
                 else if (e.Control && e.KeyCode == Keys.D1)
                 {
-                    aqh.ActivateDocument (1);
+                    fineDocumentManager1.ActivateDocument (1);
                 }
                 else if (e.Control && e.KeyCode == Keys.D2)
                 {
-                    aqh.ActivateDocument (2);
+                    fineDocumentManager1.ActivateDocument (2);
                 }
                 else if (e.Control && e.KeyCode == Keys.D3)
                 {
-                    aqh.ActivateDocument (3);
+                    fineDocumentManager1.ActivateDocument (3);
                 }
                 else if (e.Control && e.KeyCode == Keys.D4)
                 {
-                    aqh.ActivateDocument (4);
+                    fineDocumentManager1.ActivateDocument (4);
                 }
                 else if (e.Control && e.KeyCode == Keys.D5)
                 {
-                    aqh.ActivateDocument (5);
+                    fineDocumentManager1.ActivateDocument (5);
                 }
                 else if (e.Control && e.KeyCode == Keys.D6)
                 {
-                    aqh.ActivateDocument (6);
+                    fineDocumentManager1.ActivateDocument (6);
                 }
                 else if (e.Control && e.KeyCode == Keys.D7)
                 {
-                    aqh.ActivateDocument (7);
+                    fineDocumentManager1.ActivateDocument (7);
                 }
                 else if (e.Control && e.KeyCode == Keys.D8)
                 {
-                    aqh.ActivateDocument (8);
+                    fineDocumentManager1.ActivateDocument (8);
                 }
                 else if (e.Control && e.KeyCode == Keys.D9)
                 {
-                    aqh.ActivateDocument (9);
+                    fineDocumentManager1.ActivateDocument (9);
                 }
                 else if (e.Control && e.KeyCode == Keys.D0)
                 {
-                    aqh.ActivateDocument (10);
+                    fineDocumentManager1.ActivateDocument (10);
                 }
             }
         }
+
+        /// <summary>
+        /// The skin highlighted in the skins menu, applied when timer1 ticks.
+        /// </summary>
+        private string apw;
 
         private void OnSkinMenuHighlightedLinkChanged (object sender, DevExpress.XtraBars.HighlightedLinkChangedEventArgs e)
         {
@@ -547,26 +552,26 @@ namespace FormMain
             // only the last one.
             if (e.Link != null && e.Link.Item.Tag != null && e.Link.Item.Tag.ToString () == r.a (-1386791232))
             {
-                aru.Stop ();
+                timer1.Stop ();
                 apw = e.Link.Item.Caption;
-                aru.Start ();
+                timer1.Start ();
             }
         }
 
         private void OnSkinPreviewTimerTick (object sender, EventArgs e)
         {
             // The timer stops itself, so each highlight applies the skin at most once. The skin is
-            // set on aqp only, not on the application default.
-            aru.Stop ();
-            aqp.LookAndFeel.SkinName = apw;
+            // set through the form's defaultLookAndFeel.
+            timer1.Stop ();
+            defaultLookAndFeel.LookAndFeel.SkinName = apw;
         }
 
         private void OnStatusTimerTick (object sender, EventArgs e)
         {
             // One-shot: the status caption is cleared once, then the timer stays off until
             // restarted elsewhere.
-            arz.Stop ();
-            ary.Caption = string.Empty;
+            systemTimer.Stop ();
+            barStatusInfoItem.Caption = string.Empty;
         }
 
         protected override void OnClosing (CancelEventArgs e)
@@ -674,16 +679,16 @@ namespace FormMain
             }
             // Runs after the first-run dialogs, so the active tab is refreshed once they have
             // closed.
-            aqh.RefreshActiveDocument ();
+            fineDocumentManager1.RefreshActiveDocument ();
             RunStartupChecks ();
             ShowStartupMessages ();
         }
 
         public void ShowInstant (string message, Color color)
         {
-            asa.Caption = message;
+            barStatusInfoItem.Caption = message;
             // The colour stays until the next call; nothing here resets it.
-            asa.Appearance.ForeColor = color;
+            barStatusInfoItem.Appearance.ForeColor = color;
         }
     }
 }

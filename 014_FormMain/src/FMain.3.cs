@@ -37,9 +37,9 @@ namespace FormMain
         {
             var tabkind = TabKindHelper.GetGuidOf(path.First());
 
-            aqh.ActivateDocument(tabkind);
+            fineDocumentManager1.ActivateDocument(tabkind);
 
-            var mm = aqh.Documents.FirstOrDefault(liczba => liczba.NameID == tabkind);
+            var mm = fineDocumentManager1.Documents.FirstOrDefault(liczba => liczba.NameID == tabkind);
 
             if (mm != null)
             {
@@ -60,17 +60,17 @@ namespace FormMain
 
         public void RefreshTabPanel()
         {
-            aqh.RefreshTabPanel();
+            fineDocumentManager1.RefreshTabPanel();
         }
 
         public void TabTintEnable()
         {
-            aqh.TabTintEnable();
+            fineDocumentManager1.TabTintEnable();
         }
 
         public void TabTintDisable()
         {
-            aqh.TabTintDisable();
+            fineDocumentManager1.TabTintDisable();
         }
 
         private void biComarchOptima_ItemClick(object sender, ItemClickEventArgs e)
@@ -172,14 +172,14 @@ namespace FormMain
         {
             // Only admins can create this tab. For other users it is only activated if it is
             // already open.
-            if (CCommonSettings.CurrentUserProfile.Admin && !aqh.ContainsDocument(Tabs.Ksiegowanie.FDokumentyJPK.NameId))
+            if (CCommonSettings.CurrentUserProfile.Admin && !fineDocumentManager1.ContainsDocument(Tabs.Ksiegowanie.FDokumentyJPK.NameId))
             {
                 FindAndAddNestedDocument(typeof(Tabs.Ksiegowanie.FDokumentyJPK),
                     () => new Tabs.Ksiegowanie.FDokumentyJPK(), -1);
             }
 
-            aqh.ActivateDocument(Tabs.Ksiegowanie.FDokumentyJPK.NameId);
-            (aqh.ActiveDocument.Instance as CommonClasses.Interfaces.INestedableForm)?.LoadSettings();
+            fineDocumentManager1.ActivateDocument(Tabs.Ksiegowanie.FDokumentyJPK.NameId);
+            (fineDocumentManager1.ActiveDocument.Instance as CommonClasses.Interfaces.INestedableForm)?.LoadSettings();
         }
 
         #endregion
@@ -188,11 +188,11 @@ namespace FormMain
 
         private void biFirma_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (CCommonSettings.CurrentUserProfile.Admin && !aqh.ContainsDocument(FFirma.NameId))
+            if (CCommonSettings.CurrentUserProfile.Admin && !fineDocumentManager1.ContainsDocument(FFirma.NameId))
                 FindAndAddNestedDocument(typeof(FFirma), () => new FFirma(), -1);
 
-            aqh.ActivateDocument(FFirma.NameId);
-            (aqh.ActiveDocument.Instance as CommonClasses.Interfaces.INestedableForm)?.LoadSettings();
+            fineDocumentManager1.ActivateDocument(FFirma.NameId);
+            (fineDocumentManager1.ActiveDocument.Instance as CommonClasses.Interfaces.INestedableForm)?.LoadSettings();
         }
 
         private void biImportFaktur_ItemClick(object sender, ItemClickEventArgs e)
@@ -301,12 +301,12 @@ namespace FormMain
 
         private void biOperacjeBankowe_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (!aqh.ContainsDocument(FPozycjeWyciaguBankowego.NameId))
+            if (!fineDocumentManager1.ContainsDocument(FPozycjeWyciaguBankowego.NameId))
                 FindAndAddNestedDocument(typeof(FPozycjeWyciaguBankowego),
                     () => new FPozycjeWyciaguBankowego(), -1);
 
-            aqh.ActivateDocument(FPozycjeWyciaguBankowego.NameId);
-            (aqh.ActiveDocument.Instance as CommonClasses.Interfaces.INestedableForm)?.LoadSettings();
+            fineDocumentManager1.ActivateDocument(FPozycjeWyciaguBankowego.NameId);
+            (fineDocumentManager1.ActiveDocument.Instance as CommonClasses.Interfaces.INestedableForm)?.LoadSettings();
         }
 
         #endregion

@@ -224,13 +224,13 @@ namespace FormMain
 			aqd = false;
 
 			// The tab is created only once and is then reached through the same key.
-			if (!aqh.ContainsDocument(r.a(-1386781223)))
+			if (!fineDocumentManager1.ContainsDocument(r.a(-1386781223)))
 			{
 				OpenTab(typeof(FGlobalSearch), () => new FGlobalSearch(), 0);
 			}
-			aqh.ActivateDocument(r.a(-1386781223));
+			fineDocumentManager1.ActivateDocument(r.a(-1386781223));
 			// Results are shown only if the search document is already initialized.
-			var globalSearchDocument = aqh.Documents.Where(x => x.IsInitialized()).FirstOrDefault(x => x.Instance is IGlobalSearch);
+			var globalSearchDocument = fineDocumentManager1.Documents.Where(x => x.IsInitialized()).FirstOrDefault(x => x.Instance is IGlobalSearch);
 			if (globalSearchDocument != null)
 			{
 				((IGlobalSearch)globalSearchDocument.Instance).DisplaySearchResults(result);
@@ -250,7 +250,7 @@ namespace FormMain
 		#region Events
 		private void OnSkinItemClick(object sender, ItemClickEventArgs e)
 		{
-			aqp.LookAndFeel.SetSkinStyle(e.Item.Caption);
+			defaultLookAndFeel.LookAndFeel.SetSkinStyle(e.Item.Caption);
 		}
 
 		private void OnSearchItemClick(object sender, ItemClickEventArgs e)

@@ -318,7 +318,7 @@ namespace FormMain {
             this.repositoryItemTextEdit1,
             this.repositoryItemButtonEdit} );
             this.barManager1.StatusBar = this.barStatusBar;
-            this.barManager1.HighlightedLinkChanged += new DevExpress.XtraBars.HighlightedLinkChangedEventHandler( this.barManager1_HighlightedLinkChanged );
+            this.barManager1.HighlightedLinkChanged += new DevExpress.XtraBars.HighlightedLinkChangedEventHandler( this.OnSkinMenuHighlightedLinkChanged );
             // 
             // bar1
             // 
@@ -763,7 +763,7 @@ namespace FormMain {
             this.barAbout.ImageOptions.Image = ( (System.Drawing.Image)( resources.GetObject( "barAbout.ImageOptions.Image" ) ) );
             this.barAbout.ImageOptions.LargeImage = ( (System.Drawing.Image)( resources.GetObject( "barAbout.ImageOptions.LargeImage" ) ) );
             this.barAbout.Name = "barAbout";
-            this.barAbout.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barAbout_ItemClick);
+            this.barAbout.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAboutItemClick);
             // 
             // barButtonItem21
             // 
@@ -1239,7 +1239,7 @@ namespace FormMain {
             this.barInfoItem.ImageOptions.ImageIndex = 1;
             this.barInfoItem.Name = "barInfoItem";
             this.barInfoItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.barInfoItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barInfoItem_ItemClick);
+            this.barInfoItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.InformationBarButtonItem_ItemClick);
             // 
             // barUserToolsItem
             // 
@@ -1443,12 +1443,12 @@ namespace FormMain {
             // timer1
             // 
             this.timer1.Interval = 400;
-            this.timer1.Tick += new System.EventHandler( this.timer1_Tick );
+            this.timer1.Tick += new System.EventHandler( this.OnSkinPreviewTimerTick );
             // 
             // systemTimer
             // 
             this.systemTimer.Interval = 3000;
-            this.systemTimer.Tick += new System.EventHandler( this.systemTimer_Tick );
+            this.systemTimer.Tick += new System.EventHandler( this.OnStatusTimerTick );
             // 
             // sharedImageCollection1
             // 
@@ -1476,8 +1476,8 @@ namespace FormMain {
             this.MinimumSize = new System.Drawing.Size( 1000, 660 );
             this.Name = "FMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-            this.Closing += new System.ComponentModel.CancelEventHandler( this.FMain_Closing );
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler( this.FMain_KeyDown );
+            this.Closing += new System.ComponentModel.CancelEventHandler( this.OnMainFormClosing );
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler( this.OnMainFormKeyDown );
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemButtonEdit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barDockingController1)).EndInit();
