@@ -287,6 +287,14 @@ namespace BaseClasses.Helpers
     }
 
     /// <summary>
+    /// Opens the page where a licence is bought.
+    /// </summary>
+    public static void OpenBuyLicenceSite()
+    {
+      OpenSite("ZAKUP");
+    }
+
+    /// <summary>
     /// Otwiera odpowiednią stronę
     /// </summary>
     public static void OpenSite(string code, string argument = null)

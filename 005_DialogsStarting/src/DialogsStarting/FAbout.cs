@@ -66,7 +66,7 @@ namespace DialogsStarting
 				UstawieniaHelper.SetBool(GlobalDefinitions.Parameters.RegistryKSeFSynchronization, flag);
 				KSeF.SynchronizationEnabled = flag;
 				string text = flag ? GlobalDefinitions.OWerte.True : GlobalDefinitions.OWerte.False;
-				MainFormHolder.MainFormInterface.ShowPopupNotification(text + GlobalDefinitions.OWerte.ParametrKSeFSynchronizacja, BaseClasses.Interfaces.Functional.PopupInfoType.InformationNotification);
+				MainFormHolder.MainFormInterface.ShowPopupNotification(text + GlobalDefinitions.OWerte.ParametrKSeFSynchronizacja, BaseClasses.Interfaces.Functional.PopupInfoType.Info);
 			}
 		}
 
