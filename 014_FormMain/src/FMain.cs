@@ -713,7 +713,25 @@ namespace FormMain
 
         public void ShowStatusMessage(string message)
         {
+            ShowStatusMessage(message, true);
+        }
+
+        /// <summary>
+        /// With clearLater the status timer (systemTimer) clears the message a few seconds on.
+        /// </summary>
+        public void ShowStatusMessage(string message, bool clearLater)
+        {
+            systemTimer.Stop();
             barStatusInfoItem.Caption = message;
+            if (clearLater)
+            {
+                systemTimer.Start();
+            }
+        }
+
+        private void HideInstantMessage()
+        {
+            barStatusInfoItem.Caption = string.Empty;
         }
 
         public void ShowInstantMessage(string message)
@@ -785,6 +803,49 @@ namespace FormMain
         public void RefreshNeeded()
         {
             fineDocumentManager1.RefreshActiveDocument();
+        }
+
+        private void ShowAboutForm()
+        {
+            using (var dlg = new DialogsStarting.FAbout())
+            {
+                dlg.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// Full screen hides the window's frame and fills the screen; a second call restores both.
+        /// </summary>
+        private void SwitchFullScreen()
+        {
+            if (FormBorderStyle == FormBorderStyle.None)
+            {
+                FormBorderStyle = FormBorderStyle.Sizable;
+                WindowState = FormWindowState.Normal;
+            }
+            else
+            {
+                FormBorderStyle = FormBorderStyle.None;
+                WindowState = FormWindowState.Maximized;
+            }
+        }
+
+        /// <summary>
+        /// Runs the system calculator and waits for it to close; a missing calculator is logged.
+        /// </summary>
+        private void StartCalculator()
+        {
+            try
+            {
+                using (var process = System.Diagnostics.Process.Start("calc.exe"))
+                {
+                    process?.WaitForExit();
+                }
+            }
+            catch (Exception ex)
+            {
+                ErrorHelper.SaveErrorInformation(ex);
+            }
         }
 
         #endregion
