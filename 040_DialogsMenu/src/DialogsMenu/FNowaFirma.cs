@@ -5,6 +5,7 @@ using DatabaseLibraries.DatabaseObjectProvider.Podmiot;
 using DevExpress.XtraRichEdit.API.Native;
 using Dalbeno.Gold.Client;
 using Dalbeno.Gold.Client.Gus;
+using Dalbeno.Gold.Client.Gus.Models;
 using PolaDodatkowe.Profile;
 using PolaDodatkowe.Profile.Metadata;
 using PolaDodatkowe.Profile.Providers;
@@ -412,7 +413,7 @@ namespace DialogsMenu
 
         /// <summary>
         /// While typing, an empty field just clears the error. When the field is validated, empty
-        /// text is still passed to SprawdzNIP.
+        /// text is still passed to PoprawnyNIP.
         /// </summary>
         private void NipValidate(Control ct, bool whileChange)
         {
@@ -421,7 +422,7 @@ namespace DialogsMenu
                 epNIPandREGON.Clear();
                 return;
             }
-            if (ValidationHelper.SprawdzNIP(ValidationHelper.ExtractDigits(ct.Text)))
+            if (ValidationHelper.PoprawnyNIP(ValidationHelper.ExtractDigits(ct.Text)))
             {
                 epNIPandREGON.Clear();
             }
