@@ -318,7 +318,7 @@ namespace FormMain {
             this.repositoryItemTextEdit1,
             this.repositoryItemButtonEdit} );
             this.barManager1.StatusBar = this.barStatusBar;
-            this.barManager1.HighlightedLinkChanged += new DevExpress.XtraBars.HighlightedLinkChangedEventHandler( this.barManager1_HighlightedLinkChanged );
+            this.barManager1.HighlightedLinkChanged += new DevExpress.XtraBars.HighlightedLinkChangedEventHandler( this.OnSkinMenuHighlightedLinkChanged );
             // 
             // bar1
             // 
@@ -763,7 +763,7 @@ namespace FormMain {
             this.barAbout.ImageOptions.Image = ( (System.Drawing.Image)( resources.GetObject( "barAbout.ImageOptions.Image" ) ) );
             this.barAbout.ImageOptions.LargeImage = ( (System.Drawing.Image)( resources.GetObject( "barAbout.ImageOptions.LargeImage" ) ) );
             this.barAbout.Name = "barAbout";
-            this.barAbout.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barAbout_ItemClick);
+            this.barAbout.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAboutItemClick);
             // 
             // barButtonItem21
             // 
@@ -1239,7 +1239,7 @@ namespace FormMain {
             this.barInfoItem.ImageOptions.ImageIndex = 1;
             this.barInfoItem.Name = "barInfoItem";
             this.barInfoItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.barInfoItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barInfoItem_ItemClick);
+            this.barInfoItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.InformationBarButtonItem_ItemClick);
             // 
             // barUserToolsItem
             // 
@@ -1443,12 +1443,12 @@ namespace FormMain {
             // timer1
             // 
             this.timer1.Interval = 400;
-            this.timer1.Tick += new System.EventHandler( this.timer1_Tick );
+            this.timer1.Tick += new System.EventHandler( this.OnSkinPreviewTimerTick );
             // 
             // systemTimer
             // 
             this.systemTimer.Interval = 3000;
-            this.systemTimer.Tick += new System.EventHandler( this.systemTimer_Tick );
+            this.systemTimer.Tick += new System.EventHandler( this.OnStatusTimerTick );
             // 
             // sharedImageCollection1
             // 
@@ -1476,8 +1476,8 @@ namespace FormMain {
             this.MinimumSize = new System.Drawing.Size( 1000, 660 );
             this.Name = "FMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-            this.Closing += new System.ComponentModel.CancelEventHandler( this.FMain_Closing );
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler( this.FMain_KeyDown );
+            this.Closing += new System.ComponentModel.CancelEventHandler( this.OnMainFormClosing );
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler( this.OnMainFormKeyDown );
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemButtonEdit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barDockingController1)).EndInit();
@@ -1490,5 +1490,125 @@ namespace FormMain {
             this.ResumeLayout( false );
 
         }
+    
+        private DevExpress.XtraBars.Bar bar1;
+        private DevExpress.XtraBars.BarButtonItem barAbout;
+        private DevExpress.XtraBars.BarButtonItem barAccountRequirements;
+        private DevExpress.XtraBars.BarButtonItem barAddHandlingUnit;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemTradeOrders;
+        private DevExpress.XtraBars.BarButtonItem barButtonManual;
+        private DevExpress.XtraBars.BarButtonItem barCalendarItem;
+        private DevExpress.XtraBars.BarButtonItem barCashBook;
+        private DevExpress.XtraBars.BarButtonItem barCashFlowSheet;
+        private DevExpress.XtraBars.BarButtonItem barCostAccounting;
+        private DevExpress.XtraBars.BarButtonItem barCustomerSatisfaction;
+        private DevExpress.XtraBars.BarAndDockingController barDockingController1;
+        private DevExpress.XtraBars.BarCheckItem barDocumentsPlanning;
+        private DevExpress.XtraBars.BarButtonItem barEcommerce;
+        private DevExpress.XtraBars.BarButtonItem barFreightCost;
+        private DevExpress.XtraBars.BarButtonItem barHandlingUnits;
+        private DevExpress.XtraBars.BarButtonItem barITconfiguration;
+        private DevExpress.XtraBars.BarButtonItem barImportXML;
+        private DevExpress.XtraBars.BarButtonItem barInfoItem;
+        private DevExpress.XtraBars.BarButtonItem barIntrum;
+        private DevExpress.XtraBars.BarButtonItem barInvoiceAdd;
+        private DevExpress.XtraBars.BarButtonItem barItem10;
+        private DevExpress.XtraBars.BarButtonItem barItem100;
+        private DevExpress.XtraBars.BarButtonItem barItem101;
+        private DevExpress.XtraBars.BarCheckItem barItem102;
+        private DevExpress.XtraBars.BarButtonItem barItem103;
+        private DevExpress.XtraBars.BarButtonItem barItem104;
+        private DevExpress.XtraBars.BarButtonItem barItem105;
+        private DevExpress.XtraBars.BarButtonItem barItem107;
+        private DevExpress.XtraBars.BarButtonItem barItem108;
+        private DevExpress.XtraBars.BarButtonItem barItem108B;
+        private DevExpress.XtraBars.BarButtonItem barItem116;
+        private DevExpress.XtraBars.BarButtonItem barItem118;
+        private DevExpress.XtraBars.BarButtonItem barItem12;
+        private DevExpress.XtraBars.BarButtonItem barItem120;
+        private DevExpress.XtraBars.BarButtonItem barItem121;
+        private DevExpress.XtraBars.BarButtonItem barItem122;
+        private DevExpress.XtraBars.BarButtonItem barItem123;
+        private DevExpress.XtraBars.BarButtonItem barItem125;
+        private DevExpress.XtraBars.BarButtonItem barItem126;
+        private DevExpress.XtraBars.BarButtonItem barItem127;
+        private DevExpress.XtraBars.BarButtonItem barItem14;
+        private DevExpress.XtraBars.BarButtonItem barItem15;
+        private DevExpress.XtraBars.BarButtonItem barItem16;
+        private DevExpress.XtraBars.BarButtonItem barItem19;
+        private DevExpress.XtraBars.BarButtonItem barItem21;
+        private DevExpress.XtraBars.BarButtonItem barItem23;
+        private DevExpress.XtraBars.BarButtonItem barItem26;
+        private DevExpress.XtraBars.BarButtonItem barItem27;
+        private DevExpress.XtraBars.BarButtonItem barItem30;
+        private DevExpress.XtraBars.BarStaticItem barItem31;
+        private DevExpress.XtraBars.BarStaticItem barItem32;
+        private DevExpress.XtraBars.BarButtonItem barItem34;
+        private DevExpress.XtraBars.BarButtonItem barItem36;
+        private DevExpress.XtraBars.BarButtonItem barItem38;
+        private DevExpress.XtraBars.BarButtonItem barItem39;
+        private DevExpress.XtraBars.BarButtonItem barItem48;
+        private DevExpress.XtraBars.BarButtonItem barItem50;
+        private DevExpress.XtraBars.BarButtonItem barItem52;
+        private DevExpress.XtraBars.BarButtonItem barItem59;
+        private DevExpress.XtraBars.BarButtonItem barItem80;
+        private DevExpress.XtraBars.BarCheckItem barItem88;
+        private DevExpress.XtraBars.BarButtonItem barItem9;
+        private DevExpress.XtraBars.BarButtonItem barItem90;
+        private DevExpress.XtraBars.BarButtonItem barItem92;
+        private DevExpress.XtraBars.BarButtonItem barItem96;
+        private DevExpress.XtraBars.BarButtonItem barItem97;
+        private DevExpress.XtraBars.BarButtonItem barItem98;
+        private DevExpress.XtraBars.BarButtonItem barItem99;
+        private DevExpress.XtraBars.BarButtonItem barJPK;
+        private DevExpress.XtraBars.BarButtonItem barKSeFCertificatesDownload;
+        private DevExpress.XtraBars.BarButtonItem barKSeFConfiguration;
+        private DevExpress.XtraBars.BarButtonItem barKSeFConnection;
+        private DevExpress.XtraBars.BarButtonItem barKSeFInitializeToken;
+        private DevExpress.XtraBars.BarButtonItem barKSeFTerminateSession;
+        private DevExpress.XtraBars.BarButtonItem barKSeFTest;
+        private DevExpress.XtraBars.BarManager barManager1;
+        private DevExpress.XtraBars.BarButtonItem barOrderAdd;
+        private DevExpress.XtraBars.BarButtonItem barPEFConnection;
+        private DevExpress.XtraBars.BarButtonItem barPaymentBook;
+        private DevExpress.XtraBars.BarButtonItem barPaymentList;
+        private DevExpress.XtraBars.BarButtonItem barPeopleData;
+        private DevExpress.XtraBars.BarButtonItem barPermissionsGroups;
+        private DevExpress.XtraBars.BarButtonItem barPhotoEditor;
+        private DevExpress.XtraBars.BarCheckItem barPrefixes;
+        private DevExpress.XtraBars.BarButtonItem barProductData;
+        private DevExpress.XtraBars.BarButtonItem barProductionTasks;
+        private DevExpress.XtraBars.BarButtonItem barPurchaseRegister;
+        private DevExpress.XtraBars.BarButtonItem barRPO;
+        private DevExpress.XtraBars.BarButtonItem barReceiptAdd;
+        private DevExpress.XtraBars.BarButtonItem barRegistry;
+        private DevExpress.XtraBars.BarButtonItem barReminders;
+        private DevExpress.XtraBars.BarButtonItem barSalesregister;
+        private DevExpress.XtraBars.BarButtonItem barServices;
+        private DevExpress.XtraBars.Bar barStatusBar;
+        private DevExpress.XtraBars.BarStaticItem barStatusInfoItem;
+        private DevExpress.XtraBars.BarSubItem barSubBuilder;
+        private DevExpress.XtraBars.BarSubItem barSubConnections;
+        private DevExpress.XtraBars.BarSubItem barSubFile;
+        private DevExpress.XtraBars.BarSubItem barSubItem113;
+        private DevExpress.XtraBars.BarSubItem barSubItem119;
+        private DevExpress.XtraBars.BarSubItem barSubItem124;
+        private DevExpress.XtraBars.BarSubItem barSubItem72;
+        private DevExpress.XtraBars.BarSubItem barSubItem74;
+        private DevExpress.XtraBars.BarSubItem barSubMenu;
+        private DevExpress.XtraBars.BarSubItem barSubOperations;
+        private DevExpress.XtraBars.BarSubItem barSubPurchase;
+        private DevExpress.XtraBars.BarButtonItem barTransactionsBook;
+        private DevExpress.XtraBars.BarButtonItem barTransactionsList;
+        private DevExpress.XtraBars.BarEditItem barUserToolsItem;
+        private DevExpress.XtraBars.BarButtonItem barUsers;
+        private DevExpress.XtraBars.BarButtonItem barVAT7newFile;
+        private DocumentManager.FineDocumentManager fineDocumentManager1;
+        private DevExpress.XtraBars.FormAssistant formAssistant1;
+        private DevExpress.Utils.ImageCollection imageCollection2;
+        private System.Windows.Forms.Panel panel1;
+        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItemButtonEdit;
+        private DevExpress.Utils.SharedImageCollection sharedImageCollection1;
+        private System.Windows.Forms.Timer systemTimer;
     }
 }
