@@ -47,7 +47,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
                     .ToList();
                 // Purchase prices are read first, so markup and margin can be set against them.
                 var ceny = MagazynHelper.pobierzAktualnaCeneZakupuTowarow(idsTowarow);
-                using (var cenyTowarow = new Towary.CenyTowaru.NavBDMaterialyCenyBezRodzaju())
+                using (var cenyTowarow = new NavBDMaterialyCenyBezRodzaju())
                 {
                     DataTable dt = cenyTowarow.DajCenyDoTowarow(idsTowarow, rodzajCeny);
                     int j = dt.Rows.Count;
