@@ -12,6 +12,8 @@ namespace DialogsCommon
 
   using CommonControls;
 
+  using DependencyResolver = BaseClasses.DependencyResolver;
+
   public partial class FPotwierdzenieWysylki : FBaseForm
   {
     private OdbiorcaWysylkiMaila sposobWysylki;

@@ -107,7 +107,7 @@ namespace DialogsCommon
 		{
 			// Overwrites the caller's filter in place: every due-date status, counted from one day
 			// overdue, whatever was asked.
-			filtr.StatusDniPoTerminie = BaseClasses.Enums.Filtr.Status.Wszytkie;
+			filtr.StatusDniPoTerminie = BaseClasses.Enums.Filtr.Status.Off;
 			filtr.DniPoTerminie = 1;
 			dataSource.DataSource = DokumentyNiezaplacone.WczytajDokumentyNiezaplacone(filtr);
 		}
@@ -115,7 +115,7 @@ namespace DialogsCommon
 		private void WczytajRejestrEkranu()
 		{
 			// Falls back to the designer size when no value has been stored for this user.
-			using (VirtualRegistry rej = new VirtualRegistry(RegistryLocation.UserKey))
+			using (VirtualRegistry rej = new VirtualRegistry(RegistryLocation.LocalUser))
 			{
 				base.Width = rej.GetInt("FWyborDokumentuNiezaplaconego.Width", base.Width);
 				base.Height = rej.GetInt("FWyborDokumentuNiezaplaconego.Height", base.Height);
@@ -124,7 +124,7 @@ namespace DialogsCommon
 
 		private void ZapiszRejestrEkranu()
 		{
-			using (VirtualRegistry rej = new VirtualRegistry(RegistryLocation.UserKey))
+			using (VirtualRegistry rej = new VirtualRegistry(RegistryLocation.LocalUser))
 			{
 				rej.SetInt("FWyborDokumentuNiezaplaconego.Width", base.Width);
 				rej.SetInt("FWyborDokumentuNiezaplaconego.Height", base.Height);

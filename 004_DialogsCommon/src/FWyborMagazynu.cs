@@ -196,7 +196,7 @@ namespace DialogsCommon
 
         private void LoadRegistry()
         {
-            using (Registry.VirtualRegistry registry = new Registry.VirtualRegistry(Registry.RegistryLocation.HKEY_CURRENT_USER))
+            using (Registry.VirtualRegistry registry = new Registry.VirtualRegistry(Registry.RegistryLocation.LocalUser))
             {
                 // The size keys have the StanowiskaKomputerowe_ prefix. The current designer size
                 // is the default when no value is stored.
@@ -207,7 +207,7 @@ namespace DialogsCommon
 
         private void SaveRegistry()
         {
-            using (Registry.VirtualRegistry registry = new Registry.VirtualRegistry(Registry.RegistryLocation.HKEY_CURRENT_USER))
+            using (Registry.VirtualRegistry registry = new Registry.VirtualRegistry(Registry.RegistryLocation.LocalUser))
             {
                 registry.SetInt("StanowiskaKomputerowe_Width", this.Width);
                 registry.SetInt("StanowiskaKomputerowe_Height", this.Height);

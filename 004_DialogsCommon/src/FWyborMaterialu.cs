@@ -452,7 +452,7 @@ namespace DialogsCommon
         {
             base.OnLoad(e);
             button1.Enabled = CCommonSettings.CurrentUserProfile.HasAccessTo("640bb580-0e69-4f23-b33f-5e9c9fdabaca");
-            using (var registry = new VirtualRegistry(RegistryLocation.Local))
+            using (var registry = new VirtualRegistry(RegistryLocation.LocalUser))
             {
                 Width = registry.GetInt("Szerokosc", Width);
                 Height = registry.GetInt("Wysokosc", Height);
@@ -623,7 +623,7 @@ namespace DialogsCommon
         
         private void ZapiszUstawienia()
         {
-            using (var registry = new VirtualRegistry(RegistryLocation.Local))
+            using (var registry = new VirtualRegistry(RegistryLocation.LocalUser))
             {
                 registry.SetInt("Szerokosc", Width);
                 registry.SetInt("Wysokosc", Height);

@@ -363,7 +363,7 @@ namespace DialogsCommon
         {
             base.OnLoad(e);
 
-            using (VirtualRegistry registry = new VirtualRegistry(RegistryLocation.HKCU))
+            using (VirtualRegistry registry = new VirtualRegistry(RegistryLocation.LocalUser))
             {
                 // The stored size is read from the current user's registry, with the designer size
                 // as the default.
@@ -456,7 +456,7 @@ namespace DialogsCommon
 
         private void StoreAppearance()
         {
-            using (VirtualRegistry registry = new VirtualRegistry(RegistryLocation.HKCU))
+            using (VirtualRegistry registry = new VirtualRegistry(RegistryLocation.LocalUser))
             {
                 registry.SetInt("WyborUslugi_Width", this.Width);
                 registry.SetInt("WyborUslugi_Height", this.Height);
@@ -476,7 +476,7 @@ namespace DialogsCommon
         private CFiltrUslug getFilter()
         {
             CFiltrUslug filter = new CFiltrUslug();
-            filter.StatusIdMagazynow = Status.Aktywne;
+            filter.StatusIdMagazynow = Status.Aktywny;
 
             Int32 idMagazynu = DataGettingHelper.ToInt(this.cbMagazyn.EditValue);
 

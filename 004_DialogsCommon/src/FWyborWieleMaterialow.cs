@@ -435,7 +435,7 @@ namespace DialogsCommon
             btnEdycja.Enabled = CCommonSettings.CurrentUserProfile.HasAccessTo(@"TOWARY-USUWANIE");
             historiaBtn.Enabled = CCommonSettings.CurrentUserProfile.HasAccessTo(@"TOWARY-EDYCJA");
 
-            using (VirtualRegistry reg = new VirtualRegistry(RegistryLocation.CurrentUser))
+            using (VirtualRegistry reg = new VirtualRegistry(RegistryLocation.LocalUser))
             {
                 Width = reg.GetInt(@"Width", Width);
                 Height = reg.GetInt(@"Height", Height);
@@ -597,7 +597,7 @@ namespace DialogsCommon
 
         private void ZapiszUstawienia()
         {
-            using (VirtualRegistry reg = new VirtualRegistry(RegistryLocation.CurrentUser))
+            using (VirtualRegistry reg = new VirtualRegistry(RegistryLocation.LocalUser))
             {
                 reg.SetInt(@"Width", Width);
                 reg.SetInt(@"Height", Height);

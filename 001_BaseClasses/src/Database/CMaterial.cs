@@ -56,6 +56,39 @@ namespace BaseClasses.Database
 
         public string RodzajDokumentuSkrot { get; set; }
 
+        public string KodEAN { get; set; }
+
+        /// <summary>
+        /// The item's symbol (SKU, shop reference) that the shops match on.
+        /// </summary>
+        public string Format { get; set; }
+
+        public string KodPKWiU { get; set; }
+
+        public string KodCN { get; set; }
+
+        public string KodGTU { get; set; }
+
+        public decimal WagaKG { get; set; }
+
+        public string Producent { get; set; }
+
+        public string OpisHTML { get; set; }
+
+        public byte[] Obraz { get; set; }
+
+        public System.Guid KategoriaTowaruGuid { get; set; }
+
+        public string KategoriaTowaru { get; set; }
+
+        public string Grupa { get; set; }
+
+        public string GrupaGUID { get; set; }
+
+        public int SzablonID { get; set; }
+
+        public bool Dostepny { get; set; }
+
         /// <summary>
         /// Reads a row of the Materialy table (NavBDMaterialy).
         /// </summary>

@@ -149,7 +149,11 @@ namespace BaseClasses.Enums
     {
         TylkoNabywca = 0,
         TylkoOdbiorca = 1,
-        NabywcaIOdbiorca = 2
+        NabywcaIOdbiorca = 2,
+        NabywcaLubSprzedawca,
+        Faktura,
+        SplitPayment,
+        Proforma
     }
 
     /// <summary>

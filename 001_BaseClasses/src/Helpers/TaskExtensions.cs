@@ -327,6 +327,31 @@ namespace BaseClasses.Helpers
         }
 
         /// <summary>
+        /// Starts the function on the thread pool (TaskScheduler.Default), whatever scheduler is current.
+        /// </summary>
+        public static Task<TResult> StartNewOnDefaultScheduler<TResult>(this TaskFactory factory, Func<TResult> function,
+            CancellationToken? cancellationToken = null)
+        {
+            return factory.StartNew(function, cancellationToken ?? CancellationToken.None, TaskCreationOptions.None, TaskScheduler.Default);
+        }
+
+        /// <summary>
+        /// A task already completed with the given result.
+        /// </summary>
+        public static Task<TResult> FromResult<TResult>(this TaskFactory factory, TResult result)
+        {
+            return Task.FromResult(result);
+        }
+
+        /// <summary>
+        /// WhenAll over the tasks given one by one.
+        /// </summary>
+        public static Task WhenAll(this TaskFactory factory, params Task[] tasks)
+        {
+            return factory.WhenAll((System.Collections.Generic.IEnumerable<Task>)tasks);
+        }
+
+        /// <summary>
         /// Completes when every task has finished; a fault of any of them faults the returned task.
         /// </summary>
         public static Task WhenAll(this TaskFactory factory, System.Collections.Generic.IEnumerable<Task> tasks,

@@ -21,7 +21,7 @@ namespace DialogsCommon.Helpers
         /// </summary>
         public static IEnumerable<IGrouping<string, DataRow>> GrupujWedlugWysylki(DataRow[] faktury, OdbiorcaWysylkiMaila sposobWysylki)
         {
-            if (sposobWysylki == OdbiorcaWysylkiMaila.Nabywca)
+            if (sposobWysylki == OdbiorcaWysylkiMaila.TylkoNabywca)
             {
                 return faktury.GroupBy(a => "Kup" + DataGettingHelper.ToInt(a["kl_id"]));
             }
@@ -46,7 +46,7 @@ namespace DialogsCommon.Helpers
         {
             switch (sposobWysylki)
             {
-                case OdbiorcaWysylkiMaila.Nabywca:
+                case OdbiorcaWysylkiMaila.TylkoNabywca:
                     return MailHelper.GetClientAddress(kontrahent.Dokument);
 
                 case OdbiorcaWysylkiMaila.NabywcaLubSprzedawca:

@@ -155,7 +155,7 @@ namespace DialogsCommon.Panels
 
             //podzia³ na transakcje
 
-            if (_dokument.SposobLiczenia == SposobPrzeliczenia.Brutto)
+            if (_dokument.SposobLiczenia == SposobPrzeliczenia.OdBrutto)
             {
                 if (procent.HasValue)
                 {
@@ -194,7 +194,7 @@ namespace DialogsCommon.Panels
             //wyœwietlenie procentowe
             if (procent.HasValue)
             {
-                if (_dokument.SposobLiczenia == SposobPrzeliczenia.Brutto)
+                if (_dokument.SposobLiczenia == SposobPrzeliczenia.OdBrutto)
                 {
                     // After a percentage split the computed first-part amount is written into the
                     // amount box so both inputs stay in step.
@@ -207,7 +207,7 @@ namespace DialogsCommon.Panels
             }
             else
             {
-                if (_dokument.SposobLiczenia == SposobPrzeliczenia.Brutto)
+                if (_dokument.SposobLiczenia == SposobPrzeliczenia.OdBrutto)
                 {
                     // Reverse display: the amount the user typed is shown back as a whole
                     // percentage of the original gross. A zero original gross makes this division
@@ -233,7 +233,7 @@ namespace DialogsCommon.Panels
             // In this mode the split values are left as they are, with no net/gross recalculation;
             // home-currency values are copied only for a home-currency document, otherwise they
             // stay at whatever the new TransakcjaVAT holds.
-            if (_dokument.SposobLiczenia == SposobPrzeliczenia.Properti)
+            if (_dokument.SposobLiczenia == SposobPrzeliczenia.Recznie)
             {
                 if (Waluty.WalutaObca(_dokument.WalutaSymbol) == false)
                 {
@@ -248,7 +248,7 @@ namespace DialogsCommon.Panels
             // pocz¹tkowe przeliczenie transakcji
 
             var cena = LicznikCen.PrzeliczCeny(
-                _dokument.SposobLiczenia == SposobPrzeliczenia.Brutto ? SposobLiczenia.ZBrutta : SposobLiczenia.ZNetto, transakcja.WartoscNetto, transakcja.WartoscBrutto, transakcja.Stawka,
+                _dokument.SposobLiczenia == SposobPrzeliczenia.OdBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto, transakcja.WartoscNetto, transakcja.WartoscBrutto, transakcja.Stawka,
                 0);
             transakcja.WartoscNetto = cena.Netto;
             transakcja.WartoscBrutto = cena.Brutto;
@@ -262,12 +262,12 @@ namespace DialogsCommon.Panels
                 // Here net and gross are converted separately and then recomputed together from
                 // the rate, so the home-currency VAT again equals gross minus net of the converted
                 // values.
-                if (CCommonSettings.SposobPrzeliczeniaNaPLN == SposobPrzeliczeniaNaPLN.ZaokraglanieSumyPoPrzeliczeniu)
+                if (CCommonSettings.SposobPrzeliczeniaNaPLN == SposobPrzeliczeniaNaPLN.PrzeliczeniePodstawyOpodatkowania)
                 {
                     decimal nettoPrzeliczone = DataGettingHelper.ToDecimalRounded(transakcja.WartoscNetto * _dokument.WalutaKurs, 2);
                     decimal bruttoPrzeliczone = DataGettingHelper.ToDecimalRounded(transakcja.WartoscBrutto * _dokument.WalutaKurs, 2);
                     var przeliczeniePLN = LicznikCen.PrzeliczCeny(
-                    _dokument.SposobLiczenia == SposobPrzeliczenia.Brutto ? SposobLiczenia.ZBrutta : SposobLiczenia.ZNetto, nettoPrzeliczone, bruttoPrzeliczone, transakcja.Stawka, 0);
+                    _dokument.SposobLiczenia == SposobPrzeliczenia.OdBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto, nettoPrzeliczone, bruttoPrzeliczone, transakcja.Stawka, 0);
                     transakcja.WartoscNettoPLN = przeliczeniePLN.Netto;
                     transakcja.WartoscBruttoPLN = przeliczeniePLN.Brutto;
                     transakcja.WartoscVatPLN = LordaRel.DecimalRound(transakcja.WartoscBruttoPLN - transakcja.WartoscNettoPLN, 2);
@@ -280,7 +280,7 @@ namespace DialogsCommon.Panels
                     decimal nettoPrzeliczone = DataGettingHelper.ToDecimalRounded(transakcja.WartoscNetto * _dokument.WalutaKurs, 2);
                     decimal bruttoPrzeliczone = DataGettingHelper.ToDecimalRounded(transakcja.WartoscBrutto * _dokument.WalutaKurs, 2);
                     decimal vatPrzeliczony = DataGettingHelper.ToDecimalRounded(transakcja.WartoscVat * _dokument.WalutaKurs, 2);
-                    if (_dokument.SposobLiczenia == SposobPrzeliczenia.Brutto)
+                    if (_dokument.SposobLiczenia == SposobPrzeliczenia.OdBrutto)
                     {
                         transakcja.WartoscBruttoPLN = bruttoPrzeliczone;
                         transakcja.WartoscVatPLN = vatPrzeliczony;

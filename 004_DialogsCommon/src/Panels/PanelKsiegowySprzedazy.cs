@@ -405,7 +405,7 @@ namespace DialogsCommon.Panels
 
             // In Kwota mode the amounts are typed in, not calculated, and the different text
             // colour marks that.
-            if (this.DokumentKsiegowy != null && this.DokumentKsiegowy.SposobLiczenia == SposobPrzeliczenia.Kwota
+            if (this.DokumentKsiegowy != null && this.DokumentKsiegowy.SposobLiczenia == SposobPrzeliczenia.Recznie
                 && new GridColumn[] { this.colWartosc, this.colVat, this.colBrutto, this.colWartoscPLN, this.colWartoscVatPLN, this.colWartoscBruttoPLN }.Contains(e.Column))
             {
                 e.Appearance.ForeColor = Color.MediumVioletRed;
@@ -419,9 +419,9 @@ namespace DialogsCommon.Panels
             if (this.cboDataUjecia.EditValue is SposobUjeciaDaty sposobUjecia)
             {
                 var sourceDoc = this.DokumentZrodlowy();
-                if (sposobUjecia == SposobUjeciaDaty.DataZDostawy)
+                if (sposobUjecia == SposobUjeciaDaty.DataSprzedazy)
                 {
-                    this.DokumentKsiegowy.DataUjeciaSposob = SposobUjeciaDaty.DataZDostawy;
+                    this.DokumentKsiegowy.DataUjeciaSposob = SposobUjeciaDaty.DataSprzedazy;
                     // An advance invoice may lack a sale date. In that case the advance date is
                     // used, the same rule as in PobierzDateDostawy.
                     if (sourceDoc is CFakturaZaliczkowa fakturaZaliczkowa)
@@ -440,20 +440,20 @@ namespace DialogsCommon.Panels
                         this.DokumentKsiegowy.DataUjeciaWRejestrze = sourceDoc.DataSprzedazy;
                     }
                 }
-                else if (sposobUjecia == SposobUjeciaDaty.DataZWystawieniaDokumentu)
+                else if (sposobUjecia == SposobUjeciaDaty.DataWystawienia)
                 {
-                    this.DokumentKsiegowy.DataUjeciaSposob = SposobUjeciaDaty.DataZWystawieniaDokumentu;
+                    this.DokumentKsiegowy.DataUjeciaSposob = SposobUjeciaDaty.DataWystawienia;
                     this.DokumentKsiegowy.DataUjeciaWRejestrze = sourceDoc.DataWystawienia;
                 }
                 else
                 {
                     // Manual choice keeps the current register date and only unlocks the editor
                     // below.
-                    this.DokumentKsiegowy.DataUjeciaSposob = SposobUjeciaDaty.WgWybory;
+                    this.DokumentKsiegowy.DataUjeciaSposob = SposobUjeciaDaty.WskazanaData;
                 }
 
                 this.DataUjecia.DateTime = this.DokumentKsiegowy.DataUjeciaWRejestrze;
-                this.DataUjecia.Properties.ReadOnly = this.DokumentKsiegowy.DataUjeciaSposob != SposobUjeciaDaty.WgWybory;
+                this.DataUjecia.Properties.ReadOnly = this.DokumentKsiegowy.DataUjeciaSposob != SposobUjeciaDaty.WskazanaData;
             }
         }
 
@@ -463,7 +463,7 @@ namespace DialogsCommon.Panels
             // boxed combo value may differ in type.
             this.DokumentKsiegowy.SposobLiczenia = (SposobPrzeliczenia)Enum.Parse(typeof(SposobPrzeliczenia), DataGettingHelper.ToInt(this.cboSposobLiczenia.EditValue).ToString());
             // Brutto mode: only gross is editable, and net and VAT are derived from it.
-            if (this.DokumentKsiegowy.SposobLiczenia == SposobPrzeliczenia.Brutto)
+            if (this.DokumentKsiegowy.SposobLiczenia == SposobPrzeliczenia.OdBrutto)
             {
                 this.colWartosc.OptionsColumn.ReadOnly = true;
                 this.colVat.OptionsColumn.ReadOnly = true;
@@ -473,7 +473,7 @@ namespace DialogsCommon.Panels
             }
 
             // NettoBrutto mode: only net is editable.
-            if (this.DokumentKsiegowy.SposobLiczenia == SposobPrzeliczenia.NettoBrutto)
+            if (this.DokumentKsiegowy.SposobLiczenia == SposobPrzeliczenia.OdNetto)
             {
                 this.colWartosc.OptionsColumn.ReadOnly = false;
                 this.colVat.OptionsColumn.ReadOnly = true;
@@ -534,9 +534,9 @@ namespace DialogsCommon.Panels
         {
             this.cboDataUjecia.Properties.Items.AddRange(new[]
             {
-                new ImageComboBoxItem("Z daty dostawy", SposobUjeciaDaty.DataZDostawy, -1),
-                new ImageComboBoxItem("Z daty wystawienia", SposobUjeciaDaty.DataZWystawieniaDokumentu, -1),
-                new ImageComboBoxItem("Wg wyboru Sprzedawcy", SposobUjeciaDaty.WgWybory, -1)
+                new ImageComboBoxItem("Z daty dostawy", SposobUjeciaDaty.DataSprzedazy, -1),
+                new ImageComboBoxItem("Z daty wystawienia", SposobUjeciaDaty.DataWystawienia, -1),
+                new ImageComboBoxItem("Wg wyboru Sprzedawcy", SposobUjeciaDaty.WskazanaData, -1)
             });
 
             this.DokumentZrodlowy = returnSourceDocument;
@@ -609,7 +609,7 @@ namespace DialogsCommon.Panels
 
             this.DokumentKsiegowy.PodmiotID = sourceDoc.IDPodmiotu;
             this.DokumentKsiegowy.DataOtrzymania = null;
-            this.DokumentKsiegowy.DataUjeciaSposob = SposobUjeciaDaty.DataZDostawy;
+            this.DokumentKsiegowy.DataUjeciaSposob = SposobUjeciaDaty.DataSprzedazy;
             this.DokumentKsiegowy.DataDostawy = this.PobierzDateDostawy(sourceDoc);
             this.DokumentKsiegowy.DataWystawienia = sourceDoc.DataWystawienia;
             // DataUjeciaWRejestrze must be set before the loop below, because
@@ -644,7 +644,7 @@ namespace DialogsCommon.Panels
             this.DokumentKsiegowy.MetodaKasowa = fakturaMetodaKauwaSprzedaz;
             // A source document priced by adding VAT to net becomes NettoBrutto. Every other
             // pricing method becomes Brutto.
-            this.DokumentKsiegowy.SposobLiczenia = stawkiDoc.SposobLiczenia == SposobLiczenia.DodaniaPlata ? SposobPrzeliczenia.NettoBrutto : SposobPrzeliczenia.Brutto;
+            this.DokumentKsiegowy.SposobLiczenia = stawkiDoc.SposobLiczenia == SposobLiczenia.PoCenachNetto ? SposobPrzeliczenia.OdNetto : SposobPrzeliczenia.OdBrutto;
 
             this.DokumentKsiegowy.Pozycje.Clear();
 
@@ -720,7 +720,7 @@ namespace DialogsCommon.Panels
         {
             // Kwota mode keeps the typed amounts. In home currency the home-currency columns
             // simply mirror them, and in foreign currency they are left as typed.
-            if(this.DokumentKsiegowy.SposobLiczenia == SposobPrzeliczenia.Kwota)
+            if(this.DokumentKsiegowy.SposobLiczenia == SposobPrzeliczenia.Recznie)
             {
                 if(!Waluty.WalutaObca(this.DokumentKsiegowy.WalutaSymbol))
                 {
@@ -735,7 +735,7 @@ namespace DialogsCommon.Panels
             // Brutto mode splits VAT out of gross, and other modes add VAT to net. For example,
             // net 100.00 at rate 23 gives gross 123.00 and VAT 23.00.
             var cenaObca = LicznikCen.PrzeliczCeny(
-                this.DokumentKsiegowy.SposobLiczenia == SposobPrzeliczenia.Brutto ? SposobLiczenia.SubstracyjnaPlata : SposobLiczenia.DodaniaPlata,
+                this.DokumentKsiegowy.SposobLiczenia == SposobPrzeliczenia.OdBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto,
                 pozycja.WartoscNetto,
                 pozycja.WartoscBrutto,
                 pozycja.Stawka,
@@ -753,13 +753,13 @@ namespace DialogsCommon.Panels
                 decimal netto;
                 Cena cenaPosPLN;
 
-                if(CCommonSettings.SposobPrzeliczeniaNaPLN == SposobPrzeliczeniaNaPLN.PrzeliczKwotyNettoIBrutto)
+                if(CCommonSettings.SposobPrzeliczeniaNaPLN == SposobPrzeliczeniaNaPLN.PrzeliczeniePodstawyOpodatkowania)
                 {
                     brutto = (pozycja.WartoscNetto * this.DokumentKsiegowy.WalutaKurs).ToDecimalRounded(2);
                     netto = (pozycja.WartoscBrutto * this.DokumentKsiegowy.WalutaKurs).ToDecimalRounded(2);
 
                     cenaPosPLN = LicznikCen.PrzeliczCeny(
-                        this.DokumentKsiegowy.SposobLiczenia == SposobPrzeliczenia.Brutto ? SposobLiczenia.SubstracyjnaPlata : SposobLiczenia.DodaniaPlata,
+                        this.DokumentKsiegowy.SposobLiczenia == SposobPrzeliczenia.OdBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto,
                         brutto,
                         netto,
                         pozycja.Stawka,
@@ -779,7 +779,7 @@ namespace DialogsCommon.Panels
                 // In Brutto mode, net is the difference of converted gross and VAT: 553.50 −
                 // 103.50 = 450.00. Computing it this way keeps the home-currency line internally
                 // consistent even when separate roundings would disagree.
-                if(this.DokumentKsiegowy.SposobLiczenia == SposobPrzeliczenia.Brutto)
+                if(this.DokumentKsiegowy.SposobLiczenia == SposobPrzeliczenia.OdBrutto)
                 {
                     pozycja.WartoscBruttoPLN = cenaBrutPLN;
                     pozycja.WartoscVatPLN = vatPLN;
@@ -841,12 +841,12 @@ namespace DialogsCommon.Panels
                     this.gridView.OptionsView.ShowBands = false;
                 }
 
-                if(this.DokumentKsiegowy.SposobLiczenia == SposobPrzeliczenia.Brutto)
+                if(this.DokumentKsiegowy.SposobLiczenia == SposobPrzeliczenia.OdBrutto)
                 {
                     this.colWartosc.OptionsColumn.ReadOnly = true;
                     this.colBrutto.OptionsColumn.ReadOnly = false;
                 }
-                else if(this.DokumentKsiegowy.SposobLiczenia == SposobPrzeliczenia.NettoBrutto)
+                else if(this.DokumentKsiegowy.SposobLiczenia == SposobPrzeliczenia.OdNetto)
                 {
                     this.colWartosc.OptionsColumn.ReadOnly = false;
                     this.colBrutto.OptionsColumn.ReadOnly = true;
@@ -1256,7 +1256,7 @@ namespace DialogsCommon.Panels
             this.cboSposobLiczenia.Name = "cboSposobLiczenia";
             this.cboSposobLiczenia.Properties.Buttons.AddRange(new[] { new DevExpress.XtraEditors.Controls.EditorButton(ButtonPredefines.Combo) });
             this.cboSposobLiczenia.Properties.DropDownItemHeight = 20;
-            this.cboSposobLiczenia.Properties.Items.AddRange(new ImageComboBoxItem[] { new ImageComboBoxItem("pozycja netto", SposobPrzeliczenia.NettoBrutto, -1), new ImageComboBoxItem("pozycja brutto/VAT", SposobPrzeliczenia.Brutto, -1), new ImageComboBoxItem("kwota w PLN", SposobPrzeliczenia.Kwota, -1) });
+            this.cboSposobLiczenia.Properties.Items.AddRange(new ImageComboBoxItem[] { new ImageComboBoxItem("pozycja netto", SposobPrzeliczenia.OdNetto, -1), new ImageComboBoxItem("pozycja brutto/VAT", SposobPrzeliczenia.OdBrutto, -1), new ImageComboBoxItem("kwota w PLN", SposobPrzeliczenia.Recznie, -1) });
             this.cboSposobLiczenia.Size = new Size(291, 20);
             this.cboSposobLiczenia.TabIndex = 5;
             this.cboSposobLiczenia.SelectedValueChanged += this.CboSposobLiczeniaSelectedValueChanged;

@@ -471,7 +471,7 @@ namespace DialogsCommon.Panels
 
             if (DokumentKsiegowyZakupu != null)
             {
-                if (DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.Pln)
+                if (DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.Recznie)
                 {
                     // In Pln mode amount columns turn red to show the values are typed by hand.
                     // The sales block below tests sales columns, which never occur in this view's
@@ -493,7 +493,7 @@ namespace DialogsCommon.Panels
 
             if (DokumentKsiegowySprzedazy != null)
             {
-                if (DokumentKsiegowySprzedazy.SposobLiczenia == SposobPrzeliczenia.Pln)
+                if (DokumentKsiegowySprzedazy.SposobLiczenia == SposobPrzeliczenia.Recznie)
                 {
                     if (new[]
                         {
@@ -522,46 +522,46 @@ namespace DialogsCommon.Panels
             {
                 SposobUjeciaDaty sposobUjeciaDaty = (SposobUjeciaDaty) SposobUjeciaComboBox.EditValue;
                 IDokumentKupnaSprzedazy sourceDoc = _returnSourceDocumentFunc();
-                if (sposobUjeciaDaty == SposobUjeciaDaty.Transakcja)
+                if (sposobUjeciaDaty == SposobUjeciaDaty.DataSprzedazy)
                 {
-                    DokumentKsiegowyZakupu.DataUjeciaSposob = SposobUjeciaDaty.Transakcja;
+                    DokumentKsiegowyZakupu.DataUjeciaSposob = SposobUjeciaDaty.DataSprzedazy;
                     DokumentKsiegowyZakupu.DataUjeciaWRejestrze = sourceDoc.DataSprzedazy;
                 }
-                else if (sposobUjeciaDaty == SposobUjeciaDaty.Wystawienia)
+                else if (sposobUjeciaDaty == SposobUjeciaDaty.DataWystawienia)
                 {
-                    DokumentKsiegowyZakupu.DataUjeciaSposob = SposobUjeciaDaty.Wystawienia;
+                    DokumentKsiegowyZakupu.DataUjeciaSposob = SposobUjeciaDaty.DataWystawienia;
                     DokumentKsiegowyZakupu.DataUjeciaWRejestrze = sourceDoc.DataWystawienia;
                 }
-                else if (sposobUjeciaDaty == SposobUjeciaDaty.Otrzymania)
+                else if (sposobUjeciaDaty == SposobUjeciaDaty.DataOtrzymania)
                 {
                     if (sourceDoc is CFakturaZakupu fakturaZakupu)
                     {
                         if (fakturaZakupu.DataOtrzymania.HasValue)
                         {
-                            DokumentKsiegowyZakupu.DataUjeciaSposob = SposobUjeciaDaty.Otrzymania;
+                            DokumentKsiegowyZakupu.DataUjeciaSposob = SposobUjeciaDaty.DataOtrzymania;
                             DokumentKsiegowyZakupu.DataUjeciaWRejestrze = fakturaZakupu.DataOtrzymania.Value;
                         }
                         else
                         {
-                            DokumentKsiegowyZakupu.DataUjeciaSposob = SposobUjeciaDaty.Wystawienia;
+                            DokumentKsiegowyZakupu.DataUjeciaSposob = SposobUjeciaDaty.DataWystawienia;
                             DokumentKsiegowyZakupu.DataUjeciaWRejestrze = sourceDoc.DataWystawienia;
                         }
                     }
                     else
                     {
-                        DokumentKsiegowyZakupu.DataUjeciaSposob = SposobUjeciaDaty.Wystawienia;
+                        DokumentKsiegowyZakupu.DataUjeciaSposob = SposobUjeciaDaty.DataWystawienia;
                         DokumentKsiegowyZakupu.DataUjeciaWRejestrze = sourceDoc.DataWystawienia;
                     }
                 }
                 else
                 {
-                    DokumentKsiegowyZakupu.DataUjeciaSposob = SposobUjeciaDaty.Wlasna;
+                    DokumentKsiegowyZakupu.DataUjeciaSposob = SposobUjeciaDaty.WskazanaData;
                 }
 
                 // Writing DataEdit fires DataEdit_EditValueChanged, which reloads the code lists
                 // for the new date.
                 DataEdit.DateTime = DokumentKsiegowyZakupu.DataUjeciaWRejestrze;
-                DataEdit.Properties.ReadOnly = DokumentKsiegowyZakupu.DataUjeciaSposob != SposobUjeciaDaty.Wlasna;
+                DataEdit.Properties.ReadOnly = DokumentKsiegowyZakupu.DataUjeciaSposob != SposobUjeciaDaty.WskazanaData;
             }
         }
 
@@ -572,7 +572,7 @@ namespace DialogsCommon.Panels
         private void SposobLiczeniaComboBox_SelectedValueChanged(object sender, EventArgs e)
         {
             DokumentKsiegowyZakupu.SposobLiczenia = (SposobPrzeliczenia) Enum.Parse(typeof(SposobPrzeliczenia), DataGettingHelper.ToInt(SposobLiczeniaComboBox.EditValue).ToString());
-            if (DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.Brutto)
+            if (DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.OdBrutto)
             {
                 NettoColumn.OptionsColumn.ReadOnly = true;
                 VatColumn.OptionsColumn.ReadOnly = true;
@@ -583,7 +583,7 @@ namespace DialogsCommon.Panels
                 PodzielButton.Enabled = true;
                 RecznePrzeliczenieLabel.Visible = false;
             }
-            else if (DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.Netto)
+            else if (DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.OdNetto)
             {
                 NettoColumn.OptionsColumn.ReadOnly = false;
                 VatColumn.OptionsColumn.ReadOnly = true;
@@ -669,10 +669,10 @@ namespace DialogsCommon.Panels
         {
             SposobUjeciaComboBox.Properties.Items.AddRange(new[]
                                                         {
-                                                            new ImageComboBoxItem("Automatycznie", SposobUjeciaDaty.Transakcja, -1),
-                                                            new ImageComboBoxItem("Data Wystawienia", SposobUjeciaDaty.Wystawienia, -1),
-                                                            new ImageComboBoxItem("Data Otrzymania", SposobUjeciaDaty.Otrzymania, -1),
-                                                            new ImageComboBoxItem("Ręcznie", SposobUjeciaDaty.Wlasna, -1)
+                                                            new ImageComboBoxItem("Automatycznie", SposobUjeciaDaty.DataSprzedazy, -1),
+                                                            new ImageComboBoxItem("Data Wystawienia", SposobUjeciaDaty.DataWystawienia, -1),
+                                                            new ImageComboBoxItem("Data Otrzymania", SposobUjeciaDaty.DataOtrzymania, -1),
+                                                            new ImageComboBoxItem("Ręcznie", SposobUjeciaDaty.WskazanaData, -1)
                                                         });
             _returnSourceDocumentFunc = returnSourceDocument;
             _stawkiVAT = stawkiVAT;
@@ -768,7 +768,7 @@ namespace DialogsCommon.Panels
 
             DokumentKsiegowyZakupu.PodmiotID = sourceDokument.IDPodmiotu;
             DokumentKsiegowyZakupu.DataOtrzymania = fakturaZakupu?.DataOtrzymania;
-            DokumentKsiegowyZakupu.DataUjeciaSposob = SposobUjeciaDaty.Transakcja;
+            DokumentKsiegowyZakupu.DataUjeciaSposob = SposobUjeciaDaty.DataSprzedazy;
             DokumentKsiegowyZakupu.DataDostawy = sourceDokument.DataSprzedazy;
             DokumentKsiegowyZakupu.DataWystawienia = sourceDokument.DataWystawienia;
             DokumentKsiegowyZakupu.DataUjeciaWRejestrze = sourceDokument.DataSprzedazy;
@@ -795,9 +795,9 @@ namespace DialogsCommon.Panels
                 DokumentKsiegowyZakupu.JPKOznaczenieDowodu = "CZYSTE";
             }
 
-            DokumentKsiegowyZakupu.SposobLiczenia = stawkiVATProvider.SposobLiczenia == SposobLiczenia.Netto
-                ? SposobPrzeliczenia.Netto
-                : SposobPrzeliczenia.Brutto;
+            DokumentKsiegowyZakupu.SposobLiczenia = stawkiVATProvider.SposobLiczenia == SposobLiczenia.PoCenachNetto
+                ? SposobPrzeliczenia.OdNetto
+                : SposobPrzeliczenia.OdBrutto;
             DokumentKsiegowyZakupu.Pozycje.Clear();
             foreach (PozycjaStawkiVAT pozycja in stawkiVATProvider.PobierzStawki())
             {
@@ -883,7 +883,7 @@ namespace DialogsCommon.Panels
             // In Pln mode the user types every amount by hand, so nothing is recalculated. For a
             // non-foreign currency the PLN columns just copy the typed values; for a foreign
             // currency the PLN amounts stay exactly as entered.
-            if (DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.Pln)
+            if (DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.Recznie)
             {
                 if (!Waluty.WalutaObca(DokumentKsiegowyZakupu.WalutaSymbol))
                 {
@@ -897,9 +897,9 @@ namespace DialogsCommon.Panels
 
             // Brutto mode keeps the gross amount and derives net, Netto mode keeps net and derives
             // gross. The trailing 0 is passed unchanged on every call here.
-            Cena rezultat = LicznikCen.PrzeliczCeny(DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.Brutto
-                    ? SposobLiczenia.Brutto
-                    : SposobLiczenia.Netto
+            Cena rezultat = LicznikCen.PrzeliczCeny(DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.OdBrutto
+                    ? SposobLiczenia.PoCenachBrutto
+                    : SposobLiczenia.PoCenachNetto
                 , transakcjaVAT.WartoscNetto
                 , transakcjaVAT.WartoscBrutto
                 , transakcjaVAT.Stawka
@@ -916,12 +916,12 @@ namespace DialogsCommon.Panels
                 // Under PrzemnozonePoZaokrągleniu the currency amounts are converted first and
                 // then run through the same net/gross split again in PLN. So PLN VAT is again
                 // gross minus net and not converted VAT.
-                if (CCommonSettings.SposobPrzeliczeniaNaPLN == SposobPrzeliczeniaNaPLN.PrzemnozonePoZaokrągleniu)
+                if (CCommonSettings.SposobPrzeliczeniaNaPLN == SposobPrzeliczeniaNaPLN.PrzeliczeniePodstawyOpodatkowania)
                 {
                     decimal waNZ4 = DataGettingHelper.ToDecimalRounded(transakcjaVAT.WartoscNetto * DokumentKsiegowyZakupu.WalutaKurs, 2);
                     decimal waBZ4 = DataGettingHelper.ToDecimalRounded(transakcjaVAT.WartoscBrutto * DokumentKsiegowyZakupu.WalutaKurs, 2);
                     Cena result =
-                        LicznikCen.PrzeliczCeny(DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.Brutto ? SposobLiczenia.Brutto : SposobLiczenia.Netto, waNZ4, waBZ4,
+                        LicznikCen.PrzeliczCeny(DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.OdBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto, waNZ4, waBZ4,
                                                 transakcjaVAT.Stawka, 0);
                     transakcjaVAT.WartoscNettoPLN = result.Netto;
                     transakcjaVAT.WartoscBruttoPLN = result.Brutto;
@@ -932,7 +932,7 @@ namespace DialogsCommon.Panels
                     decimal waNZ4 = DataGettingHelper.ToDecimalRounded(transakcjaVAT.WartoscNetto * DokumentKsiegowyZakupu.WalutaKurs, 2);
                     decimal waBZ4 = DataGettingHelper.ToDecimalRounded(transakcjaVAT.WartoscBrutto * DokumentKsiegowyZakupu.WalutaKurs, 2);
                     decimal waVATZK = DataGettingHelper.ToDecimalRounded(transakcjaVAT.WartoscVat * DokumentKsiegowyZakupu.WalutaKurs, 2);
-                    if (DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.Brutto)
+                    if (DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.OdBrutto)
                     {
                         transakcjaVAT.WartoscBruttoPLN = waBZ4;
                         transakcjaVAT.WartoscVatPLN = waVATZK;
@@ -1013,7 +1013,7 @@ namespace DialogsCommon.Panels
                 decimal brutto = LordaRel.DecimalRound(DokumentKsiegowyZakupu.Pozycje.Sum(x => x.WartoscBrutto), 2);
                 decimal netto3 = LordaRel.DecimalRound(pozycjeStawkiVATList.Sum(x => x.KwotaNetto), 2);
                 decimal brutto2 = LordaRel.DecimalRound(pozycjeStawkiVATList.Sum(x => x.KwotaBrutto), 2);
-                if (DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.Brutto && brutto != brutto2 || DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.Netto && netto4 != netto3)
+                if (DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.OdBrutto && brutto != brutto2 || DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.OdNetto && netto4 != netto3)
                 {
                     _niezgodneKwoty = true;
                 }
@@ -1123,12 +1123,12 @@ namespace DialogsCommon.Panels
 
                 // Only net/gross editability is set here; VAT columns and the sales grid keep the
                 // state set by SposobLiczeniaComboBox_SelectedValueChanged.
-                if (DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.Brutto)
+                if (DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.OdBrutto)
                 {
                     NettoColumn.OptionsColumn.ReadOnly = true;
                     BruttoColumn.OptionsColumn.ReadOnly = false;
                 }
-                else if (DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.Netto)
+                else if (DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.OdNetto)
                 {
                     NettoColumn.OptionsColumn.ReadOnly = false;
                     BruttoColumn.OptionsColumn.ReadOnly = true;
@@ -2179,9 +2179,9 @@ namespace DialogsCommon.Panels
             this.SposobLiczeniaComboBox.Properties.DropDownItemHeight = 20;
             this.SposobLiczeniaComboBox.Properties.Items.AddRange(new ImageComboBoxItem[]
                                                                   {
-                                                                      new ImageComboBoxItem("", SposobPrzeliczenia.Netto, -1),
-                                                                      new ImageComboBoxItem("", SposobPrzeliczenia.Brutto, -1),
-                                                                      new ImageComboBoxItem("", SposobPrzeliczenia.Pln, -1)
+                                                                      new ImageComboBoxItem("", SposobPrzeliczenia.OdNetto, -1),
+                                                                      new ImageComboBoxItem("", SposobPrzeliczenia.OdBrutto, -1),
+                                                                      new ImageComboBoxItem("", SposobPrzeliczenia.Recznie, -1)
                                                                   });
             this.SposobLiczeniaComboBox.Size = new Size(291, 20);
             this.SposobLiczeniaComboBox.TabIndex = 5;

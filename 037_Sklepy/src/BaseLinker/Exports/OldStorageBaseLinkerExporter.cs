@@ -1,6 +1,7 @@
 using BaseClasses.Database;
 using BaseClasses.Helpers;
 using CommonClasses;
+using DatabaseLibraries;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.KategorieTowarów;
 using DatabaseLibraries.DatabaseObjectProvider.SklepBL;

@@ -19,6 +19,7 @@ using DatabaseLibraries.DatabaseObjectProvider.Towary;
 using DatabaseLibraries.Helpers;
 using Dalbeno.BaseLinker.Client;
 using Sklepy.BaseLinker.Helpers;
+using DateTimeHelper = Sklepy.BaseLinker.Helpers.DateTimeHelper;
 using Sklepy.BaseLinker.ProductMatching;
 using System;
 using System.Collections.Generic;
@@ -503,7 +504,7 @@ namespace Sklepy.BaseLinker.Imports
                     {
                         // The net price is derived from the order's gross price with no discount
                         // and the mapped VAT rate.
-                        var cena = LicznikCen.PrzeliczCeny(SposobLiczenia.LiczZBruttoZRabatem, 0, product.PriceBrutto, MapVatRate(product.TaxRate), 0);
+                        var cena = LicznikCen.PrzeliczCeny(SposobLiczenia.PoCenachBrutto, 0, product.PriceBrutto, MapVatRate(product.TaxRate), 0);
                         cenaSprzedazy.Netto = cena.Netto;
                         cenaSprzedazy.Brutto = cena.Brutto;
                         cenaSprzedazy.StawkaVat = MapVatRate(product.TaxRate);
@@ -589,7 +590,7 @@ namespace Sklepy.BaseLinker.Imports
         private Towar NewEmptyTowar()
         {
             var towar = new Towar();
-            foreach (RodzajCeny rodzajCeny in RodzajeCen.WczytajRodzajeCen())
+            foreach (var rodzajCeny in RodzajeCen.WczytajRodzajeCen())
             {
                 towar.Dokument.Ceny.Add(new CenaTowaru(rodzajCeny));
             }
@@ -1142,7 +1143,7 @@ namespace Sklepy.BaseLinker.Imports
                     logger.Log($"Nie dopasowano magazynu DALBENO wg nazwy magazynu BaseLinker, dodano nowy. ID_Magazynu={idMagazynu}, Nazwa=\"{nazwaMagazynu}\"");
                     // The current user is given the Odmowa access level on the new warehouse, and
                     // that is saved before the cache reload.
-                    CCommonSettings.CurrentUserProfile.PluginAccessLevel[magazyn.Guid] = BaseClasses.Administracja.AccessLevel.Odmowa;
+                    CCommonSettings.CurrentUserProfile.PluginAccessLevel[magazyn.Guid] = BaseClasses.Administracja.AccessLevel.None;
                     DatabaseLibraries.DatabaseObjectProvider.AccessRights.UserAccesRights.ZapiszUprawnienia(CCommonSettings.CurrentUserProfile.Id, CCommonSettings.CurrentUserProfile.PluginAccessLevel);
                     // Reloads the cache so the next line, or a later order, finds this warehouse
                     // by name and does not create it again.

@@ -654,7 +654,7 @@ namespace Sklepy.BaseLinker.Imports
                         }
                     }).Dokument;
                     logger.Log($"Nie dopasowano magazynu DALBENO wg nazwy magazynu BaseLinker, dodano nowy. ID_Magazynu={idMagazynu}, Nazwa=\"{nazwaMagazynu}\"");
-                    CCommonSettings.CurrentUserProfile.PluginAccessLevel[magazyn.Guid] = AccessLevel.Pelne;
+                    CCommonSettings.CurrentUserProfile.PluginAccessLevel[magazyn.Guid] = AccessLevel.Full;
                     UserAccesRights.ZapiszUprawnienia(CCommonSettings.CurrentUserProfile.Id, CCommonSettings.CurrentUserProfile.PluginAccessLevel);
                     DatabaseCache.Cache.Reload();
                 }
@@ -926,7 +926,7 @@ namespace Sklepy.BaseLinker.Imports
                     {
                         // The wholesale net price is treated as the net price after discount, and
                         // the gross price is derived from it at the mapped VAT rate.
-                        Cena cena = LicznikCen.PrzeliczCeny(SposobLiczenia.WgCenyNettoPoRabacie, product.PriceWholesaleNetto, 0.0M, MapVatRate(product.TaxRate), 0.0M);
+                        Cena cena = LicznikCen.PrzeliczCeny(SposobLiczenia.PoCenachNetto, product.PriceWholesaleNetto, 0.0M, MapVatRate(product.TaxRate), 0.0M);
 
                         cenaTowaruZakup.Netto = cena.Netto;
                         cenaTowaruZakup.Brutto = cena.Brutto;
@@ -1181,7 +1181,7 @@ namespace Sklepy.BaseLinker.Imports
                         // A variant carries only a gross price, so the net price is computed from
                         // the gross one plus the mapped VAT rate. Unlike the simple-product path,
                         // purchase prices and markup are never touched here.
-                        Cena cena = LicznikCen.PrzeliczCeny(SposobLiczenia.WgCenyBruttoPoRabacie, 0.0M, variant.Price, MapVatRate(product.TaxRate), 0.0M);
+                        Cena cena = LicznikCen.PrzeliczCeny(SposobLiczenia.PoCenachBrutto, 0.0M, variant.Price, MapVatRate(product.TaxRate), 0.0M);
 
                         cenaTowaruSprzedaz.Netto = cena.Netto;
                         cenaTowaruSprzedaz.Brutto = cena.Brutto;

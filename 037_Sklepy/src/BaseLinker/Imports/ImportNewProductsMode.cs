@@ -7,6 +7,7 @@ namespace Sklepy.BaseLinker.Imports
     {
         ImportAsProduct,
         Skip,
-        ImportAsService
+        ImportAsService,
+        Fail
     }
 }

@@ -750,7 +750,7 @@ namespace Sklepy.BaseLinker.Imports
 
                     // Ustawienie uprawnień dla nowo dodanego magazynu
 
-                    CCommonSettings.CurrentUserProfile.PluginAccessLevel[magazynEntity.Guid] = AccessLevel.Full_Access;
+                    CCommonSettings.CurrentUserProfile.PluginAccessLevel[magazynEntity.Guid] = AccessLevel.Full;
 
                     UserAccesRights.ZapiszUprawnienia(CCommonSettings.CurrentUserProfile.Id, CCommonSettings.CurrentUserProfile.PluginAccessLevel);
 
@@ -1088,7 +1088,7 @@ namespace Sklepy.BaseLinker.Imports
                                 // The sale price is rebuilt from the net price and the mapped VAT
                                 // rate, so the gross value always follows the net and the VAT,
                                 // whatever gross the item held before.
-                                var cena = LicznikCen.PrzeliczCeny(SposobLiczenia.z_ceny_netto, 0, productNetPrice, vatRate, 0);
+                                var cena = LicznikCen.PrzeliczCeny(SposobLiczenia.PoCenachNetto, 0, productNetPrice, vatRate, 0);
 
                                 cenaSprzedazy.Netto = cena.Netto;
                                 cenaSprzedazy.Brutto = cena.Brutto;
@@ -1384,7 +1384,7 @@ namespace Sklepy.BaseLinker.Imports
 
                                 var vatRate = MapVatRate(product.TaxRate);
 
-                                var cena = LicznikCen.PrzeliczCeny(SposobLiczenia.z_ceny_netto, 0, productNetPrice, vatRate, 0);
+                                var cena = LicznikCen.PrzeliczCeny(SposobLiczenia.PoCenachNetto, 0, productNetPrice, vatRate, 0);
 
                                 cenaSprzedazy.Netto = cena.Netto;
                                 cenaSprzedazy.Brutto = cena.Brutto;
@@ -1490,7 +1490,7 @@ namespace Sklepy.BaseLinker.Imports
         {
             Towar towar = new Towar();
 
-            foreach (RodzajCeny rodzajCeny in RodzajeCen.WczytajRodzajeCen())
+            foreach (var rodzajCeny in RodzajeCen.WczytajRodzajeCen())
                 towar.Dokument.Ceny.Add(new CenaTowaru(rodzajCeny));
             towar.Dokument.SzablonID = CCommonSettings.DomyslnySzablonET;
             towar.Dokument.Dostepny = true;

@@ -465,7 +465,7 @@ namespace Sklepy.BaseLinker.Imports
                         // Ostatnia data modyfikacji = data najnowszego zamówienia zakończonego powodzeniem
                         if (orderResult.Succeeded && orderResult.ItemModificationDate > importBaseLinkerOrders.OstatniaDataModyfikacji)
                         {
-                            importBaseLinkerOrders.OstatniaDataModyfikacji = orderResult.ItemModificationDate.Value;
+                            importBaseLinkerOrders.OstatniaDataModyfikacji = orderResult.ItemModificationDate;
                         }
 
                         if (!orderResult.Succeeded)
@@ -708,7 +708,7 @@ namespace Sklepy.BaseLinker.Imports
                     // The purchase price is computed from the wholesale net price at the product's
                     // VAT rate, so gross follows from net.
                     var priceComputator = BaseClasses.PriceComputator.LicznikCen.PrzeliczCeny(
-                        BaseClasses.PriceComputator.SposobLiczenia.NettoCena,
+                        BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto,
                         product.PriceWholesaleNetto,
                         0,
                         MapVatRate(product.TaxRate),
@@ -865,7 +865,7 @@ namespace Sklepy.BaseLinker.Imports
                 if (salesPrice != null && options.UpdateSalesPrices)
                 {
                     var priceComputator = BaseClasses.PriceComputator.LicznikCen.PrzeliczCeny(
-                        BaseClasses.PriceComputator.SposobLiczenia.BruttoCena,
+                        BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto,
                         0,
                         product.PriceBrutto,
                         MapVatRate(product.TaxRate),
@@ -1101,7 +1101,7 @@ namespace Sklepy.BaseLinker.Imports
                     // The variant's price is treated as gross and net is derived from it. Purchase
                     // prices are not updated for variants.
                     var priceComputator = BaseClasses.PriceComputator.LicznikCen.PrzeliczCeny(
-                        BaseClasses.PriceComputator.SposobLiczenia.BruttoCena,
+                        BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto,
                         0,
                         variant.Price,
                         MapVatRate(product.TaxRate),

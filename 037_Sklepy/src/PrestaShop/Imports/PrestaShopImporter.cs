@@ -256,7 +256,7 @@ namespace Sklepy.PrestaShop.Imports
                 var stanyDodajPW = new Dictionary<int, decimal>();
 
                 var productIds = m_PrestaShop.Products.GetIdList()
-                    .Select(p => p.Id).ToList();
+                    .Select(p => (int)p.Id).ToList();
 
                 // Associations whose shop product no longer exists are removed before importing,
                 // so a matched material can be linked again later.
@@ -493,7 +493,7 @@ namespace Sklepy.PrestaShop.Imports
                     if (cenaSprzedazyTowaruModel != null && options.UpdateSalesPrices)
                     {
                         var ceny = BaseClasses.PriceComputator.LicznikCen.PrzeliczCeny(
-                            BaseClasses.PriceComputator.SposobLiczenia.BruttoDoNetto,
+                            BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto,
                             0,
                             (decimal)combination.GrossPrice, vat, 0);
 
@@ -505,7 +505,7 @@ namespace Sklepy.PrestaShop.Imports
                     if (cenaZakupuTowaruModel != null && options.UpdatePurchasePrices)
                     {
                         var ceny = BaseClasses.PriceComputator.LicznikCen.PrzeliczCeny(
-                            BaseClasses.PriceComputator.SposobLiczenia.NettoDoBrutto,
+                            BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto,
                             (decimal)combination.WholesalePrice, 0, vat, 0);
 
                         cenaZakupuTowaruModel.Netto = ceny.Netto;
@@ -540,7 +540,7 @@ namespace Sklepy.PrestaShop.Imports
                         // The purchase price is recomputed from the wholesale net price at the
                         // rate just set.
                         var ceny = BaseClasses.PriceComputator.LicznikCen.PrzeliczCeny(
-                            BaseClasses.PriceComputator.SposobLiczenia.NettoDoBrutto,
+                            BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto,
                             (decimal)combination.WholesalePrice, 0, cenaZakupuTowaruModel.StawkaVat, 0);
 
                         cenaZakupuTowaruModel.Netto = ceny.Netto;
@@ -686,7 +686,7 @@ namespace Sklepy.PrestaShop.Imports
                     if (cenaSprzedazyTowaruModel != null && options.UpdateSalesPrices)
                     {
                         var ceny = BaseClasses.PriceComputator.LicznikCen.PrzeliczCeny(
-                            BaseClasses.PriceComputator.SposobLiczenia.BruttoDoNetto,
+                            BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto,
                             0,
                             (decimal)product.GrossPrice, vat, 0);
 
@@ -698,7 +698,7 @@ namespace Sklepy.PrestaShop.Imports
                     if (cenaZakupuTowaruModel != null && options.UpdatePurchasePrices)
                     {
                         var ceny = BaseClasses.PriceComputator.LicznikCen.PrzeliczCeny(
-                            BaseClasses.PriceComputator.SposobLiczenia.NettoDoBrutto,
+                            BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto,
                             (decimal)product.WholesalePrice, 0, vat, 0);
 
                         cenaZakupuTowaruModel.Netto = ceny.Netto;
@@ -720,7 +720,7 @@ namespace Sklepy.PrestaShop.Imports
                         }
 
                         var ceny = BaseClasses.PriceComputator.LicznikCen.PrzeliczCeny(
-                            BaseClasses.PriceComputator.SposobLiczenia.BruttoDoNetto,
+                            BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto,
                             0,
                             (decimal)product.GrossPrice, cenaSprzedazyTowaruModel.StawkaVat, 0);
 
@@ -736,7 +736,7 @@ namespace Sklepy.PrestaShop.Imports
                         }
 
                         var ceny = BaseClasses.PriceComputator.LicznikCen.PrzeliczCeny(
-                            BaseClasses.PriceComputator.SposobLiczenia.NettoDoBrutto,
+                            BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto,
                             (decimal)product.WholesalePrice, 0, cenaZakupuTowaruModel.StawkaVat, 0);
 
                         cenaZakupuTowaruModel.Netto = ceny.Netto;
@@ -1097,7 +1097,7 @@ namespace Sklepy.PrestaShop.Imports
                 {
                     var vat = (int)m_Settings.CustomVatRate;
                     var ceny = BaseClasses.PriceComputator.LicznikCen.PrzeliczCeny(
-                            BaseClasses.PriceComputator.SposobLiczenia.BruttoDoNetto,
+                            BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto,
                             0,
                             (decimal)orderDetail.UnitPriceTaxIncl, vat, 0);
                     pozycja.CenaNetto = ceny.Netto;
@@ -1138,7 +1138,7 @@ namespace Sklepy.PrestaShop.Imports
                 {
                     var vat = (int)m_Settings.CustomVatRate;
                     var ceny = BaseClasses.PriceComputator.LicznikCen.PrzeliczCeny(
-                            BaseClasses.PriceComputator.SposobLiczenia.BruttoDoNetto,
+                            BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto,
                             0,
                             (decimal)order.TotalShippingTaxIncl, vat, 0);
                     pozycja.CenaNetto = ceny.Netto;
