@@ -136,11 +136,11 @@ namespace DialogsCommon
 
             barCodeResolver = new BarCodeResolver(null);
             if (CCommonSettings.BarCodeEnabledUPC)
-                barCodeResolver.RegisterForCode(BarCodeType.Upc, KodKreskowyOdczytany, null);
+                barCodeResolver.RegisterForCode(BarCodeType.UPC, KodKreskowyOdczytany, null);
             if (CCommonSettings.BarCodeEnabledEAN8)
-                barCodeResolver.RegisterForCode(BarCodeType.Ean8, KodKreskowyOdczytany, null);
+                barCodeResolver.RegisterForCode(BarCodeType.EAN8, KodKreskowyOdczytany, null);
             if (CCommonSettings.BarCodeEnabledEAN13)
-                barCodeResolver.RegisterForCode(BarCodeType.Ean13, KodKreskowyOdczytany, null);
+                barCodeResolver.RegisterForCode(BarCodeType.EAN13, KodKreskowyOdczytany, null);
             if (CCommonSettings.BarCodeEnabledCode128)
                 barCodeResolver.RegisterForCode(BarCodeType.Code128, KodKreskowyOdczytany, null);
 

@@ -94,6 +94,11 @@ internal static class StringTable
     internal static string a(int id) { return ResourceStrings.DecryptString(id); }
 
     internal static string Get(int id) { return ResourceStrings.DecryptString(id); }
+
+    internal static string CalcAndReturn(int id) { return ResourceStrings.DecryptString(id); }
+
+    /// <summary>A named text (not a hidden id) of the partner dialog's group list, written from its name.</summary>
+    internal static string WszystkieKontrahenci => "Wszyscy kontrahenci";
 }
 
 internal static class TextResources

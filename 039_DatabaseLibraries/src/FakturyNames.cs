@@ -151,4 +151,12 @@ namespace DatabaseLibraries.Names
         public const int ProceduraOSS = 1;
         public const int Rozliczony = 1;
     }
+
+    /// <summary>
+    /// Registry keys under which the dialogs keep their window positions.
+    /// </summary>
+    public static class AppRegistry
+    {
+        public const string AKWKontrahenci_Key = "AKWKontrahenci";
+    }
 }

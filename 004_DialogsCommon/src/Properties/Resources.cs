@@ -1,0 +1,16 @@
+using System.Drawing;
+
+namespace DialogsCommon.Properties
+{
+    /// <summary>
+    /// The selection dialogs' images, which the first commit does not hold: blank placeholders.
+    /// </summary>
+    internal static class Resources
+    {
+        internal static Bitmap add_16x16 => Blank();
+        internal static Bitmap edit_16x16 => Blank();
+        internal static Bitmap Dodaj => Blank();
+
+        static Bitmap Blank() => new Bitmap(16, 16);
+    }
+}
