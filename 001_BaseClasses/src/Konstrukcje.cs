@@ -24,8 +24,8 @@ public enum StatusWiersza
 public enum StawkiVAT
 {
     /// <summary>
-    /// These special rates count down from 255 and currently stop at 249, so the next one would
-    /// take 248.
+    /// These special rates count down from 255 and currently stop at 247, so the next one would
+    /// take 246.
     /// </summary>
     ZeroProcentWDT = 255,
     NP = 254,
@@ -33,5 +33,7 @@ public enum StawkiVAT
     Pusta = 252,
     OO = 251,
     ZeroProcentWNT = 250,
-    ZeroProcentEksport = 249
+    ZeroProcentEksport = 249,
+    SplitPayment = 248,
+    NPUE = 247
 }

@@ -15,7 +15,7 @@ namespace BaseClasses
         /// </summary>
         public static int ToCalculation(int stawka)
         {
-            return stawka >= (int)StawkiVAT.ZeroProcentEksport ? 0 : stawka;
+            return stawka >= (int)StawkiVAT.NPUE ? 0 : stawka;
         }
 
         /// <summary>

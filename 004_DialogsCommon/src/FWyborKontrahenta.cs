@@ -6,6 +6,7 @@ using BaseClasses.Interfaces.Entities;
 using BaseClasses.Interfaces.Functional;
 using CommonControls;
 using DatabaseLibraries;
+using Names = DatabaseLibraries.Names;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;

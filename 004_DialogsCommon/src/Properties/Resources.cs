@@ -10,6 +10,8 @@ namespace DialogsCommon.Properties
         internal static Bitmap add_16x16 => Blank();
         internal static Bitmap edit_16x16 => Blank();
         internal static Bitmap Dodaj => Blank();
+        internal static Bitmap Szukaj => Blank();
+        internal static Bitmap delete_16x16 => Blank();
 
         static Bitmap Blank() => new Bitmap(16, 16);
     }
