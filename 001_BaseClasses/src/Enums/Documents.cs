@@ -65,7 +65,14 @@ namespace BaseClasses.Enums
         DokumentMMPAKP = 43,
         DokumentWZPAKP = 44,
         DokumentPAKW = 45,
-        DokumentMMPAKW = 46
+        DokumentMMPAKW = 46,
+        // The partner and staff kinds whose custom-field tabs FDodatkowePola lays out.
+        DriverPersonal = 47,
+        PracownikFloty = 48,
+        Klient = 49,
+        Dostawca = 50,
+        Kontrakt = 51,
+        Passenger = 52
     }
 
     /// <summary>
