@@ -1088,7 +1088,7 @@ namespace Sklepy.BaseLinker.Imports
                                 // The sale price is rebuilt from the net price and the mapped VAT
                                 // rate, so the gross value always follows the net and the VAT,
                                 // whatever gross the item held before.
-                                var cena = LicznikCen.PrzeliczCeny(SposobLiczenia.PoCenachNetto, 0, productNetPrice, vatRate, 0);
+                                var cena = LicznikCen.PrzeliczCeny(SposobLiczenia.PoCenachNetto, productNetPrice, 0, vatRate, 0);
 
                                 cenaSprzedazy.Netto = cena.Netto;
                                 cenaSprzedazy.Brutto = cena.Brutto;
@@ -1384,7 +1384,7 @@ namespace Sklepy.BaseLinker.Imports
 
                                 var vatRate = MapVatRate(product.TaxRate);
 
-                                var cena = LicznikCen.PrzeliczCeny(SposobLiczenia.PoCenachNetto, 0, productNetPrice, vatRate, 0);
+                                var cena = LicznikCen.PrzeliczCeny(SposobLiczenia.PoCenachNetto, productNetPrice, 0, vatRate, 0);
 
                                 cenaSprzedazy.Netto = cena.Netto;
                                 cenaSprzedazy.Brutto = cena.Brutto;
