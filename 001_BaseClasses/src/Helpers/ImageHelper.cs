@@ -8,7 +8,7 @@ namespace BaseClasses.Helpers
 {
     public class ImageHelper
     {
-        public static Image ByteArrayToImage(this byte[] bytes)
+        public static Image ByteArrayToImage(byte[] bytes)
         {
             return Image.FromStream(new MemoryStream(bytes));
         }
