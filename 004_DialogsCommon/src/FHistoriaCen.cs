@@ -418,7 +418,7 @@ namespace DialogsCommon
             this.buttonEditKontrahent = new DevExpress.XtraEditors.ButtonEdit();
             this.labelKontrahent = new DevExpress.XtraEditors.LabelControl();
             this.checkBoxPrefiks = new DevExpress.XtraEditors.CheckEdit();
-            ((ISupportInitialize)this.errorProvider).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider).BeginInit();
             this.gridControlSprzedaz.BeginInit();
             this.gridViewSprzedaz.BeginInit();
             this.panelPrzyciski.SuspendLayout();
@@ -790,7 +790,7 @@ namespace DialogsCommon
             this.Name = "FHistoriaCen";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Historia cen";
-            ((ISupportInitialize)this.errorProvider).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider).EndInit();
             this.gridControlSprzedaz.EndInit();
             this.gridViewSprzedaz.EndInit();
             this.panelPrzyciski.ResumeLayout(false);

@@ -67,12 +67,12 @@ namespace BaseClasses.Enums
         DokumentPAKW = 45,
         DokumentMMPAKW = 46,
         // The partner and staff kinds whose custom-field tabs FDodatkowePola lays out.
-        DriverPersonal = 47,
-        PracownikFloty = 48,
-        Klient = 49,
-        Dostawca = 50,
-        Kontrakt = 51,
-        Passenger = 52
+        DriverPersonal = 53,
+        PracownikFloty = 54,
+        Klient = 55,
+        Dostawca = 56,
+        Kontrakt = 57,
+        Passenger = 58
     }
 
     /// <summary>
