@@ -136,11 +136,11 @@ namespace DialogsCommon
 
             barCodeResolver = new BarCodeResolver(null);
             if (CCommonSettings.BarCodeEnabledUPC)
-                barCodeResolver.RegisterForCode(BarCodeType.Upc, KodKreskowyOdczytany, null);
+                barCodeResolver.RegisterForCode(BarCodeType.UPC, KodKreskowyOdczytany, null);
             if (CCommonSettings.BarCodeEnabledEAN8)
-                barCodeResolver.RegisterForCode(BarCodeType.Ean8, KodKreskowyOdczytany, null);
+                barCodeResolver.RegisterForCode(BarCodeType.EAN8, KodKreskowyOdczytany, null);
             if (CCommonSettings.BarCodeEnabledEAN13)
-                barCodeResolver.RegisterForCode(BarCodeType.Ean13, KodKreskowyOdczytany, null);
+                barCodeResolver.RegisterForCode(BarCodeType.EAN13, KodKreskowyOdczytany, null);
             if (CCommonSettings.BarCodeEnabledCode128)
                 barCodeResolver.RegisterForCode(BarCodeType.Code128, KodKreskowyOdczytany, null);
 
@@ -435,7 +435,7 @@ namespace DialogsCommon
             btnEdycja.Enabled = CCommonSettings.CurrentUserProfile.HasAccessTo(@"TOWARY-USUWANIE");
             historiaBtn.Enabled = CCommonSettings.CurrentUserProfile.HasAccessTo(@"TOWARY-EDYCJA");
 
-            using (VirtualRegistry reg = new VirtualRegistry(RegistryLocation.CurrentUser))
+            using (VirtualRegistry reg = new VirtualRegistry(RegistryLocation.LocalUser))
             {
                 Width = reg.GetInt(@"Width", Width);
                 Height = reg.GetInt(@"Height", Height);
@@ -597,7 +597,7 @@ namespace DialogsCommon
 
         private void ZapiszUstawienia()
         {
-            using (VirtualRegistry reg = new VirtualRegistry(RegistryLocation.CurrentUser))
+            using (VirtualRegistry reg = new VirtualRegistry(RegistryLocation.LocalUser))
             {
                 reg.SetInt(@"Width", Width);
                 reg.SetInt(@"Height", Height);

@@ -65,7 +65,14 @@ namespace BaseClasses.Enums
         DokumentMMPAKP = 43,
         DokumentWZPAKP = 44,
         DokumentPAKW = 45,
-        DokumentMMPAKW = 46
+        DokumentMMPAKW = 46,
+        // The partner and staff kinds whose custom-field tabs FDodatkowePola lays out.
+        DriverPersonal = 53,
+        PracownikFloty = 54,
+        Klient = 55,
+        Dostawca = 56,
+        Kontrakt = 57,
+        Passenger = 58
     }
 
     /// <summary>
@@ -149,7 +156,11 @@ namespace BaseClasses.Enums
     {
         TylkoNabywca = 0,
         TylkoOdbiorca = 1,
-        NabywcaIOdbiorca = 2
+        NabywcaIOdbiorca = 2,
+        NabywcaLubSprzedawca,
+        Faktura,
+        SplitPayment,
+        Proforma
     }
 
     /// <summary>
