@@ -85,10 +85,10 @@ namespace Mail
 		/// </summary>
 		internal static string GetOdbiorcaAddress( Kontrahent kontrahent, Kontrahent odbiorca, BaseClasses.Enums.OdbiorcaWysylkiMaila odbiorcaWysylkiMaila )
 		{
-			if(odbiorcaWysylkiMaila == BaseClasses.Enums.OdbiorcaWysylkiMaila.Kontrahent)
+			if(odbiorcaWysylkiMaila == BaseClasses.Enums.OdbiorcaWysylkiMaila.TylkoNabywca)
 				return MailHelper.GetClientAddress( kontrahent.Dokument );
 
-			if(odbiorcaWysylkiMaila == BaseClasses.Enums.OdbiorcaWysylkiMaila.Odbiorca)
+			if(odbiorcaWysylkiMaila == BaseClasses.Enums.OdbiorcaWysylkiMaila.TylkoOdbiorca)
 			{
 				if(odbiorca != null)
 					return MailHelper.GetClientAddress( odbiorca.Dokument );
@@ -103,7 +103,7 @@ namespace Mail
 		{
 			// A document without a receiver always goes to the client, whatever the global setting
 			// says.
-			OdbiorcaWysylkiMaila odbiorcaWysylkiMaila = ( IDOdbiorcy.HasValue ) ? CCommonSettings.SposobWysylkiMaila : OdbiorcaWysylkiMaila.Kontrahent;
+			OdbiorcaWysylkiMaila odbiorcaWysylkiMaila = ( IDOdbiorcy.HasValue ) ? CCommonSettings.SposobWysylkiMaila : OdbiorcaWysylkiMaila.TylkoNabywca;
 			return odbiorcaWysylkiMaila;
 		}
 
@@ -151,7 +151,7 @@ namespace Mail
 					{
 						CyclicManager.Wystaw( dokument.ID, null );
 					}
-					else if(dokument.RodzajDokumentu == RodzajDokumentu.Proforma)
+					else if(dokument.RodzajDokumentu == RodzajDokumentu.FakturaProforma)
 					{
 						CyclicManager.Wystaw1( dokument.ID, null );
 					}
@@ -172,7 +172,7 @@ namespace Mail
 				{
 					BaseClasses.Helpers.ErrorHelper.SaveCyclicErrorInformation( "Dokument zewnętrzny - Wyślij mailem", ex );
 					MainFormHolder.MainFormInterface.ShowPopupNotification( "Nie udało się wysłać maila. " + ex.Message,
-											  PopupInfoType.Warning );
+											  PopupInfoType.Failed );
 				}
 			}
 		}
@@ -191,7 +191,7 @@ namespace Mail
 					{
 						CyclicManager.Wystaw( instancja.ID, dokument.Dokument.SzablonMaila );
 					}
-					else if(dokument.Dokument.RodzajDokumentu == CDokumentZewnetrzny.RodzajDokumentuZewnetrznego.Proforma)
+					else if(dokument.Dokument.RodzajDokumentu == CDokumentZewnetrzny.RodzajDokumentuZewnetrznego.FakturaProforma)
 					{
 						CyclicManager.Wystaw1( instancja.ID, dokument.Dokument.SzablonMaila );
 					}
@@ -212,7 +212,7 @@ namespace Mail
 				{
 					BaseClasses.Helpers.ErrorHelper.SaveCyclicErrorInformation( "Dokument zewnętrzny - Wyślij mailem", ex );
 					MainFormHolder.MainFormInterface.ShowPopupNotification( "Nie udało się wysłać maila. " + ex.Message,
-											  PopupInfoType.Warning );
+											  PopupInfoType.Failed );
 				}
 			}
 		}
@@ -358,7 +358,7 @@ namespace Mail
 
 			CDatabaseObjectProvider.ZapiszMail( mail );
 
-			CDatabaseObjectProvider.WyslanoMailem( RodzajDokumentu.Proforma, documentId );
+			CDatabaseObjectProvider.WyslanoMailem( RodzajDokumentu.FakturaProforma, documentId );
 		}
 
 		/// <summary>
@@ -532,7 +532,7 @@ namespace Mail
 												IDPodmiotu = configMailUtw.IdPodmiotu,
 												IDUzytkownika = configMailUtw.IdUzytkownika
 										},
-							 Status = BaseClasses.Models.Mail.MailStatus.Queued,
+							 Status = BaseClasses.Models.Mail.MailStatus.Unsent,
 							 MaZalaczniki = ( zalaczniki != null && zalaczniki.Length > 0 ),
 							 Usuniety = false
 						 };
@@ -675,13 +675,13 @@ namespace Mail
 
 					MainFormHolder.MainFormInterface.ShowPopupNotification( string.Format( "Pomyślnie utworzono nowy dokument: {0}d dla kontrahenta: {1}",
 												instancja.RodzajDokumentu == RodzajDokumentu.FakturaSprzedazy ? "faktura sprzedaży"
-												: instancja.RodzajDokumentu == RodzajDokumentu.Proforma ? "proforma"
+												: instancja.RodzajDokumentu == RodzajDokumentu.FakturaProforma ? "proforma"
 												: instancja.RodzajDokumentu == RodzajDokumentu.Rachunek ? "rachunek"
 												: instancja.RodzajDokumentu == RodzajDokumentu.Zlecenie ? "zlecenie"
-												: instancja.RodzajDokumentu == RodzajDokumentu.Korekta ? "korekta"
+												: instancja.RodzajDokumentu == RodzajDokumentu.KorektaFakturySprzedazy ? "korekta"
 												: string.Empty
 											, instancja.NazwaKontrahenta ),
-											PopupInfoType.Information, instancja );
+											PopupInfoType.Info, instancja );
 
 					Wystaw( dokument, instancja );
 				}
@@ -693,7 +693,7 @@ namespace Mail
 
 					DokumentZewnetrzny.ZapiszDokument( dokument );
 
-					MainFormHolder.MainFormInterface.ShowPopupNotification( "Nie można wygenerować dokumentu. " + ex.Message, PopupInfoType.Warning );
+					MainFormHolder.MainFormInterface.ShowPopupNotification( "Nie można wygenerować dokumentu. " + ex.Message, PopupInfoType.Failed );
 				}
 			}
 		}
@@ -746,7 +746,7 @@ namespace Mail
 												instancja.Nazwa,
 												instancja.NrDokumentu,
 												instancja.NazwaKontrahenta ),
-											PopupInfoType.Information, instancja );
+											PopupInfoType.Info, instancja );
 
 					// Wystaw catches and reports its own mail errors, so a failed e-mail still
 					// leaves the recurring document with OK status.
@@ -760,7 +760,7 @@ namespace Mail
 					ErrorHelper.SaveCyclicErrorInformation( String.Format( "Nie można wygenerować dokumentu z automatu CyklicDocID={0}. ", dokument.Dokument.ID ), ex );
 
 					MainFormHolder.MainFormInterface.ShowPopupNotification( String.Format( "Nie można wygenerować dokumentu z automatu CyklicDocID={0}. ", dokument.Dokument.ID ),
-											  PopupInfoType.Warning );
+											  PopupInfoType.Failed );
 
 					using(NavBDDokumentyCykliczne dao = new NavBDDokumentyCykliczne())
 						dao.UstawStatusBlad( dokument.Dokument.ID, ex );
@@ -787,13 +787,13 @@ namespace Mail
 
 				var filtr = new CFiltrFaktur
 				{
-					StatusRozliczenie = Status.Aktywne,
-					Rozliczenie = Rozliczenie.NieRozliczone,
-					StatusTerminPlatnosciDniPrzedTerminem = Status.Aktywne,
+					StatusRozliczenie = Status.Aktywny,
+					Rozliczenie = Rozliczenie.Nierozliczone,
+					StatusTerminPlatnosciDniPrzedTerminem = Status.Aktywny,
 					TerminPlatnosciDniPrzedTerminem = dni,
 					TerminPlatnosciDniPrzedTerminemPonowienie = ponowienie,
-					Terminowosc = Terminowosc.TerminP,
-					StatusTerminowosc = Status.Aktywne
+					Terminowosc = Terminowosc.Terminowe,
+					StatusTerminowosc = Status.Aktywny
 				};
 
 				if(doKontrahenta || doOddzialu)
@@ -984,13 +984,13 @@ namespace Mail
 
 				var filtr = new CFiltrFaktur
 				{
-					StatusRozliczenie = Status.Aktywne,
-					Rozliczenie = Rozliczenie.NieRozliczone,
-					StatusTerminPlatnosciDniPoTerminie = Status.Aktywne,
+					StatusRozliczenie = Status.Aktywny,
+					Rozliczenie = Rozliczenie.Nierozliczone,
+					StatusTerminPlatnosciDniPoTerminie = Status.Aktywny,
 					TerminPlatnosciDniPoTerminie = dni,
 					TerminPlatnosciDniPoTerminiePonowienie = ponowienie,
-					Terminowosc = Terminowosc.PoTerminie,
-					StatusTerminowosc = Status.Aktywne
+					Terminowosc = Terminowosc.Przeterminowane,
+					StatusTerminowosc = Status.Aktywny
 				};
 
 				if(doKontrahenta || doOddzialu)

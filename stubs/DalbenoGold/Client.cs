@@ -9,6 +9,7 @@ namespace Dalbeno.Gold.Client
     public enum ApiResponseStatus
     {
         OK,
+        Success = OK,
         Error,
         LicenceHasExpired,
         TrialHasExpired
@@ -22,6 +23,9 @@ namespace Dalbeno.Gold.Client
         public string Message { get; set; }
 
         public T Data { get; set; }
+
+        /// <summary>The HTTP status code of the answer.</summary>
+        public int HttpStatusCode { get; set; }
     }
 
     /// <summary>Supplies the key the caller names for the client's requests.</summary>
@@ -52,7 +56,8 @@ namespace Dalbeno.Gold.Client
     {
         private static readonly Dictionary<Type, Func<ApiClientOptions, object>> Clients = new Dictionary<Type, Func<ApiClientOptions, object>>
         {
-            { typeof(IGusApi), options => new GusApiClient(options) }
+            { typeof(IGusApi), options => new GusApiClient(options) },
+            { typeof(Nbp.INbpApi), options => new Nbp.NbpApiClient(options) }
         };
 
         public static T CreateClient<T>(ApiClientOptions options)

@@ -50,7 +50,7 @@ namespace DialogsCommon.Editors
         /// fileFormatType is never read; the format is taken from the bytes themselves. Bytes that
         /// are not a readable image make Image.FromStream throw before the dialog is shown.
         /// </summary>
-        public static void ShowImage(byte[] imageBytes, string fileFormatType)
+        public static void ShowImage(byte[] imageBytes, string fileFormatType = null)
         {
             // Image.FromStream needs its stream open for the image's whole life, so the stream
             // must outlive the dialog; nesting the form inside this using keeps it open until

@@ -320,7 +320,7 @@ namespace PolaDodatkowe.ControlBuilders
                     var czalacznik = new CZalacznik
                     {
                         DataUtworzenia = DateTime.Now,
-                        Plik = File.ReadAllBytes(openFileDialog.FileName),
+                        Plik = System.IO.File.ReadAllBytes(openFileDialog.FileName),
                         Nazwa = Path.GetFileNameWithoutExtension(openFileDialog.FileName),
                         PlikNazwa = openFileDialog.FileName,
                         PlikTyp = GetFileExtension(openFileDialog.FileName)

@@ -250,7 +250,7 @@ namespace PolaDodatkowe.ControlBuilders
                 return;
             }
 
-            if (!File.Exists(filePath))
+            if (!System.IO.File.Exists(filePath))
             {
                 return;
             }
@@ -270,11 +270,11 @@ namespace PolaDodatkowe.ControlBuilders
             // null. Files of any unlisted type are ignored without a message.
             string filePath = (string)context.CustomFields[m_FileLinkInfo.Name].Value?.ToString();
             string fileExtension = GetFileExtension(filePath);
-            if (fileExtension != null && File.Exists(filePath))
+            if (fileExtension != null && System.IO.File.Exists(filePath))
             {
                 try
                 {
-                    byte[] data = File.ReadAllBytes(filePath);
+                    byte[] data = System.IO.File.ReadAllBytes(filePath);
                     if (fileExtension.EndsWith("PDF"))
                     {
                         DialogsCommon.Editors.FPdfViewer.ShowPDF(data);

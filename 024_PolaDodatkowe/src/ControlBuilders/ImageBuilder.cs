@@ -254,7 +254,7 @@ namespace PolaDodatkowe.ControlBuilders
                 }
                 // Stores the file bytes unchanged; the picture is updated by the PropertyChanged
                 // handler.
-                context.CustomFields[m_ImageInfo.Name].Value = new Image { Original = File.ReadAllBytes(dialog.FileName) };
+                context.CustomFields[m_ImageInfo.Name].Value = new Image { Original = System.IO.File.ReadAllBytes(dialog.FileName) };
             }
         }
 

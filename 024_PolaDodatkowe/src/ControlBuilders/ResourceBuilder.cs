@@ -15,6 +15,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Popup;
 using PolaDodatkowe.Helpers;
 using PolaDodatkowe.Properties;
+using Resources = PolaDodatkowe.Properties.Resources;
 
 namespace PolaDodatkowe.ControlBuilders
 {

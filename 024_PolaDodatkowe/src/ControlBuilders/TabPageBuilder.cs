@@ -5,7 +5,6 @@ using BaseClasses;
 using CommonClasses.PolaDodatkowe;
 using CommonClasses.PolaDodatkowe.Definitions;
 using DevExpress.XtraTab;
-using SharedData;
 
 namespace PolaDodatkowe.ControlBuilders
 {

@@ -10,6 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PolaDodatkowe.Properties;
+using Resources = PolaDodatkowe.Properties.Resources;
 using Registry;
 using System;
 using System.Collections.Generic;
@@ -343,9 +344,9 @@ namespace PolaDodatkowe.ControlBuilders
 
                 // GetFileExtension returns an empty string, not null, when there is no extension;
                 // such files match no branch below and nothing is shown.
-                if (fileName != null && fileExtension != null && File.Exists(fileName))
+                if (fileName != null && fileExtension != null && System.IO.File.Exists(fileName))
                 {
-                    var documentFileContent = File.ReadAllBytes(fileName);
+                    var documentFileContent = System.IO.File.ReadAllBytes(fileName);
 
                     // EndsWith on the upper-case extension without its dot works as an exact match
                     // for these names, with DOC also matching DOCX.
@@ -395,7 +396,7 @@ namespace PolaDodatkowe.ControlBuilders
                 var pathText = view.GetFocusedRowCellValue(column)?.ToString();
 
                 // A path that is empty or whose file no longer exists opens nothing.
-                if (string.IsNullOrWhiteSpace(pathText) || File.Exists(pathText) == false)
+                if (string.IsNullOrWhiteSpace(pathText) || System.IO.File.Exists(pathText) == false)
                 {
                     return;
                 }

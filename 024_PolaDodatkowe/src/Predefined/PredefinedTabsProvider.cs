@@ -14,7 +14,7 @@ namespace PolaDodatkowe.Predefined
         private static readonly Dictionary<PolaDodatkoweTypDokumentu, List<PredefinedTab>> m_Tabs = new Dictionary<PolaDodatkoweTypDokumentu, List<PredefinedTab>>
         {
             { PolaDodatkoweTypDokumentu.Nieznany, new List<PredefinedTab>() },
-            { PolaDodatkoweTypDokumentu.Zlecenie, PredefinedTabs.Tabs[BaseClasses.Enums.RodzajDokumentu.ZlecenieSerwisowe] },
+            { PolaDodatkoweTypDokumentu.Zlecenie, PredefinedTabs.Tabs[BaseClasses.Enums.RodzajDokumentu.Zlecenie] },
             { PolaDodatkoweTypDokumentu.FakturaSprzedazy, PredefinedTabs.Tabs[BaseClasses.Enums.RodzajDokumentu.FakturaSprzedazy] },
             { PolaDodatkoweTypDokumentu.FakturaZakupu, PredefinedTabs.Tabs[BaseClasses.Enums.RodzajDokumentu.FakturaZakupu] },
             { PolaDodatkoweTypDokumentu.FakturaProforma, PredefinedTabs.Tabs[BaseClasses.Enums.RodzajDokumentu.FakturaProforma] },
@@ -26,7 +26,7 @@ namespace PolaDodatkowe.Predefined
             { PolaDodatkoweTypDokumentu.DokumentWZ, PredefinedTabs.Tabs[BaseClasses.Enums.RodzajDokumentu.DokumentWZ] },
             { PolaDodatkoweTypDokumentu.NotaOdsetkowa, PredefinedTabs.Tabs[BaseClasses.Enums.RodzajDokumentu.NotaOdsetkowa] },
             { PolaDodatkoweTypDokumentu.NotaKsiegowa, PredefinedTabs.Tabs[BaseClasses.Enums.RodzajDokumentu.NotaKsiegowa] },
-            { PolaDodatkoweTypDokumentu.WezwanieDoZaplaty, PredefinedTabs.Tabs[BaseClasses.Enums.RodzajDokumentu.WezwanieDoZaplaty] },
+            { PolaDodatkoweTypDokumentu.WezwanieDoZaplaty, PredefinedTabs.Tabs[BaseClasses.Enums.RodzajDokumentu.Wezwanie] },
             { PolaDodatkoweTypDokumentu.Towar, PredefinedTabs.Tabs[BaseClasses.Enums.RodzajDokumentu.Towar] },
             { PolaDodatkoweTypDokumentu.ZamowienieTowaru, PredefinedTabs.Tabs[BaseClasses.Enums.RodzajDokumentu.ZamowienieTowaru] },
             { PolaDodatkoweTypDokumentu.DokumentPW, PredefinedTabs.Tabs[BaseClasses.Enums.RodzajDokumentu.DokumentPW] },

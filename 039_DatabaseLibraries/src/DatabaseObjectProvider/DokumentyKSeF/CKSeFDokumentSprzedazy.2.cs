@@ -404,6 +404,34 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
     }
 
     /// <summary>
+    /// Records KSeF's answer to sending this invoice: sent now, under the session's and the
+    /// element's reference numbers, with the invoice hash and the API it went to.
+    /// </summary>
+    public void SetSendInvoiceResponse(Dalbeno.Ksef.Client.Online.SendInvoiceResponseWrapper response, string apiAddress)
+    {
+      this.DataWysylki = DateTime.Now;
+      this.StatusWysylki = StatusWysylkiDokumentuKSeF.Sent;
+      this.SessionReferenceNumber = response.SendInvoiceResponse.ReferenceNumber;
+      this.ElementReferenceNumber = response.SendInvoiceResponse.ElementReferenceNumber;
+      this.StatusKodPrzetwarzania = response.SendInvoiceResponse.ProcessingCode;
+      this.VerificationHash = response.InvoiceHash;
+      this.TargetApiUrl = apiAddress;
+    }
+
+    /// <summary>
+    /// Records the processing status KSeF gives this invoice in its session: the code and, once
+    /// KSeF has taken it, its KSeF number and acquisition time.
+    /// </summary>
+    public void SetProcessingStatusResponse(Dalbeno.Ksef.Client.Services.Online.SessionInvoiceStatusType response)
+    {
+      this.StatusKodPrzetwarzania = response.ProcessingCode;
+      if (!string.IsNullOrEmpty(response.KsefReferenceNumber))
+        this.KSeFReferenceNumber = response.KsefReferenceNumber;
+      if (response.AcquisitionTimestamp.HasValue)
+        this.KSeFDataWystawienia = response.AcquisitionTimestamp.Value.LocalDateTime;
+    }
+
+    /// <summary>
     /// Builds a record from a row. Every column named here must exist in the row's table, or the
     /// indexer throws before any field is set.
     /// </summary>

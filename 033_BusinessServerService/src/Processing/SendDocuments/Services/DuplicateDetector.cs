@@ -31,7 +31,7 @@ namespace BusinessServer.Service.Processing.SendDocuments.Services
                 {
                     // Only a match changes the status. When nothing is found, the document keeps
                     // its current status and goes on to sending.
-                    document.StatusWysylki = StatusWysylkiDokumentuKSeF.SendingDuplicate;
+                    document.StatusWysylki = StatusWysylkiDokumentuKSeF.Duplicate;
                     return;
                 }
             }
@@ -40,7 +40,7 @@ namespace BusinessServer.Service.Processing.SendDocuments.Services
                 // Any query failure puts the document into SendingError, with the time, before
                 // rethrowing. The caller saves and counts that state.
                 document.DataWysylki = DateTime.Now;
-                document.StatusWysylki = StatusWysylkiDokumentuKSeF.SendingError;
+                document.StatusWysylki = StatusWysylkiDokumentuKSeF.Error;
                 throw ex;
             }
         }

@@ -35,7 +35,7 @@ namespace BusinessServer.Service.Processing.SendDocuments.Services
                 // On any failure the document is stamped with the attempt time and an error status
                 // before the exception is rethrown to the caller.
                 document.DataWysylki = System.DateTime.Now;
-                document.StatusWysylki = StatusWysylkiDokumentuKSeF.BladWysylki;
+                document.StatusWysylki = StatusWysylkiDokumentuKSeF.Error;
                 throw ex;
             }
         }

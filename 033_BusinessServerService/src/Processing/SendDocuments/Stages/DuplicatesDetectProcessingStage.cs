@@ -60,7 +60,7 @@ namespace BusinessServer.Service.Processing.SendDocuments.Stages
             await m_DuplicateDetector.Detect(document);
             SaveKSeFStatus(document);
             // Counted only when the detector changed the status to SendingDuplicate.
-            m_StatusBuilder.IncrementDupliactes(isDuplicate: document.StatusWysylki == StatusWysylkiDokumentuKSeF.SendingDuplicate);
+            m_StatusBuilder.IncrementDupliactes(isDuplicate: document.StatusWysylki == StatusWysylkiDokumentuKSeF.Duplicate);
         }
 
         private void HandleError(CKSeFDokumentSprzedazy document, Exception exception, ProcessingStageResult result)
@@ -69,7 +69,7 @@ namespace BusinessServer.Service.Processing.SendDocuments.Stages
             // Add throws if this document number is already in the result.
             result.DocumentExceptions.Add(document.DokumentNumer, exception);
             // Counted only if the detector set SendingError before throwing.
-            m_StatusBuilder.IncrementSendingErrors(isError: document.StatusWysylki == StatusWysylkiDokumentuKSeF.SendingError);
+            m_StatusBuilder.IncrementSendingErrors(isError: document.StatusWysylki == StatusWysylkiDokumentuKSeF.Error);
         }
     }
 }

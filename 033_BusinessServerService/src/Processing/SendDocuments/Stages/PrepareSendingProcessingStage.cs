@@ -29,7 +29,7 @@ namespace BusinessServer.Service.Processing.SendDocuments.Stages
             var result = ProcessingStageResult.Ok;
             List<CKSeFDokumentSprzedazy> ksefDokumentySprzedazy = m_Repository
                 .GetPendingKSeFDokumentSprzedazy()
-                .Where(x => x.StatusWysylki != StatusWysylkiDokumentuKSeF.SendingError)
+                .Where(x => x.StatusWysylki != StatusWysylkiDokumentuKSeF.Error)
                 .ToList();
 
             m_StatusBuilder.SetPendingDocumentsCount(ksefDokumentySprzedazy.Count);

@@ -77,7 +77,7 @@ namespace BusinessServer.Service.Processing.SendDocuments.Stages
             m_Log.LogError<SendProcessingStage>(LogParams(document, exception), DokumentyKSeF.Logging.MsgTemplate.SendingFailed);
             result.DocumentExceptions.Add(document.DokumentNumer, exception);
             // Counted as an error only when the service set SendingError before throwing.
-            m_StatusBuilder.IncrementSendingErrors(document.StatusWysylki == BaseClasses.Models.KSeF.StatusWysylkiDokumentuKSeF.SendingError);
+            m_StatusBuilder.IncrementSendingErrors(document.StatusWysylki == BaseClasses.Models.KSeF.StatusWysylkiDokumentuKSeF.Error);
         }
     }
 }
