@@ -8,13 +8,13 @@ namespace PolaDodatkowe.Extensions
         {
             // Plain controls are never nested. Columns go only under tables, and tables only under
             // controls or table groups.
-            if (child.ControlType == CustomFieldControlType.Control) return false;
+            if (child.ControlType == CustomFieldControlType.TabPage) return false;
 
             if (child.ControlType == CustomFieldControlType.TableColumn) return parentCandidate.ControlType == CustomFieldControlType.Table;
-            if (child.ControlType == CustomFieldControlType.Table) return parentCandidate.ControlType == CustomFieldControlType.Control || parentCandidate.ControlType == CustomFieldControlType.TableGroup;
+            if (child.ControlType == CustomFieldControlType.Table) return parentCandidate.ControlType == CustomFieldControlType.TabPage || parentCandidate.ControlType == CustomFieldControlType.TableGroup;
 
             // Every other child type needs a control parent that is not predefined.
-            return parentCandidate.ControlType == CustomFieldControlType.Control && !parentCandidate.IsPredefined;
+            return parentCandidate.ControlType == CustomFieldControlType.TabPage && !parentCandidate.IsPredefined;
         }
     }
 }

@@ -118,7 +118,7 @@ namespace PolaDodatkowe.Helpers
             }
             catch (Exception e)
             {
-                e.SaveErrorInformation();
+                BaseClasses.Helpers.ErrorHelper.SaveErrorInformation(e);
             }
         }
 

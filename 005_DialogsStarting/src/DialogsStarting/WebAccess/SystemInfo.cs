@@ -9,6 +9,35 @@ namespace DialogsStarting.WebAccess
     {
         private static SystemInfoSnapshot cachedSnapshot;
 
+        /// <summary>
+        /// The machine's identity as WMI reports it: the system's product id, the computer's model
+        /// and maker and the mainboard's serial number. Empty values where WMI is not available.
+        /// </summary>
+        internal static HardwareInfo GetHardwareInfo()
+        {
+            var info = new HardwareInfo();
+            try
+            {
+                info.ProductId = ReadFirst("SELECT SerialNumber FROM Win32_OperatingSystem", "SerialNumber");
+                info.Model = ReadFirst("SELECT Model FROM Win32_ComputerSystem", "Model");
+                info.Manufacturer = ReadFirst("SELECT Manufacturer FROM Win32_ComputerSystem", "Manufacturer");
+                info.SerialNumber = ReadFirst("SELECT SerialNumber FROM Win32_BaseBoard", "SerialNumber");
+            }
+            catch (Exception)
+            {
+            }
+            return info;
+        }
+
+        private static string ReadFirst(string query, string property)
+        {
+            using (var searcher = new ManagementObjectSearcher(query))
+            {
+                var first = searcher.Get().Cast<ManagementObject>().FirstOrDefault();
+                return first == null ? string.Empty : DataGettingHelper.ToTrimmedString(first[property]);
+            }
+        }
+
         internal static SystemInfoSnapshot GetSystemSnapshot()
         {
             if (cachedSnapshot == null)
@@ -67,5 +96,16 @@ namespace DialogsStarting.WebAccess
                 return property.Name == propertyName;
             }
         }
+    }
+
+    internal sealed class HardwareInfo
+    {
+        public string ProductId { get; set; } = string.Empty;
+
+        public string Model { get; set; } = string.Empty;
+
+        public string SerialNumber { get; set; } = string.Empty;
+
+        public string Manufacturer { get; set; } = string.Empty;
     }
 }

@@ -33,8 +33,9 @@ namespace DevExpress.XtraEditors.Controls
         public override string ToString() => Convert.ToString(Value);
     }
 
-    public class ComboBoxItemCollection : ChangedCollectionBase
+    public class ComboBoxItemCollection : ChangedCollectionBase, IEnumerable<object>
     {
+        IEnumerator<object> IEnumerable<object>.GetEnumerator() { foreach (var i in List) yield return i; }
         public ComboBoxItemCollection() { }
         public ComboBoxItemCollection(object owner) { }
         public object this[int index] { get => List[index]; set => List[index] = value; }

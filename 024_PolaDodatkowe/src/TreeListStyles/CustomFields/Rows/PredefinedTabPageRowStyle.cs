@@ -10,7 +10,7 @@ namespace PolaDodatkowe.TreeListStyles.CustomFields.Rows
 	/// </summary>
 	public class PredefinedTabPageRowStyle : RowStyle<CustomFieldNodeModel>
 	{
-		public PredefinedTabPageRowStyle(RepositoryItems repositoryItems) : base(model => model.ControlType == CustomFieldType.Zakladka && model.IsPredefined)
+		public PredefinedTabPageRowStyle(RepositoryItems repositoryItems) : base(model => model.ControlType == CustomFieldControlType.TabPage && model.IsPredefined)
 		{
 			NodeImageIndex = model => model.StateImageIndex;
 
