@@ -29,6 +29,14 @@ namespace CommonClasses
         public int? CustomVatRate { get; set; }
 
         /// <summary>
+        /// The settings as the XML that FromXml reads back.
+        /// </summary>
+        public string ToXml()
+        {
+            return BaseClasses.Helpers.SerializationHelper.ToXml(this);
+        }
+
+        /// <summary>
         /// A stored 0 is treated as unset and replaced with the same default as the property
         /// initializer, for example DownloadChunkSize 0 becomes 100. Negative values and the VAT
         /// settings pass through unchanged. Keep both sets of defaults equal when changing one.

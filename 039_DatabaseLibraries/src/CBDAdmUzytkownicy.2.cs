@@ -11,6 +11,12 @@ namespace DatabaseLibraries
 	public class CBDAdmUzytkownicy : IDisposable
 	{
 		/// <summary>
+		/// The columns of a user's password hash and of the key that signs the user's row.
+		/// </summary>
+		public const string KeyHaslo = "auzHaslo";
+		public const string KeyKlucz = "auzKlucz";
+
+		/// <summary>
 		/// These fields are static, so every instance shares the last connection, command, adapter
 		/// and data set; creating a new instance replaces them for all others.
 		/// </summary>

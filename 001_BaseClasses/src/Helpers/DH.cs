@@ -12,12 +12,12 @@ namespace BaseClasses.Helpers
             get { return "Systemy Zarządzania Raportami"; }
         }
 
-        public static void ShowError(string info)
+        public static void ShowError(this string info)
         {
             MessageBox.Show(info, ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
-        public static void ShowInfo(string info)
+        public static void ShowInfo(this string info)
         {
             MessageBox.Show(info, ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
@@ -26,7 +26,7 @@ namespace BaseClasses.Helpers
         /// Shows Yes, No and Cancel, identical to ShowYesNoCancelQuestion; use ShowYesNoQuestion
         /// for two buttons.
         /// </summary>
-        public static DialogResult ShowQuestion(string info)
+        public static DialogResult ShowQuestion(this string info)
         {
             return MessageBox.Show(info, ApplicationTitle, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
         }

@@ -9,12 +9,12 @@ namespace BaseClasses.Helpers
     {
         private const string PassPhrase = "PENHelper";
 
-        public static string E(string text)
+        public static string E(this string text)
         {
             return SecurityHelper.EncryptString(PassPhrase, text);
         }
 
-        public static string D(string text)
+        public static string D(this string text)
         {
             return SecurityHelper.DecryptString(PassPhrase, text);
         }

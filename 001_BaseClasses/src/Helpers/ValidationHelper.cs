@@ -29,5 +29,20 @@ namespace BaseClasses.Helpers
             int sum = weights.Select((weight, i) => weight * (nip[i] - '0')).Sum();
             return sum % 11 == nip[9] - '0';
         }
+
+        /// <summary>
+        /// A REGON is nine or fourteen digits whose last is the weighted sum of the others modulo
+        /// 11, a sum giving 10 counting as 0.
+        /// </summary>
+        public static bool PoprawnyREGON(string regon)
+        {
+            if (regon == null || (regon.Length != 9 && regon.Length != 14) || !regon.All(char.IsDigit))
+            {
+                return false;
+            }
+            int[] weights = regon.Length == 9 ? new[] { 8, 9, 2, 3, 4, 5, 6, 7 } : new[] { 2, 4, 8, 5, 0, 9, 7, 3, 6, 1, 2, 4, 8 };
+            int sum = weights.Select((weight, i) => weight * (regon[i] - '0')).Sum();
+            return sum % 11 % 10 == regon[regon.Length - 1] - '0';
+        }
     }
 }

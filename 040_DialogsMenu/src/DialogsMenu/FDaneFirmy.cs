@@ -497,7 +497,7 @@ namespace DialogsMenu
 		{
 			// An empty NIP passes this check. ZapiszZmiany rejects it separately through the other
 			// error provider.
-			if (!string.IsNullOrEmpty(txtNip.Text) && !BaseClasses.Helpers.ValidationHelper.SprawdzNIP(txtNip.Text))
+			if (!string.IsNullOrEmpty(txtNip.Text) && !BaseClasses.Helpers.ValidationHelper.PoprawnyNIP(BaseClasses.Helpers.ValidationHelper.ExtractDigits(txtNip.Text)))
 			{
 				errorProviderWalidacji.SetError(txtNip, h.a(75224572));
 				return;

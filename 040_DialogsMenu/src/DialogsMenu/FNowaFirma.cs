@@ -354,7 +354,7 @@ namespace DialogsMenu
         private void SaveProfile()
         {
             var profileLoader = ProfileLoaderFactory.Create(profile.FileName);
-            _ = profileLoader.Load();
+            profileLoader.Load();
         }
         private void SavePodmiot()
         {

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using DatabaseLibraries;
+using DatabaseObjectProvider = DatabaseLibraries.DatabaseObjectProvider;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
 using Sklepy.BaseLinker;

@@ -2531,6 +2531,7 @@ namespace DialogsMenu
         private DevExpress.XtraEditors.CheckEdit checkEdit1;
         private CommonControls.TortazoNumeracjaDokumentu tortazoSimpleNrWPl;
         private DevExpress.XtraTab.XtraTabPage xtraTabPageNrWPl;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPageNrKwi;
         private DevExpress.XtraTab.XtraTabPage xtraTabPageNrWyd;
         private DevExpress.XtraTab.XtraTabPage xtraTabPageNrDok;
         private CommonControls.TortazoNumeracjaDokumentu tortazoSimpleNrDok;

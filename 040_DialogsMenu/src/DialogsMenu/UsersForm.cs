@@ -11,6 +11,7 @@ using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using CommonControls;
 using DatabaseLibraries;
+using DatabaseObjectProvider = DatabaseLibraries.DatabaseObjectProvider;
 using DatabaseLibraries.Helpers;
 using DevExpress.Data;
 using DevExpress.Images;

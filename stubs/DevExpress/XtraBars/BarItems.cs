@@ -328,6 +328,7 @@ namespace DevExpress.XtraBars
         internal BarItemLink(BarItem item) { Item = item; }
         public BarItem Item { get; }
         public bool BeginGroup { get; set; }
+        public string KeyTip { get; set; }
         public bool Visible { get; set; } = true;
         public string Caption => UserCaption ?? Item.Caption;
         public string UserCaption { get; set; }
@@ -379,6 +380,8 @@ namespace DevExpress.XtraBars
         internal BarItemLinkCollection(object owner) { this.owner = owner; }
 
         public BarItemLink Add(BarItem item) => Add(item, false);
+        public BarItemLink Add(BarItem item, string keyTip) => Add(item, false, keyTip);
+        public BarItemLink Add(BarItem item, bool beginGroup, string keyTip) { var link = Add(item, beginGroup); link.KeyTip = keyTip; return link; }
         public BarItemLink Add(BarItem item, bool beginGroup)
         {
             var link = item is BarCheckItem ? new BarCheckItemLink(item) : item is BarEditItem ? new BarEditItemLink(item) : new BarItemLink(item);
