@@ -44,7 +44,7 @@ namespace PolaDodatkowe
         {
             // Table values are stored as JSON text. JsonConvert.DeserializeObject(string) turns
             // that text into a JToken tree. A null value is passed through unchanged.
-            if (pole.TypPola == PoleDodatkoweTyp.Tabela && pole.Wartosc != null)
+            if (pole.TypPola == PoleDodatkoweTyp.Object && pole.Wartosc != null)
             {
                 return JsonConvert.DeserializeObject(pole.Wartosc.ToString());
             }
@@ -116,19 +116,19 @@ namespace PolaDodatkowe
         {
             switch (pole.TypPola)
             {
-                case PoleDodatkoweTyp.Tekst:
+                case PoleDodatkoweTyp.Text:
                     return CustomFieldType.Text;
-                case PoleDodatkoweTyp.Liczba:
+                case PoleDodatkoweTyp.Decimal:
                     return CustomFieldType.Decimal;
-                case PoleDodatkoweTyp.Data:
+                case PoleDodatkoweTyp.Date:
                     return CustomFieldType.Date;
-                case PoleDodatkoweTyp.Memo:
-                    return CustomFieldType.Text;
-                case PoleDodatkoweTyp.CheckBox:
+                case PoleDodatkoweTyp.Integer:
+                    return CustomFieldType.Integer;
+                case PoleDodatkoweTyp.Boolean:
                     return CustomFieldType.Boolean;
-                case PoleDodatkoweTyp.Tabela:
+                case PoleDodatkoweTyp.Object:
                     return CustomFieldType.Object;
-                case PoleDodatkoweTyp.Slownik:
+                case PoleDodatkoweTyp.Referencja:
                     return CustomFieldType.Reference;
                 case PoleDodatkoweTyp.Zasob:
                     return CustomFieldType.Resource;

@@ -147,34 +147,34 @@ namespace PolaDodatkowe.Helpers
         }
 
         /// <summary>
-        /// Maps the editor field type to the stored type. Unlisted types fall back to PaD_Bool.
+        /// Maps the editor field type to the stored type. Unlisted types (Text) fall back to Text.
         /// </summary>
         private static PoleDodatkoweTyp GetTypPola(CustomField field)
         {
             switch (field.Type)
             {
-                case CustomFieldType.Czy:
-                    return PoleDodatkoweTyp.PaD_Bool;
-                case CustomFieldType.Num:
-                    return PoleDodatkoweTyp.PaD_Decimal;
+                case CustomFieldType.Boolean:
+                    return PoleDodatkoweTyp.Boolean;
+                case CustomFieldType.Integer:
+                    return PoleDodatkoweTyp.Integer;
                 case CustomFieldType.Date:
-                    return PoleDodatkoweTyp.PaD_Date;
-                case CustomFieldType.DateTime:
-                    return PoleDodatkoweTyp.PaD_DateTime;
-                case CustomFieldType.Kwota:
-                    return PoleDodatkoweTyp.PaD_Money;
-                case CustomFieldType.Zasob:
-                    return PoleDodatkoweTyp.PaD_ComplexResource;
-                case CustomFieldType.Procent:
-                    return PoleDodatkoweTyp.PaD_Percentage;
-                case CustomFieldType.Tax:
-                    return PoleDodatkoweTyp.PaD_Taxation;
-                case CustomFieldType.TaxationMethod:
-                    return PoleDodatkoweTyp.PaD_TaxationMethod;
-                case CustomFieldType.Unit:
-                    return PoleDodatkoweTyp.PaD_Unit;
+                    return PoleDodatkoweTyp.Date;
+                case CustomFieldType.Decimal:
+                    return PoleDodatkoweTyp.Decimal;
+                case CustomFieldType.Object:
+                    return PoleDodatkoweTyp.Object;
+                case CustomFieldType.Resource:
+                    return PoleDodatkoweTyp.Zasob;
+                case CustomFieldType.Reference:
+                    return PoleDodatkoweTyp.Referencja;
+                case CustomFieldType.Image:
+                    return PoleDodatkoweTyp.Obraz;
+                case CustomFieldType.Attachment:
+                    return PoleDodatkoweTyp.Zalacznik;
+                case CustomFieldType.Email:
+                    return PoleDodatkoweTyp.Text;
                 default:
-                    return PoleDodatkoweTyp.PaD_Bool;
+                    return PoleDodatkoweTyp.Text;
             }
         }
 
@@ -182,7 +182,7 @@ namespace PolaDodatkowe.Helpers
         {
             // Complex resources are stored as JSON text and returned as the untyped object that
             // JsonConvert.DeserializeObject produces, not as the original type.
-            if (pole.TypPola == PoleDodatkoweTyp.PaD_ComplexResource && pole.Wartosc != null)
+            if (pole.TypPola == PoleDodatkoweTyp.Object && pole.Wartosc != null)
             {
                 return JsonConvert.DeserializeObject(pole.Wartosc.ToString());
             }
@@ -191,7 +191,7 @@ namespace PolaDodatkowe.Helpers
 
         private static object GetWartosc(CustomField field)
         {
-            if (field.Type == CustomFieldType.Zasob)
+            if (field.Type == CustomFieldType.Object)
             {
                 // TypeNameHandling.All writes $type into the JSON, which GetValue does not use
                 // when reading back.

@@ -206,7 +206,7 @@ namespace PolaDodatkowe.Models
         }
 
         /// <summary>
-        /// Resource fields are looked up as WartoscSlownika, the storage type CustomResource maps
+        /// Resource fields are looked up as Zasob, the storage type CustomResource maps
         /// to below.
         /// </summary>
         public bool IsResourceDataLossWarningVisible()
@@ -216,23 +216,23 @@ namespace PolaDodatkowe.Models
                 if (ControlType == CustomFieldControlType.TableColumn)
                     return IsResourceChanged && PolaDodatkoweHelper.IstniejeKolumnaTabeliWPolachDodatkowych(ParentTableName, Name, DocumentType);
 
-                return IsResourceChanged && PolaDodatkoweHelper.IstniejePoleDodatkowe(Name, PoleDodatkoweTyp.WartoscSlownika, DocumentType);
+                return IsResourceChanged && PolaDodatkoweHelper.IstniejePoleDodatkowe(Name, PoleDodatkoweTyp.Zasob, DocumentType);
             }
 
             return false;
         }
 
         /// <summary>
-        /// Tables and pricing panels map to Tabela before the data type is checked; any other
+        /// Tables and pricing panels map to Object before the data type is checked; any other
         /// control needs StoredDataType set, or the method throws.
         /// </summary>
         private PoleDodatkoweTyp GetPoleDodatkoweTyp()
         {
             if (ControlType == CustomFieldControlType.PricingPanel)
-                return PoleDodatkoweTyp.Tabela;
+                return PoleDodatkoweTyp.Object;
 
             if (ControlType == CustomFieldControlType.Table)
-                return PoleDodatkoweTyp.Tabela;
+                return PoleDodatkoweTyp.Object;
 
             if (StoredDataType != null)
             {
@@ -242,34 +242,34 @@ namespace PolaDodatkowe.Models
                     case CustomFieldDataType.Notes:
                     case CustomFieldDataType.Email:
                     case CustomFieldDataType.LinkDoPliku:
-                        return PoleDodatkoweTyp.Tekst;
+                        return PoleDodatkoweTyp.Text;
 
                     case CustomFieldDataType.Date:
                     case CustomFieldDataType.DateTime:
                     case CustomFieldDataType.Time:
-                        return PoleDodatkoweTyp.DataCzas;
+                        return PoleDodatkoweTyp.Date;
 
                     case CustomFieldDataType.Decimal:
                     case CustomFieldDataType.Decimal4Scale:
-                        return PoleDodatkoweTyp.LiczbaDecimal;
+                        return PoleDodatkoweTyp.Decimal;
 
                     case CustomFieldDataType.Int:
-                        return PoleDodatkoweTyp.LiczbaInt;
+                        return PoleDodatkoweTyp.Integer;
 
                     case CustomFieldDataType.Bool:
-                        return PoleDodatkoweTyp.LiczbaBool;
+                        return PoleDodatkoweTyp.Boolean;
 
                     case CustomFieldDataType.Customer:
                     case CustomFieldDataType.Employee:
                     case CustomFieldDataType.SzablonWydruku:
                     case CustomFieldDataType.Flaga:
-                        return PoleDodatkoweTyp.IdObiektu;
+                        return PoleDodatkoweTyp.Referencja;
 
                     case CustomFieldDataType.CustomResource:
-                        return PoleDodatkoweTyp.WartoscSlownika;
+                        return PoleDodatkoweTyp.Zasob;
 
                     case CustomFieldDataType.Image:
-                        return PoleDodatkoweTyp.Image;
+                        return PoleDodatkoweTyp.Obraz;
 
                     case CustomFieldDataType.Zalacznik:
                         return PoleDodatkoweTyp.Zalacznik;

@@ -1,0 +1,37 @@
+using System.Drawing;
+
+namespace PolaDodatkowe.UserControls.Properties
+{
+	/// <summary>
+	/// Properties of a text field: those of a plain field and the editor's input mask.
+	/// </summary>
+	public class TextFieldProperties : IColorProperties, IVisibleOnGridProperties, IImportExportProperties
+	{
+		public Color? Color { get; set; }
+
+		public string Mask { get; set; }
+
+		private bool? m_LoadedVisibleOnGrid;
+		private bool m_VisibleOnGrid;
+
+		/// <summary>
+		/// The first value set is the one loaded; VisibleOnGridChanged tells whether a later set
+		/// differs from it.
+		/// </summary>
+		public bool VisibleOnGrid
+		{
+			get { return m_VisibleOnGrid; }
+			set
+			{
+				if (m_LoadedVisibleOnGrid == null) m_LoadedVisibleOnGrid = value;
+				m_VisibleOnGrid = value;
+			}
+		}
+
+		public bool VisibleOnGridChanged => m_LoadedVisibleOnGrid.HasValue && m_LoadedVisibleOnGrid.Value != m_VisibleOnGrid;
+
+		public bool IsImportable { get; set; }
+
+		public bool IsExportable { get; set; }
+	}
+}
