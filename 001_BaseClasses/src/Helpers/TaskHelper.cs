@@ -12,6 +12,14 @@ namespace BaseClasses.Helpers
     /// </summary>
     public static class TaskHelper
     {
+        /// <summary>
+        /// A task that completes after the delay, started from the factory callers chain on.
+        /// </summary>
+        public static Task Delay(this TaskFactory factory, TimeSpan delay)
+        {
+            return Task.Delay(delay);
+        }
+
         public static Task<T> StartNewTaskWithErrorHandling<T>(Func<T> function)
         {
             return StartAndContinueTaskWithErrorHandling(function);

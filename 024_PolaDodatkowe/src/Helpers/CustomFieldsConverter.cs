@@ -27,7 +27,7 @@ namespace PolaDodatkowe.Helpers
         /// remains with ParentId equal to Guid.Empty must be a tab page, or CreateTabPageInfos
         /// throws.
         /// </summary>
-        public static List<TabPageInfo> ConvertToCustomFieldsDefinition(ObservableCollection<CustomFieldNodeModel> nodes)
+        public static List<TabPageInfo> ConvertToCustomFieldsDefinition(this ObservableCollection<CustomFieldNodeModel> nodes)
         {
             // Guid.Empty is the root marker because ConvertToCustomFieldNodeModels gives every
             // top-level tab page that parent id.
@@ -38,7 +38,7 @@ namespace PolaDodatkowe.Helpers
         /// Saves only the visibility and colour of predefined tab pages, matched by Name. Their
         /// contents are not written here.
         /// </summary>
-        public static List<PredefinedTabPageInfo> ConvertToPredefinedTabPageInfos(ObservableCollection<CustomFieldNodeModel> nodes)
+        public static List<PredefinedTabPageInfo> ConvertToPredefinedTabPageInfos(this ObservableCollection<CustomFieldNodeModel> nodes)
         {
             var predefinedNodes = nodes.Where(x => x.IsPredefined);
 
@@ -58,7 +58,7 @@ namespace PolaDodatkowe.Helpers
         /// across that round trip. The document type comes from the argument for tab pages and from
         /// the parent node for every child.
         /// </summary>
-        public static ObservableCollection<CustomFieldNodeModel> ConvertToCustomFieldNodeModels(CustomFieldsDefinition definition, PolaDodatkoweTypDokumentu documentType)
+        public static ObservableCollection<CustomFieldNodeModel> ConvertToCustomFieldNodeModels(this CustomFieldsDefinition definition, PolaDodatkoweTypDokumentu documentType)
         {
             List<IControlInfo> childControls;
             ObservableCollection<CustomFieldNodeModel> nodes = new ObservableCollection<CustomFieldNodeModel>();

@@ -14,6 +14,7 @@ namespace PolaDodatkowe.UserControls
 		private readonly DevExpress.XtraEditors.ColorEdit m_Color;
 		private readonly DevExpress.XtraEditors.ImageComboBoxEdit m_DefaultTemplate;
 		private readonly DevExpress.XtraEditors.CheckEdit m_VisibleOnGrid;
+		private readonly DevExpress.XtraEditors.CheckEdit m_DefaultForDocument;
 
 		public CWlasciwosciPolaSzablonWydruku(PolaDodatkoweTypDokumentu typDokumentu)
 		{
@@ -25,6 +26,7 @@ namespace PolaDodatkowe.UserControls
 				m_DefaultTemplate.Properties.Items.Add(new ImageComboBoxItem(szablon.Nazwa, szablon.Id, -1));
 			}
 			m_VisibleOnGrid = AddCheck("Widoczne na liście");
+			m_DefaultForDocument = AddCheck("Domyślny wydruk dokumentu");
 			AddButtons();
 		}
 
@@ -33,6 +35,7 @@ namespace PolaDodatkowe.UserControls
 			m_Color.EditValue = properties.Color;
 			m_DefaultTemplate.EditValue = properties.DefaultPrintTemplate;
 			m_VisibleOnGrid.Checked = properties.VisibleOnGrid;
+			m_DefaultForDocument.Checked = properties.IsDefaultTemplateForDocument;
 		}
 
 		protected override void SaveEditors(PrintTemplateProperties properties)
@@ -40,6 +43,7 @@ namespace PolaDodatkowe.UserControls
 			properties.Color = ColorOf(m_Color);
 			properties.DefaultPrintTemplate = m_DefaultTemplate.EditValue as int?;
 			properties.VisibleOnGrid = m_VisibleOnGrid.Checked;
+			properties.IsDefaultTemplateForDocument = m_DefaultForDocument.Checked;
 		}
 	}
 }

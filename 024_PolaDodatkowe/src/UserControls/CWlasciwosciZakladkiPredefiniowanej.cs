@@ -20,6 +20,7 @@ namespace PolaDodatkowe.UserControls
 		protected override void LoadEditors(PredefinedTabPageProperties properties)
 		{
 			m_Visible.Checked = properties.IsVisible;
+			m_Visible.Enabled = !properties.AlwaysVisible;
 			m_Color.EditValue = properties.Color;
 		}
 

@@ -14,8 +14,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Helpers;
-using Helpers.DataBase;
 using BaseClasses;
 using BaseClasses.Administracja;
 using BaseClasses.Database;

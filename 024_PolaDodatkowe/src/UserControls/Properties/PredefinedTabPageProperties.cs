@@ -9,6 +9,11 @@ namespace PolaDodatkowe.UserControls.Properties
 	{
 		public bool IsVisible { get; set; } = true;
 
+		/// <summary>
+		/// A tab the document's editor always shows; it cannot be hidden.
+		/// </summary>
+		public bool AlwaysVisible { get; set; }
+
 		public Color? Color { get; set; }
 	}
 }

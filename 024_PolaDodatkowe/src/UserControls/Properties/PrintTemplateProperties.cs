@@ -11,6 +11,11 @@ namespace PolaDodatkowe.UserControls.Properties
 
 		public int? DefaultPrintTemplate { get; set; }
 
+		/// <summary>
+		/// Whether this field's template is the document's default one (at most one field's is).
+		/// </summary>
+		public bool IsDefaultTemplateForDocument { get; set; }
+
 		private bool? m_LoadedVisibleOnGrid;
 		private bool m_VisibleOnGrid;
 
