@@ -2,7 +2,6 @@ using BaseClasses;
 using BaseClasses.Helpers;
 using CommonControls;
 using DatabaseLibraries;
-using Dalbeno.Base;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -9,7 +9,6 @@ using DevExpress.Utils;
 using DatabaseLibraries;
 using CommonControls;     
 using DevExpress.XtraEditors;
-using DialogsCommon.Wydruki;
 using Registry;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
@@ -19,13 +18,8 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Helpers;
 using Wydruki ;
 using CommonClasses ;
-using DatabaseLibraries.Definitions;
 using BaseClasses;
 using BaseClasses.Helpers;
-using Dalbeno.DodatkowePola.DialogsSelection;
-using BaseClasses.Validate;
-using DialogsForm.Raporty;
-using Raporty;
 
 namespace DialogsMenu
 {
