@@ -21,6 +21,7 @@ using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.Kontrahenci;
 using DatabaseLibraries.DatabaseObjectProvider.RodzajeCen;
 using DatabaseLibraries.DatabaseObjectProvider.Towary;
+using RodzajCeny = DatabaseLibraries.RodzajCeny;
 
 namespace DokumentyKSeF.V2
 {
