@@ -31,21 +31,21 @@ namespace PolaDodatkowe.Printing
         /// </summary>
         public void Print(IDokumentPolaDodatkowe dokument, int templateId)
         {
-            using (var drukarnia = new Drukarnia(WaitMessage.Default))
+            using (var drukarnia = new Drukarnia(WaitMessage.Hide))
             {
                 Print(drukarnia, (TDokument)dokument, templateId, Drukarnia.PrintAction.PrintPreview);
             }
         }
 
         /// <summary>
-        /// ExportFileName must be set before printing so the SavePdf action writes to fileName.
+        /// ExportFileName must be set before printing so the ExportToPdf action writes to fileName.
         /// </summary>
         public void ExportToPdf(IDokumentPolaDodatkowe dokument, int templateId, string fileName)
         {
-            using (var drukarnia = new Drukarnia(WaitMessage.Default))
+            using (var drukarnia = new Drukarnia(WaitMessage.Hide))
             {
                 drukarnia.ExportFileName = fileName;
-                Print(drukarnia, (TDokument)dokument, templateId, Drukarnia.PrintAction.SavePdf);
+                Print(drukarnia, (TDokument)dokument, templateId, Drukarnia.PrintAction.ExportToPdf);
             }
         }
 
