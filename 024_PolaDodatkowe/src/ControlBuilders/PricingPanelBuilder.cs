@@ -7,6 +7,7 @@ using CommonClasses.PolaDodatkowe;
 using CommonClasses.PolaDodatkowe.Definitions;
 using CommonPanels;
 using BaseClasses;
+using PriceComputator = BaseClasses.PriceComputator;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json.Linq;
 
@@ -97,7 +98,7 @@ namespace PolaDodatkowe.ControlBuilders
                     row.Jednostka = arrLinieWyceny[i].Jednostka;
                 }
 
-                pricingPanel.SposobLiczenia = wycena.LiczOdCenBrutto ? PriceComputator.SposobLiczenia.Brutto : PriceComputator.SposobLiczenia.Netto;
+                pricingPanel.SposobLiczenia = wycena.LiczOdCenBrutto ? PriceComputator.SposobLiczenia.PoCenachBrutto : PriceComputator.SposobLiczenia.PoCenachNetto;
             }
 
             // Called whether or not a value was loaded, so totals reflect the current rows.
@@ -110,7 +111,7 @@ namespace PolaDodatkowe.ControlBuilders
                 context.CustomFields[m_PricingPanelInfo.Name].Value = new Wycena()
                 {
                     Wiersze = pricingPanel.Wycena.ToList(),
-                    LiczOdCenBrutto = pricingPanel.SposobLiczenia == PriceComputator.SposobLiczenia.Brutto,
+                    LiczOdCenBrutto = pricingPanel.SposobLiczenia == PriceComputator.SposobLiczenia.PoCenachBrutto,
                 };
             };
 
@@ -119,7 +120,7 @@ namespace PolaDodatkowe.ControlBuilders
                 context.CustomFields[m_PricingPanelInfo.Name].Value = new Wycena()
                 {
                     Wiersze = pricingPanel.Wycena.ToList(),
-                    LiczOdCenBrutto = pricingPanel.SposobLiczenia == PriceComputator.SposobLiczenia.Brutto,
+                    LiczOdCenBrutto = pricingPanel.SposobLiczenia == PriceComputator.SposobLiczenia.PoCenachBrutto,
                 };
             };
 
@@ -130,12 +131,12 @@ namespace PolaDodatkowe.ControlBuilders
                 CustomField currentField = context.CustomFields[m_PricingPanelInfo.Name];
                 if (currentField.Value is Wycena currentWycena)
                 {
-                    if (currentWycena.LiczOdCenBrutto && pricingPanel.Wycena.SposobLiczenia == PriceComputator.SposobLiczenia.Brutto)
+                    if (currentWycena.LiczOdCenBrutto && pricingPanel.Wycena.SposobLiczenia == PriceComputator.SposobLiczenia.PoCenachBrutto)
                     {
                         return;
                     }
 
-                    if (!currentWycena.LiczOdCenBrutto && pricingPanel.Wycena.SposobLiczenia == PriceComputator.SposobLiczenia.Netto)
+                    if (!currentWycena.LiczOdCenBrutto && pricingPanel.Wycena.SposobLiczenia == PriceComputator.SposobLiczenia.PoCenachNetto)
                     {
                         return;
                     }
@@ -144,7 +145,7 @@ namespace PolaDodatkowe.ControlBuilders
                 currentField.Value = new Wycena()
                 {
                     Wiersze = pricingPanel.Wycena.ToList(),
-                    LiczOdCenBrutto = pricingPanel.SposobLiczenia == PriceComputator.SposobLiczenia.Brutto,
+                    LiczOdCenBrutto = pricingPanel.SposobLiczenia == PriceComputator.SposobLiczenia.PoCenachBrutto,
                 };
             };
 
@@ -190,7 +191,7 @@ namespace PolaDodatkowe.ControlBuilders
                         row.Jednostka = arrLinieWyceny[i].Jednostka;
                     }
 
-                    pricingPanel.SposobLiczenia = changedWycena.LiczOdCenBrutto ? PriceComputator.SposobLiczenia.Brutto : PriceComputator.SposobLiczenia.Netto;
+                    pricingPanel.SposobLiczenia = changedWycena.LiczOdCenBrutto ? PriceComputator.SposobLiczenia.PoCenachBrutto : PriceComputator.SposobLiczenia.PoCenachNetto;
                     pricingPanel.PrzeliczWszystko();
                 }
             };
