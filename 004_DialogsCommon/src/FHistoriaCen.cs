@@ -9,6 +9,7 @@ using BaseClasses;
 using BaseClasses.Filters;
 using CommonControls;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraTab;
 
 namespace DialogsCommon
 {
