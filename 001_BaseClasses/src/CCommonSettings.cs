@@ -27,6 +27,13 @@ namespace BaseClasses
         public static bool Autoryzowany { get; set; } = false;
 
         /// <summary>
+        /// Whether the contractor-reliability integration runs (FBaseEdit.SprawdzRzetelnoscKontrahenta); off unless set.
+        /// </summary>
+        public static bool IntegrationAllowCore { get; set; } = false;
+
+        public static IntegrationSettings IntegrationSettings { get; set; } = new IntegrationSettings();
+
+        /// <summary>
         /// The font the grids use for their rows and labels when it is installed.
         /// </summary>
         public const string SegoeUIFontName = "Segoe UI";

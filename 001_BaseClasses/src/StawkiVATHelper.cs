@@ -21,7 +21,7 @@ namespace BaseClasses
         /// <summary>
         /// The rate as printed: "23%", "ZW", "NP", "OO", "0%" for the 0% rates, "" for none.
         /// </summary>
-        public static string ToActualString(int stawka)
+        public static string ToActualString(this int stawka)
         {
             switch ((StawkiVAT)stawka)
             {

@@ -203,7 +203,7 @@ namespace DialogsCommon
             this.nazwaTowaru = nazwaTowaru;
             CFiltrFaktur filtr = new CFiltrFaktur();
             filtr.IdKontrahenta = idKontrahenta;
-            filtr.StatusKontrahent = Enums.Filtr.Status.Ok;
+            filtr.StatusKontrahent = BaseClasses.Enums.Filtr.Status.Aktywny;
 
             this.ZmienDane();
             this.PrzeszukajTowary(nazwaTowaru, filtr);
@@ -241,7 +241,7 @@ namespace DialogsCommon
             if (this.kontrahent != null && this.kontrahent.Dokument != null)
             {
                 filtr.IdKontrahenta = this.kontrahent.Dokument.Id;
-                filtr.StatusKontrahent = Enums.Filtr.Status.Ok;
+                filtr.StatusKontrahent = BaseClasses.Enums.Filtr.Status.Aktywny;
             }
             
             this.PrzeszukajTowary(this.nazwaTowaru, filtr);
@@ -418,7 +418,7 @@ namespace DialogsCommon
             this.buttonEditKontrahent = new DevExpress.XtraEditors.ButtonEdit();
             this.labelKontrahent = new DevExpress.XtraEditors.LabelControl();
             this.checkBoxPrefiks = new DevExpress.XtraEditors.CheckEdit();
-            this.errorProvider.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider).BeginInit();
             this.gridControlSprzedaz.BeginInit();
             this.gridViewSprzedaz.BeginInit();
             this.panelPrzyciski.SuspendLayout();
@@ -790,7 +790,7 @@ namespace DialogsCommon
             this.Name = "FHistoriaCen";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Historia cen";
-            this.errorProvider.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider).EndInit();
             this.gridControlSprzedaz.EndInit();
             this.gridViewSprzedaz.EndInit();
             this.panelPrzyciski.ResumeLayout(false);

@@ -28,6 +28,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DialogsCommon;
 using DialogsMenu;
+using ColumnStyle = System.Windows.Forms.ColumnStyle;
 
 namespace FormEditCommon
 {
@@ -317,17 +318,17 @@ namespace FormEditCommon
             {
                 if (!CCommonSettings.LiczOdCenBrutto)
                 {
-                    return SposobLiczenia.OdCenNetto;
+                    return SposobLiczenia.PoCenachNetto;
                 }
-                return SposobLiczenia.OdCenBrutto;
+                return SposobLiczenia.PoCenachBrutto;
             }
             if (kontrahent.SposobLiczenia == 1)
             {
-                return SposobLiczenia.OdCenNetto;
+                return SposobLiczenia.PoCenachNetto;
             }
             if (kontrahent.SposobLiczenia == 2)
             {
-                return SposobLiczenia.OdCenBrutto;
+                return SposobLiczenia.PoCenachBrutto;
             }
             throw new ArgumentException($"Niedozwolona wartość dla sposobu liczenia: {kontrahent.SposobLiczenia}.");
         }

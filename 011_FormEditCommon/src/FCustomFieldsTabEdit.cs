@@ -34,20 +34,16 @@ namespace FormEditCommon
             // saved.
             panel.ModelChanged += delegate(object _, ModelChangedEventArgs args)
             {
-                if (args.DodatkowePolaModel != null)
+                if (args.Model != null)
                 {
-                    DodatkowePolaModel dodatkowePolaModel2 = args.DodatkowePolaModel;
-                    // The edited model keeps the document kind and record ID from the stored
-                    // definition, so saving updates the existing record and does not create a new
-                    // one.
-                    dodatkowePolaModel2.DodatkowePola.KodRodzajuDokumentu = dodatkowePolaModel.DodatkowePola.KodRodzajuDokumentu;
-                    dodatkowePolaModel2.DodatkowePola.Id = DodatkowePola.Wczytaj(_dodatkowePola.RodzajDokumentu).Id;
-                    dodatkowePolaModel2.Zapisz();
-                    // Saved a second time after the default values are filled in, so the defaults
-                    // are stored along with the layout.
-                    DodatkowePolaHelper.InitializeDefaultValuesMap(dodatkowePolaModel2, _dodatkowePola.RodzajDokumentu);
-                    dodatkowePolaModel2.InitializeDefaultValues();
-                    dodatkowePolaModel2.Zapisz();
+                    DodatkowePolaModel dodatkowePolaModel2 = args.Model;
+                    // The edited model keeps the document kind of the stored definition, and is
+                    // written into the definition read anew, so saving updates the existing record
+                    // (found by its Guid) and does not create a new one.
+                    dodatkowePolaModel2.Rodzaj = dodatkowePolaModel.Rodzaj;
+                    DodatkowePola zapisywane = DodatkowePola.Wczytaj(_dodatkowePola.Dokument.Rodzaj);
+                    DodatkowePolaHelper.FromModel(zapisywane, dodatkowePolaModel2);
+                    DodatkowePola.Zapisz(zapisywane);
                     UstawNazweZakladki(panel, dodatkowePolaModel2.NazwaZakladki);
                 }
             };

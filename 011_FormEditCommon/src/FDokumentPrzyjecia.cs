@@ -17,6 +17,8 @@ namespace FormEditCommon
     /// </summary>
     public class FDokumentPrzyjecia : FExtendedForm
     {
+        protected DodatkoweWartosciDokumentu Model { get; } = new DodatkoweWartosciDokumentu();
+
         private DodatkowePola m_DodatkowePola;
 
         public FDokumentPrzyjecia() {}

@@ -29,6 +29,8 @@ namespace FormEditCommon
     /// </summary>
     public class FDokumentWydania : FExtendedForm
     {
+        protected DodatkoweWartosciDokumentu Model { get; } = new DodatkoweWartosciDokumentu();
+
         private DodatkowePola m_DodatkowePola;
 
         private readonly Dictionary<int, List<PozycjaStanuTowaru>> m_StanyMemory = new Dictionary<int, List<PozycjaStanuTowaru>>();

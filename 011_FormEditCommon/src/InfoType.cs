@@ -8,6 +8,7 @@ namespace FormEditCommon
         Warning,
         Notice,
         Match,
-        Important
+        Important,
+        Error
     }
 }

@@ -57,5 +57,12 @@ namespace FormEditCommon
         {
             markup = value;
         }
+
+        /// <summary>Names FBaseEdit.WyznaczMarze fills: the amount, the margin and the markup.</summary>
+        public decimal HanWartosc { get => amount; set => amount = value; }
+
+        public decimal ProcentHan { get => margin; set => margin = value; }
+
+        public decimal ProcentHzo { get => markup; set => markup = value; }
     }
 }

@@ -51,6 +51,10 @@ namespace BaseClasses.Database
         /// </summary>
         public bool Composed { get; set; }
 
+        /// <summary>
+        /// A composed product that is produced from its components when an issue finds it short.
+        /// </summary>
+        public bool AutoProduce { get; set; }
 
         public List<CSkladnik> Skladniki { get; } = new List<CSkladnik>();
 
@@ -71,7 +75,8 @@ namespace BaseClasses.Database
                 CenaZakupuNetto = row["CenaZakupu"].ToDecimal(0m),
                 LiczOdCenBrutto = row["CzyCenaSprzedazyBrutto"].ToBool(false),
                 IdDostawcy = row["IdDostawcy"].ToInt(-1),
-                Composed = row["Composed"].ToBool(false)
+                Composed = row["Composed"].ToBool(false),
+                AutoProduce = row["AutoProduce"].ToBool(false)
             };
         }
 
@@ -88,6 +93,7 @@ namespace BaseClasses.Database
             row["CzyCenaSprzedazyBrutto"] = LiczOdCenBrutto;
             row["IdDostawcy"] = IdDostawcy;
             row["Composed"] = Composed;
+            row["AutoProduce"] = AutoProduce;
         }
 
         int IdentifiableEntity.ID { get => Id; set => Id = value; }

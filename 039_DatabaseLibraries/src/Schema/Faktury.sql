@@ -1529,7 +1529,8 @@ CREATE TABLE [Materialy] (
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0,
   [IdDostawcy] int NULL,
-  [Composed] bit NULL DEFAULT 0
+  [Composed] bit NULL DEFAULT 0,
+  [AutoProduce] bit NULL DEFAULT 0
 );
 CREATE TABLE [Grupy] (
   [KodGrupy] nvarchar(max) NULL,
