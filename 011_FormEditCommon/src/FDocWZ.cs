@@ -242,7 +242,7 @@ namespace FormEditCommon
 
 		private void btnDrukujEtykiety_Click(object sender, EventArgs e)
 		{
-			using (Drukarnia drukowanie = new Drukarnia(WaitMessage.Header))
+			using (Drukarnia drukowanie = new Drukarnia(WaitMessage.Show))
 			{
 				int templateId = F_SzablonEtykiet.EditValue.ToInt();
 				drukowanie.WydrukEtykiet(Dokument, Drukarnia.PrintAction.Preview, templateId);
@@ -258,7 +258,7 @@ namespace FormEditCommon
 				return;
 			}
 
-			using (Drukarnia drukowanie = new Drukarnia(WaitMessage.Header))
+			using (Drukarnia drukowanie = new Drukarnia(WaitMessage.Show))
 			{
 				int templateId = F_SzablonWydruku.EditValue.ToInt();
 				drukowanie.WydrukWZ(Dokument.Dokument.Id.Value, Drukarnia.PrintAction.Preview, templateId);
@@ -543,7 +543,7 @@ namespace FormEditCommon
 
 		public static void PrintDocument(int idDokumentu)
 		{
-			using (Drukarnia doc = new Drukarnia(WaitMessage.Header))
+			using (Drukarnia doc = new Drukarnia(WaitMessage.Show))
 			{
 				doc.WydrukWZ(idDokumentu, Drukarnia.PrintAction.Preview, -1);
 			}

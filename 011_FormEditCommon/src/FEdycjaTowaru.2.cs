@@ -697,7 +697,7 @@ namespace FormEditCommon
             // clh runs before printing, as it does before saving.
             clh();
 
-            using (Wydruki.Drukarnia ck2 = new Wydruki.Drukarnia(Wydruki.WaitMessage.No))
+            using (Wydruki.Drukarnia ck2 = new Wydruki.Drukarnia(Wydruki.WaitMessage.Hide))
             {
                 ck2.WydrukTowaru(ckn(), Wydruki.Drukarnia.PrintAction.Print, ckn().Dokument.SzablonID);
             }

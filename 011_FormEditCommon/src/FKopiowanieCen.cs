@@ -78,8 +78,8 @@ namespace FormEditCommon
         public void Kopiuj()
         {
             var rodzajeCen = DatabaseLibraries.DatabaseObjectProvider.Cache.DatabaseCache.Cache.RodzajeCen;
-            var rodzajeZakupu = rodzajeCen.Where(e => e.Grupa == 1 && e.Aktywny).OrderBy(e => e.LP).ToList();
-            var rodzajeSprzedazy = rodzajeCen.Where(e => e.Grupa == 0 && e.Aktywny).OrderBy(e => e.LP).ToList();
+            var rodzajeZakupu = rodzajeCen.Where(e => e.Grupa == "Zakup" && e.Aktywny).OrderBy(e => e.LP).ToList();
+            var rodzajeSprzedazy = rodzajeCen.Where(e => e.Grupa == "Sprzedaz" && e.Aktywny).OrderBy(e => e.LP).ToList();
 
             // SingleOrDefault throws if two active purchase price kinds share the default id, and
             // First throws if there is no active purchase kind, so the copy fails before any
@@ -95,12 +95,12 @@ namespace FormEditCommon
                 var towar = Towar.WczytajTowar(v.IdMaterialu.Value);
                 UzupelnijCene(towar, rodzajeCen);
 
-                var nowaCena = towar.Dokument.Ceny.FirstOrDefault(e => e.Grupa == 1);
+                var nowaCena = towar.Dokument.Ceny.FirstOrDefault(e => e.Grupa == "Zakup");
                 nowaCena.Netto = v.CenaNettoPoRabacie;
                 nowaCena.Brutto = v.CenaBruttoPoRabacie;
                 nowaCena.StawkaVat = v.VAT;
 
-                foreach (var el in towar.Dokument.Ceny.Where(e => e.Grupa == 0))
+                foreach (var el in towar.Dokument.Ceny.Where(e => e.Grupa == "Sprzedaz"))
                 {
                     // The mode is read for each sales price. Mode 1, the default, writes only the
                     // purchase price and leaves sales prices as they are.
@@ -144,7 +144,7 @@ namespace FormEditCommon
             {
                 // A price is added only while the product has no purchase price (group 1). After
                 // one is added, the remaining price kinds are skipped.
-                if (towar.Dokument.Ceny.All(e => e.Grupa != 1))
+                if (towar.Dokument.Ceny.All(e => e.Grupa != "Zakup"))
                 {
                     towar.Dokument.Ceny.Add(new CenaTowaru(rodzajCeny));
                 }

@@ -183,7 +183,7 @@ namespace FormEditCommon
 
 			int magazynZrodlowyId = seMagazynZrodlowy.EditValue.ToInt();
 			// First throws when the product has no stock row for the chosen source warehouse.
-			StanTowaru info = stanyTowaru.First(x => x.MagazynId == magazynZrodlowyId);
+			StanTowaru info = stanyTowaru.First(x => x.IDMagazynu == magazynZrodlowyId);
 
 			teStan.EditValue = info.Stan;
 			SetStanMagazynowy(info.Stan);

@@ -165,7 +165,7 @@ namespace FormEditCommon
                 // RefreshStock having run first.
                 int warehauseID = BaseClasses.Helpers.DataGettingHelper.ToInt(magazynList.EditValue);
                 // First throws when the product has no stock row for the selected warehouse.
-                StanTowaru material = stockList.First(v => v.MagazynID == warehauseID);
+                StanTowaru material = stockList.First(v => v.IDMagazynu == warehauseID);
                 produkcjaEdit.EditValue = material.Stan;
             }
             else

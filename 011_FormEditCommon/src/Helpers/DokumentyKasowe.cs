@@ -105,7 +105,7 @@ namespace FormEditCommon.Helpers
         {
             try
             {
-                using (var drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Yes))
+                using (var drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show))
                 {
                     // The print status is set only when the printer reports Success; a cancelled
                     // or failed preview leaves the flag untouched and returns false.
@@ -137,7 +137,7 @@ namespace FormEditCommon.Helpers
         {
             try
             {
-                using (var drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Yes))
+                using (var drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show))
                 {
                     // The whole batch succeeds or fails as one; there is no per-document result,
                     // so on Success every id in the array is marked as printed.
@@ -173,7 +173,7 @@ namespace FormEditCommon.Helpers
         {
             try
             {
-                using (var drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Yes))
+                using (var drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show))
                 {
                     // Mirrors DrukujKP for payouts: the printed flag is set only after a
                     // successful preview.
@@ -202,7 +202,7 @@ namespace FormEditCommon.Helpers
         {
             try
             {
-                using (var drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Yes))
+                using (var drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show))
                 {
                     // Mirrors the KP batch: after a successful batch every id is marked as
                     // printed, with no per-document result.
@@ -457,7 +457,7 @@ namespace FormEditCommon.Helpers
                 // changed by an export.
                 if (saveFile.ShowDialog() == DialogResult.OK)
                 {
-                    using (Wydruki.Drukarnia drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Yes))
+                    using (Wydruki.Drukarnia drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show))
                     {
                         // ExportFileName has to be set before WydrukKP with PrintAction.Export,
                         // which writes to that path.
@@ -485,7 +485,7 @@ namespace FormEditCommon.Helpers
 
                 if (saveFile.ShowDialog() == DialogResult.OK)
                 {
-                    using (Wydruki.Drukarnia drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Yes))
+                    using (Wydruki.Drukarnia drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show))
                     {
                         drukarnia.ExportFileName = saveFile.FileName;
                         drukarnia.WydrukKW(idKW, Wydruki.Drukarnia.PrintAction.Export,

@@ -121,7 +121,7 @@ namespace FormEditCommon.Helpers
                 // The database connection and the printer share one using block, so both are
                 // disposed on every path, including early returns and exceptions.
                 using (DatabaseLibraries.NavBDDokumentMM ndbMM = new DatabaseLibraries.NavBDDokumentMM())
-                using (Wydruki.Drukarnia D = new Wydruki.Drukarnia(Wydruki.WaitMessage.Visible))
+                using (Wydruki.Drukarnia D = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show))
                 {
                     // Printing comes first and the status is set only on Ok. The document is
                     // therefore marked printed only after a successful print, and never when
@@ -153,7 +153,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 using (DatabaseLibraries.NavBDDokumentMM ndbMM = new DatabaseLibraries.NavBDDokumentMM())
-                using (Wydruki.Drukarnia D = new Wydruki.Drukarnia(Wydruki.WaitMessage.Visible))
+                using (Wydruki.Drukarnia D = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show))
                 {
                     // The batch reports one result for all ids. Only Ok marks every id in idMM as
                     // printed. Any other result leaves all of them unmarked, even if some pages
@@ -182,7 +182,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 using (DatabaseLibraries.NavBDDokumentPW ndbPW = new DatabaseLibraries.NavBDDokumentPW())
-                using (Wydruki.Drukarnia D = new Wydruki.Drukarnia(Wydruki.WaitMessage.Visible))
+                using (Wydruki.Drukarnia D = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show))
                 {
                     if (D.WydrukPW(id, Wydruki.Drukarnia.PrintAction.Print) == Wydruki.Drukarnia.PrintActionResult.Ok)
                     {
@@ -204,7 +204,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 using (DatabaseLibraries.NavBDDokumentPW ndbPW = new DatabaseLibraries.NavBDDokumentPW())
-                using (Wydruki.Drukarnia D = new Wydruki.Drukarnia(Wydruki.WaitMessage.Visible))
+                using (Wydruki.Drukarnia D = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show))
                 {
                     if (D.BatchPrintPW(idPW, Wydruki.Drukarnia.PrintAction.Print) == Wydruki.Drukarnia.PrintActionResult.Ok)
                     {
@@ -227,7 +227,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 using (DatabaseLibraries.NavBDDokumentPZ ndbPZ = new DatabaseLibraries.NavBDDokumentPZ())
-                using (Wydruki.Drukarnia D = new Wydruki.Drukarnia(Wydruki.WaitMessage.Visible))
+                using (Wydruki.Drukarnia D = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show))
                 {
                     if (D.WydrukPZ(id, Wydruki.Drukarnia.PrintAction.Print) == Wydruki.Drukarnia.PrintActionResult.Ok)
                     {
@@ -249,7 +249,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 using (DatabaseLibraries.NavBDDokumentPZ ndbPZ = new DatabaseLibraries.NavBDDokumentPZ())
-                using (Wydruki.Drukarnia D = new Wydruki.Drukarnia(Wydruki.WaitMessage.Visible))
+                using (Wydruki.Drukarnia D = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show))
                 {
                     if (D.BatchPrintPZ(idPZ, Wydruki.Drukarnia.PrintAction.Print) == Wydruki.Drukarnia.PrintActionResult.Ok)
                     {
@@ -272,7 +272,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 using (DatabaseLibraries.NavBDDokumentRW ndbRW = new DatabaseLibraries.NavBDDokumentRW())
-                using (Wydruki.Drukarnia D = new Wydruki.Drukarnia(Wydruki.WaitMessage.Visible))
+                using (Wydruki.Drukarnia D = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show))
                 {
                     if (D.WydrukRW(id, Wydruki.Drukarnia.PrintAction.Print) == Wydruki.Drukarnia.PrintActionResult.Ok)
                     {
@@ -294,7 +294,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 using (DatabaseLibraries.NavBDDokumentRW ndbRW = new DatabaseLibraries.NavBDDokumentRW())
-                using (Wydruki.Drukarnia D = new Wydruki.Drukarnia(Wydruki.WaitMessage.Visible))
+                using (Wydruki.Drukarnia D = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show))
                 {
                     if (D.BatchPrintRW(idRW, Wydruki.Drukarnia.PrintAction.Print) == Wydruki.Drukarnia.PrintActionResult.Ok)
                     {
@@ -317,7 +317,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 using (DatabaseLibraries.NavBDDokumentWZ ndbWZ = new DatabaseLibraries.NavBDDokumentWZ())
-                using (Wydruki.Drukarnia D = new Wydruki.Drukarnia(Wydruki.WaitMessage.Visible))
+                using (Wydruki.Drukarnia D = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show))
                 {
                     if (D.WydrukWZ(id, Wydruki.Drukarnia.PrintAction.Print) == Wydruki.Drukarnia.PrintActionResult.Ok)
                     {
@@ -339,7 +339,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 using (DatabaseLibraries.NavBDDokumentWZ ndbWZ = new DatabaseLibraries.NavBDDokumentWZ())
-                using (Wydruki.Drukarnia D = new Wydruki.Drukarnia(Wydruki.WaitMessage.Visible))
+                using (Wydruki.Drukarnia D = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show))
                 {
                     if (D.BatchPrintWZ(idWZ, Wydruki.Drukarnia.PrintAction.Print) == Wydruki.Drukarnia.PrintActionResult.Ok)
                     {
@@ -525,7 +525,7 @@ namespace FormEditCommon.Helpers
                     // dialog leaves nothing rendered and no file written.
                     if (SFDPanel.ShowDialog() == DialogResult.OK)
                     {
-                        using (Wydruki.Drukarnia drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Visible))
+                        using (Wydruki.Drukarnia drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show))
                         {
                             // ExportFileName is set before WydrukMM, which is called with the Save
                             // action and writes to this path. The result of WydrukMM is not
@@ -549,7 +549,7 @@ namespace FormEditCommon.Helpers
                     SFDPanel.FileName = string.Format(k.js(447857748), numerDokumentu);
                     if (SFDPanel.ShowDialog() == DialogResult.OK)
                     {
-                        using (Wydruki.Drukarnia drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Visible))
+                        using (Wydruki.Drukarnia drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show))
                         {
                             drukarnia.ExportFileName = SFDPanel.FileName;
                             drukarnia.WydrukPW(idPW, Wydruki.Drukarnia.PrintAction.Save);
@@ -569,7 +569,7 @@ namespace FormEditCommon.Helpers
                     SFDPanel.FileName = string.Format(k.js(447857733), numerDokumentu);
                     if (SFDPanel.ShowDialog() == DialogResult.OK)
                     {
-                        using (Wydruki.Drukarnia drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Visible))
+                        using (Wydruki.Drukarnia drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show))
                         {
                             drukarnia.ExportFileName = SFDPanel.FileName;
                             drukarnia.WydrukPZ(idPZ, Wydruki.Drukarnia.PrintAction.Save);
@@ -589,7 +589,7 @@ namespace FormEditCommon.Helpers
                     SFDPanel.FileName = string.Format(k.js(447857782), numerDokumentu);
                     if (SFDPanel.ShowDialog() == DialogResult.OK)
                     {
-                        using (Wydruki.Drukarnia drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Visible))
+                        using (Wydruki.Drukarnia drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show))
                         {
                             drukarnia.ExportFileName = SFDPanel.FileName;
                             drukarnia.WydrukRW(idRW, Wydruki.Drukarnia.PrintAction.Save);
@@ -609,7 +609,7 @@ namespace FormEditCommon.Helpers
                     SFDPanel.FileName = string.Format(k.js(447857767), numerDokumentu);
                     if (SFDPanel.ShowDialog() == DialogResult.OK)
                     {
-                        using (Wydruki.Drukarnia drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Visible))
+                        using (Wydruki.Drukarnia drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show))
                         {
                             drukarnia.ExportFileName = SFDPanel.FileName;
                             drukarnia.WydrukWZ(idWZ, Wydruki.Drukarnia.PrintAction.Save);

@@ -78,7 +78,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 using (NavBDFakturyProforma navBDFaktura = new NavBDFakturyProforma())
-                using (Drukarnia drukarnia = new Drukarnia(WaitMessage.Default))
+                using (Drukarnia drukarnia = new Drukarnia(WaitMessage.Show))
                 {
                     if (drukarnia.WydrukFakturaProforma(idFaktury, Drukarnia.PrintAction.Normal) == Drukarnia.PrintActionResult.Success)
                     {
@@ -108,7 +108,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 using (NavBDFakturyProforma navBDFaktura = new NavBDFakturyProforma())
-                using (Drukarnia drukarnia = new Drukarnia(WaitMessage.Default))
+                using (Drukarnia drukarnia = new Drukarnia(WaitMessage.Show))
                 {
                     if (drukarnia.BatchPrintFakturaProforma(idFaktury, Drukarnia.PrintAction.Normal) == Drukarnia.PrintActionResult.Success)
                     {
@@ -221,7 +221,7 @@ namespace FormEditCommon.Helpers
 
                         CMailZalacznik attachment = new CMailZalacznik();
                         attachment.Nazwa = "FakturaProforma_" + dokumentWriter.NrDokumentu.RemoveRestrictedChars() + ".pdf";
-                        attachment.Plik = WydrukiHelper.EksportProforma(dokumentWriter.ID, WaitMessage.Hidden);
+                        attachment.Plik = WydrukiHelper.EksportProforma(dokumentWriter.ID, WaitMessage.Hide);
                         attachments.Add(attachment);
                     }
 
@@ -374,7 +374,7 @@ namespace FormEditCommon.Helpers
                             {
                                 CMailZalacznik attachment = new CMailZalacznik();
                                 attachment.Nazwa = string.Format("PRO{0}.pdf", invoiceNumber.RemoveRestrictedChars());
-                                attachment.Plik = WydrukiHelper.EksportProforma(invoiceId, WaitMessage.Hidden);
+                                attachment.Plik = WydrukiHelper.EksportProforma(invoiceId, WaitMessage.Hide);
                                 attachments.Add(attachment);
                             }
                         }
@@ -452,7 +452,7 @@ namespace FormEditCommon.Helpers
                     saveFileDialog.FileName = "FakturaProforma_" + invoiceFullNumber + ".pdf";
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
-                        byte[] data = WydrukiHelper.EksportProforma(idFaktury, WaitMessage.Hidden);
+                        byte[] data = WydrukiHelper.EksportProforma(idFaktury, WaitMessage.Hide);
                         File.WriteAllBytes(saveFileDialog.FileName, data);
                     }
                 }

@@ -23,7 +23,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 using (NavBDFakturyRR navBDFaktura = new NavBDFakturyRR())
-                using (Drukarnia drukarnia = new Drukarnia(WaitMessage.Default))
+                using (Drukarnia drukarnia = new Drukarnia(WaitMessage.Show))
                 {
                     if (drukarnia.WydrukFakturaRR(idFaktury, Drukarnia.PrintAction.Normal) == Drukarnia.PrintActionResult.Success)
                     {
@@ -56,7 +56,7 @@ namespace FormEditCommon.Helpers
                     saveFileDialog.FileName = string.Format("FakturaRR_{0}.pdf", invoiceFullNumber);
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
-                        using (Drukarnia drukarnia = new Drukarnia(WaitMessage.Default))
+                        using (Drukarnia drukarnia = new Drukarnia(WaitMessage.Show))
                         {
                             drukarnia.ExportFileName = saveFileDialog.FileName;
                             drukarnia.WydrukFakturaRR(idFaktury, Drukarnia.PrintAction.PdfFile);

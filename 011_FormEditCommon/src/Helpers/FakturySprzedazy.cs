@@ -62,7 +62,7 @@ namespace FormEditCommon.Helpers
         /// </summary>
         public static Stream CreatePDFStream(int idFaktury)
         {
-            using (Drukarnia drukarnia = new Drukarnia(WaitMessage.BrakKomunikatu))
+            using (Drukarnia drukarnia = new Drukarnia(WaitMessage.Hide))
             {
                 drukarnia.ExportStream = new MemoryStream();
                 drukarnia.WydrukFakturaSprzedazy(idFaktury, Drukarnia.PrintAction.ExportPDFStraight);
@@ -98,7 +98,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 // The wait message is shown only together with the preview window.
-                using (Drukarnia drukarnia = new Drukarnia(showPrintPreviewWindow ? WaitMessage.WaitMsg : WaitMessage.BrakKomunikatu))
+                using (Drukarnia drukarnia = new Drukarnia(showPrintPreviewWindow ? WaitMessage.Show : WaitMessage.Hide))
                 {
                     // A named printer also switches on immediate printing, so no printer choice is
                     // offered.
@@ -138,7 +138,7 @@ namespace FormEditCommon.Helpers
             {
                 using (var navBD = new NavBDFakturySprzedazy())
                 {
-                    using (var drukarnia = new Drukarnia(WaitMessage.WaitMsg))
+                    using (var drukarnia = new Drukarnia(WaitMessage.Show))
                     {
                         // The whole batch is either flagged as printed or left unflagged,
                         // depending on the single batch result.
@@ -691,7 +691,7 @@ namespace FormEditCommon.Helpers
                     filePath = Path.Combine(fullDefaultPath, defaultName);
                 }
 
-                using (var drukarnia = new Drukarnia(showSaveAsDialog ? WaitMessage.WaitMsg : WaitMessage.BrakKomunikatu))
+                using (var drukarnia = new Drukarnia(showSaveAsDialog ? WaitMessage.Show : WaitMessage.Hide))
                 {
                     var data = drukarnia.EksportFakturaSprzedazy(idFaktury, wiersz);
                     // File.WriteAllBytes overwrites an existing file of the same name without

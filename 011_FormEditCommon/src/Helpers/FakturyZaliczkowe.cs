@@ -40,7 +40,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 using (var dokumenty = new NavBDFakZalFakturaZaliczkowa(string.Empty))
-                using (var drukarka = new Drukarnia(WaitMessage.Visible))
+                using (var drukarka = new Drukarnia(WaitMessage.Show))
                     if (drukarka.WydrukFakturaZaliczkowa(idFaktury) == Drukarnia.PrintActionResult.OK)
                     {
                         // The flag is set only after a successful print, so a cancelled or failed
@@ -178,7 +178,7 @@ namespace FormEditCommon.Helpers
 
                     if (sf.ShowDialog() == DialogResult.OK)
                     {
-                        using (var d = new Drukarnia(WaitMessage.Visible))
+                        using (var d = new Drukarnia(WaitMessage.Show))
                         {
                             d.ExportFileName = sf.FileName;
                             d.WydrukFakturaZaliczkowa(idFaktury, Drukarnia.PrintAction.PdfExport);

@@ -60,7 +60,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 using(var dbKorektySprzedazy = new NavBDKorektyFakturSprzedazy())
-                using( var drukarnia = new Drukarnia(WaitMessage.KursorStandardowy) )
+                using( var drukarnia = new Drukarnia(WaitMessage.Hide) )
                 {
                     // The printed flag is set only after a successful print, so a cancelled or
                     // failed print leaves the correction marked as not printed.
@@ -348,7 +348,7 @@ namespace FormEditCommon.Helpers
                     dialog.FileName = $"Korekta {numerDokumentu}.pdf";
                     if (dialog.ShowDialog() == DialogResult.OK)
                     {
-                        using (var drukarnia = new Drukarnia(WaitMessage.KursorStandardowy))
+                        using (var drukarnia = new Drukarnia(WaitMessage.Hide))
                         {
                             var plik = drukarnia.EksportKorektaSprzedazy(idKorekty);
                             File.WriteAllBytes(dialog.FileName, plik);

@@ -45,7 +45,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 var nota = NotaKsiegowa.WczytajNote(idNoty);
-                using (var drukarnia = new Drukarnia(WaitMessage.KursorStandardowy))
+                using (var drukarnia = new Drukarnia(WaitMessage.Hide))
                 {
                     if (drukarnia.Print(nota, Drukarnia.PrintAction.Print) == Drukarnia.PrintActionResult.OK)
                     {
@@ -76,7 +76,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 using (var db = new NavBDNotyKsiegowe())
-                using (var drukarnia = new Drukarnia(WaitMessage.KursorStandardowy))
+                using (var drukarnia = new Drukarnia(WaitMessage.Hide))
                 {
                     if (drukarnia.BatchPrintNotaKsiegowa(idNot, Drukarnia.PrintAction.Print) == Drukarnia.PrintActionResult.OK)
                     {
@@ -157,7 +157,7 @@ namespace FormEditCommon.Helpers
                     naleznosci[waluta] += doZaplaty;
 
                     // Every note in the group gets its own PDF attachment regardless of amount.
-                    using (var drukarnia = new Drukarnia(WaitMessage.KursorStandardowy))
+                    using (var drukarnia = new Drukarnia(WaitMessage.Hide))
                     {
                         var zalacznik = new CMailZalacznik {Nazwa = $"Nota ksiegowa {RemoveRestrictedChars(numer)}.pdf", Plik = drukarnia.EksportNotaKsiegowa(idNoty)};
                         listaZalacznikow.Add(zalacznik);
@@ -232,7 +232,7 @@ namespace FormEditCommon.Helpers
                 dialog.FileName = $"Nota Księgowa {nota.Dokument.NrDokumentu}";
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    using (var drukarnia = new Drukarnia(WaitMessage.KursorStandardowy))
+                    using (var drukarnia = new Drukarnia(WaitMessage.Hide))
                     {
                         drukarnia.ExportFileName = dialog.FileName;
                         drukarnia.Print(nota, Drukarnia.PrintAction.Export);

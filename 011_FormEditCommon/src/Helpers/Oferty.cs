@@ -32,7 +32,7 @@ public static class Oferty
 
         // Export goes through WydrukiHelper to a byte array written by this method, unlike the
         // Drukarnia export used for mail.
-        byte[] pdf = WydrukiHelper.EksportOferta(idOferty, WaitMessage.None);
+        byte[] pdf = WydrukiHelper.EksportOferta(idOferty, WaitMessage.Hide);
         File.WriteAllBytes(dialog.FileName, pdf);
     }
 

@@ -67,7 +67,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 using (NavBDRachunki bdRach = new NavBDRachunki())
-                using (Drukarnia drk = new Drukarnia(WaitMessage.SaveMessage))
+                using (Drukarnia drk = new Drukarnia(WaitMessage.Show))
                 {
                     // The printed flag is set only when the print action reports Ok; a cancelled
                     // or failed print leaves the bill unmarked.
@@ -98,7 +98,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 using (NavBDRachunki bdRach = new NavBDRachunki())
-                using (Drukarnia drk = new Drukarnia(WaitMessage.SaveMessage))
+                using (Drukarnia drk = new Drukarnia(WaitMessage.Show))
                 {
                     // The whole batch is printed in one call, so either every bill gets the
                     // printed flag or none does.
@@ -189,7 +189,7 @@ namespace FormEditCommon.Helpers
 
                         // A separate printer is created per bill so each PDF export gets its own
                         // instance, disposed right after.
-                        using (Drukarnia drk = new Drukarnia(WaitMessage.SaveMessage))
+                        using (Drukarnia drk = new Drukarnia(WaitMessage.Show))
                         {
                             CMailZalacznik zal = new CMailZalacznik();
                             zal.Nazwa = "Rachunek nr " + nrDok.RemoveRestrictedChars() + ".pdf";

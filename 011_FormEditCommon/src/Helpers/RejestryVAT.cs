@@ -16,7 +16,7 @@ namespace FormEditCommon.Helpers
         {
             try
             {
-                using (Drukarnia drk = new Drukarnia(WaitMessage.SaveMessage))
+                using (Drukarnia drk = new Drukarnia(WaitMessage.Show))
                 {
                     // Only an Ok result counts as success; any other print result returns false
                     // without an error message.
@@ -39,7 +39,7 @@ namespace FormEditCommon.Helpers
         {
             try
             {
-                using (Drukarnia drk = new Drukarnia(WaitMessage.SaveMessage))
+                using (Drukarnia drk = new Drukarnia(WaitMessage.Show))
                 {
                     // Same as for the sales register: exceptions are handled here and reported as
                     // false.

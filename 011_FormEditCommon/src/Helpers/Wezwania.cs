@@ -57,7 +57,7 @@ namespace FormEditCommon.Helpers
                 string tempDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName().ToUpperInvariant());
                 Directory.CreateDirectory(tempDir);
                 string nazwaPliku = Path.Combine(tempDir, string.Format("Wezwanie nr {0}.pdf", xDok.Dokument.NrDokumentu.RemoveRestrictedChars()));
-                using (Drukarnia drk = new Drukarnia(WaitMessage.SaveMessage))
+                using (Drukarnia drk = new Drukarnia(WaitMessage.Show))
                 {
                     drk.ExportFileName = nazwaPliku;
                     drk.Print(xDok, Drukarnia.PrintAction.Export);

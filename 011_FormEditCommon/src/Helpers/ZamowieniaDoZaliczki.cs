@@ -41,7 +41,7 @@ namespace FormEditCommon.Helpers
             {
                 using (var bd = new NavBDFakZalZamowienie())
                 {
-                    using (var drukarnia = new Drukarnia(WaitMessage.WithWaitScreen))
+                    using (var drukarnia = new Drukarnia(WaitMessage.Show))
                     {
                         var result = drukarnia.WydrukZamowienie(idZamowienia, Drukarnia.PrintAction.Print);
                         if (result == Drukarnia.PrintActionResult.Printed)
@@ -103,7 +103,7 @@ namespace FormEditCommon.Helpers
                 // characters that are not allowed in file names.
                 var plik = Path.Combine(tempDir, $"{GlobalHelper.RemoveRestrictedChars(nrDokumentu)}.pdf");
 
-                using (var drukarnia = new Drukarnia(WaitMessage.None))
+                using (var drukarnia = new Drukarnia(WaitMessage.Hide))
                 {
                     drukarnia.ExportFileName = plik;
                     drukarnia.WydrukZamowienie(idZamowienia, Drukarnia.PrintAction.Export);
@@ -152,7 +152,7 @@ namespace FormEditCommon.Helpers
                     savePdfFileDialog.FileName = $"{nrDokumentu}.pdf";
                     if (savePdfFileDialog.ShowDialog() == DialogResult.OK)
                     {
-                        using (var drukarnia = new Drukarnia(WaitMessage.WithWaitScreen))
+                        using (var drukarnia = new Drukarnia(WaitMessage.Show))
                         {
                             drukarnia.ExportFileName = savePdfFileDialog.FileName;
                             drukarnia.WydrukZamowienie(idZamowienia, Drukarnia.PrintAction.Export);

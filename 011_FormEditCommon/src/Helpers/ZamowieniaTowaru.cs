@@ -40,7 +40,7 @@ namespace FormEditCommon.Helpers
             {
                 using (var bdZamowienia = new NavBDZamowienia())
                 {
-                    using (var drukarnia = new Drukarnia(WaitMessage.WithWaitScreen))
+                    using (var drukarnia = new Drukarnia(WaitMessage.Show))
                     {
                         var result = drukarnia.WydrukZamowienieTowaru(idZamowienia, Drukarnia.PrintAction.Print);
                         if (result == Drukarnia.PrintActionResult.Printed)
@@ -107,7 +107,7 @@ namespace FormEditCommon.Helpers
                 Directory.CreateDirectory(tempDir);
                 var plik = Path.Combine(tempDir, $"{GlobalHelper.RemoveRestrictedChars(nrDokumentu)}.pdf");
 
-                using (var drukarnia = new Drukarnia(WaitMessage.WithWaitScreen))
+                using (var drukarnia = new Drukarnia(WaitMessage.Show))
                 {
                     drukarnia.ExportFileName = plik;
                     drukarnia.WydrukZamowienieTowaru(idZamowienia, Drukarnia.PrintAction.Export);
@@ -161,7 +161,7 @@ namespace FormEditCommon.Helpers
                     savePdfFileDialog.FileName = $"{nrDokumentu}.pdf";
                     if (savePdfFileDialog.ShowDialog() == DialogResult.OK)
                     {
-                        using (var drukarnia = new Drukarnia(WaitMessage.WithWaitScreen))
+                        using (var drukarnia = new Drukarnia(WaitMessage.Show))
                         {
                             drukarnia.ExportFileName = savePdfFileDialog.FileName;
                             drukarnia.WydrukZamowienieTowaru(idZamowienia, Drukarnia.PrintAction.Export);

@@ -54,7 +54,7 @@ namespace FormEditCommon.Helpers
             {
                 using (var bd = new NavBDZlecenia())
                 {
-                    using (var drukarnia = new Drukarnia(WaitMessage.WithWaitScreen))
+                    using (var drukarnia = new Drukarnia(WaitMessage.Show))
                     {
                         var result = drukarnia.WydrukZlecenie(idZlecenia, Drukarnia.PrintAction.Print);
                         if (result == Drukarnia.PrintActionResult.Printed)
@@ -105,7 +105,7 @@ namespace FormEditCommon.Helpers
                 };
                 // The PDF is exported straight to memory, so no temp file is needed, unlike the
                 // order helpers.
-                mail.Zalaczniki.Add(new CMailZalacznik { Nazwa = $"{GlobalHelper.RemoveRestrictedChars(zlecenie.Dokument.NrDokumentu)}.pdf", Plik = WydrukiHelper.EksportZlecenie(idZlecenia, WaitMessage.None) });
+                mail.Zalaczniki.Add(new CMailZalacznik { Nazwa = $"{GlobalHelper.RemoveRestrictedChars(zlecenie.Dokument.NrDokumentu)}.pdf", Plik = WydrukiHelper.EksportZlecenie(idZlecenia, WaitMessage.Hide) });
 
                 using (var fbase = new FMailEdit())
                 {
@@ -138,7 +138,7 @@ namespace FormEditCommon.Helpers
                     savePdfFileDialog.FileName = $"{nrDokumentu}.pdf";
                     if (savePdfFileDialog.ShowDialog() == DialogResult.OK)
                     {
-                        using (var drukarnia = new Drukarnia(WaitMessage.WithWaitScreen))
+                        using (var drukarnia = new Drukarnia(WaitMessage.Show))
                         {
                             drukarnia.ExportFileName = savePdfFileDialog.FileName;
                             drukarnia.WydrukZlecenie(idZlecenia, Drukarnia.PrintAction.Export);
