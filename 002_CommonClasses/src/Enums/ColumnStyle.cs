@@ -29,6 +29,26 @@ namespace CommonClasses.Enums
         KategoriaTowaru,
         StatusKSeF,
         LiniaNumeracji,
-        RodzajKorygowanegoDokumentu
+        RodzajKorygowanegoDokumentu,
+
+        // The same styles under the names GridColumnHelper and the lists' callers use.
+        Text = None,
+        AlignRight = TextRight,
+        AlignCenter = TextCenter,
+        Flag = Flaga,
+        PaymentStatus = StanZaplaty,
+        SupplyStatus = StanRealizacji,
+        CustomerStatus = RzetelnoscKontrahenta,
+        MaterialKindStatus = RodzajMaterialu,
+        WWW = Link,
+        JPKDocumentType = TypJPK,
+        CustomerStatusVAT = StatusVATKontrahenta,
+        StatusyZamowienPS = StatusZamowieniaPS,
+        TaskStatus = StatusWykonaniaZadanProjektu,
+        StatusyZamowienBL = StatusZamowieniaBL,
+        ItemCategory = KategoriaTowaru,
+        KSeFStatus = StatusKSeF,
+        NumberingLine = LiniaNumeracji,
+        KorygowanyDokumentType = RodzajKorygowanegoDokumentu
     }
 }

@@ -41,7 +41,7 @@ public static class ProdukcjaTowarowHelper
         {
             var idMaterialu = positions.Key;
             var towar = Towar.WczytajTowar(idMaterialu).Dokument;
-            var skladnikPozycje = wielko.Where(e => e.IdMaterialu == idMaterialu);
+            var skladnikPozycje = wielko.Where(e => e.ID == idMaterialu);
             var ilosc = positions.Sum(e => e.Ilosc);
             var stan = skladnikPozycje.Sum(e => e.Ilosc);
             var doProdukcji = ilosc - stan;

@@ -115,12 +115,12 @@ namespace FormEditCommon.JPK
             filtr.StatusDatyOdDo = Status.Aktywny;
             // The business unit filter stays off even though IdPodmiotu is set below, so documents
             // are not narrowed by business unit here.
-            filtr.StatusPodmiot = Status.Nieaktywny;
+            filtr.StatusPodmiot = Status.Off;
 
             // An empty or whitespace currency symbol means documents in all currencies are taken.
             if (string.IsNullOrWhiteSpace(parametry.Waluta))
             {
-                filtr.StatusWaluta = Status.Nieaktywny;
+                filtr.StatusWaluta = Status.Off;
             }
             else
             {
@@ -130,7 +130,7 @@ namespace FormEditCommon.JPK
 
             // A counterparty Id below zero turns the counterparty filter off; zero or above
             // filters by that Id.
-            filtr.StatusKontrahent = parametry.Filtr.KontrahentID >= 0 ? Status.Aktywny : Status.Nieaktywny;
+            filtr.StatusKontrahent = parametry.Filtr.KontrahentID >= 0 ? Status.Aktywny : Status.Off;
             filtr.IdMagazynu = parametry.Filtr.MagazynID;
             filtr.IdPodmiotu = parametry.Filtr.PodmiotID;
             filtr.IdKontrahenta = parametry.Filtr.KontrahentID;
