@@ -281,7 +281,7 @@ namespace FormEditCommon.Helpers
             var gridColumn1 = grid.AddColumn("Nr", "NUMER", ColumnStyle.AlignRight, "NUMER", true, "BRAK");
             // The row number is unique per document, so grouping by it is switched off.
             gridColumn1.OptionsColumn.AllowGroup = DefaultBoolean.False;
-            grid.AddColumn( "Historia", nameof(DokumentMagazynowy.NAZWA0), ColumnStyle.Text, null, sortable: true);
+            grid.AddColumn( "Historia", "NAZWA0", ColumnStyle.Text, null, sortable: true);
             var gridColumn3 = grid.AddColumn( "Miesiąc", "NRMIESIACA", ColumnStyle.AlignRight, null, true, "BRAK");
             gridColumn3.OptionsColumn.AllowGroup = DefaultBoolean.False;
             var gridColumn4 = grid.AddLiniaNumeracjiColumn();
@@ -324,7 +324,7 @@ namespace FormEditCommon.Helpers
             grid.Grid.RepositoryItems.Clear();
             var gridColumn1 = grid.AddColumn( "Nr", "NUMER", ColumnStyle.AlignRight, "NUMER", true, "BRAK");
             gridColumn1.OptionsColumn.AllowGroup = DefaultBoolean.False;
-            grid.AddColumn( "Historia", nameof(DokumentMagazynowy.NAZWA0), ColumnStyle.Text, null, sortable: true);
+            grid.AddColumn( "Historia", "NAZWA0", ColumnStyle.Text, null, sortable: true);
             var gridColumn3 = grid.AddColumn( "Miesiąc", "NRMIESIACA", ColumnStyle.AlignRight, null, true, "BRAK");
             gridColumn3.OptionsColumn.AllowGroup = DefaultBoolean.False;
             var gridColumn4 = grid.AddLiniaNumeracjiColumn();
@@ -363,7 +363,7 @@ namespace FormEditCommon.Helpers
             var gridColumn1 = grid.AddColumn( "Nr", "NUMER", ColumnStyle.AlignRight, "NUMER", true, "BRAK");
             gridColumn1.OptionsColumn.AllowGroup = DefaultBoolean.False;
             grid.AddColumn( "Rodzaj", "RODZAJDOKUMENTU", ColumnStyle.JPKDocumentType);
-            grid.AddColumn( "Historia", nameof(Dokument.NAZWA0), ColumnStyle.AlignCenter);
+            grid.AddColumn( "Historia", "NAZWA0", ColumnStyle.AlignCenter);
             grid.AddColumn( "Wystawiono", "DATAWYSTAWIENIA", ColumnStyle.Text);
             grid.AddColumn( "Wartość netto", "WARTOSCNETTO", ColumnStyle.DateTime);
             grid.AddColumn( "Wartość brutto", "WARTOSCBRUTTO", ColumnStyle.Date);
@@ -386,7 +386,7 @@ namespace FormEditCommon.Helpers
             gridColumn1.OptionsColumn.AllowGroup = DefaultBoolean.False;
             grid.AddColumn( "Rodzaj", "DOKUMENTPEFDOKUMENT.ROZLICZENIE.RODZAJDOKUMENTU", ColumnStyle.Text);
             grid.AddColumn( "Miesiąc", "NRMIESIACA", ColumnStyle.AlignRight);
-            grid.AddColumn( "Historia", nameof(Dokument.NAZWA0), ColumnStyle.AlignRight);
+            grid.AddColumn( "Historia", "NAZWA0", ColumnStyle.AlignRight);
             grid.AddColumn( "Rejestr", "DOKUMENTPEFDOKUMENT.ROZLICZENIE.DOKUMENTREJESTR.NAZWA", ColumnStyle.Text);
             grid.AddColumn( "Status", "STATUSREALIZACJI", ColumnStyle.Text);
             grid.AddColumn( "MPK", "MPK", ColumnStyle.Text);
