@@ -238,7 +238,7 @@ namespace BaseClasses.Helpers
     /// <summary>
     /// Sprawdza czy podany email jest poprawny.
     /// </summary>
-    public static bool IsEmailValid(string email)
+    public static bool IsEmailValid(this string email)
     {
       if (string.IsNullOrEmpty(email)) return false;
       // Adres email nie może zawierać spacji i znaków diakrytycznych
@@ -372,7 +372,7 @@ namespace BaseClasses.Helpers
     /// Uwuwa znaki niedopuszczalne w plikach
     /// /\:*?<>"" >;
     /// </summary>
-    public static string RemoveRestrictedChars(string s)
+    public static string RemoveRestrictedChars(this string s)
     {
       s = s.Replace('–', '-');
       s = s.Replace('\r', ' ');

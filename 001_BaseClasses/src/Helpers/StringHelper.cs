@@ -26,7 +26,7 @@ namespace BaseClasses.Helpers
         /// Zastępuje nieprawidłowe znaki w łańcuchu znaków.
         /// </summary>
         /// <returns>łańcuch znaków pozbawione niepoprawnych znaków.</returns>
-        public static string ReplaceInvalidPathChars(this string s, string replaceWith)
+        public static string ReplaceInvalidPathChars(this string s, string replaceWith = "_")
         {
             if (string.IsNullOrEmpty(s))
             {

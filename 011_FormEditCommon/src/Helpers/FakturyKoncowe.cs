@@ -130,7 +130,7 @@ namespace FormEditCommon.Helpers
             // is made for the invoice's own subject.
             MailSender.KontekstPodmiotu = DataGettingHelper.ToInt(faktura["id_podmiotu"]);
 
-            if (!MailHelper.CheckMailConfiguration(wyswietlajKomunikaty: true))
+            if (!MailHelper.CheckMailConfiguration(showMessage: true))
             {
                 return false;
             }
@@ -219,7 +219,7 @@ namespace FormEditCommon.Helpers
                 var dane = grupa.First();
                 MailSender.KontekstPodmiotu = DataGettingHelper.ToInt(dane["id_podmiotu"]);
 
-                if (!MailHelper.CheckMailConfiguration(wyswietlajKomunikaty: true))
+                if (!MailHelper.CheckMailConfiguration(showMessage: true))
                 {
                     return false;
                 }

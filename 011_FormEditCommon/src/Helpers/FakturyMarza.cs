@@ -76,7 +76,7 @@ namespace FormEditCommon.Helpers
             var faktura = dbNav.GetRow(idFaktury).Tables[0].Rows[0];
             MailSender.KontekstPodmiotu = DataGettingHelper.ToInt(faktura["id_podmiotu"]);
 
-            if (!MailHelper.CheckMailConfiguration(wyswietlajKomunikaty: true))
+            if (!MailHelper.CheckMailConfiguration(showMessage: true))
             {
                 return false;
             }

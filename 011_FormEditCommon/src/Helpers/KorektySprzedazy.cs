@@ -163,17 +163,17 @@ namespace FormEditCommon.Helpers
                 var korekta = dbKorekty.GetRow(idKorekty).Tables[ 0 ].Rows[ 0 ];
                 // The subject context must be set before the configuration check so that check
                 // reads this subject's mail settings.
-                MailSender.KontekstPodmiotu = ToInt(korekta["id_podmiotu"]);
+                MailSender.KontekstPodmiotu = DataGettingHelper.ToInt(korekta["id_podmiotu"]);
 
                 if (!MailHelper.CheckMailConfiguration(true))
                     return false;
 
-                if (ToBool(korekta["czy_wyslana"]))
+                if (DataGettingHelper.ToBool(korekta["czy_wyslana"]))
                     if (DH.ShowYesNoQuestion("Korekta była już wysyłana. Czy na pewno chcesz wysłać ją ponownie?") == DialogResult.No)
                         return false;
 
-                var kontrahent = Kontrahent.WczytajKontrahenta(ToInt(korekta["id_kontrahenta"]));
-                var odbiorca = Kontrahent.WczytajOdbiorce(ToNullableInt(korekta["id_odbiorcy"]));
+                var kontrahent = Kontrahent.WczytajKontrahenta(DataGettingHelper.ToInt(korekta["id_kontrahenta"]));
+                var odbiorca = Kontrahent.WczytajOdbiorce(DataGettingHelper.ToNullableInt(korekta["id_odbiorcy"]));
                 var numer = DataGettingHelper.ToString(korekta["numer_dokumentu"]);
 
                 // The template is taken from a stored setting; Guid.Parse throws if the setting is
@@ -228,12 +228,12 @@ namespace FormEditCommon.Helpers
             {
                 var pierwszaKorekta = grupa.First();
 
-                MailSender.KontekstPodmiotu = ToInt(pierwszaKorekta["id_podmiotu"]);
+                MailSender.KontekstPodmiotu = DataGettingHelper.ToInt(pierwszaKorekta["id_podmiotu"]);
                 if (!MailHelper.CheckMailConfiguration(true))
                     return false;
 
-                var kontrahent = Kontrahent.WczytajKontrahenta(ToInt(pierwszaKorekta["id_kontrahenta"]));
-                var odbiorca = Kontrahent.WczytajOdbiorce(ToNullableInt(pierwszaKorekta["id_odbiorcy"]));
+                var kontrahent = Kontrahent.WczytajKontrahenta(DataGettingHelper.ToInt(pierwszaKorekta["id_kontrahenta"]));
+                var odbiorca = Kontrahent.WczytajOdbiorce(DataGettingHelper.ToNullableInt(pierwszaKorekta["id_odbiorcy"]));
 
                 var idFaktur = new List<int>();
                 var tresc = szablon.Dokument.Tresc;
@@ -252,13 +252,13 @@ namespace FormEditCommon.Helpers
 
                 foreach (var korekta in grupa)
                 {
-                    var idKorekty = ToInt(korekta["id_korekty"]);
+                    var idKorekty = DataGettingHelper.ToInt(korekta["id_korekty"]);
                     idFaktur.Add(idKorekty);
 
-                    var termin = ToDateTime(korekta["termin_platnosci"]);
-                    var dataSprzedazy = ToDateTime(korekta["data_sprzedazy"]);
-                    var doZaplaty = ToDecimalRounded(korekta["do_zaplaty"], 2);
-                    var pozostaloDoZaplaty = ToDecimalRounded(korekta["pozostalo_do_zaplaty"], 2);
+                    var termin = DataGettingHelper.ToDateTime(korekta["termin_platnosci"]);
+                    var dataSprzedazy = DataGettingHelper.ToDateTime(korekta["data_sprzedazy"]);
+                    var doZaplaty = DataGettingHelper.ToDecimalRounded(korekta["do_zaplaty"], 2);
+                    var pozostaloDoZaplaty = DataGettingHelper.ToDecimalRounded(korekta["pozostalo_do_zaplaty"], 2);
                     var numer = DataGettingHelper.ToString(korekta["numer_dokumentu"]);
                     var waluta = DataGettingHelper.ToString(korekta["skrot_waluty"]);
 

@@ -115,12 +115,12 @@ namespace FormEditCommon.Helpers
                 var pierwszaNota = grupa.First();
 
                 // Must precede the configuration check so the check uses this group's subject.
-                MailSender.KontekstPodmiotu = ToInt(pierwszaNota["id_podmiotu"]);
+                MailSender.KontekstPodmiotu = DataGettingHelper.ToInt(pierwszaNota["id_podmiotu"]);
                 if (!MailHelper.CheckMailConfiguration(true))
                     return false;
 
-                var kontrahent = Kontrahent.WczytajKontrahenta(ToInt(pierwszaNota["id_kontrahenta"]));
-                var odbiorca = Kontrahent.WczytajOdbiorce(ToNullableInt(pierwszaNota["id_odbiorcy"]));
+                var kontrahent = Kontrahent.WczytajKontrahenta(DataGettingHelper.ToInt(pierwszaNota["id_kontrahenta"]));
+                var odbiorca = Kontrahent.WczytajOdbiorce(DataGettingHelper.ToNullableInt(pierwszaNota["id_odbiorcy"]));
                 var naleznosci = new Dictionary<string, decimal>();
                 var bSumaNumerow = new StringBuilder();
                 var naleznosciSB = new StringBuilder();
@@ -130,13 +130,13 @@ namespace FormEditCommon.Helpers
 
                 foreach (var nota in grupa)
                 {
-                    var idNoty = ToInt(nota["id_noty"]);
+                    var idNoty = DataGettingHelper.ToInt(nota["id_noty"]);
                     listaWyslanychNot.Add(idNoty);
-                    var termin = ToDateTime(nota["termin_platnosci"]);
-                    var data = ToDateTime(nota["data_wystawienia"]);
+                    var termin = DataGettingHelper.ToDateTime(nota["termin_platnosci"]);
+                    var data = DataGettingHelper.ToDateTime(nota["data_wystawienia"]);
                     // A null amount falls back to zero, rounded to two places, so it can still be
                     // summed.
-                    var doZaplaty = ToDecimalRounded(nota["do_zaplaty"], decimal.Zero, 2);
+                    var doZaplaty = DataGettingHelper.ToDecimalRounded(nota["do_zaplaty"], decimal.Zero, 2);
                     var numer = DataGettingHelper.ToString(nota["nr_dokumentu"]);
                     var waluta = DataGettingHelper.ToString(nota["skrot_waluty"]);
 
