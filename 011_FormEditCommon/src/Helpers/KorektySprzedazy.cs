@@ -192,7 +192,7 @@ namespace FormEditCommon.Helpers
 
                 // Restricted characters are removed from the number so it can serve as an
                 // attachment file name.
-                var nazwaPliku = $"Korekta {RemoveRestrictedChars(numer)}.pdf";
+                var nazwaPliku = $"Korekta {GlobalHelper.RemoveRestrictedChars(numer)}.pdf";
                 var zalacznik = new CMailZalacznik { Nazwa = nazwaPliku, Plik = WydrukiHelper.EksportKorektaSprzedazy(idKorekty) };
                 mail.Zalaczniki.Add(zalacznik);
 
@@ -280,7 +280,7 @@ namespace FormEditCommon.Helpers
                         if (czyWydrukowac)
                         {
                             var zalacznik = new CMailZalacznik();
-                            zalacznik.Nazwa = string.Format("Korekta {0}.pdf", RemoveRestrictedChars(numer));
+                            zalacznik.Nazwa = string.Format("Korekta {0}.pdf", GlobalHelper.RemoveRestrictedChars(numer));
                             zalacznik.Plik = WydrukiHelper.EksportKorektaSprzedazy(idKorekty);
                             listaZalacznikow.Add(zalacznik);
                         }                        

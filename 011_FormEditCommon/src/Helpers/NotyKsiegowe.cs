@@ -159,7 +159,7 @@ namespace FormEditCommon.Helpers
                     // Every note in the group gets its own PDF attachment regardless of amount.
                     using (var drukarnia = new Drukarnia(WaitMessage.Hide))
                     {
-                        var zalacznik = new CMailZalacznik {Nazwa = $"Nota ksiegowa {RemoveRestrictedChars(numer)}.pdf", Plik = drukarnia.EksportNotaKsiegowa(idNoty)};
+                        var zalacznik = new CMailZalacznik {Nazwa = $"Nota ksiegowa {GlobalHelper.RemoveRestrictedChars(numer)}.pdf", Plik = drukarnia.EksportNotaKsiegowa(idNoty)};
                         listaZalacznikow.Add(zalacznik);
                     }
                 }
