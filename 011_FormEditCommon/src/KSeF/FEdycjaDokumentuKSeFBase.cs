@@ -320,22 +320,22 @@ namespace FormEditCommon.KSeF
 			// values falls into the unknown branch.
 			switch (DokumentKSeF.DokumentTyp)
 			{
-				case nameof(Faktura):
+				case "Faktura":
 					sb.Append("Faktura - ");
 					break;
-				case nameof(Zaliczka):
+				case "Zaliczka":
 					sb.Append("Faktura zaliczkowa - ");
 					break;
-				case nameof(Upr):
+				case "Upr":
 					sb.Append("Faktura uproszczona - ");
 					break;
-				case nameof(Kor):
+				case "Kor":
 					sb.Append("Faktura Korekta - ");
 					break;
-				case nameof(Zal):
+				case "Zal":
 					sb.Append("Faktura zaliczkowa korekta - ");
 					break;
-				case nameof(UprKor):
+				case "UprKor":
 					sb.Append("Faktura uproszczona korekta - ");
 					break;
 				case "KSeFDokumentTechniczny":
@@ -393,7 +393,7 @@ namespace FormEditCommon.KSeF
 
 			if (wasNewDocument && ShowNewDocumentPopupNotification)
 			{
-				MainFormHolder.MainFormInterface.ShowPopupNotification("Nowy dokument fakturowania KSeF utworzony", PopupInfoType.INFO, dokument.Dokument);
+				MainFormHolder.MainFormInterface.ShowPopupNotification("Nowy dokument fakturowania KSeF utworzony", PopupInfoType.Info, dokument.Dokument);
 			}
 		}
 
@@ -408,7 +408,7 @@ namespace FormEditCommon.KSeF
 
 			if (wasNewDocument && ShowNewDocumentPopupNotification)
 			{
-				MainFormHolder.MainFormInterface.ShowPopupNotification("Nowy dokument fakturowania KSeF utworzony", PopupInfoType.INFO, dokument.Dokument);
+				MainFormHolder.MainFormInterface.ShowPopupNotification("Nowy dokument fakturowania KSeF utworzony", PopupInfoType.Info, dokument.Dokument);
 			}
 		}
 
