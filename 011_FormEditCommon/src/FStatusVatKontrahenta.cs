@@ -104,7 +104,7 @@ namespace FormEditCommon
                 {
                     this.btn_ok.Enabled = false;
                     this.btn_szukaj.Enabled = false;
-                    FSubskrypcja.OpenDialog(this, FSubskrypcja.OrderMessageType.BrakSubskrypcji);
+                    FSubskrypcja.OpenDialog(this, FSubskrypcja.OrderMessageType.OrderSubscription);
                 }
             }
         }
@@ -323,7 +323,7 @@ namespace FormEditCommon
 
         private Tuple<string,string> SprawdzStatusVATNew2(string nip)
 		{
-            var client = ApiClientFactory.CreateClient<IVatClient>(GlobalHelper.GetSiteAddress("http://192.168.3.172/Webapi/"));
+            var client = Dalbeno.Vat.ApiClientFactory.CreateClient<IVatClient>(GlobalHelper.GetSiteAddress("http://192.168.3.172/Webapi/"));
 				
             try
 			{

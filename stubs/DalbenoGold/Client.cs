@@ -11,7 +11,12 @@ namespace Dalbeno.Gold.Client
         OK,
         Error,
         LicenceHasExpired,
-        TrialHasExpired
+        TrialHasExpired,
+        Unauthorized,
+        LimitExceeded,
+        ExternalApiError,
+        Ok = OK,
+        Success = OK
     }
 
     /// <summary>One answer of the API: its status, a message when it failed, and the data.</summary>
@@ -22,6 +27,9 @@ namespace Dalbeno.Gold.Client
         public string Message { get; set; }
 
         public T Data { get; set; }
+
+        /// <summary>The HTTP status the server answered with.</summary>
+        public int HttpStatusCode { get; set; }
     }
 
     /// <summary>Supplies the key the caller names for the client's requests.</summary>
@@ -52,7 +60,9 @@ namespace Dalbeno.Gold.Client
     {
         private static readonly Dictionary<Type, Func<ApiClientOptions, object>> Clients = new Dictionary<Type, Func<ApiClientOptions, object>>
         {
-            { typeof(IGusApi), options => new GusApiClient(options) }
+            { typeof(IGusApi), options => new GusApiClient(options) },
+            { typeof(Vat.IVatApi), options => new Vat.VatApiClient(options) },
+            { typeof(Vies.IViesApi), options => new Vies.ViesApiClient(options) }
         };
 
         public static T CreateClient<T>(ApiClientOptions options)

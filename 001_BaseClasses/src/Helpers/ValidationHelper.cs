@@ -16,6 +16,14 @@ namespace BaseClasses.Helpers
         }
 
         /// <summary>
+        /// The text without its hyphens and whitespace, letters kept: "PL 123-456" gives "PL123456".
+        /// </summary>
+        public static string RemoveHypensAndWhitespaces(string text)
+        {
+            return text == null ? string.Empty : new string(text.Where(c => c != '-' && !char.IsWhiteSpace(c)).ToArray());
+        }
+
+        /// <summary>
         /// A NIP is ten digits whose last is the weighted sum of the first nine (weights
         /// 6,5,7,2,3,4,5,6,7) modulo 11; a sum giving 10 makes no valid NIP.
         /// </summary>

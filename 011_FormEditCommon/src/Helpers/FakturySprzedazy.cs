@@ -25,6 +25,9 @@ namespace FormEditCommon.Helpers
 {
     public static partial class FakturySprzedazy
     {
+        // Joins the contractor's addresses and the CC address, as MailHelper joins addresses.
+        private const string DELIMITER = ", ";
+
         /// <summary>
         /// Checks the free-edition monthly limit of sales invoices for the current calendar month.
         /// True means another invoice may be created.
