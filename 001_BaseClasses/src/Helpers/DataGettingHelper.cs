@@ -30,7 +30,7 @@ namespace BaseClasses.Helpers
         /// Wraps ToBool so a value that matches no known text and cannot be converted yields the
         /// default instead of throwing.
         /// </summary>
-        public static bool SafeToBool(object value, bool defaultValue)
+        public static bool SafeToBool(this object value, bool defaultValue)
         {
             try
             {
@@ -479,7 +479,7 @@ namespace BaseClasses.Helpers
             return Guid.Parse(Convert.ToString(value)).ToString("N").ToUpper();
         }
 
-        public static object DateFromIntOrNull(object wartosc)
+        public static object DateFromIntOrNull(this object wartosc)
         {
             if (wartosc != null)
             {

@@ -93,7 +93,7 @@ namespace DialogsCommon.Panels
             DodatkowePoleOpis opis = new DodatkowePoleOpis();
             opis.Nazwa = $@"Pole dodatkowe {order + 1}";
             opis.Etykieta = null;
-            opis.Rodzaj = DodatkowePoleRodzaj.Tekstowe;
+            opis.Rodzaj = DodatkowePoleRodzaj.Tekst;
             opis.Kolejnosc = order + 1;
 
             Model.Pola.Add(opis);
@@ -124,7 +124,7 @@ namespace DialogsCommon.Panels
 
         private void linkHelpDodPole_Click(object sender, EventArgs e)
         {
-            Helpers.GlobalHelper.OpenSite(@"https://www.pomoc.example/baza-wiedzy/obsluga-pol-dodatkowych/");
+            BaseClasses.Helpers.GlobalHelper.OpenSite(@"https://www.pomoc.example/baza-wiedzy/obsluga-pol-dodatkowych/");
         }
 
         /// <summary>
@@ -156,7 +156,7 @@ namespace DialogsCommon.Panels
 
             // The GUI is rebuilt before values are restored, because restoring fills the controls
             // listed in ctrlsOnTab, which the rebuild creates.
-            Data = (List<DodatkowePoleWartosc>)Helpers.SerializationHelper.FromXml<List<DodatkowePoleWartosc>>(valuesData);
+            Data = (List<DodatkowePoleWartosc>)BaseClasses.Helpers.SerializationHelper.FromXml<List<DodatkowePoleWartosc>>(valuesData);
 
             this.RebuildGui();
             this.RestoreFieldValues();
@@ -168,7 +168,7 @@ namespace DialogsCommon.Panels
             // screen, not what was last loaded.
             UpdateDataFromGUI();
 
-            return Helpers.SerializationHelper.ToXml(Data);
+            return BaseClasses.Helpers.SerializationHelper.ToXml(Data);
         }
 
         public void SetDesignMode()
@@ -290,11 +290,11 @@ namespace DialogsCommon.Panels
                         {
                             Items =
                             {
-                                new ImageComboBoxItem("Tekstowe", DodatkowePoleRodzaj.Tekstowe),
-                                new ImageComboBoxItem("Wieloliniowe", DodatkowePoleRodzaj.Wieloliniowe),
+                                new ImageComboBoxItem("Tekstowe", DodatkowePoleRodzaj.Tekst),
+                                new ImageComboBoxItem("Wieloliniowe", DodatkowePoleRodzaj.Memo),
                                 new ImageComboBoxItem("Data", DodatkowePoleRodzaj.Data),
                                 new ImageComboBoxItem("Lista", DodatkowePoleRodzaj.Lista),
-                                new ImageComboBoxItem("Logiczne", DodatkowePoleRodzaj.Logiczne)
+                                new ImageComboBoxItem("Logiczne", DodatkowePoleRodzaj.Checkbox)
                             },
                             DropDownItemHeight = 20
                         }
@@ -437,7 +437,7 @@ namespace DialogsCommon.Panels
 
                     Control ctrlForValue = null;
 
-                    if (opis.Rodzaj == DodatkowePoleRodzaj.Tekstowe)
+                    if (opis.Rodzaj == DodatkowePoleRodzaj.Tekst)
                     {
                         ctrlForValue = new TextEdit() { Properties = { MaxLength = 100 } };
                         ctrlForValue.Size = new Size(400, 25);
@@ -451,7 +451,7 @@ namespace DialogsCommon.Panels
                         ctrlForValue.Top = 3;
                         ctrlForValue.Tag = opis;
                     }
-                    else if (opis.Rodzaj == DodatkowePoleRodzaj.Logiczne)
+                    else if (opis.Rodzaj == DodatkowePoleRodzaj.Checkbox)
                     {
                         ctrlForValue = new CheckEdit();
                         ctrlForValue.Size = new Size(25, 25);
@@ -481,7 +481,7 @@ namespace DialogsCommon.Panels
                         ctrlForValue = cbxControl;
                         ctrlForValue.Tag = opis;
                     }
-                    else if (opis.Rodzaj == DodatkowePoleRodzaj.Wieloliniowe)
+                    else if (opis.Rodzaj == DodatkowePoleRodzaj.Memo)
                     {
                         MemoEdit newMemoEdit = new MemoEdit() { Properties = { MaxLength = 1000 } };
                         ctrlForValue = newMemoEdit;
@@ -540,7 +540,7 @@ namespace DialogsCommon.Panels
 
                 if (opisTagovany == null) { continue; }
 
-                if (opisTagovany.Rodzaj == DodatkowePoleRodzaj.Logiczne)
+                if (opisTagovany.Rodzaj == DodatkowePoleRodzaj.Checkbox)
                 {
                     CheckEdit tmpCheckEdit = cDynamic as CheckEdit;
 
@@ -587,7 +587,7 @@ namespace DialogsCommon.Panels
                     }
                 }
 
-                if (opisTagovany.Rodzaj == DodatkowePoleRodzaj.Wieloliniowe)
+                if (opisTagovany.Rodzaj == DodatkowePoleRodzaj.Memo)
                 {
                     MemoEdit tmpMemoEdit = cDynamic as MemoEdit;
 
@@ -603,7 +603,7 @@ namespace DialogsCommon.Panels
                     }
                 }
 
-                if (opisTagovany.Rodzaj == DodatkowePoleRodzaj.Tekstowe)
+                if (opisTagovany.Rodzaj == DodatkowePoleRodzaj.Tekst)
                 {
                     TextEdit tmpTextEdit = cDynamic as TextEdit;
 
@@ -645,7 +645,7 @@ namespace DialogsCommon.Panels
 
                 if (dpWartosc == null) { continue; }
 
-                if (opisTagovany.Rodzaj == DodatkowePoleRodzaj.Logiczne)
+                if (opisTagovany.Rodzaj == DodatkowePoleRodzaj.Checkbox)
                 {
                     CheckEdit tmpCheckEdit = cDynamic as CheckEdit;
 
@@ -682,7 +682,7 @@ namespace DialogsCommon.Panels
                     continue;
                 }
 
-                if (opisTagovany.Rodzaj == DodatkowePoleRodzaj.Wieloliniowe)
+                if (opisTagovany.Rodzaj == DodatkowePoleRodzaj.Memo)
                 {
                     MemoEdit tmpMemoEdit = cDynamic as MemoEdit;
 
@@ -697,7 +697,7 @@ namespace DialogsCommon.Panels
                     continue;
                 }
 
-                if (opisTagovany.Rodzaj == DodatkowePoleRodzaj.Tekstowe)
+                if (opisTagovany.Rodzaj == DodatkowePoleRodzaj.Tekst)
                 {
                     TextEdit tmpTextEdit = cDynamic as TextEdit;
 

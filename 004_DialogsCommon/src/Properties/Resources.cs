@@ -8,5 +8,7 @@ namespace DialogsCommon.Properties
     internal static class Resources
     {
         internal static Bitmap Szukaj => new Bitmap(16, 16);
+
+        internal static Bitmap delete_16x16 => new Bitmap(16, 16);
     }
 }
