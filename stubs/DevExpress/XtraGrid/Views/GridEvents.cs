@@ -108,6 +108,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RelationIndex { get; }
     }
 
+    public class RowObjectCustomDrawEventArgs : EventArgs
+    {
+        public RowObjectCustomDrawEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
+        public int RowHandle { get; }
+        public AppearanceObject Appearance { get; }
+        public bool Handled { get; set; }
+    }
+
     public class RowAllowEventArgs : EventArgs
     {
         public RowAllowEventArgs(int rowHandle, bool allow) { RowHandle = rowHandle; Allow = allow; }
