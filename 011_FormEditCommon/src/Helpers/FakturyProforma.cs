@@ -134,7 +134,7 @@ namespace FormEditCommon.Helpers
         /// Loads the single row for the id and sends it through the batch overload. GetRow is
         /// expected to return at least one row; an unknown id fails when Rows[0] is read.
         /// </summary>
-        public static bool WyslijMailem(int idFaktury, Enums.OdbiorcaWysylkiMaila sposobWysylki)
+        public static bool WyslijMailem(int idFaktury, BaseClasses.Enums.OdbiorcaWysylkiMaila sposobWysylki)
         {
             using (NavBDFakturyProforma bdFaktury = new NavBDFakturyProforma())
             {
@@ -149,7 +149,7 @@ namespace FormEditCommon.Helpers
         /// and one PDF per invoice. Always returns true except when the mail configuration check
         /// fails. That check stops all remaining groups, and groups already handled stay sent.
         /// </summary>
-        public static bool WyslijMailem(DataRow[] faktury, Enums.OdbiorcaWysylkiMaila sposobWysylki)
+        public static bool WyslijMailem(DataRow[] faktury, BaseClasses.Enums.OdbiorcaWysylkiMaila sposobWysylki)
         {
             if (faktury.Length > 0)
             {
@@ -307,7 +307,7 @@ namespace FormEditCommon.Helpers
         /// Sends payment reminders grouped by recipient. Returns false only for an empty input.
         /// Each mail is shown in the editor, and its result does not change any invoice.
         /// </summary>
-        public static bool WyslijPrzypomnienieZaplaty(DataRow[] faktury, Enums.OdbiorcaWysylkiMaila sposobWysylki)
+        public static bool WyslijPrzypomnienieZaplaty(DataRow[] faktury, BaseClasses.Enums.OdbiorcaWysylkiMaila sposobWysylki)
         {
             if (faktury.Length > 0)
             {

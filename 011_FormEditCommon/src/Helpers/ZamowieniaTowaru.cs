@@ -2,7 +2,6 @@ using BaseClasses.DependencyResolver;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Functional;
 using BaseClasses.Models.Mail;
-using BaseClasses.Properties;
 using CommonClasses.Mail;
 using DatabaseLibraries;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
