@@ -62,7 +62,8 @@ namespace Dalbeno.Gold.Client
         {
             { typeof(IGusApi), options => new GusApiClient(options) },
             { typeof(Vat.IVatApi), options => new Vat.VatApiClient(options) },
-            { typeof(Vies.IViesApi), options => new Vies.ViesApiClient(options) }
+            { typeof(Vies.IViesApi), options => new Vies.ViesApiClient(options) },
+            { typeof(Nbp.INbpApi), options => new Nbp.NbpApiClient(options) }
         };
 
         public static T CreateClient<T>(ApiClientOptions options)
