@@ -12,7 +12,12 @@ namespace Dalbeno.Gold.Client
         Success = OK,
         Error,
         LicenceHasExpired,
-        TrialHasExpired
+        TrialHasExpired,
+        Unauthorized,
+        LimitExceeded,
+        ExternalApiError,
+        Ok = OK,
+        Success = OK
     }
 
     /// <summary>One answer of the API: its status, a message when it failed, and the data.</summary>
@@ -57,6 +62,8 @@ namespace Dalbeno.Gold.Client
         private static readonly Dictionary<Type, Func<ApiClientOptions, object>> Clients = new Dictionary<Type, Func<ApiClientOptions, object>>
         {
             { typeof(IGusApi), options => new GusApiClient(options) },
+            { typeof(Vat.IVatApi), options => new Vat.VatApiClient(options) },
+            { typeof(Vies.IViesApi), options => new Vies.ViesApiClient(options) },
             { typeof(Nbp.INbpApi), options => new Nbp.NbpApiClient(options) }
         };
 

@@ -1,12 +1,9 @@
 // Stand-in for the maker's Dalbeno.Gold.Client library (not in the first commit): the NBP
-// exchange-rate tables. GET {ApiBaseUrl}/nbp/tables/{table}/{yyyy-MM-dd} answers an
-// ApiResponse<ExchangeRatesTable> as JSON; an HTTP failure becomes an Error answer with the
-// server's status code and reason.
+// exchange-rate table of a day (GET {ApiBaseUrl}/nbp/tables/{table}/{yyyy-MM-dd}), answered as an
+// ApiResponse in JSON like the other lookups.
 using System;
 using System.Collections.Generic;
-using System.Net.Http;
 using System.Threading.Tasks;
-using Newtonsoft.Json;
 
 namespace Dalbeno.Gold.Client.Nbp
 {
@@ -17,7 +14,12 @@ namespace Dalbeno.Gold.Client.Nbp
         C
     }
 
-    /// <summary>One NBP table: its number, the day it took effect and its rates.</summary>
+    public interface INbpApi
+    {
+        Task<ApiResponse<ExchangeRatesTable>> GetExchangeRatesTable(ExchangeRateTable table, DateTime date);
+    }
+
+    /// <summary>One NBP table: its number, the day it is in force and its mid rates.</summary>
     public class ExchangeRatesTable
     {
         public string No { get; set; }
@@ -34,11 +36,6 @@ namespace Dalbeno.Gold.Client.Nbp
         public decimal Mid { get; set; }
     }
 
-    public interface INbpApi
-    {
-        Task<ApiResponse<ExchangeRatesTable>> GetExchangeRatesTable(ExchangeRateTable table, DateTime date);
-    }
-
     internal class NbpApiClient : INbpApi
     {
         private readonly ApiClientOptions _options;
@@ -48,26 +45,9 @@ namespace Dalbeno.Gold.Client.Nbp
             _options = options;
         }
 
-        public async Task<ApiResponse<ExchangeRatesTable>> GetExchangeRatesTable(ExchangeRateTable table, DateTime date)
+        public Task<ApiResponse<ExchangeRatesTable>> GetExchangeRatesTable(ExchangeRateTable table, DateTime date)
         {
-            var url = _options.ApiBaseUrl.TrimEnd('/') + "/nbp/tables/" + table + "/" + date.ToString("yyyy-MM-dd");
-            using (var http = new HttpClient())
-            using (var request = new HttpRequestMessage(HttpMethod.Get, url))
-            {
-                request.Headers.Add("X-Licence-Number", _options.LicenceNumber ?? string.Empty);
-                request.Headers.Add("X-Vat-Number", _options.VatNumber ?? string.Empty);
-                using (var response = await http.SendAsync(request).ConfigureAwait(false))
-                {
-                    var body = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
-                    if (!response.IsSuccessStatusCode)
-                    {
-                        return new ApiResponse<ExchangeRatesTable> { Status = ApiResponseStatus.Error, Message = response.ReasonPhrase, HttpStatusCode = (int)response.StatusCode };
-                    }
-                    var answer = JsonConvert.DeserializeObject<ApiResponse<ExchangeRatesTable>>(body);
-                    answer.HttpStatusCode = (int)response.StatusCode;
-                    return answer;
-                }
-            }
+            return GoldHttp.GetAsync<ExchangeRatesTable>(_options, "/nbp/tables/" + table + "/" + date.ToString("yyyy-MM-dd"));
         }
     }
 }

@@ -126,7 +126,7 @@ namespace DialogsCommon.Panels
 
         private void linkHelpDodPole_Click(object sender, EventArgs e)
         {
-            Helpers.GlobalHelper.OpenSite(@"https://www.pomoc.example/baza-wiedzy/obsluga-pol-dodatkowych/");
+            BaseClasses.Helpers.GlobalHelper.OpenSite(@"https://www.pomoc.example/baza-wiedzy/obsluga-pol-dodatkowych/");
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace DialogsCommon.Panels
 
             // The GUI is rebuilt before values are restored, because restoring fills the controls
             // listed in ctrlsOnTab, which the rebuild creates.
-            Data = (List<DodatkowePoleWartosc>)Helpers.SerializationHelper.FromXml<List<DodatkowePoleWartosc>>(valuesData);
+            Data = (List<DodatkowePoleWartosc>)BaseClasses.Helpers.SerializationHelper.FromXml<List<DodatkowePoleWartosc>>(valuesData);
 
             this.RebuildGui();
             this.RestoreFieldValues();
@@ -170,7 +170,7 @@ namespace DialogsCommon.Panels
             // screen, not what was last loaded.
             UpdateDataFromGUI();
 
-            return Helpers.SerializationHelper.ToXml(Data);
+            return BaseClasses.Helpers.SerializationHelper.ToXml(Data);
         }
 
         public void SetDesignMode()

@@ -78,7 +78,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 using (NavBDFakturyProforma navBDFaktura = new NavBDFakturyProforma())
-                using (Drukarnia drukarnia = new Drukarnia(WaitMessage.Default))
+                using (Drukarnia drukarnia = new Drukarnia(WaitMessage.Show))
                 {
                     if (drukarnia.WydrukFakturaProforma(idFaktury, Drukarnia.PrintAction.Normal) == Drukarnia.PrintActionResult.Success)
                     {
@@ -108,7 +108,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 using (NavBDFakturyProforma navBDFaktura = new NavBDFakturyProforma())
-                using (Drukarnia drukarnia = new Drukarnia(WaitMessage.Default))
+                using (Drukarnia drukarnia = new Drukarnia(WaitMessage.Show))
                 {
                     if (drukarnia.BatchPrintFakturaProforma(idFaktury, Drukarnia.PrintAction.Normal) == Drukarnia.PrintActionResult.Success)
                     {
@@ -134,7 +134,7 @@ namespace FormEditCommon.Helpers
         /// Loads the single row for the id and sends it through the batch overload. GetRow is
         /// expected to return at least one row; an unknown id fails when Rows[0] is read.
         /// </summary>
-        public static bool WyslijMailem(int idFaktury, Enums.OdbiorcaWysylkiMaila sposobWysylki)
+        public static bool WyslijMailem(int idFaktury, BaseClasses.Enums.OdbiorcaWysylkiMaila sposobWysylki)
         {
             using (NavBDFakturyProforma bdFaktury = new NavBDFakturyProforma())
             {
@@ -149,7 +149,7 @@ namespace FormEditCommon.Helpers
         /// and one PDF per invoice. Always returns true except when the mail configuration check
         /// fails. That check stops all remaining groups, and groups already handled stay sent.
         /// </summary>
-        public static bool WyslijMailem(DataRow[] faktury, Enums.OdbiorcaWysylkiMaila sposobWysylki)
+        public static bool WyslijMailem(DataRow[] faktury, BaseClasses.Enums.OdbiorcaWysylkiMaila sposobWysylki)
         {
             if (faktury.Length > 0)
             {
@@ -221,7 +221,7 @@ namespace FormEditCommon.Helpers
 
                         CMailZalacznik attachment = new CMailZalacznik();
                         attachment.Nazwa = "FakturaProforma_" + dokumentWriter.NrDokumentu.RemoveRestrictedChars() + ".pdf";
-                        attachment.Plik = WydrukiHelper.EksportProforma(dokumentWriter.ID, WaitMessage.Hidden);
+                        attachment.Plik = WydrukiHelper.EksportProforma(dokumentWriter.ID, WaitMessage.Hide);
                         attachments.Add(attachment);
                     }
 
@@ -307,7 +307,7 @@ namespace FormEditCommon.Helpers
         /// Sends payment reminders grouped by recipient. Returns false only for an empty input.
         /// Each mail is shown in the editor, and its result does not change any invoice.
         /// </summary>
-        public static bool WyslijPrzypomnienieZaplaty(DataRow[] faktury, Enums.OdbiorcaWysylkiMaila sposobWysylki)
+        public static bool WyslijPrzypomnienieZaplaty(DataRow[] faktury, BaseClasses.Enums.OdbiorcaWysylkiMaila sposobWysylki)
         {
             if (faktury.Length > 0)
             {
@@ -374,7 +374,7 @@ namespace FormEditCommon.Helpers
                             {
                                 CMailZalacznik attachment = new CMailZalacznik();
                                 attachment.Nazwa = string.Format("PRO{0}.pdf", invoiceNumber.RemoveRestrictedChars());
-                                attachment.Plik = WydrukiHelper.EksportProforma(invoiceId, WaitMessage.Hidden);
+                                attachment.Plik = WydrukiHelper.EksportProforma(invoiceId, WaitMessage.Hide);
                                 attachments.Add(attachment);
                             }
                         }
@@ -452,7 +452,7 @@ namespace FormEditCommon.Helpers
                     saveFileDialog.FileName = "FakturaProforma_" + invoiceFullNumber + ".pdf";
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
-                        byte[] data = WydrukiHelper.EksportProforma(idFaktury, WaitMessage.Hidden);
+                        byte[] data = WydrukiHelper.EksportProforma(idFaktury, WaitMessage.Hide);
                         File.WriteAllBytes(saveFileDialog.FileName, data);
                     }
                 }

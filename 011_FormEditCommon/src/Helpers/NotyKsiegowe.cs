@@ -45,7 +45,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 var nota = NotaKsiegowa.WczytajNote(idNoty);
-                using (var drukarnia = new Drukarnia(WaitMessage.KursorStandardowy))
+                using (var drukarnia = new Drukarnia(WaitMessage.Hide))
                 {
                     if (drukarnia.Print(nota, Drukarnia.PrintAction.Print) == Drukarnia.PrintActionResult.OK)
                     {
@@ -76,7 +76,7 @@ namespace FormEditCommon.Helpers
             try
             {
                 using (var db = new NavBDNotyKsiegowe())
-                using (var drukarnia = new Drukarnia(WaitMessage.KursorStandardowy))
+                using (var drukarnia = new Drukarnia(WaitMessage.Hide))
                 {
                     if (drukarnia.BatchPrintNotaKsiegowa(idNot, Drukarnia.PrintAction.Print) == Drukarnia.PrintActionResult.OK)
                     {
@@ -115,12 +115,12 @@ namespace FormEditCommon.Helpers
                 var pierwszaNota = grupa.First();
 
                 // Must precede the configuration check so the check uses this group's subject.
-                MailSender.KontekstPodmiotu = ToInt(pierwszaNota["id_podmiotu"]);
+                MailSender.KontekstPodmiotu = DataGettingHelper.ToInt(pierwszaNota["id_podmiotu"]);
                 if (!MailHelper.CheckMailConfiguration(true))
                     return false;
 
-                var kontrahent = Kontrahent.WczytajKontrahenta(ToInt(pierwszaNota["id_kontrahenta"]));
-                var odbiorca = Kontrahent.WczytajOdbiorce(ToNullableInt(pierwszaNota["id_odbiorcy"]));
+                var kontrahent = Kontrahent.WczytajKontrahenta(DataGettingHelper.ToInt(pierwszaNota["id_kontrahenta"]));
+                var odbiorca = Kontrahent.WczytajOdbiorce(DataGettingHelper.ToNullableInt(pierwszaNota["id_odbiorcy"]));
                 var naleznosci = new Dictionary<string, decimal>();
                 var bSumaNumerow = new StringBuilder();
                 var naleznosciSB = new StringBuilder();
@@ -130,13 +130,13 @@ namespace FormEditCommon.Helpers
 
                 foreach (var nota in grupa)
                 {
-                    var idNoty = ToInt(nota["id_noty"]);
+                    var idNoty = DataGettingHelper.ToInt(nota["id_noty"]);
                     listaWyslanychNot.Add(idNoty);
-                    var termin = ToDateTime(nota["termin_platnosci"]);
-                    var data = ToDateTime(nota["data_wystawienia"]);
+                    var termin = DataGettingHelper.ToDateTime(nota["termin_platnosci"]);
+                    var data = DataGettingHelper.ToDateTime(nota["data_wystawienia"]);
                     // A null amount falls back to zero, rounded to two places, so it can still be
                     // summed.
-                    var doZaplaty = ToDecimalRounded(nota["do_zaplaty"], decimal.Zero, 2);
+                    var doZaplaty = DataGettingHelper.ToDecimalRounded(nota["do_zaplaty"], decimal.Zero, 2);
                     var numer = DataGettingHelper.ToString(nota["nr_dokumentu"]);
                     var waluta = DataGettingHelper.ToString(nota["skrot_waluty"]);
 
@@ -157,9 +157,9 @@ namespace FormEditCommon.Helpers
                     naleznosci[waluta] += doZaplaty;
 
                     // Every note in the group gets its own PDF attachment regardless of amount.
-                    using (var drukarnia = new Drukarnia(WaitMessage.KursorStandardowy))
+                    using (var drukarnia = new Drukarnia(WaitMessage.Hide))
                     {
-                        var zalacznik = new CMailZalacznik {Nazwa = $"Nota ksiegowa {RemoveRestrictedChars(numer)}.pdf", Plik = drukarnia.EksportNotaKsiegowa(idNoty)};
+                        var zalacznik = new CMailZalacznik {Nazwa = $"Nota ksiegowa {GlobalHelper.RemoveRestrictedChars(numer)}.pdf", Plik = drukarnia.EksportNotaKsiegowa(idNoty)};
                         listaZalacznikow.Add(zalacznik);
                     }
                 }
@@ -232,7 +232,7 @@ namespace FormEditCommon.Helpers
                 dialog.FileName = $"Nota Księgowa {nota.Dokument.NrDokumentu}";
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    using (var drukarnia = new Drukarnia(WaitMessage.KursorStandardowy))
+                    using (var drukarnia = new Drukarnia(WaitMessage.Hide))
                     {
                         drukarnia.ExportFileName = dialog.FileName;
                         drukarnia.Print(nota, Drukarnia.PrintAction.Export);

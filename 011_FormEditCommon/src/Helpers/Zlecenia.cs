@@ -2,7 +2,6 @@ using BaseClasses.DependencyResolver;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Functional;
 using BaseClasses.Models.Mail;
-using BaseClasses.Properties;
 using CommonClasses.Mail;
 using DatabaseLibraries;
 using DatabaseLibraries.DatabaseObjectProvider.Maile;
@@ -54,7 +53,7 @@ namespace FormEditCommon.Helpers
             {
                 using (var bd = new NavBDZlecenia())
                 {
-                    using (var drukarnia = new Drukarnia(WaitMessage.WithWaitScreen))
+                    using (var drukarnia = new Drukarnia(WaitMessage.Show))
                     {
                         var result = drukarnia.WydrukZlecenie(idZlecenia, Drukarnia.PrintAction.Print);
                         if (result == Drukarnia.PrintActionResult.Printed)
@@ -105,7 +104,7 @@ namespace FormEditCommon.Helpers
                 };
                 // The PDF is exported straight to memory, so no temp file is needed, unlike the
                 // order helpers.
-                mail.Zalaczniki.Add(new CMailZalacznik { Nazwa = $"{GlobalHelper.RemoveRestrictedChars(zlecenie.Dokument.NrDokumentu)}.pdf", Plik = WydrukiHelper.EksportZlecenie(idZlecenia, WaitMessage.None) });
+                mail.Zalaczniki.Add(new CMailZalacznik { Nazwa = $"{GlobalHelper.RemoveRestrictedChars(zlecenie.Dokument.NrDokumentu)}.pdf", Plik = WydrukiHelper.EksportZlecenie(idZlecenia, WaitMessage.Hide) });
 
                 using (var fbase = new FMailEdit())
                 {
@@ -138,7 +137,7 @@ namespace FormEditCommon.Helpers
                     savePdfFileDialog.FileName = $"{nrDokumentu}.pdf";
                     if (savePdfFileDialog.ShowDialog() == DialogResult.OK)
                     {
-                        using (var drukarnia = new Drukarnia(WaitMessage.WithWaitScreen))
+                        using (var drukarnia = new Drukarnia(WaitMessage.Show))
                         {
                             drukarnia.ExportFileName = savePdfFileDialog.FileName;
                             drukarnia.WydrukZlecenie(idZlecenia, Drukarnia.PrintAction.Export);
