@@ -157,3 +157,23 @@ namespace DevExpress.Utils
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
 }
+
+namespace DevExpress.Utils
+{
+    /// <summary>Which parts of a layout are saved; the stand-in saves the whole layout.</summary>
+    public class OptionsLayoutBase
+    {
+        public static OptionsLayoutBase FullLayout { get; } = new OptionsLayoutBase();
+    }
+}
+
+namespace DevExpress.Utils
+{
+    /// <summary>Names, for the designer, the image list an ImageIndex property picks from.</summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public class ImageListAttribute : Attribute
+    {
+        public ImageListAttribute(string imageList) { ImageList = imageList; }
+        public string ImageList { get; }
+    }
+}

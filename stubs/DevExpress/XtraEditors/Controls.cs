@@ -152,7 +152,9 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A WinForms button with the suite's image options and appearance.</summary>
-    public class SimpleButton : Button
+    public class BaseButton : Button { }
+
+    public class SimpleButton : BaseButton
     {
         public SimpleButton()
         {

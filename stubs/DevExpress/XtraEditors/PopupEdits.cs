@@ -263,7 +263,8 @@ namespace DevExpress.XtraEditors
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemGridLookUpEdit();
         public new RepositoryItemGridLookUpEdit Properties => (RepositoryItemGridLookUpEdit)base.Properties;
-        public string AutoSearchText => Text;
+        string autoSearchText;
+        public string AutoSearchText { get => autoSearchText ?? Text; set => autoSearchText = value; }
     }
 
     public partial class SearchLookUpEdit : GridLookUpEdit

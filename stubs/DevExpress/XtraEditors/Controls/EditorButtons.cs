@@ -123,6 +123,7 @@ namespace DevExpress.XtraEditors.Controls
         public bool Contains(EditorButton button) => List.Contains(button);
         public int VisibleCount { get { int n = 0; foreach (EditorButton b in List) if (b.Visible) n++; return n; } }
         public EditorButton First() => Count > 0 ? this[0] : null;
+        public EditorButton First(System.Func<EditorButton, bool> match) => System.Linq.Enumerable.First(System.Linq.Enumerable.Cast<EditorButton>(List), match);
         public void Assign(EditorButtonCollection source)
         {
             Clear();

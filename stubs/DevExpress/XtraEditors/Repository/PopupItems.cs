@@ -147,8 +147,9 @@ namespace DevExpress.XtraEditors.Repository
         public object GetCheckedItems() => string.Join(SeparatorChar + " ", Items.Cast<CheckedListBoxItem>().Where(i => i.CheckState == CheckState.Checked).Select(i => Convert.ToString(i.Value)));
     }
 
-    public class CheckedListBoxItemCollection : ChangedCollectionBase
+    public class CheckedListBoxItemCollection : ChangedCollectionBase, IEnumerable<CheckedListBoxItem>
     {
+        IEnumerator<CheckedListBoxItem> IEnumerable<CheckedListBoxItem>.GetEnumerator() => List.Cast<CheckedListBoxItem>().GetEnumerator();
         public CheckedListBoxItem this[int index] => (CheckedListBoxItem)List[index];
         public int Add(CheckedListBoxItem item) => List.Add(item);
         public int Add(object value) => List.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value));

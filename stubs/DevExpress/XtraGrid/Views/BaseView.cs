@@ -74,6 +74,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void SaveLayoutToStream(Stream stream) { }
         public virtual void RestoreLayoutFromStream(Stream stream) { }
         public void SaveLayoutToXml(string path) { using (var s = File.Create(path)) SaveLayoutToStream(s); }
+        public void SaveLayoutToXml(string path, DevExpress.Utils.OptionsLayoutBase options) => SaveLayoutToXml(path);
         public void RestoreLayoutFromXml(string path) { if (File.Exists(path)) using (var s = File.OpenRead(path)) RestoreLayoutFromStream(s); }
 
         internal void OnClick(EventArgs e) => Click?.Invoke(this, e);
