@@ -3,6 +3,7 @@ using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Models;
 using BaseClasses.Models.KSeF;
+using BaseClasses.Utils;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -73,7 +74,7 @@ namespace CommonPanels
         /// </summary>
         public void Init<T>(IDokumentDoKSeF<T> model, Func<List<COpisStawki>> stawki) where T : class, IIdentifiableDocument, IDokumentSprzedazyDoKSeF
         {
-            this._model = model;
+            this._model = (IDokumentDoKSeF)model;
             this._stawki = stawki;
             this._mappings = new ObservableCollection<MapowanieTransakcjiKSeF>(_model.MapowanieTransakcji);
             this.TransactionGridControl.DataSource = _mappings;

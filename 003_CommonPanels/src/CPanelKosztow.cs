@@ -1021,7 +1021,7 @@ namespace CommonPanels
                     // The currency amounts are recalculated first, because both PLN branches below
                     // convert the already corrected currency values.
                     var current = BaseClasses.PriceComputator.LicznikCen.PrzeliczCeny(
-                         row.SposobLiczenia == 1 ? BaseClasses.PriceComputator.SposobLiczenia.BruttoWyliczaNetto : BaseClasses.PriceComputator.SposobLiczenia.NettoWyliczaBrutto,
+                         row.SposobLiczenia == 1 ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto,
                          row.KwotaNetto, row.KwotaBrutto, row.StawkaVat, 0m);
 
                     row.KwotaNetto = current.Netto;
@@ -1030,16 +1030,16 @@ namespace CommonPanels
                     // holds exactly in the currency band.
                     row.KwotaVat = BaseClasses.PriceComputator.LordaRel.DecimalRound(row.KwotaBrutto - row.KwotaNetto, 2);
 
-                    // With the KursNBP setting, net and gross are converted at the rate and then
+                    // With the PrzeliczeniePodatkuPoRabacie setting, net and gross are converted at the rate and then
                     // recalculated with the VAT rate. PLN VAT is again the difference, so it may
                     // differ from the currency VAT times the rate.
-                    if (BaseClasses.CCommonSettings.SposobPrzeliczeniaNaPLN == BaseClasses.Enums.SposobPrzeliczeniaNaPLN.KursNBP)
+                    if (BaseClasses.CCommonSettings.SposobPrzeliczeniaNaPLN == BaseClasses.Enums.SposobPrzeliczeniaNaPLN.PrzeliczeniePodatkuPoRabacie)
                     {
                         var nettoPLN = BaseClasses.Helpers.DataGettingHelper.ToDecimalRounded(row.KwotaNetto * row.WalutaKurs, 2);
                         var bruttoPLN = BaseClasses.Helpers.DataGettingHelper.ToDecimalRounded(row.KwotaBrutto * row.WalutaKurs, 2);
 
                         var currentPLN = BaseClasses.PriceComputator.LicznikCen.PrzeliczCeny(
-                            row.SposobLiczenia == 1 ? BaseClasses.PriceComputator.SposobLiczenia.BruttoWyliczaNetto : BaseClasses.PriceComputator.SposobLiczenia.NettoWyliczaBrutto,
+                            row.SposobLiczenia == 1 ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto,
                             nettoPLN, bruttoPLN, row.StawkaVat, 0m);
 
                         row.KwotaNettoPLN = currentPLN.Netto;
@@ -1077,7 +1077,7 @@ namespace CommonPanels
                     // For PLN rows only the PLN fields are calculated, and the currency fields are
                     // then copied from them. This keeps the two bands identical for PLN documents.
                     var currentPLN = BaseClasses.PriceComputator.LicznikCen.PrzeliczCeny(
-                        row.SposobLiczenia == 1 ? BaseClasses.PriceComputator.SposobLiczenia.BruttoWyliczaNetto : BaseClasses.PriceComputator.SposobLiczenia.NettoWyliczaBrutto,
+                        row.SposobLiczenia == 1 ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto,
                         row.KwotaNettoPLN, row.KwotaBruttoPLN, row.StawkaVat, 0m);
 
                     row.KwotaNettoPLN = currentPLN.Netto;

@@ -26,10 +26,10 @@ namespace CommonPanels
 		{
 			get 
 			{
-				if (RodzajPowiazania == RodzajDokumentu.FakturaVat)
+				if (RodzajPowiazania == RodzajDokumentu.FakturaSprzedazy)
 					return WliczDoWycenyFaktury;
 
-				if (RodzajPowiazania == RodzajDokumentu.FakturaVatMarza)
+				if (RodzajPowiazania == RodzajDokumentu.FakturaMarza)
 					return WliczDoWycenyFakturyMarza;
 
 				if (RodzajPowiazania == RodzajDokumentu.Rachunek)
@@ -44,16 +44,16 @@ namespace CommonPanels
 				if (RodzajPowiazania == RodzajDokumentu.FakturaKoncowa)
 					return WliczDoWycenyKoncowej;
 
-				if (RodzajPowiazania == RodzajDokumentu.Proforma)
+				if (RodzajPowiazania == RodzajDokumentu.FakturaProforma)
 					return WliczDoWycenyProformy;
 				
 				return false; 
 			}
 			set 
 			{
-				if (RodzajPowiazania == RodzajDokumentu.FakturaVat)
+				if (RodzajPowiazania == RodzajDokumentu.FakturaSprzedazy)
 					WliczDoWycenyFaktury = value;
-				else if (RodzajPowiazania == RodzajDokumentu.FakturaVatMarza)
+				else if (RodzajPowiazania == RodzajDokumentu.FakturaMarza)
 					WliczDoWycenyFakturyMarza = value;
 				else if (RodzajPowiazania == RodzajDokumentu.Rachunek)
 					WliczDoWycenyRachunku = value;
@@ -63,7 +63,7 @@ namespace CommonPanels
 					WliczDoWycenyZaliczki = value;
 				else if (RodzajPowiazania == RodzajDokumentu.FakturaKoncowa)
 					WliczDoWycenyKoncowej = value;
-				else if (RodzajPowiazania == RodzajDokumentu.Proforma)
+				else if (RodzajPowiazania == RodzajDokumentu.FakturaProforma)
 					WliczDoWycenyProformy = value;
 
 				// Setting the flag to true also resets Typ to 0, even when the type has no flag to
@@ -96,10 +96,10 @@ namespace CommonPanels
 		{
 			get
 			{
-				if (RodzajPowiazania == RodzajDokumentu.FakturaVat)
+				if (RodzajPowiazania == RodzajDokumentu.FakturaSprzedazy)
 					return DoFaktury;
 
-				if (RodzajPowiazania == RodzajDokumentu.FakturaVatMarza)
+				if (RodzajPowiazania == RodzajDokumentu.FakturaMarza)
 					return DoFakturyMarza;
 
 				if (RodzajPowiazania == RodzajDokumentu.Rachunek)
@@ -114,16 +114,16 @@ namespace CommonPanels
 				if (RodzajPowiazania == RodzajDokumentu.FakturaKoncowa)
 					return DoKoncowej;
 
-				if (RodzajPowiazania == RodzajDokumentu.Proforma)
+				if (RodzajPowiazania == RodzajDokumentu.FakturaProforma)
 					return DoProformy;
 
 				return null;
 			}
 			set
 			{
-				if (RodzajPowiazania == RodzajDokumentu.FakturaVat)
+				if (RodzajPowiazania == RodzajDokumentu.FakturaSprzedazy)
 					DoFaktury = value;
-				else if (RodzajPowiazania == RodzajDokumentu.FakturaVatMarza)
+				else if (RodzajPowiazania == RodzajDokumentu.FakturaMarza)
 					DoFakturyMarza = value;
 				else if (RodzajPowiazania == RodzajDokumentu.Rachunek)
 					DoRachunku = value;
@@ -133,7 +133,7 @@ namespace CommonPanels
 					DoZaliczki = value;
 				else if (RodzajPowiazania == RodzajDokumentu.FakturaKoncowa)
 					DoKoncowej = value;
-				else if (RodzajPowiazania == RodzajDokumentu.Proforma)
+				else if (RodzajPowiazania == RodzajDokumentu.FakturaProforma)
 					DoProformy = value;
 			}
 		}

@@ -36,8 +36,8 @@ namespace CommonPanels
 
                 // Seeds the paid amount with the invoice gross value before the handlers below are
                 // attached.
-                panelKP.UstawZaplacono(faktura.WartoscBrutto);
-                tbZaplacono.EditValueChanged += (sender, args) => panelKP.OnValueChanged();
+                panelKP.SetDocumentSum(faktura.WartoscBrutto);
+                tbZaplacono.EditValueChanged += (sender, args) => panelKP.SynchronizePayments();
                 // Every handler is added again on each call, so calling Inicjalizuj twice runs
                 // each reaction twice.
                 panelKP.ZmianaSumyDoWyceny += (sender, args) =>
@@ -63,7 +63,7 @@ namespace CommonPanels
                     // each partial keystroke.
                     if (waluta.Text.Length == 3)
                     {
-                        panelKP.OdswiezWalute();
+                        panelKP.RefreshCurrencyAndTotals();
                     }
                 };
             }

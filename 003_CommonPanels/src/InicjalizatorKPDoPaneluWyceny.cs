@@ -30,12 +30,12 @@ namespace CommonPanels
 
                 // Uses the gross total after discount, the same value SumaPrzeliczona reapplies
                 // after a recalculation.
-                panelKP.UstawZaplacono(panelWycena.Wycena.SumaBruttoPoRabacie);
-                panelWycena.ZaplaconoCalosc += (sender, args) => panelKP.OnValueChanged();
-                panelWycena.WartoscZaplaconaByUserChanged += (sender, args) => panelKP.OnValueChanged();
-                panelWycena.WartoscWycenyChanged += (sender, args) => panelKP.UstawZaplacono(args.NewValue);
-                panelWycena.WalutaZmieniona += (sender, args) => panelKP.OdswiezWalute();
-                panelWycena.SumaPrzeliczona += (sender, args) => panelKP.UstawZaplacono(panelWycena.Wycena.SumaBruttoPoRabacie);
+                panelKP.SetDocumentSum(panelWycena.Wycena.SumaBruttoPoRabacie);
+                panelWycena.ZaplaconoCalosc += (sender, args) => panelKP.SynchronizePayments();
+                panelWycena.WartoscZaplaconaByUserChanged += (sender, args) => panelKP.SynchronizePayments();
+                panelWycena.WartoscWycenyChanged += (sender, args) => panelKP.SetDocumentSum(args.NewValue);
+                panelWycena.WalutaZmieniona += (sender, args) => panelKP.RefreshCurrencyAndTotals();
+                panelWycena.SumaPrzeliczona += (sender, args) => panelKP.SetDocumentSum(panelWycena.Wycena.SumaBruttoPoRabacie);
                 // Writing Zaplacono here could trigger WartoscZaplaconaByUserChanged and
                 // OnValueChanged again if the pricing panel raises it on programmatic sets.
                 panelKP.ZmianaSumyDoWyceny += (sender, args) => panelWycena.Zaplacono = panelKP.SumaKPDoWyceny;
@@ -58,7 +58,7 @@ namespace CommonPanels
                     // Refreshes only on a full three-letter currency code.
                     if (waluta.Text.Length == 3)
                     {
-                        panelKP.OdswiezWalute();
+                        panelKP.RefreshCurrencyAndTotals();
                     }
                 };
             }

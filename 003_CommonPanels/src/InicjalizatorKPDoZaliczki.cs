@@ -30,8 +30,8 @@ namespace CommonPanels
                 tbZaplacono.ReadOnly = !panelKP.CanEditZaplacono;
 
                 // The paid amount starts from the advance value, rounded to two decimals.
-                panelKP.UstawZaplacono(WartoscZaliczki());
-                tbZaplacono.EditValueChanged += (sender, args) => panelKP.OnValueChanged();
+                panelKP.SetDocumentSum(WartoscZaliczki());
+                tbZaplacono.EditValueChanged += (sender, args) => panelKP.SynchronizePayments();
                 panelKP.ZmianaSumyDoWyceny += (sender, args) =>
                 {
                     tbZaplacono.EditValue = panelKP.SumaKPDoWyceny;
@@ -51,7 +51,7 @@ namespace CommonPanels
             {
                 // When the advance value changes, the paid amount is set again; with a null amount
                 // box WartoscZaliczki is never called.
-                tbWartoscZaliczki.EditValueChanged += (sender, args) => panelKP.UstawZaplacono(WartoscZaliczki());
+                tbWartoscZaliczki.EditValueChanged += (sender, args) => panelKP.SetDocumentSum(WartoscZaliczki());
                 // After a link is copied from a document, the advance value takes the full receipt
                 // total, which in turn resets the paid amount through the handler above.
                 panelKP.PrzepisanoPowiazanieZDokumentu += (sender, args) => tbWartoscZaliczki.EditValue = panelKP.SumaKPCalkowita;
@@ -64,7 +64,7 @@ namespace CommonPanels
                     // Waits for a complete three-letter code before refreshing the currency.
                     if (waluta.Text.Length == 3)
                     {
-                        panelKP.OdswiezWalute();
+                        panelKP.RefreshCurrencyAndTotals();
                     }
                 };
             }

@@ -59,7 +59,7 @@ namespace CommonPanels
                     foreach (System.Data.DataRow row in dt.Rows)
                     {
                         Int32? idPZ = DataGettingHelper.ToInt(row["ID"]);
-                        DokumentPZ dokumentPZ = DokumentPZ.WczytajDokument(idPZ);
+                        DokumentPZ dokumentPZ = DokumentPZ.WczytajDokument(idPZ.Value);
                         this.listaPowiazanychPZ.Add(dokumentPZ);
                     }
                 }
@@ -151,7 +151,7 @@ namespace CommonPanels
                     KonwerterPozycjiWycen.LoadFrom(pastaPZ, towarWWycenie);
                     // The gross-price flag is set after LoadFrom so the invoice setting wins over
                     // what the conversion copied.
-                    pastaPZ.LiczOdCenBrutto = (currentWycena.SposobLiczenia == SposobLiczenia.NaCenachBrutto);
+                    pastaPZ.LiczOdCenBrutto = (currentWycena.SposobLiczenia == SposobLiczenia.PoCenachBrutto);
                 }
 
                 // Dodaje nowe.
@@ -163,12 +163,12 @@ namespace CommonPanels
                     // A new line takes the receipt id from its invoice row, which here always
                     // equals the receipt being updated.
                     pozPZ.IdPZ = towarDoPrzyjecia.NumeryId.IdWZ;
-                    pozPZ.LiczOdCenBrutto = (currentWycena.SposobLiczenia == SposobLiczenia.NaCenachBrutto);
+                    pozPZ.LiczOdCenBrutto = (currentWycena.SposobLiczenia == SposobLiczenia.PoCenachBrutto);
                     pozPZ.DataUtworzenia = DateTime.Now;
                     dokument.Pozycje.Add(pozPZ);
                 }
 
-                dokument.Dokument.LiczOdCenBrutto = (currentWycena.SposobLiczenia == SposobLiczenia.NaCenachBrutto);
+                dokument.Dokument.LiczOdCenBrutto = (currentWycena.SposobLiczenia == SposobLiczenia.PoCenachBrutto);
                 dokument.Dokument.DMDate = DateTime.Now;
                 dokument.Dokument.DMUserID = CCommonSettings.CurrentUserProfile.Id;
                 dokument.Dokument.DMUserName = CCommonSettings.CurrentUserProfile.Nazwa;
@@ -199,7 +199,7 @@ namespace CommonPanels
                 .Where(x => x.ZawieraMaterial && !(x.NumeryId.IdWZ > 0)).ToList();
 
             // A receipt is only created when at least one goods row has no receipt yet.
-            if (CollectionMethods.BT(wycenyBezPZ))
+            if (DataGettingHelper.IsPopulatedList(wycenyBezPZ))
             {
                 DokumentPZ noweDokumentPZ = DokumentPZ.UtworzNowy();
                 noweDokumentPZ.Dokument.GuidLiniiNumeracji = dokumentKS.GuidLiniiNumeracji;
@@ -214,7 +214,7 @@ namespace CommonPanels
                 noweDokumentPZ.Dokument.WalutaSymbol = dokumentKS.WalutaSymbol;
                 noweDokumentPZ.Dokument.WalutaKurs = dokumentKS.WalutaKurs;
                 noweDokumentPZ.Dokument.LiczOdCenBrutto =
-                    (currentWycena.SposobLiczenia == SposobLiczenia.NaCenachBrutto);
+                    (currentWycena.SposobLiczenia == SposobLiczenia.PoCenachBrutto);
                 noweDokumentPZ.Dokument.DCDate = DateTime.Now;
                 noweDokumentPZ.Dokument.DCUserID = CCommonSettings.CurrentUserProfile.Id;
                 noweDokumentPZ.Dokument.DCUserName = CCommonSettings.CurrentUserProfile.Nazwa;
@@ -243,7 +243,7 @@ namespace CommonPanels
                 {
                     PozycjaPZ pozycjaMagazynowa = new PozycjaPZ();
                     KonwerterPozycjiWycen.LoadFrom(pozycjaMagazynowa, cWierszWycenyFaktury);
-                    pozycjaMagazynowa.LiczOdCenBrutto = (currentWycena.SposobLiczenia == SposobLiczenia.NaCenachBrutto);
+                    pozycjaMagazynowa.LiczOdCenBrutto = (currentWycena.SposobLiczenia == SposobLiczenia.PoCenachBrutto);
                     pozycjaMagazynowa.DataUtworzenia = DateTime.Now;
                     noweDokumentPZ.Pozycje.Add(pozycjaMagazynowa);
                     // The line GUID is copied to the row before saving so the saved lines can be

@@ -453,7 +453,7 @@ namespace CommonPanels
                     _database().PowiazanieZFakturaKoncowaUsun(powiazaneIDDoUsuniecia);
                 }
 
-                if (Dokument.RodzajDokumentu == RodzajDokumentu.Faktura)
+                if (Dokument.RodzajDokumentu == RodzajDokumentu.FakturaSprzedazy)
                 {
                     _database().PowiazanieZFakturaUsun(powiazaneIDDoUsuniecia);
                 }
@@ -473,7 +473,7 @@ namespace CommonPanels
                     _database().PowiazanieZFakturaMarzaUsun(powiazaneIDDoUsuniecia);
                 }
 
-                if (Dokument.RodzajDokumentu == RodzajDokumentu.Proforma)
+                if (Dokument.RodzajDokumentu == RodzajDokumentu.FakturaProforma)
                 {
                     _database().PowiazanieZProformaUsun(powiazaneIDDoUsuniecia);
                 }
@@ -723,7 +723,7 @@ namespace CommonPanels
                 case RodzajDokumentu.FakturaKoncowa:
                     return "DoKoncowej";
 
-                case RodzajDokumentu.Faktura:
+                case RodzajDokumentu.FakturaSprzedazy:
                     return "DoFaktury";
 
                 case RodzajDokumentu.Paragon:
@@ -735,7 +735,7 @@ namespace CommonPanels
                 case RodzajDokumentu.FakturaMarza:
                     return "DoFakturyMarza";
 
-                case RodzajDokumentu.Proforma:
+                case RodzajDokumentu.FakturaProforma:
                     return "DoProformy";
                 default:
                     throw new ArgumentException(string.Format("Rodzaj dokumentu <i> {0} </i> nie jest zdefiniowany.", type));
@@ -890,7 +890,7 @@ namespace CommonPanels
                     row["TytulWplaty"] = "Faktura Końcowa " + @base.NrDokumentu;
                 }
 
-                if (@base.RodzajDokumentu == RodzajDokumentu.Faktura)
+                if (@base.RodzajDokumentu == RodzajDokumentu.FakturaSprzedazy)
                 {
                     row["DoFaktury"] = @base.ID;
                     row["TytulWplaty"] = "Faktura " + @base.NrDokumentu;
@@ -914,7 +914,7 @@ namespace CommonPanels
                     row["TytulWplaty"] = "Faktura VAT Marża " + @base.NrDokumentu;
                 }
 
-                if (@base.RodzajDokumentu == RodzajDokumentu.Proforma)
+                if (@base.RodzajDokumentu == RodzajDokumentu.FakturaProforma)
                 {
                     row["DoProformy"] = @base.ID;
                     row["TytulWplaty"] = "Proforma " + @base.NrDokumentu;
@@ -999,7 +999,7 @@ namespace CommonPanels
                 paszport.DoKoncowej = @base.ID;
             }
 
-            if (@base.RodzajDokumentu == RodzajDokumentu.Faktura)
+            if (@base.RodzajDokumentu == RodzajDokumentu.FakturaSprzedazy)
             {
                 paszport.TytulWplaty = "Faktura " + @base.NrDokumentu;
                 paszport.DoFaktury = @base.ID;
@@ -1023,7 +1023,7 @@ namespace CommonPanels
                 paszport.DoFakturyMarza = @base.ID;
             }
 
-            if (@base.RodzajDokumentu == RodzajDokumentu.Proforma)
+            if (@base.RodzajDokumentu == RodzajDokumentu.FakturaProforma)
             {
                 paszport.TytulWplaty = "Proforma " + @base.NrDokumentu;
                 paszport.DoFakturyMarza = @base.ID;
@@ -1064,7 +1064,7 @@ namespace CommonPanels
                     captions.SetFirstCaption("KP do wylistowania");
                     captions.SetSecondCaption("KP do wyceny");
                     break;
-                case RodzajDokumentu.Faktura:
+                case RodzajDokumentu.FakturaSprzedazy:
                     captions.SetFirstCaption("KP do wylistowania");
                     captions.SetSecondCaption("KP do wyceny");
                     break;
@@ -1080,7 +1080,7 @@ namespace CommonPanels
                     captions.SetFirstCaption("KP do wylistowania");
                     captions.SetSecondCaption("KP do wyceny");
                     break;
-                case RodzajDokumentu.Proforma:
+                case RodzajDokumentu.FakturaProforma:
                     captions.SetFirstCaption("KP do wylistowania");
                     captions.SetSecondCaption("KP do wyceny");
                     break;

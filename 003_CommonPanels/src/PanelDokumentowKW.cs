@@ -408,10 +408,10 @@ namespace CommonPanels
 				}
 				else
 				{
-					// Only purchase and advance purchase invoices are supported. For any other
+					// Only purchase and RR purchase invoices are supported. For any other
 					// kind, the method throws before the lists and grids are replaced, though the
 					// currency has already been updated.
-					if (dokument.RodzajDokumentu != RodzajDokumentu.FakturaZaliczkowaZakupu)
+					if (dokument.RodzajDokumentu != RodzajDokumentu.FakturaRR)
 					{
 						throw new ArgumentException($"Podana ścieżka nie powinna zostać uruchomiona dla RodzajDokumentu: {dokument.RodzajDokumentu}");
 					}
@@ -472,7 +472,7 @@ namespace CommonPanels
 				{
 					DBDokumentKW.PowiazanieZFakturaZakupuUsun(list2);
 				}
-				else if (dokument.RodzajDokumentu == RodzajDokumentu.FakturaZaliczkowaZakupu)
+				else if (dokument.RodzajDokumentu == RodzajDokumentu.FakturaRR)
 				{
 					DBDokumentKW.PowiazanieZFakturaRRUsun(list2);
 				}
@@ -558,7 +558,7 @@ namespace CommonPanels
 			case RodzajDokumentu.FakturaZakupu:
 				dokumentPaneluKW.TytulWyplaty = TextResources.a(2084358064) + aktualnyDokument.NrDokumentu;
 				break;
-			case RodzajDokumentu.FakturaZaliczkowaZakupu:
+			case RodzajDokumentu.FakturaRR:
 				dokumentPaneluKW.TytulWyplaty = TextResources.a(2084358131) + aktualnyDokument.NrDokumentu;
 				break;
 			}
@@ -605,7 +605,7 @@ namespace CommonPanels
 					obj["IDFakturyZakupu"] = aktualnyDokument.ID;
 					obj[TextResources.a(2084357674)] = TextResources.a(2084358064) + aktualnyDokument.NrDokumentu;
 					break;
-				case RodzajDokumentu.FakturaZaliczkowaZakupu:
+				case RodzajDokumentu.FakturaRR:
 					obj["IDFakturyRRZakupu"] = aktualnyDokument.ID;
 					obj[TextResources.a(2084357674)] = TextResources.a(2084358131) + aktualnyDokument.NrDokumentu;
 					break;
@@ -638,7 +638,7 @@ namespace CommonPanels
 				case RodzajDokumentu.FakturaZakupu:
 					obj["IDFakturyZakupu"] = aktualnyDokument.ID;
 					break;
-				case RodzajDokumentu.FakturaZaliczkowaZakupu:
+				case RodzajDokumentu.FakturaRR:
 					obj["IDFakturyRRZakupu"] = aktualnyDokument.ID;
 					break;
 				}
@@ -676,7 +676,7 @@ namespace CommonPanels
 					obj["IDFakturyZakupu"] = aktualnyDokument.ID;
 					obj[TextResources.a(2084357674)] = TextResources.a(2084358064) + aktualnyDokument.NrDokumentu;
 					break;
-				case RodzajDokumentu.FakturaZaliczkowaZakupu:
+				case RodzajDokumentu.FakturaRR:
 					obj["IDFakturyRRZakupu"] = aktualnyDokument.ID;
 					obj[TextResources.a(2084357674)] = TextResources.a(2084358131) + aktualnyDokument.NrDokumentu;
 					break;
@@ -742,7 +742,7 @@ namespace CommonPanels
 				noweKWDoSkojarzenia.TytulWyplaty = TextResources.a(2084358064) + aktualnyDokument.NrDokumentu;
 				noweKWDoSkojarzenia.DoFakturyZakupu = aktualnyDokument.ID;
 				break;
-			case RodzajDokumentu.FakturaZaliczkowaZakupu:
+			case RodzajDokumentu.FakturaRR:
 				noweKWDoSkojarzenia.TytulWyplaty = TextResources.a(2084358131) + aktualnyDokument.NrDokumentu;
 				noweKWDoSkojarzenia.DoFakturyZakupu = aktualnyDokument.ID;
 				break;

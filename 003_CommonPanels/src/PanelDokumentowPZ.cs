@@ -196,13 +196,13 @@ namespace CommonPanels
 
             // WZ and RWS use the same captions. Any other kind keeps the captions set in the
             // designer.
-            if (rodzajDokumentu == RodzajDokumentu.WZ)
+            if (rodzajDokumentu == RodzajDokumentu.DokumentWZ)
             {
                 this.groupControlPZDostepneDokumenty.Text = "Wyd. zewnętrzne";
 
                 this.groupControl1.Text = Captions.WydaniaZewnetrzneDokumentu;
             }
-            else if (rodzajDokumentu == RodzajDokumentu.RWS)
+            else if (rodzajDokumentu == RodzajDokumentu.DokumentRW)
             {
                 this.groupControlPZDostepneDokumenty.Text = "Wyd. zewnętrzne";
 

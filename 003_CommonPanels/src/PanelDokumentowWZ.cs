@@ -235,7 +235,7 @@ namespace CommonPanels
                 this.groupControl2.Text = "Przypisane dokumenty WZ";
                 this.groupControl1.Text = "Dostępne dokumenty WZ";
             }
-            else if (rodzajDokumentu == RodzajDokumentu.FakturaKorygujaca)
+            else if (rodzajDokumentu == RodzajDokumentu.KorektaFakturySprzedazy)
             {
                 this.groupControl2.Text = "Przypisane korekty WZ";
                 this.groupControl1.Text = "Dostępne korekty WZ";
@@ -255,7 +255,7 @@ namespace CommonPanels
                 this.groupControl2.Text = "Przypisane dokumenty WZ";
                 this.groupControl1.Text = "Dostępne dokumenty WZ";
             }
-            else if (rodzajDokumentu == RodzajDokumentu.FakturaZakupow)
+            else if (rodzajDokumentu == RodzajDokumentu.FakturaZakupu)
             {
                 this.groupControl2.Text = "Przypisane dokumenty PZ";
                 this.groupControl1.Text = "Dostępne dokumenty PZ";

@@ -38,14 +38,14 @@ namespace CommonPanels
             {
                 // Only these eight document kinds have a query; any other kind throws here, so a
                 // new kind needs a branch both here and in SynchronizeWzLinks.
-                var dataTable = rodzajDokumentu == RodzajDokumentu.FakturaVat ? navBDDokumentWZ.DajWZDoFaktury(idDokumentu.Value) :
+                var dataTable = rodzajDokumentu == RodzajDokumentu.FakturaSprzedazy ? navBDDokumentWZ.DajWZDoFaktury(idDokumentu.Value) :
                                rodzajDokumentu == RodzajDokumentu.Paragon ? navBDDokumentWZ.DajWZDoParagonu(idDokumentu.Value) :
                                rodzajDokumentu == RodzajDokumentu.Rachunek ? navBDDokumentWZ.DajWZDoRachunku(idDokumentu.Value) :
                                rodzajDokumentu == RodzajDokumentu.Zlecenie ? navBDDokumentWZ.DajWZDoZlecenia(idDokumentu.Value) :
                                rodzajDokumentu == RodzajDokumentu.FakturaMarza ? navBDDokumentWZ.DajWZDoFakturyMarza(idDokumentu.Value) :
-                               rodzajDokumentu == RodzajDokumentu.FakturaSprzedazyKoncowej ? navBDDokumentWZ.DajWZDoFakturyKoncowej(idDokumentu.Value) :
-                               rodzajDokumentu == RodzajDokumentu.PrestaShop ? navBDDokumentWZ.DajWZDoZamowieniaPrestaShop(idDokumentu.Value) :
-                               rodzajDokumentu == RodzajDokumentu.BaseLinker ? navBDDokumentWZ.DajWZDoZamowieniaBaseLinker(idDokumentu.Value) :
+                               rodzajDokumentu == RodzajDokumentu.FakturaKoncowa ? navBDDokumentWZ.DajWZDoFakturyKoncowej(idDokumentu.Value) :
+                               rodzajDokumentu == RodzajDokumentu.SklepPSZamowienie ? navBDDokumentWZ.DajWZDoZamowieniaPrestaShop(idDokumentu.Value) :
+                               rodzajDokumentu == RodzajDokumentu.SklepBLZamowienie ? navBDDokumentWZ.DajWZDoZamowieniaBaseLinker(idDokumentu.Value) :
                                throw new NotImplementedException();
                 // Each row yields one issue note loaded in full by its id; the list is only filled
                 // here and never cleared, so calling this twice adds the same notes again.
@@ -95,7 +95,7 @@ namespace CommonPanels
                 {
                     // Unlink runs before link for each kind; any kind without a branch throws
                     // after no links were changed.
-                    if (wyceny.RodzajDokumentu == RodzajDokumentu.FakturaVat)
+                    if (wyceny.RodzajDokumentu == RodzajDokumentu.FakturaSprzedazy)
                     {                                     
                         navBDDokumentWZ.PowiazanieZFakturaUsun(usunieteDM);
                         navBDDokumentWZ.PowiazanieZFakturaDodaj(dodaneDM, idWyceny);
@@ -120,17 +120,17 @@ namespace CommonPanels
                         navBDDokumentWZ.PowiazanieZFakturaMarzaUsun(usunieteDM);
                         navBDDokumentWZ.PowiazanieZFakturaMarzaDodaj(dodaneDM, idWyceny);
                     }
-                    else if (wyceny.RodzajDokumentu == RodzajDokumentu.FakturaSprzedazyKoncowej)
+                    else if (wyceny.RodzajDokumentu == RodzajDokumentu.FakturaKoncowa)
                     {
                         navBDDokumentWZ.PowiazanieZFakturaKoncowaUsun(usunieteDM);
                         navBDDokumentWZ.PowiazanieZFakturaKoncowaDodaj(dodaneDM, idWyceny);
                     }
-                    else if (wyceny.RodzajDokumentu == RodzajDokumentu.PrestaShop)
+                    else if (wyceny.RodzajDokumentu == RodzajDokumentu.SklepPSZamowienie)
                     {
                         navBDDokumentWZ.PowiazanieZZamowieniemPrestaShopUsun(usunieteDM);
                         navBDDokumentWZ.PowiazanieZZamowieniemPrestaShopDodaj(dodaneDM, idWyceny);
                     }
-                    else if (wyceny.RodzajDokumentu == RodzajDokumentu.BaseLinker)
+                    else if (wyceny.RodzajDokumentu == RodzajDokumentu.SklepBLZamowienie)
                     {
                         navBDDokumentWZ.PowiazanieZZamowieniemBaseLinkerUsun(usunieteDM);
                         navBDDokumentWZ.PowiazanieZZamowieniemBaseLinkerDodaj(dodaneDM, idWyceny);
@@ -170,7 +170,7 @@ namespace CommonPanels
                     // Matched lines take their values again from the sale row, and the gross or
                     // net pricing flag follows the sale.
                     KonwerterPozycjiWycen.LoadFrom(pozycjaWZ, wiersz);
-                    pozycjaWZ.LiczOdCenBrutto = wycenaFaktury.SposobLiczenia == PriceComputator.SposobLiczenia.CenyBrutto;
+                    pozycjaWZ.LiczOdCenBrutto = wycenaFaktury.SposobLiczenia == BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto;
                 }
 
                 foreach (var guid in guidDodanych)
@@ -178,7 +178,7 @@ namespace CommonPanels
                     CWierszWycenyFaktury wiersz = wiersze.Single(x => x.NumeryId.GuidWWZ == guid);
                     PozycjaWZ pozycjaWZ = new PozycjaWZ();
                     KonwerterPozycjiWycen.LoadFrom(pozycjaWZ, wiersz);
-                    pozycjaWZ.LiczOdCenBrutto = wycenaFaktury.SposobLiczenia == PriceComputator.SposobLiczenia.CenyBrutto;
+                    pozycjaWZ.LiczOdCenBrutto = wycenaFaktury.SposobLiczenia == BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto;
                     pozycjaWZ.DataUtworzenia = DateTime.Now;
                     // The new line is tied to the note it is added to, taken from the row's own
                     // note id.
@@ -186,7 +186,7 @@ namespace CommonPanels
                     dokumentWZ.Pozycje.Add(pozycjaWZ);
                 }
 
-                dokumentWZ.Dokument.LiczOdCenBrutto = wycenaFaktury.SposobLiczenia == PriceComputator.SposobLiczenia.CenyBrutto;
+                dokumentWZ.Dokument.LiczOdCenBrutto = wycenaFaktury.SposobLiczenia == BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto;
                 dokumentWZ.Dokument.DMDate = DateTime.Now;
                 dokumentWZ.Dokument.DMUserID = CCommonSettings.CurrentUserProfile.Id;
                 dokumentWZ.Dokument.DMUserName = CCommonSettings.CurrentUserProfile.Nazwa;
@@ -222,7 +222,7 @@ namespace CommonPanels
                 nowydokumentWZ.Dokument.KtoUtworzyl = CCommonSettings.CurrentUserProfile.Id;
                 nowydokumentWZ.Dokument.WalutaSymbol = wyceny.WalutaSymbol; 
                 nowydokumentWZ.Dokument.WalutaKurs = wyceny.WalutaKurs;
-                nowydokumentWZ.Dokument.LiczOdCenBrutto = wycenaFaktury.SposobLiczenia == PriceComputator.SposobLiczenia.CenyBrutto;
+                nowydokumentWZ.Dokument.LiczOdCenBrutto = wycenaFaktury.SposobLiczenia == BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto;
 
                 nowydokumentWZ.Dokument.DCDate = DateTime.Now;
                 nowydokumentWZ.Dokument.DCUserID = CCommonSettings.CurrentUserProfile.Id;
@@ -238,7 +238,7 @@ namespace CommonPanels
                     nowydokumentWZ.Dokument.DoFakturyMarza = idWyceny;
                     nowydokumentWZ.Dokument.Tytul = string.Format("WZ do faktury VAT MARŻA nr: {0}", wyceny.NrDokumentu);
                 }
-                else if (wyceny.RodzajDokumentu == RodzajDokumentu.FakturaVat)
+                else if (wyceny.RodzajDokumentu == RodzajDokumentu.FakturaSprzedazy)
                 {
                     nowydokumentWZ.Dokument.DoFaktury = idWyceny;
                     nowydokumentWZ.Dokument.Tytul = string.Format("WZ do faktury VAT nr: {0}", wyceny.NrDokumentu);
@@ -258,17 +258,17 @@ namespace CommonPanels
                     nowydokumentWZ.Dokument.DoZlecenia = idWyceny;
                     nowydokumentWZ.Dokument.Tytul = string.Format("WZ do zlecenia nr: {0}", wyceny.NrDokumentu);
                 }
-                else if (wyceny.RodzajDokumentu == RodzajDokumentu.FakturaSprzedazyKoncowej)
+                else if (wyceny.RodzajDokumentu == RodzajDokumentu.FakturaKoncowa)
                 {
                     nowydokumentWZ.Dokument.DoFakturyKoncowej = idWyceny;
                     nowydokumentWZ.Dokument.Tytul = string.Format("WZ do faktury sprzedaży końcowej nr: {0}", wyceny.NrDokumentu);
                 }
-                else if (wyceny.RodzajDokumentu == RodzajDokumentu.PrestaShop)
+                else if (wyceny.RodzajDokumentu == RodzajDokumentu.SklepPSZamowienie)
                 {
                     nowydokumentWZ.Dokument.DoZamowieniaPS = idWyceny;
                     nowydokumentWZ.Dokument.Tytul = $"WZ do zamówienia PS nr: {wyceny.NrDokumentu}";
                 }
-                else if (wyceny.RodzajDokumentu == RodzajDokumentu.BaseLinker)
+                else if (wyceny.RodzajDokumentu == RodzajDokumentu.SklepBLZamowienie)
                 {
                     nowydokumentWZ.Dokument.DoZamowieniaPS = idWyceny;
                     nowydokumentWZ.Dokument.Tytul = $"WZ do zamówienia BaseLiner nr: {wyceny.NrDokumentu}";
@@ -279,7 +279,7 @@ namespace CommonPanels
                 {
                     PozycjaWZ pozycjaWZ = new PozycjaWZ();
                     KonwerterPozycjiWycen.LoadFrom(pozycjaWZ, wiersz);
-                    pozycjaWZ.LiczOdCenBrutto = wycenaFaktury.SposobLiczenia == PriceComputator.SposobLiczenia.CenyBrutto;
+                    pozycjaWZ.LiczOdCenBrutto = wycenaFaktury.SposobLiczenia == BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto;
                     pozycjaWZ.DataUtworzenia = DateTime.Now;
                     nowydokumentWZ.Pozycje.Add(pozycjaWZ);
                     // The sale row keeps the new line's guid so it can be paired with the saved

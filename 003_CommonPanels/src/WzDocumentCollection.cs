@@ -160,7 +160,7 @@ internal sealed class WzDocumentCollection : WzDocumentBase
 
                 // Each invoice kind has its own query for assigned issues; a kind not listed here
                 // throws before any free documents are loaded.
-                if (RodzajDokumentu == RodzajDokumentu.Faktura)
+                if (RodzajDokumentu == RodzajDokumentu.FakturaSprzedazy)
                 {
                     DokumentyPrzypisane = Dokumenty.DajDokumentyPrzypisaneDoFaktury(IdFaktura.Value);
                 }
@@ -184,11 +184,11 @@ internal sealed class WzDocumentCollection : WzDocumentBase
                 {
                     DokumentyPrzypisane = Dokumenty.DajDokumentyPrzypisaneDoFakturyKoncowej(IdFaktura.Value);
                 }
-                else if (RodzajDokumentu == RodzajDokumentu.ZamowieniePrestaShop)
+                else if (RodzajDokumentu == RodzajDokumentu.SklepPSZamowienie)
                 {
                     DokumentyPrzypisane = Dokumenty.DajDokumentyPrzypisaneDoZamowieniaPrestaShop(IdFaktura.Value);
                 }
-                else if (RodzajDokumentu == RodzajDokumentu.ZamowienieBaseLinker)
+                else if (RodzajDokumentu == RodzajDokumentu.SklepBLZamowienie)
                 {
                     DokumentyPrzypisane = Dokumenty.DajDokumentyPrzypisaneDoZamowieniaBaseLinker(IdFaktura.Value);
                 }

@@ -65,7 +65,22 @@ namespace BaseClasses.Enums
         DokumentMMPAKP = 43,
         DokumentWZPAKP = 44,
         DokumentPAKW = 45,
-        DokumentMMPAKW = 46
+        DokumentMMPAKW = 46,
+        // Kinds that 003's PanelDokumentowWZ names its captions for.
+        FakturaSprzedazyEksport = 47,
+        FakturaSprzedazyWewnetrzna = 48,
+        FakturaUsluga = 49,
+        FakturaSprzedazyWeksportCIS = 50,
+        FakturaSprzedazyWeksportNieCIS = 51,
+        FakturaCydroZakupow = 52
+    }
+
+    /// <summary>
+    /// Values of a receipt or issue note's Typ; a new note made for an invoice is written with 0.
+    /// </summary>
+    public static class TypDokumentuPrzyjeciaWydania
+    {
+        public const int WydanieZMagazynu = 0;
     }
 
     /// <summary>

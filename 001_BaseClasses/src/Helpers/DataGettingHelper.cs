@@ -27,6 +27,14 @@ namespace BaseClasses.Helpers
         }
 
         /// <summary>
+        /// True when the list holds at least one element; a null list holds none.
+        /// </summary>
+        public static bool IsPopulatedList<T>(System.Collections.Generic.ICollection<T> list)
+        {
+            return list != null && list.Count > 0;
+        }
+
+        /// <summary>
         /// Wraps ToBool so a value that matches no known text and cannot be converted yields the
         /// default instead of throwing.
         /// </summary>

@@ -10,5 +10,14 @@ namespace BaseClasses.Utils
         {
             return key;
         }
+
+        /// <summary>
+        /// A text kept by number; the first commit holds no table of numbered texts, so the
+        /// number stands as its own key.
+        /// </summary>
+        public static string Tlumaczenie(int numer)
+        {
+            return GetString(numer.ToString());
+        }
     }
 }

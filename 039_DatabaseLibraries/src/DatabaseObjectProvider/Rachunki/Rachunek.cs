@@ -18,7 +18,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rachunki
     /// <summary>
     /// Obiekt zawierający rachunek
     /// </summary>
-    public class Rachunek : IPozycjePrzeliczalne<PozycjaRachunku>, IDokumentPolaDodatkowe<CRachunek>, IDokument<CRachunek>, IDokumentPozycjeDoKSeF<CRachunek>, IDokumentDoKSeF<CRachunek>, IAuditableDocument
+    public class Rachunek : IPozycjePrzeliczalne<PozycjaRachunku>, IDokumentPolaDodatkowe<CRachunek>, IDokument<CRachunek>, IDokumentPozycjeDoKSeF<CRachunek>, IDokumentDoKSeF<CRachunek>, IDokumentDoKSeF, IAuditableDocument
     {
         public Rachunek()
         {
