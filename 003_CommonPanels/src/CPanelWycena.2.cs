@@ -504,7 +504,7 @@ namespace CommonPanels
         private void MaterialsSelected(object sender, WyborMaterialowEventArgs a)
         {
             // Subscribers are notified before any row changes.
-            this.RaiseMaterialSelected(a);
+            this.ZawiadomZmianaStatusuMaterialow(a);
 
             // One material fills the focused row. With several, the first fills it and each other
             // one is appended as a new row in the panel's warehouse with the discount applied. An
@@ -540,7 +540,7 @@ namespace CommonPanels
             // Stock checks are rebuilt because rows now point at different materials.
             this.RebuildStockChecks();
             this.PrzeliczWszystko();
-            this.RaisePriceTotalChanged();
+            this.ZawiadomOZmiananiuWartosciNetto();
         }
 
         /// <summary>
@@ -592,7 +592,7 @@ namespace CommonPanels
             gridView.FocusedColumn = quantityColumn;
 
             this.PrzeliczWszystko();
-            this.RaisePriceTotalChanged();
+            this.ZawiadomOZmiananiuWartosciNetto();
         }
 
         protected override void OnLoad(EventArgs e)
@@ -698,7 +698,7 @@ namespace CommonPanels
             this.Wycena.DodajWiersz(StatusWiersza.Towar).NumeryId.IdMagazynu = IdMagazynu;
             this.PrzeliczWszystko();
             this.RaiseRecalculate();
-            this.RaisePriceTotalChanged();
+            this.ZawiadomOZmiananiuWartosciNetto();
         }
 
         public void LoadSettings(string name)

@@ -291,8 +291,8 @@ namespace CommonPanels
 
             PrzeliczWszystko();
 
-            RaisePositionRemoved();
-            RaisePriceTotalChanged();
+            ZawiadomOWyzerowaniuWyceny();
+            ZawiadomOZmiananiuWartosciNetto();
             }
         /// <summary>
         /// Usuwa bieżący wiersz
@@ -310,8 +310,8 @@ namespace CommonPanels
 
             PrzeliczWszystko();
 
-            RaisePositionRemoved();
-            RaisePriceTotalChanged();
+            ZawiadomOWyzerowaniuWyceny();
+            ZawiadomOZmiananiuWartosciNetto();
             }
         /// <summary>
         /// Usunięcie wierszy do WZ/PZ
@@ -385,7 +385,7 @@ namespace CommonPanels
             Wycena.Clear();
             PrzeliczWszystko();
 
-            RaisePriceTotalChanged();
+            ZawiadomOZmiananiuWartosciNetto();
 
             missingItemRows.Clear();
             stockShortageRows.Clear();
@@ -395,7 +395,7 @@ namespace CommonPanels
             }
         private void ResetStockState()
             {
-            RaiseStockSupplied();
+            ZawiadomZasileniePozycjamiZMagazynu();
             }
         void FillUnitItems()
             {
@@ -541,8 +541,8 @@ namespace CommonPanels
 
                 // One material id is sent for each flagged line, so the same id can appear more
                 // than once.
-                RaiseProductionStatusChanged(newItemRows.Where(x => x.NumeryId.IdMaterialu != null).Select(x => x.NumeryId.IdMaterialu.Value));
-                RaiseMaterialShortage(missingItemRows, stockShortageRows);
+                ZawiadomONowychUslugach(newItemRows.Where(x => x.NumeryId.IdMaterialu != null).Select(x => x.NumeryId.IdMaterialu.Value));
+                ZawiadomBrakachMaterialow(missingItemRows, stockShortageRows);
                 }
             }
         void HideHintBalloon()

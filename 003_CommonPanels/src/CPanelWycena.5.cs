@@ -296,14 +296,14 @@ namespace CommonPanels
             this.gridView.OptionsView.ShowGroupPanel = false;
             this.gridView.OptionsView.ShowIndicator = false;
             this.gridView.RowHeight = 25;
-            this.gridView.DragObjectOver += new DevExpress.XtraGrid.Views.Base.DragObjectOverEventHandler(this.ValidateColumnDrag);
-            this.gridView.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.DrawStockIcon);
+            this.gridView.DragObjectOver += new DevExpress.XtraGrid.Views.Base.DragObjectOverEventHandler(this.View_DragObjectOver);
+            this.gridView.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.View_CellStyleDrawing);
             this.gridView.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.GridRowCellStyle);
             this.gridView.CustomRowCellEditForEditing += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.AddMissingGtuCode);
             this.gridView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.GridFocusedRowChanged);
-            this.gridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnCellValueChanged);
-            this.gridView.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.SnapshotTotal);
-            this.gridView.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.HandleCustomColumnData);
+            this.gridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.View_CellValueChanged);
+            this.gridView.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.View_CellValueChanging);
+            this.gridView.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.View_CustomUnboundColumnData);
             this.gridView.MouseMove += new System.Windows.Forms.MouseEventHandler(this.GridMouseMoveHint);
             // 
             // firstGridBand
@@ -1136,7 +1136,7 @@ namespace CommonPanels
             this.sumsButton.Size = new System.Drawing.Size(114, 24);
             this.sumsButton.TabIndex = 19;
             this.sumsButton.Text = "Wstaw do kosztu";
-            this.sumsButton.Click += new System.EventHandler(this.MoveRowUpClicked);
+            this.sumsButton.Click += new System.EventHandler(this.btnPrzesunDoGory_Click);
             // 
             // currencyGroup
             // 
@@ -1169,7 +1169,7 @@ namespace CommonPanels
             this.currencyComboBox.Properties.MaxLength = 4;
             this.currencyComboBox.Size = new System.Drawing.Size(100, 20);
             this.currencyComboBox.TabIndex = 2;
-            this.currencyComboBox.TextChanged += new System.EventHandler(this.CurrencyTextChanged);
+            this.currencyComboBox.TextChanged += new System.EventHandler(this.cbeWalutaPanel_EditValueChanged);
             // 
             // grpCalculationMethod
             // 
@@ -1298,7 +1298,7 @@ namespace CommonPanels
             this.extraSumsButton.Size = new System.Drawing.Size(114, 24);
             this.extraSumsButton.TabIndex = 20;
             this.extraSumsButton.Text = "Utwórz Przychód";
-            this.extraSumsButton.Click += new System.EventHandler(this.MoveRowDownClicked);
+            this.extraSumsButton.Click += new System.EventHandler(this.btnPrzesunDoDolu_Click);
             // 
             // CPanelWycena
             // 
@@ -1361,5 +1361,84 @@ namespace CommonPanels
         }
 
         #endregion
+
+        private System.ComponentModel.IContainer components = null;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn actionColumn;
+        private DevExpress.XtraEditors.TextEdit amountDueEdit;
+        private DevExpress.XtraEditors.LabelControl amountDueLabel;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit amountEdit;
+        private DevExpress.XtraEditors.PanelControl bottomPanel;
+        private DevExpress.XtraEditors.SimpleButton btnSelect;
+        private DevExpress.XtraEditors.CheckEdit chkAddToWarehouse;
+        private DevExpress.XtraEditors.CheckEdit chkShowPriceKind;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn classColumn;
+        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox classComboRepository;
+        private DevExpress.XtraEditors.ImageComboBoxEdit cmbWarehouse;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn codeColumnBanded;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colDiscount;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colGtuCode;
+        private DevExpress.XtraEditors.ComboBoxEdit currencyComboBox;
+        private DevExpress.XtraEditors.GroupControl currencyGroup;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn discountColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn dragTargetColumn;
+        private DevExpress.XtraEditors.TextEdit dueAmountEdit;
+        private DevExpress.XtraEditors.LabelControl dueAmountLabel;
+        private DevExpress.XtraEditors.SimpleButton extraSumsButton;
+        private DevExpress.XtraGrid.Views.BandedGrid.GridBand fifthGridBand;
+        private DevExpress.XtraGrid.Views.BandedGrid.GridBand firstGridBand;
+        private DevExpress.XtraGrid.Views.BandedGrid.GridBand fourthGridBand;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView gridView;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn grossPriceColumn;
+        private DevExpress.XtraEditors.GroupControl grpCalculationMethod;
+        private DevExpress.XtraEditors.GroupControl grpCurrency;
+        private DevExpress.XtraEditors.GroupControl grpMain;
+        private DevExpress.XtraEditors.GroupControl grpPriceKind;
+        private DevExpress.Utils.ImageCollection imageCollection;
+        private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox imageComboRepository;
+        private DevExpress.XtraGrid.GridControl itemsGrid;
+        private DevExpress.XtraEditors.LabelControl lblDocumentNumber;
+        private DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit lookUpRepository;
+        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit materialButtonEdit;
+        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit materialsButtonEdit;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn netPriceColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn numberColumn;
+        private DevExpress.XtraEditors.TextEdit paidEdit;
+        private DevExpress.XtraEditors.LabelControl paidLabel;
+        private CommonControls.TortazoLinkLabel paidLinkControl;
+        private DevExpress.XtraEditors.TextEdit paidLinkEdit;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCalcEdit priceCalcEdit;
+        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit priceHistoryButtonEdit;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit priceMaskEdit;
+        private DevExpress.XtraEditors.ImageComboBoxEdit priceTypeEdit;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit purchaseMaskEdit;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn quantityColumn;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit quantityEdit;
+        private System.Windows.Forms.Timer refreshTimer;
+        private DevExpress.XtraGrid.Views.BandedGrid.GridBand secondGridBand;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn stockIconColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn summaryColumnFour;
+        private DevExpress.XtraGrid.Columns.GridColumn summaryColumnOne;
+        private DevExpress.XtraGrid.Columns.GridColumn summaryColumnThree;
+        private DevExpress.XtraGrid.Columns.GridColumn summaryColumnTwo;
+        private DevExpress.XtraGrid.GridControl summaryGrid;
+        private DevExpress.XtraGrid.Views.Grid.GridView summaryView;
+        private DevExpress.XtraEditors.SimpleButton sumsButton;
+        private DevExpress.XtraEditors.GroupControl sumsGroup;
+        private DevExpress.XtraEditors.SimpleButton sumsUpperButton;
+        private DevExpress.XtraEditors.ImageComboBoxEdit taxMethodEdit;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit textMaskEdit;
+        private DevExpress.XtraGrid.Views.BandedGrid.GridBand thirdGridBand;
+        private DevExpress.XtraGrid.Columns.TileViewColumn tileColumnOne;
+        private DevExpress.XtraGrid.Columns.TileViewColumn tileColumnTwo;
+        private DevExpress.XtraGrid.Views.Tile.TileView tileView;
+        private DevExpress.Utils.ToolTipController toolTipController;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn totalColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn unitColumn;
+        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox unitComboRepository;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn unitPriceColumn;
+        private DevExpress.XtraEditors.PanelControl updatePanel;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn vatColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn warehouseColumn;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit warehouseTextEdit;
     }
 }

@@ -13,6 +13,8 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraSplashScreen;
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using DialogsCommon;
 using DevExpress.XtraGrid.Views.Base;
@@ -51,6 +53,58 @@ namespace CommonPanels
             /// Sprzedazy
             /// </summary>
             Sprzedazy
+        }
+
+        // Settings key prefix of the grid layout (SaveSettings writes under the same prefix).
+        private static readonly string KEY = TextResources.a(2084366285);
+
+        private readonly CNowaWycenaFaktury invoicePricing = new CNowaWycenaFaktury();
+        private readonly Dictionary<int, List<PozycjaStanuTowaru>> stockByWarehouse = new Dictionary<int, List<PozycjaStanuTowaru>>();
+        private readonly List<CWierszWycenyFaktury> missingItemRows = new List<CWierszWycenyFaktury>();
+        private readonly List<CWierszWycenyFaktury> stockShortageRows = new List<CWierszWycenyFaktury>();
+        private readonly List<CWierszWycenyFaktury> newItemRows = new List<CWierszWycenyFaktury>();
+        private readonly Lazy<MaterialsDictionaryProvider> materialsProviderLazy = new Lazy<MaterialsDictionaryProvider>(() => new MaterialsDictionaryProvider(false, true));
+        private readonly Color okColor = Color.LightGreen;
+        private readonly Color warningColor = Color.LightYellow;
+        private readonly Color shortageColor = Color.Red;
+        private readonly Color highlightColor = Color.Orange;
+        private DevExpress.XtraGrid.Views.BandedGrid.ViewInfo.BandedGridHitInfo lastHitInfo;
+        private Guid priceTypeGuid;
+        private string kodKontrahenta;
+        private decimal totalBeforeEdit;
+
+        private EventHandler positionRemovedHandler;
+        private EventHandler sumCalculatedHandler;
+        private EventHandler currencyChangedHandler;
+        private EventHandler fullyPaidHandler;
+        private EventHandler<RowValueChangedEventArgs> rowValueChangedHandler;
+        private EventHandler<ValueChangedEventArgs> priceTotalChangedHandler;
+        private EventHandler<ValueChangedEventArgs> paidAmountChangedHandler;
+        private EventHandler<WyborMaterialowEventArgs> materialsSelectedHandler;
+        private EventHandler<ZasilenieStanowEventArgs> stockSuppliedHandler;
+        private EventHandler<ZasilenieWalutEventArgs> currencySuppliedHandler;
+        private EventHandler<ProdukcjaEventArgs> productionStatusHandler;
+        private EventHandler<BrakiMaterialowEventArgs> materialShortageHandler;
+        private EventHandler<HistoriaCenEventArgs> priceHistoryHandler;
+
+        public event EventHandler<BrakiMaterialowEventArgs> BrakTowaru
+        {
+            add => materialShortageHandler += value;
+            remove => materialShortageHandler -= value;
+        }
+
+        public event EventHandler<HistoriaCenEventArgs> HistoriaCen
+        {
+            add => priceHistoryHandler += value;
+            remove => priceHistoryHandler -= value;
+        }
+
+        /// <summary>
+        /// A row was added and the totals recomputed: listeners of SumaPrzeliczona read them again.
+        /// </summary>
+        private void RaiseRecalculate()
+        {
+            sumCalculatedHandler?.Invoke(this, EventArgs.Empty);
         }
 
         #endregion Declarations & Const.

@@ -17,44 +17,44 @@ namespace CommonPanels
     {
         public event EventHandler PozycjaUsunieta
         {
-            add => Q = (EventHandler)Delegate.Combine(Q, value);
-            remove => Q = (EventHandler)Delegate.Remove(Q, value);
+            add => positionRemovedHandler = (EventHandler)Delegate.Combine(positionRemovedHandler, value);
+            remove => positionRemovedHandler = (EventHandler)Delegate.Remove(positionRemovedHandler, value);
         }
 
         public event EventHandler SumaPrzeliczona
         {
-            add => R = (EventHandler)Delegate.Combine(R, value);
-            remove => R = (EventHandler)Delegate.Remove(R, value);
+            add => sumCalculatedHandler = (EventHandler)Delegate.Combine(sumCalculatedHandler, value);
+            remove => sumCalculatedHandler = (EventHandler)Delegate.Remove(sumCalculatedHandler, value);
         }
 
         public event EventHandler WalutaZmieniona
         {
-            add => S = (EventHandler)Delegate.Combine(S, value);
-            remove => S = (EventHandler)Delegate.Remove(S, value);
+            add => currencyChangedHandler = (EventHandler)Delegate.Combine(currencyChangedHandler, value);
+            remove => currencyChangedHandler = (EventHandler)Delegate.Remove(currencyChangedHandler, value);
         }
 
         public event EventHandler<RowValueChangedEventArgs> RowValueChanged
         {
-            add => T = (EventHandler<RowValueChangedEventArgs>)Delegate.Combine(T, value);
-            remove => T = (EventHandler<RowValueChangedEventArgs>)Delegate.Remove(T, value);
+            add => rowValueChangedHandler = (EventHandler<RowValueChangedEventArgs>)Delegate.Combine(rowValueChangedHandler, value);
+            remove => rowValueChangedHandler = (EventHandler<RowValueChangedEventArgs>)Delegate.Remove(rowValueChangedHandler, value);
         }
 
         public event EventHandler<ValueChangedEventArgs> WartoscWycenyChanged
         {
-            add => U = (EventHandler<ValueChangedEventArgs>)Delegate.Combine(U, value);
-            remove => U = (EventHandler<ValueChangedEventArgs>)Delegate.Remove(U, value);
+            add => priceTotalChangedHandler = (EventHandler<ValueChangedEventArgs>)Delegate.Combine(priceTotalChangedHandler, value);
+            remove => priceTotalChangedHandler = (EventHandler<ValueChangedEventArgs>)Delegate.Remove(priceTotalChangedHandler, value);
         }
 
         public event EventHandler<ValueChangedEventArgs> WartoscZaplaconaByUserChanged
         {
-            add => V = (EventHandler<ValueChangedEventArgs>)Delegate.Combine(V, value);
-            remove => V = (EventHandler<ValueChangedEventArgs>)Delegate.Remove(V, value);
+            add => paidAmountChangedHandler = (EventHandler<ValueChangedEventArgs>)Delegate.Combine(paidAmountChangedHandler, value);
+            remove => paidAmountChangedHandler = (EventHandler<ValueChangedEventArgs>)Delegate.Remove(paidAmountChangedHandler, value);
         }
 
         public event EventHandler<WyborMaterialowEventArgs> WyborMaterialow
         {
-            add => W = (EventHandler<WyborMaterialowEventArgs>)Delegate.Combine(W, value);
-            remove => W = (EventHandler<WyborMaterialowEventArgs>)Delegate.Remove(W, value);
+            add => materialsSelectedHandler = (EventHandler<WyborMaterialowEventArgs>)Delegate.Combine(materialsSelectedHandler, value);
+            remove => materialsSelectedHandler = (EventHandler<WyborMaterialowEventArgs>)Delegate.Remove(materialsSelectedHandler, value);
         }
 
         /// <summary>
@@ -62,107 +62,107 @@ namespace CommonPanels
         /// </summary>
         public event EventHandler ZaplaconoCalosc
         {
-            add => X = (EventHandler)Delegate.Combine(X, value);
-            remove => X = (EventHandler)Delegate.Remove(X, value);
+            add => fullyPaidHandler = (EventHandler)Delegate.Combine(fullyPaidHandler, value);
+            remove => fullyPaidHandler = (EventHandler)Delegate.Remove(fullyPaidHandler, value);
         }
 
         public event EventHandler<ZasilenieStanowEventArgs> ZasilenieStanow
         {
-            add => Y = (EventHandler<ZasilenieStanowEventArgs>)Delegate.Combine(Y, value);
-            remove => Y = (EventHandler<ZasilenieStanowEventArgs>)Delegate.Remove(Y, value);
+            add => stockSuppliedHandler = (EventHandler<ZasilenieStanowEventArgs>)Delegate.Combine(stockSuppliedHandler, value);
+            remove => stockSuppliedHandler = (EventHandler<ZasilenieStanowEventArgs>)Delegate.Remove(stockSuppliedHandler, value);
         }
 
         public event EventHandler<ZasilenieWalutEventArgs> ZasilenieWalut
         {
-            add => Z = (EventHandler<ZasilenieWalutEventArgs>)Delegate.Combine(Z, value);
-            remove => Z = (EventHandler<ZasilenieWalutEventArgs>)Delegate.Remove(Z, value);
+            add => currencySuppliedHandler = (EventHandler<ZasilenieWalutEventArgs>)Delegate.Combine(currencySuppliedHandler, value);
+            remove => currencySuppliedHandler = (EventHandler<ZasilenieWalutEventArgs>)Delegate.Remove(currencySuppliedHandler, value);
         }
 
         public event EventHandler<ProdukcjaEventArgs> ZmianaStatusuProdukcji
         {
-            add => aa = (EventHandler<ProdukcjaEventArgs>)Delegate.Combine(aa, value);
-            remove => aa = (EventHandler<ProdukcjaEventArgs>)Delegate.Remove(aa, value);
+            add => productionStatusHandler = (EventHandler<ProdukcjaEventArgs>)Delegate.Combine(productionStatusHandler, value);
+            remove => productionStatusHandler = (EventHandler<ProdukcjaEventArgs>)Delegate.Remove(productionStatusHandler, value);
         }
 
         private void ZawiadomBrakachMaterialow(List<CWierszWycenyFaktury> firstPack, List<CWierszWycenyFaktury> secondPack)
         {
-            if (N != null)
+            if (materialShortageHandler != null)
             {
                 BrakiMaterialowEventArgs em = new BrakiMaterialowEventArgs(IstniejaBrakiTowaru);
                 em.Pozycje.AddRange(firstPack);
                 em.Pozycje.AddRange(secondPack);
 
-                N(this, em);
+                materialShortageHandler(this, em);
             }
         }
 
         private void ZawiadomCalkowitaZaplata()
         {
-            if (P != null)
+            if (fullyPaidHandler != null)
             {
-                P(this, new EventArgs());
+                fullyPaidHandler(this, new EventArgs());
             }
         }
 
         private void ZawiadomOWyzerowaniuWyceny()
         {
-            if (Q != null)
+            if (positionRemovedHandler != null)
             {
-                Q(this, new EventArgs());
+                positionRemovedHandler(this, new EventArgs());
             }
         }
 
         private void ZawiadomOZmiananiuWartosciNetto()
         {
-            if (U != null)
+            if (priceTotalChangedHandler != null)
             {
                 // Both the old and new values passed are the current gross total after discount.
-                U(this, new ValueChangedEventArgs(F.SumaBruttoPoRabacie, F.SumaBruttoPoRabacie));
+                priceTotalChangedHandler(this, new ValueChangedEventArgs(invoicePricing.SumaBruttoPoRabacie, invoicePricing.SumaBruttoPoRabacie));
             }
         }
 
         private void ZawiadomZmianaStatusuMaterialow(WyborMaterialowEventArgs em)
         {
-            if (W != null)
+            if (materialsSelectedHandler != null)
             {
-                W(this, em);
+                materialsSelectedHandler(this, em);
             }
         }
 
         private void ZawiadomZasileniePozycjamiZMagazynu()
         {
-            if (Y != null)
+            if (stockSuppliedHandler != null)
             {
                 Int32 idMagazynu = IdMagazynu;
                 // Collects the distinct material ids of stock items, leaving out rows that used to
                 // be services. The host fills StanyTowaru for these ids during the event call.
-                List<Int32> idk = Wycena.Where(t => t.Typ == Enums.TypPozycjiWyceny.Towar && !t.BylaUsluga).Select(t => t.NumeryId.IdMaterialu).Distinct().ToList();
+                List<Int32> idk = Wycena.Where(t => t.Typ == BaseClasses.Enums.TypPozycjiWyceny.Towar && !t.BylaUsluga).Select(t => t.NumeryId.IdMaterialu).Distinct().ToList();
 
                 ZasilenieStanowEventArgs v4k = new ZasilenieStanowEventArgs(idMagazynu, idk);
-                Y(this, v4k);
+                stockSuppliedHandler(this, v4k);
 
                 // The stock cache for this warehouse is replaced, not merged, with what the
                 // handler returned.
-                if (cu.ContainsKey(idMagazynu))
+                if (stockByWarehouse.ContainsKey(idMagazynu))
                 {
-                    cu[idMagazynu].Clear();
+                    stockByWarehouse[idMagazynu].Clear();
                 }
                 else
                 {
-                    cu.Add(idMagazynu, new List<PozycjaStanuTowaru>());
+                    stockByWarehouse.Add(idMagazynu, new List<PozycjaStanuTowaru>());
                 }
 
-                cu[idMagazynu].AddRange(v4k.StanyTowaru);
+                stockByWarehouse[idMagazynu].AddRange(v4k.StanyTowaru);
             }
         }
 
         private void ZawiadomONowychUslugach(IEnumerable<Int32> idMaterialow)
         {
-            if (aa != null)
+            if (productionStatusHandler != null)
             {
                 ProdukcjaEventArgs args = new ProdukcjaEventArgs();
                 args.IdMaterialow.AddRange(idMaterialow);
-                aa(this, args);
+                productionStatusHandler(this, args);
             }
         }
 
@@ -172,16 +172,16 @@ namespace CommonPanels
         {
             // Rows below MinimumWierszy cannot be moved, and the last row cannot move down. After
             // the move, focus follows the row to its new position.
-            if (Wycena.Count > 0 && ma.FocusedRowHandle >= MinimumWierszy && ma.FocusedRowHandle < (LiczbaWierszy - 1))
+            if (Wycena.Count > 0 && gridView.FocusedRowHandle >= MinimumWierszy && gridView.FocusedRowHandle < (LiczbaWierszy - 1))
             {
-                Int32 destRowHadle = ma.FocusedRowHandle;
-                Wycena.MoveRowDown(ma.FocusedRowHandle);
+                Int32 destRowHadle = gridView.FocusedRowHandle;
+                Wycena.MoveRowDown(gridView.FocusedRowHandle);
 
-                ma.RefreshData();
-                ma.FocusedRowHandle = (destRowHadle + 1);
+                gridView.RefreshData();
+                gridView.FocusedRowHandle = (destRowHadle + 1);
                 // Clearing the focused column leaves no cell editor open after the move.
-                ma.FocusedColumn = null;
-                ma.Focus();
+                gridView.FocusedColumn = null;
+                gridView.Focus();
             }
         }
 
@@ -189,15 +189,15 @@ namespace CommonPanels
         {
             // A row can move up only if it sits above MinimumWierszy, so rows before that index
             // keep their place.
-            if (Wycena.Count > 0 && ma.FocusedRowHandle > MinimumWierszy)
+            if (Wycena.Count > 0 && gridView.FocusedRowHandle > MinimumWierszy)
             {
-                Int32 destRowHadle = ma.FocusedRowHandle;
-                Wycena.MoveRowUp(ma.FocusedRowHandle);
+                Int32 destRowHadle = gridView.FocusedRowHandle;
+                Wycena.MoveRowUp(gridView.FocusedRowHandle);
 
-                ma.RefreshData();
-                ma.FocusedRowHandle = (destRowHadle - 1);
-                ma.FocusedColumn = null;
-                ma.Focus();
+                gridView.RefreshData();
+                gridView.FocusedRowHandle = (destRowHadle - 1);
+                gridView.FocusedColumn = null;
+                gridView.Focus();
             }
         }
 
@@ -205,9 +205,9 @@ namespace CommonPanels
         {
             // The change is reported only when the text has exactly three characters, i.e. a
             // complete currency code.
-            if (Wa.Text.Length == 3 && S != null)
+            if (currencyComboBox.Text.Length == 3 && currencyChangedHandler != null)
             {
-                S(this, new EventArgs());
+                currencyChangedHandler(this, new EventArgs());
             }
         }
 
@@ -219,29 +219,29 @@ namespace CommonPanels
         {
             // The editor value is posted and the editor closed first, so the row object holds the
             // new value before it is read and recalculated.
-            ma.PostEditor();
-            ma.CloseEditor();
-            ma.RefreshRow(ma.FocusedRowHandle);
+            gridView.PostEditor();
+            gridView.CloseEditor();
+            gridView.RefreshRow(gridView.FocusedRowHandle);
 
             // The discount is a percentage, so values over 100 are clamped to 100 before the
             // recalculation below uses them.
-            if (e.Column == sa && Wycena[e.RowHandle].Rabat > 100)
+            if (e.Column == discountColumn && Wycena[e.RowHandle].Rabat > 100)
             {
                 Wycena[e.RowHandle].Rabat = 100;
             }
 
             // Przelicz wszystko
-            if (e.Column == ra
-                || e.Column == sa
-                || e.Column == ta
-                || e.Column == xa
-                || e.Column == va
-                || e.Column == wa
-                || e.Column == ua)
+            if (e.Column == quantityColumn
+                || e.Column == discountColumn
+                || e.Column == vatColumn
+                || e.Column == totalColumn
+                || e.Column == grossPriceColumn
+                || e.Column == unitPriceColumn
+                || e.Column == netPriceColumn)
             {
-                if (Wycena.SposobLiczenia == PriceComputator.SposobLiczenia.KAP_KURS_NBP)
+                if (Wycena.SposobLiczenia == BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto)
                 {
-                    if (e.Column == va)
+                    if (e.Column == grossPriceColumn)
                     {
                         Decimal stawkaVAT = Wycena[e.RowHandle].VAT;
                         // VAT values above 100 are codes for special rates (250–255), not
@@ -252,15 +252,15 @@ namespace CommonPanels
                             stawkaVAT = 0;
                         }
 
-                        // Gross-entry mode (KAP_KURS_NBP): editing the gross price (column va)
+                        // Gross-entry mode (PoCenachBrutto): editing the gross price (column va)
                         // derives the net price from it. Example: gross 123.00 at VAT 23 gives
                         // 123.00 / 1.23 = 100.00 net, rounded to DokladnoscPolCen places.
-                        Wycena[e.RowHandle].CenaNetto = PriceComputator.LordaRel.DecimalRound(Wycena[e.RowHandle].CenaBrutto / (1.00M + (stawkaVAT / 100.00M)), DokladnoscPolCen);
+                        Wycena[e.RowHandle].CenaNetto = BaseClasses.PriceComputator.LordaRel.DecimalRound(Wycena[e.RowHandle].CenaBrutto / (1.00M + (stawkaVAT / 100.00M)), DokladnoscPolCen);
                     }
                 }
                 else
                 {
-                    if (e.Column == ua)
+                    if (e.Column == netPriceColumn)
                     {
                         Decimal stawkaVAT = Wycena[e.RowHandle].VAT;
                         if (stawkaVAT > 100)
@@ -270,29 +270,29 @@ namespace CommonPanels
 
                         // Net-entry mode: editing the net price (column ua) derives the gross
                         // price. Example: net 100.00 at VAT 8 gives 100.00 * 1.08 = 108.00 gross.
-                        Wycena[e.RowHandle].CenaBrutto = PriceComputator.LordaRel.DecimalRound(Wycena[e.RowHandle].CenaNetto * (1.00M + (stawkaVAT / 100.00M)), DokladnoscPolCen);
+                        Wycena[e.RowHandle].CenaBrutto = BaseClasses.PriceComputator.LordaRel.DecimalRound(Wycena[e.RowHandle].CenaNetto * (1.00M + (stawkaVAT / 100.00M)), DokladnoscPolCen);
                     }
                 }
 
                 PrzeliczWszystko();
             }
 
-            if (e.Column == ra)
+            if (e.Column == quantityColumn)
             {
-                k();
+                RebuildStockChecks();
             }
 
-            // t holds the total captured in View_CellValueChanging before the edit. Listeners are
+            // totalBeforeEdit holds the total captured in View_CellValueChanging before the edit. Listeners are
             // told only when the edit really changed the total after discount.
             Decimal aktualnaWartoscWyceny = Wycena.SumaBruttoPoRabacie;
-            if (!aktualnaWartoscWyceny.Equals(t) && U != null)
+            if (!aktualnaWartoscWyceny.Equals(totalBeforeEdit) && priceTotalChangedHandler != null)
             {
-                U(this, new ValueChangedEventArgs(t, aktualnaWartoscWyceny));
+                priceTotalChangedHandler(this, new ValueChangedEventArgs(totalBeforeEdit, aktualnaWartoscWyceny));
             }
 
-            if (T != null)
+            if (rowValueChangedHandler != null)
             {
-                T(this, new RowValueChangedEventArgs(Wycena.LicznikCen, Wycena, Wycena[e.RowHandle], e.RowHandle));
+                rowValueChangedHandler(this, new RowValueChangedEventArgs(Wycena.LicznikCen, Wycena, Wycena[e.RowHandle], e.RowHandle));
             }
         }
 
@@ -300,14 +300,14 @@ namespace CommonPanels
         {
             // Remembers the total before the edit, so View_CellValueChanged can report the old and
             // new values.
-            t = Wycena.SumaBruttoPoRabacie;
+            totalBeforeEdit = Wycena.SumaBruttoPoRabacie;
         }
 
         private void View_CellStyleDrawing(Object sender, RowCellCustomDrawEventArgs e)
         {
-            if (e.Column == oa)
+            if (e.Column == stockIconColumn)
             {
-                if (ma.GetRow(e.RowHandle) is CWierszWycenyFaktury row)
+                if (gridView.GetRow(e.RowHandle) is CWierszWycenyFaktury row)
                 {
                     // A 10×10 icon is placed 12 px from the right edge and centred vertically. The
                     // description icon sits 16 px further left.
@@ -334,17 +334,17 @@ namespace CommonPanels
                     // one of two icons, depending on DodajNoweMaterialyDoMagazynu.
                     if (row.NumeryId.IdMaterialu > 0 || row.NumeryId.IdWWZ > 0)
                     {
-                        e.Graphics.DrawImage(IconImages.k(), place, 0, 0, 10, 10, GraphicsUnit.Pixel, imageAtt);
+                        e.Graphics.DrawImage(IconImages.GetImage07(), place, 0, 0, 10, 10, GraphicsUnit.Pixel, imageAtt);
                     }
                     else
                     {
                         if (DodajNoweMaterialyDoMagazynu)
                         {
-                            e.Graphics.DrawImage(IconImages.l(), place, 0, 0, 10, 10, GraphicsUnit.Pixel, imageAtt);
+                            e.Graphics.DrawImage(IconImages.GetImage08(), place, 0, 0, 10, 10, GraphicsUnit.Pixel, imageAtt);
                         }
                         else
                         {
-                            e.Graphics.DrawImage(IconImages.m(), place, 0, 0, 10, 10, GraphicsUnit.Pixel, imageAtt);
+                            e.Graphics.DrawImage(IconImages.GetImage09(), place, 0, 0, 10, 10, GraphicsUnit.Pixel, imageAtt);
                         }
                     }
 
@@ -355,7 +355,7 @@ namespace CommonPanels
                                                          10,
                                                          10);
 
-                        e.Graphics.DrawImage(IconImages.mv(), place2, 0, 0, 10, 10, GraphicsUnit.Pixel, imageAtt);
+                        e.Graphics.DrawImage(IconImages.GetImage10(), place2, 0, 0, 10, 10, GraphicsUnit.Pixel, imageAtt);
                     }
                 }
             }
@@ -363,14 +363,14 @@ namespace CommonPanels
 
         private void View_CustomUnboundColumnData(Object sender, CustomColumnDataEventArgs e)
         {
-            if (e.IsGetData && e.Column == na)
+            if (e.IsGetData && e.Column == numberColumn)
             {
                 // The row-number column shows the 1-based position in the data source, so it
                 // follows the order of the rows after they are moved.
                 e.Value = (e.ListSourceRowIndex + 1);
             }
 
-            if (e.Column == ta)
+            if (e.Column == vatColumn)
             {
                 if (e.IsGetData)
                 {
@@ -461,12 +461,12 @@ namespace CommonPanels
             // row-number column na and every other column are refused.
             if (e.DropInfo.Valid && e.DropInfo.Index < 0)
             {
-                if (e.DragObject == na)
+                if (e.DragObject == numberColumn)
                 {
                     e.DropInfo.Valid = false;
                     return;
                 }
-                if (e.DragObject == pa)
+                if (e.DragObject == dragTargetColumn)
                 {
                     e.DropInfo.Valid = true;
                     return;
