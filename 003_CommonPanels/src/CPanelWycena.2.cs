@@ -252,14 +252,14 @@ namespace CommonPanels
             // resolution. For example, 12.34 becomes 1234 and is reported back as 12.34.
             int iValueBefore = (Wycena.SumaBruttoPoRabacie*100).ToInt();
 
-            // Index 0 selects Ceny; every other index selects Doliczanie.
+            // Index 0 selects net prices; every other index selects gross prices.
             if (taxMethodEdit.SelectedIndex == 0)
             {
-                SposobLiczenia = PriceComputator.SposobLiczenia.Ceny;
+                SposobLiczenia = BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
             }
             else
             {
-                SposobLiczenia = PriceComputator.SposobLiczenia.Doliczanie;
+                SposobLiczenia = BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto;
             }
 
             PrzeliczWszystko();
@@ -703,7 +703,7 @@ namespace CommonPanels
 
         public void LoadSettings(string name)
         {
-            VirtualRegistry r = new VirtualRegistry(RegistryLocation.CurrentUser);
+            VirtualRegistry r = new VirtualRegistry(RegistryLocation.LocalUser);
             try
             {
                 String szBase64 = r.GetString(KEY + name, String.Empty);

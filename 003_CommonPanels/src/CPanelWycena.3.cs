@@ -123,7 +123,7 @@ namespace CommonPanels
                 // prefix plus the given name.
                 string layout = ZipHelper.ZipToString(buffer);
                 // Save the layout to the Windows registry.
-                using (var vr = new Registry.VirtualRegistry(Registry.RegistryLocation.CurrentUser))
+                using (var vr = new Registry.VirtualRegistry(Registry.RegistryLocation.LocalUser))
                     vr.SetString(TextResources.a(2084366285) + name, layout);
                 }
             }

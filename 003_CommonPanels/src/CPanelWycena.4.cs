@@ -242,7 +242,7 @@ namespace CommonPanels
 				paidLinkEdit.Visible = false;
 				gridView.OptionsView.ShowBands = false;
 				UpdateLayout();
-				SposobLiczenia = SposobLiczenia.Brutto;
+				SposobLiczenia = SposobLiczenia.PoCenachBrutto;
 			}
 			else
 			{
@@ -287,7 +287,7 @@ namespace CommonPanels
 			Pozycja.KodCN = material.KodCN;
 			Pozycja.KodTowaru = material.OznaczenieKodowe;
 
-			if (invoicePricing.SposobLiczenia == SposobLiczenia.Netto)
+			if (invoicePricing.SposobLiczenia == SposobLiczenia.PoCenachNetto)
 			{
 				if (UzywaneCeny == UzyjCen.Sprzedazy)
 				{
@@ -345,7 +345,7 @@ namespace CommonPanels
 			Pozycja.KodCN = String.Empty;
 			Pozycja.KodTowaru = usluga.Kod;
 
-			if (invoicePricing.SposobLiczenia == SposobLiczenia.Netto)
+			if (invoicePricing.SposobLiczenia == SposobLiczenia.PoCenachNetto)
 			{
 				Pozycja.CenaNetto = usluga.CenaNetto;
 				Pozycja.VAT = usluga.StawkaVAT;
@@ -378,7 +378,7 @@ namespace CommonPanels
 		{
 			// Access is checked only when the selected id matches a cached warehouse. An unmatched
 			// id opens the selector without a check.
-			var _magazyn = DatabaseObjectProvider.Cache.DatabaseCache.Cache.Magazyny.FirstOrDefault(x => x.Id == DataGettingHelper.ToInt(cmbWarehouse.EditValue));
+			var _magazyn = DatabaseLibraries.DatabaseObjectProvider.Cache.DatabaseCache.Cache.Magazyny.FirstOrDefault(x => x.Id == DataGettingHelper.ToInt(cmbWarehouse.EditValue));
 			if (_magazyn != null)
 			{
 				if (!CCommonSettings.CurrentUserProfile.HasAccessTo(_magazyn.Guid.ToString(global::TextResources.a(2084365625)).ToUpper()))
@@ -472,7 +472,7 @@ namespace CommonPanels
 					{
 						if (!_s_kodPKWiU.Exists(x => x.KodGTU == _kodPKWiU))
 						{
-							var k = DatabaseObjectProvider.Cache.DatabaseCache.Cache.KodyGTU.First(x => x.Kod == _kodPKWiU);
+							var k = DatabaseLibraries.DatabaseObjectProvider.Cache.DatabaseCache.Cache.KodyGTU.First(x => x.Kod == _kodPKWiU);
 							_s_kodPKWiU.Add(new KoduGTU { KodGTU = k.Wartosc, Opis = k.Opis });
 						}
 					}

@@ -14,7 +14,10 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraSplashScreen;
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
+using BaseClasses.PriceComputator;
 using System.Windows.Forms;
 using DialogsCommon;
 using DevExpress.XtraGrid.Views.Base;
@@ -108,5 +111,127 @@ namespace CommonPanels
         }
 
         #endregion Declarations & Const.
+
+        #region Properties
+
+        private bool panelZakupu, tylkoDoOdczytu, compactMode, panelBezVAT, rodzajCenyWidoczny, sposobLiczeniaWidoczny = true,
+            widoczneStawki = true, widoczneSumy = true, widocznyMagazyn = true, widocznyWyborWaluty = true;
+
+        /// <summary>
+        /// Wycena (pozycje panelu)
+        /// </summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public CNowaWycenaFaktury Wycena => invoicePricing;
+
+        public CWierszWycenyFaktury this[int index] => invoicePricing[index];
+
+        public int LiczbaWierszy => invoicePricing.Count;
+
+        /// <summary>
+        /// Rows above this index can be neither moved nor deleted.
+        /// </summary>
+        public int MinimumWierszy { get; set; }
+
+        public int DokladnoscPolCen
+        {
+            get => invoicePricing.DokladnoscObliczenCena;
+            set => invoicePricing.DokladnoscObliczenCena = value;
+        }
+
+        public int DokladnoscPolIlosc
+        {
+            get => invoicePricing.DokladnoscObliczenIlosc;
+            set => invoicePricing.DokladnoscObliczenIlosc = value;
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public SposobLiczenia SposobLiczenia
+        {
+            get => invoicePricing.SposobLiczenia;
+            set => invoicePricing.SposobLiczenia = value;
+        }
+
+        /// <summary>
+        /// Setting the amount goes through the paid-amount box, which writes it to the pricing and
+        /// refreshes the amount due.
+        /// </summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public decimal Zaplacono
+        {
+            get => invoicePricing.Zaplacono;
+            set => paidEdit.EditValue = value;
+        }
+
+        public bool ZaplaconoTylkoDoOdczytu
+        {
+            get => paidEdit.Properties.ReadOnly;
+            set => paidEdit.Properties.ReadOnly = value;
+        }
+
+        public bool WidocznyLinkZaplacono
+        {
+            get => paidLinkControl.Visible;
+            set => paidLinkControl.Visible = value;
+        }
+
+        public bool TylkoDoOdczytu
+        {
+            get => tylkoDoOdczytu;
+            set { tylkoDoOdczytu = value; gridView.OptionsBehavior.Editable = !value; }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public IRodzajCeny RodzajCeny
+        {
+            get => DatabaseLibraries.DatabaseObjectProvider.Cache.DatabaseCache.Cache.RodzajeCen.FirstOrDefault(IsSelectedPriceType);
+            set { priceTypeGuid = value.Guid; priceTypeEdit.EditValue = value.Guid; }
+        }
+
+        public UzyjCen UzywaneCeny { get; set; } = UzyjCen.Sprzedazy;
+
+        public Guid? KontekstKontrahentGUID { get; set; }
+
+        public bool PokazujStanyMinimalneTowarow { get; set; }
+
+        public bool SprawdzajBrakiMaterialu { get; set; }
+
+        public bool DodajNoweMaterialyDoMagazynu { get; set; }
+
+        public bool PrzyciskOpisWidoczny { get; set; }
+
+        public bool IstniejaBrakiTowaru => missingItemRows.Count > 0 || stockShortageRows.Count > 0;
+
+        public bool PanelZakupu
+        {
+            get => panelZakupu;
+            set { panelZakupu = value; UzywaneCeny = value ? UzyjCen.Zakupu : UzyjCen.Sprzedazy; }
+        }
+
+        public bool CompactMode
+        {
+            get => compactMode;
+            set { compactMode = value; ApplyCompactMode(); }
+        }
+
+        public bool PanelBezVAT { get => panelBezVAT; set { panelBezVAT = value; UpdateLayout(); } }
+
+        public bool RodzajCenyWidoczny { get => rodzajCenyWidoczny; set { rodzajCenyWidoczny = value; grpPriceKind.Visible = value; UpdateLayout(); } }
+
+        public bool SposobLiczeniaWidoczny { get => sposobLiczeniaWidoczny; set { sposobLiczeniaWidoczny = value; UpdateLayout(); } }
+
+        public bool WidoczneStawki { get => widoczneStawki; set { widoczneStawki = value; grpMain.Visible = value; UpdateLayout(); } }
+
+        public bool WidoczneSumy { get => widoczneSumy; set { widoczneSumy = value; sumsGroup.Visible = value; UpdateLayout(); } }
+
+        public bool WidocznyMagazyn { get => widocznyMagazyn; set { widocznyMagazyn = value; grpCurrency.Visible = value; UpdateLayout(); } }
+
+        public bool WidocznyWyborWaluty { get => widocznyWyborWaluty; set { widocznyWyborWaluty = value; currencyGroup.Visible = value; UpdateLayout(); } }
+
+        #endregion Properties
+
     }
 }
