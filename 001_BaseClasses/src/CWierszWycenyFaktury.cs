@@ -33,6 +33,8 @@ namespace BaseClasses
         public string KodPKWiU { get; set; }
         public string KodCN { get; set; }        
         public string Klasa { get; set; }
+        /// <summary>Number of the invoice the row was taken from; the pricing panel sorts by it.</summary>
+        public string NumerFaktury { get; set; }
         public CNumeryId NumeryId { get; set; }
         public decimal Rabat { get; set; }
         public StatusWiersza Status { get; set; }

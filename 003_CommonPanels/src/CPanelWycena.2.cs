@@ -421,7 +421,7 @@ namespace CommonPanels
                     if (this.stockByWarehouse.ContainsKey(iMagazyn))
                     {
                         List<PozycjaStanuTowaru> items =
-                            stockByWarehouse[iMagazyn].Where(i => i.IdTowaru == iMat).ToList();
+                            stockByWarehouse[iMagazyn].Where(i => i.ID == iMat).ToList();
                         if (items.Any())
                         {
                             PozycjaStanuTowaru item = items.First();
@@ -448,7 +448,7 @@ namespace CommonPanels
                             // the warehouse, while the details come from the first entry. Zero or
                             // less reads "zerowy", below IloscMin reads "niski", otherwise
                             // "dostateczny". For example, 3 with IloscMin 5 reads "niski".
-                            decimal stan = items.Sum(d => d.IloscDostepna);
+                            decimal stan = items.Sum(d => d.Ilosc);
 
                             ToolTipTitleItem toolTipTitle2 = new ToolTipTitleItem();
                             toolTipTitle2.AllowHtmlText = DefaultBoolean.True;

@@ -49,7 +49,7 @@ namespace CommonPanels
 
             // The discount band is shown only while at least one line has a discount above zero. A
             // quote without discounts hides it.
-            fourthGridBand.Visible = Wycena.Any(x => x.ProcentRabatu > decimal.Zero);
+            fourthGridBand.Visible = Wycena.Any(x => x.Rabat > decimal.Zero);
 
             gridView.RefreshData();
 
@@ -153,7 +153,7 @@ namespace CommonPanels
                         }
                     else if (column == TextResources.a(2084365834))
                         {
-                        kol2 = kol.OrderBy(x => x.SumaNetto);
+                        kol2 = kol.OrderBy(x => x.WartoscNetto);
                         }
                     else
                         {
@@ -217,7 +217,7 @@ namespace CommonPanels
             // default.
             if (PanelZakupu)
                 {
-                var r1 = DatabaseLibraries.DatabaseObjectProvider.Cache.DatabaseCache.Cache.RodzajeCen.FirstOrDefault(x => x.Domyslny);
+                var r1 = DatabaseLibraries.DatabaseObjectProvider.Cache.DatabaseCache.Cache.RodzajeCen.FirstOrDefault(x => x.Guid == CCommonSettings.DomyslnyRodzajCenyZakupu);
                 if (r1 != null)
                     {
                     RodzajCeny = r1;
@@ -231,7 +231,7 @@ namespace CommonPanels
                 // exists, RodzajCeny keeps its current value.
                 if (r == null)
                     {
-                    r = DatabaseLibraries.DatabaseObjectProvider.Cache.DatabaseCache.Cache.RodzajeCen.FirstOrDefault(x => x.Domyslny);
+                    r = DatabaseLibraries.DatabaseObjectProvider.Cache.DatabaseCache.Cache.RodzajeCen.FirstOrDefault(x => x.Guid == CCommonSettings.DomyslnyRodzajCenySprzedazy);
                     }
                 if (r != null)
                     {
@@ -253,16 +253,16 @@ namespace CommonPanels
                 // always uses the variant that matches its side.
                 if (PanelZakupu)
                     {
-                    if (StawkiVATHelper.ToInt(StawkiVAT.Zwolniony) == stawkaVAT)
+                    if (StawkiVATHelper.ToInt(StawkiVAT.ZW) == stawkaVAT)
                         {
-                        stawkaVAT = StawkiVATHelper.ToInt(StawkiVAT.ZwolnionyZakup);
+                        stawkaVAT = StawkiVATHelper.ToInt(StawkiVAT.ZW);
                         }
                     }
                 else
                     {
-                    if (StawkiVATHelper.ToInt(StawkiVAT.ZwolnionyZakup) == stawkaVAT)
+                    if (StawkiVATHelper.ToInt(StawkiVAT.ZW) == stawkaVAT)
                         {
-                        stawkaVAT = StawkiVATHelper.ToInt(StawkiVAT.Zwolniony);
+                        stawkaVAT = StawkiVATHelper.ToInt(StawkiVAT.ZW);
                         }
                     }
                 Wycena.DomyslnaStawkaVAT = stawkaVAT;
@@ -437,14 +437,14 @@ namespace CommonPanels
             List<IMagazyn> mag = DatabaseLibraries.DatabaseObjectProvider.Cache.DatabaseCache.Cache.Magazyny;
 
             cmbWarehouse.Properties.Items.Clear();
-            foreach (var m in mag.Where(x => !x.IsSystemMagazyn).OrderBy(x => x.Nazwa))
+            foreach (var m in mag.Where(x => x.Aktywny).OrderBy(x => x.Nazwa))
                 cmbWarehouse.Properties.Items.Add(new ImageComboBoxItem(m.Nazwa, m.ID, -1));
 
             // SingleOrDefault throws if more than one warehouse is marked default. Without a
             // default, the first non-system warehouse by name is used, and First throws if there
             // is none.
-            IMagazyn oMag = mag.SingleOrDefault(x => x.IsDomyslny);
-            cmbWarehouse.EditValue = oMag == null ? mag.Where(x => !x.IsSystemMagazyn).OrderBy(x => x.Nazwa).First().ID : oMag.ID;
+            IMagazyn oMag = mag.SingleOrDefault(x => x.Domyslny);
+            cmbWarehouse.EditValue = oMag == null ? mag.Where(x => x.Aktywny).OrderBy(x => x.Nazwa).First().ID : oMag.ID;
             }
         void FillPriceTypeItems()
             {
@@ -457,21 +457,21 @@ namespace CommonPanels
 
             if (PanelZakupu)
                 {
-                foreach (var cen in rc.Where(x => x.CzyZakupu).OrderBy(x => x.Kolejnosc))
+                foreach (var cen in rc.Where(x => x.Grupa == CenaTowaru.ZAKUP).OrderBy(x => x.LP))
                     priceTypeEdit.Properties.Items.Add(new ImageComboBoxItem(cen.Nazwa, cen.Guid, -1));
 
                 // The configured default is used if it exists. Otherwise the first purchase price
                 // kind by Kolejnosc is used, and First throws when the list is empty.
                 IRodzajCeny oCena = rc.SingleOrDefault(x => x.Guid == CCommonSettings.DomyslnyRodzajCenyZakupu);
-                priceTypeEdit.EditValue = oCena == null ? rc.Where(x => x.CzyZakupu).OrderBy(x => x.Kolejnosc).First().Guid : oCena.Guid;
+                priceTypeEdit.EditValue = oCena == null ? rc.Where(x => x.Grupa == CenaTowaru.ZAKUP).OrderBy(x => x.LP).First().Guid : oCena.Guid;
                 priceTypeGuid = CCommonSettings.DomyslnyRodzajCenyZakupu;
                 }
             else
                 {
-                foreach (var cen in rc.Where(x => x.CzySprzedazy).OrderBy(x => x.Kolejnosc))
+                foreach (var cen in rc.Where(x => x.Grupa == CenaTowaru.SPRZEDAZ).OrderBy(x => x.LP))
                     priceTypeEdit.Properties.Items.Add(new ImageComboBoxItem(cen.Nazwa, cen.Guid, -1));
                 IRodzajCeny oCena = rc.SingleOrDefault(x => x.Guid == CCommonSettings.DomyslnyRodzajCenySprzedazy);
-                priceTypeEdit.EditValue = oCena == null ? rc.Where(x => x.CzySprzedazy).OrderBy(x => x.Kolejnosc).First().Guid : oCena.Guid;
+                priceTypeEdit.EditValue = oCena == null ? rc.Where(x => x.Grupa == CenaTowaru.SPRZEDAZ).OrderBy(x => x.LP).First().Guid : oCena.Guid;
                 priceTypeGuid = CCommonSettings.DomyslnyRodzajCenySprzedazy;
                 }
             }
@@ -490,17 +490,17 @@ namespace CommonPanels
 
                 // Lines without a material or a warehouse are never checked. The need is summed
                 // per warehouse and material.
-                foreach (var magazyn in Wycena.Where(x => x.NumeryId.IdMaterialu != null && x.NumeryId.IdMagazynu != null).GroupBy(x => x.NumeryId.IdMagazynu.Value))
+                foreach (var magazyn in Wycena.Where(x => x.NumeryId.IdMaterialu != null && x.NumeryId.IdMagazynu != null).GroupBy(x => x.NumeryId.IdMagazynu))
                     {
                     int idMagazynu = magazyn.Key;
-                    foreach (var towar in magazyn.GroupBy(x => x.NumeryId.IdMaterialu.Value))
+                    foreach (var towar in magazyn.GroupBy(x => x.NumeryId.IdMaterialu))
                         {
                         int idMaterialu = towar.Key;
                         // Lines already tied to a WZ are left out of the need. For example, lines
                         // of 4, 2 and 5 where the 5 has a WZ need 6. With 5 in stock, the whole
                         // group is short by 1.
                         decimal potrzebne = towar.Where(x => x.NumeryId.IdWZ == null).Sum(x => x.Ilosc);
-                        List<PozycjaStanuTowaru> stan = stockByWarehouse[idMagazynu].Where(x => x.IdMaterialu == idMaterialu).ToList();
+                        List<PozycjaStanuTowaru> stan = stockByWarehouse[idMagazynu].Where(x => x.ID == idMaterialu).ToList();
                         decimal dostepne = stan.Count == 0 ? decimal.Zero : stan.Sum(x => x.Ilosc);
                         CMaterial material = materialsProviderLazy.Value.DajMaterial(idMaterialu);
                         if (material != null)
@@ -541,7 +541,7 @@ namespace CommonPanels
 
                 // One material id is sent for each flagged line, so the same id can appear more
                 // than once.
-                ZawiadomONowychUslugach(newItemRows.Where(x => x.NumeryId.IdMaterialu != null).Select(x => x.NumeryId.IdMaterialu.Value));
+                ZawiadomONowychUslugach(newItemRows.Where(x => x.NumeryId.IdMaterialu != null).Select(x => x.NumeryId.IdMaterialu));
                 ZawiadomBrakachMaterialow(missingItemRows, stockShortageRows);
                 }
             }

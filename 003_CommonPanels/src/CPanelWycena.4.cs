@@ -295,8 +295,8 @@ namespace CommonPanels
 					// no price kind or no matching entry, the material's default selling price
 					// applies. Net mode fills the net price and gross mode the gross price, and
 					// both set VAT.
-					Pozycja.CenaNetto = material.Ceny.FirstOrDefault(x => rodzajCeny != null && x.IdRodzajuCeny == rodzajCeny.Id)?.Netto ?? material.CenaSprzedazyNetto;
-					Pozycja.VAT = material.Ceny.FirstOrDefault(x => rodzajCeny != null && x.IdRodzajuCeny == rodzajCeny.Id)?.StawkaVat ?? material.CenaSprzedazyVat;
+					Pozycja.CenaNetto = material.Ceny.FirstOrDefault(x => rodzajCeny != null && x.GuidRodzajuCeny == rodzajCeny.Guid)?.Netto ?? material.CenaSprzedazyNetto;
+					Pozycja.VAT = material.Ceny.FirstOrDefault(x => rodzajCeny != null && x.GuidRodzajuCeny == rodzajCeny.Guid)?.StawkaVat ?? material.CenaSprzedazyVat;
 				}
 				else if (UzywaneCeny == UzyjCen.Zakupu)
 				{
@@ -306,8 +306,8 @@ namespace CommonPanels
 			}
 			else if (UzywaneCeny == UzyjCen.Sprzedazy)
 			{
-				Pozycja.VAT = material.Ceny.FirstOrDefault(x => rodzajCeny != null && x.IdRodzajuCeny == rodzajCeny.Id)?.StawkaVat ?? material.CenaSprzedazyVat;
-				Pozycja.CenaBrutto = material.Ceny.FirstOrDefault(x => rodzajCeny != null && x.IdRodzajuCeny == rodzajCeny.Id)?.Brutto ?? material.CenaSprzedazyBrutto;
+				Pozycja.VAT = material.Ceny.FirstOrDefault(x => rodzajCeny != null && x.GuidRodzajuCeny == rodzajCeny.Guid)?.StawkaVat ?? material.CenaSprzedazyVat;
+				Pozycja.CenaBrutto = material.Ceny.FirstOrDefault(x => rodzajCeny != null && x.GuidRodzajuCeny == rodzajCeny.Guid)?.Brutto ?? material.CenaSprzedazyBrutto;
 			}
 			else if (UzywaneCeny == UzyjCen.Zakupu)
 			{
@@ -378,7 +378,7 @@ namespace CommonPanels
 		{
 			// Access is checked only when the selected id matches a cached warehouse. An unmatched
 			// id opens the selector without a check.
-			var _magazyn = DatabaseLibraries.DatabaseObjectProvider.Cache.DatabaseCache.Cache.Magazyny.FirstOrDefault(x => x.Id == DataGettingHelper.ToInt(cmbWarehouse.EditValue));
+			var _magazyn = DatabaseLibraries.DatabaseObjectProvider.Cache.DatabaseCache.Cache.Magazyny.FirstOrDefault(x => x.ID == DataGettingHelper.ToInt(cmbWarehouse.EditValue));
 			if (_magazyn != null)
 			{
 				if (!CCommonSettings.CurrentUserProfile.HasAccessTo(_magazyn.Guid.ToString(global::TextResources.a(2084365625)).ToUpper()))
@@ -472,7 +472,7 @@ namespace CommonPanels
 					{
 						if (!_s_kodPKWiU.Exists(x => x.KodGTU == _kodPKWiU))
 						{
-							var k = DatabaseLibraries.DatabaseObjectProvider.Cache.DatabaseCache.Cache.KodyGTU.First(x => x.Kod == _kodPKWiU);
+							var k = DatabaseLibraries.DatabaseObjectProvider.Cache.DatabaseCache.Cache.KodyGTU.First(x => x.Wartosc == _kodPKWiU);
 							_s_kodPKWiU.Add(new KoduGTU { KodGTU = k.Wartosc, Opis = k.Opis });
 						}
 					}

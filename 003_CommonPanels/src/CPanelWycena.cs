@@ -136,7 +136,7 @@ namespace CommonPanels
                 Int32 idMagazynu = IdMagazynu;
                 // Collects the distinct material ids of stock items, leaving out rows that used to
                 // be services. The host fills StanyTowaru for these ids during the event call.
-                List<Int32> idk = Wycena.Where(t => t.ZawieraMaterial).Select(t => t.NumeryId.IdMaterialu.Value).Distinct().ToList();
+                List<Int32> idk = Wycena.Where(t => t.ZawieraMaterial).Select(t => t.NumeryId.IdMaterialu).Distinct().ToList();
 
                 ZasilenieStanowEventArgs v4k = new ZasilenieStanowEventArgs(idMagazynu, idk);
                 stockSuppliedHandler(this, v4k);

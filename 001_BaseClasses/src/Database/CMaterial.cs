@@ -56,6 +56,34 @@ namespace BaseClasses.Database
 
         public string RodzajDokumentuSkrot { get; set; }
 
+        // Shown and used by the pricing panel (CPanelWycena): the sale price and rate, the codes
+        // copied to an invoice row, and the details of the stock hint.
+        public decimal CenaSprzedazyBrutto { get; set; }
+
+        public int CenaSprzedazyVat { get; set; }
+
+        public string KodGTU { get; set; }
+
+        public string KodPKWiU { get; set; }
+
+        public string KodCN { get; set; }
+
+        public bool Dostepny { get; set; }
+
+        public bool AutoProduce { get; set; }
+
+        public decimal IloscMin { get; set; }
+
+        public string Producent { get; set; }
+
+        public string ProducentNrKatalogowy { get; set; }
+
+        public string Kolor { get; set; }
+
+        public string Opis { get; set; }
+
+        public byte[] Obraz { get; set; }
+
         /// <summary>
         /// Reads a row of the Materialy table (NavBDMaterialy).
         /// </summary>

@@ -21,6 +21,19 @@ namespace BaseClasses.Database
 
         public bool LiczOdCenBrutto { get; set; }
 
+        // Copied to an invoice row by the pricing panel (CPanelWycena.FillFromService).
+        public string Kod { get; set; }
+
+        public string Jednostka { get; set; }
+
+        public string KodGTU { get; set; }
+
+        public string KodPKWiU { get; set; }
+
+        public decimal CenaNetto { get; set; }
+
+        public decimal CenaBrutto { get; set; }
+
         /// <summary>
         /// Reads a row of the Uslugi table (NavBDUslugi).
         /// </summary>

@@ -100,7 +100,7 @@ namespace DevExpress.Utils
         public ToolTipLocation ToolTipLocation { get; set; }
         public int SuperTipMaxWidth { get; set; }
         public bool Rounded { get; set; }
-        public bool CloseOnClick { get; set; }
+        public DefaultBoolean CloseOnClick { get; set; }
         public bool AllowHtmlText { get; set; }
         public object ImageList { get; set; }
         public int InitialDelay { get => tip.InitialDelay; set => tip.InitialDelay = value; }

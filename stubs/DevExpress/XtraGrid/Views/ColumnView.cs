@@ -570,6 +570,13 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public void CloseEditor() => PostEditor();
+        /// <summary>Reloads the open editor from its cell, or repaints the cell when the value stays.</summary>
+        public void RefreshEditor(bool updateEditorValue)
+        {
+            if (Grid?.CurrentCell == null) return;
+            if (updateEditorValue && editorHost != null) editorHost.Editor.EditValue = Grid.CurrentCell.Value;
+            Grid.InvalidateCell(Grid.CurrentCell);
+        }
         public void HideEditor() { editorHost?.Close(false); Grid?.CancelEdit(); }
         public void ShowEditor() => Grid?.BeginEdit(true);
         public DevExpress.XtraEditors.BaseEdit ActiveEditor => editorHost?.Editor;
