@@ -461,7 +461,7 @@ namespace CommonPanels
                             ToolTipItem toolTipItem1 = new ToolTipItem();
                             toolTipItem1.AllowHtmlText = DefaultBoolean.True;
                             toolTipItem1.Text = strbl.ToString();
-                            toolTipItem1.Image = t.Obraz != null ? t.Obraz.ByteArrayToImage() : null;
+                            toolTipItem1.Image = t.Obraz != null ? ImageHelper.ByteArrayToImage(t.Obraz) : null;
 
                             toolTip.Items.Add(toolTipTitle1);
                             toolTip.Items.Add(new ToolTipSeparatorItem());
