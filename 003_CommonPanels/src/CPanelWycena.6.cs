@@ -126,7 +126,33 @@ namespace CommonPanels
 
         public CWierszWycenyFaktury this[int index] => invoicePricing[index];
 
-        public int LiczbaWierszy => invoicePricing.Count;
+        /// <summary>
+        /// Setting it trims the pricing to that many rows or adds empty rows in the panel's
+        /// warehouse up to it.
+        /// </summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public int LiczbaWierszy
+        {
+            get => invoicePricing.Count;
+            set
+            {
+                while (invoicePricing.Count > Math.Max(value, 0))
+                    invoicePricing.RemoveAt(invoicePricing.Count - 1);
+                while (invoicePricing.Count < value)
+                    invoicePricing.DodajWiersz().NumeryId.IdMagazynu = IdMagazynu;
+                gridView.RefreshData();
+            }
+        }
+
+        /// <summary>
+        /// Sums under the rows' columns.
+        /// </summary>
+        public bool WidoczneSumyTabeli
+        {
+            get => gridView.OptionsView.ShowFooter;
+            set => gridView.OptionsView.ShowFooter = value;
+        }
 
         /// <summary>
         /// Rows above this index can be neither moved nor deleted.
