@@ -1099,6 +1099,7 @@ namespace CommonPanels
             this.priceTypeEdit.Properties.DropDownRows = 20;
             this.priceTypeEdit.Size = new System.Drawing.Size(116, 20);
             this.priceTypeEdit.TabIndex = 0;
+            this.priceTypeEdit.EditValueChanged += new System.EventHandler(this.ReadCustomerGuid);
             // 
             // grpCurrency
             // 

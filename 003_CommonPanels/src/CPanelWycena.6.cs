@@ -29,6 +29,26 @@ namespace CommonPanels
     /// </summary>
     public partial class CPanelWycena : XtraUserControl, IPanelPozycji, System.ComponentModel.ISupportInitialize
     {
+        /// <summary>
+        /// The grid shows the pricing's rows; the dictionaries (units, code marks, GTU codes,
+        /// warehouses, price kinds) are read from the cache only at run time, not in the designer.
+        /// </summary>
+        public CPanelWycena()
+        {
+            InitializeComponent();
+
+            itemsGrid.DataSource = invoicePricing;
+
+            if (LicenseManager.UsageMode != LicenseUsageMode.Designtime)
+            {
+                FillUnitItems();
+                FillCodeMarkItems();
+                ConfigureGtuLookup();
+                FillWarehouseItems();
+                FillPriceTypeItems();
+            }
+        }
+
         #region Declarations & Const.
 
         /// <summary>
@@ -102,12 +122,20 @@ namespace CommonPanels
             remove => priceHistoryHandler -= value;
         }
 
+        private EventHandler positionAddedHandler;
+
+        public event EventHandler PozycjaDodana
+        {
+            add => positionAddedHandler += value;
+            remove => positionAddedHandler -= value;
+        }
+
         /// <summary>
-        /// A row was added and the totals recomputed: listeners of SumaPrzeliczona read them again.
+        /// Raised by DodajWiersz once the new row is in and the totals are recomputed.
         /// </summary>
         private void RaiseRecalculate()
         {
-            sumCalculatedHandler?.Invoke(this, EventArgs.Empty);
+            positionAddedHandler?.Invoke(this, EventArgs.Empty);
         }
 
         #endregion Declarations & Const.
@@ -256,6 +284,63 @@ namespace CommonPanels
         public bool WidocznyMagazyn { get => widocznyMagazyn; set { widocznyMagazyn = value; grpCurrency.Visible = value; UpdateLayout(); } }
 
         public bool WidocznyWyborWaluty { get => widocznyWyborWaluty; set { widocznyWyborWaluty = value; currencyGroup.Visible = value; UpdateLayout(); } }
+
+        /// <summary>
+        /// Settings the host reads back when saving: whether changed prices and new goods of the
+        /// rows are written to the goods.
+        /// </summary>
+        public bool AktualizujNoweCeny { get; set; }
+
+        public bool AktualizujNoweTowary { get; set; }
+
+        /// <summary>
+        /// Hosts pass CCommonSettings.ShowStockItemInfo, the setting the stock hint reads.
+        /// </summary>
+        public bool PokazujInformacjeTowaru { get; set; } = true;
+
+        public bool HistoriaCenWidoczna
+        {
+            get => PriceButtons("Price").All(b => b.Visible);
+            set { foreach (var b in PriceButtons("Price")) b.Visible = value; }
+        }
+
+        private IEnumerable<EditorButton> PriceButtons(string tag) =>
+            priceHistoryButtonEdit.Buttons.OfType<EditorButton>().Where(b => b.Tag != null && b.Tag.ToString() == tag);
+
+        public bool NazwaTylkoDoOdczytu
+        {
+            get => stockIconColumn.OptionsColumn.ReadOnly;
+            set => stockIconColumn.OptionsColumn.ReadOnly = value;
+        }
+
+        public bool WidocznaKolumnaKlasa { get => classColumn.Visible; set => classColumn.Visible = value; }
+
+        public bool WidocznaKolumnaKod { get => codeColumnBanded.Visible; set => codeColumnBanded.Visible = value; }
+
+        public bool WidocznePoleDoZaplaty
+        {
+            get => amountDueEdit.Visible;
+            set { amountDueEdit.Visible = value; amountDueLabel.Visible = value; }
+        }
+
+        public bool WidocznePoleZaplacono
+        {
+            get => paidEdit.Visible;
+            set { paidEdit.Visible = value; paidLabel.Visible = value; }
+        }
+
+        public bool WidocznePrzyciski
+        {
+            get => btnSelect.Visible;
+            set { btnSelect.Visible = value; sumsButton.Visible = value; sumsUpperButton.Visible = value; extraSumsButton.Visible = value; }
+        }
+
+        public bool WidocznyPanelAktualizacji { get => updatePanel.Visible; set => updatePanel.Visible = value; }
+
+        /// <summary>
+        /// Symbol waluty
+        /// </summary>
+        public string Waluta { get => currencyComboBox.Text; set => currencyComboBox.Text = value; }
 
         #endregion Properties
 
