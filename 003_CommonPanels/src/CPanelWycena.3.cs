@@ -250,7 +250,8 @@ namespace CommonPanels
             if (stawkaVAT >= 0 && stawkaVAT <= 255)
                 {
                 // The exempt rate is swapped for its purchase or sales variant, so the panel
-                // always uses the variant that matches its side.
+                // always uses the variant that matches its side. StawkiVAT holds one exempt rate
+                // (ZW) for both sides, so the swap keeps it.
                 if (PanelZakupu)
                     {
                     if (StawkiVATHelper.ToInt(StawkiVAT.ZW) == stawkaVAT)
