@@ -252,14 +252,14 @@ namespace CommonPanels
             // resolution. For example, 12.34 becomes 1234 and is reported back as 12.34.
             int iValueBefore = (Wycena.SumaBruttoPoRabacie*100).ToInt();
 
-            // Index 0 selects Ceny; every other index selects Doliczanie.
+            // Index 0 selects net prices; every other index selects gross prices.
             if (taxMethodEdit.SelectedIndex == 0)
             {
-                SposobLiczenia = PriceComputator.SposobLiczenia.Ceny;
+                SposobLiczenia = BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
             }
             else
             {
-                SposobLiczenia = PriceComputator.SposobLiczenia.Doliczanie;
+                SposobLiczenia = BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto;
             }
 
             PrzeliczWszystko();
@@ -421,7 +421,7 @@ namespace CommonPanels
                     if (this.stockByWarehouse.ContainsKey(iMagazyn))
                     {
                         List<PozycjaStanuTowaru> items =
-                            stockByWarehouse[iMagazyn].Where(i => i.IdTowaru == iMat).ToList();
+                            stockByWarehouse[iMagazyn].Where(i => i.ID == iMat).ToList();
                         if (items.Any())
                         {
                             PozycjaStanuTowaru item = items.First();
@@ -448,7 +448,7 @@ namespace CommonPanels
                             // the warehouse, while the details come from the first entry. Zero or
                             // less reads "zerowy", below IloscMin reads "niski", otherwise
                             // "dostateczny". For example, 3 with IloscMin 5 reads "niski".
-                            decimal stan = items.Sum(d => d.IloscDostepna);
+                            decimal stan = items.Sum(d => d.Ilosc);
 
                             ToolTipTitleItem toolTipTitle2 = new ToolTipTitleItem();
                             toolTipTitle2.AllowHtmlText = DefaultBoolean.True;
@@ -461,7 +461,7 @@ namespace CommonPanels
                             ToolTipItem toolTipItem1 = new ToolTipItem();
                             toolTipItem1.AllowHtmlText = DefaultBoolean.True;
                             toolTipItem1.Text = strbl.ToString();
-                            toolTipItem1.Image = t.Obraz != null ? t.Obraz.ByteArrayToImage() : null;
+                            toolTipItem1.Image = t.Obraz != null ? ImageHelper.ByteArrayToImage(t.Obraz) : null;
 
                             toolTip.Items.Add(toolTipTitle1);
                             toolTip.Items.Add(new ToolTipSeparatorItem());
@@ -504,7 +504,7 @@ namespace CommonPanels
         private void MaterialsSelected(object sender, WyborMaterialowEventArgs a)
         {
             // Subscribers are notified before any row changes.
-            this.RaiseMaterialSelected(a);
+            this.ZawiadomZmianaStatusuMaterialow(a);
 
             // One material fills the focused row. With several, the first fills it and each other
             // one is appended as a new row in the panel's warehouse with the discount applied. An
@@ -540,7 +540,7 @@ namespace CommonPanels
             // Stock checks are rebuilt because rows now point at different materials.
             this.RebuildStockChecks();
             this.PrzeliczWszystko();
-            this.RaisePriceTotalChanged();
+            this.ZawiadomOZmiananiuWartosciNetto();
         }
 
         /// <summary>
@@ -592,7 +592,7 @@ namespace CommonPanels
             gridView.FocusedColumn = quantityColumn;
 
             this.PrzeliczWszystko();
-            this.RaisePriceTotalChanged();
+            this.ZawiadomOZmiananiuWartosciNetto();
         }
 
         protected override void OnLoad(EventArgs e)
@@ -698,12 +698,12 @@ namespace CommonPanels
             this.Wycena.DodajWiersz(StatusWiersza.Towar).NumeryId.IdMagazynu = IdMagazynu;
             this.PrzeliczWszystko();
             this.RaiseRecalculate();
-            this.RaisePriceTotalChanged();
+            this.ZawiadomOZmiananiuWartosciNetto();
         }
 
         public void LoadSettings(string name)
         {
-            VirtualRegistry r = new VirtualRegistry(RegistryLocation.CurrentUser);
+            VirtualRegistry r = new VirtualRegistry(RegistryLocation.LocalUser);
             try
             {
                 String szBase64 = r.GetString(KEY + name, String.Empty);

@@ -93,6 +93,20 @@ namespace BaseClasses.Database
 
         public bool Dostepny { get; set; }
 
+        // Shown and used by the pricing panel (CPanelWycena): the sale price and rate, and the
+        // details of the stock hint.
+        public decimal CenaSprzedazyBrutto { get; set; }
+
+        public int CenaSprzedazyVat { get; set; }
+
+        public decimal IloscMin { get; set; }
+
+        public string ProducentNrKatalogowy { get; set; }
+
+        public string Kolor { get; set; }
+
+        public string Opis { get; set; }
+
         /// <summary>
         /// Reads a row of the Materialy table (NavBDMaterialy).
         /// </summary>

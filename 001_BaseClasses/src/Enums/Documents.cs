@@ -66,6 +66,13 @@ namespace BaseClasses.Enums
         DokumentWZPAKP = 44,
         DokumentPAKW = 45,
         DokumentMMPAKW = 46,
+        // Kinds that 003's PanelDokumentowWZ names its captions for.
+        FakturaSprzedazyEksport = 47,
+        FakturaSprzedazyWewnetrzna = 48,
+        FakturaUsluga = 49,
+        FakturaSprzedazyWeksportCIS = 50,
+        FakturaSprzedazyWeksportNieCIS = 51,
+        FakturaCydroZakupow = 52,
         // The partner and staff kinds whose custom-field tabs FDodatkowePola lays out.
         DriverPersonal = 53,
         PracownikFloty = 54,
@@ -73,6 +80,14 @@ namespace BaseClasses.Enums
         Dostawca = 56,
         Kontrakt = 57,
         Passenger = 58
+    }
+
+    /// <summary>
+    /// Values of a receipt or issue note's Typ; a new note made for an invoice is written with 0.
+    /// </summary>
+    public static class TypDokumentuPrzyjeciaWydania
+    {
+        public const int WydanieZMagazynu = 0;
     }
 
     /// <summary>
