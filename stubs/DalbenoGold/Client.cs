@@ -16,8 +16,7 @@ namespace Dalbeno.Gold.Client
         Unauthorized,
         LimitExceeded,
         ExternalApiError,
-        Ok = OK,
-        Success = OK
+        Ok = OK
     }
 
     /// <summary>One answer of the API: its status, a message when it failed, and the data.</summary>
