@@ -46,6 +46,7 @@ using Wydruki.RaportyPDF;
 using Wydruki.Dokumenty;
 using Wydruki.Helpers;
 using Wydruki.RaportyPDF.Nowe;
+using CZamowienie = DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe.CZamowienie;
 
 namespace Wydruki
 {

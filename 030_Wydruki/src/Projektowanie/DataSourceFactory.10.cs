@@ -28,6 +28,9 @@ using DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow;
 using DatabaseLibraries.DatabaseObjectProvider.Zlecenia;
 using Wydruki.Projektowanie.Modele;
 using Wydruki.Projektowanie.Modele.Dokumenty;
+using RejestrSprzedazyVAT = DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATSprzedaz.RejestrSprzedazyVAT;
+using Projekt = DatabaseLibraries.DatabaseObjectProvider.Projekty.Projekt;
+using Zlecenie = DatabaseLibraries.DatabaseObjectProvider.Zlecenia.Zlecenie;
 
 namespace Wydruki.Projektowanie
 {

@@ -15,6 +15,9 @@ using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
 using DatabaseLibraries.DatabaseObjectProvider.Rachunki;
 using Wydruki.Projektowanie.Modele;
 using Wydruki.Projektowanie.Modele.Dokumenty;
+using Rachunek = DatabaseLibraries.DatabaseObjectProvider.Rachunki.Rachunek;
+using DokumentRW = DatabaseLibraries.DatabaseObjectProvider.DokumentPWRW.DokumentRW;
+using DokumentPW = DatabaseLibraries.DatabaseObjectProvider.DokumentPWRW.DokumentPW;
 
 #endregion
 

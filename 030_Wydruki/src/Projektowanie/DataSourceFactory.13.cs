@@ -19,6 +19,9 @@ using DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ;
 using DatabaseLibraries.DatabaseObjectProvider.Platnosci;
 using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
+using Oferta = DatabaseLibraries.DatabaseObjectProvider.Oferty.Oferta;
+using Zlecenie = DatabaseLibraries.DatabaseObjectProvider.Zlecenia.Zlecenie;
+using DokumentWZ = DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ.DokumentWZ;
 
 namespace Wydruki.Projektowanie
 {

@@ -20,6 +20,7 @@ using DatabaseLibraries.Helpers;
 using DatabaseLibraries.Model;
 using Wydruki.Dokumenty;
 using Wydruki.Projektowanie.Modele;
+using CZamowienie = DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe.CZamowienie;
 
 namespace Wydruki.Projektowanie
 {

@@ -5,6 +5,7 @@ using BaseClasses.Models;
 using BaseClasses.PriceComputator;
 using CommonClasses;
 using DatabaseLibraries;
+using DatabaseObjectProvider = DatabaseLibraries.DatabaseObjectProvider;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -22,6 +22,8 @@ using DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe;
 using DatabaseLibraries.DatabaseObjectProvider.Rachunki;
 using DatabaseLibraries.DatabaseObjectProvider.Towary;
 using Wydruki.Projektowanie.Modele.Dokumenty;
+using FakturaMarza = DatabaseLibraries.DatabaseObjectProvider.FakturyMarza.FakturaMarza;
+using Rachunek = DatabaseLibraries.DatabaseObjectProvider.Rachunki.Rachunek;
 using DokumentWZDb = DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ.DokumentWZ;
 using ZlecenieDb = DatabaseLibraries.DatabaseObjectProvider.Zlecenia.Zlecenie;
 

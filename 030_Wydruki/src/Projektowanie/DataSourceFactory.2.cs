@@ -10,6 +10,7 @@ using DatabaseLibraries.DatabaseObjectProvider;
 using DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe;
 using Wydruki.Projektowanie.Modele;
 using Wydruki.Projektowanie.Modele.Dokumenty;
+using FakturaZaliczkowa = Wydruki.Projektowanie.Modele.Dokumenty.FakturaZaliczkowa;
 
 namespace Wydruki.Projektowanie
 {

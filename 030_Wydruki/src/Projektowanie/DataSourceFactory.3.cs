@@ -14,6 +14,7 @@ using System.Linq;
 using Wydruki.Helpers;
 using Wydruki.Projektowanie.Modele;
 using Wydruki.Projektowanie.Modele.Dokumenty;
+using FakturaKoncowa = Wydruki.Projektowanie.Modele.Dokumenty.FakturaKoncowa;
 
 namespace Wydruki.Projektowanie
 {

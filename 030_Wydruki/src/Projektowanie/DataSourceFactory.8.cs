@@ -20,6 +20,9 @@ using DatabaseLibraries.DatabaseObjectProvider.Zlecenia;
 using Wydruki.Projektowanie.Modele.Dokumenty;
 using Wydruki.Helpers;
 using Wydruki.Projektowanie.Modele;
+using Rachunek = DatabaseLibraries.DatabaseObjectProvider.Rachunki.Rachunek;
+using FakturaMarza = DatabaseLibraries.DatabaseObjectProvider.FakturyMarza.FakturaMarza;
+using Zlecenie = DatabaseLibraries.DatabaseObjectProvider.Zlecenia.Zlecenie;
 
 
 namespace Wydruki.Projektowanie

@@ -4129,8 +4129,23 @@ CREATE TABLE [BDFakturyProforma] (
   [NumerPowKasowy] nvarchar(max) NULL
 );
 CREATE TABLE [BDKontrahenci] (
+  [IDKontrahenta] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [NIP] nvarchar(max) NULL,
   [Regon] nvarchar(max) NULL
+);
+CREATE TABLE [BDKorektyFakturSprzedazy] (
+  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [KluczDokumentuSprzedazy] int NULL,
+  [Netto] decimal(18,2) NULL,
+  [Brutto] decimal(18,2) NULL,
+  [DoZaplaty] decimal(18,2) NULL
+);
+CREATE TABLE [BDKorektyFakturZakupu] (
+  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [KluczDokumentuSprzedazy] int NULL,
+  [Netto] decimal(18,2) NULL,
+  [Brutto] decimal(18,2) NULL,
+  [DoZaplaty] decimal(18,2) NULL
 );
 CREATE TABLE [BDPodmioty] (
   [Nazwa] nvarchar(max) NULL,
