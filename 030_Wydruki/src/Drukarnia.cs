@@ -47,6 +47,9 @@ using Wydruki.Dokumenty;
 using Wydruki.Helpers;
 using Wydruki.RaportyPDF.Nowe;
 using CZamowienie = DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe.CZamowienie;
+using CFakturaMarza = Wydruki.Dokumenty.CFakturaMarza;
+using CFakturaProforma = Wydruki.Dokumenty.CFakturaProforma;
+using CRachunek = Wydruki.Dokumenty.CRachunek;
 
 namespace Wydruki
 {
@@ -377,7 +380,7 @@ namespace Wydruki
                 var duplikat = DataGettingHelper.ToBool(naglowekFaktury["Duplikat"]);
 
                 // All three Drukuj flags are cleared for export.
-                var model = new CFaktura(naglowekFaktury, pozycje, kontrahent, pracownik)
+                var model = new CFaktura(naglowekFaktury, pozycje, kontrahent, pracownik, duplikat)
                 {
                     DrukujDuplikat = false,
                     DrukujKopia = false,

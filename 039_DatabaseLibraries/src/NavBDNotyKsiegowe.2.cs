@@ -22,6 +22,7 @@ namespace DatabaseLibraries
             AddColumn("IdNoty", SqlDbType.Int, false, null, null);
             AddColumn("GuidNoty", SqlDbType.UniqueIdentifier, false, null, null);
             AddColumn("IdKontrahenta", SqlDbType.Int, false, null, null);
+            AddColumn("SzablonID", SqlDbType.Int, false, null, null);
 
             AddColumn("IdDefinicji", SqlDbType.Int, false, null, null);
             AddColumn("IdTypuNoty", SqlDbType.Int, false, null, null);

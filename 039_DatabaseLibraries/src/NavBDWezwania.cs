@@ -16,6 +16,7 @@ namespace DatabaseLibraries
       this.AddColumn("ID", SqlDbType.Int, false, (string) null, (string) null);
       this.AddColumn("GUID", SqlDbType.UniqueIdentifier, false, (string) null, (string) null);
       this.AddColumn("IDPodmiotu", SqlDbType.Int, false, (string) null, (string) null);
+      this.AddColumn("SzablonID", SqlDbType.Int, false, (string) null, (string) null);
       this.AddColumn("IDMagazynu", SqlDbType.Int, false, (string) null, (string) null);
       this.AddColumn("IDKasy", SqlDbType.Int, false, (string) null, (string) null);
       this.AddColumn("IDKorygowanejFaktury", SqlDbType.Int, false, (string) null, (string) null);

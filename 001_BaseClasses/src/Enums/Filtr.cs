@@ -11,7 +11,8 @@ namespace BaseClasses.Enums
         public enum Status
         {
             Off = 0,
-            Aktywny = 1
+            Aktywny = 1,
+            NieAktywny = Off
         }
 
         public enum Blokada
@@ -42,7 +43,10 @@ namespace BaseClasses.Enums
         {
             WszystkieFaktury,
             TylkoDetaliczne,
-            TylkoNieDetaliczne
+            TylkoNieDetaliczne,
+            // Retail invoices included (all invoices) or left out.
+            Aktywny = WszystkieFaktury,
+            NieAktywny = TylkoNieDetaliczne
         }
 
         public enum StatusPrzypisania

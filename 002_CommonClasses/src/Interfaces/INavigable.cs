@@ -8,7 +8,9 @@ namespace CommonClasses.Interfaces
     public enum SortingDirection
     {
         Ascending = 0,
-        Descending
+        Descending,
+        Asc = Ascending,
+        Desc = Descending
     }
 
     /// <summary>

@@ -45,6 +45,14 @@ namespace Wydruki
         }
 
         /// <summary>
+        /// Shows a report already built over its model in place of a template's.
+        /// </summary>
+        public void SetReport(XtraReport report)
+        {
+            Report = report;
+        }
+
+        /// <summary>
         /// Prints the report's pages, then the joined report's, each numbered on its own.
         /// </summary>
         public void JoinReport(XtraReport report)

@@ -1770,6 +1770,7 @@ CREATE TABLE [SE] (
 );
 CREATE TABLE [NotyKsiegowe] (
   [IdNoty] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [SzablonID] int NULL,
   [GuidNoty] uniqueidentifier NULL,
   [IdKontrahenta] int NULL,
   [IdDefinicji] int NULL,
@@ -6240,6 +6241,7 @@ CREATE TABLE [KSeFLogiSynchronizacji] (
 );
 CREATE TABLE [Wezwania] (
   [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [SzablonID] int NULL,
   [GUID] uniqueidentifier NULL,
   [IDPodmiotu] int NULL,
   [IDMagazynu] int NULL,
@@ -8335,6 +8337,7 @@ CREATE TABLE [BDPrzypomnienia] (
 );
 CREATE TABLE [NotyOdsetkowe] (
   [IdNoty] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [SzablonID] int NULL,
   [GuidNoty] uniqueidentifier NULL,
   [IdKontrahenta] int NULL,
   [IdDefinicji] int NULL,

@@ -33,6 +33,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
         public long NrOstatniGMR { get; set; }
         public Guid GuidLiniiNumeracji { get; set; }
 
+        public int SzablonID { get; set; }
+
         public static CNotaKsiegowa UtworzDokument(DataRow row)
         {
             try
@@ -47,7 +49,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
                     NrDokumentu = DataGettingHelper.ToString(row["NrDokumentu"]),
                     FormatNumeru = DataGettingHelper.ToString(row["FormatNumeru"]),
                     NrOstatniGMR = row["NrOstatniGMR"].ToLong(),
-                    GuidLiniiNumeracji = row["GuidLiniiNumeracji"].ToGuidOrEmpty()
+                    GuidLiniiNumeracji = row["GuidLiniiNumeracji"].ToGuidOrEmpty(),
+                    SzablonID = DataGettingHelper.ToInt(row["SzablonID"], 0)
                 };
             }
             catch (Exception ex)
@@ -68,6 +71,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
             row["NrDokumentu"] = NrDokumentu;
             row["FormatNumeru"] = FormatNumeru;
             row["NrOstatniGMR"] = NrOstatniGMR;
+            row["SzablonID"] = SzablonID;
             row["GuidLiniiNumeracji"] = GuidLiniiNumeracji;
         }
 

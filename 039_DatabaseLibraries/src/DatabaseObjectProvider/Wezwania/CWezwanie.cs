@@ -43,6 +43,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Wezwania
 
         public Guid GuidLiniiNumeracji { get; set; }
 
+
+        public int SzablonID { get; set; }
+
         public static CWezwanie UtworzDokument(DataRow row)
         {
             try
@@ -57,7 +60,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Wezwania
                     NrDokumentu = DataGettingHelper.ToString(row["NumerPelny"]),
                     FormatNumeru = DataGettingHelper.ToString(row["FormatNumeru"]),
                     NrOstatniGMR = DataGettingHelper.ToLong(row["NrOstatniGMR"]),
-                    GuidLiniiNumeracji = DataGettingHelper.ToGuid(row["IdentyfikatorPayU"], Guid.Empty)
+                    GuidLiniiNumeracji = DataGettingHelper.ToGuid(row["IdentyfikatorPayU"], Guid.Empty),
+                    SzablonID = DataGettingHelper.ToInt(row["SzablonID"], 0)
                 };
             }
             catch (Exception e)
@@ -78,6 +82,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Wezwania
             row["NumerPelny"] = NrDokumentu;
             row["FormatNumeru"] = FormatNumeru;
             row["NrOstatniGMR"] = NrOstatniGMR;
+            row["SzablonID"] = SzablonID;
             row["IdentyfikatorPayU"] = GuidLiniiNumeracji;
         }
 
