@@ -31,6 +31,7 @@ using Wydruki.Projektowanie.Modele.Dokumenty;
 using RejestrSprzedazyVAT = DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATSprzedaz.RejestrSprzedazyVAT;
 using Projekt = DatabaseLibraries.DatabaseObjectProvider.Projekty.Projekt;
 using Zlecenie = DatabaseLibraries.DatabaseObjectProvider.Zlecenia.Zlecenie;
+using StawkiVATHelper = BaseClasses.StawkiVATHelper;
 
 namespace Wydruki.Projektowanie
 {

@@ -18,6 +18,7 @@ using System.Text.RegularExpressions;
 using Wydruki.Projektowanie.Modele;
 using Wydruki.Projektowanie.Modele.Dokumenty;
 using CPoleDodatkowe = DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe.CPoleDodatkowe;
+using StawkiVATHelper = BaseClasses.StawkiVATHelper;
 
 namespace Wydruki.Projektowanie
 {

@@ -18,6 +18,7 @@ using Wydruki.Projektowanie.Modele.Dokumenty;
 using Rachunek = DatabaseLibraries.DatabaseObjectProvider.Rachunki.Rachunek;
 using DokumentRW = DatabaseLibraries.DatabaseObjectProvider.DokumentPWRW.DokumentRW;
 using DokumentPW = DatabaseLibraries.DatabaseObjectProvider.DokumentPWRW.DokumentPW;
+using PozycjaKorekty = Wydruki.Projektowanie.Modele.PozycjaKorekty;
 
 #endregion
 

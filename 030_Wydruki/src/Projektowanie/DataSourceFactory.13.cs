@@ -22,6 +22,11 @@ using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
 using Oferta = DatabaseLibraries.DatabaseObjectProvider.Oferty.Oferta;
 using Zlecenie = DatabaseLibraries.DatabaseObjectProvider.Zlecenia.Zlecenie;
 using DokumentWZ = DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ.DokumentWZ;
+using PozycjaKorektyZaliczki = Wydruki.Projektowanie.Modele.PozycjaKorektyZaliczki;
+using PozycjaKorektyPoprzedniejZaliczki = Wydruki.Projektowanie.Modele.PozycjaKorektyPoprzedniejZaliczki;
+using PozycjaKorektyZamowienia = Wydruki.Projektowanie.Modele.PozycjaKorektyZamowienia;
+using StawkiKorekty = Wydruki.Projektowanie.Modele.StawkiKorekty;
+using PozycjaZlecenia = DatabaseLibraries.DatabaseObjectProvider.Zlecenia.PozycjaZlecenia;
 
 namespace Wydruki.Projektowanie
 {

@@ -11,6 +11,7 @@ using DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe;
 using Wydruki.Projektowanie.Modele;
 using Wydruki.Projektowanie.Modele.Dokumenty;
 using FakturaZaliczkowa = Wydruki.Projektowanie.Modele.Dokumenty.FakturaZaliczkowa;
+using Zamowienie = Wydruki.Projektowanie.Modele.Dokumenty.Zamowienie;
 
 namespace Wydruki.Projektowanie
 {
@@ -103,7 +104,7 @@ namespace Wydruki.Projektowanie
             fakturaZaliczkowa.Zamowienie.RazemSlownieWPLN_FR = Helpers.Liczby.SlownieFR(razemBruttoPLN) + " PLN";
 
             fakturaZaliczkowa.Zamowienie.PozycjeZamowienia = GetAdvanceOrderItems(faktura, materials);
-            fakturaZaliczkowa.Zamowienie.Stawki = PobierzStawki(faktura.ZamowienieDoZaliczki);
+            fakturaZaliczkowa.Zamowienie.Stawki = CalculatePositionStawki(faktura.ZamowienieDoZaliczki);
             fakturaZaliczkowa.Zamowienie.StawkiZamowienia = new StawkiFaktury(faktura.ZamowienieDoZaliczki.Licznik, faktura.Zamowienie.WalutaKurs, faktura.Zamowienie.WalutaSymbol);
 
             fakturaZaliczkowa.Zamowienie.ZamowienieWystawil = faktura.Zamowienie.ZamowienieWystawil;

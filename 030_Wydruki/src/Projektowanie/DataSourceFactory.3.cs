@@ -15,6 +15,8 @@ using Wydruki.Helpers;
 using Wydruki.Projektowanie.Modele;
 using Wydruki.Projektowanie.Modele.Dokumenty;
 using FakturaKoncowa = Wydruki.Projektowanie.Modele.Dokumenty.FakturaKoncowa;
+using StawkiVATHelper = BaseClasses.StawkiVATHelper;
+using Zamowienie = Wydruki.Projektowanie.Modele.Dokumenty.Zamowienie;
 
 namespace Wydruki.Projektowanie
 {
@@ -30,7 +32,7 @@ namespace Wydruki.Projektowanie
 			MaterialsDictionaryProvider stawkiVAT = DatabaseLibraries.DatabaseObjectProvider.CDatabaseObjectProvider.GetMaterialsProvider( false, false );
 
 			FakturaKoncowa fakturaKoncowa = new FakturaKoncowa();
-			FillFakturaKoncowaWithPodmiotIIlosc( faktura.IDPodmiotu, fakturaKoncowa, faktura );
+			FillKSeFInfo( faktura.IDPodmiotu, fakturaKoncowa, faktura );
 
 			fakturaKoncowa._KodKreskowy = string.Format( "{0}", faktura.ID );
 
@@ -87,7 +89,7 @@ namespace Wydruki.Projektowanie
 			fakturaKoncowa.Zamowienie.RazemSlownieWPLN_DE = Liczby.SlownieDE( przeliczoneNaPLNBrutto ) + " PLN";
 			fakturaKoncowa.Zamowienie.RazemSlownieWPLN_FR = Liczby.SlownieFR( przeliczoneNaPLNBrutto ) + " PLN";
 			fakturaKoncowa.Zamowienie.PozycjeZamowienia = GetFinalOrderItems( faktura, stawkiVAT );
-			fakturaKoncowa.Zamowienie.Stawki = CreateStawki( faktura.ZamowienieDoKoncowej );
+			fakturaKoncowa.Zamowienie.Stawki = CalculatePositionStawki( faktura.ZamowienieDoKoncowej );
 			fakturaKoncowa.Zamowienie.StawkiZamowienia = new StawkiFaktury( faktura.ZamowienieDoKoncowej.Licznik, faktura.Zamowienie.WalutaKurs, faktura.Zamowienie.WalutaSymbol );
 
 			fakturaKoncowa.Zamowienie.ZamowienieWystawil = faktura.Zamowienie.ZamowienieWystawil;
@@ -238,8 +240,8 @@ namespace Wydruki.Projektowanie
 			}
 
 			// Delivery notes are passed as a factory, so DokumentyWZ is built only if
-			// FillWithDocket calls the factory.
-			fakturaKoncowa.FillWithDocket( () => { return new DokumentyWZ( faktura.ID ); } );
+			// the model calls the factory.
+			fakturaKoncowa.SetDokumentyWzProvider( () => { return new DokumentyWZ( faktura.ID ); } );
 
 			fakturaKoncowa.OpisFaktury.Flaga = GetFlagDescription( faktura.IDFlagi );
 

@@ -147,9 +147,9 @@ namespace Wydruki.Projektowanie
                         faktura.Kontrahent.Email1);
             }
 
-            // Delivery-note data is handed over as a callback. AktualizujDane decides when it
+            // Delivery-note data is handed over as a callback. the model decides when it
             // runs, so it is not necessarily evaluated here.
-            invoice.AktualizujDane(() => CreateDataSourceDokumentyWZ(faktura));
+            invoice.SetDokumentyWzProvider(() => LoadMarginInvoiceDocuments(faktura));
             invoice.Flaga = GetFlagDescription(faktura.Dokument.IDFlagi);
 
             return invoice;
@@ -270,7 +270,7 @@ namespace Wydruki.Projektowanie
                 WalutaSymbol = zamowienie.WalutaSymbol,
                 WalutaKurs = zamowienie.WalutaKurs,
                 PozycjeZamowienia = GetOrderItems(zamowienie, materials),
-                Stawki = CreateDataSourceStawki(zamowienie),
+                Stawki = CalculatePositionStawki(zamowienie),
                 ZamowienieWystawil = zamowienie.ZamowienieWystawil,
                 ZamowienieOdebral = zamowienie.ZamowienieOdebral,
                 Uwagi = zamowienie.Uwagi,

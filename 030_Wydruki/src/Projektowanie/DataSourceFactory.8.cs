@@ -23,6 +23,7 @@ using Wydruki.Projektowanie.Modele;
 using Rachunek = DatabaseLibraries.DatabaseObjectProvider.Rachunki.Rachunek;
 using FakturaMarza = DatabaseLibraries.DatabaseObjectProvider.FakturyMarza.FakturaMarza;
 using Zlecenie = DatabaseLibraries.DatabaseObjectProvider.Zlecenia.Zlecenie;
+using Paragon = DatabaseLibraries.DatabaseObjectProvider.Paragony.Paragon;
 
 
 namespace Wydruki.Projektowanie
