@@ -116,6 +116,11 @@ internal static class Strings
     internal static string Get(int id) { return ResourceStrings.DecryptString(id); }
 }
 
+internal static class NumberFormats
+{
+    internal static string a(int id) { return ResourceStrings.DecryptString(id); }
+}
+
 /// <summary>The hidden strings FZmianaCen's designer reads through its field catalog.</summary>
 internal sealed class catalog
 {

@@ -12,25 +12,38 @@ namespace BaseClasses.Enums
         {
             Off = 0,
             Aktywny = 1,
-            NieAktywny = Off
+            NieAktywny = Off,
+            // The names the prints and exports use for the same two switches.
+            Wlaczony = Aktywny,
+            Wybrany = Aktywny,
+            Firma = Aktywny,
+            Ok = Aktywny,
+            TakDomyslnie = Aktywny,
+            Wszystkie = Off,
+            Wszystko = Off,
+            Nie = Off
         }
 
         public enum Blokada
         {
             Zablokowane,
-            Odblokowane
+            Odblokowane,
+            Niezablokowana = Odblokowane
         }
 
         public enum Rozliczenie
         {
             Rozliczone,
-            Nierozliczone
+            Nierozliczone,
+            Zaplacone = Rozliczone,
+            NieRozliczona = Nierozliczone
         }
 
         public enum Terminowosc
         {
             Terminowe,
-            Przeterminowane
+            Przeterminowane,
+            Przetrzymane = Przeterminowane
         }
 
         public enum Mail

@@ -441,7 +441,9 @@ namespace BaseClasses.Helpers
     {
       Meskie,
       Zenskie,
-      Nierozpoznany
+      Nierozpoznany,
+      Meski = Meskie,
+      Mezczyzna = Meskie
     }
 
     public static void ShowBuyLicenceInfo()

@@ -47,7 +47,7 @@ namespace Wydruki.Projektowanie
                 dokumentWzLista = dokumentWzs.DajDokumentyPrzypisaneDoFaktury(faktura.Dokument.ID);
             }
 
-            var dokumProducenta = dokumentWzLista.Select(a => new DokumentWZDb(a))
+            var dokumProducenta = dokumentWzLista.Select(a => DokumentWZDb.WczytajDokument(a.Id ?? 0))
                 .Select(a => CreateDataSource(a, faktura))
                 .ToList();
 
@@ -70,7 +70,7 @@ namespace Wydruki.Projektowanie
                 dokumentWzLista = dokumentWzs.DajDokumentyPrzypisaneDoRachunku(rachunek.Dokument.ID);
             }
 
-            var dokumProducenta = dokumentWzLista.Select(a => new DokumentWZDb(a))
+            var dokumProducenta = dokumentWzLista.Select(a => DokumentWZDb.WczytajDokument(a.Id ?? 0))
                 .Select(a => CreateDataSource(a, rachunek: rachunek))
                 .ToList();
 
@@ -93,7 +93,7 @@ namespace Wydruki.Projektowanie
                 dokumentWzLista = dokumentWzs.DajDokumentyPrzypisaneDoZlecenia(zlecenie.Dokument.ID);
             }
 
-            var dokumProducenta = dokumentWzLista.Select(a => new DokumentWZDb(a))
+            var dokumProducenta = dokumentWzLista.Select(a => DokumentWZDb.WczytajDokument(a.Id ?? 0))
                 .Select(a => CreateDataSource(a, zlecenie: zlecenie))
                 .ToList();
 
@@ -116,7 +116,7 @@ namespace Wydruki.Projektowanie
                 dokumentWzLista = dokumentWzs.DajDokumentyPrzypisaneDoFakturyKoncowej(fakturaKoncowa.ID);
             }
 
-            var dokumProducenta = dokumentWzLista.Select(a => new DokumentWZDb(a))
+            var dokumProducenta = dokumentWzLista.Select(a => DokumentWZDb.WczytajDokument(a.Id ?? 0))
                 .Select(a => CreateDataSource(a, fakturaKoncowa: fakturaKoncowa))
                 .ToList();
 
@@ -138,7 +138,7 @@ namespace Wydruki.Projektowanie
                 dokumentWzLista = dokumentWzs.DajDokumentyPrzypisaneDoFakturyMarza(fakturaMarza.Dokument.ID);
             }
 
-            var dokumProducenta = dokumentWzLista.Select(a => new DokumentWZDb(a))
+            var dokumProducenta = dokumentWzLista.Select(a => DokumentWZDb.WczytajDokument(a.Id ?? 0))
                 .Select(a => CreateDataSource(a, fakturaMarza: fakturaMarza))
                 .ToList();
 
@@ -161,7 +161,7 @@ namespace Wydruki.Projektowanie
                 zleceniaLista = zleceniaDb.DajZleceniaPrzypisaneDoFaktury(faktura.Dokument.ID);
             }
 
-            var zlec = zleceniaLista.Select(a => a.Zlecenie)
+            var zlec = zleceniaLista.Select(a => ZlecenieDb.WczytajZlecenie(a.ID))
                 .Select(CreateDataSource)
                 .ToList();
 

@@ -241,7 +241,7 @@ namespace Wydruki.Projektowanie
 
 			// Delivery notes are passed as a factory, so DokumentyWZ is built only if
 			// the model calls the factory.
-			fakturaKoncowa.SetDokumentyWzProvider( () => { return new DokumentyWZ( faktura.ID ); } );
+			fakturaKoncowa.SetDokumentyWzProvider( () => { return LoadFinalInvoiceDocuments( faktura ); } );
 
 			fakturaKoncowa.OpisFaktury.Flaga = GetFlagDescription( faktura.IDFlagi );
 
