@@ -33,5 +33,11 @@ public enum StawkiVAT
     Pusta = 252,
     OO = 251,
     ZeroProcentWNT = 250,
-    ZeroProcentEksport = 249
+    ZeroProcentEksport = 249,
+    // The short names the VAT registers and exports use.
+    WDT = ZeroProcentWDT,
+    WNT = ZeroProcentWNT,
+    EXPORT = ZeroProcentEksport,
+    EKSPORT = ZeroProcentEksport,
+    PUSTA = Pusta
 }

@@ -13,7 +13,7 @@ namespace BaseClasses
         /// <summary>
         /// The percentage a price is computed with: a special rate carries no tax.
         /// </summary>
-        public static int ToCalculation(int stawka)
+        public static int ToCalculation(this int stawka)
         {
             return stawka >= (int)StawkiVAT.ZeroProcentEksport ? 0 : stawka;
         }
@@ -21,7 +21,7 @@ namespace BaseClasses
         /// <summary>
         /// The rate as printed: "23%", "ZW", "NP", "OO", "0%" for the 0% rates, "" for none.
         /// </summary>
-        public static string ToActualString(int stawka)
+        public static string ToActualString(this int stawka)
         {
             switch ((StawkiVAT)stawka)
             {

@@ -92,7 +92,7 @@ namespace Wydruki.Projektowanie
           // Custom fields are loaded by the material's Guid, not by its numeric id. They are
           // attached after the description exists, because they are stored on it.
           var daneDoPoliDodatkoweTowar = PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Towar, material.Guid);
-          wkr._OpisTowaru.InicjujPoleDodatkowe(daneDoPoliDodatkoweTowar);
+          wkr._OpisTowaru.LoadCustomFields(daneDoPoliDodatkoweTowar);
         }
         pozycje.Add(wkr);
       }
@@ -152,7 +152,7 @@ namespace Wydruki.Projektowanie
           wkr.Waga = (wkr._OpisTowaru.WagaJednostki * p.Ilosc).ToDecimalRounded(4);
 
           var daneDoPoliDodatkoweTowar = PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Towar, material.Guid);
-          wkr._OpisTowaru.InicjujPoleDodatkowe(daneDoPoliDodatkoweTowar);
+          wkr._OpisTowaru.LoadCustomFields(daneDoPoliDodatkoweTowar);
 
         }
         pozycje.Add(wkr);
@@ -203,7 +203,7 @@ namespace Wydruki.Projektowanie
           wkr._OpisTowaru = new OpisTowaru(material);
           // Uzupełnienie pola dodatkowe dla material
           var daneDoPoliDodatkoweTowar = PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Towar, material.Guid);
-          wkr._OpisTowaru.InicjujPoleDodatkowe(daneDoPoliDodatkoweTowar);
+          wkr._OpisTowaru.LoadCustomFields(daneDoPoliDodatkoweTowar);
         }
         else
           wkr._OpisTowaru = new OpisTowaru();
@@ -266,7 +266,7 @@ namespace Wydruki.Projektowanie
           wkr.Waga = (wkr._OpisTowaru.WagaJednostki * p.Ilosc).ToDecimalRounded(4);
 
           var daneDoPoliDodatkoweTowar = PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Towar, material.Guid);
-          wkr._OpisTowaru.InicjujPoleDodatkowe(daneDoPoliDodatkoweTowar);
+          wkr._OpisTowaru.LoadCustomFields(daneDoPoliDodatkoweTowar);
         }
         pozycje.Add(wkr);
       }
@@ -314,7 +314,7 @@ namespace Wydruki.Projektowanie
               CMaterial material = mp.DajMaterial(p.Korekta.IdMaterialu.Value);
               opisTowaru = new OpisTowaru(material);
               var daneDoPoliDodatkoweTowar = PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Towar, material.Guid);
-              opisTowaru.InicjujPoleDodatkowe(daneDoPoliDodatkoweTowar);
+              opisTowaru.LoadCustomFields(daneDoPoliDodatkoweTowar);
             }
             // The corrected and difference rows share one description object, taken from the
             // corrected line's material. The original row gets its own, taken from the original
@@ -336,7 +336,7 @@ namespace Wydruki.Projektowanie
               CMaterial material = mp.DajMaterial(p.Oryginal.IdMaterialu.Value);
               opisTowaru = new OpisTowaru(material);
               var daneDoPoliDodatkoweTowar = PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Towar, material.Guid);
-              opisTowaru.InicjujPoleDodatkowe(daneDoPoliDodatkoweTowar);
+              opisTowaru.LoadCustomFields(daneDoPoliDodatkoweTowar);
             }
             pk_f._OpisTowaru = opisTowaru;
           }
@@ -389,7 +389,7 @@ namespace Wydruki.Projektowanie
               CMaterial material = mp.DajMaterial(p.Korekta.IdMaterialu.Value);
               opisTowaru = new OpisTowaru(material);
               var daneDoPoliDodatkoweTowar = PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Towar, material.Guid);
-              opisTowaru.InicjujPoleDodatkowe(daneDoPoliDodatkoweTowar);
+              opisTowaru.LoadCustomFields(daneDoPoliDodatkoweTowar);
             }
             pk_k._OpisTowaru = opisTowaru;
             pk_r._OpisTowaru = opisTowaru;
@@ -405,7 +405,7 @@ namespace Wydruki.Projektowanie
               CMaterial material = mp.DajMaterial(p.Oryginal.IdMaterialu.Value);
               opisTowaru = new OpisTowaru(material);
               var daneDoPoliDodatkoweTowar = PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Towar, material.Guid);
-              opisTowaru.InicjujPoleDodatkowe(daneDoPoliDodatkoweTowar);
+              opisTowaru.LoadCustomFields(daneDoPoliDodatkoweTowar);
             }
             pk_f._OpisTowaru = opisTowaru;
           }

@@ -86,7 +86,7 @@ namespace Wydruki.Projektowanie
 
                             List<CPoleDodatkowe> poleDodatkowaMaterial = PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Towar, material.Guid);
 
-                            opisTowaruKorekta.UstawPolaDodatkowe(poleDodatkowaMaterial);
+                            opisTowaruKorekta.LoadCustomFields(poleDodatkowaMaterial);
                         }
 
                         pozycjaKorygujaca._OpisTowaru = opisTowaruKorekta;
@@ -109,7 +109,7 @@ namespace Wydruki.Projektowanie
 
                             List<CPoleDodatkowe> poleDodatkowaMaterial = PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Towar, material.Guid);
 
-                            opisTowaruFaktura.UstawPolaDodatkowe(poleDodatkowaMaterial);
+                            opisTowaruFaktura.LoadCustomFields(poleDodatkowaMaterial);
                         }
 
                         pozycjaWzorowa._OpisTowaru = opisTowaruFaktura;
@@ -306,7 +306,7 @@ namespace Wydruki.Projektowanie
                             // Extra fields are loaded by the product's Guid as product-type fields
                             // and attached to the line's description.
                             List<CPoleDodatkowe> poleDodatkowaMaterial = PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Towar, material.Guid);
-                            pozycjaWyceny._OpisTowaru.UstawPolaDodatkowe(poleDodatkowaMaterial);
+                            pozycjaWyceny._OpisTowaru.LoadCustomFields(poleDodatkowaMaterial);
                         }
                         else
                         {
@@ -380,7 +380,7 @@ namespace Wydruki.Projektowanie
                             pozycjaWyceny._OpisTowaru = new OpisTowaru(material);
 
                             List<CPoleDodatkowe> poleDodatkowaMaterial = PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Towar, material.Guid);
-                            pozycjaWyceny._OpisTowaru.UstawPolaDodatkowe(poleDodatkowaMaterial);
+                            pozycjaWyceny._OpisTowaru.LoadCustomFields(poleDodatkowaMaterial);
                         }
                         else
                         {
@@ -454,7 +454,7 @@ namespace Wydruki.Projektowanie
                             pozycjaWyceny._OpisTowaru = new OpisTowaru(material);
 
                             List<CPoleDodatkowe> poleDodatkowaMaterial = PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Towar, material.Guid);
-                            pozycjaWyceny._OpisTowaru.UstawPolaDodatkowe(poleDodatkowaMaterial);
+                            pozycjaWyceny._OpisTowaru.LoadCustomFields(poleDodatkowaMaterial);
                         }
                         else
                         {
@@ -541,7 +541,7 @@ namespace Wydruki.Projektowanie
                     pozycjaWyceny.Waga = (pozycjaWyceny._OpisTowaru.WagaJednostki * pozycja.Ilosc).ToDecimalRounded(4);
 
                     List<CPoleDodatkowe> poleDodatkowaMaterial = PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Towar, material.Guid);
-                    pozycjaWyceny._OpisTowaru.UstawPolaDodatkowe(poleDodatkowaMaterial);
+                    pozycjaWyceny._OpisTowaru.LoadCustomFields(poleDodatkowaMaterial);
                 }
                 pozycje.Add(pozycjaWyceny);
             }

@@ -198,7 +198,7 @@ namespace Wydruki.Projektowanie
                     // description object created just above.
                     List<CPoleDodatkowe> polaDodatkoweMaterialu = PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Towar, 
                                                                                                                         material.Guid);
-                    pSkrytka._OpisTowaru.AddPolaDodatkoweToOpisTowaru(polaDodatkoweMaterialu);
+                    pSkrytka._OpisTowaru.LoadCustomFields(polaDodatkoweMaterialu);
                 }
                 else
                 {

@@ -26,6 +26,14 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
         }
 
         /// <summary>
+        /// The same, for a document whose Guid is held as text (a material's).
+        /// </summary>
+        public static List<CPoleDodatkowe> WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu typDokumentu, string dokumentGuid)
+        {
+            return WczytajPolaDodatkoweDoDokumentu(typDokumentu, new Guid(dokumentGuid));
+        }
+
+        /// <summary>
         /// Returns the document's extra fields of every kind, in a fixed order: Object, Referencja,
         /// Zasob, Obraz, Text, Date, Decimal, Integer, Boolean, then attachments.
         /// </summary>
