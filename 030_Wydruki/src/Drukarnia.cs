@@ -71,7 +71,20 @@ namespace Wydruki
             ExportToPdf,
             ExportToHtml,
             ExportToXls,
-            ExportToPdfStream
+            ExportToPdfStream,
+            // The names the document helpers call the same actions by.
+            Preview = PrintPreview,
+            ShowPrintPreview = PrintPreview,
+            Normal = PrintPreview,
+            Wydruk = PrintPreview,
+            BezPytania = Print,
+            PrintStraight = Print,
+            Export = ExportToPdf,
+            Save = ExportToPdf,
+            PdfExport = ExportToPdf,
+            PdfFile = ExportToPdf,
+            PDFV2 = ExportToPdf,
+            ExportPDFStraight = ExportToPdf
         }
 
         /// <summary>
@@ -81,7 +94,11 @@ namespace Wydruki
         public enum PrintActionResult
         {
             None,
-            Printed
+            Printed,
+            Ok = Printed,
+            OK = Printed,
+            Success = Printed,
+            Poprawny = Printed
         }
 
         #region zmienne
@@ -815,6 +832,11 @@ namespace Wydruki
             return Print(idSzablonu, documentObject, printAction);
         }
 
+        /// <summary>
+        /// The template type of the contractor address print, named after its model.
+        /// </summary>
+        public const string RodzajWydruku = "AdresKontrahenta";
+
         public PrintActionResult WydrukAdresKontrahenta(int idKontrahenta, int idPodmiotu, int idSzablonu,
             PrintAction printAction = PrintAction.PrintPreview)
         {
@@ -833,7 +855,7 @@ namespace Wydruki
         /// <param name="printAction"></param>
         /// <param name="idSzablonuWydruku">Identyfikator uzywanego wydruku</param>
         /// <returns></returns>
-        public PrintActionResult WydrukCzynnosciNaDanychOsobowychKontrahenta(int idKontrahenta, PrintAction printAction, int idSzablonuWydruku = -1)
+        public PrintActionResult WydrukCzynnosciNaDanychOsobowychKontrahenta(int idKontrahenta, PrintAction printAction = PrintAction.PrintPreview, int idSzablonuWydruku = -1)
         {
             _prepare();
 
@@ -917,7 +939,7 @@ namespace Wydruki
         /// <param name="printAction"></param>
         /// <param name="id"></param>
         /// <returns></returns>
-        public PrintActionResult WydrukFakturaKoncowa(int idFaktury, PrintAction printAction, int id = -1)
+        public PrintActionResult WydrukFakturaKoncowa(int idFaktury, PrintAction printAction = PrintAction.PrintPreview, int id = -1)
         {
             _prepare();
 
@@ -934,7 +956,7 @@ namespace Wydruki
             }
         }
 
-        public PrintActionResult WydrukFakturaMarza(int idFaktury, PrintAction printAction, int idSzablonuWydruku = -1)
+        public PrintActionResult WydrukFakturaMarza(int idFaktury, PrintAction printAction = PrintAction.PrintPreview, int idSzablonuWydruku = -1)
         {
             _prepare();
 
@@ -1385,7 +1407,7 @@ namespace Wydruki
             }
         }
 
-        public PrintActionResult WydrukFakturaZaliczkowa(int idFaktury, PrintAction printAction, int id = -1)
+        public PrintActionResult WydrukFakturaZaliczkowa(int idFaktury, PrintAction printAction = PrintAction.PrintPreview, int id = -1)
         {
             _prepare();
 
@@ -2276,7 +2298,7 @@ namespace Wydruki
             return Print(idSzablonuEtykiet, model, printAction);
         }
 
-        public PrintActionResult WydrukEtykiet(DokumentWZ wz, PrintAction printAction, int idSzablonu = -1)
+        public PrintActionResult WydrukEtykiet(DokumentWZ wz, PrintAction printAction = PrintAction.PrintPreview, int idSzablonu = -1)
         {
             _prepare();
 
