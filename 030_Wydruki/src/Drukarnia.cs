@@ -81,6 +81,7 @@ namespace Wydruki
             PrintStraight = Print,
             Export = ExportToPdf,
             Save = ExportToPdf,
+            SavePdf = ExportToPdf,
             PdfExport = ExportToPdf,
             PdfFile = ExportToPdf,
             PDFV2 = ExportToPdf,

@@ -6,6 +6,17 @@ namespace Wydruki
     public enum WaitMessage
     {
         Hide,
-        Show
+        Show,
+        // The names the callers use for the same two choices.
+        Default = Hide,
+        None = Hide,
+        BrakKomunikatu = Hide,
+        KursorStandardowy = Hide,
+        Visible = Show,
+        Yes = Show,
+        WaitMsg = Show,
+        SaveMessage = Show,
+        WindowsZamiastHourglass = Show,
+        TakNaKarteLubPodglad = Show
     }
 }
