@@ -214,6 +214,11 @@ namespace BaseClasses.Helpers
             return Math.Round(ToDecimal(value), precision);
         }
 
+        public static decimal ToDecimalRounded(this object value, decimal defaultValue)
+        {
+            return ToDecimalRounded(value, defaultValue, 2);
+        }
+
         public static decimal ToDecimalRounded(this object value, decimal defaultValue, int precision)
         {
             return Math.Round(ToDecimal(value, defaultValue), precision);

@@ -13,7 +13,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
     /// <summary>
     /// Klasa reprezentuje pojedynczy dokument noty odsetkowej
     /// </summary>
-    public class NotaOdsetkowa : IDokumentPolaDodatkowe<CNotaOdsetkowa>
+    public class NotaOdsetkowa : IDokumentPolaDodatkowe<CNotaOdsetkowa>, IAuditableDocument
     {
         /// <summary>
         /// Obiekt przechowuje dane dłużnika
