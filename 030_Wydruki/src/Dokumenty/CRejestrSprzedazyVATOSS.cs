@@ -268,7 +268,7 @@ namespace Wydruki.Dokumenty {
         /// <summary>
         /// Reads each order at most once per register, keyed by its identifier.
         /// </summary>
-        private CZamowienie ZamowienieKoncowe(Guid zamowienieIdentyfikator) {
+        private DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe.CZamowienie ZamowienieKoncowe(Guid zamowienieIdentyfikator) {
             if (!_zamowienieCache.ContainsKey(zamowienieIdentyfikator))
                 _zamowienieCache.Add(zamowienieIdentyfikator,
                     Zamowienie.DajZamowienie(zamowienieIdentyfikator));
@@ -462,7 +462,7 @@ namespace Wydruki.Dokumenty {
 
         private List<Rachunek> Rachunki { get; } = new List<Rachunek>();
 
-        private Dictionary<Guid, CZamowienie> _zamowienieCache = new Dictionary<Guid, CZamowienie>();
+        private Dictionary<Guid, DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe.CZamowienie> _zamowienieCache = new Dictionary<Guid, DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe.CZamowienie>();
         private Dictionary<int, CKontrahent> _kontrahentCache = new Dictionary<int, CKontrahent>();
 
         /// <summary>

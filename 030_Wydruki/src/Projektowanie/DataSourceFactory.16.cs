@@ -71,7 +71,7 @@ namespace Wydruki.Projektowanie
             }
 
             var dokumProducenta = dokumentWzLista.Select(a => DokumentWZDb.WczytajDokument(a.Id ?? 0))
-                .Select(a => CreateDataSource(a, rachunek: rachunek))
+                .Select(a => CreateDataSource(a, kontekstRachunek: rachunek))
                 .ToList();
 
             dokumentyWZ.AddRange(dokumProducenta);
@@ -94,7 +94,7 @@ namespace Wydruki.Projektowanie
             }
 
             var dokumProducenta = dokumentWzLista.Select(a => DokumentWZDb.WczytajDokument(a.Id ?? 0))
-                .Select(a => CreateDataSource(a, zlecenie: zlecenie))
+                .Select(a => CreateDataSource(a, kontekstZlecenie: zlecenie))
                 .ToList();
 
             dokumentyWZ.AddRange(dokumProducenta);
@@ -117,7 +117,7 @@ namespace Wydruki.Projektowanie
             }
 
             var dokumProducenta = dokumentWzLista.Select(a => DokumentWZDb.WczytajDokument(a.Id ?? 0))
-                .Select(a => CreateDataSource(a, fakturaKoncowa: fakturaKoncowa))
+                .Select(a => CreateDataSource(a, kontekstKoncowa: fakturaKoncowa))
                 .ToList();
 
             dokumentyWZ.AddRange(dokumProducenta);
@@ -139,7 +139,7 @@ namespace Wydruki.Projektowanie
             }
 
             var dokumProducenta = dokumentWzLista.Select(a => DokumentWZDb.WczytajDokument(a.Id ?? 0))
-                .Select(a => CreateDataSource(a, fakturaMarza: fakturaMarza))
+                .Select(a => CreateDataSource(a, kontekstMarza: fakturaMarza))
                 .ToList();
 
             dokumentyWZ.AddRange(dokumProducenta);

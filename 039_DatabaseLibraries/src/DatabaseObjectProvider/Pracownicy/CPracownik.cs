@@ -26,6 +26,11 @@ namespace BaseClasses.Database
 
         public string Nazwisko { get; set; }
 
+        /// <summary>
+        /// First name and surname, as the prints and pickers show the employee.
+        /// </summary>
+        public string ImieNazwisko => $"{Imie} {Nazwisko}".Trim();
+
         public string Stanowisko { get; set; }
 
         public string TelefonKontaktowy { get; set; }
