@@ -59,7 +59,9 @@ namespace BaseClasses.Enums
             TylkoNieDetaliczne,
             // Retail invoices included (all invoices) or left out.
             Aktywny = WszystkieFaktury,
-            NieAktywny = TylkoNieDetaliczne
+            NieAktywny = TylkoNieDetaliczne,
+            Domyslnie = WszystkieFaktury,
+            Nie = TylkoNieDetaliczne
         }
 
         public enum StatusPrzypisania

@@ -13,6 +13,11 @@ namespace Wydruki.RaportyPDF
 
         public double SumaDoZaplaty { get; set; }
 
+        /// <summary>
+        /// The tax in the totals: gross less net.
+        /// </summary>
+        public double SumaVat => System.Math.Round(SumaBrutto - SumaNetto, 4);
+
         public double SumaKoszt { get; set; }
 
         public string Uwagi { get; set; }

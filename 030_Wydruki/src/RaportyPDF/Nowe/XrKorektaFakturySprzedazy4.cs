@@ -547,10 +547,10 @@ namespace Wydruki.RaportyPDF.Nowe
             this.lbOpisTytul.Visible = false;
          }
 
-         // The invoice-language setting is read under a key built from IdPodmiotu, so the value
+         // The footer setting is read under a key built from IdPodmiotu, so the value
          // the entity id holds at this point decides which setting is used.
          string pytanie = UstawieniaHelper.GetLargeStringValue(string.Format(ResourceStrings.a(1740375386), this.IdPodmiotu));
-         this.PrzypiszJezykiFaktury(pytanie);
+         this.SetBottomMarginLineRtf(pytanie);
       }
 
       /// <summary>
