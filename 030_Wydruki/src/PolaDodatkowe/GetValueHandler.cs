@@ -88,24 +88,24 @@ namespace Wydruki.PolaDodatkowe
 
         static object ConvertEditorValue(EditorType type, object value)
         {
-            if (type == EditorType.CheckEdit)
+            if (type == EditorType.CheckEditor)
             {
                 // For example, a value of true prints as "[True]", and null prints as "[]".
                 return $"[{value}]";
             }
-            if (type == EditorType.DateEdit)
+            if (type == EditorType.DateEditor)
             {
                 return $"[{value}]";
             }
-            if (type == EditorType.MemoEdit)
+            if (type == EditorType.NotesEditor)
             {
                 return $"[{value}]";
             }
-            if (type == EditorType.TextEdit)
+            if (type == EditorType.TextEditor)
             {
                 return $"[{value}]";
             }
-            if (type == EditorType.TimeEdit)
+            if (type == EditorType.TimeEditor)
             {
                 return $"[{value}]";
             }

@@ -14,6 +14,12 @@ namespace DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe
         Referencja = 7,
         Zasob = 8,
         Obraz = 9,
-        Zalacznik = 10
+        Zalacznik = 10,
+        // The names the prints use.
+        _referencja = Referencja,
+        _zasob = Zasob,
+        _obraz = Obraz,
+        Bitmap = Obraz,
+        _binarne = Zalacznik
     }
 }
