@@ -35,5 +35,11 @@ public enum StawkiVAT
     ZeroProcentWNT = 250,
     ZeroProcentEksport = 249,
     SplitPayment = 248,
-    NPUE = 247
+    NPUE = 247,
+    // The short names the VAT registers and exports use.
+    WDT = ZeroProcentWDT,
+    WNT = ZeroProcentWNT,
+    EXPORT = ZeroProcentEksport,
+    EKSPORT = ZeroProcentEksport,
+    PUSTA = Pusta
 }

@@ -13,7 +13,7 @@ namespace BaseClasses
         /// <summary>
         /// The percentage a price is computed with: a special rate carries no tax.
         /// </summary>
-        public static int ToCalculation(int stawka)
+        public static int ToCalculation(this int stawka)
         {
             return stawka >= (int)StawkiVAT.NPUE ? 0 : stawka;
         }

@@ -46,6 +46,10 @@ using Wydruki.RaportyPDF;
 using Wydruki.Dokumenty;
 using Wydruki.Helpers;
 using Wydruki.RaportyPDF.Nowe;
+using CZamowienie = DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe.CZamowienie;
+using CFakturaMarza = Wydruki.Dokumenty.CFakturaMarza;
+using CFakturaProforma = Wydruki.Dokumenty.CFakturaProforma;
+using CRachunek = Wydruki.Dokumenty.CRachunek;
 
 namespace Wydruki
 {
@@ -67,7 +71,21 @@ namespace Wydruki
             ExportToPdf,
             ExportToHtml,
             ExportToXls,
-            ExportToPdfStream
+            ExportToPdfStream,
+            // The names the document helpers call the same actions by.
+            Preview = PrintPreview,
+            ShowPrintPreview = PrintPreview,
+            Normal = PrintPreview,
+            Wydruk = PrintPreview,
+            BezPytania = Print,
+            PrintStraight = Print,
+            Export = ExportToPdf,
+            Save = ExportToPdf,
+            SavePdf = ExportToPdf,
+            PdfExport = ExportToPdf,
+            PdfFile = ExportToPdf,
+            PDFV2 = ExportToPdf,
+            ExportPDFStraight = ExportToPdf
         }
 
         /// <summary>
@@ -77,7 +95,11 @@ namespace Wydruki
         public enum PrintActionResult
         {
             None,
-            Printed
+            Printed,
+            Ok = Printed,
+            OK = Printed,
+            Success = Printed,
+            Poprawny = Printed
         }
 
         #region zmienne
@@ -376,7 +398,7 @@ namespace Wydruki
                 var duplikat = DataGettingHelper.ToBool(naglowekFaktury["Duplikat"]);
 
                 // All three Drukuj flags are cleared for export.
-                var model = new CFaktura(naglowekFaktury, pozycje, kontrahent, pracownik)
+                var model = new CFaktura(naglowekFaktury, pozycje, kontrahent, pracownik, duplikat)
                 {
                     DrukujDuplikat = false,
                     DrukujKopia = false,
@@ -811,6 +833,11 @@ namespace Wydruki
             return Print(idSzablonu, documentObject, printAction);
         }
 
+        /// <summary>
+        /// The template type of the contractor address print, named after its model.
+        /// </summary>
+        public const string RodzajWydruku = "AdresKontrahenta";
+
         public PrintActionResult WydrukAdresKontrahenta(int idKontrahenta, int idPodmiotu, int idSzablonu,
             PrintAction printAction = PrintAction.PrintPreview)
         {
@@ -829,7 +856,7 @@ namespace Wydruki
         /// <param name="printAction"></param>
         /// <param name="idSzablonuWydruku">Identyfikator uzywanego wydruku</param>
         /// <returns></returns>
-        public PrintActionResult WydrukCzynnosciNaDanychOsobowychKontrahenta(int idKontrahenta, PrintAction printAction, int idSzablonuWydruku = -1)
+        public PrintActionResult WydrukCzynnosciNaDanychOsobowychKontrahenta(int idKontrahenta, PrintAction printAction = PrintAction.PrintPreview, int idSzablonuWydruku = -1)
         {
             _prepare();
 
@@ -913,7 +940,7 @@ namespace Wydruki
         /// <param name="printAction"></param>
         /// <param name="id"></param>
         /// <returns></returns>
-        public PrintActionResult WydrukFakturaKoncowa(int idFaktury, PrintAction printAction, int id = -1)
+        public PrintActionResult WydrukFakturaKoncowa(int idFaktury, PrintAction printAction = PrintAction.PrintPreview, int id = -1)
         {
             _prepare();
 
@@ -930,7 +957,7 @@ namespace Wydruki
             }
         }
 
-        public PrintActionResult WydrukFakturaMarza(int idFaktury, PrintAction printAction, int idSzablonuWydruku = -1)
+        public PrintActionResult WydrukFakturaMarza(int idFaktury, PrintAction printAction = PrintAction.PrintPreview, int idSzablonuWydruku = -1)
         {
             _prepare();
 
@@ -1381,7 +1408,7 @@ namespace Wydruki
             }
         }
 
-        public PrintActionResult WydrukFakturaZaliczkowa(int idFaktury, PrintAction printAction, int id = -1)
+        public PrintActionResult WydrukFakturaZaliczkowa(int idFaktury, PrintAction printAction = PrintAction.PrintPreview, int id = -1)
         {
             _prepare();
 
@@ -2272,7 +2299,7 @@ namespace Wydruki
             return Print(idSzablonuEtykiet, model, printAction);
         }
 
-        public PrintActionResult WydrukEtykiet(DokumentWZ wz, PrintAction printAction, int idSzablonu = -1)
+        public PrintActionResult WydrukEtykiet(DokumentWZ wz, PrintAction printAction = PrintAction.PrintPreview, int idSzablonu = -1)
         {
             _prepare();
 

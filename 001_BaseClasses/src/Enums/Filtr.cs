@@ -11,25 +11,39 @@ namespace BaseClasses.Enums
         public enum Status
         {
             Off = 0,
-            Aktywny = 1
+            Aktywny = 1,
+            NieAktywny = Off,
+            // The names the prints and exports use for the same two switches.
+            Wlaczony = Aktywny,
+            Wybrany = Aktywny,
+            Firma = Aktywny,
+            Ok = Aktywny,
+            TakDomyslnie = Aktywny,
+            Wszystkie = Off,
+            Wszystko = Off,
+            Nie = Off
         }
 
         public enum Blokada
         {
             Zablokowane,
-            Odblokowane
+            Odblokowane,
+            Niezablokowana = Odblokowane
         }
 
         public enum Rozliczenie
         {
             Rozliczone,
-            Nierozliczone
+            Nierozliczone,
+            Zaplacone = Rozliczone,
+            NieRozliczona = Nierozliczone
         }
 
         public enum Terminowosc
         {
             Terminowe,
-            Przeterminowane
+            Przeterminowane,
+            Przetrzymane = Przeterminowane
         }
 
         public enum Mail
@@ -42,7 +56,12 @@ namespace BaseClasses.Enums
         {
             WszystkieFaktury,
             TylkoDetaliczne,
-            TylkoNieDetaliczne
+            TylkoNieDetaliczne,
+            // Retail invoices included (all invoices) or left out.
+            Aktywny = WszystkieFaktury,
+            NieAktywny = TylkoNieDetaliczne,
+            Domyslnie = WszystkieFaktury,
+            Nie = TylkoNieDetaliczne
         }
 
         public enum StatusPrzypisania

@@ -28,6 +28,10 @@ using DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow;
 using DatabaseLibraries.DatabaseObjectProvider.Zlecenia;
 using Wydruki.Projektowanie.Modele;
 using Wydruki.Projektowanie.Modele.Dokumenty;
+using RejestrSprzedazyVAT = DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATSprzedaz.RejestrSprzedazyVAT;
+using Projekt = DatabaseLibraries.DatabaseObjectProvider.Projekty.Projekt;
+using Zlecenie = DatabaseLibraries.DatabaseObjectProvider.Zlecenia.Zlecenie;
+using StawkiVATHelper = BaseClasses.StawkiVATHelper;
 
 namespace Wydruki.Projektowanie
 {

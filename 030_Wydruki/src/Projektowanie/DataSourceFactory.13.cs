@@ -19,6 +19,14 @@ using DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ;
 using DatabaseLibraries.DatabaseObjectProvider.Platnosci;
 using DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe;
+using Oferta = DatabaseLibraries.DatabaseObjectProvider.Oferty.Oferta;
+using Zlecenie = DatabaseLibraries.DatabaseObjectProvider.Zlecenia.Zlecenie;
+using DokumentWZ = DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ.DokumentWZ;
+using PozycjaKorektyZaliczki = Wydruki.Projektowanie.Modele.PozycjaKorektyZaliczki;
+using PozycjaKorektyPoprzedniejZaliczki = Wydruki.Projektowanie.Modele.PozycjaKorektyPoprzedniejZaliczki;
+using PozycjaKorektyZamowienia = Wydruki.Projektowanie.Modele.PozycjaKorektyZamowienia;
+using StawkiKorekty = Wydruki.Projektowanie.Modele.StawkiKorekty;
+using PozycjaZlecenia = DatabaseLibraries.DatabaseObjectProvider.Zlecenia.PozycjaZlecenia;
 
 namespace Wydruki.Projektowanie
 {
@@ -78,7 +86,7 @@ namespace Wydruki.Projektowanie
 
                             List<CPoleDodatkowe> poleDodatkowaMaterial = PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Towar, material.Guid);
 
-                            opisTowaruKorekta.UstawPolaDodatkowe(poleDodatkowaMaterial);
+                            opisTowaruKorekta.LoadCustomFields(poleDodatkowaMaterial);
                         }
 
                         pozycjaKorygujaca._OpisTowaru = opisTowaruKorekta;
@@ -101,7 +109,7 @@ namespace Wydruki.Projektowanie
 
                             List<CPoleDodatkowe> poleDodatkowaMaterial = PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Towar, material.Guid);
 
-                            opisTowaruFaktura.UstawPolaDodatkowe(poleDodatkowaMaterial);
+                            opisTowaruFaktura.LoadCustomFields(poleDodatkowaMaterial);
                         }
 
                         pozycjaWzorowa._OpisTowaru = opisTowaruFaktura;
@@ -298,7 +306,7 @@ namespace Wydruki.Projektowanie
                             // Extra fields are loaded by the product's Guid as product-type fields
                             // and attached to the line's description.
                             List<CPoleDodatkowe> poleDodatkowaMaterial = PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Towar, material.Guid);
-                            pozycjaWyceny._OpisTowaru.UstawPolaDodatkowe(poleDodatkowaMaterial);
+                            pozycjaWyceny._OpisTowaru.LoadCustomFields(poleDodatkowaMaterial);
                         }
                         else
                         {
@@ -372,7 +380,7 @@ namespace Wydruki.Projektowanie
                             pozycjaWyceny._OpisTowaru = new OpisTowaru(material);
 
                             List<CPoleDodatkowe> poleDodatkowaMaterial = PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Towar, material.Guid);
-                            pozycjaWyceny._OpisTowaru.UstawPolaDodatkowe(poleDodatkowaMaterial);
+                            pozycjaWyceny._OpisTowaru.LoadCustomFields(poleDodatkowaMaterial);
                         }
                         else
                         {
@@ -446,7 +454,7 @@ namespace Wydruki.Projektowanie
                             pozycjaWyceny._OpisTowaru = new OpisTowaru(material);
 
                             List<CPoleDodatkowe> poleDodatkowaMaterial = PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Towar, material.Guid);
-                            pozycjaWyceny._OpisTowaru.UstawPolaDodatkowe(poleDodatkowaMaterial);
+                            pozycjaWyceny._OpisTowaru.LoadCustomFields(poleDodatkowaMaterial);
                         }
                         else
                         {
@@ -533,7 +541,7 @@ namespace Wydruki.Projektowanie
                     pozycjaWyceny.Waga = (pozycjaWyceny._OpisTowaru.WagaJednostki * pozycja.Ilosc).ToDecimalRounded(4);
 
                     List<CPoleDodatkowe> poleDodatkowaMaterial = PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Towar, material.Guid);
-                    pozycjaWyceny._OpisTowaru.UstawPolaDodatkowe(poleDodatkowaMaterial);
+                    pozycjaWyceny._OpisTowaru.LoadCustomFields(poleDodatkowaMaterial);
                 }
                 pozycje.Add(pozycjaWyceny);
             }

@@ -20,6 +20,7 @@ using DatabaseLibraries.Helpers;
 using DatabaseLibraries.Model;
 using Wydruki.Dokumenty;
 using Wydruki.Projektowanie.Modele;
+using CZamowienie = DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe.CZamowienie;
 
 namespace Wydruki.Projektowanie
 {
@@ -197,7 +198,7 @@ namespace Wydruki.Projektowanie
                     // description object created just above.
                     List<CPoleDodatkowe> polaDodatkoweMaterialu = PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Towar, 
                                                                                                                         material.Guid);
-                    pSkrytka._OpisTowaru.AddPolaDodatkoweToOpisTowaru(polaDodatkoweMaterialu);
+                    pSkrytka._OpisTowaru.LoadCustomFields(polaDodatkoweMaterialu);
                 }
                 else
                 {

@@ -22,6 +22,8 @@ using DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe;
 using DatabaseLibraries.DatabaseObjectProvider.Rachunki;
 using DatabaseLibraries.DatabaseObjectProvider.Towary;
 using Wydruki.Projektowanie.Modele.Dokumenty;
+using FakturaMarza = DatabaseLibraries.DatabaseObjectProvider.FakturyMarza.FakturaMarza;
+using Rachunek = DatabaseLibraries.DatabaseObjectProvider.Rachunki.Rachunek;
 using DokumentWZDb = DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ.DokumentWZ;
 using ZlecenieDb = DatabaseLibraries.DatabaseObjectProvider.Zlecenia.Zlecenie;
 
@@ -45,7 +47,7 @@ namespace Wydruki.Projektowanie
                 dokumentWzLista = dokumentWzs.DajDokumentyPrzypisaneDoFaktury(faktura.Dokument.ID);
             }
 
-            var dokumProducenta = dokumentWzLista.Select(a => new DokumentWZDb(a))
+            var dokumProducenta = dokumentWzLista.Select(a => DokumentWZDb.WczytajDokument(a.Id ?? 0))
                 .Select(a => CreateDataSource(a, faktura))
                 .ToList();
 
@@ -68,8 +70,8 @@ namespace Wydruki.Projektowanie
                 dokumentWzLista = dokumentWzs.DajDokumentyPrzypisaneDoRachunku(rachunek.Dokument.ID);
             }
 
-            var dokumProducenta = dokumentWzLista.Select(a => new DokumentWZDb(a))
-                .Select(a => CreateDataSource(a, rachunek: rachunek))
+            var dokumProducenta = dokumentWzLista.Select(a => DokumentWZDb.WczytajDokument(a.Id ?? 0))
+                .Select(a => CreateDataSource(a, kontekstRachunek: rachunek))
                 .ToList();
 
             dokumentyWZ.AddRange(dokumProducenta);
@@ -91,8 +93,8 @@ namespace Wydruki.Projektowanie
                 dokumentWzLista = dokumentWzs.DajDokumentyPrzypisaneDoZlecenia(zlecenie.Dokument.ID);
             }
 
-            var dokumProducenta = dokumentWzLista.Select(a => new DokumentWZDb(a))
-                .Select(a => CreateDataSource(a, zlecenie: zlecenie))
+            var dokumProducenta = dokumentWzLista.Select(a => DokumentWZDb.WczytajDokument(a.Id ?? 0))
+                .Select(a => CreateDataSource(a, kontekstZlecenie: zlecenie))
                 .ToList();
 
             dokumentyWZ.AddRange(dokumProducenta);
@@ -114,8 +116,8 @@ namespace Wydruki.Projektowanie
                 dokumentWzLista = dokumentWzs.DajDokumentyPrzypisaneDoFakturyKoncowej(fakturaKoncowa.ID);
             }
 
-            var dokumProducenta = dokumentWzLista.Select(a => new DokumentWZDb(a))
-                .Select(a => CreateDataSource(a, fakturaKoncowa: fakturaKoncowa))
+            var dokumProducenta = dokumentWzLista.Select(a => DokumentWZDb.WczytajDokument(a.Id ?? 0))
+                .Select(a => CreateDataSource(a, kontekstKoncowa: fakturaKoncowa))
                 .ToList();
 
             dokumentyWZ.AddRange(dokumProducenta);
@@ -136,8 +138,8 @@ namespace Wydruki.Projektowanie
                 dokumentWzLista = dokumentWzs.DajDokumentyPrzypisaneDoFakturyMarza(fakturaMarza.Dokument.ID);
             }
 
-            var dokumProducenta = dokumentWzLista.Select(a => new DokumentWZDb(a))
-                .Select(a => CreateDataSource(a, fakturaMarza: fakturaMarza))
+            var dokumProducenta = dokumentWzLista.Select(a => DokumentWZDb.WczytajDokument(a.Id ?? 0))
+                .Select(a => CreateDataSource(a, kontekstMarza: fakturaMarza))
                 .ToList();
 
             dokumentyWZ.AddRange(dokumProducenta);
@@ -159,7 +161,7 @@ namespace Wydruki.Projektowanie
                 zleceniaLista = zleceniaDb.DajZleceniaPrzypisaneDoFaktury(faktura.Dokument.ID);
             }
 
-            var zlec = zleceniaLista.Select(a => a.Zlecenie)
+            var zlec = zleceniaLista.Select(a => ZlecenieDb.WczytajZlecenie(a.ID))
                 .Select(CreateDataSource)
                 .ToList();
 

@@ -1771,6 +1771,7 @@ CREATE TABLE [SE] (
 );
 CREATE TABLE [NotyKsiegowe] (
   [IdNoty] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [SzablonID] int NULL,
   [GuidNoty] uniqueidentifier NULL,
   [IdKontrahenta] int NULL,
   [IdDefinicji] int NULL,
@@ -4130,8 +4131,23 @@ CREATE TABLE [BDFakturyProforma] (
   [NumerPowKasowy] nvarchar(max) NULL
 );
 CREATE TABLE [BDKontrahenci] (
+  [IDKontrahenta] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [NIP] nvarchar(max) NULL,
   [Regon] nvarchar(max) NULL
+);
+CREATE TABLE [BDKorektyFakturSprzedazy] (
+  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [KluczDokumentuSprzedazy] int NULL,
+  [Netto] decimal(18,2) NULL,
+  [Brutto] decimal(18,2) NULL,
+  [DoZaplaty] decimal(18,2) NULL
+);
+CREATE TABLE [BDKorektyFakturZakupu] (
+  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [KluczDokumentuSprzedazy] int NULL,
+  [Netto] decimal(18,2) NULL,
+  [Brutto] decimal(18,2) NULL,
+  [DoZaplaty] decimal(18,2) NULL
 );
 CREATE TABLE [BDPodmioty] (
   [Nazwa] nvarchar(max) NULL,
@@ -6226,6 +6242,7 @@ CREATE TABLE [KSeFLogiSynchronizacji] (
 );
 CREATE TABLE [Wezwania] (
   [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [SzablonID] int NULL,
   [GUID] uniqueidentifier NULL,
   [IDPodmiotu] int NULL,
   [IDMagazynu] int NULL,
@@ -8321,6 +8338,7 @@ CREATE TABLE [BDPrzypomnienia] (
 );
 CREATE TABLE [NotyOdsetkowe] (
   [IdNoty] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [SzablonID] int NULL,
   [GuidNoty] uniqueidentifier NULL,
   [IdKontrahenta] int NULL,
   [IdDefinicji] int NULL,
