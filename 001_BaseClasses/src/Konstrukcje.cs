@@ -33,5 +33,9 @@ public enum StawkiVAT
     Pusta = 252,
     OO = 251,
     ZeroProcentWNT = 250,
-    ZeroProcentEksport = 249
+    ZeroProcentEksport = 249,
+    /// <summary>
+    /// The flat-rate refund of a VAT RR invoice (a farmer's sale), a plain 7 percent.
+    /// </summary>
+    RR = 7
 }

@@ -209,7 +209,7 @@ namespace FormEditCore
                 return;
             }
 
-            Drukarnia drukarnia = new Drukarnia(WaitMessage.Active);
+            Drukarnia drukarnia = new Drukarnia(WaitMessage.Show);
             try
             {
                 int idSzablonu = DataGettingHelper.ToInt(lueWydruk.EditValue);

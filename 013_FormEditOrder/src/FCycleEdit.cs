@@ -220,7 +220,7 @@ namespace FormEditOrder {
 
 
 
-			if (CCommonSettings.CurrentUserProfile.HasAccessTo(DatabaseLibraries.Priorities.SzablonEditPriority) == true) {
+			if (CCommonSettings.CurrentUserProfile.HasAccessTo("FormularzeSzablonyEdycja") == true) {
 
 				int templateId = DataGettingHelper.ToInt(this.templateCombo.EditValue);
 
@@ -324,7 +324,7 @@ namespace FormEditOrder {
 
 				// Keeping the final day is offered only for the end-of-month period. The box is
 				// not cleared when it becomes disabled.
-				this.keepLastDayCheck.Enabled = okres == CDokumentCykliczny.OkresCyklu.LastDayOfMonth;
+				this.keepLastDayCheck.Enabled = okres == CDokumentCykliczny.OkresCyklu.Miesiac;
 
 				this.CollectHeader();
 				this.RefreshCyclePreview();
@@ -377,7 +377,7 @@ namespace FormEditOrder {
 
 					foreach(CWierszWycenyFaktury wwf in this.pricingPanel.Wycena) {
 
-						wwf.VAT = StawkiVATHelper.ToInt(StawkiVAT.Faktura_ZW);
+						wwf.VAT = BaseClasses.StawkiVATHelper.ToInt(StawkiVAT.ZW);
 
 					}//foreach
 
@@ -734,7 +734,7 @@ namespace FormEditOrder {
 			base.WczytajFormyPlatnosci(this.paymentMethodCombo);
 
 			this.LoadNumberingLines();
-			this.templatesButton.Enabled = CCommonSettings.CurrentUserProfile.HasAccessTo(DatabaseLibraries.Priorities.SzablonEditPriority);
+			this.templatesButton.Enabled = CCommonSettings.CurrentUserProfile.HasAccessTo("FormularzeSzablonyEdycja");
 
 		} // Inicjalizacja
 
@@ -916,11 +916,11 @@ namespace FormEditOrder {
 			this.document.Dokument.IDFlagi = CCommonSettings.DomyslnaFlaga;
 			this.document.Dokument.Aktywny = true;
 			this.document.Dokument.Usuniety = false;
-			this.document.Dokument.RodzajDokumentu = CDokumentCykliczny.RodzajDokumentuCyklicznego.SellInvoice;
+			this.document.Dokument.RodzajDokumentu = CDokumentCykliczny.RodzajDokumentuCyklicznego.FakturaSprzedazy;
 			// Minutes are rounded down to a multiple of five and seconds dropped, so 14:37:52
 			// becomes 14:35:00. The day and hour of the current moment are kept as they are.
 			this.document.Dokument.CyklDataOd = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute / 5 * 5, 0);
-			this.document.Dokument.CyklOkres = CDokumentCykliczny.OkresCyklu.LastDayOfMonth;
+			this.document.Dokument.CyklOkres = CDokumentCykliczny.OkresCyklu.Miesiac;
 			this.document.Dokument.CyklPowtorzenia = 1;
 			this.document.Dokument.MiejsceWystawienia = CDatabaseObjectProvider.PodmiotGlowny.Miejscowosc;
 			this.document.Dokument.WalutaKurs = 1m;
@@ -1067,7 +1067,7 @@ namespace FormEditOrder {
 			// Pricing context and discount follow the contractor only for sell and revealed
 			// invoices. Purchase kinds keep the VAT-free panel settings.
 			if (this.document.Dokument.RodzajDokumentu == CDokumentCykliczny.RodzajDokumentuCyklicznego.SellPrepayment ||
-				this.document.Dokument.RodzajDokumentu == CDokumentCykliczny.RodzajDokumentuCyklicznego.SellInvoice ||
+				this.document.Dokument.RodzajDokumentu == CDokumentCykliczny.RodzajDokumentuCyklicznego.FakturaSprzedazy ||
 				this.document.Dokument.RodzajDokumentu == CDokumentCykliczny.RodzajDokumentuCyklicznego.RevealedInvoice) {
 
 
@@ -1168,15 +1168,15 @@ namespace FormEditOrder {
 
 
 
-			if (rodzaj == CDokumentCykliczny.RodzajDokumentuCyklicznego.SellInvoice ||
+			if (rodzaj == CDokumentCykliczny.RodzajDokumentuCyklicznego.FakturaSprzedazy ||
 				rodzaj == CDokumentCykliczny.RodzajDokumentuCyklicznego.SellPrepayment ||
 				rodzaj == CDokumentCykliczny.RodzajDokumentuCyklicznego.RevealedInvoice) {
 
 
 				this.pricingPanel.PanelBezVAT = false;
 				// Sell kinds keep the gross or net mode saved on the document. Purchase kinds
-				// below are always forced to Ostatnie with a VAT-exempt default rate.
-				this.pricingPanel.SposobLiczenia = this.document.Dokument.LiczOdCenBrutto == false ? SposobLiczenia.Polowa : SposobLiczenia.Ostatnie;
+				// below are always forced to PoCenachBrutto with a VAT-exempt default rate.
+				this.pricingPanel.SposobLiczenia = this.document.Dokument.LiczOdCenBrutto == false ? SposobLiczenia.PoCenachNetto : SposobLiczenia.PoCenachBrutto;
 				this.pricingPanel.UstawDomyslnaStawkeVAT(CCommonSettings.DomyslnaStawkaVAT);
 				this.pricingPanel.WidoczneStawki = true;
 
@@ -1187,8 +1187,8 @@ namespace FormEditOrder {
 
 
 				this.pricingPanel.PanelBezVAT = true;
-				this.pricingPanel.SposobLiczenia = SposobLiczenia.Ostatnie;
-				this.pricingPanel.UstawDomyslnaStawkeVAT(StawkiVATHelper.ToInt(StawkiVAT.Faktura_ZW));
+				this.pricingPanel.SposobLiczenia = SposobLiczenia.PoCenachBrutto;
+				this.pricingPanel.UstawDomyslnaStawkeVAT(BaseClasses.StawkiVATHelper.ToInt(StawkiVAT.ZW));
 
 
 
@@ -1254,7 +1254,7 @@ namespace FormEditOrder {
 			// to reject unknown kinds.
 			String teskst;
 
-			if (rodzaj == CDokumentCykliczny.RodzajDokumentuCyklicznego.SellInvoice) {
+			if (rodzaj == CDokumentCykliczny.RodzajDokumentuCyklicznego.FakturaSprzedazy) {
 
 				teskst = "wystawienia faktury sprzedaży";
 
@@ -1282,7 +1282,7 @@ namespace FormEditOrder {
 			this.templateCombo.Properties.Items.Clear();
 
 			// The same invoice templates are listed for every document kind.
-			foreach (ISzablonWydruku sw in from sw in DatabaseCache.Cache.SzablonyWydrukow where sw.ElementLogicalTree == LogicalTree.Faktura select sw) {
+			foreach (ISzablonWydruku sw in from sw in DatabaseCache.Cache.SzablonyWydrukow where sw.Typ == "FAKTURA" select sw) {
 
 				this.templateCombo.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(sw.Nazwa, sw.Id, 0));
 
@@ -1427,7 +1427,7 @@ namespace FormEditOrder {
 
 			#region Ustawienia panelu do wybierania towaru.
 
-			this.pricingPanel.SposobLiczenia = this.document.Dokument.LiczOdCenBrutto == false ? SposobLiczenia.Polowa : SposobLiczenia.Ostatnie;
+			this.pricingPanel.SposobLiczenia = this.document.Dokument.LiczOdCenBrutto == false ? SposobLiczenia.PoCenachNetto : SposobLiczenia.PoCenachBrutto;
 
 			#endregion
 
@@ -1444,7 +1444,7 @@ namespace FormEditOrder {
 			#region Ustawienia panelu do wybierania towaru.
 
 			this.pricingPanel.Waluta = this.document.Dokument.WalutaSymbol;
-			this.pricingPanel.SposobLiczenia = this.document.Dokument.LiczOdCenBrutto == false ? SposobLiczenia.Polowa : SposobLiczenia.Ostatnie;
+			this.pricingPanel.SposobLiczenia = this.document.Dokument.LiczOdCenBrutto == false ? SposobLiczenia.PoCenachNetto : SposobLiczenia.PoCenachBrutto;
 
 			// Resizing the panel to the item count comes first, so that the indexer below can
 			// address every row.
@@ -1517,10 +1517,10 @@ namespace FormEditOrder {
 			this.document.Dokument.DokumentWystawil = this.issuedByEdit.Text;
 			this.document.Dokument.DokumentOdebral = this.receivedByEdit.Text;
 			this.document.Dokument.ZaplataDni = DataGettingHelper.ToInt(this.paymentDaysSpin.EditValue);
-			// A gross-price document is stored when the panel calculates in the Ostatnie mode.
-			// LoadHeader and LoadItems map the flag back the same way: false gives Polowa and true
-			// gives Ostatnie.
-			this.document.Dokument.LiczOdCenBrutto = this.pricingPanel.SposobLiczenia == SposobLiczenia.Ostatnie;
+			// A gross-price document is stored when the panel calculates in the PoCenachBrutto mode.
+			// LoadHeader and LoadItems map the flag back the same way: false gives PoCenachNetto and true
+			// gives PoCenachBrutto.
+			this.document.Dokument.LiczOdCenBrutto = this.pricingPanel.SposobLiczenia == SposobLiczenia.PoCenachBrutto;
 			this.document.Dokument.WartoscNetto = this.pricingPanel.Wycena.SumaNettoPoRabacie;
 			this.document.Dokument.WartoscBrutto = this.pricingPanel.Wycena.SumaBruttoPoRabacie;
 			this.document.Dokument.WalutaSymbol = this.pricingPanel.Waluta;
@@ -1554,7 +1554,7 @@ namespace FormEditOrder {
 
 				PozycjaDokumentuCyklicznego pozycja = new PozycjaDokumentuCyklicznego() {
 
-					LiczOdCenBrutto = this.pricingPanel.SposobLiczenia == SposobLiczenia.Ostatnie,
+					LiczOdCenBrutto = this.pricingPanel.SposobLiczenia == SposobLiczenia.PoCenachBrutto,
 					IdMagazynu = this.pricingPanel[i].NumeryId.IdMagazynu,
 					IdMaterialu = this.pricingPanel[i].NumeryId.IdMaterialu <= 0 ? (int?) null : this.pricingPanel[i].NumeryId.IdMaterialu,
 					NazwaTowaru = this.pricingPanel[i].NazwaTowaru,
@@ -2486,7 +2486,7 @@ namespace FormEditOrder {
 			this.pricingPanel.Name = "db";
 			this.pricingPanel.NazwaTylkoDoOdczytu = false;
 			this.pricingPanel.Size = new System.Drawing.Size(1058, 493);
-			this.pricingPanel.SposobLiczenia = BaseClasses.PriceComputator.SposobLiczenia.Polowa;
+			this.pricingPanel.SposobLiczenia = BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
 			this.pricingPanel.SposobLiczeniaWidoczny = true;
 			this.pricingPanel.TabIndex = 0;
 			this.pricingPanel.WidocznePoleDoZaplaty = false;

@@ -187,7 +187,7 @@ namespace FormEditOrder
         {
             // The printing object is disposed in finally, so it is released even when printing a
             // label throws.
-            Drukarnia drukarnia = new Drukarnia(WaitMessage.WaitMessageDrukuj);
+            Drukarnia drukarnia = new Drukarnia(WaitMessage.Show);
 
             try
             {
@@ -208,7 +208,7 @@ namespace FormEditOrder
             WczytajParametryEdycji();
             WczytajPozycje();
 
-            using (Drukarnia drukarnia = new Drukarnia(WaitMessage.WaitMessageDrukuj))
+            using (Drukarnia drukarnia = new Drukarnia(WaitMessage.Show))
             {
                 drukarnia.Print(fDocument, Drukarnia.PrintAction.Podglad);
             }
@@ -915,7 +915,7 @@ namespace FormEditOrder
         private void WczytajParametryPanelu()
         {
             fPanelWycena.Waluta = fDocument.Dokument.WalutaSymbol;
-            fPanelWycena.SposobLiczenia = fDocument.Dokument.LiczOdCenBrutto ? BaseClasses.PriceComputator.SposobLiczenia.OdWartosciBrutto : BaseClasses.PriceComputator.SposobLiczenia.OdWartosciNetto;
+            fPanelWycena.SposobLiczenia = fDocument.Dokument.LiczOdCenBrutto ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
             // The row count has to be set before the loop, because the indexer only reaches rows
             // that exist. An offer with no lines leaves the panel empty.
             fPanelWycena.LiczbaWierszy = fDocument.Pozycje.Count;
@@ -983,7 +983,7 @@ namespace FormEditOrder
             fDocument.Dokument.IDFlagi = DataGettingHelper.ToInt(editFlaga.EditValue);
             fDocument.Dokument.SzablonID = DataGettingHelper.ToInt(editSchema.EditValue);
             fDocument.Dokument.SzablonEtykietID = DataGettingHelper.ToInt(editLabel.EditValue);
-            fDocument.Dokument.LiczOdCenBrutto = fPanelWycena.SposobLiczenia == BaseClasses.PriceComputator.SposobLiczenia.OdWartosciBrutto;
+            fDocument.Dokument.LiczOdCenBrutto = fPanelWycena.SposobLiczenia == BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto;
             fDocument.Dokument.WartoscNetto = fPanelWycena.Wycena.SumaNettoPoRabacie;
             fDocument.Dokument.WartoscBrutto = fPanelWycena.Wycena.SumaBruttoPoRabacie;
             fDocument.Dokument.WalutaSymbol = fPanelWycena.Waluta;
@@ -1009,7 +1009,7 @@ namespace FormEditOrder
                 PozycjaOferty pozycja = new PozycjaOferty();
                 // Every line stores the panel's current pricing mode, so all lines agree with the
                 // header flag.
-                pozycja.LiczOdCenBrutto = fPanelWycena.SposobLiczenia == BaseClasses.PriceComputator.SposobLiczenia.OdWartosciBrutto;
+                pozycja.LiczOdCenBrutto = fPanelWycena.SposobLiczenia == BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto;
                 pozycja.IDMagazynu = fPanelWycena[i].NumeryId.IdMagazynu;
                 pozycja.IdMaterialu = fPanelWycena[i].NumeryId.IdMaterialu;
                 pozycja.NazwaTowaru = fPanelWycena[i].NazwaTowaru;
@@ -1607,7 +1607,7 @@ namespace FormEditOrder
             this.fPanelWycena.Name = "panelWycena";
             this.fPanelWycena.NazwaTylkoDoOdczytu = false;
             this.fPanelWycena.Size = new System.Drawing.Size(1058, 418);
-            this.fPanelWycena.SposobLiczenia = BaseClasses.PriceComputator.SposobLiczenia.OdWartosciNetto;
+            this.fPanelWycena.SposobLiczenia = BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
             this.fPanelWycena.SposobLiczeniaWidoczny = true;
             this.fPanelWycena.TabIndex = 0;
             this.fPanelWycena.WidocznaKolumnaPKWiU = false;

@@ -110,7 +110,7 @@ namespace FormEditOrder
 
 		private void btnWydrukujEtykietê_Click(object sender, EventArgs e)
 		{
-			using (Drukarnia drukarnia = new Drukarnia(WaitMessage.ShowMessage))
+			using (Drukarnia drukarnia = new Drukarnia(WaitMessage.Show))
 			{
 				int id = DataGettingHelper.ToInt(cbeSzablonEtykiety.EditValue);
 				drukarnia.WydrukEtykiet(_faktura, Drukarnia.PrintAction.Preview, id);
@@ -126,7 +126,7 @@ namespace FormEditOrder
 			PrzeliczDokumentObiektFaktury();
 			PrzeliczPozycjeObiektZamowienia();
 			_faktura.Przelicz();
-			using (Drukarnia drukarnia = new Drukarnia(WaitMessage.ShowMessage))
+			using (Drukarnia drukarnia = new Drukarnia(WaitMessage.Show))
 			{
 				drukarnia.Print(_faktura, Drukarnia.PrintAction.Preview);
 			}

@@ -310,7 +310,7 @@ namespace FormEditInvoice
                 return;
             }
 
-            Drukarnia d = new Drukarnia(WaitMessage.Zawsze);
+            Drukarnia d = new Drukarnia(WaitMessage.Show);
             try
             {
                 int potwierdzenieDruk = DataGettingHelper.ToInt(cmbSzablonWydruku.EditValue);
@@ -738,7 +738,7 @@ namespace FormEditInvoice
 
             tabControl.SelectedTabPageIndex = 0;
             #region Odczyt nazwy kasjera z konfiguracji
-            using (VirtualRegistry vr = new VirtualRegistry(RegistryLocation.CurrentUser))
+            using (VirtualRegistry vr = new VirtualRegistry(RegistryLocation.LocalUser))
             {
                 // The cashier name is restored only when the user chose to remember it.
                 bool zapamietaj = vr.GetBool("FormEditRR_chkZapamietajKasjera", false);
@@ -1077,8 +1077,8 @@ namespace FormEditInvoice
             panelWycena1.DokladnoscPolCen = faktura.Dokument.LiczbaMiejscPP;
             panelWycena1.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
             panelWycena1.SposobLiczenia = faktura.Dokument.LiczOdCenBrutto
-                ? BaseClasses.PriceComputator.SposobLiczenia.CenyBrutto
-                : BaseClasses.PriceComputator.SposobLiczenia.CenyNetto;
+                ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto
+                : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
 
             cmbNumerKasy.EditValue = faktura.Dokument.IDKasy;
             cmbFlaga.EditValue = faktura.Dokument.IDFlagi;
@@ -1218,7 +1218,7 @@ namespace FormEditInvoice
             aktualneInformacjeDTDataDodania.DateTime = DateTime.Now;
             aktualneInformacjeDTDataModyfikacji.DateTime = DateTime.Now;
             // New rows default to the RR VAT rate.
-            panelWycena1.UstawDomyslnaStawkeVAT(StawkiVATHelper.ToInt(StawkiVAT.RR));
+            panelWycena1.UstawDomyslnaStawkeVAT(BaseClasses.StawkiVATHelper.ToInt(StawkiVAT.RR));
         }
         #endregion
 
@@ -1229,7 +1229,7 @@ namespace FormEditInvoice
         /// </summary>
         private void ZapiszPozycjeFormularza()
         {
-            using (VirtualRegistry vr = new VirtualRegistry(RegistryLocation.CurrentUser))
+            using (VirtualRegistry vr = new VirtualRegistry(RegistryLocation.LocalUser))
             {
                 vr.SetBool("FormEditRR_chkZapamietajKasjera", chkKasjerZapamietaj.Checked);
                 if (chkKasjerZapamietaj.Checked)
@@ -1299,7 +1299,7 @@ namespace FormEditInvoice
             _faktura.Dokument.WartoscZaplacona = BaseClasses.PriceComputator.LordaRel.DecimalRound(panelWycena1.Zaplacono, 2);
             // The header flag is true for every mode except CenyNetto. The item flag below is true
             // only for CenyBrutto.
-            _faktura.Dokument.LiczOdCenBrutto = panelWycena1.SposobLiczenia != BaseClasses.PriceComputator.SposobLiczenia.CenyNetto;
+            _faktura.Dokument.LiczOdCenBrutto = panelWycena1.SposobLiczenia != BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
             _faktura.Dokument.LiczbaMiejscPP = panelWycena1.DokladnoscPolCen;
             _faktura.Dokument.DokumentWydrukowany = aktualneInformacjeChkWydrukowany.Checked;
             _faktura.Dokument.DokumentWyslanyMailem = aktualneInformacjeChkWyslanyMailem.Checked;
@@ -1316,7 +1316,7 @@ namespace FormEditInvoice
             for (int i = 0; i < panelWycena1.LiczbaWierszy; i++)
             {
                 PozycjaFakturyRR p = new PozycjaFakturyRR();
-                p.LiczOdCenBrutto = panelWycena1.SposobLiczenia == BaseClasses.PriceComputator.SposobLiczenia.CenyBrutto;
+                p.LiczOdCenBrutto = panelWycena1.SposobLiczenia == BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto;
                 
                 p.IdPZ = panelWycena1[i].NumeryId.IdWZ;
                 p.IdWPZ = panelWycena1[i].NumeryId.IdWWZ;
@@ -2216,7 +2216,7 @@ namespace FormEditInvoice
             panelWycena1.NazwaTylkoDoOdczytu = false;
             panelWycena1.PanelZakupu = true;
             panelWycena1.Size = new Size(1056, 541);
-            panelWycena1.SposobLiczenia = BaseClasses.PriceComputator.SposobLiczenia.CenyBrutto;
+            panelWycena1.SposobLiczenia = BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto;
             panelWycena1.SposobLiczeniaWidoczny = true;
             panelWycena1.TabIndex = 0;
             panelWycena1.WidocznaKolumnaKlasa = true;

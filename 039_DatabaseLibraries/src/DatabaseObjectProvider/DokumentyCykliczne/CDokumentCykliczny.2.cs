@@ -379,7 +379,12 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyCykliczne
             FakturaProforma = 2,
             FakturaMarza = 3,
             Rachunek = 4,
-            Zlecenie = 5
+            Zlecenie = 5,
+            // the further kinds FCycleEdit offers
+            SellPrepayment = 6,
+            PurchaseInvoice = 7,
+            PurchasePrepayment = 8,
+            RevealedInvoice = 9
         }
 
         ///<summary>

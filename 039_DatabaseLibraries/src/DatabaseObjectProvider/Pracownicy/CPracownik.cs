@@ -26,6 +26,8 @@ namespace BaseClasses.Database
 
         public string Nazwisko { get; set; }
 
+        public string ImieNazwisko => $"{Imie} {Nazwisko}".Trim();
+
         public string Stanowisko { get; set; }
 
         public string TelefonKontaktowy { get; set; }
