@@ -373,7 +373,7 @@ namespace FormEditCore
 
             if (this.isDocumentEdited)
             {
-                base.InfoAdd("Edytowany jest zapisany dokument", FormEditCommon.InfoType.Zebra);
+                base.InfoAdd("Edytowany jest zapisany dokument", FormEditCommon.InfoType.Notice);
             }
         }
 
@@ -987,7 +987,7 @@ namespace FormEditCore
                 c.KodCN = this.cpOryginalPrzed[i].KodCN;
                 c.Jednostka = this.cpOryginalPrzed[i].Jednostka;
                 c.Guid = DataGettingHelper.ToGuid(this.cpOryginalPrzed[i].Guid);
-                c.Rodzaj = PozycjaKorektyRodzaj.PozycjaPrzedKorekta;
+                c.Rodzaj = PozycjaKorektyRodzaj.ORYGINAL;
                 // Rows are paired by index. A before row past the end of the after grid has no
                 // pair.
                 c.GuidDoPary = i >= this.cpOryginalPo.LiczbaWierszy ? null as Nullable<Guid> : DataGettingHelper.ToGuid(this.cpOryginalPo[i].Guid);
@@ -1014,7 +1014,7 @@ namespace FormEditCore
                 c.KodCN = this.cpOryginalPo[i].KodCN;
                 c.Jednostka = this.cpOryginalPo[i].Jednostka;
                 c.Guid = DataGettingHelper.ToGuid(this.cpOryginalPo[i].Guid);
-                c.Rodzaj = PozycjaKorektyRodzaj.PozycjaPoKorekcie;
+                c.Rodzaj = PozycjaKorektyRodzaj.KOREKTA;
                 // After rows beyond the before grid are added lines, so they get no pair.
                 c.GuidDoPary = i >= this.cpOryginalPrzed.LiczbaWierszy ? null as Nullable<Guid> : DataGettingHelper.ToGuid(this.cpOryginalPrzed[i].Guid);
                 c.LiczOdCenBrutto = this.cpOryginalPo.SposobLiczenia == SposobLiczenia.PoRabacie;

@@ -136,7 +136,7 @@ namespace FormEditOrder
 		{
 			if (IsDocumentReadOnly)
 			{
-				InfoAdd(Messages.MsgSupplyOrderClosed);
+				InfoAdd(Messages.MsgSupplyOrderClosed, InfoType.Warning);
 			}
 		}
 
@@ -628,7 +628,7 @@ namespace FormEditOrder
 			cpanelWycena1.Zaplacono = 0;
 			// The net or gross mode comes from the first product only, even when the products
 			// differ.
-			cpanelWycena1.SposobLiczenia = towary[0].Dokument.LiczOdCenBrutto ? PriceComputator.SposobLiczenia.OdCenBrutto : PriceComputator.SposobLiczenia.OdCenNetto;
+			cpanelWycena1.SposobLiczenia = towary[0].Dokument.LiczOdCenBrutto ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
 			cpanelWycena1.Waluta = "z³";
 			// The row count is set before the loop, so the indexer below can address rows
 			// 0..Count-1.
@@ -833,7 +833,7 @@ namespace FormEditOrder
 			cpanelWycena1.DokladnoscPolCen = 2;
 			cpanelWycena1.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
 			cpanelWycena1.Zaplacono = 0;
-			cpanelWycena1.SposobLiczenia = zlecenie.Dokument.LiczOdCenBrutto ? PriceComputator.SposobLiczenia.OdCenBrutto : PriceComputator.SposobLiczenia.OdCenNetto;
+			cpanelWycena1.SposobLiczenia = zlecenie.Dokument.LiczOdCenBrutto ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
 			cpanelWycena1.Waluta = zlecenie.Dokument.WalutaSymbol;
 			edtNazwaKontrahenta.Text = string.Empty;
 			// IDPracownika.Value throws when the source employee is null.
@@ -857,7 +857,7 @@ namespace FormEditOrder
 			cpanelWycena1.DokladnoscPolCen = 2;
 			cpanelWycena1.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
 			cpanelWycena1.Zaplacono = 0;
-			cpanelWycena1.SposobLiczenia = zamowienie.Dokument.LiczOdCenBrutto ? PriceComputator.SposobLiczenia.OdCenBrutto : PriceComputator.SposobLiczenia.OdCenNetto;
+			cpanelWycena1.SposobLiczenia = zamowienie.Dokument.LiczOdCenBrutto ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
 			cpanelWycena1.Waluta = zamowienie.Dokument.WalutaSymbol;
 			edtNazwaKontrahenta.Text = string.Empty;
 			if (_faktura.Dokument.IDPracownika.Value > 0)
@@ -880,7 +880,7 @@ namespace FormEditOrder
 			cpanelWycena1.DokladnoscPolCen = 2;
 			cpanelWycena1.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
 			cpanelWycena1.Zaplacono = 0;
-			cpanelWycena1.SposobLiczenia = zamowienie.Dokument.LiczOdCenBrutto ? PriceComputator.SposobLiczenia.OdCenBrutto : PriceComputator.SposobLiczenia.OdCenNetto;
+			cpanelWycena1.SposobLiczenia = zamowienie.Dokument.LiczOdCenBrutto ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
 			cpanelWycena1.Waluta = zamowienie.Dokument.WalutaSymbol;
 			edtNazwaKontrahenta.Text = string.Empty;
 			if (_faktura.Dokument.IDPracownika.Value > 0)
@@ -908,7 +908,7 @@ namespace FormEditOrder
 			cpanelWycena1.DokladnoscPolCen = 2;
 			cpanelWycena1.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
 			cpanelWycena1.Zaplacono = 0;
-			cpanelWycena1.SposobLiczenia = oferta.Dokument.LiczOdCenBrutto ? PriceComputator.SposobLiczenia.OdCenBrutto : PriceComputator.SposobLiczenia.OdCenNetto;
+			cpanelWycena1.SposobLiczenia = oferta.Dokument.LiczOdCenBrutto ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
 			cpanelWycena1.Waluta = oferta.Dokument.WalutaSymbol;
 			IsDocumentReadOnly = false;
 		}
@@ -933,7 +933,7 @@ namespace FormEditOrder
 			cpanelWycena1.DokladnoscPolCen = 2;
 			cpanelWycena1.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
 			cpanelWycena1.Zaplacono = 0;
-			cpanelWycena1.SposobLiczenia = zamowienie.Dokument.LiczOdCenBrutto ? PriceComputator.SposobLiczenia.OdCenBrutto : PriceComputator.SposobLiczenia.OdCenNetto;
+			cpanelWycena1.SposobLiczenia = zamowienie.Dokument.LiczOdCenBrutto ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
 			cpanelWycena1.Waluta = zamowienie.Dokument.WalutaSymbol;
 			if (_faktura.Dokument.IDKontrahenta > 0)
 			{
@@ -949,11 +949,11 @@ namespace FormEditOrder
 		private void UzupelnijPozycjamiZlecenia(Zlecenie zlecenie, ParametryZamowieniaTowarow parametryCen)
 		{
 			cpanelWycena1.Waluta = zlecenie.Dokument.WalutaSymbol;
-			cpanelWycena1.SposobLiczenia = zlecenie.Dokument.LiczOdCenBrutto ? PriceComputator.SposobLiczenia.OdCenBrutto : PriceComputator.SposobLiczenia.OdCenNetto;
+			cpanelWycena1.SposobLiczenia = zlecenie.Dokument.LiczOdCenBrutto ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
 			List<PozycjaZlecenia> pozycje;
-			// When PozycjeUslug is ZamowWszystkiePozycjeZOfert, only rows linked to a material
+			// When PozycjeUslug is PozycjePomin, only rows linked to a material
 			// (IdMaterialu > 0) are copied. Otherwise all rows are copied.
-			if (parametryCen.PozycjeUslug == ZamowieniePozycjeUslug.ZamowWszystkiePozycjeZOfert)
+			if (parametryCen.PozycjeUslug == ZamowieniePozycjeUslug.PozycjePomin)
 			{
 				pozycje = zlecenie.Pozycje.Where(x => x.IdMaterialu.HasValue && x.IdMaterialu.Value > 0).ToList();
 			}
@@ -972,10 +972,10 @@ namespace FormEditOrder
 				cpanelWycena1[i].KodGTU = pozycje[i].KodGTU;
 				cpanelWycena1[i].KodPKWiU = pozycje[i].KodPKWiU;
 				cpanelWycena1[i].KodCN = pozycje[i].KodCN;
-				// With PozycjeTowarow set to ZamowWszystkiePozycjeZOfert, the source prices are
+				// With PozycjeTowarow set to CenyDokumentu, the source prices are
 				// used. Otherwise linked materials take their current purchase prices, and
 				// unlinked rows keep the source prices.
-				if (parametryCen.PozycjeTowarow == ZamowieniePozycjeTowarow.ZamowWszystkiePozycjeZOfert)
+				if (parametryCen.PozycjeTowarow == ZamowieniePozycjeTowarow.CenyDokumentu)
 				{
 					cpanelWycena1[i].CenaNetto = pozycje[i].CenaNetto;
 					cpanelWycena1[i].CenaBrutto = pozycje[i].CenaBrutto;
@@ -1011,9 +1011,9 @@ namespace FormEditOrder
 		private void UzupelnijPozycjamiZamowieniaPS(ZamowieniePS zamowienie, ParametryZamowieniaTowarow parametryCen)
 		{
 			cpanelWycena1.Waluta = zamowienie.Dokument.WalutaSymbol;
-			cpanelWycena1.SposobLiczenia = zamowienie.Dokument.LiczOdCenBrutto ? PriceComputator.SposobLiczenia.OdCenBrutto : PriceComputator.SposobLiczenia.OdCenNetto;
+			cpanelWycena1.SposobLiczenia = zamowienie.Dokument.LiczOdCenBrutto ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
 			List<CPozycjaZamowieniaPS> pozycje;
-			if (parametryCen.PozycjeUslug == ZamowieniePozycjeUslug.ZamowWszystkiePozycjeZOfert)
+			if (parametryCen.PozycjeUslug == ZamowieniePozycjeUslug.PozycjePomin)
 			{
 				pozycje = zamowienie.Pozycje.Where(x => x.IdMaterialu.HasValue && x.IdMaterialu.Value > 0).ToList();
 			}
@@ -1032,7 +1032,7 @@ namespace FormEditOrder
 				cpanelWycena1[i].KodGTU = pozycje[i].KodGTU;
 				cpanelWycena1[i].KodPKWiU = pozycje[i].KodPKWiU;
 				cpanelWycena1[i].KodCN = pozycje[i].KodCN;
-				if (parametryCen.PozycjeTowarow == ZamowieniePozycjeTowarow.ZamowWszystkiePozycjeZOfert)
+				if (parametryCen.PozycjeTowarow == ZamowieniePozycjeTowarow.CenyDokumentu)
 				{
 					cpanelWycena1[i].CenaNetto = pozycje[i].CenaNetto;
 					cpanelWycena1[i].CenaBrutto = pozycje[i].CenaBrutto;
@@ -1067,9 +1067,9 @@ namespace FormEditOrder
 		private void UzupelnijPozycjamiZamowieniaBL(ZamowienieBL zamowienie, ParametryZamowieniaTowarow parametryCen)
 		{
 			cpanelWycena1.Waluta = zamowienie.Dokument.WalutaSymbol;
-			cpanelWycena1.SposobLiczenia = zamowienie.Dokument.LiczOdCenBrutto ? PriceComputator.SposobLiczenia.OdCenBrutto : PriceComputator.SposobLiczenia.OdCenNetto;
+			cpanelWycena1.SposobLiczenia = zamowienie.Dokument.LiczOdCenBrutto ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
 			List<CPozycjaZamowieniaBL> pozycje;
-			if (parametryCen.PozycjeUslug == ZamowieniePozycjeUslug.ZamowWszystkiePozycjeZOfert)
+			if (parametryCen.PozycjeUslug == ZamowieniePozycjeUslug.PozycjePomin)
 			{
 				pozycje = zamowienie.Pozycje.Where(x => x.IdMaterialu.HasValue && x.IdMaterialu.Value > 0).ToList();
 			}
@@ -1088,7 +1088,7 @@ namespace FormEditOrder
 				cpanelWycena1[i].KodGTU = pozycje[i].KodGTU;
 				cpanelWycena1[i].KodPKWiU = pozycje[i].KodPKWiU;
 				cpanelWycena1[i].KodCN = pozycje[i].KodCN;
-				if (parametryCen.PozycjeTowarow == ZamowieniePozycjeTowarow.ZamowWszystkiePozycjeZOfert)
+				if (parametryCen.PozycjeTowarow == ZamowieniePozycjeTowarow.CenyDokumentu)
 				{
 					cpanelWycena1[i].CenaNetto = pozycje[i].CenaNetto;
 					cpanelWycena1[i].CenaBrutto = pozycje[i].CenaBrutto;
@@ -1124,7 +1124,7 @@ namespace FormEditOrder
 		private void UzupelnijPozycjamiOferty(Oferta oferta, ParametryZamowieniaTowarow parametryCen)
 		{
 			List<PozycjaOferty> pozycje;
-			if (parametryCen.PozycjeUslug == ZamowieniePozycjeUslug.ZamowWszystkiePozycjeZOfert)
+			if (parametryCen.PozycjeUslug == ZamowieniePozycjeUslug.PozycjePomin)
 			{
 				pozycje = oferta.Pozycje.Where(x => x.IdMaterialu.HasValue && x.IdMaterialu.Value > 0).ToList();
 			}
@@ -1144,7 +1144,7 @@ namespace FormEditOrder
 				cpanelWycena1[i].KodGTU = pozycje[i].KodGTU;
 				cpanelWycena1[i].KodPKWiU = pozycje[i].KodPKWiU;
 				cpanelWycena1[i].KodCN = pozycje[i].KodCN;
-				if (parametryCen.PozycjeTowarow == ZamowieniePozycjeTowarow.ZamowWszystkiePozycjeZOfert)
+				if (parametryCen.PozycjeTowarow == ZamowieniePozycjeTowarow.CenyDokumentu)
 				{
 					cpanelWycena1[i].CenaNetto = pozycje[i].CenaNetto;
 					cpanelWycena1[i].CenaBrutto = pozycje[i].CenaBrutto;
@@ -1179,7 +1179,7 @@ namespace FormEditOrder
 		private void UzupelnijPozycjamiZamowienia(ZamowienieTowaru zamowienie)
 		{
 			cpanelWycena1.Waluta = zamowienie.Dokument.WalutaSymbol;
-			cpanelWycena1.SposobLiczenia = zamowienie.Dokument.LiczOdCenBrutto ? PriceComputator.SposobLiczenia.OdCenBrutto : PriceComputator.SposobLiczenia.OdCenNetto;
+			cpanelWycena1.SposobLiczenia = zamowienie.Dokument.LiczOdCenBrutto ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
 			cpanelWycena1.LiczbaWierszy = zamowienie.Pozycje.Count;
 			for (int i = 0; i < zamowienie.Pozycje.Count; i++)
 			{
@@ -1231,7 +1231,7 @@ namespace FormEditOrder
 			_faktura.Dokument.Uwagi = edtUwagi.Text;
 			_faktura.Dokument.SzablonID = DataGettingHelper.ToInt(cbeSzablon.EditValue);
 			_faktura.Dokument.SzablonEtykietID = DataGettingHelper.ToInt(cbeSzablonEtykiety.EditValue);
-			_faktura.Dokument.LiczOdCenBrutto = cpanelWycena1.SposobLiczenia == PriceComputator.SposobLiczenia.OdCenBrutto;
+			_faktura.Dokument.LiczOdCenBrutto = cpanelWycena1.SposobLiczenia == BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto;
 			_faktura.Dokument.WartoscNetto = cpanelWycena1.Wycena.SumaNettoPoRabacie;
 			_faktura.Dokument.WartoscBrutto = cpanelWycena1.Wycena.SumaBruttoPoRabacie;
 			_faktura.Dokument.WalutaSymbol = cpanelWycena1.Waluta;
@@ -1262,7 +1262,7 @@ namespace FormEditOrder
 			{
 				PozycjaZamowienia pozycja = new PozycjaZamowienia();
 				pozycja.Guid = DataGettingHelper.ToGuid(cpanelWycena1[i].Guid);
-				pozycja.LiczOdCenBrutto = cpanelWycena1.SposobLiczenia == PriceComputator.SposobLiczenia.OdCenBrutto;
+				pozycja.LiczOdCenBrutto = cpanelWycena1.SposobLiczenia == BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto;
 				pozycja.IdMagazynu = idMagazynu;
 				pozycja.IdMaterialu = cpanelWycena1[i].NumeryId.IdMaterialu;
 				pozycja.NazwaTowaru = cpanelWycena1[i].NazwaTowaru;
@@ -1348,7 +1348,7 @@ namespace FormEditOrder
 			int idMagazynu = _faktura.Dokument.IDMagazynu;
 			cpanelWycena1.IdMagazynu = idMagazynu;
 			cpanelWycena1.Waluta = _faktura.Dokument.WalutaSymbol;
-			cpanelWycena1.SposobLiczenia = _faktura.Dokument.LiczOdCenBrutto ? PriceComputator.SposobLiczenia.OdCenBrutto : PriceComputator.SposobLiczenia.OdCenNetto;
+			cpanelWycena1.SposobLiczenia = _faktura.Dokument.LiczOdCenBrutto ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
 			cpanelWycena1.LiczbaWierszy = _faktura.Pozycje.Count;
 			for (int i = 0; i < _faktura.Pozycje.Count; i++)
 			{
@@ -1937,7 +1937,7 @@ namespace FormEditOrder
 			this.cpanelWycena1.NazwaTylkoDoOdczytu = false;
 			this.cpanelWycena1.PanelZakupu = true;
 			this.cpanelWycena1.Size = new System.Drawing.Size(1058, 473);
-			this.cpanelWycena1.SposobLiczenia = PriceComputator.SposobLiczenia.OdCenNetto;
+			this.cpanelWycena1.SposobLiczenia = BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
 			this.cpanelWycena1.SposobLiczeniaWidoczny = true;
 			this.cpanelWycena1.TabIndex = 0;
 			this.cpanelWycena1.WidocznaKolumnaPKWiU = false;
