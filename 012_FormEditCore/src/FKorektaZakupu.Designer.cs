@@ -237,7 +237,7 @@ namespace FormEditCore
             this.cpOryginalPrzed.NazwaTylkoDoOdczytu = false;
             this.cpOryginalPrzed.PanelZakupu = true;
             this.cpOryginalPrzed.Size = new System.Drawing.Size(1234, 254);
-            this.cpOryginalPrzed.SposobLiczenia = BaseClasses.PriceComputator.SposobLiczenia.PrzedRabatem;
+            this.cpOryginalPrzed.SposobLiczenia = BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
             this.cpOryginalPrzed.SposobLiczeniaWidoczny = true;
             this.cpOryginalPrzed.TabIndex = 0;
             this.cpOryginalPrzed.TylkoDoOdczytu = true;
@@ -257,7 +257,7 @@ namespace FormEditCore
             this.cpOryginalPo.NazwaTylkoDoOdczytu = false;
             this.cpOryginalPo.PanelZakupu = true;
             this.cpOryginalPo.Size = new System.Drawing.Size(1234, 255);
-            this.cpOryginalPo.SposobLiczenia = BaseClasses.PriceComputator.SposobLiczenia.PrzedRabatem;
+            this.cpOryginalPo.SposobLiczenia = BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
             this.cpOryginalPo.SposobLiczeniaWidoczny = true;
             this.cpOryginalPo.TabIndex = 1;
             this.cpOryginalPo.WidoczneStawki = false;

@@ -768,11 +768,11 @@ namespace FormEditCore
 
             // Ustawia wartości z bazy danych
             this.cpOryginalPrzed.SposobLiczenia = this.Model.Dokument.LiczOdCenBruttoOryginal ?
-                                                      SposobLiczenia.PoRabacie :
-                                                      SposobLiczenia.PrzedRabatem;
+                                                      SposobLiczenia.PoCenachBrutto :
+                                                      SposobLiczenia.PoCenachNetto;
             this.cpOryginalPo.SposobLiczenia = this.Model.Dokument.LiczOdCenBruttoKorekta ?
-                                                   SposobLiczenia.PoRabacie :
-                                                   SposobLiczenia.PrzedRabatem;
+                                                   SposobLiczenia.PoCenachBrutto :
+                                                   SposobLiczenia.PoCenachNetto;
 
             // Price precision is fixed at 2 decimal places for a loaded correction. A new
             // correction from an invoice takes the invoice's precision instead.
@@ -920,8 +920,8 @@ namespace FormEditCore
             this.Model.Dokument.WartoscBrutto = LordaRel.DecimalRound(sumaBruttoPoRabacieNew - sumaBruttoPoRabacieOld, 4);
             this.Model.Dokument.WartoscZaplacona = LordaRel.DecimalRound(zaplaconoNew, 4);
 
-            this.Model.Dokument.LiczOdCenBruttoOryginal = this.cpOryginalPrzed.SposobLiczenia == SposobLiczenia.PoRabacie;
-            this.Model.Dokument.LiczOdCenBruttoKorekta = this.cpOryginalPo.SposobLiczenia == SposobLiczenia.PoRabacie;
+            this.Model.Dokument.LiczOdCenBruttoOryginal = this.cpOryginalPrzed.SposobLiczenia == SposobLiczenia.PoCenachBrutto;
+            this.Model.Dokument.LiczOdCenBruttoKorekta = this.cpOryginalPo.SposobLiczenia == SposobLiczenia.PoCenachBrutto;
 
             // Walutowe dane oryginału
             this.Model.Dokument.WalutaInfoOryginal = teInfoWaluta.Text;
@@ -991,7 +991,7 @@ namespace FormEditCore
                 // Rows are paired by index. A before row past the end of the after grid has no
                 // pair.
                 c.GuidDoPary = i >= this.cpOryginalPo.LiczbaWierszy ? null as Nullable<Guid> : DataGettingHelper.ToGuid(this.cpOryginalPo[i].Guid);
-                c.LiczOdCenBrutto = this.cpOryginalPrzed.SposobLiczenia == SposobLiczenia.PoRabacie;
+                c.LiczOdCenBrutto = this.cpOryginalPrzed.SposobLiczenia == SposobLiczenia.PoCenachBrutto;
 
                 this.Model.PozycjePrzedKorekta.Add(c);
             }
@@ -1017,7 +1017,7 @@ namespace FormEditCore
                 c.Rodzaj = PozycjaKorektyRodzaj.KOREKTA;
                 // After rows beyond the before grid are added lines, so they get no pair.
                 c.GuidDoPary = i >= this.cpOryginalPrzed.LiczbaWierszy ? null as Nullable<Guid> : DataGettingHelper.ToGuid(this.cpOryginalPrzed[i].Guid);
-                c.LiczOdCenBrutto = this.cpOryginalPo.SposobLiczenia == SposobLiczenia.PoRabacie;
+                c.LiczOdCenBrutto = this.cpOryginalPo.SposobLiczenia == SposobLiczenia.PoCenachBrutto;
 
                 this.Model.PozycjePoKorekcie.Add(c);
             }
@@ -1501,7 +1501,7 @@ namespace FormEditCore
             // The paid amount is read with 2 decimal places and goes to the before grid.
             this.cpOryginalPrzed.Zaplacono = DataGettingHelper.ToDecimal(dtrFZ["Zaplacono"], 0, 2);
 
-            cpOryginalPrzed.SposobLiczenia = DataGettingHelper.ToBool(dtrFZ["PrzeliczArkusz"], false) ? SposobLiczenia.PoRabacie : SposobLiczenia.PrzedRabatem;
+            cpOryginalPrzed.SposobLiczenia = DataGettingHelper.ToBool(dtrFZ["PrzeliczArkusz"], false) ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto;
             cpOryginalPo.SposobLiczenia = cpOryginalPrzed.SposobLiczenia;
             // Price precision follows the invoice, unlike a loaded correction, which uses 2.
             Int32 Dokladnosc = (Int32)dtrFZ["CenyPrecyzja"];
@@ -1559,7 +1559,7 @@ namespace FormEditCore
             this.teMiejsceWystawienia.Text = previousKorekta.Dokument.MiejsceWystawienia;
 
             // The calculation method follows the previous correction's after side, in both grids.
-            this.cpOryginalPrzed.SposobLiczenia = previousKorekta.Dokument.LiczOdCenBruttoKorekta ? SposobLiczenia.PoRabacie : SposobLiczenia.PrzedRabatem;
+            this.cpOryginalPrzed.SposobLiczenia = previousKorekta.Dokument.LiczOdCenBruttoKorekta ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto;
             this.cpOryginalPo.SposobLiczenia = this.cpOryginalPrzed.SposobLiczenia;
             this.cpOryginalPrzed.DokladnoscPolCen = 2;
             this.cpOryginalPo.DokladnoscPolCen = 2;
