@@ -48,4 +48,13 @@ namespace FormEditCore
             BaseClasses.PriceComputator.LicznikCen.Przelicz(new[] { wiersz });
         }
     }
+
+    /// <summary>
+    /// The dictionary the bank account of the correction is picked from.
+    /// </summary>
+    internal static class FKontrahent
+    {
+        internal static readonly string AssemblyName = typeof(Dictionaries.Definitions.DBanki).Assembly.GetName().Name;
+        internal static readonly string ModelTypeName = typeof(Dictionaries.Definitions.DBanki).FullName;
+    }
 }

@@ -6304,6 +6304,16 @@ CREATE TABLE [Wezwania] (
   [FormatNumeru] nvarchar(max) NULL,
   [NrOstatniGMR] bigint NULL
 );
+-- Bank accounts the document editors pick from (006's DBanki).
+CREATE TABLE [Banki] (
+  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [NazwaBanku] nvarchar(max) NULL,
+  [Adres1] nvarchar(max) NULL,
+  [Adres2] nvarchar(max) NULL,
+  [NumerKonta] nvarchar(max) NULL,
+  [Swift] nvarchar(max) NULL,
+  [Uwagi] nvarchar(max) NULL
+);
 CREATE TABLE [NumeracjeFaktur] (
   [Numer] nvarchar(max) NULL,
   [Flaga] nvarchar(max) NULL
