@@ -30,6 +30,7 @@ using Registry;
 using Wydruki;
 using FormEditCommon;
 using PozycjaWezwania = DatabaseLibraries.DatabaseObjectProvider.Wezwania.PozycjaWezwania;
+using Image = System.Drawing.Image;
 
 namespace FormEditOrder
 {
@@ -169,15 +170,15 @@ namespace FormEditOrder
             var filtr = new CFiltrDokumentowNiezaplaconych
                             {
                                 IdPodmiotu = wezwanie.Dokument.IDPodmiotu, 
-                                StatusPodmiot = Status.Niewazny, 
-                                StatusDniPoTerminie = Status.Niewazny, 
+                                StatusPodmiot = Status.Off, 
+                                StatusDniPoTerminie = Status.Off, 
                                 DniPoTerminie = 1,
                                 WalutaSymbol = wezwanie.Dokument.WalutaSymbol
                             };
 
             if (wezwanie.Dokument.IDKontrahenta.HasValue)
             {
-                filtr.StatusKontrahent = Status.Niewazny;
+                filtr.StatusKontrahent = Status.Off;
                 filtr.IdKontrahenta = wezwanie.Dokument.IDKontrahenta.Value;
             }
 
@@ -642,7 +643,7 @@ namespace FormEditOrder
 
             if (kontrahent.KontoDomyslne.HasValue)
             {
-                IKontoBankowe kb = DatabaseCache.Cache.Konta.FirstOrDefault(konto => konto.Id == kontrahent.KontoDomyslne);
+                IKontoBankowe kb = DatabaseCache.Cache.Konta.FirstOrDefault(konto => konto.ID == kontrahent.KontoDomyslne);
 
                 if (kb != null)
                 {
@@ -1088,7 +1089,7 @@ namespace FormEditOrder
             // 
             // bindingSourcePozycje
             // 
-            bindingSourcePozycje.DataSource = typeof(BaseClasses.Database.PozycjaWezwania);
+            bindingSourcePozycje.DataSource = typeof(PozycjaWezwania);
             // 
             // gridViewPozycje
             // 

@@ -56,6 +56,31 @@ namespace DatabaseLibraries
       this.AddColumn("IDPracownika", SqlDbType.Int, false, (string) null, (string) null);
       this.AddColumn("FormatNumeru", SqlDbType.NVarChar, false, (string) null, (string) null);
       this.AddColumn("NrOstatniGMR", SqlDbType.BigInt, false, (string) null, (string) null);
+      // the summons' own fields (FEdycjaWezwania)
+      this.AddColumn("WierzycielNazwa", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("WierzycielAdres", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("WierzycielNIP", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("DluznikNazwa", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("DluznikAdres", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("DluznikNIP", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("NazwaBanku", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("NumerKonta", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("WalutaSymbol", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("Miejscowosc", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("DataWyslania", SqlDbType.DateTime, false, (string) null, (string) null);
+      this.AddColumn("IDFlagi", SqlDbType.Int, false, (string) null, (string) null);
+      this.AddColumn("SzablonID", SqlDbType.Int, false, (string) null, (string) null);
+      this.AddColumn("Usuniety", SqlDbType.Bit, false, (string) null, (string) null);
+      this.AddColumn("DokumentWyslanyMailem", SqlDbType.Bit, false, (string) null, (string) null);
+      this.AddColumn("DokumentWyslanyPoczta", SqlDbType.Bit, false, (string) null, (string) null);
+      this.AddColumn("DokumentZaplacony", SqlDbType.Bit, false, (string) null, (string) null);
+      this.AddColumn("WartoscBrutto", SqlDbType.Money, false, (string) null, (string) null);
+      this.AddColumn("DCUserID", SqlDbType.Int, false, (string) null, (string) null);
+      this.AddColumn("DCUserName", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("DCDate", SqlDbType.DateTime, false, (string) null, (string) null);
+      this.AddColumn("DMUserID", SqlDbType.Int, false, (string) null, (string) null);
+      this.AddColumn("DMUserName", SqlDbType.NVarChar, false, (string) null, (string) null);
+      this.AddColumn("DMDate", SqlDbType.DateTime, false, (string) null, (string) null);
       // Columns given with a table name are read from the joined table, not from Wezwania.
       this.AddColumn("NumeracjeFaktur", "Numer", SqlDbType.VarChar, false, (string) null, (string) null, false);
       this.AddColumn("NumeracjeFaktur", "Flaga", SqlDbType.VarChar, false, (string) null, (string) null, false);

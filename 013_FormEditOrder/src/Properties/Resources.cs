@@ -12,6 +12,7 @@ namespace FormEditOrder.Properties
 
         internal static Bitmap AnotherLink_Edit => Blank();
         internal static Bitmap Edycja16 => Blank();
+        internal static Bitmap KontoBankowe => Blank();
         internal static Bitmap OpcjeOferty_Mail => Blank();
         internal static Bitmap OpcjeOferty_Preview => Blank();
         internal static Bitmap OpcjeOferty_Print => Blank();

@@ -6302,7 +6302,30 @@ CREATE TABLE [Wezwania] (
   [IDKontrahenta] int NULL,
   [IDPracownika] int NULL,
   [FormatNumeru] nvarchar(max) NULL,
-  [NrOstatniGMR] bigint NULL
+  [NrOstatniGMR] bigint NULL,
+  [WierzycielNazwa] nvarchar(max) NULL,
+  [WierzycielAdres] nvarchar(max) NULL,
+  [WierzycielNIP] nvarchar(max) NULL,
+  [DluznikNazwa] nvarchar(max) NULL,
+  [DluznikAdres] nvarchar(max) NULL,
+  [DluznikNIP] nvarchar(max) NULL,
+  [NazwaBanku] nvarchar(max) NULL,
+  [NumerKonta] nvarchar(max) NULL,
+  [WalutaSymbol] nvarchar(max) NULL,
+  [DataWyslania] datetime NULL,
+  [IDFlagi] int NULL,
+  [SzablonID] int NULL,
+  [Usuniety] bit NULL DEFAULT 0,
+  [DokumentWyslanyMailem] bit NULL DEFAULT 0,
+  [DokumentWyslanyPoczta] bit NULL DEFAULT 0,
+  [DokumentZaplacony] bit NULL DEFAULT 0,
+  [WartoscBrutto] money NULL,
+  [DCUserID] int NULL,
+  [DCUserName] nvarchar(max) NULL,
+  [DCDate] datetime NULL,
+  [DMUserID] int NULL,
+  [DMUserName] nvarchar(max) NULL,
+  [DMDate] datetime NULL
 );
 -- Bank accounts the document editors pick from (006's DBanki).
 CREATE TABLE [Banki] (

@@ -13,7 +13,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Wezwania
     /// Header of a payment demand (wezwanie do zapłaty): a row of Wezwania (NavBDWezwania).
     /// IdentyfikatorPayU holds the numbering line, as UtworzNoweWezwanie sets it.
     /// </summary>
-    public class CWezwanie : IIdentifiableDocument, IDokumentNumerowany
+    public class CWezwanie : IIdentifiableDocument, IDokumentNumerowany, INrDokumentu
     {
         public CWezwanie()
         {
@@ -43,6 +43,60 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Wezwania
 
         public Guid GuidLiniiNumeracji { get; set; }
 
+        public string WierzycielNazwa { get; set; }
+
+        public string WierzycielAdres { get; set; }
+
+        public string WierzycielNIP { get; set; }
+
+        public string DluznikNazwa { get; set; }
+
+        public string DluznikAdres { get; set; }
+
+        public string DluznikNIP { get; set; }
+
+        public string NazwaBanku { get; set; }
+
+        public string NumerKonta { get; set; }
+
+        public string WalutaSymbol { get; set; }
+
+        public string Miejscowosc { get; set; }
+
+        public string Uwagi { get; set; }
+
+        public DateTime DataUtworzenia { get; set; }
+
+        public DateTime TerminPlatnosci { get; set; }
+
+        public DateTime? DataWyslania { get; set; }
+
+        public int? IDFlagi { get; set; }
+
+        public int SzablonID { get; set; }
+
+        public bool Usuniety { get; set; }
+
+        public bool DokumentWyslanyMailem { get; set; }
+
+        public bool DokumentWyslanyPoczta { get; set; }
+
+        public bool DokumentZaplacony { get; set; }
+
+        public decimal WartoscBrutto { get; set; }
+
+        public int DCUserID { get; set; }
+
+        public string DCUserName { get; set; }
+
+        public DateTime DCDate { get; set; }
+
+        public int DMUserID { get; set; }
+
+        public string DMUserName { get; set; }
+
+        public DateTime DMDate { get; set; }
+
         public static CWezwanie UtworzDokument(DataRow row)
         {
             try
@@ -57,7 +111,34 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Wezwania
                     NrDokumentu = DataGettingHelper.ToString(row["NumerPelny"]),
                     FormatNumeru = DataGettingHelper.ToString(row["FormatNumeru"]),
                     NrOstatniGMR = DataGettingHelper.ToLong(row["NrOstatniGMR"]),
-                    GuidLiniiNumeracji = DataGettingHelper.ToGuid(row["IdentyfikatorPayU"], Guid.Empty)
+                    GuidLiniiNumeracji = DataGettingHelper.ToGuid(row["IdentyfikatorPayU"], Guid.Empty),
+                    WierzycielNazwa = DataGettingHelper.ToString(row["WierzycielNazwa"]),
+                    WierzycielAdres = DataGettingHelper.ToString(row["WierzycielAdres"]),
+                    WierzycielNIP = DataGettingHelper.ToString(row["WierzycielNIP"]),
+                    DluznikNazwa = DataGettingHelper.ToString(row["DluznikNazwa"]),
+                    DluznikAdres = DataGettingHelper.ToString(row["DluznikAdres"]),
+                    DluznikNIP = DataGettingHelper.ToString(row["DluznikNIP"]),
+                    NazwaBanku = DataGettingHelper.ToString(row["NazwaBanku"]),
+                    NumerKonta = DataGettingHelper.ToString(row["NumerKonta"]),
+                    WalutaSymbol = DataGettingHelper.ToString(row["WalutaSymbol"]),
+                    Miejscowosc = DataGettingHelper.ToString(row["Miejscowosc"]),
+                    Uwagi = DataGettingHelper.ToString(row["Uwagi"]),
+                    DataUtworzenia = DataGettingHelper.ToDateTime(row["DataUtworzenia"]),
+                    TerminPlatnosci = DataGettingHelper.ToDateTime(row["TerminPlatnosci"]),
+                    DataWyslania = row["DataWyslania"].ToNullableDateTime(),
+                    IDFlagi = row["IDFlagi"].ToNullableInt(),
+                    SzablonID = DataGettingHelper.ToInt(row["SzablonID"], 0),
+                    Usuniety = row["Usuniety"].ToBool(false),
+                    DokumentWyslanyMailem = row["DokumentWyslanyMailem"].ToBool(false),
+                    DokumentWyslanyPoczta = row["DokumentWyslanyPoczta"].ToBool(false),
+                    DokumentZaplacony = row["DokumentZaplacony"].ToBool(false),
+                    WartoscBrutto = row["WartoscBrutto"].ToDecimal(0m),
+                    DCUserID = DataGettingHelper.ToInt(row["DCUserID"], 0),
+                    DCUserName = DataGettingHelper.ToString(row["DCUserName"]),
+                    DCDate = DataGettingHelper.ToDateTime(row["DCDate"]),
+                    DMUserID = DataGettingHelper.ToInt(row["DMUserID"], 0),
+                    DMUserName = DataGettingHelper.ToString(row["DMUserName"]),
+                    DMDate = DataGettingHelper.ToDateTime(row["DMDate"])
                 };
             }
             catch (Exception e)
@@ -79,6 +160,33 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Wezwania
             row["FormatNumeru"] = FormatNumeru;
             row["NrOstatniGMR"] = NrOstatniGMR;
             row["IdentyfikatorPayU"] = GuidLiniiNumeracji;
+            row["WierzycielNazwa"] = WierzycielNazwa;
+            row["WierzycielAdres"] = WierzycielAdres;
+            row["WierzycielNIP"] = WierzycielNIP;
+            row["DluznikNazwa"] = DluznikNazwa;
+            row["DluznikAdres"] = DluznikAdres;
+            row["DluznikNIP"] = DluznikNIP;
+            row["NazwaBanku"] = NazwaBanku;
+            row["NumerKonta"] = NumerKonta;
+            row["WalutaSymbol"] = WalutaSymbol;
+            row["Miejscowosc"] = Miejscowosc;
+            row["Uwagi"] = Uwagi;
+            row["DataUtworzenia"] = DataUtworzenia;
+            row["TerminPlatnosci"] = TerminPlatnosci;
+            row["DataWyslania"] = DataWyslania.ToNullableDatabase();
+            row["IDFlagi"] = IDFlagi.ToNullableDatabase();
+            row["SzablonID"] = SzablonID;
+            row["Usuniety"] = Usuniety;
+            row["DokumentWyslanyMailem"] = DokumentWyslanyMailem;
+            row["DokumentWyslanyPoczta"] = DokumentWyslanyPoczta;
+            row["DokumentZaplacony"] = DokumentZaplacony;
+            row["WartoscBrutto"] = WartoscBrutto;
+            row["DCUserID"] = DCUserID;
+            row["DCUserName"] = DCUserName;
+            row["DCDate"] = DCDate;
+            row["DMUserID"] = DMUserID;
+            row["DMUserName"] = DMUserName;
+            row["DMDate"] = DMDate;
         }
 
         public OpcjeNumeracji DajOpcjeNumeracji(IUstawienia ustawienia)
