@@ -147,7 +147,7 @@ namespace FormEditOrder
 
 		private void cpanelWycena1_HistoriaCen(object sender, HistoriaCenEventArgs e)
 		{
-			PokazHistorieCen(_faktura.Dokument.IDKontrahenta, e.WierszWyceny.NazwaTowaru, FHistoriaCen.Historia.OstatniDokument);
+			PokazHistorieCen(_faktura.Dokument.IDKontrahenta, e.WierszWyceny.NazwaTowaru, FHistoriaCen.Historia.Zakup);
 		}
 
 		private void cpanelWycena1_ZasilenieStanow(object sender, ZasilenieStanowEventArgs e)
