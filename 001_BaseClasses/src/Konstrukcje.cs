@@ -41,5 +41,9 @@ public enum StawkiVAT
     WNT = ZeroProcentWNT,
     EXPORT = ZeroProcentEksport,
     EKSPORT = ZeroProcentEksport,
-    PUSTA = Pusta
+    PUSTA = Pusta,
+    /// <summary>
+    /// The flat-rate refund of a VAT RR invoice (a farmer's sale), a plain 7 percent.
+    /// </summary>
+    RR = 7
 }
