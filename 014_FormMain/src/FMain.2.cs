@@ -28,12 +28,12 @@ namespace FormMain
     {
         private void OnDatabaseLoggerItemClick (object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            DatabaseLibraries.DatabaseOperationLogger.Logger.Enabled = atq.Checked;
+            DatabaseLibraries.DatabaseOperationLogger.Logger.Enabled = barCheckItem3.Checked;
         }
 
         private void OnBaseLinkerLoggerItemClick (object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Sklepy.BaseLinker.BaseLinkerLoggerFactory.Instance.Enabled = xb.Checked;
+            Sklepy.BaseLinker.BaseLinkerLoggerFactory.Instance.Enabled = barCheckItem4.Checked;
         }
 
         private void OnConfirmOpenSiteItemClick (object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -77,10 +77,10 @@ namespace FormMain
 
         private void OnSwitchModeItemClick (object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            // apv is tested first, so when both are true only SwitchToDemo runs. When neither is
+            // modulPozycjiMenu is tested first, so when both are true only ZmianaPozycjiMenu runs. When neither is
             // true, nothing happens.
-            if (apv) SwitchToDemo ();
-            else if (apu) SwitchToDebug ();
+            if (modulPozycjiMenu) ZmianaPozycjiMenu ();
+            else if (modulPrintera) ZmianaUstawieniaPlanisty ();
         }
 
         private void OnZestawienieOperacjiMagazynowychItemClick (object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -324,7 +324,7 @@ namespace FormMain
                         // with neither, the filter keeps its default date status.
                         if (F.DataOd != null || F.DataDo != null)
                         {
-                            X.StatusDatyOdDo = Status.Z;
+                            X.StatusDatyOdDo = Status.Aktywny;
                             // An open end is closed with a fixed bound. Example: only an end date
                             // chosen gives a range from the first day of 2000 to that date.
                             X.DataOd = F.DataOd ?? new DateTime (2000, 01, 01);
@@ -348,7 +348,7 @@ namespace FormMain
                         CFiltrPodstawowy X = new CFiltrPodstawowy ();
                         if (F.DataOd != null || F.DataDo != null)
                         {
-                            X.StatusDatyOdDo = Status.Z;
+                            X.StatusDatyOdDo = Status.Aktywny;
                             X.DataOd = F.DataOd ?? new DateTime (2000, 01, 01);
                             X.DataDo = F.DataDo ?? new DateTime (2099, 12, 31);
                         }
@@ -431,7 +431,7 @@ namespace FormMain
         {
             // Tags are cast to string, so every check link in this menu needs a string or null
             // Tag. A null Tag never matches, and a null common name compares as an empty string.
-            DevExpress.XtraBars.BarCheckItemLink wm = (aqs.ItemLinks.OfType<DevExpress.XtraBars.BarCheckItemLink> ().FirstOrDefault (x => (string)x.Item.Tag == (e.Instance.CommonName ()?.ToString () ?? string.Empty)));
+            DevExpress.XtraBars.BarCheckItemLink wm = (barSubItem1.ItemLinks.OfType<DevExpress.XtraBars.BarCheckItemLink> ().FirstOrDefault (x => (string)x.Item.Tag == (e.Instance.CommonName ()?.ToString () ?? string.Empty)));
             if (wm != null) wm.Item.Enabled = false;
         }
 
@@ -452,7 +452,7 @@ namespace FormMain
                             instance.SaveSettings ();
                     }
                 }
-                var R = new Registry.VirtualRegistry (Registry.RegistryLocation.User);
+                var R = new Registry.VirtualRegistry (Registry.RegistryLocation.LocalUser);
                 using (R)
                 {
                     // With no active tab the stored tab key is left unchanged.
@@ -495,7 +495,7 @@ namespace FormMain
                 {
                     // Ctrl+G does nothing without access to this right.
                     if (CCommonSettings.CurrentUserProfile.HasAccessTo (r.a (-1386791353)))
-                        hb.PerformClick ();
+                        barEditItemInterwal.PerformClick ();
                 }
                 else if (e.Control && e.KeyCode == Keys.D1)
                 {
@@ -633,7 +633,7 @@ namespace FormMain
             // Runs only for an admin, and only while the setting read here is empty or whitespace.
             if (CCommonSettings.CurrentUserProfile.Admin && string.IsNullOrWhiteSpace (UstawieniaHelper.ReadOrDefault (r.a (-1386805044), string.Empty)))
             {
-                using (Registry.VirtualRegistry R = new Registry.VirtualRegistry (Registry.RegistryLocation.Global))
+                using (Registry.VirtualRegistry R = new Registry.VirtualRegistry (Registry.RegistryLocation.LocalMachine))
                 {
                     // The flag and today's date are written before the dialog opens, so cancelling
                     // the dialog still suppresses it until the flag is cleared. These values live

@@ -19,10 +19,12 @@ namespace FormMain
     using DialogsStarting;
     using Dalbeno.Imports;
     using Dialogi;
-    using Tabs.Firmy;
+//TMP    using Tabs.Firmy;
     using Tabs.Magazyn;
-    using Tabs.WyciagiBankowe;
+//TMP    using Tabs.WyciagiBankowe;
     using Properties;
+    using Resources = Properties.Resources;
+    using DatabaseObjectProvider = DatabaseLibraries.DatabaseObjectProvider;
     using r = BaseClasses.Helpers.GlobalHelper;
     using rr = BaseClasses.Helpers.ValidationHelper;
 
@@ -39,7 +41,7 @@ namespace FormMain
 
             fineDocumentManager1.ActivateDocument(tabkind);
 
-            var mm = fineDocumentManager1.Documents.FirstOrDefault(liczba => liczba.NameID == tabkind);
+            var mm = fineDocumentManager1.Documents.FirstOrDefault(liczba => liczba.Guid == tabkind);
 
             if (mm != null)
             {
@@ -92,17 +94,17 @@ namespace FormMain
         private void teSkan_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
             // Przy czyszczeniu pola "Szybkie dodawanie" rejestra sprzedaży.
-            apy.Stop();
+            timerAnaliz.Stop();
             UruchomNoweOkno();
         }
 
         /// <summary>
-        /// Each key stops apy. It is started again only when the text qualifies, so typing that
+        /// Each key stops timerAnaliz. It is started again only when the text qualifies, so typing that
         /// falls below the limit leaves it stopped.
         /// </summary>
         private void teSkan_KeyUp(object sender, KeyEventArgs e)
         {
-            apy.Stop();
+            timerAnaliz.Stop();
 
             var textBox = (ButtonEdit) sender;
             var text = textBox.Text;
@@ -111,15 +113,15 @@ namespace FormMain
             // longer than 3 characters. For example, "1234" passes and "123" does not.
             if ((!string.IsNullOrWhiteSpace(text)) && (!text.StartsWith(GlobalHelper.BrakDanychText)) && (text.Length > 3))
             {
-                aqe = text;
-                apy.Start();
+                tekstPomocniczy = text;
+                timerAnaliz.Start();
             }
         }
 
         private void teSkan_Leave(object sender, System.EventArgs e)
         {
             // Sytuacja, kiedy użytkownik ręcznie wpisuje kod i natychmiast przechodzi do innego kontrolki.
-            apy.Stop();
+            timerAnaliz.Stop();
             UruchomNoweOkno();
         }
 
@@ -128,15 +130,15 @@ namespace FormMain
         /// </summary>
         private void UruchomNoweOkno()
         {
-            // The button click, Leave and other triggers can all land here. aqd lets only one
-            // lookup and dialog run at a time, and aqe is re-checked because it is shared state.
-            if ((!aqd) && (!string.IsNullOrWhiteSpace(aqe)) && (aqe.Length > 3))
+            // The button click, Leave and other triggers can all land here. flagaPomocnicza lets only one
+            // lookup and dialog run at a time, and tekstPomocniczy is re-checked because it is shared state.
+            if ((!flagaPomocnicza) && (!string.IsNullOrWhiteSpace(tekstPomocniczy)) && (tekstPomocniczy.Length > 3))
             {
                 // This is set before the task starts, so a second trigger that arrives during the
                 // lookup returns without doing anything.
-                aqd = true;
+                flagaPomocnicza = true;
                 ShowStatusMessage(Resources.ZapisywanieTowaruPoOdczytaniuKodu);
-                Task.Factory.StartNew(() => GetPLUFromBarCode(aqe)).ThenExecuteAction(this, _ =>
+                Task.Factory.StartNew(() => GetPLUFromBarCode(tekstPomocniczy)).ThenExecuteAction(this, _ =>
                     {
                         // The looked-up item goes into the cache before the dialog that receives
                         // its SearchId is opened.
@@ -152,12 +154,12 @@ namespace FormMain
                                 olgDocumentSaleRegisters.FocusedRowHandle = Convert.ToInt32(GetGroupRowHandle(form.CreatedItem.DokumentId));
                             }
                         }
-                        // The flag and text are cleared only after the dialog closes. Clearing aqe
+                        // The flag and text are cleared only after the dialog closes. Clearing tekstPomocniczy
                         // together with the box means a later Leave or button click finds nothing
                         // to open.
                         ShowStatusMessage(string.Empty, false);
-                        aqd = false;
-                        teSkan.Text = aqe = string.Empty;
+                        flagaPomocnicza = false;
+                        teSkan.Text = tekstPomocniczy = string.Empty;
                         teSkan.Focus();
 
                     }, false);
@@ -406,11 +408,11 @@ namespace FormMain
 
         protected override void Dispose(bool disposing)
         {
-            // aqg is disposed only on an explicit dispose, not from the finalizer path. The null
+            // timerAutouzupelnianie is disposed only on an explicit dispose, not from the finalizer path. The null
             // check covers the case where it was never created.
-            if (disposing && aqg != null)
+            if (disposing && timerAutouzupelnianie != null)
             {
-                aqg.Dispose();
+                timerAutouzupelnianie.Dispose();
             }
             base.Dispose(disposing);
         }

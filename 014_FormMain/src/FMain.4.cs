@@ -9,11 +9,11 @@ using DevExpress.XtraEditors;
 using DialogsStarting;
 using DocumentManager.Interfaces;
 using FormMain.Helpers;
-using FormMain.Tabs.Firmy;
-using FormMain.Tabs.Pracownicy;
-using FormMain.Tabs.Search;
-using FormMain.Tabs.SzablonyWydrukow;
-using FormMain.Tabs.WyciagiBankowe;
+//TMPusing FormMain.Tabs.Firmy;
+//TMPusing FormMain.Tabs.Pracownicy;
+//TMPusing FormMain.Tabs.Search;
+//TMPusing FormMain.Tabs.SzablonyWydrukow;
+//TMPusing FormMain.Tabs.WyciagiBankowe;
 using System;
 using System.Data;
 using System.Drawing;
@@ -67,11 +67,11 @@ namespace FormMain
 						if (resolver.Instance.AnyEntryWithProperLicenceDataExists())
 						{
 							CCommonSettings.TrybLicencjonowany = true;
-							apv = true;
-							apu = false;
-							this.asx.Caption = r.a(-1386782715);
-							this.atd.ImageIndex = 13;
-							this.atd.Caption = r.a(-1386782715);
+							modulPozycjiMenu = true;
+							modulPrintera = false;
+							this.barButtonItem48.Caption = r.a(-1386782715);
+							this.barCalendarItem.ImageIndex = 13;
+							this.barCalendarItem.Caption = r.a(-1386782715);
 
 							// An expired licence takes precedence over entries lacking proper
 							// licence data.
@@ -106,45 +106,45 @@ namespace FormMain
 
 								if (daysCount > 30)
 								{
-									atc.Caption = string.Format(r.a(-1386782680), daysCount);
+									barStaticItem3.Caption = string.Format(r.a(-1386782680), daysCount);
 								}
 								else if (daysCount > 20)
 								{
-									atc.Caption = string.Format(r.a(-1386782680), daysCount);
-									atc.ItemAppearance.Normal.Options.UseForeColor = true;
-									atc.ItemAppearance.Normal.ForeColor = Color.Crimson;
-									atc.Appearance.Font = new Font(atc.Font, FontStyle.Bold);
+									barStaticItem3.Caption = string.Format(r.a(-1386782680), daysCount);
+									barStaticItem3.ItemAppearance.Normal.Options.UseForeColor = true;
+									barStaticItem3.ItemAppearance.Normal.ForeColor = Color.Crimson;
+									barStaticItem3.Appearance.Font = new Font(barStaticItem3.Font, FontStyle.Bold);
 
-									atd.Caption = r.a(-1386782715);
-									atd.Appearance.Font = new Font(atd.Font, FontStyle.Bold);
+									barCalendarItem.Caption = r.a(-1386782715);
+									barCalendarItem.Appearance.Font = new Font(barCalendarItem.Font, FontStyle.Bold);
 								}
 								else if (daysCount <= 20 && daysCount >= 0)
 								{
 									TrialInfoHelper.SetExpiredLicenceInfo(this, DockStyle.Bottom, r.a(-1386782601));
 
-									atc.Caption = string.Format(r.a(-1386781942), daysCount);
-									atc.ItemAppearance.Normal.Options.UseForeColor = true;
-									atc.ItemAppearance.Normal.ForeColor = Color.Crimson;
-									atc.Appearance.Font = new Font(atc.Font, FontStyle.Bold);
+									barStaticItem3.Caption = string.Format(r.a(-1386781942), daysCount);
+									barStaticItem3.ItemAppearance.Normal.Options.UseForeColor = true;
+									barStaticItem3.ItemAppearance.Normal.ForeColor = Color.Crimson;
+									barStaticItem3.Appearance.Font = new Font(barStaticItem3.Font, FontStyle.Bold);
 
-									atd.Caption = r.a(-1386781871);
-									atd.Appearance.Font = new Font(atd.Font, FontStyle.Bold);
+									barCalendarItem.Caption = r.a(-1386781871);
+									barCalendarItem.Appearance.Font = new Font(barCalendarItem.Font, FontStyle.Bold);
 								}
 								else if (daysCount < 0)
 								{
-									atc.Caption = r.a(-1386781836);
-									atc.ItemAppearance.Normal.Options.UseForeColor = true;
-									atc.ItemAppearance.Normal.ForeColor = Color.Crimson;
-									atc.Appearance.Font = new Font(atc.Font, FontStyle.Bold);
+									barStaticItem3.Caption = r.a(-1386781836);
+									barStaticItem3.ItemAppearance.Normal.Options.UseForeColor = true;
+									barStaticItem3.ItemAppearance.Normal.ForeColor = Color.Crimson;
+									barStaticItem3.Appearance.Font = new Font(barStaticItem3.Font, FontStyle.Bold);
 
-									atd.Caption = r.a(-1386781871);
-									atd.Appearance.Font = new Font(atd.Font, FontStyle.Bold);
+									barCalendarItem.Caption = r.a(-1386781871);
+									barCalendarItem.Appearance.Font = new Font(barCalendarItem.Font, FontStyle.Bold);
 								}
 
 								// Shown only within 60 days of expiry. From 31 to 60 days the
 								// plain caption is set and this item is visible. Beyond 60 days it
 								// is hidden.
-								atd.Visibility = daysCount <= 60 ? BarItemVisibility.Always : BarItemVisibility.Never;
+								barCalendarItem.Visibility = daysCount <= 60 ? BarItemVisibility.Always : BarItemVisibility.Never;
 							}
 						}
 						else
@@ -158,7 +158,7 @@ namespace FormMain
 					// false.
 					if (licenceEntries.Where(x => x.Podmiot == null || !x.Podmiot.Zamkniety).Any(x => !x.DataWaznosci.HasValue || x.DataWaznosci.Value < DateTime.Today) && CCommonSettings.DemoDaysLeft <= 0)
 					{
-						eb.Visibility = BarItemVisibility.Always;
+						barButtonItem47.Visibility = BarItemVisibility.Always;
 					}
 
 					// Only the first matching licence is offered, once per call.
@@ -174,15 +174,15 @@ namespace FormMain
 				// data. It overrides anything set above.
 				if (!CCommonSettings.TrybLicencjonowany)
 				{
-					eb.Visibility = BarItemVisibility.Never;
+					barButtonItem47.Visibility = BarItemVisibility.Never;
 					TrialInfoHelper.SetTrialLicenceInfo(this, DockStyle.Bottom);
-					apv = false;
-					apu = true;
-					this.asx.Caption = r.a(-1386779693);
-					this.atc.Caption = r.a(-1386779798);
-					this.atd.ImageIndex = 12;
-					this.atd.Caption = r.a(-1386779923);
-					this.atd.Visibility = BarItemVisibility.Always;
+					modulPozycjiMenu = false;
+					modulPrintera = true;
+					this.barButtonItem48.Caption = r.a(-1386779693);
+					this.barStaticItem3.Caption = r.a(-1386779798);
+					this.barCalendarItem.ImageIndex = 12;
+					this.barCalendarItem.Caption = r.a(-1386779923);
+					this.barCalendarItem.Visibility = BarItemVisibility.Always;
 				}
 			}
 			catch (Exception e)
@@ -201,9 +201,9 @@ namespace FormMain
 			// A refresh happens only once more than six hours have passed since the last one,
 			// however often the timer ticks. With a last refresh at 08:00, the first tick after
 			// 14:00 refreshes.
-			if (aqf.AddHours(6) < DateTime.Now)
+			if (czasKomunikatu.AddHours(6) < DateTime.Now)
 			{
-				aqf = DateTime.Now;
+				czasKomunikatu = DateTime.Now;
 
 				this.UpdateAlertInformation();
 			}
@@ -213,7 +213,7 @@ namespace FormMain
 		{
 			using (var searcher = new NavBDSearch())
 			{
-				searcher.Search(aqe);
+				searcher.Search(tekstPomocniczy);
 
 				return searcher.FirstPage();
 			}
@@ -221,7 +221,7 @@ namespace FormMain
 
 		private void DisplayGlobalSearchResults(DataTable result)
 		{
-			aqd = false;
+			flagaPomocnicza = false;
 
 			// The tab is created only once and is then reached through the same key.
 			if (!fineDocumentManager1.ContainsDocument(r.a(-1386781223)))
@@ -266,12 +266,12 @@ namespace FormMain
 				itemLink.ActiveEditor.ForeColor = Color.Black;
 				// The current visibilities are saved before hiding so OnSearchCloseClick can put
 				// them back. These assignments and those on close must stay paired.
-				aqa = atc.Visibility;
-				aqb = atd.Visibility;
-				aqc = eb.Visibility;
-				atc.Visibility = BarItemVisibility.Never;
-				atd.Visibility = BarItemVisibility.Never;
-				eb.Visibility = BarItemVisibility.Never;
+				widocznosc1 = barStaticItem3.Visibility;
+				widocznosc2 = barCalendarItem.Visibility;
+				widocznosc3 = barButtonItem47.Visibility;
+				barStaticItem3.Visibility = BarItemVisibility.Never;
+				barCalendarItem.Visibility = BarItemVisibility.Never;
+				barButtonItem47.Visibility = BarItemVisibility.Never;
 			}
 		}
 
@@ -280,11 +280,11 @@ namespace FormMain
 			// These undo the width and grouping set in OnSearchItemClick.
 			e.Link.Width = 100;
 			e.Link.BeginGroup = true;
-			hb.Appearance.ForeColor = Color.Green;
-			hb.EditValue = r.a(-1386794606);
-			atc.Visibility = aqa;
-			atd.Visibility = aqb;
-			eb.Visibility = aqc;
+			barEditItemInterwal.Appearance.ForeColor = Color.Green;
+			barEditItemInterwal.EditValue = r.a(-1386794606);
+			barStaticItem3.Visibility = widocznosc1;
+			barCalendarItem.Visibility = widocznosc2;
+			barButtonItem47.Visibility = widocznosc3;
 		}
 
 		#endregion

@@ -155,6 +155,115 @@ namespace FormMain {
             this.sharedImageCollection1 = new DevExpress.Utils.SharedImageCollection(this.components);
             this.formAssistant1 = new DevExpress.XtraBars.FormAssistant();
             this.barButtonItemTradeOrders = new DevExpress.XtraBars.BarButtonItem();
+            this.barSubItem2 = new DevExpress.XtraBars.BarSubItem();
+            this.barSubItemStart = new DevExpress.XtraBars.BarSubItem();
+            this.barSubItemDane = new DevExpress.XtraBars.BarSubItem();
+            this.barButtonItem3 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem5 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem6 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem7 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem8 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem9 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem10 = new DevExpress.XtraBars.BarButtonItem();
+            this.barSubItemProgram = new DevExpress.XtraBars.BarSubItem();
+            this.barButtonItem11 = new DevExpress.XtraBars.BarButtonItem();
+            this.barSubItem3 = new DevExpress.XtraBars.BarSubItem();
+            this.barButtonItem12 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem13 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem14 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem18 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem19 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem20 = new DevExpress.XtraBars.BarButtonItem();
+            this.barSubItemSkorki = new DevExpress.XtraBars.BarSubItem();
+            this.barButtonItem22 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem23 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem24 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem25 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem26 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem27 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem28 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem29 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem30 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem31 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem32 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem33 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem34 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem35 = new DevExpress.XtraBars.BarButtonItem();
+            this.barSubItemAdministracja = new DevExpress.XtraBars.BarSubItem();
+            this.barButtonItem38 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem39 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem40 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem41 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem42 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem43 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem44 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem45 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem46 = new DevExpress.XtraBars.BarButtonItem();
+            this.barStaticItem3 = new DevExpress.XtraBars.BarStaticItem();
+            this.barButtonItem47 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem48 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem49 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem50 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem51 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem52 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem53 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem54 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem55 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem56 = new DevExpress.XtraBars.BarButtonItem();
+            this.barSubItem5 = new DevExpress.XtraBars.BarSubItem();
+            this.barCheckItem1 = new DevExpress.XtraBars.BarCheckItem();
+            this.barSubItem6 = new DevExpress.XtraBars.BarSubItem();
+            this.barButtonItem57 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem58 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem59 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem60 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem61 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem62 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem63 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem64 = new DevExpress.XtraBars.BarButtonItem();
+            this.barCheckItem2 = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem3 = new DevExpress.XtraBars.BarCheckItem();
+            this.barButtonItem65 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem66 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem67 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem68 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem69 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem70 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem71 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem72 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem73 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem74 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem75 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem76 = new DevExpress.XtraBars.BarButtonItem();
+            this.barCheckItem4 = new DevExpress.XtraBars.BarCheckItem();
+            this.barButtonItem77 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem78 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem79 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem80 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem81 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem82 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem83 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem84 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem85 = new DevExpress.XtraBars.BarButtonItem();
+            this.barSubItem7 = new DevExpress.XtraBars.BarSubItem();
+            this.barButtonItem86 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem87 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem88 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem89 = new DevExpress.XtraBars.BarButtonItem();
+            this.barSubItem8 = new DevExpress.XtraBars.BarSubItem();
+            this.barButtonItem90 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem91 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem92 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem93 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem94 = new DevExpress.XtraBars.BarButtonItem();
+            this.barSubItem9 = new DevExpress.XtraBars.BarSubItem();
+            this.barButtonItem95 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem96 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem97 = new DevExpress.XtraBars.BarButtonItem();
+            this.barManager = this.barManager1;
+            this.barStaticItem1 = this.barItem31;
+            this.barStaticItem2 = this.barItem32;
+            this.barEditItemInterwal = this.barUserToolsItem;
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemButtonEdit)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.barDockingController1)).BeginInit();
@@ -174,8 +283,8 @@ namespace FormMain {
             this.fineDocumentManager1.Name = "fineDocumentManager1";
             this.fineDocumentManager1.Size = new System.Drawing.Size( 1124, 561 );
             this.fineDocumentManager1.TabIndex = 12;
-            this.fineDocumentManager1.DocumentActivated += new System.EventHandler<DocumentManager.DocumentActionEventArgs>( this.fineDocumentManager1_DocumentActivated );
-            this.fineDocumentManager1.DocumentClosed += new System.EventHandler<DocumentManager.DocumentActionEventArgs>( this.fineDocumentManager1_DocumentClosed );
+            this.fineDocumentManager1.DocumentActivated += new System.EventHandler<DocumentManager.DocumentActionEventArgs>( this.OnDocumentActionHideMessage );
+            this.fineDocumentManager1.DocumentClosed += new System.EventHandler<DocumentManager.DocumentActionEventArgs>( this.OnDocumentActionDisableMenuItem );
             // 
             // barManager1
             // 
@@ -312,8 +421,114 @@ namespace FormMain {
             this.barItem126,
             this.barItem127,
             this.barButtonItemTradeOrders});
+            this.barManager1.Items.AddRange( new DevExpress.XtraBars.BarItem[] {
+            this.barSubItem2,
+            this.barSubItemStart,
+            this.barSubItemDane,
+            this.barButtonItem3,
+            this.barButtonItem5,
+            this.barButtonItem6,
+            this.barButtonItem7,
+            this.barButtonItem8,
+            this.barButtonItem9,
+            this.barButtonItem10,
+            this.barSubItemProgram,
+            this.barButtonItem11,
+            this.barSubItem3,
+            this.barButtonItem12,
+            this.barButtonItem13,
+            this.barButtonItem14,
+            this.barButtonItem18,
+            this.barButtonItem19,
+            this.barButtonItem20,
+            this.barSubItemSkorki,
+            this.barButtonItem22,
+            this.barButtonItem23,
+            this.barButtonItem24,
+            this.barButtonItem25,
+            this.barButtonItem26,
+            this.barButtonItem27,
+            this.barButtonItem28,
+            this.barButtonItem29,
+            this.barButtonItem30,
+            this.barButtonItem31,
+            this.barButtonItem32,
+            this.barButtonItem33,
+            this.barButtonItem34,
+            this.barButtonItem35,
+            this.barSubItemAdministracja,
+            this.barButtonItem38,
+            this.barButtonItem39,
+            this.barButtonItem40,
+            this.barButtonItem41,
+            this.barButtonItem42,
+            this.barButtonItem43,
+            this.barButtonItem44,
+            this.barButtonItem45,
+            this.barButtonItem46,
+            this.barStaticItem3,
+            this.barButtonItem47,
+            this.barButtonItem48,
+            this.barButtonItem49,
+            this.barButtonItem50,
+            this.barButtonItem51,
+            this.barButtonItem52,
+            this.barButtonItem53,
+            this.barButtonItem54,
+            this.barButtonItem55,
+            this.barButtonItem56,
+            this.barSubItem5,
+            this.barCheckItem1,
+            this.barSubItem6,
+            this.barButtonItem57,
+            this.barButtonItem58,
+            this.barButtonItem59,
+            this.barButtonItem60,
+            this.barButtonItem61,
+            this.barButtonItem62,
+            this.barButtonItem63,
+            this.barButtonItem64,
+            this.barCheckItem2,
+            this.barCheckItem3,
+            this.barButtonItem65,
+            this.barButtonItem66,
+            this.barButtonItem67,
+            this.barButtonItem68,
+            this.barButtonItem69,
+            this.barButtonItem70,
+            this.barButtonItem71,
+            this.barButtonItem72,
+            this.barButtonItem73,
+            this.barButtonItem74,
+            this.barButtonItem75,
+            this.barButtonItem76,
+            this.barCheckItem4,
+            this.barButtonItem77,
+            this.barButtonItem78,
+            this.barButtonItem79,
+            this.barButtonItem80,
+            this.barButtonItem81,
+            this.barButtonItem82,
+            this.barButtonItem83,
+            this.barButtonItem84,
+            this.barButtonItem85,
+            this.barSubItem7,
+            this.barButtonItem86,
+            this.barButtonItem87,
+            this.barButtonItem88,
+            this.barButtonItem89,
+            this.barSubItem8,
+            this.barButtonItem90,
+            this.barButtonItem91,
+            this.barButtonItem92,
+            this.barButtonItem93,
+            this.barButtonItem94,
+            this.barSubItem9,
+            this.barButtonItem95,
+            this.barButtonItem96,
+            this.barButtonItem97} );
             this.barManager1.MainMenu = this.bar1;
-            this.barManager1.MaxItemId = 129;
+            this.barManager1.MaxItemId = 234;
             this.barManager1.RepositoryItems.AddRange( new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.repositoryItemTextEdit1,
             this.repositoryItemButtonEdit} );
@@ -362,7 +577,7 @@ namespace FormMain {
             this.barPeopleData.Caption = "Mój profil";
             this.barPeopleData.Id = 7;
             this.barPeopleData.Name = "barPeopleData";
-            this.barPeopleData.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barPeopleData_ItemClick);
+            this.barPeopleData.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biWybierzProfil_ItemClick);
             // 
             // barSubBuilder
             // 
@@ -383,42 +598,42 @@ namespace FormMain {
             this.barKSeFConnection.Caption = "Connecting with the KSeF";
             this.barKSeFConnection.Id = 40;
             this.barKSeFConnection.Name = "barKSeFConnection";
-            this.barKSeFConnection.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barKSeFConnection_ItemClick);
+            this.barKSeFConnection.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UstawieniaKSeFbarButtonItem_ItemClick);
             // 
             // barPEFConnection
             // 
             this.barPEFConnection.Caption = "Connection with PEF";
             this.barPEFConnection.Id = 41;
             this.barPEFConnection.Name = "barPEFConnection";
-            this.barPEFConnection.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barPEFConnection_ItemClick);
+            this.barPEFConnection.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UstawieniaKSeFbarButtonItem_ItemClick);
             // 
             // barKSeFTest
             // 
             this.barKSeFTest.Caption = "Test of digital signature";
             this.barKSeFTest.Id = 42;
             this.barKSeFTest.Name = "barKSeFTest";
-            this.barKSeFTest.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barKSeFTest_ItemClick);
+            this.barKSeFTest.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UstawieniaKSeFbarButtonItem_ItemClick);
             // 
             // barKSeFConfiguration
             // 
             this.barKSeFConfiguration.Caption = "Service for detecting signature certificate";
             this.barKSeFConfiguration.Id = 43;
             this.barKSeFConfiguration.Name = "barKSeFConfiguration";
-            this.barKSeFConfiguration.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barKSeFConfiguration_ItemClick);
+            this.barKSeFConfiguration.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UstawieniaKSeFbarButtonItem_ItemClick);
             // 
             // barKSeFInitializeToken
             // 
             this.barKSeFInitializeToken.Caption = "Initialize Token";
             this.barKSeFInitializeToken.Id = 44;
             this.barKSeFInitializeToken.Name = "barKSeFInitializeToken";
-            this.barKSeFInitializeToken.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barKSeFInitializeToken_ItemClick);
+            this.barKSeFInitializeToken.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UstawieniaKSeFbarButtonItem_ItemClick);
             // 
             // barKSeFTerminateSession
             // 
             this.barKSeFTerminateSession.Caption = "Terminate session";
             this.barKSeFTerminateSession.Id = 45;
             this.barKSeFTerminateSession.Name = "barKSeFTerminateSession";
-            this.barKSeFTerminateSession.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barKSeFTerminateSession_ItemClick);
+            this.barKSeFTerminateSession.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UstawieniaKSeFbarButtonItem_ItemClick);
             // 
             // barLinkContainerItem1
             // 
@@ -432,7 +647,7 @@ namespace FormMain {
             this.barKSeFCertificatesDownload.Caption = "KSeF certificates";
             this.barKSeFCertificatesDownload.Id = 62;
             this.barKSeFCertificatesDownload.Name = "barKSeFCertificatesDownload";
-            this.barKSeFCertificatesDownload.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barKSeFCertificatesDownload_ItemClick);
+            this.barKSeFCertificatesDownload.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UstawieniaKSeFbarButtonItem_ItemClick);
             // 
             // barSubItem1
             // 
@@ -453,7 +668,7 @@ namespace FormMain {
             this.barServices.Caption = "Services";
             this.barServices.Id = 95;
             this.barServices.Name = "barServices";
-            this.barServices.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barServices_ItemClick);
+            this.barServices.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnKatalogTowarowItemClick);
             // 
             // barSubConnections
             // 
@@ -486,7 +701,7 @@ namespace FormMain {
             this.barItem88.ImageOptions.Image = ( (System.Drawing.Image)( resources.GetObject( "barItem88.ImageOptions.Image" ) ) );
             this.barItem88.ImageOptions.LargeImage = ( (System.Drawing.Image)( resources.GetObject( "barItem88.ImageOptions.LargeImage" ) ) );
             this.barItem88.Name = "barItem88";
-            this.barItem88.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem88_ItemClick);
+            this.barItem88.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRaportStatusowVatItemClick);
             // 
             // barPhotoEditor
             // 
@@ -495,7 +710,7 @@ namespace FormMain {
             this.barPhotoEditor.ImageOptions.Image = ( (System.Drawing.Image)( resources.GetObject( "barPhotoEditor.ImageOptions.Image" ) ) );
             this.barPhotoEditor.ImageOptions.LargeImage = ( (System.Drawing.Image)( resources.GetObject( "barPhotoEditor.ImageOptions.LargeImage" ) ) );
             this.barPhotoEditor.Name = "barPhotoEditor";
-            this.barPhotoEditor.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barPhotoEditor_ItemClick);
+            this.barPhotoEditor.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barItem9
             // 
@@ -503,7 +718,7 @@ namespace FormMain {
             this.barItem9.Id = 9;
             this.barItem9.ImageOptions.ImageIndex = 2;
             this.barItem9.Name = "barItem9";
-            this.barItem9.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem9_ItemClick);
+            this.barItem9.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biWyswietlenie_ItemClick);
             // 
             // barItem10
             // 
@@ -511,7 +726,7 @@ namespace FormMain {
             this.barItem10.Id = 10;
             this.barItem10.ImageOptions.ImageIndex = 3;
             this.barItem10.Name = "barItem10";
-            this.barItem10.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem10_ItemClick);
+            this.barItem10.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biImportWyciaguBankowego_ItemClick);
             // 
             // barButtonItem1
             // 
@@ -528,7 +743,7 @@ namespace FormMain {
             this.barItem12.Id = 12;
             this.barItem12.ImageOptions.ImageIndex = 5;
             this.barItem12.Name = "barItem12";
-            this.barItem12.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem12_ItemClick);
+            this.barItem12.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BarButtonItemNormalny_ItemClick);
             // 
             // barItem39
             // 
@@ -537,7 +752,7 @@ namespace FormMain {
             this.barItem39.ImageOptions.Image = ( (System.Drawing.Image)( resources.GetObject( "barItem39.ImageOptions.Image" ) ) );
             this.barItem39.ImageOptions.LargeImage = ( (System.Drawing.Image)( resources.GetObject( "barItem39.ImageOptions.LargeImage" ) ) );
             this.barItem39.Name = "barItem39";
-            this.barItem39.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem39_ItemClick);
+            this.barItem39.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFirmaItemClick);
             // 
             // barItem52
             // 
@@ -546,7 +761,7 @@ namespace FormMain {
             this.barItem52.ImageOptions.Image = ( (System.Drawing.Image)( resources.GetObject( "barItem52.ImageOptions.Image" ) ) );
             this.barItem52.ImageOptions.LargeImage = ( (System.Drawing.Image)( resources.GetObject( "barItem52.ImageOptions.LargeImage" ) ) );
             this.barItem52.Name = "barItem52";
-            this.barItem52.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem52_ItemClick);
+            this.barItem52.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OdswierzCacheBarButtonItem_ItemClick);
             // 
             // barAddHandlingUnit
             // 
@@ -555,49 +770,49 @@ namespace FormMain {
             this.barAddHandlingUnit.ImageOptions.Image = ( (System.Drawing.Image)( resources.GetObject( "barAddHandlingUnit.ImageOptions.Image" ) ) );
             this.barAddHandlingUnit.ImageOptions.LargeImage = ( (System.Drawing.Image)( resources.GetObject( "barAddHandlingUnit.ImageOptions.LargeImage" ) ) );
             this.barAddHandlingUnit.Name = "barAddHandlingUnit";
-            this.barAddHandlingUnit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barAddHandlingUnit_ItemClick);
+            this.barAddHandlingUnit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barItem96
             // 
             this.barItem96.Caption = "barItem96";
             this.barItem96.Id = 96;
             this.barItem96.Name = "barItem96";
-            this.barItem96.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem96_ItemClick);
+            this.barItem96.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DododajDaneToolStripMenuItem1_Click);
             // 
             // barItem36
             // 
             this.barItem36.Caption = "barItem36";
             this.barItem36.Id = 36;
             this.barItem36.Name = "barItem36";
-            this.barItem36.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem36_ItemClick);
+            this.barItem36.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OdswierzBazeBarButtonItem_ItemClick);
             // 
             // barItem90
             // 
             this.barItem90.Caption = "barItem90";
             this.barItem90.Id = 90;
             this.barItem90.Name = "barItem90";
-            this.barItem90.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem90_ItemClick);
+            this.barItem90.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BTowar6_Click);
             // 
             // barPurchaseRegister
             // 
             this.barPurchaseRegister.Caption = "KEngine Purchase Report";
             this.barPurchaseRegister.Id = 37;
             this.barPurchaseRegister.Name = "barPurchaseRegister";
-            this.barPurchaseRegister.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barPurchaseRegister_ItemClick);
+            this.barPurchaseRegister.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnZestawieniePozycjiFakturZakupuItemClick);
             // 
             // barItem108
             // 
             this.barItem108.Caption = "barItem108";
             this.barItem108.Id = 108;
             this.barItem108.Name = "barItem108";
-            this.barItem108.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem108_ItemClick);
+            this.barItem108.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barRPO
             // 
             this.barRPO.Caption = "RPO";
             this.barRPO.Id = 109;
             this.barRPO.Name = "barRPO";
-            this.barRPO.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barRPO_ItemClick);
+            this.barRPO.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barSubItem119
             // 
@@ -621,42 +836,42 @@ namespace FormMain {
             this.barItem14.ImageOptions.Image = ( (System.Drawing.Image)( resources.GetObject( "barItem14.ImageOptions.Image" ) ) );
             this.barItem14.ImageOptions.LargeImage = ( (System.Drawing.Image)( resources.GetObject( "barItem14.ImageOptions.LargeImage" ) ) );
             this.barItem14.Name = "barItem14";
-            this.barItem14.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem14_ItemClick);
+            this.barItem14.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_Ultra_Dark_ItemClick);
             // 
             // barItem120
             // 
             this.barItem120.Caption = "barItem120";
             this.barItem120.Id = 120;
             this.barItem120.Name = "barItem120";
-            this.barItem120.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem120_ItemClick);
+            this.barItem120.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barItem123
             // 
             this.barItem123.Caption = "barItem123";
             this.barItem123.Id = 123;
             this.barItem123.Name = "barItem123";
-            this.barItem123.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem123_ItemClick);
+            this.barItem123.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barItem121
             // 
             this.barItem121.Caption = "barItem121";
             this.barItem121.Id = 121;
             this.barItem121.Name = "barItem121";
-            this.barItem121.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem121_ItemClick);
+            this.barItem121.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barItem122
             // 
             this.barItem122.Caption = "barItem122";
             this.barItem122.Id = 122;
             this.barItem122.Name = "barItem122";
-            this.barItem122.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem122_ItemClick);
+            this.barItem122.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barItem107
             // 
             this.barItem107.Caption = "barItem107";
             this.barItem107.Id = 107;
             this.barItem107.Name = "barItem107";
-            this.barItem107.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem107_ItemClick);
+            this.barItem107.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barImportXML
             // 
@@ -664,7 +879,7 @@ namespace FormMain {
             this.barImportXML.Id = 53;
             this.barImportXML.ImageOptions.ImageIndex = 16;
             this.barImportXML.Name = "barImportXML";
-            this.barImportXML.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barImportXML_ItemClick);
+            this.barImportXML.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biBibliotekaInvoice_ItemClick);
             // 
             // barItem15
             // 
@@ -673,7 +888,7 @@ namespace FormMain {
             this.barItem15.ImageOptions.Image = ( (System.Drawing.Image)( resources.GetObject( "barItem15.ImageOptions.Image" ) ) );
             this.barItem15.ImageOptions.LargeImage = ( (System.Drawing.Image)( resources.GetObject( "barItem15.ImageOptions.LargeImage" ) ) );
             this.barItem15.Name = "barItem15";
-            this.barItem15.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem15_ItemClick);
+            this.barItem15.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem15_ItemClick);
             // 
             // barItem16
             // 
@@ -681,7 +896,7 @@ namespace FormMain {
             this.barItem16.Id = 16;
             this.barItem16.ImageOptions.ImageIndex = 9;
             this.barItem16.Name = "barItem16";
-            this.barItem16.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem16_ItemClick);
+            this.barItem16.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barSubItem4
             // 
@@ -710,42 +925,42 @@ namespace FormMain {
             this.barItem80.ImageOptions.Image = ( (System.Drawing.Image)( resources.GetObject( "barItem80.ImageOptions.Image" ) ) );
             this.barItem80.ImageOptions.LargeImage = ( (System.Drawing.Image)( resources.GetObject( "barItem80.ImageOptions.LargeImage" ) ) );
             this.barItem80.Name = "barItem80";
-            this.barItem80.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem80_ItemClick);
+            this.barItem80.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnWydrukDokumentowSprzedazyItemClick);
             // 
             // barTransactionsBook
             // 
             this.barTransactionsBook.Caption = "Transactions Book";
             this.barTransactionsBook.Id = 29;
             this.barTransactionsBook.Name = "barTransactionsBook";
-            this.barTransactionsBook.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barTransactionsBook_ItemClick);
+            this.barTransactionsBook.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biOperacjeBankowe_ItemClick);
             // 
             // barPaymentList
             // 
             this.barPaymentList.Caption = "Payments";
             this.barPaymentList.Id = 69;
             this.barPaymentList.Name = "barPaymentList";
-            this.barPaymentList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barPaymentList_ItemClick);
+            this.barPaymentList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biOperacjeBankowe_ItemClick);
             // 
             // barItem38
             // 
             this.barItem38.Caption = "barItem38";
             this.barItem38.Id = 38;
             this.barItem38.Name = "barItem38";
-            this.barItem38.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem38_ItemClick);
+            this.barItem38.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPolaDodatkoweItemClick);
             // 
             // barItem103
             // 
             this.barItem103.Caption = "barItem103";
             this.barItem103.Id = 103;
             this.barItem103.Name = "barItem103";
-            this.barItem103.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem103_ItemClick);
+            this.barItem103.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barItem118
             // 
             this.barItem118.Caption = "barItem118";
             this.barItem118.Id = 118;
             this.barItem118.Name = "barItem118";
-            this.barItem118.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem118_ItemClick);
+            this.barItem118.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barButtonManual
             // 
@@ -754,7 +969,7 @@ namespace FormMain {
             this.barButtonManual.ImageOptions.Image = ( (System.Drawing.Image)( resources.GetObject( "barButtonManual.ImageOptions.Image" ) ) );
             this.barButtonManual.ImageOptions.LargeImage = ( (System.Drawing.Image)( resources.GetObject( "barButtonManual.ImageOptions.LargeImage" ) ) );
             this.barButtonManual.Name = "barButtonManual";
-            this.barButtonManual.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonManual_ItemClick);
+            this.barButtonManual.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLink2ItemClick);
             // 
             // barAbout
             // 
@@ -772,14 +987,14 @@ namespace FormMain {
             this.barButtonItem21.ImageOptions.Image = ( (System.Drawing.Image)( resources.GetObject( "barButtonItem21.ImageOptions.Image" ) ) );
             this.barButtonItem21.ImageOptions.LargeImage = ( (System.Drawing.Image)( resources.GetObject( "barButtonItem21.ImageOptions.LargeImage" ) ) );
             this.barButtonItem21.Name = "barButtonItem21";
-            this.barButtonItem21.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem21_ItemClick);
+            this.barButtonItem21.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barInvoiceAdd
             // 
             this.barInvoiceAdd.Caption = "Add invoices and credit notes";
             this.barInvoiceAdd.Id = 93;
             this.barInvoiceAdd.Name = "barInvoiceAdd";
-            this.barInvoiceAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barInvoiceAdd_ItemClick);
+            this.barInvoiceAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.newInvoice_ItemClick);
             // 
             // barSubItem113
             // 
@@ -797,14 +1012,14 @@ namespace FormMain {
             this.barButtonItem36.ImageOptions.Image = global::FormMain.Properties.Resources.ItemImage;
             this.barButtonItem36.ImageOptions.LargeImage = global::FormMain.Properties.Resources.ItemLargeImage;
             this.barButtonItem36.Name = "barButtonItem36";
-            this.barButtonItem36.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem36_ItemClick);
+            this.barButtonItem36.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OdswierzBazeBarButtonItem_ItemClick);
             // 
             // barButtonItem37
             // 
             this.barButtonItem37.Caption = "barButtonItem37";
             this.barButtonItem37.Id = 115;
             this.barButtonItem37.Name = "barButtonItem37";
-            this.barButtonItem37.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem37_ItemClick);
+            this.barButtonItem37.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.WgOPradzie);
             // 
             // barSubItem72
             // 
@@ -825,35 +1040,35 @@ namespace FormMain {
             this.barItem48.ImageOptions.Image = ( (System.Drawing.Image)( resources.GetObject( "barItem48.ImageOptions.Image" ) ) );
             this.barItem48.ImageOptions.LargeImage = ( (System.Drawing.Image)( resources.GetObject( "barItem48.ImageOptions.LargeImage" ) ) );
             this.barItem48.Name = "barItem48";
-            this.barItem48.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem48_ItemClick);
+            this.barItem48.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.skinBarButtonItem_ItemClick);
             // 
             // barPrefixes
             // 
             this.barPrefixes.Caption = "Prefixes";
             this.barPrefixes.Id = 73;
             this.barPrefixes.Name = "barPrefixes";
-            this.barPrefixes.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barPrefixes_CheckedChanged);
+            this.barPrefixes.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barItem102
             // 
             this.barItem102.Caption = "barItem102";
             this.barItem102.Id = 102;
             this.barItem102.Name = "barItem102";
-            this.barItem102.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem102_CheckedChanged);
+            this.barItem102.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barJPK
             // 
             this.barJPK.Caption = "JPK (VAT, FA, WB, MAG)";
             this.barJPK.Id = 106;
             this.barJPK.Name = "barJPK";
-            this.barJPK.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barJPK_ItemClick);
+            this.barJPK.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biBibliotekaInvoice_ItemClick);
             // 
             // barTransactionsList
             // 
             this.barTransactionsList.Caption = "Transactions";
             this.barTransactionsList.Id = 70;
             this.barTransactionsList.Name = "barTransactionsList";
-            this.barTransactionsList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barTransactionsList_ItemClick);
+            this.barTransactionsList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biOperacjeBankowe_ItemClick);
             // 
             // barSubOperations
             // 
@@ -892,77 +1107,77 @@ namespace FormMain {
             this.barFreightCost.Caption = "Transport service";
             this.barFreightCost.Id = 47;
             this.barFreightCost.Name = "barFreightCost";
-            this.barFreightCost.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barFreightCost_ItemClick);
+            this.barFreightCost.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barItem50
             // 
             this.barItem50.Caption = "barItem50";
             this.barItem50.Id = 50;
             this.barItem50.Name = "barItem50";
-            this.barItem50.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem50_ItemClick);
+            this.barItem50.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CCWarunkiLicencji);
             // 
             // barItem125
             // 
             this.barItem125.Caption = "barItem125";
             this.barItem125.Id = 125;
             this.barItem125.Name = "barItem125";
-            this.barItem125.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem125_ItemClick);
+            this.barItem125.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barItem59
             // 
             this.barItem59.Caption = "barItem59";
             this.barItem59.Id = 59;
             this.barItem59.Name = "barItem59";
-            this.barItem59.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem59_ItemClick);
+            this.barItem59.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnZestawieniePozycjiPWItemClick);
             // 
             // barItem105
             // 
             this.barItem105.Caption = "barItem105";
             this.barItem105.Id = 105;
             this.barItem105.Name = "barItem105";
-            this.barItem105.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem105_ItemClick);
+            this.barItem105.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barItem92
             // 
             this.barItem92.Caption = "barItem92";
             this.barItem92.Id = 92;
             this.barItem92.Name = "barItem92";
-            this.barItem92.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem92_ItemClick);
+            this.barItem92.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biImportFaktur_ItemClick);
             // 
             // barITconfiguration
             // 
             this.barITconfiguration.Caption = "Account properties";
             this.barITconfiguration.Id = 65;
             this.barITconfiguration.Name = "barITconfiguration";
-            this.barITconfiguration.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barITconfiguration_ItemClick);
+            this.barITconfiguration.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFirmaItemClick);
             // 
             // barHandlingUnits
             // 
             this.barHandlingUnits.Caption = "Handling units";
             this.barHandlingUnits.Id = 66;
             this.barHandlingUnits.Name = "barHandlingUnits";
-            this.barHandlingUnits.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barHandlingUnits_ItemClick);
+            this.barHandlingUnits.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barProductData
             // 
             this.barProductData.Caption = "Product names";
             this.barProductData.Id = 68;
             this.barProductData.Name = "barProductData";
-            this.barProductData.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barProductData_ItemClick);
+            this.barProductData.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnKatalogTowarowItemClick);
             // 
             // barUsers
             // 
             this.barUsers.Caption = "Users";
             this.barUsers.Id = 67;
             this.barUsers.Name = "barUsers";
-            this.barUsers.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barUsers_ItemClick);
+            this.barUsers.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barItem100
             // 
             this.barItem100.Caption = "barItem100";
             this.barItem100.Id = 100;
             this.barItem100.Name = "barItem100";
-            this.barItem100.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem100_ItemClick);
+            this.barItem100.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barOrderAdd
             // 
@@ -976,49 +1191,49 @@ namespace FormMain {
             this.barItem97.Caption = "barItem97";
             this.barItem97.Id = 97;
             this.barItem97.Name = "barItem97";
-            this.barItem97.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem97_ItemClick);
+            this.barItem97.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biNarzedziaUstawieNumeracji_ItemClick);
             // 
             // barItem101
             // 
             this.barItem101.Caption = "barItem101";
             this.barItem101.Id = 101;
             this.barItem101.Name = "barItem101";
-            this.barItem101.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem101_ItemClick);
+            this.barItem101.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barItem104
             // 
             this.barItem104.Caption = "barItem104";
             this.barItem104.Id = 104;
             this.barItem104.Name = "barItem104";
-            this.barItem104.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem104_ItemClick);
+            this.barItem104.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barItem108B
             // 
             this.barItem108B.Caption = "barItem108B";
             this.barItem108B.Id = 108;
             this.barItem108B.Name = "barItem108B";
-            this.barItem108B.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem108B_ItemClick);
+            this.barItem108B.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barItem126
             // 
             this.barItem126.Caption = "barItem126";
             this.barItem126.Id = 126;
             this.barItem126.Name = "barItem126";
-            this.barItem126.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem126_ItemClick);
+            this.barItem126.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barItem127
             // 
             this.barItem127.Caption = "barItem127";
             this.barItem127.Id = 127;
             this.barItem127.Name = "barItem127";
-            this.barItem127.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem127_ItemClick);
+            this.barItem127.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barCashBook
             // 
             this.barCashBook.Caption = "KEngine Cash Report";
             this.barCashBook.Id = 82;
             this.barCashBook.Name = "barCashBook";
-            this.barCashBook.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barCashBook_ItemClick);
+            this.barCashBook.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnKasyItemClick);
             // 
             // barSubItem74
             // 
@@ -1036,28 +1251,28 @@ namespace FormMain {
             this.barReminders.Caption = "Remainders";
             this.barReminders.Id = 75;
             this.barReminders.Name = "barReminders";
-            this.barReminders.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barReminders_ItemClick);
+            this.barReminders.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barRegistry
             // 
             this.barRegistry.Caption = "Registers";
             this.barRegistry.Id = 76;
             this.barRegistry.Name = "barRegistry";
-            this.barRegistry.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barRegistry_ItemClick);
+            this.barRegistry.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRejestrSprzedazyItemClick);
             // 
             // barIntrum
             // 
             this.barIntrum.Caption = "INTRUM";
             this.barIntrum.Id = 78;
             this.barIntrum.Name = "barIntrum";
-            this.barIntrum.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barIntrum_ItemClick);
+            this.barIntrum.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barEcommerce
             // 
             this.barEcommerce.Caption = "E-commerce";
             this.barEcommerce.Id = 77;
             this.barEcommerce.Name = "barEcommerce";
-            this.barEcommerce.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barEcommerce_ItemClick);
+            this.barEcommerce.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biNarzedziaUstawieZwykle_Click);
             // 
             // barReceiptAdd
             // 
@@ -1071,28 +1286,28 @@ namespace FormMain {
             this.barItem98.Caption = "barItem98";
             this.barItem98.Id = 98;
             this.barItem98.Name = "barItem98";
-            this.barItem98.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem98_ItemClick);
+            this.barItem98.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barItem99
             // 
             this.barItem99.Caption = "barItem99";
             this.barItem99.Id = 99;
             this.barItem99.Name = "barItem99";
-            this.barItem99.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem99_ItemClick);
+            this.barItem99.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barItem116
             // 
             this.barItem116.Caption = "barItem116";
             this.barItem116.Id = 116;
             this.barItem116.Name = "barItem116";
-            this.barItem116.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem116_ItemClick);
+            this.barItem116.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barVAT7newFile
             // 
             this.barVAT7newFile.Caption = "VAT-7 (21)";
             this.barVAT7newFile.Id = 117;
             this.barVAT7newFile.Name = "barVAT7newFile";
-            this.barVAT7newFile.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barVAT7newFile_ItemClick);
+            this.barVAT7newFile.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biBibliotekaInvoice_ItemClick);
             // 
             // barSubPurchase
             // 
@@ -1121,7 +1336,7 @@ namespace FormMain {
             this.barPaymentBook.ImageOptions.ImageIndex = 12;
             this.barPaymentBook.ImageOptions.LargeImage = ( (System.Drawing.Image)( resources.GetObject( "barPaymentBook.ImageOptions.LargeImage" ) ) );
             this.barPaymentBook.Name = "barPaymentBook";
-            this.barPaymentBook.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barPaymentBook_ItemClick);
+            this.barPaymentBook.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biOperacjeBankowe_ItemClick);
             // 
             // barItem34
             // 
@@ -1130,7 +1345,7 @@ namespace FormMain {
             this.barItem34.ImageOptions.Image = ( (System.Drawing.Image)( resources.GetObject( "barItem34.ImageOptions.Image" ) ) );
             this.barItem34.ImageOptions.LargeImage = ( (System.Drawing.Image)( resources.GetObject( "barItem34.ImageOptions.LargeImage" ) ) );
             this.barItem34.Name = "barItem34";
-            this.barItem34.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem34_ItemClick);
+            this.barItem34.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnZestawienieMarzyOpiekunowieItemClick);
             // 
             // barButtonItem17
             // 
@@ -1139,7 +1354,7 @@ namespace FormMain {
             this.barButtonItem17.ImageOptions.Image = ( (System.Drawing.Image)( resources.GetObject( "barButtonItem17.ImageOptions.Image" ) ) );
             this.barButtonItem17.ImageOptions.LargeImage = ( (System.Drawing.Image)( resources.GetObject( "barButtonItem17.ImageOptions.LargeImage" ) ) );
             this.barButtonItem17.Name = "barButtonItem17";
-            this.barButtonItem17.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem17_ItemClick);
+            this.barButtonItem17.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barItem19
             // 
@@ -1148,21 +1363,21 @@ namespace FormMain {
             this.barItem19.ImageOptions.Image = ( (System.Drawing.Image)( resources.GetObject( "barItem19.ImageOptions.Image" ) ) );
             this.barItem19.ImageOptions.LargeImage = ( (System.Drawing.Image)( resources.GetObject( "barItem19.ImageOptions.LargeImage" ) ) );
             this.barItem19.Name = "barItem19";
-            this.barItem19.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem19_ItemClick);
+            this.barItem19.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_Bordowy_ItemClick);
             // 
             // barCostAccounting
             // 
             this.barCostAccounting.Caption = "Cost accounting";
             this.barCostAccounting.Id = 22;
             this.barCostAccounting.Name = "barCostAccounting";
-            this.barCostAccounting.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barCostAccounting_ItemClick);
+            this.barCostAccounting.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barCashFlowSheet
             // 
             this.barCashFlowSheet.Caption = "Balance Sheet";
             this.barCashFlowSheet.Id = 25;
             this.barCashFlowSheet.Name = "barCashFlowSheet";
-            this.barCashFlowSheet.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barCashFlowSheet_ItemClick);
+            this.barCashFlowSheet.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barItem26
             // 
@@ -1171,7 +1386,7 @@ namespace FormMain {
             this.barItem26.ImageOptions.Image = ( (System.Drawing.Image)( resources.GetObject( "barItem26.ImageOptions.Image" ) ) );
             this.barItem26.ImageOptions.LargeImage = ( (System.Drawing.Image)( resources.GetObject( "barItem26.ImageOptions.LargeImage" ) ) );
             this.barItem26.Name = "barItem26";
-            this.barItem26.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem26_ItemClick);
+            this.barItem26.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_cennik_ItemClick);
             // 
             // barButtonItem15
             // 
@@ -1186,7 +1401,7 @@ namespace FormMain {
             this.barItem23.Caption = "barItem23";
             this.barItem23.Id = 23;
             this.barItem23.Name = "barItem23";
-            this.barItem23.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem23_ItemClick);
+            this.barItem23.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCloseItemClick);
             // 
             // barProductionTasks
             // 
@@ -1194,14 +1409,14 @@ namespace FormMain {
             this.barProductionTasks.Id = 55;
             this.barProductionTasks.ImageOptions.ImageIndex = 12;
             this.barProductionTasks.Name = "barProductionTasks";
-            this.barProductionTasks.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barProductionTasks_ItemClick);
+            this.barProductionTasks.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barPermissionsGroups
             // 
             this.barPermissionsGroups.Caption = "Parameters";
             this.barPermissionsGroups.Id = 64;
             this.barPermissionsGroups.Name = "barPermissionsGroups";
-            this.barPermissionsGroups.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barPermissionsGroups_ItemClick);
+            this.barPermissionsGroups.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barItem21
             // 
@@ -1209,7 +1424,7 @@ namespace FormMain {
             this.barItem21.Id = 21;
             this.barItem21.ImageOptions.ImageIndex = 1;
             this.barItem21.Name = "barItem21";
-            this.barItem21.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem21_ItemClick);
+            this.barItem21.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barStatusInfoItem
             // 
@@ -1229,7 +1444,7 @@ namespace FormMain {
             this.barCalendarItem.ImageOptions.ImageIndex = 12;
             this.barCalendarItem.ImageOptions.LargeImage = ( (System.Drawing.Image)( resources.GetObject( "barCalendarItem.ImageOptions.LargeImage" ) ) );
             this.barCalendarItem.Name = "barCalendarItem";
-            this.barCalendarItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barCalendarItem_ItemClick);
+            this.barCalendarItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSwitchModeItemClick);
             // 
             // barInfoItem
             // 
@@ -1257,8 +1472,8 @@ namespace FormMain {
             this.repositoryItemButtonEdit.Buttons.AddRange( new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, editorButtonImageOptions1, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, serializableAppearanceObject2, serializableAppearanceObject3, serializableAppearanceObject4, "", null, null, DevExpress.Utils.ToolTipAnchor.Default)} );
             this.repositoryItemButtonEdit.Name = "repositoryItemButtonEdit";
-            this.repositoryItemButtonEdit.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler( this.repositoryItemButtonEdit_ButtonClick );
-            this.repositoryItemButtonEdit.KeyUp += new System.Windows.Forms.KeyEventHandler( this.repositoryItemButtonEdit_KeyUp );
+            this.repositoryItemButtonEdit.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler( this.teSkan_ButtonClick );
+            this.repositoryItemButtonEdit.KeyUp += new System.Windows.Forms.KeyEventHandler( this.teSkan_KeyUp );
             // 
             // barStatusBar
             // 
@@ -1397,28 +1612,28 @@ namespace FormMain {
             this.barItem30.Caption = "KSeF certificates";
             this.barItem30.Id = 30;
             this.barItem30.Name = "barItem30";
-            this.barItem30.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem30_ItemClick);
+            this.barItem30.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UstawieniaKSeFbarButtonItem_ItemClick);
             // 
             // barCustomerSatisfaction
             // 
             this.barCustomerSatisfaction.Caption = "Forms";
             this.barCustomerSatisfaction.Id = 33;
             this.barCustomerSatisfaction.Name = "barCustomerSatisfaction";
-            this.barCustomerSatisfaction.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barCustomerSatisfaction_ItemClick);
+            this.barCustomerSatisfaction.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barSalesregister
             // 
             this.barSalesregister.Caption = "KEngine Sales Report";
             this.barSalesregister.Id = 35;
             this.barSalesregister.Name = "barSalesregister";
-            this.barSalesregister.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barSalesregister_ItemClick);
+            this.barSalesregister.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRejestrSprzedazyItemClick);
             // 
             // barAccountRequirements
             // 
             this.barAccountRequirements.Caption = "Documents report";
             this.barAccountRequirements.Id = 79;
             this.barAccountRequirements.Name = "barAccountRequirements";
-            this.barAccountRequirements.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barAccountRequirements_ItemClick);
+            this.barAccountRequirements.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnWydrukDokumentowSprzedazyItemClick);
             // 
             // barDocumentsPlanning
             // 
@@ -1427,7 +1642,7 @@ namespace FormMain {
             this.barDocumentsPlanning.ImageOptions.Image = ( (System.Drawing.Image)( resources.GetObject( "barDocumentsPlanning.ImageOptions.Image" ) ) );
             this.barDocumentsPlanning.ImageOptions.LargeImage = ( (System.Drawing.Image)( resources.GetObject( "barDocumentsPlanning.ImageOptions.LargeImage" ) ) );
             this.barDocumentsPlanning.Name = "barDocumentsPlanning";
-            this.barDocumentsPlanning.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barDocumentsPlanning_ItemClick);
+            this.barDocumentsPlanning.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOtherVariantItemClick);
             // 
             // barSubItem124
             // 
@@ -1464,6 +1679,536 @@ namespace FormMain {
             this.barButtonItemTradeOrders.Id = 128;
             this.barButtonItemTradeOrders.Name = "barButtonItemTradeOrders";
             this.barButtonItemTradeOrders.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemTradeOrders_ItemClick);
+            this.barSubItem2.Caption = "Zestawienia";
+            this.barSubItem2.Id = 129;
+            this.barSubItem2.Name = "barSubItem2";
+            this.barSubItem2.LinksPersistInfo.AddRange( new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem44),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem55),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem56),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem57),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem58),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem59),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem60),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem61),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem63),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem70),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem80),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem93)} );
+            this.barSubItemStart.Caption = "Start";
+            this.barSubItemStart.Id = 130;
+            this.barSubItemStart.Name = "barSubItemStart";
+            this.barSubItemStart.LinksPersistInfo.AddRange( new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem2),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem5),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem3),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem7),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem20),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem22),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem23)} );
+            this.barSubItemDane.Caption = "Dane";
+            this.barSubItemDane.Id = 131;
+            this.barSubItemDane.Name = "barSubItemDane";
+            this.barSubItemDane.LinksPersistInfo.AddRange( new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem45),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem87),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem41),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem29),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem49),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem26),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem83),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem84),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem71),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem9),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem42),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem65),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem81),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barCheckItem2),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem8)} );
+            this.barButtonItem3.Caption = "Grupy kontrahentów";
+            this.barButtonItem3.Id = 132;
+            this.barButtonItem3.Name = "barButtonItem3";
+            this.barButtonItem3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnGrupyKontrahentowItemClick);
+            this.barButtonItem5.Caption = "Wyślij i odbierz pocztę";
+            this.barButtonItem5.Id = 133;
+            this.barButtonItem5.Name = "barButtonItem5";
+            this.barButtonItem5.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem5_ItemClick);
+            this.barButtonItem6.Caption = "Kursy walut";
+            this.barButtonItem6.Id = 134;
+            this.barButtonItem6.Name = "barButtonItem6";
+            this.barButtonItem6.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem6_ItemClick);
+            this.barButtonItem7.Caption = "Analizy kalendarzowe";
+            this.barButtonItem7.Id = 135;
+            this.barButtonItem7.Name = "barButtonItem7";
+            this.barButtonItem7.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AgEksportKontrahenta_Click);
+            this.barButtonItem8.Caption = "Import kontrahentów";
+            this.barButtonItem8.Id = 136;
+            this.barButtonItem8.Name = "barButtonItem8";
+            this.barButtonItem8.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bKontrahenci6_Click);
+            this.barButtonItem9.Caption = "Remanent";
+            this.barButtonItem9.Id = 137;
+            this.barButtonItem9.Name = "barButtonItem9";
+            this.barButtonItem9.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biWyswietlenie_ItemClick);
+            this.barButtonItem10.Caption = "Import wyciągu bankowego";
+            this.barButtonItem10.Id = 138;
+            this.barButtonItem10.Name = "barButtonItem10";
+            this.barButtonItem10.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biImportWyciaguBankowego_ItemClick);
+            this.barSubItemProgram.Caption = "Program";
+            this.barSubItemProgram.Id = 139;
+            this.barSubItemProgram.Name = "barSubItemProgram";
+            this.barSubItemProgram.LinksPersistInfo.AddRange( new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem62),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem97),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem38),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem86),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem43),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem40),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barSubItemSkorki),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem9),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem7)} );
+            this.barButtonItem11.Caption = "Black";
+            this.barButtonItem11.Id = 140;
+            this.barButtonItem11.Name = "barButtonItem11";
+            this.barButtonItem11.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem11_ItemClick);
+            this.barSubItem3.Caption = "Rejestry";
+            this.barSubItem3.Id = 141;
+            this.barSubItem3.Name = "barSubItem3";
+            this.barSubItem3.LinksPersistInfo.AddRange( new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem66),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem73),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem74),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem88),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem89),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem94)} );
+            this.barButtonItem12.Caption = "Office 2013";
+            this.barButtonItem12.Id = 142;
+            this.barButtonItem12.Name = "barButtonItem12";
+            this.barButtonItem12.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BarButtonItemNormalny_ItemClick);
+            this.barButtonItem13.Caption = "Darkroom";
+            this.barButtonItem13.Id = 143;
+            this.barButtonItem13.Name = "barButtonItem13";
+            this.barButtonItem13.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_Clasic_ItemClick);
+            this.barButtonItem14.Caption = "Office 2016 Dark";
+            this.barButtonItem14.Id = 144;
+            this.barButtonItem14.Name = "barButtonItem14";
+            this.barButtonItem14.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_Ultra_Dark_ItemClick);
+            this.barButtonItem18.Caption = "Office 2016 Colorful";
+            this.barButtonItem18.Id = 145;
+            this.barButtonItem18.Name = "barButtonItem18";
+            this.barButtonItem18.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_Ultra_Light_ItemClick);
+            this.barButtonItem19.Caption = "Office 2016 Black";
+            this.barButtonItem19.Id = 146;
+            this.barButtonItem19.Name = "barButtonItem19";
+            this.barButtonItem19.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_Bordowy_ItemClick);
+            this.barButtonItem20.Caption = "Pełny ekran";
+            this.barButtonItem20.Id = 147;
+            this.barButtonItem20.Name = "barButtonItem20";
+            this.barButtonItem20.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFullScreenItemClick);
+            this.barSubItemSkorki.Caption = "Skórki";
+            this.barSubItemSkorki.Id = 148;
+            this.barSubItemSkorki.Name = "barSubItemSkorki";
+            this.barSubItemSkorki.LinksPersistInfo.AddRange( new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem12),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem13),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem14),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem11),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem18),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem19)} );
+            this.barButtonItem22.Caption = "Kalkulator";
+            this.barButtonItem22.Id = 149;
+            this.barButtonItem22.Name = "barButtonItem22";
+            this.barButtonItem22.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCalculatorItemClick);
+            this.barButtonItem23.Caption = "Zamknij";
+            this.barButtonItem23.Id = 150;
+            this.barButtonItem23.Name = "barButtonItem23";
+            this.barButtonItem23.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCloseItemClick);
+            this.barButtonItem24.Caption = "Strona programu";
+            this.barButtonItem24.Id = 151;
+            this.barButtonItem24.Name = "barButtonItem24";
+            this.barButtonItem24.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLink1ItemClick);
+            this.barButtonItem25.Caption = "Pomoc";
+            this.barButtonItem25.Id = 152;
+            this.barButtonItem25.Name = "barButtonItem25";
+            this.barButtonItem25.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLink2ItemClick);
+            this.barButtonItem26.Caption = "Cennik";
+            this.barButtonItem26.Id = 153;
+            this.barButtonItem26.Name = "barButtonItem26";
+            this.barButtonItem26.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_cennik_ItemClick);
+            this.barButtonItem27.Caption = "Warunki licencji";
+            this.barButtonItem27.Id = 154;
+            this.barButtonItem27.Name = "barButtonItem27";
+            this.barButtonItem27.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CCWarunkiLicencji2);
+            this.barButtonItem28.Caption = "Forum";
+            this.barButtonItem28.Id = 155;
+            this.barButtonItem28.Name = "barButtonItem28";
+            this.barButtonItem28.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLink3ItemClick);
+            this.barButtonItem29.Caption = "Opiekunowie";
+            this.barButtonItem29.Id = 156;
+            this.barButtonItem29.Name = "barButtonItem29";
+            this.barButtonItem29.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnKatalogOpiekunowItemClick);
+            this.barButtonItem30.Caption = "Kontakt";
+            this.barButtonItem30.Id = 157;
+            this.barButtonItem30.Name = "barButtonItem30";
+            this.barButtonItem30.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLink4ItemClick);
+            this.barButtonItem31.Caption = "Folder błędów";
+            this.barButtonItem31.Id = 158;
+            this.barButtonItem31.Name = "barButtonItem31";
+            this.barButtonItem31.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnErrorFolderItemClick);
+            this.barButtonItem32.Caption = "Marża wg grup towarów";
+            this.barButtonItem32.Id = 159;
+            this.barButtonItem32.Name = "barButtonItem32";
+            this.barButtonItem32.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnZestawienieMarzyGrupyTowarowItemClick);
+            this.barButtonItem33.Caption = "Marża wg kontrahentów";
+            this.barButtonItem33.Id = 160;
+            this.barButtonItem33.Name = "barButtonItem33";
+            this.barButtonItem33.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnZestawienieMarzyKontrahenciItemClick);
+            this.barButtonItem34.Caption = "Marża wg opiekunów";
+            this.barButtonItem34.Id = 161;
+            this.barButtonItem34.Name = "barButtonItem34";
+            this.barButtonItem34.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnZestawienieMarzyOpiekunowieItemClick);
+            this.barButtonItem35.Caption = "Marża wg towarów";
+            this.barButtonItem35.Id = 162;
+            this.barButtonItem35.Name = "barButtonItem35";
+            this.barButtonItem35.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnZestawienieMarzyTowaryItemClick);
+            this.barSubItemAdministracja.Caption = "Administracja";
+            this.barSubItemAdministracja.Id = 163;
+            this.barSubItemAdministracja.Name = "barSubItemAdministracja";
+            this.barSubItemAdministracja.LinksPersistInfo.AddRange( new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem39),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem46),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem79),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem67),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem36),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem52),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem54),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem53),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem75),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem69),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem72),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem76),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem78),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem82),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem51),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem95),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem96),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem64),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem6)} );
+            this.barButtonItem38.Caption = "Pola dodatkowe";
+            this.barButtonItem38.Id = 164;
+            this.barButtonItem38.Name = "barButtonItem38";
+            this.barButtonItem38.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPolaDodatkoweItemClick);
+            this.barButtonItem39.Caption = "Firma";
+            this.barButtonItem39.Id = 165;
+            this.barButtonItem39.Name = "barButtonItem39";
+            this.barButtonItem39.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFirmaItemClick);
+            this.barButtonItem40.Caption = "Konfiguracja resetu hasła";
+            this.barButtonItem40.Id = 166;
+            this.barButtonItem40.Name = "barButtonItem40";
+            this.barButtonItem40.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPasswordResetConfigurationItemClick);
+            this.barButtonItem41.Caption = "Grupy usług";
+            this.barButtonItem41.Id = 167;
+            this.barButtonItem41.Name = "barButtonItem41";
+            this.barButtonItem41.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BGrupyUslug_ItemClick);
+            this.barButtonItem42.Caption = "Remanent z podziałem na dostawy";
+            this.barButtonItem42.Id = 168;
+            this.barButtonItem42.Name = "barButtonItem42";
+            this.barButtonItem42.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biWyswietleniePodzial_ItemClick);
+            this.barButtonItem43.Caption = "Wybierz profil";
+            this.barButtonItem43.Id = 169;
+            this.barButtonItem43.Name = "barButtonItem43";
+            this.barButtonItem43.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biWybierzProfil_ItemClick);
+            this.barButtonItem44.Caption = "Operacje magazynowe";
+            this.barButtonItem44.Id = 170;
+            this.barButtonItem44.Name = "barButtonItem44";
+            this.barButtonItem44.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnZestawienieOperacjiMagazynowychItemClick);
+            this.barButtonItem45.Caption = "Towary i usługi";
+            this.barButtonItem45.Id = 171;
+            this.barButtonItem45.Name = "barButtonItem45";
+            this.barButtonItem45.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnKatalogTowarowItemClick);
+            this.barButtonItem46.Caption = "Moja firma";
+            this.barButtonItem46.Id = 172;
+            this.barButtonItem46.Name = "barButtonItem46";
+            this.barButtonItem46.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biFirma_ItemClick);
+            this.barStaticItem3.Caption = "";
+            this.barStaticItem3.Id = 173;
+            this.barStaticItem3.Name = "barStaticItem3";
+            this.barButtonItem47.Caption = "Kup licencję";
+            this.barButtonItem47.Id = 174;
+            this.barButtonItem47.Name = "barButtonItem47";
+            this.barButtonItem47.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnConfirmOpenSiteItemClick);
+            this.barButtonItem48.Caption = "";
+            this.barButtonItem48.Id = 175;
+            this.barButtonItem48.Name = "barButtonItem48";
+            this.barButtonItem48.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.skinBarButtonItem_ItemClick);
+            this.barButtonItem49.Caption = "Rodzaje cen";
+            this.barButtonItem49.Id = 176;
+            this.barButtonItem49.Name = "barButtonItem49";
+            this.barButtonItem49.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRodzajeCenItemClick);
+            this.barButtonItem50.Caption = "Warunki licencji";
+            this.barButtonItem50.Id = 177;
+            this.barButtonItem50.Name = "barButtonItem50";
+            this.barButtonItem50.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CCWarunkiLicencji);
+            this.barButtonItem51.Caption = "Flagi";
+            this.barButtonItem51.Id = 178;
+            this.barButtonItem51.Name = "barButtonItem51";
+            this.barButtonItem51.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.WgOPradzieWdr);
+            this.barButtonItem52.Caption = "Odśwież dane";
+            this.barButtonItem52.Id = 179;
+            this.barButtonItem52.Name = "barButtonItem52";
+            this.barButtonItem52.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OdswierzCacheBarButtonItem_ItemClick);
+            this.barButtonItem53.Caption = "Schemat eksportu EPP";
+            this.barButtonItem53.Id = 180;
+            this.barButtonItem53.Name = "barButtonItem53";
+            this.barButtonItem53.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSchematEksportuEppItemClick);
+            this.barButtonItem54.Caption = "Kopia bazy danych";
+            this.barButtonItem54.Id = 181;
+            this.barButtonItem54.Name = "barButtonItem54";
+            this.barButtonItem54.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnBackupItemClick);
+            this.barButtonItem55.Caption = "Pozycje faktur sprzedaży";
+            this.barButtonItem55.Id = 182;
+            this.barButtonItem55.Name = "barButtonItem55";
+            this.barButtonItem55.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnZestawieniePozycjiFakturSprzedazyItemClick);
+            this.barButtonItem56.Caption = "Pozycje faktur zakupu";
+            this.barButtonItem56.Id = 183;
+            this.barButtonItem56.Name = "barButtonItem56";
+            this.barButtonItem56.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnZestawieniePozycjiFakturZakupuItemClick);
+            this.barSubItem5.Caption = "Marże";
+            this.barSubItem5.Id = 184;
+            this.barSubItem5.Name = "barSubItem5";
+            this.barSubItem5.LinksPersistInfo.AddRange( new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem32),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem33),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem34),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem35)} );
+            this.barCheckItem1.Caption = "Log czasów";
+            this.barCheckItem1.Id = 185;
+            this.barCheckItem1.Name = "barCheckItem1";
+            this.barCheckItem1.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.OnTimeLoggerItemClick);
+            this.barSubItem6.Caption = "Logi";
+            this.barSubItem6.Id = 186;
+            this.barSubItem6.Name = "barSubItem6";
+            this.barSubItem6.LinksPersistInfo.AddRange( new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barCheckItem3),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barCheckItem4),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barCheckItem1)} );
+            this.barButtonItem57.Caption = "Pozycje zleceń";
+            this.barButtonItem57.Id = 187;
+            this.barButtonItem57.Name = "barButtonItem57";
+            this.barButtonItem57.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnZestawieniePozycjiZlecenItemClick);
+            this.barButtonItem58.Caption = "Pozycje ofert";
+            this.barButtonItem58.Id = 188;
+            this.barButtonItem58.Name = "barButtonItem58";
+            this.barButtonItem58.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnZestawieniePozycjiOfertItemClick);
+            this.barButtonItem59.Caption = "Pozycje PW";
+            this.barButtonItem59.Id = 189;
+            this.barButtonItem59.Name = "barButtonItem59";
+            this.barButtonItem59.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnZestawieniePozycjiPWItemClick);
+            this.barButtonItem60.Caption = "Pozycje RW";
+            this.barButtonItem60.Id = 190;
+            this.barButtonItem60.Name = "barButtonItem60";
+            this.barButtonItem60.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnZestawieniePozycjiRWItemClick);
+            this.barButtonItem61.Caption = "Sprzedaż towarów";
+            this.barButtonItem61.Id = 191;
+            this.barButtonItem61.Name = "barButtonItem61";
+            this.barButtonItem61.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnZestawienieSprzedazyTowarowItemClick);
+            this.barButtonItem62.Caption = "Ustawienia wysyłki maili";
+            this.barButtonItem62.Id = 192;
+            this.barButtonItem62.Name = "barButtonItem62";
+            this.barButtonItem62.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biUstawieniaWysylkiMaili_ItemClick);
+            this.barButtonItem63.Caption = "Dokumenty WZ";
+            this.barButtonItem63.Id = 193;
+            this.barButtonItem63.Name = "barButtonItem63";
+            this.barButtonItem63.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnZestawienieDokumentowWZItemClick);
+            this.barButtonItem64.Caption = "Test";
+            this.barButtonItem64.Id = 194;
+            this.barButtonItem64.Name = "barButtonItem64";
+            this.barButtonItem64.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnTestItemClick);
+            this.barCheckItem2.Caption = "";
+            this.barCheckItem2.Id = 195;
+            this.barCheckItem2.Name = "barCheckItem2";
+            this.barCheckItem3.Caption = "Log operacji bazy danych";
+            this.barCheckItem3.Id = 196;
+            this.barCheckItem3.Name = "barCheckItem3";
+            this.barCheckItem3.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDatabaseLoggerItemClick);
+            this.barButtonItem65.Caption = "Kasy";
+            this.barButtonItem65.Id = 197;
+            this.barButtonItem65.Name = "barButtonItem65";
+            this.barButtonItem65.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnKasyItemClick);
+            this.barButtonItem66.Caption = "Rejestr sprzedaży";
+            this.barButtonItem66.Id = 198;
+            this.barButtonItem66.Name = "barButtonItem66";
+            this.barButtonItem66.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRejestrSprzedazyItemClick);
+            this.barButtonItem67.Caption = "Moduł SQL";
+            this.barButtonItem67.Id = 199;
+            this.barButtonItem67.Name = "barButtonItem67";
+            this.barButtonItem67.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SQLbarButtonItem1_ItemClick);
+            this.barButtonItem68.Caption = "Warunki licencji";
+            this.barButtonItem68.Id = 200;
+            this.barButtonItem68.Name = "barButtonItem68";
+            this.barButtonItem68.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CCWarunkiLicencji1);
+            this.barButtonItem69.Caption = "Ustawienia PrestaShop";
+            this.barButtonItem69.Id = 201;
+            this.barButtonItem69.Name = "barButtonItem69";
+            this.barButtonItem69.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biNarzedziaUstawieDlaSklepu_ItemClick);
+            this.barButtonItem70.Caption = "Sprzedaż";
+            this.barButtonItem70.Id = 202;
+            this.barButtonItem70.Name = "barButtonItem70";
+            this.barButtonItem70.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnZestawienieSprzedazyItemClick);
+            this.barButtonItem71.Caption = "Historia cen";
+            this.barButtonItem71.Id = 203;
+            this.barButtonItem71.Name = "barButtonItem71";
+            this.barButtonItem71.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnHistoriaCenItemClick);
+            this.barButtonItem72.Caption = "Zapis dokumentów KSeF";
+            this.barButtonItem72.Id = 204;
+            this.barButtonItem72.Name = "barButtonItem72";
+            this.barButtonItem72.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biNarzedziaZapisJPK_ItemClick);
+            this.barButtonItem73.Caption = "Rejestr sprzedaży OSS";
+            this.barButtonItem73.Id = 205;
+            this.barButtonItem73.Name = "barButtonItem73";
+            this.barButtonItem73.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRejestrSprzedazyOSSItemClick);
+            this.barButtonItem74.Caption = "Eksport do Comarch Optima";
+            this.barButtonItem74.Id = 206;
+            this.barButtonItem74.Name = "barButtonItem74";
+            this.barButtonItem74.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biComarchOptima_ItemClick);
+            this.barButtonItem75.Caption = "Ustawienia BaseLinker";
+            this.barButtonItem75.Id = 207;
+            this.barButtonItem75.Name = "barButtonItem75";
+            this.barButtonItem75.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biNarzedziaUstawieZwykle_Click);
+            this.barButtonItem76.Caption = "Szablony wydruków";
+            this.barButtonItem76.Id = 208;
+            this.barButtonItem76.Name = "barButtonItem76";
+            this.barButtonItem76.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSzablonyWydrukowItemClick);
+            this.barCheckItem4.Caption = "Log BaseLinker";
+            this.barCheckItem4.Id = 209;
+            this.barCheckItem4.Name = "barCheckItem4";
+            this.barCheckItem4.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.OnBaseLinkerLoggerItemClick);
+            this.barButtonItem77.Caption = "Licencja";
+            this.barButtonItem77.Id = 210;
+            this.barButtonItem77.Name = "barButtonItem77";
+            this.barButtonItem77.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLicencjaItemClick);
+            this.barButtonItem78.Caption = "Wydruk danych osobowych";
+            this.barButtonItem78.Id = 211;
+            this.barButtonItem78.Name = "barButtonItem78";
+            this.barButtonItem78.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PrintPeronalDataBarButtonItem_ItemClick);
+            this.barButtonItem79.Caption = "Wyślij informacje systemowe";
+            this.barButtonItem79.Id = 212;
+            this.barButtonItem79.Name = "barButtonItem79";
+            this.barButtonItem79.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biDaneSysByte_ItemClick);
+            this.barButtonItem80.Caption = "Wydruk dokumentów sprzedaży";
+            this.barButtonItem80.Id = 213;
+            this.barButtonItem80.Name = "barButtonItem80";
+            this.barButtonItem80.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnWydrukDokumentowSprzedazyItemClick);
+            this.barButtonItem81.Caption = "Ustawienia KSeF";
+            this.barButtonItem81.Id = 214;
+            this.barButtonItem81.Name = "barButtonItem81";
+            this.barButtonItem81.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UstawieniaKSeFbarButtonItem_ItemClick);
+            this.barButtonItem82.Caption = "Znajdź kontrahenta";
+            this.barButtonItem82.Id = 215;
+            this.barButtonItem82.Name = "barButtonItem82";
+            this.barButtonItem82.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnZnajdzKontrahentaItemClick);
+            this.barButtonItem83.Caption = "Aktualizacja cen";
+            this.barButtonItem83.Id = 216;
+            this.barButtonItem83.Name = "barButtonItem83";
+            this.barButtonItem83.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AktualizacjaCen_ItemClick);
+            this.barButtonItem84.Caption = "Aktualizacja marż towarów";
+            this.barButtonItem84.Id = 217;
+            this.barButtonItem84.Name = "barButtonItem84";
+            this.barButtonItem84.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AktualizujMarzeTowarow_ItemClick);
+            this.barButtonItem85.Caption = "Warunki licencji";
+            this.barButtonItem85.Id = 218;
+            this.barButtonItem85.Name = "barButtonItem85";
+            this.barButtonItem85.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CCWarunkiLicencji3);
+            this.barSubItem7.Caption = "Pomoc";
+            this.barSubItem7.Id = 219;
+            this.barSubItem7.Name = "barSubItem7";
+            this.barSubItem7.LinksPersistInfo.AddRange( new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem24),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem25),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem28),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem30),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem31)} );
+            this.barButtonItem86.Caption = "Zasoby dodatkowe";
+            this.barButtonItem86.Id = 220;
+            this.barButtonItem86.Name = "barButtonItem86";
+            this.barButtonItem86.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biZasobyDodatkowe_ItemClick);
+            this.barButtonItem87.Caption = "Kategorie towarów";
+            this.barButtonItem87.Id = 221;
+            this.barButtonItem87.Name = "barButtonItem87";
+            this.barButtonItem87.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BKategorieTowarow_ItemClick);
+            this.barButtonItem88.Caption = "Raport statusów VAT";
+            this.barButtonItem88.Id = 222;
+            this.barButtonItem88.Name = "barButtonItem88";
+            this.barButtonItem88.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRaportStatusowVatItemClick);
+            this.barButtonItem89.Caption = "Raport numerów kont";
+            this.barButtonItem89.Id = 223;
+            this.barButtonItem89.Name = "barButtonItem89";
+            this.barButtonItem89.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRaportNumerowKontItemClick);
+            this.barSubItem8.Caption = "Import";
+            this.barSubItem8.Id = 224;
+            this.barSubItem8.Name = "barSubItem8";
+            this.barSubItem8.LinksPersistInfo.AddRange( new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem90),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem91),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem92),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem10)} );
+            this.barButtonItem90.Caption = "Import towarów";
+            this.barButtonItem90.Id = 225;
+            this.barButtonItem90.Name = "barButtonItem90";
+            this.barButtonItem90.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BTowar6_Click);
+            this.barButtonItem91.Caption = "Import usług";
+            this.barButtonItem91.Id = 226;
+            this.barButtonItem91.Name = "barButtonItem91";
+            this.barButtonItem91.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BUslugi6_Click);
+            this.barButtonItem92.Caption = "Import faktur";
+            this.barButtonItem92.Id = 227;
+            this.barButtonItem92.Name = "barButtonItem92";
+            this.barButtonItem92.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biImportFaktur_ItemClick);
+            this.barButtonItem93.Caption = "Wydruk dokumentów sprzedaży (2)";
+            this.barButtonItem93.Id = 228;
+            this.barButtonItem93.Name = "barButtonItem93";
+            this.barButtonItem93.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnWydrukDokumentowSprzedazy2ItemClick);
+            this.barButtonItem94.Caption = "Dokumenty JPK";
+            this.barButtonItem94.Id = 229;
+            this.barButtonItem94.Name = "barButtonItem94";
+            this.barButtonItem94.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biBibliotekaInvoice_ItemClick);
+            this.barSubItem9.Caption = "Licencja";
+            this.barSubItem9.Id = 230;
+            this.barSubItem9.Name = "barSubItem9";
+            this.barSubItem9.LinksPersistInfo.AddRange( new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem48),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem47),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem50),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem27),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem85),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem68),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem37),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem77)} );
+            this.barButtonItem95.Caption = "Operacje bankowe";
+            this.barButtonItem95.Id = 231;
+            this.barButtonItem95.Name = "barButtonItem95";
+            this.barButtonItem95.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biOperacjeBankowe_ItemClick);
+            this.barButtonItem96.Caption = "Dodaj dane";
+            this.barButtonItem96.Id = 232;
+            this.barButtonItem96.Name = "barButtonItem96";
+            this.barButtonItem96.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DododajDaneToolStripMenuItem1_Click);
+            this.barButtonItem97.Caption = "Ustawienia numeracji";
+            this.barButtonItem97.Id = 233;
+            this.barButtonItem97.Name = "barButtonItem97";
+            this.barButtonItem97.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biNarzedziaUstawieNumeracji_ItemClick);
+            this.barButtonItem2.Caption = "Kontrahenci";
+            this.barButtonItem2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnKatalogKontrahentowItemClick);
+            this.barButtonItem36.Caption = "Aktualizacja stanów magazynowych";
+            this.barButtonItem37.Caption = "Pobierz licencję";
+            this.bar1.LinksPersistInfo.AddRange( new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barSubItemStart),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barSubItemDane),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barSubItemProgram),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barSubItemAdministracja)} );
             // 
             // FMain
             // 

@@ -173,6 +173,7 @@ namespace FormMain
         private BarButtonItem barButtonItem95;
         private BarButtonItem barButtonItem96;
         private BarButtonItem barButtonItem97;
+        private System.Timers.Timer timerAutouzupelnianie;
 
         /// <summary>
         /// Builds the main window and sets what each user sees. Visibility is decided in layers:
@@ -338,8 +339,8 @@ namespace FormMain
                 barEditItemInterwal.Visibility = BarItemVisibility.Always;
 
                 barEditItemInterwal.EditValue = r.a(-1386794606);
-                barEditItemInterwal.ShownEditor += barEditItemInterwal_ShownEditor;
-                barEditItemInterwal.HiddenEditor += barEditItemInterwal_HiddenEditor;
+                barEditItemInterwal.ShownEditor += OnSearchItemClick;
+                barEditItemInterwal.HiddenEditor += OnSearchCloseClick;
 
                 // Without the right, timerAnaliz stays null. Any code that touches it must allow
                 // for that. The timer is created disabled with a 1000 ms (1 s) interval.
@@ -854,5 +855,330 @@ namespace FormMain
         {
             AnalizyKalendarzowe();
         }
+
+        #region Menu, zakładki i start
+
+        /// <summary>
+        /// Shows the item only to a user holding the given right; the sub menu it sits in is not
+        /// changed (Dane, Program and Administracja are set by their own rights above).
+        /// </summary>
+        private void PrzygotujMenu(BarSubItem menu, BarItem item, string uprawnienie)
+        {
+            item.Visibility = CCommonSettings.CurrentUserProfile.HasAccessTo(uprawnienie) ? BarItemVisibility.Always : BarItemVisibility.Never;
+        }
+
+        /// <summary>
+        /// Restores the saved skin and window position (OnMainFormClosing saves both).
+        /// </summary>
+        private void Inicjalizacja()
+        {
+            TimeLogger.AddTimestampInfo("INICJALIZACJA");
+            using (var R = new Registry.VirtualRegistry(Registry.RegistryLocation.LocalUser))
+            {
+                string skin = R.GetString(r.a(-1386804940), string.Empty);
+                if (!string.IsNullOrEmpty(skin))
+                    defaultLookAndFeel.LookAndFeel.SetSkinStyle(skin);
+            }
+            Registry.RegistryHelper.FormPositionRestore(this, r.a(-1386804953));
+        }
+
+        /// <summary>
+        /// The logger items show the loggers' state; the items of the other variant's layout,
+        /// which open nothing in this program, stay hidden.
+        /// </summary>
+        private void InicjalizacjaMenu()
+        {
+            barCheckItem3.Checked = DatabaseLibraries.DatabaseOperationLogger.Logger.Enabled;
+            barCheckItem4.Checked = Sklepy.BaseLinker.BaseLinkerLoggerFactory.Instance.Enabled;
+            foreach (BarItem item in barManager1.Items)
+            {
+                if (item.Tag == null && IsOtherVariantItem(item))
+                    item.Visibility = BarItemVisibility.Never;
+            }
+            InitMenuButtonsEnabledState();
+        }
+
+        private bool IsOtherVariantItem(BarItem item)
+        {
+            return item == barAddHandlingUnit || item == barButtonItem17 || item == barButtonItem21 || item == barCashFlowSheet || item == barCostAccounting
+                || item == barCustomerSatisfaction || item == barDocumentsPlanning || item == barFreightCost || item == barHandlingUnits || item == barIntrum
+                || item == barItem100 || item == barItem101 || item == barItem102 || item == barItem103 || item == barItem104 || item == barItem105
+                || item == barItem107 || item == barItem108B || item == barItem108 || item == barItem116 || item == barItem118 || item == barItem120
+                || item == barItem121 || item == barItem122 || item == barItem123 || item == barItem125 || item == barItem126 || item == barItem127
+                || item == barItem16 || item == barItem21 || item == barItem98 || item == barItem99 || item == barPermissionsGroups || item == barPhotoEditor
+                || item == barPrefixes || item == barProductionTasks || item == barRPO || item == barReminders || item == barUsers;
+        }
+
+        /// <summary>
+        /// Items of the other variant's layout with no form in this program (IsOtherVariantItem):
+        /// they are hidden, so this is never reached from the menu.
+        /// </summary>
+        private void OnOtherVariantItemClick(object sender, ItemClickEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Items that need settings or modules the company has switched off are hidden.
+        /// </summary>
+        private void ProcessMenuEntryAvailability()
+        {
+            ZarzadzajDostepnoscaFunkcji();
+        }
+
+        private void ZarzadzajDostepnoscaFunkcji()
+        {
+            barButtonItem86.Enabled = CCommonSettings.PolaDodatkoweDostepneZasoby || CCommonSettings.CurrentUserProfile.Admin;
+            InitMenuButtonsEnabledState();
+        }
+
+        /// <summary>
+        /// The items that work on cash desks or companies are enabled only when the cache holds any.
+        /// </summary>
+        private void InitMenuButtonsEnabledState()
+        {
+            bool podmioty = DatabaseCache.Cache.Podmioty.Count > 0;
+            barButtonItem39.Enabled = podmioty;
+            barButtonItem46.Enabled = podmioty;
+        }
+
+        /// <summary>
+        /// Flags changed: the menu state is worked out again from the reloaded cache.
+        /// </summary>
+        private void VectorInit()
+        {
+            InitMenuButtonsEnabledState();
+        }
+
+        private void InitializeMainForm()
+        {
+            TimeLogger.AddTimestampInfo("INITIALIZE-MAIN-FORM");
+            SetIncompleteTrialLicenceStatus(true);
+        }
+
+        /// <summary>
+        /// Runs on a thread-pool thread (OnLoad): the alerts are refreshed once at start.
+        /// </summary>
+        private void RunBackgroundStartup()
+        {
+            czasKomunikatu = DateTime.Now;
+            BeginInvoke(new Action(UpdateAlertInformation));
+        }
+
+        /// <summary>
+        /// Adds a tab for each entry of the tab menu whose form this program has, then activates the
+        /// tab that was active at the last close (OnMainFormClosing saves its Guid).
+        /// </summary>
+        private void LoadStartupDocuments()
+        {
+            var typy = typeof(FMain).Assembly.GetTypes().Where(t => typeof(DocumentManager.Interfaces.INestedableDocument).IsAssignableFrom(t) && !t.IsAbstract && t.GetConstructor(new[] { typeof(ITabController) }) != null).ToList();
+            using (var menu = BaseClasses.DependencyResolver.DependencyContainer.Resolve<BaseClasses.Interfaces.Controls.IMainMenuManager>())
+            {
+                foreach (var tab in menu.Instance.Menu)
+                {
+                    var typ = typy.FirstOrDefault(t => OpisZakladki(t)?.Guid == tab.Guid);
+                    if (typ != null)
+                        OpenTab(typ, () => (DocumentManager.Interfaces.INestedableDocument)Activator.CreateInstance(typ, (ITabController)this), -1);
+                }
+            }
+            using (var R = new Registry.VirtualRegistry(Registry.RegistryLocation.LocalUser))
+            {
+                string guid = R.GetString(r.a(-1386804992), string.Empty);
+                if (Guid.TryParse(guid, out Guid g) && fineDocumentManager1.Documents.Any(d => d.Guid == g))
+                    fineDocumentManager1.ActivateDocument(g);
+                else if (fineDocumentManager1.DocumentCount > 0)
+                    fineDocumentManager1.ActivateDocument(0);
+            }
+        }
+
+        private static TabManager.NestedableFormDescriptionAttribute OpisZakladki(Type typ)
+        {
+            return (TabManager.NestedableFormDescriptionAttribute)Attribute.GetCustomAttribute(typ, typeof(TabManager.NestedableFormDescriptionAttribute));
+        }
+
+        /// <summary>
+        /// Adds the tab of a form described by its NestedableFormDescription at the given position
+        /// (-1: at the end); a tab already there is left as it is.
+        /// </summary>
+        private void OpenTab(Type typ, Func<DocumentManager.Interfaces.INestedableDocument> utworz, int pozycja)
+        {
+            var opis = OpisZakladki(typ);
+            if (opis == null || fineDocumentManager1.Documents.Any(d => d.Guid == opis.Guid))
+                return;
+            fineDocumentManager1.AddDocument(new DocumentManager.Interfaces.NestedableDocumentDescription
+            {
+                Guid = opis.Guid, Name = opis.Name, Tint = opis.Tint, TextAlignment = opis.TextAlignment, IsMainMenu = opis.IsMainMenu,
+                CanClose = opis.CanClose, HideButton = opis.HideButton, BeginGroup = opis.BeginGroup, Initialize = utworz
+            }, pozycja < 0 ? fineDocumentManager1.DocumentCount : pozycja);
+        }
+
+        private void ShowUpdatabelTabDocument(Type typ, Func<DocumentManager.Interfaces.INestedableDocument> utworz, int pozycja)
+        {
+            OpenTab(typ, utworz, pozycja);
+        }
+
+        private void FindAndAddNestedDocument(Type typ, Func<DocumentManager.Interfaces.INestedableDocument> utworz, int pozycja)
+        {
+            OpenTab(typ, utworz, pozycja);
+        }
+
+        /// <summary>
+        /// The background jobs: currency rates, the periodic actions every six hours.
+        /// </summary>
+        private void StartBackgroundServices()
+        {
+            DialogsMenu.FKursyWalut.Start();
+            timerAutouzupelnianie = new System.Timers.Timer(60000) { SynchronizingObject = this };
+            timerAutouzupelnianie.Elapsed += OnTimerAutouzupelnianieElapsed;
+            timerAutouzupelnianie.Start();
+        }
+
+        private void RunStartupChecks()
+        {
+            if (CCommonSettings.TestPeriodExpired)
+                GlobalHelper.ShowEndOfTrialInfo();
+        }
+
+        private void ShowStartupMessages()
+        {
+            if (!string.IsNullOrEmpty(ostatniKomunikat))
+                ShowStatusMessage(ostatniKomunikat);
+        }
+
+        /// <summary>
+        /// The licence state is read again from the stored licence entries.
+        /// </summary>
+        private void SprawdzenieLicencjiPolOsobowych()
+        {
+            SetIncompleteTrialLicenceStatus(true);
+        }
+
+        /// <summary>
+        /// The downloaded licence entries are applied on the UI thread; a failed download changes
+        /// nothing.
+        /// </summary>
+        private void ObsluzPobranaLicencje(System.Threading.Tasks.Task<string> zadanie)
+        {
+            if (zadanie.Status == System.Threading.Tasks.TaskStatus.RanToCompletion && !string.IsNullOrWhiteSpace(zadanie.Result))
+                BeginInvoke(new Action(() => SetIncompleteTrialLicenceStatus(true)));
+        }
+
+        /// <summary>
+        /// Licensed: the licence window; otherwise the client panel where a licence is bought.
+        /// </summary>
+        private void ZmianaPozycjiMenu()
+        {
+            OtworzMojeLicencje();
+        }
+
+        private void ZmianaUstawieniaPlanisty()
+        {
+            OtworzPanelKlienta();
+        }
+
+        private void UpdateAlertInformation()
+        {
+            fineDocumentManager1.RefreshActiveDocument();
+        }
+
+        private void WriteLaunchState(string tekst, int pozycja, int liczba)
+        {
+            ShowStatusMessage(string.Format("{0} {1}/{2}", tekst, pozycja, liczba), false);
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// The search box's pause ended: the typed text is searched on a background task and the
+        /// results go to the global search tab.
+        /// </summary>
+        private void TimerAnaliz_Tick(object sender, EventArgs e)
+        {
+            timerAnaliz.Stop();
+            if (flagaPomocnicza || string.IsNullOrWhiteSpace(tekstPomocniczy))
+                return;
+            flagaPomocnicza = true;
+            System.Threading.Tasks.Task.Factory.StartNew(SearchFirstPage).ThenExecuteAction(this, DisplayGlobalSearchResults, false);
+        }
+
+        private void KatalogTowarow()
+        {
+            ChangeTab(CommonClasses.Enums.ETabKind.Magazyn);
+        }
+
+        private void KatalogKontrahentow()
+        {
+            ChangeTab(CommonClasses.Enums.ETabKind.Kontrahenci);
+        }
+
+        private void KatalogOpiekunow()
+        {
+            OpenTab(typeof(Tabs.Pracownicy.FPracownicy), CreatePracownicyDocument, -1);
+            ChangeTab(CommonClasses.Enums.ETabKind.Pracownicy);
+        }
+
+        private void AnalizyKalendarzowe()
+        {
+            ChangeTab(CommonClasses.Enums.ETabKind.Analizy);
+        }
+
+        private void Backup()
+        {
+            using (var dlg = new SaveFileDialog { Filter = "*.bak|*.bak", FileName = CBDPolaczenie.DatabaseName + ".bak" })
+            {
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    using (var polaczenie = CBDPolaczenie.GetNewConnection())
+                    using (var polecenie = CBDPolaczenie.GetNewCommand(polaczenie))
+                    {
+                        polaczenie.Open();
+                        polecenie.CommandText = "BACKUP DATABASE [" + CBDPolaczenie.DatabaseName + "] TO DISK = @plik";
+                        polecenie.Parameters.AddWithValue("@plik", dlg.FileName);
+                        polecenie.ExecuteNonQuery();
+                    }
+                    ShowStatusMessage(dlg.FileName);
+                }
+            }
+        }
+
+        private static int SzablonIdFromRow(System.Data.DataRow wiersz)
+        {
+            return Convert.ToInt32(wiersz[0]);
+        }
+
+        /// <summary>
+        /// Opens a tab and starts a new document in it, as Ctrl+N does in the active tab.
+        /// </summary>
+        private void NowyDokument(params CommonClasses.Enums.ETabKind[] sciezka)
+        {
+            ChangeTab(sciezka);
+            if (fineDocumentManager1.ActiveDocument?.Instance.Form is INewDocument nowy)
+                nowy.CallNewDocument();
+        }
+
+        private void newInvoice_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            NowyDokument(CommonClasses.Enums.ETabKind.Fakturowanie, CommonClasses.Enums.ETabKind.FakturySprzedazy);
+        }
+
+        private void invoiceEdit_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            ChangeTab(CommonClasses.Enums.ETabKind.Fakturowanie, CommonClasses.Enums.ETabKind.FakturySprzedazy);
+        }
+
+        private void barOrderAdd_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            NowyDokument(CommonClasses.Enums.ETabKind.Zlecenia);
+        }
+
+        private void barButtonItemTradeOrders_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            ChangeTab(CommonClasses.Enums.ETabKind.Zlecenia);
+        }
+
+        private void barReceiptAdd_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            NowyDokument(CommonClasses.Enums.ETabKind.Fakturowanie, CommonClasses.Enums.ETabKind.Rachunki);
+        }
+
+        #endregion
     }
 }

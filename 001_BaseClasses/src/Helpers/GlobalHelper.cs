@@ -19,6 +19,11 @@ namespace BaseClasses.Helpers
 {
   public static class GlobalHelper
   {
+    /// <summary>
+    /// The text an empty field shows; a search box starting with it holds no typed text.
+    /// </summary>
+    public const string BrakDanychText = "<brak danych>";
+
     private static WebLinks mSiteLinks;
 
     /// <summary>

@@ -82,6 +82,8 @@ namespace DevExpress.XtraBars
         public SuperToolTip SuperTip { get; set; }
         public Guid CategoryGuid { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public StateAppearances ItemAppearance { get; } = new StateAppearances();
+        public Font Font => Appearance.Font;
         public IEnumerable<BarItemLink> Links => links;
         internal readonly List<BarItemLink> links = new List<BarItemLink>();
 
@@ -291,8 +293,8 @@ namespace DevExpress.XtraBars
             }
         }
         public event EventHandler EditValueChanged;
-        public event EventHandler ShownEditor;
-        public event EventHandler HiddenEditor;
+        public event ItemClickEventHandler ShownEditor;
+        public event ItemClickEventHandler HiddenEditor;
 
         internal override ToolStripItem CreateView(BarItemLink link, bool inMenu)
         {
@@ -301,8 +303,8 @@ namespace DevExpress.XtraBars
             editor.Width = EditWidth;
             if (EditHeight > 0) editor.Height = EditHeight;
             editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
-            editor.GotFocus += (s, e) => ShownEditor?.Invoke(this, EventArgs.Empty);
-            editor.LostFocus += (s, e) => HiddenEditor?.Invoke(this, EventArgs.Empty);
+            editor.GotFocus += (s, e) => ShownEditor?.Invoke(this, new ItemClickEventArgs(this, link));
+            editor.LostFocus += (s, e) => HiddenEditor?.Invoke(this, new ItemClickEventArgs(this, link));
             if (link is BarEditItemLink editLink) editLink.ActiveEditor = editor;
             return new ToolStripControlHost(editor) { AutoSize = false, Width = EditWidth };
         }
