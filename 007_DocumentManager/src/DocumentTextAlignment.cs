@@ -8,6 +8,9 @@ namespace DocumentManager
         Default,
         Center,
         CenterToButton,
-        CenterToWindow
+        CenterToWindow,
+        // Named by the tabs FFirma (NotDefined) and FPracownicy (PageTitle).
+        NotDefined,
+        PageTitle
     }
 }

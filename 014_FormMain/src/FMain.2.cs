@@ -377,7 +377,7 @@ namespace FormMain
 
         private void OnZestawienieDokumentowWZItemClick (object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            using (FormMain.Dialogi.FZestawienieDokumentowWZ F = new FormMain.Dialogi.FZestawienieDokumentowWZ ())
+            using (FormMain.Dialogi.FZestawienieWZ F = new FormMain.Dialogi.FZestawienieWZ ())
             {
                 F.ShowDialog ();
             }
@@ -415,7 +415,7 @@ namespace FormMain
             // reloaded after every edit, whether or not anything changed.
             if (e.Item.Tag is BaseClasses.DictionaryDescription dicDesc)
             {
-                Dictionaries.DDictionaryEditor.EditDictionary (dicDesc);
+                DialogsCommon.FDictionaryContentSelector.OpenDictionary (dicDesc, null);
                 DatabaseLibraries.DatabaseObjectProvider.Cache.DatabaseCache.Cache.Reload ();
             }
         }
@@ -431,7 +431,7 @@ namespace FormMain
         {
             // Tags are cast to string, so every check link in this menu needs a string or null
             // Tag. A null Tag never matches, and a null common name compares as an empty string.
-            DevExpress.XtraBars.BarCheckItemLink wm = (barSubItem1.ItemLinks.OfType<DevExpress.XtraBars.BarCheckItemLink> ().FirstOrDefault (x => (string)x.Item.Tag == (e.Instance.CommonName ()?.ToString () ?? string.Empty)));
+            DevExpress.XtraBars.BarCheckItemLink wm = (barSubItem1.ItemLinks.OfType<DevExpress.XtraBars.BarCheckItemLink> ().FirstOrDefault (x => (string)x.Item.Tag == (e.Document?.Name ?? string.Empty)));
             if (wm != null) wm.Item.Enabled = false;
         }
 

@@ -19,9 +19,9 @@ namespace FormMain
     using DialogsStarting;
     using Dalbeno.Imports;
     using Dialogi;
-//TMP    using Tabs.Firmy;
+    using Tabs.Firmy;
     using Tabs.Magazyn;
-//TMP    using Tabs.WyciagiBankowe;
+    using Tabs.WyciagiBankowe;
     using Properties;
     using Resources = Properties.Resources;
     using DatabaseObjectProvider = DatabaseLibraries.DatabaseObjectProvider;
