@@ -970,14 +970,14 @@ namespace FormMain
         /// </summary>
         private void LoadStartupDocuments()
         {
-            var typy = typeof(FMain).Assembly.GetTypes().Where(t => typeof(DocumentManager.Interfaces.INestedableDocument).IsAssignableFrom(t) && !t.IsAbstract && t.GetConstructor(new[] { typeof(ITabController) }) != null).ToList();
+            var typy = typeof(FMain).Assembly.GetTypes().Where(t => typeof(DocumentManager.Interfaces.INestedableDocument).IsAssignableFrom(t) && !t.IsAbstract && OpisZakladki(t) != null).ToList();
             using (var menu = BaseClasses.DependencyResolver.DependencyContainer.Resolve<BaseClasses.Interfaces.Controls.IMainMenuManager>())
             {
                 foreach (var tab in menu.Instance.Menu)
                 {
                     var typ = typy.FirstOrDefault(t => OpisZakladki(t)?.Guid == tab.Guid);
                     if (typ != null)
-                        OpenTab(typ, () => (DocumentManager.Interfaces.INestedableDocument)Activator.CreateInstance(typ, (ITabController)this), -1);
+                        OpenTab(typ, () => UtworzZakladke(typ), -1);
                 }
             }
             using (var R = new Registry.VirtualRegistry(Registry.RegistryLocation.LocalUser))
@@ -988,6 +988,14 @@ namespace FormMain
                 else if (fineDocumentManager1.DocumentCount > 0)
                     fineDocumentManager1.ActivateDocument(0);
             }
+        }
+
+        /// <summary>
+        /// A tab form taking the tab controller gets this form; the others are built without one.
+        /// </summary>
+        private DocumentManager.Interfaces.INestedableDocument UtworzZakladke(Type typ)
+        {
+            return (DocumentManager.Interfaces.INestedableDocument)(typ.GetConstructor(new[] { typeof(ITabController) }) != null ? Activator.CreateInstance(typ, (ITabController)this) : Activator.CreateInstance(typ));
         }
 
         private static TabManager.NestedableFormDescriptionAttribute OpisZakladki(Type typ)
@@ -1022,11 +1030,11 @@ namespace FormMain
         }
 
         /// <summary>
-        /// The background jobs: currency rates, the periodic actions every six hours.
+        /// The form's own background job: the alerts, refreshed every six hours
+        /// (OnTimerAutouzupelnianieElapsed). Mail, cyclic and KSeF managers are started by FakturyMain.
         /// </summary>
         private void StartBackgroundServices()
         {
-            DialogsMenu.FKursyWalut.Start();
             timerAutouzupelnianie = new System.Timers.Timer(60000) { SynchronizingObject = this };
             timerAutouzupelnianie.Elapsed += OnTimerAutouzupelnianieElapsed;
             timerAutouzupelnianie.Start();
