@@ -883,13 +883,24 @@ namespace FormMain
         }
 
         /// <summary>
-        /// The logger items show the loggers' state; the items of the other variant's layout,
-        /// which open nothing in this program, stay hidden.
+        /// The logger items show the loggers' state; each dictionary definition (006, marked with
+        /// DictionaryDescription) gets an item in Dane that OnDictionaryItemClick opens; the items
+        /// of the other variant's layout, which open nothing in this program, stay hidden.
         /// </summary>
         private void InicjalizacjaMenu()
         {
             barCheckItem3.Checked = DatabaseLibraries.DatabaseOperationLogger.Logger.Enabled;
             barCheckItem4.Checked = Sklepy.BaseLinker.BaseLinkerLoggerFactory.Instance.Enabled;
+            var slowniki = typeof(Dictionaries.DictionaryDescriptionAttribute).Assembly.GetTypes()
+                .Select(t => new { Typ = t, Opis = (Dictionaries.DictionaryDescriptionAttribute)Attribute.GetCustomAttribute(t, typeof(Dictionaries.DictionaryDescriptionAttribute)) })
+                .Where(x => x.Opis != null).OrderBy(x => x.Opis.Title).ToList();
+            for (int i = 0; i < slowniki.Count; i++)
+            {
+                var item = new BarButtonItem(barManager1, slowniki[i].Opis.Title);
+                item.Tag = new DictionaryDescription { Assembly = slowniki[i].Typ.Assembly.GetName().Name, FullTypeName = slowniki[i].Typ.FullName };
+                item.ItemClick += OnDictionaryItemClick;
+                barSubItemDane.ItemLinks.Add(item, i == 0);
+            }
             foreach (BarItem item in barManager1.Items)
             {
                 if (item.Tag == null && IsOtherVariantItem(item))
