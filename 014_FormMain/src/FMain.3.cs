@@ -191,7 +191,7 @@ namespace FormMain
         private void biFirma_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (CCommonSettings.CurrentUserProfile.Admin && !fineDocumentManager1.ContainsDocument(FFirma.NameId))
-                FindAndAddNestedDocument(typeof(FFirma), () => new FFirma(), -1);
+                FindAndAddNestedDocument(typeof(FFirma), () => new FFirma(this), -1);
 
             fineDocumentManager1.ActivateDocument(FFirma.NameId);
             (fineDocumentManager1.ActiveDocument.Instance as CommonClasses.Interfaces.INestedableForm)?.LoadSettings();

@@ -1002,11 +1002,13 @@ namespace FormMain
         }
 
         /// <summary>
-        /// A tab form taking the tab controller gets this form; the others are built without one.
+        /// A tab form whose constructor takes one of this form's interfaces (ITabController,
+        /// IRefreshNeededNotifier ...) gets this form; the others are built without one.
         /// </summary>
         private DocumentManager.Interfaces.INestedableDocument UtworzZakladke(Type typ)
         {
-            return (DocumentManager.Interfaces.INestedableDocument)(typ.GetConstructor(new[] { typeof(ITabController) }) != null ? Activator.CreateInstance(typ, (ITabController)this) : Activator.CreateInstance(typ));
+            var konstruktor = typ.GetConstructors().FirstOrDefault(c => c.GetParameters().Length == 1 && c.GetParameters()[0].ParameterType.IsAssignableFrom(typeof(FMain)));
+            return (DocumentManager.Interfaces.INestedableDocument)(konstruktor != null ? konstruktor.Invoke(new object[] { this }) : Activator.CreateInstance(typ));
         }
 
         private static TabManager.NestedableFormDescriptionAttribute OpisZakladki(Type typ)
