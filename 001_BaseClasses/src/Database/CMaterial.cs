@@ -42,16 +42,6 @@ namespace BaseClasses.Database
 
         public decimal CenaSprzedazyNetto { get; set; }
 
-        public decimal CenaSprzedazyBrutto { get; set; }
-
-        public int CenaSprzedazyVat { get; set; }
-
-        public string KodPKWiU { get; set; }
-
-        public string KodCN { get; set; }
-
-        public string KodGTU { get; set; }
-
         public bool LiczOdCenBrutto { get; set; }
 
         public int IdDostawcy { get; set; }
