@@ -6,6 +6,9 @@ namespace Wydruki
     public enum WaitMessage
     {
         Hide,
-        Show
+        Show,
+        // The names the cash-document and address printouts ask for the wait window by.
+        WindowsZamiastHourglass = Show,
+        TakNaKarteLubPodglad = Show
     }
 }

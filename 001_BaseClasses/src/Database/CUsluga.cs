@@ -19,6 +19,11 @@ namespace BaseClasses.Database
 
         public int StawkaVAT { get; set; }
 
+        /// <summary>
+        /// The unit of measure (column Jm).
+        /// </summary>
+        public string Jednostka { get; set; }
+
         public bool LiczOdCenBrutto { get; set; }
 
         /// <summary>
@@ -32,6 +37,7 @@ namespace BaseClasses.Database
                 Guid = row["Guid"].ToGuidOrEmpty(),
                 Nazwa = DataGettingHelper.ToString(row["Nazwa"]),
                 StawkaVAT = row["StawkaVAT"].ToInt(0),
+                Jednostka = row.Table.Columns.Contains("Jm") ? DataGettingHelper.ToString(row["Jm"]) : null,
                 LiczOdCenBrutto = row["LiczOdCenBrutto"].ToBool(false)
             };
         }

@@ -11,7 +11,15 @@ namespace BaseClasses.Enums
         public enum Status
         {
             Off = 0,
-            Aktywny = 1
+            Aktywny = 1,
+            // The names other lists set the same two switches by.
+            BezZnaczenia = Off,
+            NieUwzgledniaj = Off,
+            Wyłączony = Off,
+            False = Off,
+            Uwzglednij = Aktywny,
+            Włączony = Aktywny,
+            Blank = Aktywny
         }
 
         public enum Blokada
@@ -42,7 +50,11 @@ namespace BaseClasses.Enums
         {
             WszystkieFaktury,
             TylkoDetaliczne,
-            TylkoNieDetaliczne
+            TylkoNieDetaliczne,
+            // Retail invoices included (no retail condition) or left out.
+            Uwzgledniaj = WszystkieFaktury,
+            Wyłączony = WszystkieFaktury,
+            NieUwzgledniaj = TylkoNieDetaliczne
         }
 
         public enum StatusPrzypisania

@@ -152,7 +152,7 @@ namespace FormMain.Dialogi
             // btAddGroup
             // 
             this.btAddGroup.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btAddGroup.Image = global::Dalbeno.Properties.Resources.NowaGrupa;
+            this.btAddGroup.Image = global::FormMain.Properties.Resources.NowaGrupa;
             this.btAddGroup.Location = new System.Drawing.Point(12, 365);
             this.btAddGroup.Margin = new System.Windows.Forms.Padding(0, 3, 3, 3);
             this.btAddGroup.Name = "btAddGroup";
@@ -164,7 +164,7 @@ namespace FormMain.Dialogi
             // btDeleteGroup
             // 
             this.btDeleteGroup.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btDeleteGroup.Image = global::Dalbeno.Properties.Resources.UsunGrupe;
+            this.btDeleteGroup.Image = global::FormMain.Properties.Resources.UsunGrupe;
             this.btDeleteGroup.Location = new System.Drawing.Point(145, 365);
             this.btDeleteGroup.Margin = new System.Windows.Forms.Padding(0, 0, 3, 3);
             this.btDeleteGroup.Name = "btDeleteGroup";

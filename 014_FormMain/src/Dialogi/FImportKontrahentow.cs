@@ -104,7 +104,7 @@ namespace FormMain.Dialogi
 							kontrahent.NazwaFirmyPelna = wartosc; break;
 						case "DRUKUJPEŁNĄNAZWĘ":
 						case "DRUKUJPELNANAZWE":
-							kontrahent.DrukujPelnaNazwe = wartosc.SafeToBool(); break;
+							kontrahent.DrukujPelnaNazwe = DataGettingHelper.SafeToBool(wartosc, false); break;
 						case "NAZWABANKU":
 						case "BANK":
 						case "NAZWABANKOWA":

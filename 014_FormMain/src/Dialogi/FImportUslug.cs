@@ -183,7 +183,7 @@ namespace FormMain.Dialogi
                 }
                 catch (System.Exception ex)
                 {
-                    ex.HandleException();
+                    ErrorHelper.HandleException(ex);
                 }
             }
             else
@@ -238,7 +238,7 @@ namespace FormMain.Dialogi
             {
                 if (e.Row is CUslugaImportowana tmpRow)
                 {
-                    e.Value = tmpRow.VAT.ToActualString();
+                    e.Value = StawkiVATHelper.ToActualString(tmpRow.VAT);
                 }
                 return;
             }

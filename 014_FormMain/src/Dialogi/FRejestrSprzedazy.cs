@@ -272,12 +272,12 @@ namespace FormMain.Dialogi
             // length: day 30 in a 30-day month, 28 or 29 in February.
             _m_DateEditDateTo.DateTime = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1).AddDays(-1);
 
-            foreach (IPodmiot item in DatabaseObjectProvider.Cache.DatabaseCache.Cache.Podmioty)
+            foreach (IPodmiot item in DatabaseLibraries.DatabaseObjectProvider.Cache.DatabaseCache.Cache.Podmioty)
                 _m_ImageComboBoxEditPodmiot.Properties.Items.Add(new ImageComboBoxItem(item.NazwaFirmy, item.ID));
 
             // Only templates of type "RejestrSprzedazy" are offered. Each item's value is the
             // template Id passed to the printout.
-            foreach (ISzablonWydruku item in DatabaseObjectProvider.Cache.DatabaseCache.Cache.SzablonyWydrukow.Where(x => x.Typ == "RejestrSprzedazy"))
+            foreach (ISzablonWydruku item in DatabaseLibraries.DatabaseObjectProvider.Cache.DatabaseCache.Cache.SzablonyWydrukow.Where(x => x.Typ == "RejestrSprzedazy"))
                 _m_ImageComboBoxEditSzablon.Properties.Items.Add(new ImageComboBoxItem(item.Nazwa, item.Id, 0));
 
             // The first company and the first template are preselected.

@@ -36,7 +36,7 @@ namespace FormMain.Dialogi
             }
             // Only templates of type "Rejestr sprzedaży" are offered; the item value is the
             // template Id passed to the printer.
-            foreach (BaseClasses.Interfaces.Entities.ISzablonWydruku Szablon in DatabaseObjectProvider.Cache.DatabaseCache.Cache.SzablonyWydrukow.Where(x => x.Typ == "Rejestr sprzedaży"))
+            foreach (BaseClasses.Interfaces.Entities.ISzablonWydruku Szablon in DatabaseLibraries.DatabaseObjectProvider.Cache.DatabaseCache.Cache.SzablonyWydrukow.Where(x => x.Typ == "Rejestr sprzedaży"))
             {
                 cbPodmiotOpcje.Properties.Items.Add(new ImageComboBoxItem(Szablon.Nazwa, Szablon.Id, 0));
             }

@@ -189,7 +189,7 @@ namespace FormMain.Dialogi
         private void LadujSzablonyWydruku()
         {
             // Only templates whose Typ equals Drukarnia.RodzajWydruku are offered.
-            var szablony = DatabaseObjectProvider.Cache.DatabaseCache.Cache.SzablonyWydrukow.Where(s => s.Typ == Wydruki.Drukarnia.RodzajWydruku).ToList();
+            var szablony = DatabaseLibraries.DatabaseObjectProvider.Cache.DatabaseCache.Cache.SzablonyWydrukow.Where(s => s.Typ == Wydruki.Drukarnia.RodzajWydruku).ToList();
 
             foreach (var szablon in szablony)
             {
@@ -208,7 +208,7 @@ namespace FormMain.Dialogi
         private void LoadDataAsync1()
         {
             // Deleted and closed companies are excluded from the choice.
-            Podmioty = DatabaseObjectProvider.Cache.DatabaseCache.Cache.Podmioty.Where(p => !p.Usuniety && !p.Zamkniety).ToList();
+            Podmioty = DatabaseLibraries.DatabaseObjectProvider.Cache.DatabaseCache.Cache.Podmioty.Where(p => !p.Usuniety && !p.Zamkniety).ToList();
 
             foreach (var podmiot in Podmioty)
             {

@@ -13,6 +13,14 @@ namespace DevExpress.Utils.Design
 {
     /// <summary>The designer's editor of image indexes; only named in an [Editor] attribute.</summary>
     public class ImageIndexesEditor : System.Drawing.Design.UITypeEditor { }
+
+    /// <summary>Names, for the designer, the image list a property's index points into.</summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public class ImageListAttribute : Attribute
+    {
+        public ImageListAttribute(string imageList) { ImageList = imageList; }
+        public string ImageList { get; }
+    }
 }
 namespace DevExpress.XtraEditors.Container { internal static class NamespaceDoc { } }
 namespace DevExpress.XtraEditors.Popup { internal static class NamespaceDoc { } }
