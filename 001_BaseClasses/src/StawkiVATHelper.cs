@@ -11,6 +11,25 @@ namespace BaseClasses
         }
 
         /// <summary>
+        /// A rate read from text: "ZW", "NP", "OO", a number of percent; anything else is the empty rate.
+        /// </summary>
+        public static int ToInt(string stawka)
+        {
+            switch ((stawka ?? string.Empty).Trim().ToUpperInvariant())
+            {
+                case "ZW":
+                    return (int)StawkiVAT.ZW;
+                case "NP":
+                    return (int)StawkiVAT.NP;
+                case "OO":
+                    return (int)StawkiVAT.OO;
+                default:
+                    int procent;
+                    return int.TryParse(stawka, out procent) ? procent : (int)StawkiVAT.Pusta;
+            }
+        }
+
+        /// <summary>
         /// The percentage a price is computed with: a special rate carries no tax.
         /// </summary>
         public static int ToCalculation(int stawka)

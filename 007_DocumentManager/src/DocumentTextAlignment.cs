@@ -8,6 +8,13 @@ namespace DocumentManager
         Default,
         Center,
         CenterToButton,
-        CenterToWindow
+        CenterToWindow,
+        // The names the tabs describe their title's alignment by.
+        NotDefined = Default,
+        Unaligned = Default,
+        Normal = Default,
+        Left = Default,
+        Right = Default,
+        PageTitle = CenterToWindow
     }
 }

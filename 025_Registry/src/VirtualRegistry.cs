@@ -22,7 +22,12 @@ namespace Registry
         /// <summary>
         /// Локально для печати на ККМ
         /// </summary>
-        LocalFiscalPrinter
+        LocalFiscalPrinter,
+
+        // The names other versions' callers choose the user's and the machine's branch by.
+        CurrentUser = LocalUser,
+        User = LocalUser,
+        Common = LocalMachine
     }
 
     /// <summary>
@@ -120,6 +125,13 @@ namespace Registry
         /// </summary>
         public VirtualRegistry(RegistryLocation location)
             : this(location, string.Empty)
+        { }
+
+        /// <summary>
+        /// The user's own branch.
+        /// </summary>
+        public VirtualRegistry()
+            : this(RegistryLocation.LocalUser)
         { }
 
 

@@ -210,7 +210,7 @@ namespace CommonControls
 		/// </summary>
 		[Category("Wygląd"), Description("Numer ikony z listy do wyświetlenia")]
 		[Browsable(true)]
-		[ImageList("ImageCollection")]
+		[DevExpress.Utils.Design.ImageList("ImageCollection")]
 		[Editor(typeof(ImageIndexesEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		[DefaultValue(-1)]
 		public int ImageIndex

@@ -56,6 +56,27 @@ namespace BaseClasses.Database
 
         public string RodzajDokumentuSkrot { get; set; }
 
+        // The item card's other fields, which the goods import and the stock lists fill and read.
+        public string Grupa { get; set; }
+        public string GrupaGUID { get; set; }
+        public string Format { get; set; }
+        public string KodGTU { get; set; }
+        public string KodPKWiU { get; set; }
+        public string KodCN { get; set; }
+        public string KodEAN { get; set; }
+        public string Kolor { get; set; }
+        public string Opis { get; set; }
+        public string Producent { get; set; }
+        public string ProducentNrKatalogowy { get; set; }
+        public string KodTowarowyDostawcy { get; set; }
+        public decimal WagaKG { get; set; }
+        public bool Dostepny { get; set; } = true;
+        public System.DateTime? TerminWaznosci { get; set; }
+        public decimal Ilosc { get; set; }
+        public decimal IloscMin { get; set; }
+        public bool AutoProduce { get; set; }
+        public int SzablonID { get; set; }
+
         /// <summary>
         /// Reads a row of the Materialy table (NavBDMaterialy).
         /// </summary>

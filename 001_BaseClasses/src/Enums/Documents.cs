@@ -10,7 +10,10 @@ namespace BaseClasses.Enums
     {
         Null = 0,
         Przychod = 1,
-        Rozchod = 2
+        Rozchod = 2,
+        // The names the stock movement list counts receipts and issues by.
+        PrzyjecieZew = Przychod,
+        WydanieZew = Rozchod
     }
 
     /// <summary>
@@ -65,7 +68,14 @@ namespace BaseClasses.Enums
         DokumentMMPAKP = 43,
         DokumentWZPAKP = 44,
         DokumentPAKW = 45,
-        DokumentMMPAKW = 46
+        DokumentMMPAKW = 46,
+        DokumentUproszczony = 47,
+        // The names the KSeF save dialog counts the sent sales documents by.
+        DokumentSprzedaży = FakturaSprzedazy,
+        DokumentSprzedażyDetalicznej = Paragon,
+        DokumentZaliczkowy = FakturaZaliczkowa,
+        DokumentKorygujący = KorektaFakturySprzedazy,
+        DokumentRozliczeniowy = FakturaKoncowa
     }
 
     /// <summary>
@@ -163,7 +173,7 @@ namespace BaseClasses.Enums
     }
 
     public enum SprzedazPozycjeTowarow
-    { CenySprzedazy, CenyDokumentu }
+    { CenySprzedazy, CenyDokumentu, CenaPodstawowa, CenaAlternatywna }
 
     public enum ZamowieniePozycjeTowarow
     { CenyZakupu, CenyDokumentu }

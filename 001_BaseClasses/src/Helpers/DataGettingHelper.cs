@@ -468,7 +468,7 @@ namespace BaseClasses.Helpers
             return result;
         }
 
-        public static string ToUpperString(object value, string defaultValue = "")
+        public static string ToUpperString(this object value, string defaultValue = "")
         {
             return ToString(value, defaultValue).ToUpperInvariant();
         }

@@ -10,6 +10,13 @@ namespace CommonClasses.Enums
         EAN13,
         EAN8,
         UPC,
-        Code128
+        Code128,
+        // The names the stock screens register their scanners by.
+        Ean13 = EAN13,
+        EAN_13 = EAN13,
+        Ean8 = EAN8,
+        EAN_8 = EAN8,
+        UPC_A = UPC,
+        CODE_128 = Code128
     }
 }

@@ -1,7 +1,6 @@
 namespace FormMain.Dialogi {
     using BaseClasses;
     using BaseClasses.Database;
-    using BaseClasses.Database.Raporty;
     using BaseClasses.Helpers;
     using BaseClasses.Interfaces.Entities;
     using CommonControls;

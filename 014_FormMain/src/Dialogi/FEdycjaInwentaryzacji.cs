@@ -3,7 +3,6 @@ using BaseClasses.Database;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;
 using BaseClasses.PriceComputator;
-using CommonClasses.Enums.Invoices.Names;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

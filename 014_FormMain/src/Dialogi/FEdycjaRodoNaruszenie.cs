@@ -1,10 +1,8 @@
 using BaseClasses;
-using BaseClasses.Code;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using CommonControls;
 using DatabaseLibraries.DatabaseObjectProvider;
-using DatabaseLibraries.DatabaseObjectProvider.Contractor;
 using DatabaseLibraries.DatabaseObjectProvider.Rodo;
 using DatabaseLibraries.Helpers;
 using DevExpress.XtraEditors;

@@ -4,7 +4,6 @@ using DatabaseLibraries;
 using DatabaseLibraries.DatabaseObjectProvider;
 using DatabaseLibraries.DatabaseObjectProvider.Podmiot;
 using DatabaseLibraries.DatabaseObjectProvider.Rodo;
-using DatabaseLibraries.Exceptions;
 using DatabaseLibraries.Helpers;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

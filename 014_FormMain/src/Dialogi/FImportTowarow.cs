@@ -23,6 +23,7 @@ using DevExpress.XtraSpreadsheet;
 using CommonControls;
 using DevExpress.Spreadsheet;
 using BaseClasses.PriceComputator;
+using RodzajCeny = DatabaseLibraries.RodzajCeny;
 
 namespace FormMain.Dialogi
 {

@@ -12,7 +12,6 @@ namespace FormMain.Dialogi
 {
     using BaseClasses;
     using BaseClasses.Helpers;
-    using BaseClasses.SqlQueries;
     using DevExpress.XtraGrid.Columns;
 
     public partial class FRejestrSprzedazyOSSZestawienie : FBaseForm

@@ -63,7 +63,7 @@ namespace FormMain.Dialogi
 			// Each string is wrapped in a ValidationMessage so the grid column bound to
 			// "ErrorMessage" can show it. An empty list still reveals an empty grid, and a null
 			// list throws in Select.
-			XtraGrid1.DataSource = errorList.Select(a => new ValidationMessage() { ErrorMessage = a }).ToList();
+			XtraGrid1.DataSource = errorList.Select(a => new Dalbeno.Ksef.DocumentModel.DocumentModel.ValidationMessage() { ErrorMessage = a }).ToList();
 			XtraGrid1.Visible = true;
 		}
 

@@ -17,9 +17,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DialogsCommon;
-using PickLists;
 using Registry;
-using Registry.Globalization;
 using System.Threading.Tasks;
 
 namespace FormMain.Dialogi

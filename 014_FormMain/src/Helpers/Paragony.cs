@@ -2,7 +2,6 @@ using BaseClasses.Helpers;
 using CommonClasses;
 using static CommonClasses.MainFormHolder;
 using Dalbeno.FiscalDevices;
-using FormEditReceipt.Helpers;
 using FormMain.Dialogi;
 using System;
 using static FormMain.Dialogi.FRaportFiskalny;

@@ -6,6 +6,9 @@ namespace DatabaseLibraries.Enums
     public enum TypDatyWystawieniaKSeF
     {
         KSeFDataWystawienia = 0,
-        DokumentDataWystawienia = 1
+        DokumentDataWystawienia = 1,
+        // The names the KSeF save dialog lists the two dates by.
+        DataUzyskaniaAutoryzacji = KSeFDataWystawienia,
+        DataWystawieniaDokumentu = DokumentDataWystawienia
     }
 }

@@ -10,7 +10,6 @@ using CommonClasses;
 using CommonClasses.Interfaces;
 using DocumentManager;
 using DocumentManager.Interfaces;
-using DocumentManager.BarWrappers;
 using CommonClasses.Enums;
 using FormMain.TabManager;
 

@@ -10,7 +10,6 @@ using BaseClasses.Interfaces.Functional;
 using CommonControls;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using CommonClasses.UI.Controls;
 using System.Linq;
 
 namespace FormMain.Tabs.Fakturowanie

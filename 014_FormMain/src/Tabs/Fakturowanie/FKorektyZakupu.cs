@@ -1,7 +1,6 @@
 namespace FormMain.Tabs.Fakturowanie
 {
     using BaseClasses;
-    using BaseClasses.Controls;
     using BaseClasses.Enums;
     using static BaseClasses.Enums.Filtr;
     using BaseClasses.Filters;

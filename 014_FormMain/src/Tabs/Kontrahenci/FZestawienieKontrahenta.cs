@@ -12,7 +12,6 @@ using DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy;
 using DatabaseLibraries.DatabaseObjectProvider.Korekty;
 using DatabaseLibraries.DatabaseObjectProvider.Kontrahenci;
 using DatabaseLibraries.DatabaseObjectProvider.Paragony;
-using DatabaseLibraries.DatabaseObjectProvider.PozycjeDokumentowClasses;
 using DatabaseLibraries.DatabaseObjectProvider.Rachunki;
 using DatabaseLibraries.Helpers;
 using DevExpress.Data;

@@ -12,7 +12,6 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using FormMain.Enums;
 using Wydruki.ExportEpp;
 
 namespace FormMain.Tabs.Ksiegowanie

@@ -17,7 +17,6 @@ using DevExpress.XtraGrid.Views.Base;
 using Dalbeno;
 using FormEditCommon;
 using FormEditCommon.Helpers;
-using FormMain.ExtBase;
 using Registry;
 using Wydruki;
 using Wydruki.ExportEpp;

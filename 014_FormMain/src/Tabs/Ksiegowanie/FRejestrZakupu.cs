@@ -8,7 +8,6 @@ using CommonClasses.Interfaces;
 using CommonControls;
 using DatabaseLibraries;
 using Registry;
-using Registry.Enums;
 using BaseClasses;
 using BaseClasses.Enums;
 using BaseClasses.Helpers;

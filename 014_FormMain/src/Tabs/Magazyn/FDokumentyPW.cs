@@ -20,7 +20,6 @@ using CommonClasses.Helpers;
 using DatabaseLibraries.Helpers;
 using FormEditCommon.Helpers;
 using FormMain.Dialogi;
-using FormMain.Dialogi.Uprawnienia;
 using FormMain;
 using DatabaseLibraries;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentPWRW;

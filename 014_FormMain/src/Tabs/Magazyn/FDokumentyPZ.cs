@@ -28,7 +28,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using FormEditCommon;
-using FormEditCommon.EdycjaKontrahenta;
 using FormEditCommon.Helpers;
 using FormEditInvoice;
 using FormMain.Properties;

@@ -1,11 +1,9 @@
 using System;
 using System.Drawing;
-using BaseClasses.Events;
 using CommonClasses;
 using CommonClasses.Enums;
 using DocumentManager;
 using CommonControls;
-using FormMain.Tabs.Faktury;
 using FormMain.TabManager;
 using CommonClasses.Interfaces;
 using BaseClasses;

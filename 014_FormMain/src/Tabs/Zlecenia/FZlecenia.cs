@@ -25,7 +25,6 @@ using BaseClasses.Models;
 using BaseClasses.Filters;
 using FormEditCommon.Helpers;
 using FormMain.Dialogi;
-using FormMain.Tabs.Oferty;
 using FormEditInvoice;
 using FormEditReceipt;
 using FormEditOrder;
