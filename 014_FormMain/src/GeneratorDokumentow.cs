@@ -7,7 +7,7 @@ using BaseClasses.Helpers;
 using BaseClasses.Models;
 
 using DatabaseLibraries;
-using DatabaseLibraries.Cyclic.RemanentSupplier;
+using DatabaseLibraries.Cyclic;
 using DatabaseLibraries.DatabaseObjectProvider;
 using DatabaseLibraries.DatabaseObjectProvider.Cache;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentPWRW;

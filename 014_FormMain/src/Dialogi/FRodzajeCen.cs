@@ -7,6 +7,7 @@ using BaseClasses;
 using BaseClasses.Database;
 using BaseClasses.Helpers;
 using DatabaseLibraries;
+using RodzajCeny = DatabaseLibraries.RodzajCeny;
 
 namespace FormMain.Dialogi
 {
@@ -94,7 +95,7 @@ namespace FormMain.Dialogi
         {
             if (this.ValidujListeRodzajowCen())
             {
-                DatabaseObjectProvider.RodzajeCen.RodzajeCen.ZapiszRodzajeCen(this.rodzajeCen);
+                DatabaseLibraries.DatabaseObjectProvider.RodzajeCen.RodzajeCen.ZapiszRodzajeCen(this.rodzajeCen);
 
                 this.DialogResult = DialogResult.OK;
                 this.Close();
@@ -135,7 +136,7 @@ namespace FormMain.Dialogi
 
         private void FRodzajeCen_Load(object sender, EventArgs e)
         {
-            this.rodzajeCen = (DatabaseObjectProvider.RodzajeCen.RodzajeCen.WczytajRodzajeCen());
+            this.rodzajeCen = (DatabaseLibraries.DatabaseObjectProvider.RodzajeCen.RodzajeCen.WczytajRodzajeCen());
             this.GCRodzajeCen.DataSource = this.rodzajeCen;
         }
 

@@ -4,6 +4,8 @@ using DatabaseLibraries.DatabaseObjectProvider.Korekty;
 using DatabaseLibraries.DatabaseObjectProvider.FakturyProforma;
 using BaseClasses.Models;
 using FormMain.Model.BankStatements;
+using DocumentType = FormEditCommon.Model.BankStatements.DocumentType;
+using PaymentStatus = FormEditCommon.Model.BankStatements.PaymentStatus;
 
 namespace FormMain.Helpers.BankStatements
 {

@@ -7,6 +7,8 @@ using FormEditCommon.Helpers;
 using BaseClasses.Helpers;
 using DatabaseLibraries;
 using FormMain.Model.BankStatements;
+using DocumentType = FormEditCommon.Model.BankStatements.DocumentType;
+using PaymentStatus = FormEditCommon.Model.BankStatements.PaymentStatus;
 
 namespace FormMain.Helpers.BankStatements
 {

@@ -1,4 +1,5 @@
 using System;
+using FormEditCommon.Model.BankStatements;
 
 namespace FormMain.Model.BankStatements
 {
