@@ -261,6 +261,7 @@ namespace CommonControls
     public INavigable NavigableSource
     {
       get { return iNavigableSource; }
+      set { iNavigableSource = value; }
     }
     /// <summary>
     /// Właściwość pozwala określić widoczność panelu przycisków do przestawiania porcji danych w kontrolce

@@ -19,7 +19,16 @@ namespace BaseClasses.Enums
             False = Off,
             Uwzglednij = Aktywny,
             Włączony = Aktywny,
-            Blank = Aktywny
+            Blank = Aktywny,
+            PrzedzialWłączony = Aktywny,
+            PrzedzialWyłączony = Off,
+            Wlacz = Aktywny,
+            On = Aktywny,
+            Tak = Aktywny,
+            Wybrany = Aktywny,
+            Nie = Off,
+            Nieaktywny = Off,
+            Wszystkie = Off
         }
 
         public enum Blokada
@@ -61,7 +70,12 @@ namespace BaseClasses.Enums
         {
             Dowolny,
             Przypisane,
-            Nieprzypisane
+            Nieprzypisane,
+            // The warehouse list's choice between the documents the user assigned and those
+            // assigned to others.
+            JaPrzypisal,
+            TylkoPrzypisaneDoInnych,
+            Wszystkie = Dowolny
         }
 
         public enum StatusZaksiegowania

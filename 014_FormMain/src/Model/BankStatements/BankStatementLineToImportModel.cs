@@ -1,3 +1,5 @@
+using FormEditCommon.Model.BankStatements;
+
 namespace FormMain.Model.BankStatements
 {
     /// <summary>
