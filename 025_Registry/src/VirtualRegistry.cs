@@ -27,6 +27,8 @@ namespace Registry
         // The names other versions' callers choose the user's and the machine's branch by.
         CurrentUser = LocalUser,
         User = LocalUser,
+        HKEY_CURRENT_USER = LocalUser,
+        OnCurrentUser = LocalUser,
         Common = LocalMachine
     }
 

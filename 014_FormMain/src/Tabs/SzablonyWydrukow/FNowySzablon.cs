@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using CommonClasses.PrintTemplate;
+using SchemaType = CommonClasses.PrintTemplate.SchemaType;
 using BaseClasses.Helpers;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
