@@ -85,6 +85,9 @@ namespace FormMain.Properties
         internal static Icon Icon_Task => BlankIcon();
         internal static Icon Icon_Website => BlankIcon();
 
+        internal static Bitmap Home() => Blank();
+        internal static Bitmap TortazoCube() => Blank();
+
         static Bitmap Blank() => new Bitmap(16, 16);
 
         static Icon BlankIcon()

@@ -19,6 +19,7 @@ using DialogsMenu;
 using DocumentManager;
 using DocumentManager.Interfaces;
 using FormMain.TabManager;
+using Resources = FormMain.Properties.Resources;
 
 namespace FormMain.Tabs.Firmy
 {

@@ -8,6 +8,7 @@ using CommonClasses.Interfaces;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using FormMain.TabManager;
+using Resources = FormMain.Properties.Resources;
 using DocumentManager;
 using DocumentManager.Interfaces;
 
