@@ -25,4 +25,21 @@ namespace FormMain.Dialogi
     {
         internal const string RozliczenieWieksze = "Kwota wpłaty jest wyższa niż wartość wybranych dokumentów.";
     }
+
+    /// <summary>
+    /// Registry names the margin statements keep their window position under.
+    /// </summary>
+    internal static class RegistryKeys
+    {
+        internal const string PozycjaOknaSprzedazyTowaru = "FZestawienieMarzyGrupyTowarow";
+    }
+
+    /// <summary>
+    /// Registry names shared by the statements.
+    /// </summary>
+    internal static class RegistryConstants
+    {
+        /// <summary>The folder files were last saved to, the key the goods margin statement uses too.</summary>
+        internal const string DefaultDocumentDirectory = "KatalogDomyslnyZapisuPlikow";
+    }
 }
