@@ -9,6 +9,8 @@ namespace Wydruki
         Show,
         // The names the cash-document and address printouts ask for the wait window by.
         WindowsZamiastHourglass = Show,
-        TakNaKarteLubPodglad = Show
+        TakNaKarteLubPodglad = Show,
+        Display = Show,
+        StandardMessage = Show
     }
 }

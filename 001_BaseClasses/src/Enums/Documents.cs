@@ -152,7 +152,8 @@ namespace BaseClasses.Enums
         Delete = 2,
         Open = 3,
         Print = 4,
-        Save = 5
+        Save = 5,
+        Usunięcie = Delete
     }
 
     public enum OdbiorcaWysylkiMaila

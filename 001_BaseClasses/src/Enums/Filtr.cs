@@ -28,31 +28,45 @@ namespace BaseClasses.Enums
             Wybrany = Aktywny,
             Nie = Off,
             Nieaktywny = Off,
-            Wszystkie = Off
+            Wszystkie = Off,
+            Enabled = Aktywny,
+            Wlaczony = Aktywny,
+            Disabled = Off,
+            Wylaczony = Off
         }
 
         public enum Blokada
         {
             Zablokowane,
-            Odblokowane
+            Odblokowane,
+            Aktywne = Odblokowane
         }
 
         public enum Rozliczenie
         {
             Rozliczone,
-            Nierozliczone
+            Nierozliczone,
+            Rozliczona = Rozliczone,
+            NieRozliczone = Nierozliczone,
+            Nierozliczona = Nierozliczone
         }
 
         public enum Terminowosc
         {
             Terminowe,
-            Przeterminowane
+            Przeterminowane,
+            W_Terminie = Terminowe,
+            WTerminie = Terminowe,
+            Nieuregulowane = Przeterminowane,
+            PozaTerminem = Przeterminowane
         }
 
         public enum Mail
         {
             Wyslane,
-            NieWyslane
+            NieWyslane,
+            Wyslano = Wyslane,
+            NieWyslano = NieWyslane
         }
 
         public enum StatusDetaliczny

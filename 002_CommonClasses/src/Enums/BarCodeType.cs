@@ -17,6 +17,10 @@ namespace CommonClasses.Enums
         Ean8 = EAN8,
         EAN_8 = EAN8,
         UPC_A = UPC,
-        CODE_128 = Code128
+        CODE_128 = Code128,
+        Code_128 = Code128,
+        Upc = UPC,
+        Dokument = DocumentIdentifier,
+        Document = DocumentIdentifier
     }
 }

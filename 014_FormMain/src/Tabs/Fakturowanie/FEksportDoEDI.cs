@@ -123,7 +123,7 @@ namespace FormMain.Tabs.Fakturowanie
         /// Must run before Eksportuj, which reads _standardFaktura. A null address on the document
         /// throws here.
         /// </summary>
-        public void WczytajFakture(FakturySprzedazy.Faktura faktura)
+        public void WczytajFakture(DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy.Faktura faktura)
         {
             _sprzedawcaAdres = faktura.Dokument.SprzedawcaAdres.Replace(Environment.NewLine, $"{ADDRESS_FIELD_SEPARATOR}");
             _nabywcaAdres = faktura.Dokument.NabywcaAdres.Replace(Environment.NewLine, $"{ADDRESS_FIELD_SEPARATOR}");
@@ -387,7 +387,7 @@ namespace FormMain.Tabs.Fakturowanie
         /// value sets: after correction (Korekta), before it (Oryginal or Faktura), and the
         /// difference (Roznica).
         /// </summary>
-        private Faktura CreateStandardFaktura(Korekty.KorektaSprzedazy korekta)
+        private Faktura CreateStandardFaktura(DatabaseLibraries.DatabaseObjectProvider.Korekty.KorektaSprzedazy korekta)
         {
             // The Select lambda captures this counter. ToList enumerates the lines once, so they
             // are numbered 1..n in source order.
@@ -507,7 +507,7 @@ namespace FormMain.Tabs.Fakturowanie
         /// 123.00 - 100.00 gives 23.00. A product record is loaded for each line that has a
         /// material ID, to read its EAN.
         /// </summary>
-        private Faktura CreateStandardFaktura(FakturySprzedazy.Faktura fakturaDalbeNo)
+        private Faktura CreateStandardFaktura(DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy.Faktura fakturaDalbeNo)
         {
             int numerPozycji = 1;
 
