@@ -42,4 +42,16 @@ namespace FormMain.Dialogi
         /// <summary>The folder files were last saved to, the key the goods margin statement uses too.</summary>
         internal const string DefaultDocumentDirectory = "KatalogDomyslnyZapisuPlikow";
     }
+
+    /// <summary>
+    /// Texts and site-link codes of the data-protection dialogs.
+    /// </summary>
+    internal static class Lang
+    {
+        /// <summary>The site-link code (GlobalHelper.OpenSite) of the page on the breach register's update.</summary>
+        internal const string htRodoCUGSchematAktualizacji = "RODO_SCHEMAT_AKTUALIZACJI";
+
+        /// <summary>The empty choice of a list.</summary>
+        internal const string brak = "(brak)";
+    }
 }
