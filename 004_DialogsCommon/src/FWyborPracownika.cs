@@ -1,9 +1,10 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using BaseClasses.Database;
 using BaseClasses.Helpers;
 using DatabaseLibraries;
-using BaseClasses.Database;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
@@ -11,46 +12,22 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace DialogsCommon
 {
     /// <summary>
-    /// Picks one employee from the list: Zatwierdź, Enter or a double click on a row raises
-    /// WyborPracownika with the chosen employee and closes the dialog; Anuluj or Escape closes it
-    /// without a choice.
+    /// Modal picker for one employee. The choice reaches callers through the WyborPracownika event,
+    /// raised before the form closes with DialogResult.OK; closing any other way leaves Cancel.
     /// </summary>
     public class FWyborPracownika : BaseClasses.FBaseForm
     {
-        private readonly GridControl gridPracownicy;
-        private readonly GridView viewPracownicy;
+        private GridControl gridPracownicy;
+        private GridView viewPracownicy;
+        private SimpleButton btnOk;
+        private SimpleButton btnAnuluj;
+        private Panel panelPrzyciski;
 
-        public FWyborPracownika() : base()
+        public FWyborPracownika()
         {
-            Text = "Wybór pracownika";
-            Width = 630;
-            Height = 400;
-            KeyPreview = true;
+            InitializeComponent();
             DialogResult = DialogResult.Cancel;
-
-            viewPracownicy = new GridView();
-            gridPracownicy = new GridControl { Dock = DockStyle.Fill, MainView = viewPracownicy };
-            viewPracownicy.GridControl = gridPracownicy;
-            viewPracownicy.OptionsBehavior.Editable = false;
-            viewPracownicy.Columns.AddRange(new[]
-            {
-                new GridColumn { FieldName = CPracownik.IMIE, Caption = "Imię", Visible = true },
-                new GridColumn { FieldName = CPracownik.NAZWISKO, Caption = "Nazwisko", Visible = true },
-                new GridColumn { FieldName = "Stanowisko", Caption = "Stanowisko", Visible = true }
-            });
-            viewPracownicy.DoubleClick += (sender, args) => Pobierz(Keys.None);
-
-            var panel = new Panel { Dock = DockStyle.Bottom, Height = 49 };
-            var btOk = new CommonControls.ObroRel { Text = "Zatwierdź", Size = new System.Drawing.Size(75, 23), Location = new System.Drawing.Point(462, 14), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
-            var btCancel = new CommonControls.ObroRel { Text = "Anuluj", Size = new System.Drawing.Size(75, 23), Location = new System.Drawing.Point(543, 14), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
-            btOk.Click += (sender, args) => Pobierz(Keys.None);
-            btCancel.Click += (sender, args) => Close();
-            panel.Controls.Add(btOk);
-            panel.Controls.Add(btCancel);
-            Controls.Add(gridPracownicy);
-            Controls.Add(panel);
-
-            using (var navigator = new NavBDPracownicy(false))
+            using (NavBDPracownicy navigator = new NavBDPracownicy(false))
             {
                 gridPracownicy.DataSource = navigator.FirstPage();
             }
@@ -58,27 +35,72 @@ namespace DialogsCommon
 
         public event EventHandler<WyborPracownikaEventArgs> WyborPracownika;
 
-        protected override void OnKeyUp(KeyEventArgs e)
-        {
-            base.OnKeyUp(e);
-            if (e.KeyCode == Keys.Return) Pobierz(Keys.Return);
-            if (e.KeyCode == Keys.Escape) Close();
-        }
-
+        /// <summary>
+        /// Hands the focused employee to the subscribers and closes with OK; with no row focused
+        /// nothing happens.
+        /// </summary>
         private void Pobierz(Keys key)
         {
+            if (viewPracownicy.FocusedRowHandle < 0)
+                return;
             DataRow row = viewPracownicy.GetDataRow(viewPracownicy.FocusedRowHandle);
-            if (row == null) return;
+            if (row == null)
+                return;
             try
             {
-                WyborPracownika?.Invoke(this, new WyborPracownikaEventArgs { Key = key, Pracownik = CPracownik.UtworzDokument(row) });
+                WyborPracownika?.Invoke(this, new WyborPracownikaEventArgs { Pracownik = CPracownik.UtworzDokument(row), Key = key });
             }
             catch (Exception ex)
             {
                 ErrorHelper.SaveErrorInformation(ex);
+                return;
             }
             DialogResult = DialogResult.OK;
             Close();
+        }
+
+        private void OnKeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return) Pobierz(e.KeyCode);
+            if (e.KeyCode == Keys.Escape) Close();
+        }
+
+        private void InitializeComponent()
+        {
+            gridPracownicy = new GridControl();
+            viewPracownicy = new GridView();
+            panelPrzyciski = new Panel();
+            btnOk = new SimpleButton();
+            btnAnuluj = new SimpleButton();
+
+            gridPracownicy.Dock = DockStyle.Fill;
+            gridPracownicy.MainView = viewPracownicy;
+            gridPracownicy.ViewCollection.Add(viewPracownicy);
+            viewPracownicy.GridControl = gridPracownicy;
+            viewPracownicy.OptionsBehavior.Editable = false;
+            viewPracownicy.Columns.AddVisible(CPracownik.IMIE, "Imię");
+            viewPracownicy.Columns.AddVisible(CPracownik.NAZWISKO, "Nazwisko");
+            viewPracownicy.Columns.AddVisible("Stanowisko", "Stanowisko");
+            viewPracownicy.DoubleClick += (s, e) => Pobierz(Keys.None);
+
+            btnOk.Text = "OK";
+            btnOk.Dock = DockStyle.Right;
+            btnOk.Click += (s, e) => Pobierz(Keys.None);
+            btnAnuluj.Text = "Anuluj";
+            btnAnuluj.Dock = DockStyle.Right;
+            btnAnuluj.Click += (s, e) => Close();
+            panelPrzyciski.Dock = DockStyle.Bottom;
+            panelPrzyciski.Height = 32;
+            panelPrzyciski.Controls.Add(btnOk);
+            panelPrzyciski.Controls.Add(btnAnuluj);
+
+            Controls.Add(gridPracownicy);
+            Controls.Add(panelPrzyciski);
+            ClientSize = new System.Drawing.Size(480, 360);
+            KeyPreview = true;
+            KeyUp += OnKeyUp;
+            StartPosition = FormStartPosition.CenterParent;
+            Text = "Wybór pracownika";
         }
     }
 }

@@ -9,8 +9,12 @@ namespace DocumentManager
         Center,
         CenterToButton,
         CenterToWindow,
-        // Named by the tabs FFirma (NotDefined) and FPracownicy (PageTitle).
-        NotDefined,
-        PageTitle
+        // The names the tabs describe their title's alignment by.
+        NotDefined = Default,
+        Unaligned = Default,
+        Normal = Default,
+        Left = Default,
+        Right = Default,
+        PageTitle = CenterToWindow
     }
 }

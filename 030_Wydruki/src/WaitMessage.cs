@@ -17,6 +17,8 @@ namespace Wydruki
         WaitMsg = Show,
         SaveMessage = Show,
         WindowsZamiastHourglass = Show,
-        TakNaKarteLubPodglad = Show
+        TakNaKarteLubPodglad = Show,
+        Display = Show,
+        StandardMessage = Show
     }
 }

@@ -107,6 +107,12 @@ namespace BaseClasses.Database
 
         public string Opis { get; set; }
 
+        public string KodTowarowyDostawcy { get; set; }
+
+        public System.DateTime? TerminWaznosci { get; set; }
+
+        public decimal Ilosc { get; set; }
+
         /// <summary>
         /// Reads a row of the Materialy table (NavBDMaterialy).
         /// </summary>

@@ -10,7 +10,10 @@ namespace BaseClasses.Enums
     {
         Null = 0,
         Przychod = 1,
-        Rozchod = 2
+        Rozchod = 2,
+        // The names the stock movement list counts receipts and issues by.
+        PrzyjecieZew = Przychod,
+        WydanieZew = Rozchod
     }
 
     /// <summary>
@@ -79,7 +82,14 @@ namespace BaseClasses.Enums
         Klient = 55,
         Dostawca = 56,
         Kontrakt = 57,
-        Passenger = 58
+        Passenger = 58,
+        DokumentUproszczony = 59,
+        // The names the KSeF save dialog counts the sent sales documents by.
+        DokumentSprzedaży = FakturaSprzedazy,
+        DokumentSprzedażyDetalicznej = Paragon,
+        DokumentZaliczkowy = FakturaZaliczkowa,
+        DokumentKorygujący = KorektaFakturySprzedazy,
+        DokumentRozliczeniowy = FakturaKoncowa
     }
 
     /// <summary>
@@ -164,7 +174,8 @@ namespace BaseClasses.Enums
         Delete = 2,
         Open = 3,
         Print = 4,
-        Save = 5
+        Save = 5,
+        Usunięcie = Delete
     }
 
     public enum OdbiorcaWysylkiMaila
@@ -189,7 +200,7 @@ namespace BaseClasses.Enums
     }
 
     public enum SprzedazPozycjeTowarow
-    { CenySprzedazy, CenyDokumentu }
+    { CenySprzedazy, CenyDokumentu, CenaPodstawowa, CenaAlternatywna }
 
     public enum ZamowieniePozycjeTowarow
     { CenyZakupu, CenyDokumentu }

@@ -21,14 +21,32 @@ namespace BaseClasses.Enums
             TakDomyslnie = Aktywny,
             Wszystkie = Off,
             Wszystko = Off,
-            Nie = Off
+            Nie = Off,
+            // The names other lists set the same two switches by.
+            BezZnaczenia = Off,
+            NieUwzgledniaj = Off,
+            Wyłączony = Off,
+            False = Off,
+            Uwzglednij = Aktywny,
+            Włączony = Aktywny,
+            Blank = Aktywny,
+            PrzedzialWłączony = Aktywny,
+            PrzedzialWyłączony = Off,
+            Wlacz = Aktywny,
+            On = Aktywny,
+            Tak = Aktywny,
+            Nieaktywny = Off,
+            Enabled = Aktywny,
+            Disabled = Off,
+            Wylaczony = Off
         }
 
         public enum Blokada
         {
             Zablokowane,
             Odblokowane,
-            Niezablokowana = Odblokowane
+            Niezablokowana = Odblokowane,
+            Aktywne = Odblokowane
         }
 
         public enum Rozliczenie
@@ -36,20 +54,29 @@ namespace BaseClasses.Enums
             Rozliczone,
             Nierozliczone,
             Zaplacone = Rozliczone,
-            NieRozliczona = Nierozliczone
+            NieRozliczona = Nierozliczone,
+            Rozliczona = Rozliczone,
+            NieRozliczone = Nierozliczone,
+            Nierozliczona = Nierozliczone
         }
 
         public enum Terminowosc
         {
             Terminowe,
             Przeterminowane,
-            Przetrzymane = Przeterminowane
+            Przetrzymane = Przeterminowane,
+            W_Terminie = Terminowe,
+            WTerminie = Terminowe,
+            Nieuregulowane = Przeterminowane,
+            PozaTerminem = Przeterminowane
         }
 
         public enum Mail
         {
             Wyslane,
-            NieWyslane
+            NieWyslane,
+            Wyslano = Wyslane,
+            NieWyslano = NieWyslane
         }
 
         public enum StatusDetaliczny
@@ -61,14 +88,23 @@ namespace BaseClasses.Enums
             Aktywny = WszystkieFaktury,
             NieAktywny = TylkoNieDetaliczne,
             Domyslnie = WszystkieFaktury,
-            Nie = TylkoNieDetaliczne
+            Nie = TylkoNieDetaliczne,
+            // Retail invoices included (no retail condition) or left out.
+            Uwzgledniaj = WszystkieFaktury,
+            Wyłączony = WszystkieFaktury,
+            NieUwzgledniaj = TylkoNieDetaliczne
         }
 
         public enum StatusPrzypisania
         {
             Dowolny,
             Przypisane,
-            Nieprzypisane
+            Nieprzypisane,
+            // The warehouse list's choice between the documents the user assigned and those
+            // assigned to others.
+            JaPrzypisal,
+            TylkoPrzypisaneDoInnych,
+            Wszystkie = Dowolny
         }
 
         public enum StatusZaksiegowania
