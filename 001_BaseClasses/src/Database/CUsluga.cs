@@ -29,8 +29,6 @@ namespace BaseClasses.Database
         // Copied to an invoice row by the pricing panel (CPanelWycena.FillFromService).
         public string Kod { get; set; }
 
-        public string Jednostka { get; set; }
-
         public string KodGTU { get; set; }
 
         public string KodPKWiU { get; set; }

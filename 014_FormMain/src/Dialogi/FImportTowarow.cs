@@ -23,7 +23,7 @@ using DevExpress.XtraSpreadsheet;
 using CommonControls;
 using DevExpress.Spreadsheet;
 using BaseClasses.PriceComputator;
-using RodzajCeny = DatabaseLibraries.RodzajCeny;
+using RodzajCeny = BaseClasses.Database.RodzajCeny;
 
 namespace FormMain.Dialogi
 {

@@ -63,7 +63,6 @@ namespace DevExpress.Utils
         public void InsertImage(Image image, string name, Type resourceType, string resourceName, int index) => Images.Insert(index, image ?? new Bitmap(ImageSize.Width, ImageSize.Height), name);
         public void InsertImage(Image image, string name, Type resourceType, int index) => InsertImage(image, name, resourceType, name, index);
         public void InsertImage(Image image, string name, int index) => Images.Insert(index, image, name);
-        public void InsertImage(Image image, string name, Type resourceType, int index) => InsertImage(image, name, resourceType, name, index);
         public void InsertGalleryImage(string imageName, string galleryImagePath, Image image, int index) => Images.Insert(index, image ?? new Bitmap(ImageSize.Width, ImageSize.Height), imageName);
         public static Image GetImageListImage(object images, int index)
         {

@@ -63,11 +63,6 @@ namespace BaseClasses.Database
         /// <summary>
         /// The value of one column by its name, as the printouts read it (CPracownik.NAZWISKO).
         /// </summary>
-        /// <summary>
-        /// First name and surname, as a document names the employee who issued it.
-        /// </summary>
-        public string ImieNazwisko => ((Imie ?? string.Empty) + " " + (Nazwisko ?? string.Empty)).Trim();
-
         public string this[string kolumna]
         {
             get { return kolumna == IMIE ? Imie : kolumna == NAZWISKO ? Nazwisko : null; }
