@@ -10,7 +10,7 @@ namespace BaseClasses.Database
         /// Net = purchase * (100 + markup) / 100, then gross adds VAT, each rounded to 2 places.
         /// Example: purchase 10.00, markup 25, VAT 23 gives net 12.50 and gross 15.38.
         /// </summary>
-        public static void WyznaczCenyZNarzutu(ICena cena, decimal cenaZakupuNetto)
+        public static void WyznaczCenyZNarzutu(this ICena cena, decimal cenaZakupuNetto)
         {
             var po = LordaRel.DecimalRound(cenaZakupuNetto, 2);
             var stawkaVat = StawkiVATHelper.ToCalculation(cena.StawkaVat);
