@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 
 namespace DokumentyKSeF
 {
-	public static class KSeFStringExtensions
+	public static partial class KSeFStringExtensions
 	{
 		/// <summary>
 		/// Enum.TryParse is case-sensitive here and also accepts numeric strings, even ones with no
@@ -27,27 +27,6 @@ namespace DokumentyKSeF
 				return ksefEnum;
 			}
 			return defaultValue;
-		}
-
-		/// <summary>
-		/// Spaces and dashes are removed before the prefix check, so "PL 123-456..." loses its "PL"
-		/// too. The prefix check is case-sensitive.
-		/// </summary>
-		public static string AsPolishNipOrNull(this string value)
-		{
-			value = value.Replace(" ", string.Empty).Replace("-", string.Empty);
-
-			if (value.StartsWith("PL"))
-			{
-				value = value.Substring("PL".Length);
-			}
-
-			if (Regex.IsMatch(value, @"[1-9]((\d[1-9])|([1-9]\d))\d{7}"))
-			{
-				return value;
-			}
-
-			return null;
 		}
 
 		/// <summary>

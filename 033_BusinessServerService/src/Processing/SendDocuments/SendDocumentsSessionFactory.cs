@@ -1,3 +1,4 @@
+using DokumentyKSeF;
 using System;
 using CommonClasses;
 using DokumentyKSeF.Common;
