@@ -14,6 +14,7 @@ namespace DatabaseLibraries.Helpers
             public enum ValidationResult
             {
                 OK,
+                Success = OK,
                 WrongUserName,
                 WrongPassword,
                 AccountExpired,

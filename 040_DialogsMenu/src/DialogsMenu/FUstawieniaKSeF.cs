@@ -22,6 +22,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
 using DevExpress.Utils.VisualEffects;
+using DokumentyKSeF;
 using DokumentyKSeF.Common;
 using DokumentyKSeF.Helpers;
 using DokumentyKSeF.RsaParametersProviders;
