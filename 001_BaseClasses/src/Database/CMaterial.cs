@@ -18,6 +18,12 @@ namespace BaseClasses.Database
 
         public string Nazwa { get; set; }
 
+        /// <summary>The name for the fiscal printer; the prints and the receipt editor read it, blank means Nazwa.</summary>
+        public string NazwaFiskalna { get; set; }
+
+        /// <summary>Where the item is kept in the warehouse, as the item print shows it.</summary>
+        public string UlokowanieTowaru { get; set; }
+
         public decimal CenaZakupuNetto { get; set; }
 
         public decimal CenaZakupuBrutto { get; set; }

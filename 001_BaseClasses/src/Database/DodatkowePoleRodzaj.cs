@@ -11,6 +11,9 @@ public enum DodatkowePoleRodzaj
     Data = 1,
     Memo = 2,
     Lista = 3,
-    Checkbox = 4
+    Checkbox = 4,
+    // The names 030's prints use.
+    CheckBox = Checkbox,
+    Liczba = 5
 }
 #pragma warning restore CA1050

@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
+using System.Runtime.Serialization;
 
 namespace CommonClasses.PolaDodatkowe.Definitions
 {
@@ -20,6 +21,17 @@ namespace CommonClasses.PolaDodatkowe.Definitions
         ListEditor,
         NotesEditor,
         ImageEditor,
-        FileLinkEditor
+        FileLinkEditor,
+        // The names 030's prints use; written under the names above.
+        [EnumMember(Value = "TextEditor")] Text = TextEditor,
+        [EnumMember(Value = "DecimalEditor")] Number = DecimalEditor,
+        [EnumMember(Value = "DateEditor")] Date = DateEditor,
+        [EnumMember(Value = "CheckEditor")] Boolean = CheckEditor,
+        [EnumMember(Value = "ListEditor")] Combo = ListEditor,
+        [EnumMember(Value = "NotesEditor")] Note = NotesEditor,
+        [EnumMember(Value = "FileLinkEditor")] HyperLink = FileLinkEditor,
+        Label,
+        TextArea,
+        Sum
     }
 }

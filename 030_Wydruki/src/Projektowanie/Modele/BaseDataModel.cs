@@ -86,7 +86,7 @@ namespace Wydruki.Projektowanie.Modele
                         return value;
                     case DodatkowePoleRodzaj.Tekst:
                         return value;
-                    case default(DodatkowePoleRodzaj):
+                    default:
                         return value;
                 }
             }

@@ -15,6 +15,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe
         Zasob = 8,
         Obraz = 9,
         Zalacznik = 10,
+        // A group heading: holds no value.
+        Kategoria = 11,
         // The names the prints use.
         _referencja = Referencja,
         _zasob = Zasob,
