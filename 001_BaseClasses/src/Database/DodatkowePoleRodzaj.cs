@@ -12,8 +12,7 @@ public enum DodatkowePoleRodzaj
     Memo = 2,
     Lista = 3,
     Checkbox = 4,
-    // The names 030's prints use.
-    CheckBox = Checkbox,
+    // A number field, as 030's prints name it.
     Liczba = 5
 }
 #pragma warning restore CA1050

@@ -165,26 +165,26 @@ namespace Wydruki.PolaDodatkowe
         {
             switch (type)
             {
-                case EditorType.Text:
+                case EditorType.TextEditor:
                     return FieldType.String;
-                case EditorType.Number:
+                case EditorType.DecimalEditor:
                     return FieldType.Decimal;
-                case EditorType.Date:
+                case EditorType.DateEditor:
                     return FieldType.DateTime;
                 case EditorType.Label:
                     return FieldType.None;
-                case EditorType.Boolean:
+                case EditorType.CheckEditor:
                     return FieldType.Boolean;
-                case EditorType.Combo:
+                case EditorType.ListEditor:
                     // A combo value is treated as an integer.
                     return FieldType.Int32;
                 case EditorType.TextArea:
                     return FieldType.String;
-                case EditorType.Note:
+                case EditorType.NotesEditor:
                     return FieldType.String;
                 case EditorType.Sum:
                     return FieldType.Decimal;
-                case EditorType.HyperLink:
+                case EditorType.FileLinkEditor:
                     return FieldType.String;
 
                 default:

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using System.Runtime.Serialization;
 
 namespace CommonClasses.PolaDodatkowe.Definitions
 {
@@ -22,14 +21,7 @@ namespace CommonClasses.PolaDodatkowe.Definitions
         NotesEditor,
         ImageEditor,
         FileLinkEditor,
-        // The names 030's prints use; written under the names above.
-        [EnumMember(Value = "TextEditor")] Text = TextEditor,
-        [EnumMember(Value = "DecimalEditor")] Number = DecimalEditor,
-        [EnumMember(Value = "DateEditor")] Date = DateEditor,
-        [EnumMember(Value = "CheckEditor")] Boolean = CheckEditor,
-        [EnumMember(Value = "ListEditor")] Combo = ListEditor,
-        [EnumMember(Value = "NotesEditor")] Note = NotesEditor,
-        [EnumMember(Value = "FileLinkEditor")] HyperLink = FileLinkEditor,
+        // Kinds 030's prints name that no editor above stands for; appended, so no stored name changes.
         Label,
         TextArea,
         Sum

@@ -78,7 +78,7 @@ namespace Wydruki.Projektowanie.Modele
 
                 switch (typPola)
                 {
-                    case DodatkowePoleRodzaj.CheckBox:
+                    case DodatkowePoleRodzaj.Checkbox:
                         return DataGettingHelper.SafeToBool(value, false);
                     case DodatkowePoleRodzaj.Data:
                         return DataGettingHelper.DateFromIntOrNull(value);
