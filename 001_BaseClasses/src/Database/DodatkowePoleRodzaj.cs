@@ -11,6 +11,8 @@ public enum DodatkowePoleRodzaj
     Data = 1,
     Memo = 2,
     Lista = 3,
-    Checkbox = 4
+    Checkbox = 4,
+    // A number field, as 030's prints name it.
+    Liczba = 5
 }
 #pragma warning restore CA1050

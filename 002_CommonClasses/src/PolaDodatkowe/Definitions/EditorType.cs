@@ -20,6 +20,10 @@ namespace CommonClasses.PolaDodatkowe.Definitions
         ListEditor,
         NotesEditor,
         ImageEditor,
-        FileLinkEditor
+        FileLinkEditor,
+        // Kinds 030's prints name that no editor above stands for; appended, so no stored name changes.
+        Label,
+        TextArea,
+        Sum
     }
 }

@@ -78,7 +78,7 @@ namespace Wydruki.Projektowanie.Modele
 
                 switch (typPola)
                 {
-                    case DodatkowePoleRodzaj.CheckBox:
+                    case DodatkowePoleRodzaj.Checkbox:
                         return DataGettingHelper.SafeToBool(value, false);
                     case DodatkowePoleRodzaj.Data:
                         return DataGettingHelper.DateFromIntOrNull(value);
@@ -86,7 +86,7 @@ namespace Wydruki.Projektowanie.Modele
                         return value;
                     case DodatkowePoleRodzaj.Tekst:
                         return value;
-                    case default(DodatkowePoleRodzaj):
+                    default:
                         return value;
                 }
             }
