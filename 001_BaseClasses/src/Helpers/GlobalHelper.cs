@@ -448,7 +448,16 @@ namespace BaseClasses.Helpers
       Zenskie,
       Nierozpoznany,
       Meski = Meskie,
-      Mezczyzna = Meskie
+      Mezczyzna = Meskie,
+      Inne = Nierozpoznany,
+      Imie,
+      imieNazwisko,
+      ImieFirmy,
+      Osoba,
+      OsobaFizyczna,
+      Dyrektor,
+      Kwota,
+      wGenitiwie
     }
 
     public static void ShowBuyLicenceInfo()
