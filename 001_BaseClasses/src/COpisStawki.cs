@@ -30,6 +30,20 @@ namespace BaseClasses
 		public string KodWaluty { get; set; }
 
 		/// <summary>
+		/// The names the rate tables of the sales-invoice prints bind to: net, VAT and gross in the
+		/// document's currency and in PLN.
+		/// </summary>
+		public decimal Netto { get { return this.WartoscNetto; } }
+
+		public decimal VAT { get { return this.KwotaVat; } }
+
+		public decimal PlnNetto { get { return this.KwotaNettoPLN; } }
+
+		public decimal Pln { get { return this.KwotaVATPLN; } }
+
+		public decimal PlnBrutto { get { return this.KwotaBruttoPLN; } }
+
+		/// <summary>
 		/// tyle złotówek za jedną sztukę waluty
 		/// </summary>
 		public decimal KursWaluty { get; set; }

@@ -11,6 +11,20 @@ namespace BaseClasses.Database
     public class CMagazyn : IMagazyn
     {
         /// <summary>
+        /// The members of a warehouse document's printed line (the PW/RW line) that the print's
+        /// columns are bound to, in the column order: number, name, code, unit, quantity, net
+        /// price, net value, gross value.
+        /// </summary>
+        public const string kPDF_KASN = "NumerWiersza";
+        public const string kPDF_NAZW = "NazwaTowaru";
+        public const string kPDF_SYMB = "KodTowaru";
+        public const string kPDF_JMZP = "Jednostka";
+        public const string kPDF_ILZP = "Ilosc";
+        public const string kPDF_CENn = "CenaNetto";
+        public const string kPDF_FISK = "WartoscNetto";
+        public const string kPDF_WART = "WartoscBrutto";
+
+        /// <summary>
         /// Zwraca lub ustawia kod pocztowy
         /// </summary>
         public string AdresKod { get; set; }

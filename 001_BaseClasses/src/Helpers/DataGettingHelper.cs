@@ -167,7 +167,7 @@ namespace BaseClasses.Helpers
             }
         }
 
-        public static string ToDateTimeShortString(object value)
+        public static string ToDateTimeShortString(this object value)
         {
             if (value == null || value == DBNull.Value)
             {

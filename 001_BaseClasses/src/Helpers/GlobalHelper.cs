@@ -24,6 +24,15 @@ namespace BaseClasses.Helpers
     /// </summary>
     public const string BrakDanychText = "<brak danych>";
 
+    /// <summary>The line break between the lines of a stored text.</summary>
+    public static readonly string AddNewLine = Environment.NewLine;
+
+    /// <summary>
+    /// The app-link prefix stripped from a payment id; its text is not in the first commit, so a
+    /// NUL, which stored text never holds, stands in and nothing is stripped.
+    /// </summary>
+    public const string AddStartAppLink = "\0";
+
     private static WebLinks mSiteLinks;
 
     /// <summary>

@@ -23,6 +23,28 @@ namespace Wydruki.RaportyPDF
         private const string tagPrawy = "prawy";
         private const string tagSrodek = "srodek";
 
+        /// <summary>
+        /// The members of the item row (CDokumentWierszPZWZ) the item cells are bound to, and the
+        /// title, caption and number formats, written as the sister PZ print (XrDokumentPZ) has
+        /// them.
+        /// </summary>
+        private const string xrDataBindingNazwa = "NazwaTowaru";
+        private const string xrDataBindingKod = "KodTowaru";
+        private const string xrDataBindingJednostka = "Jednostka";
+        private const string xrDataBindingIlosc = "Ilosc";
+        private const string xrDataBindingNettoPoRabacie = "CenaNettoPoRabacie";
+        private const string xrDataBindingVat = "VAT";
+        private const string xrDataBindingBrutto = "WartoscBruttoPoRabacie";
+        private const string LabelDokHeaderTemplate = "WZ nr {0}";
+        private const string LabelDocTitleContinuousTemplate = "Numer dokumentu: {0}";
+        private const string WartoscBruttoTemplateWz = "Razem wartość brutto ({0}):";
+        private const string szablonPLN = "F2";
+
+        private static class gHelper
+        {
+            public const string SzablonDwa = "{0:N2}";
+        }
+
         private System.ComponentModel.IContainer components;
         private DetailBand Detail;
         private XRLabel xrLabel_TytulCiagly;

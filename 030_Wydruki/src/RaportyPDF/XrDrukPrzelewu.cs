@@ -388,6 +388,54 @@ namespace Wydruki.RaportyPDF
         private XRLine RuleLine246;
         private XRLine RuleLine247;
         private XRLabel CaptionLabel76;
+        private XRLabel DocumentNumberCopyLabel;
+        private XRLabel PlaceCopyLabel;
+        private XRLabel SellerNameCopyLabel;
+        private XRLabel SellerAddressCopyLabel;
+        private XRLabel BuyerNameCopyLabel;
+        private XRLabel BuyerAddressCopyLabel;
+        private XRLabel CurrencyChar1CopyLabel;
+        private XRLabel CurrencyChar2CopyLabel;
+        private XRLabel CurrencyChar3CopyLabel;
+        private XRLabel AmountDigit01CopyLabel;
+        private XRLabel AmountDigit02CopyLabel;
+        private XRLabel AmountDigit03CopyLabel;
+        private XRLabel AmountDigit04CopyLabel;
+        private XRLabel AmountDigit05CopyLabel;
+        private XRLabel AmountDigit06CopyLabel;
+        private XRLabel AmountDigit07CopyLabel;
+        private XRLabel AmountDigit08CopyLabel;
+        private XRLabel AmountDigit09CopyLabel;
+        private XRLabel AmountDigit10CopyLabel;
+        private XRLabel AmountDigit11CopyLabel;
+        private XRLabel AmountDigit12CopyLabel;
+        private XRLabel AmountInWordsCopyLabel;
+        private XRLabel AccountDigit01CopyLabel;
+        private XRLabel AccountDigit02CopyLabel;
+        private XRLabel AccountDigit03CopyLabel;
+        private XRLabel AccountDigit04CopyLabel;
+        private XRLabel AccountDigit05CopyLabel;
+        private XRLabel AccountDigit06CopyLabel;
+        private XRLabel AccountDigit07CopyLabel;
+        private XRLabel AccountDigit08CopyLabel;
+        private XRLabel AccountDigit09CopyLabel;
+        private XRLabel AccountDigit10CopyLabel;
+        private XRLabel AccountDigit11CopyLabel;
+        private XRLabel AccountDigit12CopyLabel;
+        private XRLabel AccountDigit13CopyLabel;
+        private XRLabel AccountDigit14CopyLabel;
+        private XRLabel AccountDigit15CopyLabel;
+        private XRLabel AccountDigit16CopyLabel;
+        private XRLabel AccountDigit17CopyLabel;
+        private XRLabel AccountDigit18CopyLabel;
+        private XRLabel AccountDigit19CopyLabel;
+        private XRLabel AccountDigit20CopyLabel;
+        private XRLabel AccountDigit21CopyLabel;
+        private XRLabel AccountDigit22CopyLabel;
+        private XRLabel AccountDigit23CopyLabel;
+        private XRLabel AccountDigit24CopyLabel;
+        private XRLabel AccountDigit25CopyLabel;
+        private XRLabel AccountDigit26CopyLabel;
 
         public XrDrukPrzelewu()
         {
@@ -477,6 +525,122 @@ namespace Wydruki.RaportyPDF
             // by SplitTextIntoFields. Moving any assignment below this call would leave that value
             // out of whatever CopyLabelTexts copies.
             CopyLabelTexts();
+        }
+
+        /// <summary>
+        /// Creates the bands and the labels that the code fills: the slip's boxes and their twins in the
+        /// second section.
+        /// </summary>
+        private void InitializeComponents()
+        {
+            components = new Container();
+            TopMarginBand = new TopMarginBand();
+            BottomMarginBand = new BottomMarginBand();
+            DetailBand = new DetailBand();
+            DocumentNumberLabel = NewLabel("DocumentNumberLabel");
+            PlaceLabel = NewLabel("PlaceLabel");
+            SellerNameLabel = NewLabel("SellerNameLabel");
+            SellerAddressLabel = NewLabel("SellerAddressLabel");
+            BuyerNameLabel = NewLabel("BuyerNameLabel");
+            BuyerAddressLabel = NewLabel("BuyerAddressLabel");
+            CurrencyChar1Label = NewLabel("CurrencyChar1Label");
+            CurrencyChar2Label = NewLabel("CurrencyChar2Label");
+            CurrencyChar3Label = NewLabel("CurrencyChar3Label");
+            AmountDigit01Label = NewLabel("AmountDigit01Label");
+            AmountDigit02Label = NewLabel("AmountDigit02Label");
+            AmountDigit03Label = NewLabel("AmountDigit03Label");
+            AmountDigit04Label = NewLabel("AmountDigit04Label");
+            AmountDigit05Label = NewLabel("AmountDigit05Label");
+            AmountDigit06Label = NewLabel("AmountDigit06Label");
+            AmountDigit07Label = NewLabel("AmountDigit07Label");
+            AmountDigit08Label = NewLabel("AmountDigit08Label");
+            AmountDigit09Label = NewLabel("AmountDigit09Label");
+            AmountDigit10Label = NewLabel("AmountDigit10Label");
+            AmountDigit11Label = NewLabel("AmountDigit11Label");
+            AmountDigit12Label = NewLabel("AmountDigit12Label");
+            AmountInWordsLabel = NewLabel("AmountInWordsLabel");
+            AccountDigit01Label = NewLabel("AccountDigit01Label");
+            AccountDigit02Label = NewLabel("AccountDigit02Label");
+            AccountDigit03Label = NewLabel("AccountDigit03Label");
+            AccountDigit04Label = NewLabel("AccountDigit04Label");
+            AccountDigit05Label = NewLabel("AccountDigit05Label");
+            AccountDigit06Label = NewLabel("AccountDigit06Label");
+            AccountDigit07Label = NewLabel("AccountDigit07Label");
+            AccountDigit08Label = NewLabel("AccountDigit08Label");
+            AccountDigit09Label = NewLabel("AccountDigit09Label");
+            AccountDigit10Label = NewLabel("AccountDigit10Label");
+            AccountDigit11Label = NewLabel("AccountDigit11Label");
+            AccountDigit12Label = NewLabel("AccountDigit12Label");
+            AccountDigit13Label = NewLabel("AccountDigit13Label");
+            AccountDigit14Label = NewLabel("AccountDigit14Label");
+            AccountDigit15Label = NewLabel("AccountDigit15Label");
+            AccountDigit16Label = NewLabel("AccountDigit16Label");
+            AccountDigit17Label = NewLabel("AccountDigit17Label");
+            AccountDigit18Label = NewLabel("AccountDigit18Label");
+            AccountDigit19Label = NewLabel("AccountDigit19Label");
+            AccountDigit20Label = NewLabel("AccountDigit20Label");
+            AccountDigit21Label = NewLabel("AccountDigit21Label");
+            AccountDigit22Label = NewLabel("AccountDigit22Label");
+            AccountDigit23Label = NewLabel("AccountDigit23Label");
+            AccountDigit24Label = NewLabel("AccountDigit24Label");
+            AccountDigit25Label = NewLabel("AccountDigit25Label");
+            AccountDigit26Label = NewLabel("AccountDigit26Label");
+            DocumentNumberCopyLabel = NewLabel("DocumentNumberCopyLabel");
+            PlaceCopyLabel = NewLabel("PlaceCopyLabel");
+            SellerNameCopyLabel = NewLabel("SellerNameCopyLabel");
+            SellerAddressCopyLabel = NewLabel("SellerAddressCopyLabel");
+            BuyerNameCopyLabel = NewLabel("BuyerNameCopyLabel");
+            BuyerAddressCopyLabel = NewLabel("BuyerAddressCopyLabel");
+            CurrencyChar1CopyLabel = NewLabel("CurrencyChar1CopyLabel");
+            CurrencyChar2CopyLabel = NewLabel("CurrencyChar2CopyLabel");
+            CurrencyChar3CopyLabel = NewLabel("CurrencyChar3CopyLabel");
+            AmountDigit01CopyLabel = NewLabel("AmountDigit01CopyLabel");
+            AmountDigit02CopyLabel = NewLabel("AmountDigit02CopyLabel");
+            AmountDigit03CopyLabel = NewLabel("AmountDigit03CopyLabel");
+            AmountDigit04CopyLabel = NewLabel("AmountDigit04CopyLabel");
+            AmountDigit05CopyLabel = NewLabel("AmountDigit05CopyLabel");
+            AmountDigit06CopyLabel = NewLabel("AmountDigit06CopyLabel");
+            AmountDigit07CopyLabel = NewLabel("AmountDigit07CopyLabel");
+            AmountDigit08CopyLabel = NewLabel("AmountDigit08CopyLabel");
+            AmountDigit09CopyLabel = NewLabel("AmountDigit09CopyLabel");
+            AmountDigit10CopyLabel = NewLabel("AmountDigit10CopyLabel");
+            AmountDigit11CopyLabel = NewLabel("AmountDigit11CopyLabel");
+            AmountDigit12CopyLabel = NewLabel("AmountDigit12CopyLabel");
+            AmountInWordsCopyLabel = NewLabel("AmountInWordsCopyLabel");
+            AccountDigit01CopyLabel = NewLabel("AccountDigit01CopyLabel");
+            AccountDigit02CopyLabel = NewLabel("AccountDigit02CopyLabel");
+            AccountDigit03CopyLabel = NewLabel("AccountDigit03CopyLabel");
+            AccountDigit04CopyLabel = NewLabel("AccountDigit04CopyLabel");
+            AccountDigit05CopyLabel = NewLabel("AccountDigit05CopyLabel");
+            AccountDigit06CopyLabel = NewLabel("AccountDigit06CopyLabel");
+            AccountDigit07CopyLabel = NewLabel("AccountDigit07CopyLabel");
+            AccountDigit08CopyLabel = NewLabel("AccountDigit08CopyLabel");
+            AccountDigit09CopyLabel = NewLabel("AccountDigit09CopyLabel");
+            AccountDigit10CopyLabel = NewLabel("AccountDigit10CopyLabel");
+            AccountDigit11CopyLabel = NewLabel("AccountDigit11CopyLabel");
+            AccountDigit12CopyLabel = NewLabel("AccountDigit12CopyLabel");
+            AccountDigit13CopyLabel = NewLabel("AccountDigit13CopyLabel");
+            AccountDigit14CopyLabel = NewLabel("AccountDigit14CopyLabel");
+            AccountDigit15CopyLabel = NewLabel("AccountDigit15CopyLabel");
+            AccountDigit16CopyLabel = NewLabel("AccountDigit16CopyLabel");
+            AccountDigit17CopyLabel = NewLabel("AccountDigit17CopyLabel");
+            AccountDigit18CopyLabel = NewLabel("AccountDigit18CopyLabel");
+            AccountDigit19CopyLabel = NewLabel("AccountDigit19CopyLabel");
+            AccountDigit20CopyLabel = NewLabel("AccountDigit20CopyLabel");
+            AccountDigit21CopyLabel = NewLabel("AccountDigit21CopyLabel");
+            AccountDigit22CopyLabel = NewLabel("AccountDigit22CopyLabel");
+            AccountDigit23CopyLabel = NewLabel("AccountDigit23CopyLabel");
+            AccountDigit24CopyLabel = NewLabel("AccountDigit24CopyLabel");
+            AccountDigit25CopyLabel = NewLabel("AccountDigit25CopyLabel");
+            AccountDigit26CopyLabel = NewLabel("AccountDigit26CopyLabel");
+            Bands.AddRange(new Band[] { TopMarginBand, DetailBand, BottomMarginBand });
+        }
+
+        private XRLabel NewLabel(string name)
+        {
+            var label = new XRLabel { Name = name };
+            DetailBand.Controls.Add(label);
+            return label;
         }
     }
 }

@@ -459,24 +459,24 @@ namespace Wydruki.RaportyPDF.Nowe
                 }
                 else
                 {
-                    this.xrTableCell15.DataBindings.Add("Text", dataSource, nameof(CFakturaStawkiDataSource.Netto), "F2");
-                    this.xrTableCell26.DataBindings.Add("Text", dataSource, nameof(CFakturaStawkiDataSource.PlnNetto), "F2");
+                    this.xrTableCell15.DataBindings.Add("Text", dataSource, nameof(BaseClasses.COpisStawki.Netto), "F2");
+                    this.xrTableCell26.DataBindings.Add("Text", dataSource, nameof(BaseClasses.COpisStawki.PlnNetto), "F2");
                     this.xrTableCell33.Text = faktura.LicznikFaktury.SumaNettoPoRabacie.ToString("F2");
                     this.xrTableCell32.Text = faktura.LicznikFaktury.SumaBruttoPoRabacie.ToString("F2");
                 }
 
                 if (drukujVat)
                 {
-                    this.xrTableCell28.DataBindings.Add("Text", dataSource, nameof(CFakturaStawkiDataSource.Pln));
+                    this.xrTableCell28.DataBindings.Add("Text", dataSource, nameof(BaseClasses.COpisStawki.Pln));
                     this.xrTableCell39.Text = string.Format("{0} {1}{2}{3}", faktura.LicznikFaktury.SumaPodatek.ToString("F2"), faktura.SymbolWaluty, Environment.NewLine, faktura.LicznikFaktury.SumaPodatekWPLN.ToString("F2"));
                 }
                 else
                 {
-                    this.xrTableCell28.DataBindings.Add("Text", dataSource, nameof(CFakturaStawkiDataSource.VAT), "F2");
+                    this.xrTableCell28.DataBindings.Add("Text", dataSource, nameof(BaseClasses.COpisStawki.VAT), "F2");
                     this.xrTableCell39.Text = faktura.LicznikFaktury.SumaPodatek.ToString("F2");
                 }
 
-                this.xrTableCell34.DataBindings.Add("Text", dataSource, nameof(CFakturaStawkiDataSource.PlnBrutto));
+                this.xrTableCell34.DataBindings.Add("Text", dataSource, nameof(BaseClasses.COpisStawki.PlnBrutto));
                 this.lblSumyWWalucieObcej.Visible = true;
                 this.lblSumyWWalucieObcej.Text = faktura.OpisFaktury["PonizszeKwotyZostalyPrzeliczone"].ToString();
             }
@@ -485,10 +485,10 @@ namespace Wydruki.RaportyPDF.Nowe
                 this.lblSumyWWalucieObcej.Visible = false;
                 this.lblSumyWWalucieObcej.Text = string.Empty;
 
-                this.xrTableCell15.DataBindings.Add("Text", dataSource, nameof(CFakturaStawkiDataSource.Netto), "F2");
-                this.xrTableCell34.DataBindings.Add("Text", dataSource, nameof(CFakturaStawkiDataSource.PlnBrutto));
-                this.xrTableCell28.DataBindings.Add("Text", dataSource, nameof(CFakturaStawkiDataSource.VAT), "F2");
-                this.xrTableCell26.DataBindings.Add("Text", dataSource, nameof(CFakturaStawkiDataSource.PlnNetto), "F2");
+                this.xrTableCell15.DataBindings.Add("Text", dataSource, nameof(BaseClasses.COpisStawki.Netto), "F2");
+                this.xrTableCell34.DataBindings.Add("Text", dataSource, nameof(BaseClasses.COpisStawki.PlnBrutto));
+                this.xrTableCell28.DataBindings.Add("Text", dataSource, nameof(BaseClasses.COpisStawki.VAT), "F2");
+                this.xrTableCell26.DataBindings.Add("Text", dataSource, nameof(BaseClasses.COpisStawki.PlnNetto), "F2");
 
                 this.xrTableCell33.Text = faktura.LicznikFaktury.SumaNettoPoRabacie.ToString("F2");
                 this.xrTableCell39.Text = faktura.LicznikFaktury.SumaPodatek.ToString("F2");
