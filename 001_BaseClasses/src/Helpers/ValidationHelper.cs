@@ -10,7 +10,7 @@ namespace BaseClasses.Helpers
         /// <summary>
         /// The digits of the text alone, in their order: "PL 123-456" gives "123456"; null gives "".
         /// </summary>
-        public static string ExtractDigits(string text)
+        public static string ExtractDigits(this string text)
         {
             return text == null ? string.Empty : new string(text.Where(char.IsDigit).ToArray());
         }
