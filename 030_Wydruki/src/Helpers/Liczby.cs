@@ -17,7 +17,7 @@ namespace Wydruki.Helpers
         /// </summary>
         /// <param name="liczba">Wartość, na podstawie której tworzony jest tekst</param>
         /// <returns>Tekst odpowiadający podanej liczbie</returns>
-        public static string Slownie(decimal liczba)
+        public static string Slownie(this decimal liczba)
         {
             // The decimal overloads convert to double first, so precision beyond double is lost
             // before the amount is split.
