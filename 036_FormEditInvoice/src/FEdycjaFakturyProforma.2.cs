@@ -432,6 +432,7 @@ namespace FormEditInvoice
             // order's line.
             hk.Dokument.GuidLiniiNumeracji = zlecenie.Dokument.GuidLiniiNumeracji;
             hb.WczytajNumeracje<CFakturaProforma>(hk.Dokument);
+            InicjalizujPozycje(zlecenie);
             // Runs after every field is set, because it pushes the document values into the
             // controls.
             WczytajDokumentDoKontrolek();
