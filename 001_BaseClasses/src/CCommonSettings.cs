@@ -80,6 +80,11 @@ namespace BaseClasses
 
         public static string DomyslnaWaluta { get; set; } = null;
 
+        /// <summary>
+        /// The currency amounts are kept in (rate 1).
+        /// </summary>
+        public static string SymbolWalutyPodstawowej { get; set; } = "PLN";
+
         public static int DomyslnaStawkaVAT { get; set; } = 0;
 
         public static int DomyslnySzablonDO { get; set; } = 0;

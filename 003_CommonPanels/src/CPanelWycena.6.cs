@@ -155,6 +155,13 @@ namespace CommonPanels
         public CWierszWycenyFaktury this[int index] => invoicePricing[index];
 
         /// <summary>
+        /// The discount new rows get (the contractor's).
+        /// </summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public decimal Rabat { get => invoicePricing.DomyslnyRabat; set => invoicePricing.DomyslnyRabat = value; }
+
+        /// <summary>
         /// Setting it trims the pricing to that many rows or adds empty rows in the panel's
         /// warehouse up to it.
         /// </summary>

@@ -35,6 +35,15 @@ namespace DialogsCommon
         public event EventHandler<WyborAdresuDostawyEventArgs> WyborAdresu;
 
         /// <summary>
+        /// The list is filtered by the given text before the form is shown, as in the other pickers.
+        /// </summary>
+        public DialogResult ShowDialog(IWin32Window owner, string searchFor)
+        {
+            viewAdresy.ApplyFindFilter(searchFor);
+            return base.ShowDialog(owner);
+        }
+
+        /// <summary>
         /// Street with house and flat number, then postcode and town, as one line.
         /// </summary>
         private static string Adres(DataRow row)

@@ -36,6 +36,14 @@ namespace DialogsCommon
         public event EventHandler<WyborPracownikaEventArgs> WyborPracownika;
 
         /// <summary>
+        /// Filters the list by the given text, as the other pickers do.
+        /// </summary>
+        public void SearchFor(string text)
+        {
+            viewPracownicy.ApplyFindFilter(text);
+        }
+
+        /// <summary>
         /// Hands the focused employee to the subscribers and closes with OK; with no row focused
         /// nothing happens.
         /// </summary>

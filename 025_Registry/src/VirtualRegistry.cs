@@ -29,7 +29,8 @@ namespace Registry
         User = LocalUser,
         HKEY_CURRENT_USER = LocalUser,
         OnCurrentUser = LocalUser,
-        Common = LocalMachine
+        Common = LocalMachine,
+        DataMigrationOrTest = LocalMachine
     }
 
     /// <summary>

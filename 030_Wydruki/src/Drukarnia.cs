@@ -85,7 +85,9 @@ namespace Wydruki
             PdfExport = ExportToPdf,
             PdfFile = ExportToPdf,
             PDFV2 = ExportToPdf,
-            ExportPDFStraight = ExportToPdf
+            ExportPDFStraight = ExportToPdf,
+            Wyswietl = PrintPreview,
+            ShowPreview = PrintPreview
         }
 
         /// <summary>

@@ -77,7 +77,7 @@ namespace FormEditInvoice
             var liczOdBrutto = UstawieniaHelper.GetInt("EdycjaFakturyProformaLiczOdCenyBrutto", 0) == 0;
             // A setting of 0, which is also the default, selects the gross-rate mode; any other
             // value selects the net-rate mode.
-            I.SposobLiczenia = liczOdBrutto ? BaseClasses.PriceComputator.SposobLiczenia.StawkaBrutto : BaseClasses.PriceComputator.SposobLiczenia.StawkaNetto;
+            I.SposobLiczenia = liczOdBrutto ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
             Aa.EditValue = CCommonSettings.DomyslnySzablonFP;
             Qa.EditValue = CCommonSettings.DomyslnySzablonListyEtykiet;
             // Called after the defaults are set; a number is drawn only when manual numbering is
@@ -377,11 +377,11 @@ namespace FormEditInvoice
             // Each template is inserted at index 0 in descending title order. The list therefore
             // ends up ascending, ahead of any items already there. For example, titles C, B, A
             // inserted this way become A, B, C.
-            foreach (var szablonWydruku in DatabaseCache.Cache.SzablonyWydrukow.Where(tt => tt.Rodzaj == CRodzajeDokumentow.RodzajDokumentuFakturaProforma).OrderByDescending(tt => tt.Tytul))
+            foreach (var szablonWydruku in DatabaseCache.Cache.SzablonyWydrukow.Where(tt => tt.Typ == CRodzajeDokumentow.RodzajDokumentuFakturaProforma).OrderByDescending(tt => tt.Nazwa))
             {
                 Aa.Properties.Items.Insert(0, new ImageComboBoxItem(szablonWydruku.Nazwa, szablonWydruku.Id, 0));
             }
-            foreach (var szablonEtykietWydrukow in DatabaseCache.Cache.SzablonyWydrukow.Where(tt => tt.Rodzaj == CRodzajeDokumentow.RodzajDokumentuEtykietaFP).OrderByDescending(tt => tt.Tytul))
+            foreach (var szablonEtykietWydrukow in DatabaseCache.Cache.SzablonyWydrukow.Where(tt => tt.Typ == CRodzajeDokumentow.RodzajDokumentuEtykietaFP).OrderByDescending(tt => tt.Nazwa))
             {
                 Qa.Properties.Items.Insert(0, new ImageComboBoxItem(szablonEtykietWydrukow.Nazwa, szablonEtykietWydrukow.Id, 0));
             }

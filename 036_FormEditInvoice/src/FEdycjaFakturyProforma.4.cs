@@ -225,7 +225,7 @@ namespace FormEditInvoice
                 aa.Text = hk.Dokument.WalutaKurs.ToString("0.0000");
 
                 // The alert is shown only when the currency actually changed.
-                InfoAdd("Waluta została zmieniona na " + hk.Dokument.WalutaSymbol + " - sprawdź koszty transportu w księdze rejestrów VAT!", InfoType.Alert, "Zmiana waluty", 5);
+                InfoAdd("Waluta została zmieniona na " + hk.Dokument.WalutaSymbol + " - sprawdź koszty transportu w księdze rejestrów VAT!", InfoType.Warning, "Zmiana waluty", 5);
             }
         }
         /// <summary>
@@ -238,7 +238,7 @@ namespace FormEditInvoice
             // is.
             if (CCommonSettings.KontoDomyslne >= 0)
             {
-                IKontoBankowe konto = DatabaseCache.Cache.Konta.FirstOrDefault(k => k.IdPodmiotu == 0 && k.IdKonta == (long)CCommonSettings.KontoDomyslne);
+                IKontoBankowe konto = DatabaseCache.Cache.Konta.FirstOrDefault(k => k.IdPodmiotu == 0 && k.ID == (long)CCommonSettings.KontoDomyslne);
 
                 if (konto != null)
                     a(konto);
@@ -312,7 +312,7 @@ namespace FormEditInvoice
             aa.EditValue = hk.Dokument.WalutaKurs;
             X.Text = hk.Dokument.WalutaInfo;
             I.Zaplacono = hk.Dokument.WartoscZaplacona;
-            I.SposobLiczenia = (hk.Dokument.LiczOdCenBrutto ? PriceComputator.SposobLiczenia.OdCenyBrutto : PriceComputator.SposobLiczenia.OdCenyNetto);
+            I.SposobLiczenia = (hk.Dokument.LiczOdCenBrutto ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto);
             // Grid prices are calculated with this rate and symbol, so it follows the stored
             // currency.
             I.Wycena.LicznikCen.UstawKursWaluty(hk.Dokument.WalutaKurs, hk.Dokument.WalutaSymbol);

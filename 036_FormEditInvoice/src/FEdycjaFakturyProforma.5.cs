@@ -108,7 +108,7 @@ namespace FormEditInvoice
 
             // At document level, any calculation mode other than Netto counts as computed from
             // gross prices.
-            hk.Dokument.LiczOdCenBrutto = I.SposobLiczenia != SposobLiczenia.Netto;
+            hk.Dokument.LiczOdCenBrutto = I.SposobLiczenia != SposobLiczenia.PoCenachNetto;
             ((DokumentKupnaSprzedazyBase)hk.Dokument).LiczbaMiejscPP = I.DokladnoscPolCen;
 
             // Creation audit fields are set only once, for a new document. The modification fields
@@ -160,7 +160,7 @@ namespace FormEditInvoice
             for (int i = 0; i < liczbaWierszy; i++)
             {
                 PozycjaFaktury pozycjaFaktury = new PozycjaFaktury();
-                pozycjaFaktury.LiczOdCenBrutto = I.SposobLiczenia == SposobLiczenia.Brutto;
+                pozycjaFaktury.LiczOdCenBrutto = I.SposobLiczenia == SposobLiczenia.PoCenachBrutto;
                 pozycjaFaktury.CzyTowar = I[i].ZawieraMaterial;
                 pozycjaFaktury.IdMagazynu = I[i].NumeryId.IdMagazynu;
                 pozycjaFaktury.IdZlecenia = I[i].NumeryId.IdZlecenia;

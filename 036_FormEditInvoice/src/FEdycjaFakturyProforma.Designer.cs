@@ -16,6 +16,7 @@ using DatabaseLibraries.DatabaseObjectProvider.SklepBL;
 using DatabaseLibraries.DatabaseObjectProvider.SklepPS;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraTab;
 using DialogsCommon;
 using PolaDodatkowe.Helpers;
 
@@ -332,7 +333,7 @@ namespace FormEditInvoice
 		/// <summary>
 		/// The copy takes the source's numbering line, so the number is drawn from it.
 		/// </summary>
-		private void WczytajNumeracjeSkopiowanegoDokumentu<T>(IDokumentPolaDodatkowe<T> zrodlo) where T : IIdentifiableDocument
+		private void WczytajNumeracjeSkopiowanegoDokumentu(object zrodlo)
 		{
 			hb.WczytajNumeracje<CFakturaProforma>(hk.Dokument);
 		}
@@ -367,6 +368,15 @@ namespace FormEditInvoice
 		private static class FStartup
 		{
 			public const string FlagsUserSettings = "FAKTURA";
+		}
+
+		/// <summary>
+		/// The print template types (ISzablonWydruku.Typ) of the proforma and of its labels.
+		/// </summary>
+		private static class CRodzajeDokumentow
+		{
+			public static readonly string RodzajDokumentuFakturaProforma = PolaDodatkoweTypDokumentu.FakturaProforma.PrintTemplateType;
+			public const string RodzajDokumentuEtykietaFP = "EtykietaFP";
 		}
 
 		private static class FormatStrings

@@ -414,7 +414,7 @@ namespace FormEditInvoice
 
 		private void _wycena_HistoriaCenKlikniete(object sender, HistoriaCenEventArgs e)
 		{
-			PokazHistorieCen(_fakturaProforma.Dokument.IDKontrahenta, e.WierszWyceny.NazwaTowaru, FHistoriaCen.Historia.Sprzedazy);
+			PokazHistorieCen(_fakturaProforma.Dokument.IDKontrahenta, e.WierszWyceny.NazwaTowaru, FHistoriaCen.Historia.Sprzedaz);
 		}
 
 		private void wycena_RowValueChanged(object sender, RowValueChangedEventArgs e)
@@ -548,14 +548,14 @@ namespace FormEditInvoice
 
 			// The customer's default account and cash desk are applied only when found in the
 			// cache. Otherwise the current selection stays.
-			IKontoBankowe newBankAccount = DatabaseCache.Cache.Konta.FirstOrDefault((konto) => konto.Id == e.Kontrahent.IdKontaDomyslnego);
+			IKontoBankowe newBankAccount = DatabaseCache.Cache.Konta.FirstOrDefault((konto) => konto.ID == e.Kontrahent.KontoDomyslne);
 
 			if (newBankAccount != null)
 			{
 				this.WybierzKontoBankowe(newBankAccount);
 			}
 
-			IKasa cashDesk = DatabaseCache.Cache.Kasy.FirstOrDefault((kasa) => kasa.Id == e.Kontrahent.IdKasyDomyslnej);
+			IKasa cashDesk = DatabaseCache.Cache.Kasy.FirstOrDefault((kasa) => kasa.Id == e.Kontrahent.KasaDomyslna);
 
 			if (cashDesk != null)
 			{

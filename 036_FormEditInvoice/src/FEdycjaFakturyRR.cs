@@ -598,7 +598,7 @@ namespace FormEditInvoice
         {
             edtKursWaluty.EditValue = 1.0m;
 
-            panelWycena1.UzywaneCeny = CPanelWycena.UzyjCen.CenySprzedazy;
+            panelWycena1.UzywaneCeny = CPanelWycena.UzyjCen.Sprzedazy;
             panelWycena1.WartoscZaplaconaByUserChanged += panelWycena1_WartoscZaplaconaByUserChanged;
             panelWycena1.WartoscWycenyChanged += panelWycena1_WartoscWycenyChanged;
             panelWycena1.ZaplaconoCalosc += panelWycena1_ZaplaconoCalosc;
@@ -686,11 +686,11 @@ namespace FormEditInvoice
             panelDokumentowKW1.ZmianaSumyDoWyceny += panelDokumentowKW1_ZmianaSumyDoWyceny;
 
             panelDokumentowPz1.Inicjuj(
-                wycena: panelWycena1.Wycena,
-                idFaktura: documentId,
-                rodzajDokument: RodzajDokumentu.FakturaRR,
-                showPanelAndQuantity: () => CCommonSettings.CurrentUserProfile.HasAccessTo("MagazynTowary"),
-                functionAddMaterial: () => CCommonSettings.CurrentUserProfile.HasAccessTo("MagazynTowaryKsiegowanie"));
+                panel: panelWycena1.Wycena,
+                idFaktury: documentId,
+                rodzajDokumentu: RodzajDokumentu.FakturaRR,
+                hasAccessToEdit: () => CCommonSettings.CurrentUserProfile.HasAccessTo("MagazynTowary"),
+                hasAccessToPrint: () => CCommonSettings.CurrentUserProfile.HasAccessTo("MagazynTowaryKsiegowanie"));
         }
         /// <summary>
         /// Ustawia tytuł okna, wyświetla wartości domyślne oraz wczytuje dodatkowe dane
@@ -719,11 +719,11 @@ namespace FormEditInvoice
             panelWycena1.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
 
             panelDokumentowPz1.Inicjuj(
-                wycena: panelWycena1.Wycena,
-                idFaktura: null,
-                rodzajDokument: RodzajDokumentu.FakturaRR,
-                showPanelAndQuantity: () => CCommonSettings.CurrentUserProfile.HasAccessTo("MagazynTowary"),
-                functionAddMaterial: () => CCommonSettings.CurrentUserProfile.HasAccessTo("MagazynTowaryKsiegowanie"));
+                panel: panelWycena1.Wycena,
+                idFaktury: null,
+                rodzajDokumentu: RodzajDokumentu.FakturaRR,
+                hasAccessToEdit: () => CCommonSettings.CurrentUserProfile.HasAccessTo("MagazynTowary"),
+                hasAccessToPrint: () => CCommonSettings.CurrentUserProfile.HasAccessTo("MagazynTowaryKsiegowanie"));
 
             // A new invoice starts with a zero total for KW links.
             panelDokumentowKW1.ZmienSumeFaktury(_faktura.Dokument, 0);

@@ -8,6 +8,8 @@ namespace BaseClasses.Interfaces.Entities
     {
         int ID { get; set; }
 
+        int IdPodmiotu { get; }
+
         string KodSWIFT { get; set; }
 
         string NazwaBanku { get; set; }

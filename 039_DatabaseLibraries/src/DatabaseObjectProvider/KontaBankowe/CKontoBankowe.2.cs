@@ -36,6 +36,11 @@ namespace DatabaseLibraries.DatabaseObjectProvider.KontaBankowe
         public Int32 ID { get => this.id; set => this.id = value; }
 
         /// <summary>
+        /// The entity owning the account: the table holds only the company's own accounts (0).
+        /// </summary>
+        public int IdPodmiotu => 0;
+
+        /// <summary>
         /// Nazwa konta.
         /// </summary>
         public string NazwaKonta { get => this.nazwaKonta; set => this.nazwaKonta = value; }
