@@ -176,14 +176,16 @@ namespace FormEditInvoice
 			tpUstawienia.Controls.Add(Flow(lblTytulDokumentu, memoTytul, lblDrukarniaForm, cbeDrukarniaForm, btnDrukarniaForm, btnEdytujWydruk, lblDrukarnieEtykiet, cbeDrukarnieEtykiet, btnDrukarniaEtykiet, chkOpcjaDruku1, chkOpcjaDruku2, chkDrukujSplitPayment, chkDrukUwagiOpcje, txtTytulDataDostawy));
 			tpInne.Controls.Add(Flow(lblKomWewnetrzny, txtKomWewnetrzny, lblKomSpecjalny, txtKomSpecjalny, lblWystZwrotu, dateWystZwrotu, lblWyczerpWyp, dateWyczerpWyp, rbtnFlagaProformy, rbtnFlagaProformyPS, rgNieOplacaProformyEnum, chkNieOplacaProformyPoterminie, chkWystawiajProformeZPlatnosciaPoterminie, txtOznaczenie, memoUwagiWewnetrzne, lblJpkKodProcedury, edJpkKodProcedury));
 			btnFirmaWlasna.Click += linkFirmaWlasna_LinkClicked;
-			btnDrukarniaEtykiet.Click += linkDrukarniaEtykiet_LinkClicked;
-			btnDrukarniaForm.Click += linkDrukarniaDokumentow_LinkClicked;
+			btnDrukarniaEtykiet.Click += linkWydrukujEtykiete_Click;
+			lblDrukarnieEtykiet.Click += linkDrukarniaEtykiet_LinkClicked;
+			btnDrukarniaForm.Click += linkWydrukuj_LinkClicked;
 			btnZmienKontrahenta.Click += linkZmienKontrahenta_LinkClicked;
 			btnEdytujTowar.Click += linkWyczyscNabywce_LinkClicked;
 			linkWyczyscPrzedstawiciela.Click += linkWyczyscOdbiorce_LinkClicked;
 			linkPrzedstawiciel.Click += linkWystawWEtykieteZewnetrzna_LinkClicked;
-			btnEdytujWydruk.Click += linkWydrukuj_LinkClicked;
-			btnEdytujKontrahenta.Click += linkWydrukujEtykiete_Click;
+			btnEdytujWydruk.Click += linkDrukarniaDokumentow_LinkClicked;
+			btnEdytujKontrahenta.Click += (s, e) => DodajNowegoKontrahenta();
+			btnZmianaCeny.Click += (s, e) => ZmienCeny();
 			chkIdenticalDate.CheckedChanged += chkIdenticalDate_CheckedChanged;
 			txtWaluta.TextChanged += txtWaluta_TextChanged;
 			txtKurs.TextChanged += txtKurs_TextChanged;
@@ -208,6 +210,7 @@ namespace FormEditInvoice
 			FormClosing += frmEdycjaFakturyProforma_FormClosing;
 			ClientSize = new System.Drawing.Size(1084, 711);
 			Controls.Add(tcEdycjaFaktury);
+			Controls.SetChildIndex(tcEdycjaFaktury, 0);
 			Name = "FEdycjaFakturyProforma";
 			Text = "Faktura proforma";
 			ResumeLayout(false);
