@@ -57,7 +57,8 @@ namespace BaseClasses.Enums
             NieRozliczona = Nierozliczone,
             Rozliczona = Rozliczone,
             NieRozliczone = Nierozliczone,
-            Nierozliczona = Nierozliczone
+            Nierozliczona = Nierozliczone,
+            Nie = Nierozliczone
         }
 
         public enum Terminowosc
@@ -68,7 +69,8 @@ namespace BaseClasses.Enums
             W_Terminie = Terminowe,
             WTerminie = Terminowe,
             Nieuregulowane = Przeterminowane,
-            PozaTerminem = Przeterminowane
+            PozaTerminem = Przeterminowane,
+            Nie = Przeterminowane
         }
 
         public enum Mail

@@ -34,6 +34,7 @@ namespace CommonClasses.Enums
         Zlecenia,
         GlobalSearch,
         Projekty,
-        Rejestry
+        Rejestry,
+        Faktury = Fakturowanie
     }
 }
