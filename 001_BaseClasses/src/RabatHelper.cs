@@ -9,7 +9,7 @@ namespace BaseClasses
 		/// </summary>
 		/// <param name="rabat"></param>
 		/// <returns></returns>
-		public static string ToActualString(decimal rabat)
+		public static string ToActualString(this decimal rabat)
 		{
 			// One decimal place at most, with trailing zeros dropped, e.g. 5.25 shows as "5.3" and
 			// 10 as "10".

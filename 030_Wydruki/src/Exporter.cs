@@ -18,6 +18,7 @@ using Wydruki.ExportEpp;
 using Wydruki.Projektowanie;
 using Wydruki.Projektowanie.Modele;
 using Wydruki.Projektowanie.Modele.Dokumenty;
+using ZestawienieFaktur = Dalbeno.Exporter.Models.InvoiceSummary.ZestawienieFaktur;
 
 namespace Wydruki
 {
@@ -402,7 +403,7 @@ namespace Wydruki
                     return Kraj.Bulgaria;
                 case "HORWACJA":
                 case "CHORWACJA":
-                    return Kraj.Horwacja;
+                    return Kraj.Chorwacja;
                 case "CYPR":
                     return Kraj.Cypr;
                 case "CZECHY":
@@ -429,7 +430,7 @@ namespace Wydruki
                 case "IRLANDIA":
                     return Kraj.Irlandia;
                 case "LATWIA":
-                    return Kraj.Latwia;
+                    return Kraj.Lotwa;
                 case "POLNDIA":
                 case "POLSKA":
                     return Kraj.Polska;
@@ -462,41 +463,41 @@ namespace Wydruki
             // read as a numeric rate.
             if (stawkaVat == StawkiVATHelper.ToInt(StawkiVAT.NP))
             {
-                return Dalbeno.Exporter.Models.InvoiceSummary.StawkaVat.NoPodatek;
+                return Dalbeno.Exporter.Models.InvoiceSummary.StawkaVat.Np;
             }
             if (stawkaVat == StawkiVATHelper.ToInt(StawkiVAT.ZW))
             {
-                return Dalbeno.Exporter.Models.InvoiceSummary.StawkaVat.ZwroniejsoneOdPodatku;
+                return Dalbeno.Exporter.Models.InvoiceSummary.StawkaVat.Zw;
             }
             // Zero-rated sales, OO, intra-community supply and export all share the 0% column in
             // the ledger.
             if (stawkaVat == 0 || stawkaVat == StawkiVATHelper.ToInt(StawkiVAT.OO) || stawkaVat == StawkiVATHelper.ToInt(StawkiVAT.WNT) || stawkaVat == StawkiVATHelper.ToInt(StawkiVAT.EKSPORT))
             {
-                return Dalbeno.Exporter.Models.InvoiceSummary.StawkaVat.ZeroProcent;
+                return Dalbeno.Exporter.Models.InvoiceSummary.StawkaVat.Stawka0;
             }
             if (stawkaVat == 3)
             {
-                return Dalbeno.Exporter.Models.InvoiceSummary.StawkaVat.TrzyProcenty;
+                return Dalbeno.Exporter.Models.InvoiceSummary.StawkaVat.Stawka3;
             }
             if (stawkaVat == 5)
             {
-                return Dalbeno.Exporter.Models.InvoiceSummary.StawkaVat.PiecProcentów;
+                return Dalbeno.Exporter.Models.InvoiceSummary.StawkaVat.Stawka5;
             }
             if (stawkaVat == 7)
             {
-                return Dalbeno.Exporter.Models.InvoiceSummary.StawkaVat.SiedemProcentów;
+                return Dalbeno.Exporter.Models.InvoiceSummary.StawkaVat.Stawka7;
             }
             if (stawkaVat == 8)
             {
-                return Dalbeno.Exporter.Models.InvoiceSummary.StawkaVat.OsiemProcent;
+                return Dalbeno.Exporter.Models.InvoiceSummary.StawkaVat.Stawka8;
             }
             else if (stawkaVat == 22)
             {
-                return Dalbeno.Exporter.Models.InvoiceSummary.StawkaVat.DwadziesciaDwaProcenty;
+                return Dalbeno.Exporter.Models.InvoiceSummary.StawkaVat.Stawka22;
             }
             else if (stawkaVat == 23)
             {
-                return Dalbeno.Exporter.Models.InvoiceSummary.StawkaVat.DwadziesciaTrzyProcenty;
+                return Dalbeno.Exporter.Models.InvoiceSummary.StawkaVat.Stawka23;
             }
             // Any rate not listed, for example 4, throws and stops the export, so adding a new
             // rate means adding a branch here.
@@ -532,7 +533,7 @@ namespace Wydruki
                 DataDo = filtr.DateTo.Date,
                 IdPodmiotu = filtr.PodmiotID,
                 WyborWedlugDaty = filtr.DataRejestruVAT,
-                StatusDetaliczny = filtr.UwzglednijFakturyDetaliczne ? StatusDetaliczny.Wszystko : StatusDetaliczny.Niedetaliczne,
+                StatusDetaliczny = filtr.UwzglednijFakturyDetaliczne ? StatusDetaliczny.WszystkieFaktury : StatusDetaliczny.TylkoNieDetaliczne,
                 StatusProceduraOSS = filtr.StatusProceduraOSS,
                 ProceduraOSS = filtr.ProceduraOSS,
             };

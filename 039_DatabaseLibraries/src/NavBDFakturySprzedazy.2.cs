@@ -18,6 +18,11 @@ namespace DatabaseLibraries
     /// </summary>
     public class NavBDFakturySprzedazy : BaseNavigable, IDisposable, Interfaces.IKSeFEventsHandler
     {
+        /// <summary>
+        /// The key column, as 030's Exporter reads it.
+        /// </summary>
+        public const string CID = "ID";
+
         #region KONSTRUKTOR
 
         /// <summary>

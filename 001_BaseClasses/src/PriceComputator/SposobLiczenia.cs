@@ -9,6 +9,11 @@ namespace BaseClasses.PriceComputator
         /// Net-based calculation is the zero default.
         /// </summary>
         PoCenachNetto = 0,
-        PoCenachBrutto = 1
+        PoCenachBrutto = 1,
+        // Names 030's printouts and VAT register export use for the same two ways.
+        Przeliczanie = PoCenachNetto,
+        Sumowanie = PoCenachBrutto,
+        BezWartosci = PoCenachNetto,
+        ZWartoscia = PoCenachBrutto
     }
 }

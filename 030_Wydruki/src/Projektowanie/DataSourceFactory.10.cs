@@ -6,6 +6,8 @@ using BaseClasses.Database;
 using static BaseClasses.Enums.Filtr;
 using BaseClasses.Filters;
 using BaseClasses.Helpers;
+using BaseClasses.DependencyResolver;
+using BaseClasses.Interfaces;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Models;
 using BaseClasses.PriceComputator;
@@ -530,8 +532,8 @@ namespace Wydruki.Projektowanie
         {
             // The correction keeps the entity data in a keyed description. A missing PodmiotNIP
             // entry throws on ToString.
-            var PodmiotID = DataGettingHelper.ToInt(korekta.OpisKorekty[CNames.PodmiotID], 1);
-            var PodmiotNip = ValidationHelper.ExtractDigits(korekta.OpisKorekty[CNames.PodmiotNIP].ToString());
+            var PodmiotID = DataGettingHelper.ToInt(korekta.OpisKorekty[Dokumenty.DokumentConst.PodmiotID], 1);
+            var PodmiotNip = ValidationHelper.ExtractDigits(korekta.OpisKorekty[Dokumenty.DokumentConst.PodmiotNIP].ToString());
 
             return BuildSubject(PodmiotID, PodmiotNip);
         }
@@ -593,6 +595,55 @@ namespace Wydruki.Projektowanie
             // other documents.
             var PodmiotNip = ValidationHelper.ExtractDigits(zamowienie.Dokument.NabywcaNIP);
             return BuildSubject(zamowienie.Dokument.IDPodmiotu, PodmiotNip);
+        }
+
+        /// <summary>
+        /// Puts a multi-line address on one line, its lines joined by commas.
+        /// </summary>
+        private static string PoprawAdres(string adres)
+        {
+            if (string.IsNullOrWhiteSpace(adres))
+            {
+                return string.Empty;
+            }
+
+            return string.Join(", ", adres.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Trim()));
+        }
+
+        /// <summary>
+        /// The document type in words: the type text cut at its first period.
+        /// </summary>
+        private static string WytnijOkres(string dokumentTyp)
+        {
+            if (string.IsNullOrEmpty(dokumentTyp))
+            {
+                return string.Empty;
+            }
+
+            var kropka = dokumentTyp.IndexOf('.');
+            return (kropka < 0 ? dokumentTyp : dokumentTyp.Substring(0, kropka)).Trim();
+        }
+
+        /// <summary>
+        /// The description of a sales transaction code from the VAT transaction codes; the code itself when unknown.
+        /// </summary>
+        private static string CreateTransakcjaSprzedazOpis(string kod)
+        {
+            using (var prov = DependencyContainer.Resolve<ITransakcjeVATProvider>())
+            {
+                return prov.Instance.PobierzKodyTransakcjiSprzedazy(DateTime.Today).FirstOrDefault(t => t.Kod == kod)?.Opis ?? kod;
+            }
+        }
+
+        /// <summary>
+        /// The description of a purchase transaction code from the VAT transaction codes; the code itself when unknown.
+        /// </summary>
+        private static string CreateTransakcjaZakupOpis(string kod)
+        {
+            using (var prov = DependencyContainer.Resolve<ITransakcjeVATProvider>())
+            {
+                return prov.Instance.PobierzKodyTransakcjiZakupu(DateTime.Today).FirstOrDefault(t => t.Kod == kod)?.Opis ?? kod;
+            }
         }
     }
 }

@@ -457,7 +457,7 @@ namespace Wydruki.Projektowanie
         // Product details and custom fields are loaded only for a positive material ID found in
         // the dictionary. Every other line gets an empty OpisTowaru, so templates never see a
         // null.
-        if (pozycja.IdMaterialu.HasValue && pozycja.IdMaterialu.Value > 0 && dictionary.Istnieje((Int64)pozycja.IdMaterialu))
+        if (pozycja.IdMaterialu.HasValue && pozycja.IdMaterialu.Value > 0 && dictionary.Istnieje((int)pozycja.IdMaterialu))
         {
           CMaterial material = dictionary.DajMaterial(pozycja.IdMaterialu.Value);
           item._OpisTowaru = new OpisTowaru(material);
@@ -516,7 +516,7 @@ namespace Wydruki.Projektowanie
         item._Dane = DataSourceFactory.MapRawQuoteLine(pozycja);
         // Lines whose material is not in the dictionary keep _OpisTowaru and Waga unset, unlike
         // invoice lines. No custom fields are loaded for transfer lines.
-        if (dictionary.Istnieje((Int64)pozycja.IdMaterialu))
+        if (dictionary.Istnieje((int)pozycja.IdMaterialu))
         {
           item._OpisTowaru = new OpisTowaru(dictionary.DajMaterial(pozycja.IdMaterialu.Value));
           // Weight is the unit weight times the quantity, rounded to 4 places, e.g. 0.125 kg times
@@ -566,7 +566,7 @@ namespace Wydruki.Projektowanie
           WartoscVAT = (pozycja.WartoscBruttoPoRabacie - pozycja.WartoscNettoPoRabacie).ToString(formatWartosci)
         };
         item._Dane = DataSourceFactory.MapRawQuoteLine(pozycja);
-        if (pozycja.IdMaterialu.HasValue && pozycja.IdMaterialu.Value > 0 && dictionary.Istnieje((Int64)pozycja.IdMaterialu))
+        if (pozycja.IdMaterialu.HasValue && pozycja.IdMaterialu.Value > 0 && dictionary.Istnieje((int)pozycja.IdMaterialu))
         {
           CMaterial material = dictionary.DajMaterial(pozycja.IdMaterialu.Value);
           item._OpisTowaru = new OpisTowaru(material);

@@ -239,15 +239,15 @@ namespace Wydruki.Projektowanie
                 // Advance payments are matched to this rate by exact StawkaVat equality. A rate
                 // with no matching advance gets an empty list, its sums are 0 and the amounts pass
                 // through unchanged.
-                var platnoscZaliczkowaList = fa.PlatnosciZaliczkowe.Where(x => x.StawkaVat == stawkaVat).ToList();
+                var platnoscZaliczkowaList = fa.PlatnosciZaliczkowe.Where(x => x.StawkaVAT == stawkaVat).ToList();
                 // Gross and VAT are reduced by the advances already invoiced at this rate. Each
                 // sum is rounded to 2 places before subtracting, so the result stays on whole
                 // grosze.
                 wartoscBrutto = LordaRel.DecimalRound(wartoscBrutto
-                                                 - LordaRel.DecimalRound(platnoscZaliczkowaList.Sum(x => x.WartoscBruttoPoRabacie), 2), 2);
+                                                 - LordaRel.DecimalRound(platnoscZaliczkowaList.Sum(x => x.WartoscBrutto), 2), 2);
 
                 wartoscVat = LordaRel.DecimalRound(wartoscVat
-                                                  - LordaRel.DecimalRound(platnoscZaliczkowaList.Sum(x => x.WartoscVatPoRabacie), 2),
+                                                  - LordaRel.DecimalRound(platnoscZaliczkowaList.Sum(x => x.KwotaVAT), 2),
                     2);
 
 

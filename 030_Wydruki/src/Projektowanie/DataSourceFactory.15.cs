@@ -256,7 +256,7 @@ namespace Wydruki.Projektowanie
                 // Fallback used only when the document carries no API address. SingleOrDefault
                 // throws if more than one company is bound to register lp, and yields null if none
                 // is.
-                var firma = DatabaseLibraries.UstawieniaKSeFManager.Instance.GetUstawieniaKSeF().UstawieniaFirm.SingleOrDefault(u => u.Rejestr.RejestrDokumentySprzedazy == lp);
+                var firma = DatabaseLibraries.UstawieniaKSeFManager.Instance.GetUstawieniaKSeF().UstawieniaFirm.SingleOrDefault(u => u.IdPodmiotu == lp);
                 if (firma != null)
                     adresReferencyjny = firma.AdresKSeF;
             }

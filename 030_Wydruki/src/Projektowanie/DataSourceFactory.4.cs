@@ -27,7 +27,7 @@ namespace Wydruki.Projektowanie
             var materials = CDatabaseObjectProvider.GetMaterialsProvider(false, false);
 
             var invoice = new Modele.Dokumenty.FakturaMarza();
-            CreateDokumentKupnaSprzedazyDataSource(faktura.Dokument.IDPodmiotu, invoice, faktura.Dokument);
+            FillKSeFInfo(faktura.Dokument.IDPodmiotu, invoice, faktura.Dokument);
             invoice.PozycjeFaktury = CreateNetLineItems(faktura, materials);
             invoice.EtykietyTowarow = LabelBuilder.BuildLabels(faktura.Pozycje, materials);
             invoice.EtykietyTowarowZbiorcze = LabelBuilder.BuildQuantityLabels(faktura.Pozycje, materials);

@@ -31,7 +31,7 @@ namespace Wydruki.Projektowanie
             var grp = CDatabaseObjectProvider.GetMaterialsProvider(false, false);
             var res = new Modele.Dokumenty.FakturaSprzedazy();
             res.LoadCustomFields(faktura.PolaDodatkowe);
-            DataSourceFactory.AddLogoData(faktura.Dokument.IDPodmiotu, res, faktura.Dokument);
+            DataSourceFactory.FillKSeFInfo(faktura.Dokument.IDPodmiotu, res, faktura.Dokument);
             // The barcode is a fixed prefix followed by the document id. The prefix tells sales
             // invoices apart from proformas.
             res._KodKreskowy = string.Format("F12{0}", faktura.Dokument.ID);
@@ -147,16 +147,16 @@ namespace Wydruki.Projektowanie
                 res.PlatnoscLink = Payments.GetLinkForPayment(faktura.Licznik.DoZaplaty.ToDecimalRounded(2), faktura.Dokument.Guid.ToString(), string.Format(ResourceStrings.a(1740380362), res.NumerFaktury), faktura.Kontrahent.NazwaFirmy, faktura.Kontrahent.Email1);
             }
             res.Flaga = DataSourceFactory.GetFlagDescription(faktura.Dokument.IDFlagi);
-            IFeaturesManager featuresManager = DependencyContainer.Resolve<IFeaturesManager>();
+            var featuresManager = DependencyContainer.Resolve<IFeaturesManager>();
             if (featuresManager.Instance.IsFeatureEnabled(Feature.Fakturatka))
             {
                 res.ZaplacNaRatyLink = FakturatkaHelper.GenerateLink<CFakturaSprzedazy>(faktura.Dokument);
             }
             // The WZ, order and unpaid-invoice sections are passed as deferred callbacks rather
             // than filled eagerly.
-            res.DodajWZ(() => DataSourceFactory.GetWzDataForInvoice(faktura));
-            res.DodajZlecenia(() => DataSourceFactory.GetOrderDataForInvoice(faktura));
-            res.DodajNiezaplaconeFaktury(() => DataSourceFactory.GetUnpaidDataForInvoice(faktura));
+            res.SetDokumentyWzFactory(() => DataSourceFactory.LoadInvoiceDocuments(faktura));
+            res.SetDokumentyWzFactory(() => DataSourceFactory.LoadOrders(faktura));
+            res.SetDokumentyWzFactory(() => DataSourceFactory.LoadUnpaidInvoices(faktura));
             return res;
         }
 
@@ -204,7 +204,7 @@ namespace Wydruki.Projektowanie
             res.RachunekSWIFT = faktura.Dokument.RachunekSWIFT;
             res.JpkKodyGTU = faktura.Dokument.JpkKodyGTU;
             res.JpkKodyProcedur = faktura.Dokument.JpkKodyProcedur;
-            res.TytulFaktury = faktura.Dokument.DrukTytul.ToString("");
+            res.TytulFaktury = faktura.Dokument.DrukTytul.ToString();
             res.UsunDateZaplaty = faktura.Dokument.DrukUsunDateZaplaty;
             res.UsunFormeZaplaty = faktura.Dokument.DrukUsunFormeZaplaty;
             res.UsunDateDostawy = faktura.Dokument.DrukUsunDateDostawy;
@@ -263,7 +263,7 @@ namespace Wydruki.Projektowanie
                 // method.
                 res.PlatnoscLink = Payments.GetLinkForPayment(faktura.Licznik.DoZaplaty.ToDecimalRounded(2), faktura.Dokument.Guid.ToString(), string.Format(ResourceStrings.a(1740380160), res.NumerFaktury), res.DaneKontrahenta.NazwaFirmy, res.DaneKontrahenta.Email);
             }
-            IFeaturesManager featuresManager = DependencyContainer.Resolve<IFeaturesManager>();
+            var featuresManager = DependencyContainer.Resolve<IFeaturesManager>();
             if (featuresManager.Instance.IsFeatureEnabled(Feature.Fakturatka))
             {
                 res.ZaplacNaRatyLink = FakturatkaHelper.GenerateLink<CFakturaProforma>(faktura.Dokument);

@@ -99,7 +99,7 @@ namespace Wydruki.Projektowanie
             result.WartoscDoZaplatyPLN = paragon.Licznik.SumaBruttoPoRabacieWPLN - paragon.Licznik.ZaplaconoWPLN;
 
             CalculateSlownie(result, paragon.Licznik, paragon.Dokument.WalutaSymbol);
-            result.Stawki = Mapper_Stawki(paragon);
+            result.Stawki = CalculatePositionStawki(paragon);
             result.StawkiParagonu = new StawkiFaktury(paragon);
             result.Informacje = paragon.Dokument.Informacje;
 
@@ -185,7 +185,7 @@ namespace Wydruki.Projektowanie
             var result = new Rachunek();
             result.LoadCustomFields(rachunek.PolaDodatkowe);
 
-            Mapper_IDPodmiotu_SetDaneFirmy(rachunek.Dokument.IDPodmiotu, result, rachunek.Dokument);
+            FillKSeFInfo(rachunek.Dokument.IDPodmiotu, result, rachunek.Dokument);
 
             result._KodKreskowy = $"RCS/{rachunek.Dokument.ID}";
             result.DanePodmiotu = SubjectFromBill(rachunek);
@@ -319,7 +319,7 @@ namespace Wydruki.Projektowanie
 
             // The WZ documents are built lazily, only when the report calls this function. Whether
             // a print preview is already open is checked at call time, not now.
-            result.FunctionDrukujDokumentyWZ = () => Mapper_DokumenyWZ(Projektowanie.Reports.Utilities.ReportCreator.CzyPodgladDrukuJestOtwartyDlaPrzedmiotu(rachunek));
+            result.SetDocumentFactory(() => LoadReceiptDocuments(rachunek));
 
             result.Flaga = GetFlagDescription(rachunek.Dokument.IDFlagi);
 
@@ -413,7 +413,7 @@ namespace Wydruki.Projektowanie
             result.WartoscRabatuBrutto = zlecenie.Licznik.RabatBrutto.ToString("N2");
             // As with bills, WZ documents are produced on demand through a factory, so the preview
             // check runs when the report asks for them.
-            result.SetDocumentsFactory(() => Mapper_DokumenyWZ(Projektowanie.Reports.Utilities.ReportCreator.CzyPodgladDrukuJestOtwartyDlaPrzedmiotu(zlecenie)));
+            result.SetDocumentsFactory(() => LoadOrderDocuments(zlecenie));
 
             result.Flaga = GetFlagDescription(zlecenie.Dokument.IDFlagi);
 

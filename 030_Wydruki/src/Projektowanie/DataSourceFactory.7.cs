@@ -120,24 +120,24 @@ namespace Wydruki.Projektowanie
             // The 0% bucket is fed by the unsuffixed Netto and PTU columns, while every other rate
             // reads its own suffixed pair. Renaming or splitting those columns moves amounts into
             // or out of this total.
-            result.Suma.Stawka0.Netto = pozycje.Sum(x => x.Netto);
-            result.Suma.Stawka0.PTU = pozycje.Sum(x => x.PTU);
-            result.Suma.Stawka5.Netto = pozycje.Sum(x => x.Netto5);
-            result.Suma.Stawka5.PTU = pozycje.Sum(x => x.PTU5);
-            result.Suma.Stawka8.Netto = pozycje.Sum(x => x.Netto8);
-            result.Suma.Stawka8.PTU = pozycje.Sum(x => x.PTU8);
-            result.Suma.Stawka23.Netto = pozycje.Sum(x => x.Netto23);
-            result.Suma.Stawka23.PTU = pozycje.Sum(x => x.PTU23);
-            result.Suma.StawkaNP.Netto = pozycje.Sum(x => x.NettoNP);
-            result.Suma.StawkaNP.PTU = pozycje.Sum(x => x.PTUNP);
-            result.Suma.StawkaZW.Netto = pozycje.Sum(x => x.NettoZW);
-            result.Suma.StawkaZW.PTU = pozycje.Sum(x => x.PTUZW);
-            result.Suma.StawkaOO.Netto = pozycje.Sum(x => x.NettoOO);
-            result.Suma.StawkaOO.PTU = pozycje.Sum(x => x.PTUOO);
-            result.Suma.StawkaPUSTA.Netto = pozycje.Sum(x => x.NettoPUSTA);
-            result.Suma.StawkaPUSTA.PTU = pozycje.Sum(x => x.PTUPUSTA);
-            result.Suma.StawkaWDT.Netto = pozycje.Sum(x => x.NettoWDT);
-            result.Suma.StawkaWDT.PTU = pozycje.Sum(x => x.PTUWDT);
+            result.Suma.Stawka0.Netto = pozycje.Sum(x => x.Wartosci.Stawka0.Netto);
+            result.Suma.Stawka0.PTU = pozycje.Sum(x => x.Wartosci.Stawka0.PTU);
+            result.Suma.Stawka5.Netto = pozycje.Sum(x => x.Wartosci.Stawka5.Netto);
+            result.Suma.Stawka5.PTU = pozycje.Sum(x => x.Wartosci.Stawka5.PTU);
+            result.Suma.Stawka8.Netto = pozycje.Sum(x => x.Wartosci.Stawka8.Netto);
+            result.Suma.Stawka8.PTU = pozycje.Sum(x => x.Wartosci.Stawka8.PTU);
+            result.Suma.Stawka23.Netto = pozycje.Sum(x => x.Wartosci.Stawka23.Netto);
+            result.Suma.Stawka23.PTU = pozycje.Sum(x => x.Wartosci.Stawka23.PTU);
+            result.Suma.StawkaNP.Netto = pozycje.Sum(x => x.Wartosci.StawkaNP.Netto);
+            result.Suma.StawkaNP.PTU = pozycje.Sum(x => x.Wartosci.StawkaNP.PTU);
+            result.Suma.StawkaZW.Netto = pozycje.Sum(x => x.Wartosci.StawkaZW.Netto);
+            result.Suma.StawkaZW.PTU = pozycje.Sum(x => x.Wartosci.StawkaZW.PTU);
+            result.Suma.StawkaOO.Netto = pozycje.Sum(x => x.Wartosci.StawkaOO.Netto);
+            result.Suma.StawkaOO.PTU = pozycje.Sum(x => x.Wartosci.StawkaOO.PTU);
+            result.Suma.StawkaPUSTA.Netto = pozycje.Sum(x => x.Wartosci.StawkaPUSTA.Netto);
+            result.Suma.StawkaPUSTA.PTU = pozycje.Sum(x => x.Wartosci.StawkaPUSTA.PTU);
+            result.Suma.StawkaWDT.Netto = pozycje.Sum(x => x.Wartosci.StawkaWDT.Netto);
+            result.Suma.StawkaWDT.PTU = pozycje.Sum(x => x.Wartosci.StawkaWDT.PTU);
             return result;
         }
 

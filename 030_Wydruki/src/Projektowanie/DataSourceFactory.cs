@@ -51,7 +51,7 @@ namespace Wydruki.Projektowanie
             var source = new KorektaFakturySprzedazy();
             // Fills the transaction code for the subject and document into source before the
             // remaining fields are set.
-            CreateKodTransakcji(korekta.Dokument.IDPodmiotu, source, korekta.Dokument);
+            FillKSeFInfo(korekta.Dokument.IDPodmiotu, source, korekta.Dokument);
 
 
             source.Stawki = new StawkiKorekty(korekta);
@@ -182,12 +182,12 @@ namespace Wydruki.Projektowanie
             source.WartosciPoKorekcie = new SumyPoKorekcie();
             // Totals after the correction are summed over the rate rows of Stawki and keep their
             // sign, unlike the absolute totals above.
-            source.WartosciPoKorekcie.PoKorekcieNetto = source.Stawki.Pozycje.Sum(x => x.Netto);
-            source.WartosciPoKorekcie.PoKorekcieNettoPLN = source.Stawki.Pozycje.Sum(x => x.NettoPLN);
-            source.WartosciPoKorekcie.PoKorekcieBrutto = source.Stawki.Pozycje.Sum(x => x.Brutto);
-            source.WartosciPoKorekcie.PoKorekcieBruttoPLN = source.Stawki.Pozycje.Sum(x => x.BruttoPLN);
-            source.WartosciPoKorekcie.PoKorekciePodatek = source.Stawki.Pozycje.Sum(x => x.Podatek);
-            source.WartosciPoKorekcie.PoKorekciePodatekPLN = source.Stawki.Pozycje.Sum(x => x.VatPLN);
+            source.WartosciPoKorekcie.PoKorekcieNetto = source.Stawki.Pozycje.Sum(x => x.Korekta.KwotaNetto);
+            source.WartosciPoKorekcie.PoKorekcieNettoPLN = source.Stawki.Pozycje.Sum(x => x.Korekta.KwotaNettoPLN);
+            source.WartosciPoKorekcie.PoKorekcieBrutto = source.Stawki.Pozycje.Sum(x => x.Korekta.KwotaBrutto);
+            source.WartosciPoKorekcie.PoKorekcieBruttoPLN = source.Stawki.Pozycje.Sum(x => x.Korekta.KwotaBruttoPLN);
+            source.WartosciPoKorekcie.PoKorekciePodatek = source.Stawki.Pozycje.Sum(x => x.Korekta.KwotaVAT);
+            source.WartosciPoKorekcie.PoKorekciePodatekPLN = source.Stawki.Pozycje.Sum(x => x.Korekta.KwotaVATPLN);
 
             source.Flaga = GetFlagDescription(korekta.Dokument.IDFlagi);
             return source;

@@ -5,6 +5,8 @@ namespace BaseClasses.Helpers
     /// </summary>
     public static class Waluty
     {
+        public const string SYMBOL_WALUTY_PLN = "PLN";
+
         /// <summary>
         /// True for a currency other than the home currency PLN; a document without a currency
         /// symbol is in PLN.

@@ -92,7 +92,7 @@ namespace Wydruki.Projektowanie.Modele
             TelefonKomorkowy = p.TelefonSluzbowy;
             TelefonKontaktowy = p.TelefonKontaktowy;
             DataZatrudnienia = p.ZatrudnionyOd;
-            Zdjecie = p.Zdjecie;
+            Zdjecie = p.Zdjecie != null ? BaseClasses.Helpers.ImageHelper.ByteArrayToImage(p.Zdjecie) : null;
         }
 
         public IList<object> DodatkowePola { get => _dodatkowePola; set => _dodatkowePola = value; }

@@ -99,6 +99,13 @@ namespace Wydruki.Projektowanie.Modele
 
         public string WalutaSymbol { get; private set; }
 
+        /// <summary>
+        /// The document's exchange rate and currency symbol under the names the final invoice's rate table sets.
+        /// </summary>
+        internal decimal KwotaWalutyDokumentu { get => WalutaKurs; set => WalutaKurs = value; }
+
+        internal string SymbolWalutyDokumentu { get => WalutaSymbol; set => WalutaSymbol = value; }
+
         internal void SetCurrencySymbol(string symbolWaluty)
         {
             WalutaSymbol = symbolWaluty;

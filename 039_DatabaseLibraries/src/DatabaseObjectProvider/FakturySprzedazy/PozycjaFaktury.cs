@@ -85,6 +85,11 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy
             set { _kodPKWiU = value; }
         }
 
+        /// <summary>
+        /// The line shows a PKWiU code on the printout when it has one.
+        /// </summary>
+        public bool WidocznyPKWiU => !string.IsNullOrEmpty(_kodPKWiU);
+
         private string _kodCN;
         public string KodCN
         {

@@ -63,6 +63,15 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
 
         public PozycjaKorektyRodzaj Rodzaj { get; set; }
 
+        /// <summary>
+
+        /// Set by the correction editor when the corrected line was changed; the printout marks the document by it.
+
+        /// </summary>
+
+        public bool _Modified { get; set; }
+
+
         public PozycjaKorektyPoprzedniejZaliczki()
         {
             this.Guid = System.Guid.NewGuid();

@@ -32,6 +32,11 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
         /// <summary>
         /// Each new line gets its own Guid. ReadFromRow replaces it with the stored one.
         /// </summary>
+        /// <summary>
+        /// Set by the correction editor when the corrected line was changed; the printout marks the document by it.
+        /// </summary>
+        public bool _Modified { get; set; }
+
         public PozycjaKorektyZaliczki()
         {
             Guid = Guid.NewGuid();

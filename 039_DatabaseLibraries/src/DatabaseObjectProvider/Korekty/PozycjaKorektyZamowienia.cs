@@ -69,6 +69,11 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
         /// <summary>
         /// Every new line gets its own Guid and starts with no pair, id, correction id or material.
         /// </summary>
+        /// <summary>
+        /// Set by the correction editor when the corrected line was changed; the printout marks the document by it.
+        /// </summary>
+        public bool _Modified { get; set; }
+
         public PozycjaKorektyZamowienia()
         {
             this.Guid = System.Guid.NewGuid();

@@ -15,6 +15,11 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
         [Description("Faktura końcowa")]
         FakturaKoncowa = 3,
         [Description("Faktura marża")]
-        FakturaMarza = 4
+        FakturaMarza = 4,
+        // Kinds of corrected order and advance documents that 030's correction printouts print VAT tables for.
+        [Description("")]
+        KPTO = 5,
+        [Description("")]
+        KPTM = 6
     }
 }

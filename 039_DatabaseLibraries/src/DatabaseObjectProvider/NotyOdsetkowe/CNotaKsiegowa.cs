@@ -35,6 +35,32 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
 
         public int SzablonID { get; set; }
 
+        // Header values the printout (030's DataSourceFactory) reads; the note editor fills them.
+        public DateTime DataUtworzenia { get; set; }
+        public DateTime TerminPlatnosci { get; set; }
+        public string FormaPlatnosci { get; set; }
+        public string Miejscowosc { get; set; }
+        public string Uwagi { get; set; }
+        public string RachunekNazwaBanku { get; set; }
+        public string RachunekNumerKonta { get; set; }
+        public string KontrahentNazwa { get; set; }
+        public string KontrahentAdres { get; set; }
+        public string KontrahentNIP { get; set; }
+        public string PodmiotNazwa { get; set; }
+        public string PodmiotAdres { get; set; }
+        public string PodmiotNIP { get; set; }
+        public string Wystawil { get; set; }
+        public decimal WartoscRazem { get; set; }
+        public decimal WartoscObciazenie { get; set; }
+        public decimal WartoscUznanie { get; set; }
+        public string WalutaSymbol { get; set; }
+        public decimal WalutaKurs { get; set; }
+        public string WalutaInfo { get; set; }
+        public decimal WartoscObciazeniePLN { get; set; }
+        public decimal WartoscUznaniePLN { get; set; }
+        public decimal WartoscRazemPLN { get; set; }
+        public int? IDFlagi { get; set; }
+
         public static CNotaKsiegowa UtworzDokument(DataRow row)
         {
             try

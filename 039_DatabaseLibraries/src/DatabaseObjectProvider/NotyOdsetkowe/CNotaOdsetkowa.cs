@@ -35,6 +35,28 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
 
         public int SzablonID { get; set; }
 
+        // Header values the printout (030's DataSourceFactory) reads; the note editor fills them.
+        public DateTime DataUtworzenia { get; set; }
+        public DateTime? DataWyslania { get; set; }
+        public DateTime TerminPlatnosci { get; set; }
+        public string Miejscowosc { get; set; }
+        public string Uwagi { get; set; }
+        public string NazwaBanku { get; set; }
+        public string NumerKonta { get; set; }
+        public string DluznikNazwa { get; set; }
+        public string DluznikAdres { get; set; }
+        public string DluznikNIP { get; set; }
+        public string WierzycielNazwa { get; set; }
+        public string WierzycielAdres { get; set; }
+        public string WierzycielNIP { get; set; }
+        public decimal WartoscDokumentow { get; set; }
+        public decimal WartoscOdsetek { get; set; }
+        public decimal SumaBrutto { get; set; }
+        public string WalutaSymbol { get; set; }
+        public decimal WalutaKurs { get; set; }
+        public string WalutaInfo { get; set; }
+        public int? IDFlagi { get; set; }
+
         public static CNotaOdsetkowa UtworzDokument(DataRow row)
         {
             try

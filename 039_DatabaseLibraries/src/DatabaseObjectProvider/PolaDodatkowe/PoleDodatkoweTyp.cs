@@ -22,6 +22,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe
         _zasob = Zasob,
         _obraz = Obraz,
         Bitmap = Obraz,
+        Zdjecie = Obraz,
         _binarne = Zalacznik
     }
 }

@@ -54,6 +54,17 @@ namespace BaseClasses.Database
         /// </summary>
         public byte[] Zdjecie { get; set; }
 
+        // Further employee details the printouts (030's OpisPracownika) show; the employee editor fills them.
+        public string Panstwo { get; set; }
+        public string NazwaBanku { get; set; }
+        public string NrRachunku { get; set; }
+        public string Odpowiedzialnosc { get; set; }
+        public string Opis { get; set; }
+        public string Pesel { get; set; }
+        public string Symbol { get; set; }
+        public string TelefonDomowy { get; set; }
+        public DateTime? ZatrudnionyOd { get; set; }
+
         public RodzajDokumentu RodzajDokumentu { get; set; }
 
         public string RodzajDokumentuSkrot { get; set; }

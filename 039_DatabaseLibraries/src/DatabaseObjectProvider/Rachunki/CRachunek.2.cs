@@ -13,7 +13,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rachunki
     /// <summary>
     /// Reprezentacja obiektu rachunku. 
     /// </summary>
-    public class CRachunek : DokumentKupnaSprzedazyBase, IDokumentWartosci, IDokumentZaplata, IDokumentKupnaSprzedazy, IDokumentNumerowany, IDokumentOznaczenia, ISzablonEtykiet, IDokumentZwolnienie
+    public class CRachunek : DokumentKupnaSprzedazyBase, IDokumentWartosci, IDokumentZaplata, IDokumentKupnaSprzedazy, IDokumentNumerowany, IDokumentOznaczenia, ISzablonEtykiet, IDokumentZwolnienie, IOznaczeniaJPK, IDokumentProceduraOSS, IDokumentSprzedazyDoKSeF
     {
         /// <summary>
         /// A new bill gets its document kind and short name here, before any fields are filled from

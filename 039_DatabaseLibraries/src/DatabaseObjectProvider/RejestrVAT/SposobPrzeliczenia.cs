@@ -7,6 +7,12 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT
     {
         OdNetto = 0,
         OdBrutto = 1,
-        Recznie = 2
+        Recznie = 2,
+        // Names 030's register printout and export use for the same values.
+        Zaokraglenie = OdNetto,
+        PrzeliczanieKaskadowe = OdBrutto,
+        PrzeliczanieOddzielne = Recznie,
+        Przeliczanie = OdNetto,
+        Sumowanie = OdBrutto
     }
 }

@@ -119,6 +119,11 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT
         public virtual IDokumentRejestruVAT Dokument { get => _dokument; set => _dokument = value; }
 
         /// <summary>
+        /// A row of a purchase register document is a purchase; any other row is a sale.
+        /// </summary>
+        public RodzajTransakcjiVAT RodzajTransakcjiVAT => _dokument is RejestrVATZakup.DokumentZakupuVAT ? RodzajTransakcjiVAT.Zakup : RodzajTransakcjiVAT.Sprzedaz;
+
+        /// <summary>
         /// Załadowanie danych z tabeli do obiektu TransakcjaVAT
         /// </summary>
         /// <param name="dataRow"></param>

@@ -6,13 +6,17 @@ namespace Dalbeno.Exporter.Models.InvoiceSummary
     {
         Zwykla = 0,
         Zaliczkowa = 1,
-        Koncowa = 2
+        Koncowa = 2,
+        // The name 030's Exporter uses for an invoice that is no advance.
+        NieDotyczy = Zwykla
     }
 
     public enum CelZakupu
     {
         BezOdliczenia = 0,
         SprzedazOpodatkowana = 1,
+        // The name 030's Exporter uses.
+        Zwykly = SprzedazOpodatkowana,
     }
 
     public interface IFormatter<in T>
@@ -39,7 +43,9 @@ namespace Dalbeno.Exporter.Models.InvoiceSummary
         TowaryHandl = 10,
         Uslugi = 1,
         Produkcja = 2,
-        Handel = 3
+        Handel = 3,
+        // The name 030's Exporter uses for the ordinary sales column.
+        Zwykla = SprzedazTowarow
     }
 
     /// <summary>
@@ -75,6 +81,8 @@ namespace Dalbeno.Exporter.Models.InvoiceSummary
         WielkaBrytania = 24,
         Bulgaria = 25,
         Rumunia = 26,
+        // 030's Exporter maps Croatia here.
+        Chorwacja = 27,
     }
 
     public enum RodzajWpisu
@@ -92,7 +100,11 @@ namespace Dalbeno.Exporter.Models.InvoiceSummary
         FakturaWewnetrzna = 10,
         ListaPlac = 11,
         DowodWewn = 12,
-        Remanent = 13
+        Remanent = 13,
+        // The names 030's Exporter uses.
+        Sprzedaz = SprzedazKrajowa,
+        USlugi = EksportUslug,
+        Paragon = EksportTowarow
     }
 
     /// <summary>

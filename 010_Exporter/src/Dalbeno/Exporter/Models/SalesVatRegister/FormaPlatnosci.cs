@@ -13,6 +13,11 @@ namespace Dalbeno.Exporter.Models.SalesVatRegister
         Inne = 5,
         KartaPlatnicza = 6,
         Kompensata = 7,
-        Zaliczka = 8
+        Zaliczka = 8,
+        // The names 030's Exporter uses.
+        Karta = KartaPlatnicza,
+        Kredytowo = Kredyt,
+        Procentowa = Kompensata,
+        Inna = Inne
     }
 }
