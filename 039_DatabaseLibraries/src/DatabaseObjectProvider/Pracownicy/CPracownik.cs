@@ -98,6 +98,17 @@ namespace BaseClasses.Database
             pracownik.NrMieszkania = DataGettingHelper.ToString(row["NrMieszkania"]);
             if (row.Table.Columns.Contains("Zdjecie") && row["Zdjecie"] != DBNull.Value)
                 pracownik.Zdjecie = (byte[])row["Zdjecie"];
+            // The columns of BDPracownicy that hold the printout's further details, where the row has them.
+            if (row.Table.Columns.Contains("Pesel"))
+                pracownik.Pesel = DataGettingHelper.ToString(row["Pesel"]);
+            if (row.Table.Columns.Contains("Symbol"))
+                pracownik.Symbol = DataGettingHelper.ToString(row["Symbol"]);
+            if (row.Table.Columns.Contains("Kraj"))
+                pracownik.Panstwo = DataGettingHelper.ToString(row["Kraj"]);
+            if (row.Table.Columns.Contains("Komentarz"))
+                pracownik.Opis = DataGettingHelper.ToString(row["Komentarz"]);
+            if (row.Table.Columns.Contains("DataPrzyjecia"))
+                pracownik.ZatrudnionyOd = DataGettingHelper.ToNullableDateTime(row["DataPrzyjecia"]);
             return pracownik;
         }
 
