@@ -54,6 +54,17 @@ namespace BaseClasses.Database
         /// </summary>
         public byte[] Zdjecie { get; set; }
 
+        // Further employee details the printouts (030's OpisPracownika) show; the employee editor fills them.
+        public string Panstwo { get; set; }
+        public string NazwaBanku { get; set; }
+        public string NrRachunku { get; set; }
+        public string Odpowiedzialnosc { get; set; }
+        public string Opis { get; set; }
+        public string Pesel { get; set; }
+        public string Symbol { get; set; }
+        public string TelefonDomowy { get; set; }
+        public DateTime? ZatrudnionyOd { get; set; }
+
         public RodzajDokumentu RodzajDokumentu { get; set; }
 
         public string RodzajDokumentuSkrot { get; set; }
@@ -87,6 +98,17 @@ namespace BaseClasses.Database
             pracownik.NrMieszkania = DataGettingHelper.ToString(row["NrMieszkania"]);
             if (row.Table.Columns.Contains("Zdjecie") && row["Zdjecie"] != DBNull.Value)
                 pracownik.Zdjecie = (byte[])row["Zdjecie"];
+            // The columns of BDPracownicy that hold the printout's further details, where the row has them.
+            if (row.Table.Columns.Contains("Pesel"))
+                pracownik.Pesel = DataGettingHelper.ToString(row["Pesel"]);
+            if (row.Table.Columns.Contains("Symbol"))
+                pracownik.Symbol = DataGettingHelper.ToString(row["Symbol"]);
+            if (row.Table.Columns.Contains("Kraj"))
+                pracownik.Panstwo = DataGettingHelper.ToString(row["Kraj"]);
+            if (row.Table.Columns.Contains("Komentarz"))
+                pracownik.Opis = DataGettingHelper.ToString(row["Komentarz"]);
+            if (row.Table.Columns.Contains("DataPrzyjecia"))
+                pracownik.ZatrudnionyOd = DataGettingHelper.ToNullableDateTime(row["DataPrzyjecia"]);
             return pracownik;
         }
 
