@@ -75,7 +75,8 @@ namespace CommonPanels
             /// <summary>
             /// Sprzedazy
             /// </summary>
-            Sprzedazy
+            Sprzedazy,
+            CenyZakupu = Zakupu
         }
 
         // Settings key prefix of the grid layout (SaveSettings writes under the same prefix).
@@ -249,6 +250,9 @@ namespace CommonPanels
 
         public Guid? KontekstKontrahentGUID { get; set; }
 
+        /// <summary>The partner's discount, given to the lines entered from now on.</summary>
+        public decimal Rabat { get => invoicePricing.DomyslnyRabat; set => invoicePricing.DomyslnyRabat = value; }
+
         public bool PokazujStanyMinimalneTowarow { get; set; }
 
         public bool SprawdzajBrakiMaterialu { get; set; }
@@ -316,6 +320,9 @@ namespace CommonPanels
         public bool WidocznaKolumnaKlasa { get => classColumn.Visible; set => classColumn.Visible = value; }
 
         public bool WidocznaKolumnaKod { get => codeColumnBanded.Visible; set => codeColumnBanded.Visible = value; }
+
+        /// <summary>The panel has no PKWiU column of its own; the setting is kept for its callers.</summary>
+        public bool WidocznaKolumnaPKWiU { get; set; }
 
         public bool WidocznePoleDoZaplaty
         {

@@ -29,7 +29,9 @@ namespace Registry
         User = LocalUser,
         HKEY_CURRENT_USER = LocalUser,
         OnCurrentUser = LocalUser,
-        Common = LocalMachine
+        Common = LocalMachine,
+        Computer = LocalMachine,
+        TabSettings = LocalUser
     }
 
     /// <summary>

@@ -11,6 +11,21 @@ namespace DatabaseLibraries
 	public class NavBDSzablonyWydrukow : BaseNavigable
 	{
 		/// <summary>
+		/// The columns under the names the template tab uses, in the order the constructor adds them.
+		/// </summary>
+		public static class Columns
+		{
+			public static readonly string SchemaID = m.a(1087649225);
+			public static readonly string SchemaGUID = m.a(1087649278);
+			public static readonly string SchemaName = m.a(1087430983);
+			public static readonly string SchemaType = m.a(1087643739);
+			public static readonly string DefaultSchema = m.a(1087446437);
+			public static readonly string SchemaData = m.a(1087550734);
+			public static readonly string SchemaDataLogo = m.a(1087740571);
+			public static readonly string SchemaTypeName = m.a(1087446494);
+		}
+
+		/// <summary>
 		/// With false, the two Text columns are left out to keep listings light. DajSzablon(int)
 		/// reads one of them, so it needs true.
 		/// </summary>

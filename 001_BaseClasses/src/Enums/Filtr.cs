@@ -38,7 +38,10 @@ namespace BaseClasses.Enums
             Nieaktywny = Off,
             Enabled = Aktywny,
             Disabled = Off,
-            Wylaczony = Off
+            Wylaczony = Off,
+            // The statement and mail lists: a condition that is applied, the current month's dates.
+            Brak = Aktywny,
+            AktualnyMiesiac = Aktywny
         }
 
         public enum Blokada
@@ -84,6 +87,9 @@ namespace BaseClasses.Enums
             WszystkieFaktury,
             TylkoDetaliczne,
             TylkoNieDetaliczne,
+            // The partner statement: retail invoices included or left out.
+            Brak = WszystkieFaktury,
+            TeNieDetaliczne = TylkoNieDetaliczne,
             // Retail invoices included (all invoices) or left out.
             Aktywny = WszystkieFaktury,
             NieAktywny = TylkoNieDetaliczne,

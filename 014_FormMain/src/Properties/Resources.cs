@@ -7,7 +7,7 @@ namespace FormMain.Properties
     /// callers, site-link codes in the upper case GlobalHelper.OpenSite compares, and blank
     /// placeholders for every image and icon.
     /// </summary>
-    internal static class Resources
+    internal static partial class Resources
     {
         internal static string BrakDostepuDoZasobowInfo => "Nie masz dostępu do zasobów dodatkowych. Czy chcesz się zalogować i zobaczyć cennik modułu pól dodatkowych?";
         internal static string Brak_kontrahentow__zaimportuj_lub_dodaj_kontrahenta => "Brak kontrahentów. Zaimportuj lub dodaj kontrahenta.";

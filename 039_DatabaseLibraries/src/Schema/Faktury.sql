@@ -10142,6 +10142,7 @@ CREATE TABLE [BDFakturySprzedazyID] (
   [RozliczonoPrzelew] float NULL,
   [IDUzytkownika] int NULL,
   [RodzajSprzedazy] int NULL,
+  [WalutaSymbol] nvarchar(max) NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );

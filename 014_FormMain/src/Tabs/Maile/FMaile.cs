@@ -28,6 +28,8 @@ using FormMain.Dialogi;
 using FormMain.Properties;
 using FormMain.TabManager;
 using Registry;
+using Mail;
+using Resources = FormMain.Properties.Resources;
 
 namespace FormMain.Tabs.Maile
 {

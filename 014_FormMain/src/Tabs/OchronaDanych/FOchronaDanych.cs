@@ -42,7 +42,7 @@ namespace FormMain.Tabs.OchronaDanych
             // This replaces the Guid set in InitializeComponent and must stay equal to the one in
             // the attribute.
             Guid = new Guid("7FECCB2A-6DC6-4139-BB7A-A4D50CB6DACF");
-            Icon = Icon.FromHandle(Resources.Resources.MegaPhone_16x16_icon_1387422271.GetHicon());
+            Icon = Icon.FromHandle(Properties.Resources.MegaPhone_16x16_icon_1387422271.GetHicon());
 
             // Tabs are added in the order of these calls and only for users with the matching
             // right, so a tab's index depends on the user's rights.
@@ -176,7 +176,7 @@ namespace FormMain.Tabs.OchronaDanych
             {
                 // The saved value is a position among the tabs this user sees. For a user without
                 // the first right, index 0 is the task register.
-                xtraTabControl1.SelectedTabPageIndex = vr.GetInt("FOchronaDanych.SelectedTabPageIndex");
+                xtraTabControl1.SelectedTabPageIndex = vr.GetInt("FOchronaDanych.SelectedTabPageIndex", 0);
             }
             finally
             {
@@ -221,7 +221,7 @@ namespace FormMain.Tabs.OchronaDanych
 
         public void Search()
         {
-            Common.TabControl(xtraTabControl1);
+            xtraTabControl1.CallSearch();
         }
 
         #endregion

@@ -13,6 +13,7 @@ using DatabaseLibraries;
 using FormEditCommon.Helpers;
 
 using FormMain.Dialogi;
+using Resources = FormMain.Properties.Resources;
 
 namespace FormMain.Tabs.OchronaDanych
 {

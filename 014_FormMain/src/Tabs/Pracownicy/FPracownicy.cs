@@ -15,6 +15,8 @@ using DocumentManager;
 using DocumentManager.Interfaces;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
+using DatabaseObjectProvider = DatabaseLibraries.DatabaseObjectProvider;
+using Resources = FormMain.Properties.Resources;
 
 namespace FormMain.Tabs.Pracownicy
 {
@@ -32,7 +34,7 @@ namespace FormMain.Tabs.Pracownicy
         CBDKontrahenci kontrahenci;
         bool hasDataChanged;
 
-        readonly NavBDPracownicy bdPracownikow = new NavBDPracownicy(visibleSettings: false);
+        readonly NavBDPracownicy bdPracownikow = new NavBDPracownicy(zaladujZdjecie: false);
         readonly IRefreshNeededNotifier refreshNeededNotifier;
 
         public FPracownicy(IRefreshNeededNotifier notifier)
