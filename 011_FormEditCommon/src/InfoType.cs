@@ -9,6 +9,7 @@ namespace FormEditCommon
         Notice,
         Match,
         Important,
-        Error
+        Error,
+        Info = Notice
     }
 }

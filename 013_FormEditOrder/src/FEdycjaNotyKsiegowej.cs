@@ -247,13 +247,13 @@ namespace FormEditOrder
 
             // The counterparty's default account and cash register are applied only if they are
             // found in the cache. Otherwise the current selection stays.
-            IKontoBankowe konto = DatabaseCache.Cache.Konta.FirstOrDefault(p => p.ID == e.Kontrahent.RachunekDomyslnyID);
+            IKontoBankowe konto = DatabaseCache.Cache.Konta.FirstOrDefault(p => p.ID == e.Kontrahent.KontoDomyslne);
             if ( konto != null )
             {
                 this.ustawienieKonta( konto );
             }
 
-            IKasa kasa = DatabaseCache.Cache.Kasy.FirstOrDefault(p => p.Id == e.Kontrahent.KasaDomyslnaID);
+            IKasa kasa = DatabaseCache.Cache.Kasy.FirstOrDefault(p => p.Id == e.Kontrahent.KasaDomyslna);
             if( kasa != null )
             {
                 this.ustawKase( kasa.Id );
@@ -834,7 +834,7 @@ namespace FormEditOrder
         /// <param name="definition">The custom fields definition</param>
         /// <param name="customFields">The custom fields</param>
         public void RefreshCustomFields( CustomFieldsDefinition definition, Dictionary<String, CustomField> customFields )
-            => CustomFieldsDefinitionHelper
+            => PolaDodatkowe.Helpers.CustomFieldsDefinitionHelper
                 .BuildCustomFields<CNotaKsiegowa>(
                     definition
                     , xtraTabControl1

@@ -19,6 +19,8 @@ namespace Wydruki
         WindowsZamiastHourglass = Show,
         TakNaKarteLubPodglad = Show,
         Display = Show,
-        StandardMessage = Show
+        StandardMessage = Show,
+        NoMessage = Hide,
+        ShowWaitMessage = Show
     }
 }

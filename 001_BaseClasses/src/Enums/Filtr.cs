@@ -41,7 +41,8 @@ namespace BaseClasses.Enums
             Wylaczony = Off,
             // The statement and mail lists: a condition that is applied, the current month's dates.
             Brak = Aktywny,
-            AktualnyMiesiac = Aktywny
+            AktualnyMiesiac = Aktywny,
+            Wylacz = Off
         }
 
         public enum Blokada

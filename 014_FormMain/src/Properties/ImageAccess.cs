@@ -13,6 +13,7 @@ internal static class i
     internal static Bitmap va() => Blank();
     internal static Bitmap W() => Blank();
     internal static Bitmap wa() => Blank();
+    internal static Bitmap x() => Blank();
 
     static Bitmap Blank() => new Bitmap(16, 16);
 }

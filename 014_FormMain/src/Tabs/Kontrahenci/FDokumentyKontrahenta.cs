@@ -1163,13 +1163,13 @@ namespace FormMain.Tabs.Kontrahenci
         private void WydrukujZlecenie()
         {
             if (gridZlecenia.CurrentRowIndex >= 0 && CCommonSettings.CurrentUserProfile.HasAccessTo(CSecurityObject.FORM_TERMINAL_ZLECENIA_DRUKOWANIEZLECEN))
-                Zlecenia.DrukujZlecenie(gridZlecenia.CurrentRowId);
+                FormEditCommon.Helpers.Zlecenia.DrukujZlecenie(gridZlecenia.CurrentRowId);
         }
 
         private void EdytujZlecenie()
         {
             if (gridZlecenia.CurrentRowIndex >= 0 && CCommonSettings.CurrentUserProfile.HasAccessTo(CSecurityObject.FORM_TERMINAL_ZLECENIA_EDYCJAZLECENIA))
-                Zlecenia.Edytuj(gridZlecenia.CurrentRowId);
+                FormEditCommon.Helpers.Zlecenia.Edytuj(gridZlecenia.CurrentRowId);
         }
 
         private void KopiujZlecenie()
@@ -1184,7 +1184,7 @@ namespace FormMain.Tabs.Kontrahenci
                 }
                 else
                 {
-                    Zlecenia.Kopiuj(gridZlecenia.CurrentRowId);
+                    FormEditCommon.Helpers.Zlecenia.Kopiuj(gridZlecenia.CurrentRowId);
                 }
             }
         }
@@ -1192,13 +1192,13 @@ namespace FormMain.Tabs.Kontrahenci
         private void WyslijMailemZlecenie()
         {
             if (gridZlecenia.CurrentRowIndex >= 0 && CCommonSettings.CurrentUserProfile.HasAccessTo(CSecurityObject.FORM_TERMINAL_ZLECENIA_WYSYLANIEZLECENIAMAILEM))
-                Zlecenia.WyslijMailem(gridZlecenia.CurrentRowId);
+                FormEditCommon.Helpers.Zlecenia.WyslijMailem(gridZlecenia.CurrentRowId);
         }
 
         private void ZapiszZlecenieDoPlikuPDF()
         {
             if (gridZlecenia.CurrentRowIndex >= 0 && CCommonSettings.CurrentUserProfile.HasAccessTo(CSecurityObject.FORM_TERMINAL_ZLECENIA_ZAPISYWANIEZLECENIADOPLIKUPDF))
-                Zlecenia.ZapiszDoPDF(gridZlecenia.CurrentRowId);
+                FormEditCommon.Helpers.Zlecenia.ZapiszDoPDF(gridZlecenia.CurrentRowId);
         }
 
         private void WydrukujFakturaProforma()

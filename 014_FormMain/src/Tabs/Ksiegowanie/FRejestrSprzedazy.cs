@@ -22,6 +22,7 @@ using Wydruki;
 using Wydruki.ExportEpp;
 using Environment = System.Environment;
 using Task = System.Threading.Tasks.Task;
+using Enums = BaseClasses.Enums;
 
 namespace FormMain.Tabs.Ksiegowanie
 {

@@ -14,6 +14,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using FormMain.Dialogi;
 using FormEditCommon.Helpers;
+using DatabaseObjectProvider = DatabaseLibraries.DatabaseObjectProvider;
 
 namespace FormMain.Tabs.Magazyn
 {

@@ -13,7 +13,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
     /// Header of an accounting note (nota księgowa): one row of the notes table, with the links, number and
     /// numbering line that NotaKsiegowa loads, saves and numbers.
     /// </summary>
-    public class CNotaKsiegowa : IIdentifiableDocument, IDokumentNumerowany
+    public class CNotaKsiegowa : IIdentifiableDocument, IDokumentNumerowany, INrDokumentu
     {
         public CNotaKsiegowa()
         {
@@ -34,6 +34,41 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
         public Guid GuidLiniiNumeracji { get; set; }
 
         public int SzablonID { get; set; }
+
+        // What the note's editor shows and edits (FEdycjaNotyKsiegowej).
+        public int? IDFlagi { get; set; }
+        public DateTime DataUtworzenia { get; set; }
+        public DateTime TerminPlatnosci { get; set; }
+        public string FormaPlatnosci { get; set; }
+        public string Miejscowosc { get; set; }
+        public string Uwagi { get; set; }
+        public string Wystawil { get; set; }
+        public bool Usuniety { get; set; }
+        public string PodmiotNazwa { get; set; }
+        public string PodmiotAdres { get; set; }
+        public string PodmiotNIP { get; set; }
+        public string KontrahentNazwa { get; set; }
+        public string KontrahentAdres { get; set; }
+        public string KontrahentNIP { get; set; }
+        public string RachunekNazwaBanku { get; set; }
+        public string RachunekNumerKonta { get; set; }
+        public string RachunekNumerKontaVAT { get; set; }
+        public string RachunekSWIFT { get; set; }
+        public decimal WartoscObciazenie { get; set; }
+        public decimal WartoscUznanie { get; set; }
+        public decimal WartoscRazem { get; set; }
+        public string WalutaSymbol { get; set; }
+        public decimal WalutaKurs { get; set; }
+        public string WalutaInfo { get; set; }
+        public bool DokumentWyslanyMailem { get; set; }
+        public bool DokumentWyslanyPoczta { get; set; }
+        public bool DokumentZaplacony { get; set; }
+        public int DCUserID { get; set; }
+        public string DCUserName { get; set; }
+        public DateTime DCDate { get; set; }
+        public int DMUserID { get; set; }
+        public string DMUserName { get; set; }
+        public DateTime DMDate { get; set; }
 
         public static CNotaKsiegowa UtworzDokument(DataRow row)
         {

@@ -9,20 +9,32 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
-namespace DevExpress.XtraGrid.Views.Grid
+namespace DevExpress.XtraGrid.Views.Base
 {
-    public class RowCellStyleEventArgs : EventArgs
+    /// <summary>The row, column and value of a cell event.</summary>
+    public class CustomRowCellEventArgs : EventArgs
     {
-        public RowCellStyleEventArgs(int rowHandle, GridColumn column, object cellValue, AppearanceObject appearance)
+        public CustomRowCellEventArgs(int rowHandle, GridColumn column, object cellValue)
         {
             RowHandle = rowHandle;
             Column = column;
             CellValue = cellValue;
-            Appearance = appearance;
         }
         public int RowHandle { get; }
         public GridColumn Column { get; }
         public object CellValue { get; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class RowCellStyleEventArgs : DevExpress.XtraGrid.Views.Base.CustomRowCellEventArgs
+    {
+        public RowCellStyleEventArgs(int rowHandle, GridColumn column, object cellValue, AppearanceObject appearance)
+            : base(rowHandle, column, cellValue)
+        {
+            Appearance = appearance;
+        }
         public AppearanceObject Appearance { get; }
     }
 
