@@ -30,7 +30,9 @@ namespace Registry
         HKEY_CURRENT_USER = LocalUser,
         OnCurrentUser = LocalUser,
         Common = LocalMachine,
-        DataMigrationOrTest = LocalMachine
+        DataMigrationOrTest = LocalMachine,
+        Computer = LocalMachine,
+        TabSettings = LocalUser
     }
 
     /// <summary>

@@ -13,7 +13,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
     /// Header of an accounting note (nota księgowa): one row of the notes table, with the links, number and
     /// numbering line that NotaKsiegowa loads, saves and numbers.
     /// </summary>
-    public class CNotaKsiegowa : IIdentifiableDocument, IDokumentNumerowany
+    public class CNotaKsiegowa : IIdentifiableDocument, IDokumentNumerowany, INrDokumentu
     {
         public CNotaKsiegowa()
         {
@@ -36,6 +36,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
         public int SzablonID { get; set; }
 
         // Header values the printout (030's DataSourceFactory) reads; the note editor fills them.
+        public int? IDFlagi { get; set; }
         public DateTime DataUtworzenia { get; set; }
         public DateTime TerminPlatnosci { get; set; }
         public string FormaPlatnosci { get; set; }
@@ -59,7 +60,18 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
         public decimal WartoscObciazeniePLN { get; set; }
         public decimal WartoscUznaniePLN { get; set; }
         public decimal WartoscRazemPLN { get; set; }
-        public int? IDFlagi { get; set; }
+        public bool Usuniety { get; set; }
+        public string RachunekNumerKontaVAT { get; set; }
+        public string RachunekSWIFT { get; set; }
+        public bool DokumentWyslanyMailem { get; set; }
+        public bool DokumentWyslanyPoczta { get; set; }
+        public bool DokumentZaplacony { get; set; }
+        public int DCUserID { get; set; }
+        public string DCUserName { get; set; }
+        public DateTime DCDate { get; set; }
+        public int DMUserID { get; set; }
+        public string DMUserName { get; set; }
+        public DateTime DMDate { get; set; }
 
         public static CNotaKsiegowa UtworzDokument(DataRow row)
         {
