@@ -31,6 +31,16 @@ namespace BaseClasses
         /// </summary>
         public static bool IntegrationAllowCore { get; set; } = false;
 
+        /// <summary>
+        /// The free edition's monthly limit of sales and purchase invoices (read-only).
+        /// </summary>
+        public static int LimitMiesFaktur { get; } = 10;
+
+        /// <summary>
+        /// The free edition's monthly limit of bills (read-only).
+        /// </summary>
+        public static int LimitMiesRachunkow { get; } = 10;
+
         public static IntegrationSettings IntegrationSettings { get; set; } = new IntegrationSettings();
 
         /// <summary>

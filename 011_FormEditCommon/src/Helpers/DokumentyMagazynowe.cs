@@ -383,7 +383,7 @@ namespace FormEditCommon.Helpers
                 return DialogResult.Cancel;
 
             // The form's own DialogResult is passed back to the caller unchanged.
-            return FDocMM.EditDocument(idMM);
+            return EdytujMM(idMM);
         }
 
         /// <summary>
@@ -405,7 +405,7 @@ namespace FormEditCommon.Helpers
             if (idPW <= 0)
                 return DialogResult.Cancel;
 
-            return FDocPW.EditDocument(idPW);
+            return EdytujPW(idPW);
         }
 
         public static DialogResult EdytujPZ(int idPZ)

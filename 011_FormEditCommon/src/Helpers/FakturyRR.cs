@@ -49,7 +49,7 @@ namespace FormEditCommon.Helpers
         {
             using (NavBDFakturyRR navBDFaktura = new NavBDFakturyRR())
             {
-                string invoiceFullNumber = navBDFaktura.GetRow(idFaktury).Tables[0].Rows[0][DMMF.nr_dokumentu].ToString();
+                string invoiceFullNumber = navBDFaktura.GetRow(idFaktury).Tables[0].Rows[0]["sNumer"].ToString();
 
                 using (SavePdfFileDialog saveFileDialog = new SavePdfFileDialog())
                 {

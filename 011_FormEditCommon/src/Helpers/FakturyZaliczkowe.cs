@@ -151,8 +151,8 @@ namespace FormEditCommon.Helpers
                 {
                     f.Nowy(mail
                         , new MailContentDescription(
-                            dokument: szablon.Dokument.Guid,
-                            numerDokumentu: numer));
+                            schemaGuid: szablon.Dokument.Guid,
+                            documentNumber: numer));
 
                     // The sent flag is set only when the user confirms the mail window with OK.
                     if (f.ShowDialog() == DialogResult.OK)

@@ -133,8 +133,8 @@ namespace FormEditCommon.Helpers
                 // The correction row is deleted before its cash and stock documents; the two flags
                 // are passed on so the callees decide whether linked documents are removed.
                 dbKorekty.UsunKorekte(korekta.ID);
-                DokumentyKasowe.Usun( RodzajDokumentu.KorektaSprzedazy, korekta.ID, usunDokumentyKasowe );
-                DokumentyMagazynowe.Usun( RodzajDokumentu.KorektaSprzedazy, korekta.ID, usunDokumentyMagazynowe );
+                DokumentyKasowe.Usun( RodzajDokumentu.KorektaFakturySprzedazy, korekta.ID, usunDokumentyKasowe );
+                DokumentyMagazynowe.Usun( RodzajDokumentu.KorektaFakturySprzedazy, korekta.ID, usunDokumentyMagazynowe );
                 // Runs after the delete so the original invoice's payment state is computed
                 // without this correction.
                 DatabaseLibraries.DatabaseObjectProvider.Korekty.KorektaSprzedazy.UstawStanZaplatyOryginalu(korekta);

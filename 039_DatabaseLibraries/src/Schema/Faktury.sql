@@ -2220,6 +2220,7 @@ CREATE TABLE [NavBDFakZal] (
   [NrSeriiVerifyGtin] nvarchar(max) NULL,
   [WersjaSchemy] nvarchar(max) NULL,
   [CzyWyslanaMailem] bit NULL DEFAULT 0,
+  [Wydrukowano] bit NULL DEFAULT 0,
   [GuidLiniiNumeracji] uniqueidentifier NULL,
   [KSeFReferenceNumber] nvarchar(max) NULL,
   [KSeFStatus] nvarchar(max) NULL,

@@ -35,6 +35,11 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
 
         public int SzablonID { get; set; }
 
+        /// <summary>
+        /// The Mailem flag, which NavBDNotyOdsetkowe.WyslaneMailem sets.
+        /// </summary>
+        public bool DokumentWyslanyMailem { get; set; }
+
         public static CNotaOdsetkowa UtworzDokument(DataRow row)
         {
             try
@@ -50,7 +55,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
                     FormatNumeru = DataGettingHelper.ToString(row["FormatNumeru"]),
                     NrOstatniGMR = row["NrOstatniGMR"].ToLong(),
                     GuidLiniiNumeracji = row["GuidLiniiNumeracji"].ToGuidOrEmpty(),
-                    SzablonID = DataGettingHelper.ToInt(row["SzablonID"], 0)
+                    SzablonID = DataGettingHelper.ToInt(row["SzablonID"], 0),
+                    DokumentWyslanyMailem = row["Mailem"].ToBool(false)
                 };
             }
             catch (Exception ex)
