@@ -317,6 +317,16 @@ namespace CommonPanels
 
         public bool WidocznaKolumnaKod { get => codeColumnBanded.Visible; set => codeColumnBanded.Visible = value; }
 
+        /// <summary>
+        /// This panel has no PKWiU column; the value is only kept.
+        /// </summary>
+        public bool WidocznaKolumnaPKWiU { get; set; }
+
+        /// <summary>
+        /// The discount that rows added from now on get (the contractor's discount).
+        /// </summary>
+        public decimal Rabat { get => invoicePricing.DomyslnyRabat; set => invoicePricing.DomyslnyRabat = value; }
+
         public bool WidocznePoleDoZaplaty
         {
             get => amountDueEdit.Visible;

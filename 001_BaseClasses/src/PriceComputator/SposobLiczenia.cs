@@ -9,6 +9,11 @@ namespace BaseClasses.PriceComputator
         /// Net-based calculation is the zero default.
         /// </summary>
         PoCenachNetto = 0,
-        PoCenachBrutto = 1
+        PoCenachBrutto = 1,
+        // The names other forms use for the same two ways.
+        OdCenyNetto = PoCenachNetto,
+        OdCenyBrutto = PoCenachBrutto,
+        Netto = PoCenachNetto,
+        Brutto = PoCenachBrutto
     }
 }

@@ -73,7 +73,7 @@ namespace FormEditCommon.Helpers
                     // or failed print leaves the bill unmarked.
                     if (drk.WydrukRachunku(idRachunku, Drukarnia.PrintAction.Print) == Drukarnia.PrintActionResult.Ok)
                     {
-                        bdRach.UstawPoleBitowe(idRachunku, Constans.Columns.Rachunek.WydrukowanoRachunek);
+                        bdRach.UstawPoleBitowe(idRachunku, Constans.Columns.Rachunek.WydrukowanoRachunek, true);
                         return true;
                     }
                     else
@@ -106,7 +106,7 @@ namespace FormEditCommon.Helpers
                     {
                         foreach (int IDdok in idRachunkow)
                         {
-                            bdRach.UstawPoleBitowe(IDdok, Constans.Columns.Rachunek.WydrukowanoRachunek);
+                            bdRach.UstawPoleBitowe(IDdok, Constans.Columns.Rachunek.WydrukowanoRachunek, true);
                         }
                         return true;
                     }
@@ -253,7 +253,7 @@ namespace FormEditCommon.Helpers
                                 {
                                     foreach (int idRachunku in idRachunkow)
                                     {
-                                        bdRachunki.UstawPoleBitowe(idRachunku, Constans.Columns.Rachunek.WyslanoMail);
+                                        bdRachunki.UstawPoleBitowe(idRachunku, Constans.Columns.Rachunek.WyslanoMail, true);
                                     }
                                 }
                             }

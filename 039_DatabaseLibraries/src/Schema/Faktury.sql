@@ -8043,6 +8043,7 @@ CREATE TABLE [Rachunki] (
   [CzyWyslanePonaglenie] bit NULL DEFAULT 0,
   [CzyBlokadaPrzekazana] bit NULL DEFAULT 0,
   [CzyWyslanMail] bit NULL DEFAULT 0,
+  [Wydrukowano] bit NULL DEFAULT 0,
   [CzyWMagazynieTrwa_EP] bit NULL DEFAULT 0,
   [CenyBrutto] nvarchar(max) NULL,
   [NrWyciaguBankowego] nvarchar(max) NULL,

@@ -59,7 +59,7 @@ namespace FormEditCommon.Sklep.BaseLinker
         {
             if (navBDMaterialy == null)
             {
-                navBDMaterialy = new NavBDMaterialy(tabelaOdczytowa: true, showPrefabAdapter: false);
+                navBDMaterialy = new NavBDMaterialy();
             }
             return navBDMaterialy;
         }
@@ -430,7 +430,7 @@ namespace FormEditCommon.Sklep.BaseLinker
         {
             this.xtraTabControl1.SelectedTabPage = this.xtraTabPagePozycje;
             this.panelWycena.Focus();
-            this.panelWycena.UsunWiersz();
+            this.panelWycena.UsunWierszBiezacy();
         }
 
         /// <summary>
