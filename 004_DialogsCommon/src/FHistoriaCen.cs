@@ -73,7 +73,9 @@ namespace DialogsCommon
         /// </summary>
         public enum Historia
         {
-            Zakup,Sprzedaz
+            Zakup,Sprzedaz,
+            // The delivery (purchase) history the WZ editor asks for.
+            Dostawa = Zakup
         }
         #endregion
 

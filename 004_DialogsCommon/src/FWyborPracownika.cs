@@ -36,6 +36,24 @@ namespace DialogsCommon
         public event EventHandler<WyborPracownikaEventArgs> WyborPracownika;
 
         /// <summary>
+        /// Focuses the first employee whose "first name surname" starts with the text.
+        /// </summary>
+        public void SearchFor(string text)
+        {
+            if (string.IsNullOrEmpty(text))
+                return;
+            for (int i = 0; i < viewPracownicy.RowCount; i++)
+            {
+                DataRow row = viewPracownicy.GetDataRow(i);
+                if (row != null && (row[CPracownik.IMIE] + " " + row[CPracownik.NAZWISKO]).StartsWith(text, StringComparison.CurrentCultureIgnoreCase))
+                {
+                    viewPracownicy.FocusedRowHandle = i;
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
         /// Hands the focused employee to the subscribers and closes with OK; with no row focused
         /// nothing happens.
         /// </summary>

@@ -7,6 +7,9 @@ namespace DialogsCommon
 {
     public static class GridLayoutHelper
     {
+        /// <summary>The store key of the WZ editor's item grid layout.</summary>
+        public const string POZYCJE_WZ = "PozycjeWZ_layout";
+
         /// <summary>
         /// Restores a grid view's layout from the INI-backed store; a stored layout always wins
         /// over defaultLayout, which is used only when nothing non-blank is stored.

@@ -441,11 +441,11 @@ namespace FormEditCommon
                         // Marker texts are matched before the integer parse and are stored as
                         // reserved codes. Text that matches no marker and is not an integer falls
                         // back to a fixed rate.
-                        if (e.Value.ToString().ToUpper() == StawkiVATHelper.ZW) { poz.VAT = 255; return; }
-                        if (e.Value.ToString().ToUpper() == StawkiVATHelper.NP) { poz.VAT = 254; return; }
-                        if (e.Value.ToString().ToUpper() == StawkiVATHelper.NP1) { poz.VAT = 253; return; }
+                        if (e.Value.ToString().ToUpper() == DocumentLibrariesVat.Helpers.Constants.BrakPodatku) { poz.VAT = 255; return; }
+                        if (e.Value.ToString().ToUpper() == DocumentLibrariesVat.Helpers.Constants.PoleD) { poz.VAT = 254; return; }
+                        if (e.Value.ToString().ToUpper() == DocumentLibrariesVat.Helpers.Constants.NP) { poz.VAT = 253; return; }
                         if (e.Value.ToString().ToUpper().Trim() == String.Empty) { poz.VAT = 252; return; }
-                        if (e.Value.ToString().ToUpper().Trim() == StawkiVATHelper.ODWR) { poz.VAT = 251; return; }
+                        if (e.Value.ToString().ToUpper().Trim() == DocumentLibrariesVat.Helpers.Constants.OO) { poz.VAT = 251; return; }
 
                         Int32 tmp;
                         if (Int32.TryParse(e.Value.ToString(), out tmp))
@@ -512,7 +512,7 @@ namespace FormEditCommon
         protected override bool IsFormValid()
         {
             Int32 idMagazynu = DataGettingHelper.ToInt(cbMagazyn.EditValue);
-            IMagazyn mag = DatabaseCache.Cache.Magazyny.FirstOrDefault(x => x.Id == idMagazynu);
+            IMagazyn mag = DatabaseCache.Cache.Magazyny.FirstOrDefault(x => x.ID == idMagazynu);
 
             if (null != mag)
             {
@@ -631,7 +631,7 @@ namespace FormEditCommon
         public void RefreshCustomFields(CommonClasses.PolaDodatkowe.Definitions.CustomFieldsDefinition definition,
             Dictionary<String, CommonClasses.PolaDodatkowe.CustomField> customFields)
         {
-            CustomFieldsDefinitionHelper.BuildCustomFields<CDokumentPWRW>(definition, tabDokument, Dokument, customFields);
+            PolaDodatkowe.Helpers.CustomFieldsDefinitionHelper.BuildCustomFields<CDokumentPWRW>(definition, tabDokument, Dokument, customFields);
         }
 
         /// <summary>
@@ -663,7 +663,7 @@ namespace FormEditCommon
         private void DodajPozycje()
         {
             Int32 idMagazynu = DataGettingHelper.ToInt(cbMagazyn.EditValue);
-            IMagazyn mag = DatabaseCache.Cache.Magazyny.FirstOrDefault(x => x.Id == idMagazynu);
+            IMagazyn mag = DatabaseCache.Cache.Magazyny.FirstOrDefault(x => x.ID == idMagazynu);
 
             if (null != mag)
             {
@@ -692,6 +692,11 @@ namespace FormEditCommon
             WyliczWartoscRW();
         }
 
+        private void Material_WyborMaterialu(object sender, WyborMaterialuEventArgs e)
+        {
+            UzupelnijPozycje(e.Material);
+        }
+
         /// <summary>
         /// Adds one line for the material with quantity 1. Stock for it is queried first because
         /// the indexer below needs the cache entry.
@@ -706,7 +711,7 @@ namespace FormEditCommon
             PozycjaRW pozycja = new PozycjaRW();
 
             LicznikCen lc = new LicznikCen(2, CCommonSettings.MiejscPoPrzecinkuIlosc);
-            lc.SposobLiczenia = t.LiczOdCenBrutto ? SposobLiczenia.OdBruttoDoNetto : SposobLiczenia.OdNettoDoBrutto;
+            lc.SposobLiczenia = t.LiczOdCenBrutto ? SposobLiczenia.OdCenyBrutto : SposobLiczenia.OdCenyNetto;
 
             Decimal cenaNetto, cenaBrutto;
             cenaNetto = 0;

@@ -446,7 +446,7 @@ namespace FormEditCommon
 			}
 
 			int idMagazynu = F_Magazyn.EditValue.ToInt();
-			IMagazyn magazyn = DatabaseCache.Cache.Magazyny.FirstOrDefault(x => x.Id == idMagazynu);
+			IMagazyn magazyn = DatabaseCache.Cache.Magazyny.FirstOrDefault(x => x.ID == idMagazynu);
 
 			// A warehouse id not found in the cache skips the access check entirely. Rights are
 			// keyed by the warehouse Guid as 32 uppercase hex digits without dashes.
@@ -629,7 +629,7 @@ namespace FormEditCommon
 
 		public void RefreshCustomFields(CustomFieldsDefinition definition, Dictionary<string, CustomField> customFields)
 		{
-			CustomFieldsDefinitionHelper.BuildCustomFields<CDokumentPZWZ>(definition, tabPages, Dokument, customFields);
+			PolaDodatkowe.Helpers.CustomFieldsDefinitionHelper.BuildCustomFields<CDokumentPZWZ>(definition, tabPages, Dokument, customFields);
 		}
 
 		private void DodajTowarWedlugKodu(string kod)
@@ -660,7 +660,7 @@ namespace FormEditCommon
 				return;
 
 			int idMagazynu = F_Magazyn.EditValue.ToInt();
-			IMagazyn magazyn = DatabaseCache.Cache.Magazyny.FirstOrDefault(x => x.Id == idMagazynu);
+			IMagazyn magazyn = DatabaseCache.Cache.Magazyny.FirstOrDefault(x => x.ID == idMagazynu);
 
 			if (magazyn != null)
 			{

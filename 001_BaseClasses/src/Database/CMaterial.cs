@@ -16,6 +16,9 @@ namespace BaseClasses.Database
 
         public string Guid { get; set; }
 
+        /// <summary>The id of the material's default price kind; 0 when it has none (its sale prices are used).</summary>
+        public int IdDomyslnyRodzajCeny { get; set; }
+
         public string Nazwa { get; set; }
 
         /// <summary>The name for the fiscal printer; the prints and the receipt editor read it, blank means Nazwa.</summary>

@@ -71,6 +71,9 @@ namespace BaseClasses.Database
 
         public Guid GuidRodzajuCeny { get; set; }
 
+        /// <summary>The id of the price kind, where the loader knows it.</summary>
+        public int? IDRodzajCeny { get; set; }
+
         public int IdTowaru { get; set; }
 
         public int Lp { get; set; }

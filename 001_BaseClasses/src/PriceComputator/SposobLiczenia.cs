@@ -14,6 +14,8 @@ namespace BaseClasses.PriceComputator
         OdCenyNetto = PoCenachNetto,
         OdCenyBrutto = PoCenachBrutto,
         Netto = PoCenachNetto,
-        Brutto = PoCenachBrutto
+        Brutto = PoCenachBrutto,
+        LiczOdNetto = PoCenachNetto,
+        LiczOdBrutto = PoCenachBrutto
     }
 }

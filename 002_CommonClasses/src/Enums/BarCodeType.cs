@@ -18,6 +18,7 @@ namespace CommonClasses.Enums
         EAN_8 = EAN8,
         UPC_A = UPC,
         CODE_128 = Code128,
+        CODE128 = Code128,
         Code_128 = Code128,
         Upc = UPC,
         Dokument = DocumentIdentifier,
