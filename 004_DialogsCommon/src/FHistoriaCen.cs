@@ -75,7 +75,9 @@ namespace DialogsCommon
         {
             Zakup,Sprzedaz,
             // The delivery (purchase) history the WZ editor asks for.
-            Dostawa = Zakup
+            Dostawa = Zakup,
+            // The purchase history of the goods, as the PZ editor names it.
+            TowaruVenir = Zakup
         }
         #endregion
 

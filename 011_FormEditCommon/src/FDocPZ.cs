@@ -704,7 +704,7 @@ namespace FormEditCommon
         /// <param name="towar"></param>
         public void ImportCustomFieldsFromTowar(Towar towar)
         {
-            DokumentPolaDodatkoweHelper.ImportCustomFieldsFrom(Dokument, PolaDodatkoweTypDokumentu.Towar, towar.Dokument.Guid);
+            DokumentPolaDodatkoweHelper.ImportCustomFieldsFrom(Dokument, PolaDodatkoweTypDokumentu.Towar, new Guid(towar.Dokument.Guid));
             DokumentPolaDodatkoweHelper.FillCustomFieldsDictionary(Dokument, _customFields);
         }
 
@@ -720,7 +720,7 @@ namespace FormEditCommon
 
         public void RefreshCustomFields(CustomFieldsDefinition definition, Dictionary<string, CustomField> customFields)
         {
-            CustomFieldsDefinitionHelper.BuildCustomFields(definition, xtraTabControlPZ, Dokument, customFields);
+            PolaDodatkowe.Helpers.CustomFieldsDefinitionHelper.BuildCustomFields(definition, xtraTabControlPZ, Dokument, customFields);
         }
 
         /// <summary>

@@ -77,6 +77,7 @@ namespace Wydruki
             ShowPrintPreview = PrintPreview,
             Normal = PrintPreview,
             Wydruk = PrintPreview,
+            PrintView = PrintPreview,
             BezPytania = Print,
             PrintStraight = Print,
             Export = ExportToPdf,
