@@ -1,20 +1,23 @@
 namespace FormEditCommon
 {
-    /// <summary>
-    /// Texts and formats of the RW editor (FDocRW).
-    /// </summary>
-    internal static class Resources
+    partial class FDocRW
     {
-        public const string MwPrzedWydrukiem = "Przed wydrukiem zapisz dokument.";
-        public const string MwBrakTowarow = "Brak towarów na stanie magazynu.";
-        public const string NumberRPattern = "n{0}";
-        public const string GuidFormat = "D";
-        public const string MagazynGuidFormatText = "N";
-        public const string RwDocumentPrzyjeciaWydaniaNazwaMagazynu = "Magazyn ";
-        public const string WfNiePosiadaszUprawnienMagazynu = ": nie posiadasz uprawnień do tego magazynu.";
-        public const string RwDocumentPrzyjeciaNowyTytulFormularza = "Nowy dokument RW";
-        public const string RwDocumentPrzyjeciaWydaniaNumerFormatText = "Dokument RW nr {0}";
-        public const string nav_bd_materiałyZnajdźPoKodzieEan = "Materialy.KodPaskowy";
+        /// <summary>
+        /// Texts and formats of the RW editor (FDocRW).
+        /// </summary>
+        private static class Resources
+        {
+            public const string MwPrzedWydrukiem = "Przed wydrukiem zapisz dokument.";
+            public const string MwBrakTowarow = "Brak towarów na stanie magazynu.";
+            public const string NumberRPattern = "n{0}";
+            public const string GuidFormat = "D";
+            public const string MagazynGuidFormatText = "N";
+            public const string RwDocumentPrzyjeciaWydaniaNazwaMagazynu = "Magazyn ";
+            public const string WfNiePosiadaszUprawnienMagazynu = ": nie posiadasz uprawnień do tego magazynu.";
+            public const string RwDocumentPrzyjeciaNowyTytulFormularza = "Nowy dokument RW";
+            public const string RwDocumentPrzyjeciaWydaniaNumerFormatText = "Dokument RW nr {0}";
+            public const string nav_bd_materiałyZnajdźPoKodzieEan = "Materialy.KodPaskowy";
+        }
     }
 
     /// <summary>
