@@ -257,9 +257,6 @@ namespace CommonPanels
 
         public Guid? KontekstKontrahentGUID { get; set; }
 
-        /// <summary>The partner's discount, given to the lines entered from now on.</summary>
-        public decimal Rabat { get => invoicePricing.DomyslnyRabat; set => invoicePricing.DomyslnyRabat = value; }
-
         public bool PokazujStanyMinimalneTowarow { get; set; }
 
         public bool SprawdzajBrakiMaterialu { get; set; }
@@ -328,7 +325,9 @@ namespace CommonPanels
 
         public bool WidocznaKolumnaKod { get => codeColumnBanded.Visible; set => codeColumnBanded.Visible = value; }
 
-        /// <summary>The panel has no PKWiU column of its own; the setting is kept for its callers.</summary>
+        /// <summary>
+        /// This panel has no PKWiU column; the value is only kept.
+        /// </summary>
         public bool WidocznaKolumnaPKWiU { get; set; }
 
         public bool WidocznePoleDoZaplaty

@@ -73,7 +73,11 @@ namespace DialogsCommon
         /// </summary>
         public enum Historia
         {
-            Zakup,Sprzedaz
+            Zakup,Sprzedaz,
+            // The delivery (purchase) history the WZ editor asks for.
+            Dostawa = Zakup,
+            // The purchase history of the goods, as the PZ editor names it.
+            TowaruVenir = Zakup
         }
         #endregion
 

@@ -78,6 +78,7 @@ namespace Wydruki
             Normal = PrintPreview,
             Wydruk = PrintPreview,
             Podglad = PrintPreview,
+            PrintView = PrintPreview,
             BezPytania = Print,
             PrintStraight = Print,
             DrukOriginal = Print,

@@ -14,6 +14,13 @@ namespace BaseClasses.PriceComputator
         Przeliczanie = PoCenachNetto,
         Sumowanie = PoCenachBrutto,
         BezWartosci = PoCenachNetto,
-        ZWartoscia = PoCenachBrutto
+        ZWartoscia = PoCenachBrutto,
+        // The names other forms use for the same two ways.
+        OdCenyNetto = PoCenachNetto,
+        OdCenyBrutto = PoCenachBrutto,
+        Netto = PoCenachNetto,
+        Brutto = PoCenachBrutto,
+        LiczOdNetto = PoCenachNetto,
+        LiczOdBrutto = PoCenachBrutto
     }
 }

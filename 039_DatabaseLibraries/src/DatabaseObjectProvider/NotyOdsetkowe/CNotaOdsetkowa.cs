@@ -56,6 +56,10 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
         public decimal WalutaKurs { get; set; }
         public string WalutaInfo { get; set; }
         public int? IDFlagi { get; set; }
+        /// <summary>
+        /// The Mailem flag, which NavBDNotyOdsetkowe.WyslaneMailem sets.
+        /// </summary>
+        public bool DokumentWyslanyMailem { get; set; }
 
         public static CNotaOdsetkowa UtworzDokument(DataRow row)
         {
@@ -72,7 +76,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
                     FormatNumeru = DataGettingHelper.ToString(row["FormatNumeru"]),
                     NrOstatniGMR = row["NrOstatniGMR"].ToLong(),
                     GuidLiniiNumeracji = row["GuidLiniiNumeracji"].ToGuidOrEmpty(),
-                    SzablonID = DataGettingHelper.ToInt(row["SzablonID"], 0)
+                    SzablonID = DataGettingHelper.ToInt(row["SzablonID"], 0),
+                    DokumentWyslanyMailem = row["Mailem"].ToBool(false)
                 };
             }
             catch (Exception ex)
