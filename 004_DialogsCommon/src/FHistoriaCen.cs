@@ -73,7 +73,9 @@ namespace DialogsCommon
         /// </summary>
         public enum Historia
         {
-            Zakup,Sprzedaz
+            Zakup,Sprzedaz,
+            // FMain's price-history menu item opens the history of all goods and partners.
+            WszystkieHistorie = Sprzedaz
         }
         #endregion
 

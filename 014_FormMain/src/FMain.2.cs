@@ -173,7 +173,7 @@ namespace FormMain
 
         private void OnZestawieniePozycjiPWItemClick (object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            using (FormMain.Dialogi.FZestawieniePozycjiPW F = new FormMain.Dialogi.FZestawieniePozycjiPW ())
+            using (FormMain.Dialogi.FZestawienieOperacjiMagazynowych F = new FormMain.Dialogi.FZestawienieOperacjiMagazynowych ())
             {
                 F.ShowDialog (this);
             }
@@ -181,7 +181,7 @@ namespace FormMain
 
         private void OnZestawieniePozycjiRWItemClick (object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            using (FormMain.Dialogi.FZestawieniePozycjiRW F = new FormMain.Dialogi.FZestawieniePozycjiRW ())
+            using (FormMain.Dialogi.FZestawienieOperacjiMagazynowych F = new FormMain.Dialogi.FZestawienieOperacjiMagazynowych ())
             {
                 F.ShowDialog (this);
             }
@@ -385,7 +385,7 @@ namespace FormMain
 
         private void OnZestawienieSprzedazyItemClick (object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            using (FormMain.Dialogi.FZestawienieSprzedazy Z = new FormMain.Dialogi.FZestawienieSprzedazy ())
+            using (FormMain.Dialogi.FZestawienieSprzedazyTowarow Z = new FormMain.Dialogi.FZestawienieSprzedazyTowarow ())
             {
                 Z.ShowDialog ();
             }

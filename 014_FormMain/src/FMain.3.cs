@@ -95,7 +95,7 @@ namespace FormMain
         {
             // Przy czyszczeniu pola "Szybkie dodawanie" rejestra sprzedaży.
             timerAnaliz.Stop();
-            UruchomNoweOkno();
+            TimerAnaliz_Tick(sender, e);
         }
 
         /// <summary>
@@ -122,48 +122,7 @@ namespace FormMain
         {
             // Sytuacja, kiedy użytkownik ręcznie wpisuje kod i natychmiast przechodzi do innego kontrolki.
             timerAnaliz.Stop();
-            UruchomNoweOkno();
-        }
-
-        /// <summary>
-        /// Uruchamia nową instancję okna rejestru sprzedaży z wartościami w komponentach uzupełnionymi na podstawie odczytanego kodu kreskowego.
-        /// </summary>
-        private void UruchomNoweOkno()
-        {
-            // The button click, Leave and other triggers can all land here. flagaPomocnicza lets only one
-            // lookup and dialog run at a time, and tekstPomocniczy is re-checked because it is shared state.
-            if ((!flagaPomocnicza) && (!string.IsNullOrWhiteSpace(tekstPomocniczy)) && (tekstPomocniczy.Length > 3))
-            {
-                // This is set before the task starts, so a second trigger that arrives during the
-                // lookup returns without doing anything.
-                flagaPomocnicza = true;
-                ShowStatusMessage(Resources.ZapisywanieTowaruPoOdczytaniuKodu);
-                Task.Factory.StartNew(() => GetPLUFromBarCode(tekstPomocniczy)).ThenExecuteAction(this, _ =>
-                    {
-                        // The looked-up item goes into the cache before the dialog that receives
-                        // its SearchId is opened.
-                        PLU_DataCacheCollection.Cache.AddNewItem(_);
-                        using (FAktualizujSprzedaz form = new FAktualizujSprzedaz
-                            {Context = new BaseContext(true, true, true ), PLU = new Tuple<int?, bool?>(_.SearchId, true), Tryb = FRejestrSprzedazy.TrybDzialania.DodawanieNowegoRekordu})
-                        {
-                            if (form.ShowDialog(StatusBe.ParentForm) == DialogResult.OK)
-                            {
-                                olgDocumentSaleRegisters.RefreshData();
-                                // The grid is refreshed first so the row of the newly created
-                                // document exists before it is focused.
-                                olgDocumentSaleRegisters.FocusedRowHandle = Convert.ToInt32(GetGroupRowHandle(form.CreatedItem.DokumentId));
-                            }
-                        }
-                        // The flag and text are cleared only after the dialog closes. Clearing tekstPomocniczy
-                        // together with the box means a later Leave or button click finds nothing
-                        // to open.
-                        ShowStatusMessage(string.Empty, false);
-                        flagaPomocnicza = false;
-                        teSkan.Text = tekstPomocniczy = string.Empty;
-                        teSkan.Focus();
-
-                    }, false);
-            }
+            TimerAnaliz_Tick(sender, e);
         }
 
         #endregion

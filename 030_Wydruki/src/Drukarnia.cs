@@ -77,8 +77,11 @@ namespace Wydruki
             ShowPrintPreview = PrintPreview,
             Normal = PrintPreview,
             Wydruk = PrintPreview,
+            PodgladEkran = PrintPreview,
+            PrewiewDialog = PrintPreview,
             BezPytania = Print,
             PrintStraight = Print,
+            DrukujBezposrednio = Print,
             Export = ExportToPdf,
             Save = ExportToPdf,
             SavePdf = ExportToPdf,
@@ -99,7 +102,8 @@ namespace Wydruki
             Ok = Printed,
             OK = Printed,
             Success = Printed,
-            Poprawny = Printed
+            Poprawny = Printed,
+            Ended = Printed
         }
 
         #region zmienne

@@ -19,6 +19,7 @@ namespace Wydruki
         WindowsZamiastHourglass = Show,
         TakNaKarteLubPodglad = Show,
         Display = Show,
+        WindowCenter = Show,
         StandardMessage = Show
     }
 }

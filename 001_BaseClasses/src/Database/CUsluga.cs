@@ -37,6 +37,19 @@ namespace BaseClasses.Database
 
         public decimal CenaBrutto { get; set; }
 
+        /// <summary>Active (the Aktywne column): an inactive service is not offered.</summary>
+        public bool Widoczna { get; set; }
+
+        /// <summary>The expiry date (DataWygasniecia); null for a service without one.</summary>
+        public System.DateTime? TerminWaznosci { get; set; }
+
+        public int? IdMagazynu { get; set; }
+
+        /// <summary>The service group chosen in the editor (its name and Guid); the Uslugi table holds no group.</summary>
+        public string Grupa { get; set; }
+
+        public System.Guid GrupaGUID { get; set; }
+
         /// <summary>
         /// Reads a row of the Uslugi table (NavBDUslugi).
         /// </summary>
@@ -49,7 +62,10 @@ namespace BaseClasses.Database
                 Nazwa = DataGettingHelper.ToString(row["Nazwa"]),
                 StawkaVAT = row["StawkaVAT"].ToInt(0),
                 Jednostka = row.Table.Columns.Contains("Jm") ? DataGettingHelper.ToString(row["Jm"]) : null,
-                LiczOdCenBrutto = row["LiczOdCenBrutto"].ToBool(false)
+                LiczOdCenBrutto = row["LiczOdCenBrutto"].ToBool(false),
+                Widoczna = row["Aktywne"].ToBool(false),
+                TerminWaznosci = row["DataWygasniecia"] as System.DateTime?,
+                IdMagazynu = row["IDMagazynu"].ToNullableInt()
             };
         }
 
@@ -62,6 +78,9 @@ namespace BaseClasses.Database
             row["Nazwa"] = Nazwa;
             row["StawkaVAT"] = StawkaVAT;
             row["LiczOdCenBrutto"] = LiczOdCenBrutto;
+            row["Aktywne"] = Widoczna;
+            row["DataWygasniecia"] = (object)TerminWaznosci ?? System.DBNull.Value;
+            row["IDMagazynu"] = (object)IdMagazynu ?? System.DBNull.Value;
         }
     }
 }

@@ -87,6 +87,7 @@ namespace BaseClasses.Enums
             // Retail invoices included (all invoices) or left out.
             Aktywny = WszystkieFaktury,
             NieAktywny = TylkoNieDetaliczne,
+            Nieaktywny = TylkoNieDetaliczne,
             Domyslnie = WszystkieFaktury,
             Nie = TylkoNieDetaliczne,
             // Retail invoices included (no retail condition) or left out.

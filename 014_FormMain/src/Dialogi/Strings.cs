@@ -54,4 +54,25 @@ namespace FormMain.Dialogi
         /// <summary>The empty choice of a list.</summary>
         internal const string brak = "(brak)";
     }
+
+    /// <summary>
+    /// Help-page links and texts of the data-protection task dialog; the program has one language.
+    /// </summary>
+    internal static class Languages
+    {
+        /// <summary>The site-link code prefix (GlobalHelper.OpenSite) of the help pages.</summary>
+        internal const string HelpSitePrefix = "";
+
+        internal static string Translate(string text)
+        {
+            return text;
+        }
+    }
+
+    internal static class TranslationsRodo
+    {
+        internal const string Brak = Lang.brak;
+
+        internal const string WymagaOdbiorcaLubPracownik = "Należy wskazać zgłaszającego: kontrahenta lub pracownika.";
+    }
 }

@@ -271,6 +271,19 @@ namespace FormMain.Tabs.Fakturowanie
             DisplayNewItem();
         }
 
+        /// <summary>
+        /// With an expired trial no cyclic document is created or copied: both links are off
+        /// (NewDocument checks the trial again). Applied from the constructor and again in OnLoad.
+        /// </summary>
+        private void ApplyTrialRestrictions(bool zKonstruktora = false)
+        {
+            if (CCommonSettings.TestPeriodExpired)
+            {
+                labelNew.Enabled = false;
+                labelCopy.Enabled = false;
+            }
+        }
+
         private void NewDocument()
         {
             if (!CCommonSettings.CurrentUserProfile.HasAccessTo(r.a(-1386790470)))

@@ -30,6 +30,11 @@ namespace FormMain.Tabs.Firmy
     [NestedableFormDescription("30C39123-5984-4A1F-98F4-BB56AADC5188", "Firmy", "#FF00BFFF", DocumentTextAlignment.NotDefined, false, false, false)]
     public class FFirma : BaseNestedableForm, INestedableForm, ISearchable, INestedableDocument
     {
+        /// <summary>
+        /// The tab's document key, under which FMain looks it up and activates it.
+        /// </summary>
+        public const string NameId = TabGuids.firmNestedForm;
+
         #region [ pola prywatne ]
 
         private readonly IRefreshNeededNotifier implementor;
