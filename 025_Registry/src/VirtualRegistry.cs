@@ -29,7 +29,11 @@ namespace Registry
         User = LocalUser,
         HKEY_CURRENT_USER = LocalUser,
         OnCurrentUser = LocalUser,
-        Common = LocalMachine
+        Common = LocalMachine,
+        // The user's branch under the names the invoice registers keep their filters by.
+        Windows = LocalUser,
+        WindowsRegistry = LocalUser,
+        Specified = LocalUser
     }
 
     /// <summary>

@@ -89,7 +89,10 @@ namespace BaseClasses.Enums
         DokumentSprzedażyDetalicznej = Paragon,
         DokumentZaliczkowy = FakturaZaliczkowa,
         DokumentKorygujący = KorektaFakturySprzedazy,
-        DokumentRozliczeniowy = FakturaKoncowa
+        DokumentRozliczeniowy = FakturaKoncowa,
+        // The names the correction registers delete their cash and stock documents by.
+        KorektaSprzedazy = KorektaFakturySprzedazy,
+        KorektaZakupu = KorektaFakturyZakupu
     }
 
     /// <summary>

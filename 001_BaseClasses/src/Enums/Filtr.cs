@@ -57,7 +57,10 @@ namespace BaseClasses.Enums
             NieRozliczona = Nierozliczone,
             Rozliczona = Rozliczone,
             NieRozliczone = Nierozliczone,
-            Nierozliczona = Nierozliczone
+            Nierozliczona = Nierozliczone,
+            DoRozliczenia = Nierozliczone,
+            Do_rozliczenia = Nierozliczone,
+            Rozliczony = Rozliczone
         }
 
         public enum Terminowosc

@@ -21,6 +21,7 @@ namespace CommonClasses.Enums
         Code_128 = Code128,
         Upc = UPC,
         Dokument = DocumentIdentifier,
-        Document = DocumentIdentifier
+        Document = DocumentIdentifier,
+        InternalCode = DocumentIdentifier
     }
 }

@@ -360,7 +360,7 @@ namespace FormMain.Tabs.Fakturowanie
             {
                 List<FormEditCommon.Model.Rozliczenie> listaModel = new List<FormEditCommon.Model.Rozliczenie>();
                 int korektaId = this.gridKorekty.CurrentRowId;
-                KorektaZakupu korektaZakupu = DatabaseObjectProvider.Korekty.KorektaZakupu.WczytajKorekte(korektaId);
+                KorektaZakupu korektaZakupu = DatabaseLibraries.DatabaseObjectProvider.Korekty.KorektaZakupu.WczytajKorekte(korektaId);
                 // The sign of the gross value picks the cash document type and is kept apart,
                 // while the amounts below are compared as absolute values. For example, gross -250
                 // with -100 paid gives 250 - 100 = 150 still due, and because the sign is -1 a KP
