@@ -32,6 +32,8 @@ public enum StawkiVAT
     ZW = 253,
     Pusta = 252,
     OO = 251,
+    // Reverse charge under the name the EDI export checks it by.
+    RP = OO,
     ZeroProcentWNT = 250,
     ZeroProcentEksport = 249,
     SplitPayment = 248,

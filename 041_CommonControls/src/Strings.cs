@@ -14,5 +14,8 @@ namespace CommonControls
         public const string Dialog_Anuluj = "Anuluj";
 
         public const string Dialog_Potwierdz = "Potwierdź";
+
+        /// <summary>The legal tender: documents in it carry no exchange rate in the EDI export.</summary>
+        public const string WalutaPrawna = "PLN";
     }
 }
