@@ -77,7 +77,9 @@ namespace DialogsCommon
             // The delivery (purchase) history the WZ editor asks for.
             Dostawa = Zakup,
             // The purchase history of the goods, as the PZ editor names it.
-            TowaruVenir = Zakup
+            TowaruVenir = Zakup,
+            // FMain's price-history menu item opens the history of all goods and partners.
+            WszystkieHistorie = Sprzedaz
         }
         #endregion
 

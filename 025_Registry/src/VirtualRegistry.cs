@@ -32,7 +32,11 @@ namespace Registry
         Common = LocalMachine,
         DataMigrationOrTest = LocalMachine,
         Computer = LocalMachine,
-        TabSettings = LocalUser
+        TabSettings = LocalUser,
+        // The user's branch under the names the invoice registers keep their filters by.
+        Windows = LocalUser,
+        WindowsRegistry = LocalUser,
+        Specified = LocalUser
     }
 
     /// <summary>

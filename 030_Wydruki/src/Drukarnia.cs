@@ -83,6 +83,9 @@ namespace Wydruki
             PrintStraight = Print,
             DrukOriginal = Print,
             BezwarunkowyWydruk = Print,
+            PodgladEkran = PrintPreview,
+            PrewiewDialog = PrintPreview,
+            DrukujBezposrednio = Print,
             Export = ExportToPdf,
             Save = ExportToPdf,
             SavePdf = ExportToPdf,
@@ -105,7 +108,8 @@ namespace Wydruki
             Ok = Printed,
             OK = Printed,
             Success = Printed,
-            Poprawny = Printed
+            Poprawny = Printed,
+            Ended = Printed
         }
 
         #region zmienne

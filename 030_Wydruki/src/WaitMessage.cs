@@ -21,6 +21,7 @@ namespace Wydruki
         Display = Show,
         StandardMessage = Show,
         NoMessage = Hide,
-        ShowWaitMessage = Show
+        ShowWaitMessage = Show,
+        WindowCenter = Show
     }
 }

@@ -62,7 +62,10 @@ namespace BaseClasses.Enums
             Rozliczona = Rozliczone,
             NieRozliczone = Nierozliczone,
             Nierozliczona = Nierozliczone,
-            Nie = Nierozliczone
+            Nie = Nierozliczone,
+            DoRozliczenia = Nierozliczone,
+            Do_rozliczenia = Nierozliczone,
+            Rozliczony = Rozliczone
         }
 
         public enum Terminowosc
@@ -96,6 +99,7 @@ namespace BaseClasses.Enums
             // Retail invoices included (all invoices) or left out.
             Aktywny = WszystkieFaktury,
             NieAktywny = TylkoNieDetaliczne,
+            Nieaktywny = TylkoNieDetaliczne,
             Domyslnie = WszystkieFaktury,
             Nie = TylkoNieDetaliczne,
             // Retail invoices included (no retail condition) or left out.
