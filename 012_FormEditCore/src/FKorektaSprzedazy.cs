@@ -1,0 +1,17 @@
+// Editor of a sales correction, written for FakturyMain's registration (IEdycjaKorektySprzedazy): no file of the first commit holds it.
+using System.Collections;
+using BaseClasses.Interfaces.Functional;
+using DatabaseLibraries.DatabaseObjectProvider.Korekty;
+
+namespace FormEditCore
+{
+    public partial class FKorektaSprzedazy : FormEditCommon.FEdytorDokumentu<KorektaSprzedazy>, IEdycjaKorektySprzedazy
+    {
+        protected override KorektaSprzedazy Wczytaj(int id) => KorektaSprzedazy.WczytajKorekte(id);
+        protected override KorektaSprzedazy Nowy() => new KorektaSprzedazy();
+        protected override KorektaSprzedazy Zapisz(KorektaSprzedazy d) => KorektaSprzedazy.ZapiszKorekte(d);
+        protected override object Naglowek(KorektaSprzedazy d) => d.Dokument;
+        protected override int Id(KorektaSprzedazy d) => d.Dokument.ID;
+        protected override IList Pozycje(KorektaSprzedazy d) => d.PozycjePoKorekcie;
+    }
+}

@@ -1,0 +1,27 @@
+// Editor of a sales invoice, written for FakturyMain's registration (IEdycjaFakturySprzedazy): no file of the first commit holds it.
+using System.Collections;
+using BaseClasses.Interfaces.Functional;
+using DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy;
+
+namespace FormEditInvoice
+{
+    public partial class FEdycjaFakturySprzedazy : FormEditCommon.FEdytorDokumentu<Faktura>, IEdycjaFakturySprzedazy
+    {
+        protected override Faktura Wczytaj(int id) => Faktura.WczytajFakture(id);
+        protected override Faktura Nowy() => new Faktura();
+        protected override Faktura Zapisz(Faktura d) => Faktura.ZapiszFakture(d);
+        protected override object Naglowek(Faktura d) => d.Dokument;
+        protected override int Id(Faktura d) => d.Dokument.ID;
+        protected override IList Pozycje(Faktura d) => d.Pozycje;
+
+        public void DocumentCopy(int id) => Kopiuj(id, d => { d.Dokument.ID = 0; d.Dokument.Guid = System.Guid.NewGuid(); });
+
+        /// <summary>A new document for the project's contractor.</summary>
+        public void CopyFromProjekt(int idProjektu)
+        {
+            DocumentNew();
+            Dokument.Dokument.IDKontrahenta = DatabaseLibraries.DatabaseObjectProvider.Projekty.Projekt.WczytajProjekt(idProjektu).Dokument.IDKontrahenta;
+            Pokaz(Dokument);
+        }
+    }
+}

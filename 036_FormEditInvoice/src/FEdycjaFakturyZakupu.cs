@@ -1,0 +1,25 @@
+// Editor of a purchase invoice, written for FakturyMain's registration (IEdycjaFakturyZakupu): no file of the first commit holds it.
+using System.Collections;
+using BaseClasses.Interfaces.Functional;
+using DatabaseLibraries.DatabaseObjectProvider.FakturyZakupu;
+
+namespace FormEditInvoice
+{
+    public partial class FEdycjaFakturyZakupu : FormEditCommon.FEdytorDokumentu<FakturaZakupu>, IEdycjaFakturyZakupu
+    {
+        protected override FakturaZakupu Wczytaj(int id) => FakturaZakupu.WczytajFakture(id);
+        protected override FakturaZakupu Nowy() => new FakturaZakupu();
+        protected override FakturaZakupu Zapisz(FakturaZakupu d) => FakturaZakupu.ZapiszFakture(d);
+        protected override object Naglowek(FakturaZakupu d) => d.Dokument;
+        protected override int Id(FakturaZakupu d) => d.Dokument.ID;
+        protected override IList Pozycje(FakturaZakupu d) => d.Pozycje;
+
+        /// <summary>A new document for the project's contractor.</summary>
+        public void CopyFromProjekt(int idProjektu)
+        {
+            DocumentNew();
+            Dokument.Dokument.IDKontrahenta = DatabaseLibraries.DatabaseObjectProvider.Projekty.Projekt.WczytajProjekt(idProjektu).Dokument.IDKontrahenta;
+            Pokaz(Dokument);
+        }
+    }
+}

@@ -1,0 +1,17 @@
+// Editor of an advance invoice, written for FakturyMain's registration (IEdycjaFakturyZaliczkowej): no file of the first commit holds it.
+using System.Collections;
+using BaseClasses.Interfaces.Functional;
+using DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe;
+
+namespace FormEditInvoice
+{
+    public partial class FEdycjaFakturyZaliczkowej : FormEditCommon.FEdytorDokumentu<CFakturaZaliczkowa>, IEdycjaFakturyZaliczkowej
+    {
+        protected override CFakturaZaliczkowa Wczytaj(int id) => FakturaZaliczkowa.DajFaktureZaliczkowa(id);
+        protected override CFakturaZaliczkowa Nowy() => new CFakturaZaliczkowa();
+        protected override CFakturaZaliczkowa Zapisz(CFakturaZaliczkowa d) => FakturaZaliczkowa.ZapiszFakture(d);
+        protected override object Naglowek(CFakturaZaliczkowa d) => d;
+        protected override int Id(CFakturaZaliczkowa d) => d.ID;
+        protected override IList Pozycje(CFakturaZaliczkowa d) => d.PozycjeFaktury;
+    }
+}
