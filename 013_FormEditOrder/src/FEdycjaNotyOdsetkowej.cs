@@ -8,12 +8,17 @@ namespace FormEditOrder
     public partial class FEdycjaNotyOdsetkowej : FormEditCommon.FEdytorDokumentu<NotaOdsetkowa>, IEdycjaNotyOdsetkowej
     {
         protected override NotaOdsetkowa Wczytaj(int id) => NotaOdsetkowa.WczytajNote(id);
-        protected override NotaOdsetkowa Nowy() => new NotaOdsetkowa();
+        protected override NotaOdsetkowa Nowy()
+        {
+            var d = new NotaOdsetkowa();
+            d.Dokument.IDPodmiotu = DatabaseLibraries.DatabaseObjectProvider.CDatabaseObjectProvider.PodmiotGlowny.ID;
+            return d;
+        }
         protected override NotaOdsetkowa Zapisz(NotaOdsetkowa d) => NotaOdsetkowa.ZapiszNote(d);
         protected override object Naglowek(NotaOdsetkowa d) => d.Dokument;
         protected override int Id(NotaOdsetkowa d) => d.Dokument.ID;
         protected override IList Pozycje(NotaOdsetkowa d) => d.Pozycje;
 
-        public void DocumentCopy(int id) => Kopiuj(id, d => { d.Dokument.ID = 0; d.Dokument.Guid = System.Guid.NewGuid(); });
+        public void DocumentCopy(int id) => Kopiuj(id, d => { d.Dokument.ID = 0; d.Dokument.Guid = System.Guid.NewGuid(); d.Dokument.NrDokumentu = null; });
     }
 }

@@ -8,13 +8,18 @@ namespace FormEditOrder
     public partial class FOrderEdit : FormEditCommon.FEdytorDokumentu<Zlecenie>, IEdycjaZlecenia
     {
         protected override Zlecenie Wczytaj(int id) => Zlecenie.WczytajZlecenie(id);
-        protected override Zlecenie Nowy() => new Zlecenie();
+        protected override Zlecenie Nowy()
+        {
+            var d = new Zlecenie();
+            d.Dokument.IDPodmiotu = DatabaseLibraries.DatabaseObjectProvider.CDatabaseObjectProvider.PodmiotGlowny.ID;
+            return d;
+        }
         protected override Zlecenie Zapisz(Zlecenie d) => Zlecenie.ZapiszZlecenie(d);
         protected override object Naglowek(Zlecenie d) => d.Dokument;
         protected override int Id(Zlecenie d) => d.Dokument.ID;
         protected override IList Pozycje(Zlecenie d) => d.Pozycje;
 
-        public void DocumentCopy(int id) => Kopiuj(id, d => { d.Dokument.ID = 0; d.Dokument.Guid = System.Guid.NewGuid(); });
+        public void DocumentCopy(int id) => Kopiuj(id, d => { d.Dokument.ID = 0; d.Dokument.Guid = System.Guid.NewGuid(); d.Dokument.NrDokumentu = null; });
 
         /// <summary>A new document for the project's contractor.</summary>
         public void CopyFromProjekt(int idProjektu)

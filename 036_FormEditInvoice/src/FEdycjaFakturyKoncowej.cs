@@ -5,7 +5,7 @@ using DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe;
 
 namespace FormEditInvoice
 {
-    public partial class FEdycjaFakturyKoncowej : FormEditCommon.FEdytorDokumentu<CFakturaKoncowa>, IEdycjaFakturyKoncowej
+    public partial class FEdycjaFakturyKoncowej : FormEditCommon.FEdytorDokumentu<CFakturaKoncowa>, IEdycjaFakturyKoncowej, BaseClasses.ILicenceValidableForm
     {
         protected override CFakturaKoncowa Wczytaj(int id) => FakturaKoncowa.DajFaktureKoncowa(id);
         protected override CFakturaKoncowa Nowy() => new CFakturaKoncowa();
@@ -13,5 +13,8 @@ namespace FormEditInvoice
         protected override object Naglowek(CFakturaKoncowa d) => d;
         protected override int Id(CFakturaKoncowa d) => d.ID;
         protected override IList Pozycje(CFakturaKoncowa d) => d.FakturyZaliczkowe;
+
+        /// <summary>The company the licence check looks at.</summary>
+        public int IDPodmiotu => Dokument.IDPodmiotu;
     }
 }

@@ -5,13 +5,21 @@ using DatabaseLibraries.DatabaseObjectProvider.FakturyMarza;
 
 namespace FormEditInvoice
 {
-    public partial class FEdycjaFakturyMarza : FormEditCommon.FEdytorDokumentu<FakturaMarza>, IEdycjaFakturyMarza
+    public partial class FEdycjaFakturyMarza : FormEditCommon.FEdytorDokumentu<FakturaMarza>, IEdycjaFakturyMarza, BaseClasses.ILicenceValidableForm
     {
         protected override FakturaMarza Wczytaj(int id) => FakturaMarza.WczytajFakture(id);
-        protected override FakturaMarza Nowy() => new FakturaMarza();
+        protected override FakturaMarza Nowy()
+        {
+            var d = new FakturaMarza();
+            d.Dokument.IDPodmiotu = DatabaseLibraries.DatabaseObjectProvider.CDatabaseObjectProvider.PodmiotGlowny.ID;
+            return d;
+        }
         protected override FakturaMarza Zapisz(FakturaMarza d) => FakturaMarza.ZapiszFakture(d);
         protected override object Naglowek(FakturaMarza d) => d.Dokument;
         protected override int Id(FakturaMarza d) => d.Dokument.ID;
         protected override IList Pozycje(FakturaMarza d) => d.Pozycje;
+
+        /// <summary>The company the licence check looks at.</summary>
+        public int IDPodmiotu => Dokument.Dokument.IDPodmiotu;
     }
 }

@@ -5,16 +5,21 @@ using DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy;
 
 namespace FormEditInvoice
 {
-    public partial class FEdycjaFakturySprzedazy : FormEditCommon.FEdytorDokumentu<Faktura>, IEdycjaFakturySprzedazy
+    public partial class FEdycjaFakturySprzedazy : FormEditCommon.FEdytorDokumentu<Faktura>, IEdycjaFakturySprzedazy, BaseClasses.ILicenceValidableForm
     {
         protected override Faktura Wczytaj(int id) => Faktura.WczytajFakture(id);
-        protected override Faktura Nowy() => new Faktura();
+        protected override Faktura Nowy()
+        {
+            var d = new Faktura();
+            d.Dokument.IDPodmiotu = DatabaseLibraries.DatabaseObjectProvider.CDatabaseObjectProvider.PodmiotGlowny.ID;
+            return d;
+        }
         protected override Faktura Zapisz(Faktura d) => Faktura.ZapiszFakture(d);
         protected override object Naglowek(Faktura d) => d.Dokument;
         protected override int Id(Faktura d) => d.Dokument.ID;
         protected override IList Pozycje(Faktura d) => d.Pozycje;
 
-        public void DocumentCopy(int id) => Kopiuj(id, d => { d.Dokument.ID = 0; d.Dokument.Guid = System.Guid.NewGuid(); });
+        public void DocumentCopy(int id) => Kopiuj(id, d => { d.Dokument.ID = 0; d.Dokument.Guid = System.Guid.NewGuid(); d.Dokument.NrDokumentu = null; });
 
         /// <summary>A new document for the project's contractor.</summary>
         public void CopyFromProjekt(int idProjektu)
@@ -23,5 +28,8 @@ namespace FormEditInvoice
             Dokument.Dokument.IDKontrahenta = DatabaseLibraries.DatabaseObjectProvider.Projekty.Projekt.WczytajProjekt(idProjektu).Dokument.IDKontrahenta;
             Pokaz(Dokument);
         }
+
+        /// <summary>The company the licence check looks at.</summary>
+        public int IDPodmiotu => Dokument.Dokument.IDPodmiotu;
     }
 }

@@ -5,10 +5,15 @@ using DatabaseLibraries.DatabaseObjectProvider.FakturyZakupu;
 
 namespace FormEditInvoice
 {
-    public partial class FEdycjaFakturyZakupu : FormEditCommon.FEdytorDokumentu<FakturaZakupu>, IEdycjaFakturyZakupu
+    public partial class FEdycjaFakturyZakupu : FormEditCommon.FEdytorDokumentu<FakturaZakupu>, IEdycjaFakturyZakupu, BaseClasses.ILicenceValidableForm
     {
         protected override FakturaZakupu Wczytaj(int id) => FakturaZakupu.WczytajFakture(id);
-        protected override FakturaZakupu Nowy() => new FakturaZakupu();
+        protected override FakturaZakupu Nowy()
+        {
+            var d = new FakturaZakupu();
+            d.Dokument.IDPodmiotu = DatabaseLibraries.DatabaseObjectProvider.CDatabaseObjectProvider.PodmiotGlowny.ID;
+            return d;
+        }
         protected override FakturaZakupu Zapisz(FakturaZakupu d) => FakturaZakupu.ZapiszFakture(d);
         protected override object Naglowek(FakturaZakupu d) => d.Dokument;
         protected override int Id(FakturaZakupu d) => d.Dokument.ID;
@@ -21,5 +26,8 @@ namespace FormEditInvoice
             Dokument.Dokument.IDKontrahenta = DatabaseLibraries.DatabaseObjectProvider.Projekty.Projekt.WczytajProjekt(idProjektu).Dokument.IDKontrahenta;
             Pokaz(Dokument);
         }
+
+        /// <summary>The company the licence check looks at.</summary>
+        public int IDPodmiotu => Dokument.Dokument.IDPodmiotu;
     }
 }

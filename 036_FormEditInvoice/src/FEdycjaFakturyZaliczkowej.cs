@@ -5,7 +5,7 @@ using DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe;
 
 namespace FormEditInvoice
 {
-    public partial class FEdycjaFakturyZaliczkowej : FormEditCommon.FEdytorDokumentu<CFakturaZaliczkowa>, IEdycjaFakturyZaliczkowej
+    public partial class FEdycjaFakturyZaliczkowej : FormEditCommon.FEdytorDokumentu<CFakturaZaliczkowa>, IEdycjaFakturyZaliczkowej, BaseClasses.ILicenceValidableForm
     {
         protected override CFakturaZaliczkowa Wczytaj(int id) => FakturaZaliczkowa.DajFaktureZaliczkowa(id);
         protected override CFakturaZaliczkowa Nowy() => new CFakturaZaliczkowa();
@@ -13,5 +13,8 @@ namespace FormEditInvoice
         protected override object Naglowek(CFakturaZaliczkowa d) => d;
         protected override int Id(CFakturaZaliczkowa d) => d.ID;
         protected override IList Pozycje(CFakturaZaliczkowa d) => d.PozycjeFaktury;
+
+        /// <summary>The company the licence check looks at.</summary>
+        public int IDPodmiotu => Dokument.IDPodmiotu;
     }
 }

@@ -8,7 +8,12 @@ namespace FormEditCommon.Sklep.PrestaShop
     public partial class FEdycjaSklepPSZamowienia : FormEditCommon.FEdytorDokumentu<ZamowieniePS>, IEdycjaSklepPSZamowienia
     {
         protected override ZamowieniePS Wczytaj(int id) => ZamowieniePS.WczytajZamowienie(id);
-        protected override ZamowieniePS Nowy() => new ZamowieniePS();
+        protected override ZamowieniePS Nowy()
+        {
+            var d = new ZamowieniePS();
+            d.Dokument.IDPodmiotu = DatabaseLibraries.DatabaseObjectProvider.CDatabaseObjectProvider.PodmiotGlowny.ID;
+            return d;
+        }
         protected override ZamowieniePS Zapisz(ZamowieniePS d) => ZamowieniePS.ZapiszZamowienie(d);
         protected override object Naglowek(ZamowieniePS d) => d.Dokument;
         protected override int Id(ZamowieniePS d) => d.Dokument.ID;
