@@ -1,5 +1,8 @@
 // Editor of an MM (transfer between warehouses) document, written for FakturyMain's registration (IEdycjaMM): no file of the first commit holds it.
+using System;
 using System.Collections;
+using System.Windows.Forms;
+using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Functional;
 using DatabaseLibraries.DatabaseObjectProvider.DokumentMM;
 
@@ -13,5 +16,14 @@ namespace FormEditCommon
         protected override object Naglowek(DokumentMM d) => d.Dokument;
         protected override int Id(DokumentMM d) => d.Dokument.Id.Value;
         protected override IList Pozycje(DokumentMM d) => d.Pozycje;
+
+        public static DialogResult EditDocument(int idDokumentu)
+        {
+            using (var form = new FDocMM())
+            {
+                form.DocumentEdit(idDokumentu);
+                return form.ShowDialog();
+            }
+        }
     }
 }

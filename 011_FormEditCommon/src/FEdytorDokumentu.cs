@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using BaseClasses;
 using BaseClasses.Interfaces.Entities;
@@ -78,6 +79,38 @@ namespace FormEditCommon
             var dokument = Wczytaj(id);
             jakoNowy(dokument);
             Pokaz(dokument);
+        }
+
+        /// <summary>
+        /// Starts a new document from another one: the contractor and company of its header, and its
+        /// positions, whose fields of the same name and type are taken over (all but the keys).
+        /// </summary>
+        protected void NowyZDokumentu(object naglowekZrodla, IEnumerable pozycjeZrodla)
+        {
+            DocumentNew();
+            object naglowek = Naglowek(Dokument);
+            foreach (var pole in naglowekZrodla.GetType().GetProperties())
+                if (pole.Name == "IDKontrahenta" || pole.Name == "IDPodmiotu" || pole.Name.StartsWith("Nabywca") || pole.Name.StartsWith("Odbiorca"))
+                    Przepisz(pole, naglowekZrodla, naglowek);
+            var lista = Pozycje(Dokument);
+            var typ = lista?.GetType().IsGenericType == true ? lista.GetType().GetGenericArguments()[0] : null;
+            if (typ != null && typ.GetConstructor(Type.EmptyTypes) != null)
+                foreach (var zrodlo in pozycjeZrodla)
+                {
+                    var pozycja = Activator.CreateInstance(typ);
+                    foreach (var pole in zrodlo.GetType().GetProperties())
+                        if (pole.Name != "ID" && pole.Name != "Id" && pole.Name != "Guid")
+                            Przepisz(pole, zrodlo, pozycja);
+                    lista.Add(pozycja);
+                }
+            Pokaz(Dokument);
+        }
+
+        private static void Przepisz(PropertyInfo pole, object zrodlo, object cel)
+        {
+            var docelowe = cel.GetType().GetProperty(pole.Name, pole.PropertyType);
+            if (docelowe != null && docelowe.CanWrite && pole.CanRead && pole.GetIndexParameters().Length == 0)
+                docelowe.SetValue(cel, pole.GetValue(zrodlo));
         }
 
         protected void Pokaz(T dokument)

@@ -29,6 +29,21 @@ namespace FormEditInvoice
             Pokaz(Dokument);
         }
 
+
+        public void UtworzFaktureDoZlecenia(int idZlecenia)
+        {
+            var zlecenie = DatabaseLibraries.DatabaseObjectProvider.Zlecenia.Zlecenie.WczytajZlecenie(idZlecenia);
+            NowyZDokumentu(zlecenie.Dokument, zlecenie.Pozycje);
+        }
+
+        public void UtworzFaktureDoProformy(int idProformy)
+        {
+            var proforma = DatabaseLibraries.DatabaseObjectProvider.FakturyProforma.FakturaProforma.WczytajFakture(idProformy);
+            NowyZDokumentu(proforma.Dokument, proforma.Pozycje);
+        }
+
+        public void UtworzFaktureDoZamowienia(DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow.ZamowienieTowaru zamowienie) => NowyZDokumentu(zamowienie.Dokument, zamowienie.Pozycje);
+
         /// <summary>The company the licence check looks at.</summary>
         public int IDPodmiotu => Dokument.Dokument.IDPodmiotu;
     }

@@ -27,6 +27,9 @@ namespace FormEditInvoice
             Pokaz(Dokument);
         }
 
+
+        public void UtworzFaktureDoZamowienia(DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow.ZamowienieTowaru zamowienie) => NowyZDokumentu(zamowienie.Dokument, zamowienie.Pozycje);
+
         /// <summary>The company the licence check looks at.</summary>
         public int IDPodmiotu => Dokument.Dokument.IDPodmiotu;
     }
