@@ -98,12 +98,18 @@ namespace FormEditCommon
                 foreach (var zrodlo in pozycjeZrodla)
                 {
                     var pozycja = Activator.CreateInstance(typ);
-                    foreach (var pole in zrodlo.GetType().GetProperties())
-                        if (pole.Name != "ID" && pole.Name != "Id" && pole.Name != "Guid")
-                            Przepisz(pole, zrodlo, pozycja);
+                    PrzepiszPola(zrodlo, pozycja);
                     lista.Add(pozycja);
                 }
             Pokaz(Dokument);
+        }
+
+        /// <summary>Takes over the fields of the same name and type, all but the keys (ID, Id, Guid).</summary>
+        protected static void PrzepiszPola(object zrodlo, object cel)
+        {
+            foreach (var pole in zrodlo.GetType().GetProperties())
+                if (pole.Name != "ID" && pole.Name != "Id" && pole.Name != "Guid")
+                    Przepisz(pole, zrodlo, cel);
         }
 
         private static void Przepisz(PropertyInfo pole, object zrodlo, object cel)
