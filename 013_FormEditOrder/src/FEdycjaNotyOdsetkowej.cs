@@ -20,5 +20,35 @@ namespace FormEditOrder
         protected override IList Pozycje(NotaOdsetkowa d) => d.Pozycje;
 
         public void DocumentCopy(int id) => Kopiuj(id, d => { d.Dokument.ID = 0; d.Dokument.Guid = System.Guid.NewGuid(); d.Dokument.NrDokumentu = null; });
+
+        /// <summary>
+        /// A new note for the sales invoices given: a line each, with the amount still due from the
+        /// payment date until today; the rate is entered on the line.
+        /// </summary>
+        public void WystawNoteDoFaktur(int[] idFaktur)
+        {
+            DocumentNew();
+            foreach (int idFaktury in idFaktur)
+            {
+                var faktura = DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy.Faktura.WczytajFakture(idFaktury).Dokument;
+                Dokument.Dokument.IDKontrahenta = faktura.IDKontrahenta;
+                Dokument.Pozycje.Add(new PozycjaNotyOdsetkowej
+                {
+                    GuidNoty = Dokument.Dokument.Guid,
+                    IDFaktury = idFaktury,
+                    NazwaDokumentu = faktura.NrDokumentu,
+                    DataWystawieniaDokumentu = faktura.DataWystawienia,
+                    TerminPlatnosci = faktura.DataTerminZaplaty,
+                    DataZaleglosciOd = faktura.DataTerminZaplaty,
+                    DataZaleglosciDo = System.DateTime.Today,
+                    LiczbaDniZaleglosci = (int)(System.DateTime.Today - faktura.DataTerminZaplaty.Date).TotalDays,
+                    WartoscDokumentu = faktura.WartoscBrutto,
+                    KwotaZaleglosciBrutto = faktura.PozostaloDoZaplaty,
+                    KwotaPozostalaBrutto = faktura.PozostaloDoZaplaty
+                });
+            }
+            Pokaz(Dokument);
+        }
+
     }
 }

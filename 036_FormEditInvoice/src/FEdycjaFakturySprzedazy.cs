@@ -1,5 +1,6 @@
 // Editor of a sales invoice, written for FakturyMain's registration (IEdycjaFakturySprzedazy): no file of the first commit holds it.
 using System.Collections;
+using BaseClasses.Enums;
 using BaseClasses.Interfaces.Functional;
 using DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy;
 
@@ -43,6 +44,32 @@ namespace FormEditInvoice
         }
 
         public void UtworzFaktureDoZamowienia(DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow.ZamowienieTowaru zamowienie) => NowyZDokumentu(zamowienie.Dokument, zamowienie.Pozycje);
+
+
+        public void UtworzFaktureDoWZ(int idWZ)
+        {
+            var wz = DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ.DokumentWZ.WczytajDokument(idWZ);
+            NowyZDokumentu(wz.Dokument, wz.Pozycje);
+        }
+
+        /// <summary>
+        /// An invoice for the goods of a PZ: at the PZ's prices (CenyDokumentu) or at the goods' sale
+        /// prices; the goods hold one sale price, which stands for the base and the other price.
+        /// </summary>
+        public void UtworzFaktureDoPZ(int idPZ, SprzedazPozycjeTowarow ceny)
+        {
+            var pz = DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ.DokumentPZ.WczytajDokument(idPZ);
+            NowyZDokumentu(pz.Dokument, pz.Pozycje);
+            if (ceny == SprzedazPozycjeTowarow.CenyDokumentu) return;
+            foreach (var pozycja in Dokument.Pozycje)
+                if (pozycja.IdMaterialu > 0)
+                {
+                    var towar = DatabaseLibraries.DatabaseObjectProvider.Towary.Towar.WczytajTowar(pozycja.IdMaterialu.Value).Dokument;
+                    pozycja.CenaNetto = towar.CenaSprzedazyNetto;
+                    pozycja.CenaBrutto = towar.CenaSprzedazyBrutto;
+                }
+            Pokaz(Dokument);
+        }
 
         /// <summary>The company the licence check looks at.</summary>
         public int IDPodmiotu => Dokument.Dokument.IDPodmiotu;

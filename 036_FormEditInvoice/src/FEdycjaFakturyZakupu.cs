@@ -30,6 +30,20 @@ namespace FormEditInvoice
 
         public void UtworzFaktureDoZamowienia(DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow.ZamowienieTowaru zamowienie) => NowyZDokumentu(zamowienie.Dokument, zamowienie.Pozycje);
 
+
+        public void UtworzFaktureDoPZ(int idPZ)
+        {
+            var pz = DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ.DokumentPZ.WczytajDokument(idPZ);
+            NowyZDokumentu(pz.Dokument, pz.Pozycje);
+        }
+
+        /// <summary>A new purchase invoice from the lines of another one.</summary>
+        public void UtworzFaktureDoFaktury(int idFaktury)
+        {
+            var faktura = FakturaZakupu.WczytajFakture(idFaktury);
+            NowyZDokumentu(faktura.Dokument, faktura.Pozycje);
+        }
+
         /// <summary>The company the licence check looks at.</summary>
         public int IDPodmiotu => Dokument.Dokument.IDPodmiotu;
     }
