@@ -14,7 +14,13 @@ namespace FormEditOrder
             d.Dokument.IDPodmiotu = DatabaseLibraries.DatabaseObjectProvider.CDatabaseObjectProvider.PodmiotGlowny.ID;
             return d;
         }
-        protected override NotaOdsetkowa Zapisz(NotaOdsetkowa d) => NotaOdsetkowa.ZapiszNote(d);
+        /// <summary>Each line's interest: the amount due at the line's yearly rate for its days past due.</summary>
+        protected override NotaOdsetkowa Zapisz(NotaOdsetkowa d)
+        {
+            foreach (var pozycja in d.Pozycje)
+                pozycja.KwotaOdsetek = System.Math.Round(pozycja.KwotaZaleglosciBrutto * pozycja.StopaOdsetek / 100m * pozycja.LiczbaDniZaleglosci / 365m, 2);
+            return NotaOdsetkowa.ZapiszNote(d);
+        }
         protected override object Naglowek(NotaOdsetkowa d) => d.Dokument;
         protected override int Id(NotaOdsetkowa d) => d.Dokument.ID;
         protected override IList Pozycje(NotaOdsetkowa d) => d.Pozycje;

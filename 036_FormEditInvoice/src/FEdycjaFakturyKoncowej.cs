@@ -14,6 +14,18 @@ namespace FormEditInvoice
         protected override int Id(CFakturaKoncowa d) => d.ID;
         protected override IList Pozycje(CFakturaKoncowa d) => d.FakturyZaliczkowe;
 
+
+        /// <summary>A new final invoice of the order, with the order and its advance invoices read in.</summary>
+        public void NowaKoncowaDoZamowienia(System.Guid guidZamowienia)
+        {
+            DocumentNew();
+            Dokument.GuidZamowienia = guidZamowienia;
+            Dokument.WczytajZamowienieIFakturyZaliczkowe();
+            Dokument.IDKontrahenta = Dokument.Zamowienie.IDKontrahenta;
+            Dokument.IDPodmiotu = Dokument.Zamowienie.IDPodmiotu;
+            Pokaz(Dokument);
+        }
+
         /// <summary>The company the licence check looks at.</summary>
         public int IDPodmiotu => Dokument.IDPodmiotu;
     }

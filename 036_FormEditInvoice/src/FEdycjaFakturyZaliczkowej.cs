@@ -14,6 +14,21 @@ namespace FormEditInvoice
         protected override int Id(CFakturaZaliczkowa d) => d.ID;
         protected override IList Pozycje(CFakturaZaliczkowa d) => d.PozycjeFaktury;
 
+
+        /// <summary>A new advance invoice of the order: its lines stand as the order the advance is split over.</summary>
+        public void NowaZaliczkaDoZamowienia(System.Guid guidZamowienia)
+        {
+            DocumentNew();
+            var zamowienie = Zamowienie.DajZamowienie(guidZamowienia);
+            Dokument.GuidZamowienia = guidZamowienia;
+            Dokument.Zamowienie = zamowienie;
+            Dokument.IDKontrahenta = zamowienie.IDKontrahenta;
+            Dokument.IDPodmiotu = zamowienie.IDPodmiotu;
+            Dokument.ZamowienieDoZaliczki = new CZamowienieDoZalKon { LiczOdCenBrutto = zamowienie.LiczOdCenBrutto };
+            Dokument.ZamowienieDoZaliczki.DodajPozycje(zamowienie.Pozycje);
+            Pokaz(Dokument);
+        }
+
         /// <summary>The company the licence check looks at.</summary>
         public int IDPodmiotu => Dokument.IDPodmiotu;
     }
