@@ -29,6 +29,35 @@ namespace FormEditInvoice
             Pokaz(Dokument);
         }
 
+
+        public void UtworzFaktureDoZlecenia(int idZlecenia)
+        {
+            var zlecenie = DatabaseLibraries.DatabaseObjectProvider.Zlecenia.Zlecenie.WczytajZlecenie(idZlecenia);
+            ZaliczkaDo(zlecenie.Dokument.IDKontrahenta, zlecenie.Dokument.IDPodmiotu, zlecenie.Dokument.LiczOdCenBrutto, zlecenie.Pozycje);
+        }
+
+        public void UtworzFaktureDoProformy(int idProformy)
+        {
+            var proforma = DatabaseLibraries.DatabaseObjectProvider.FakturyProforma.FakturaProforma.WczytajFakture(idProformy);
+            ZaliczkaDo(proforma.Dokument.IDKontrahenta, proforma.Dokument.IDPodmiotu, proforma.Dokument.LiczOdCenBrutto, proforma.Pozycje);
+        }
+
+        /// <summary>A new advance invoice split over the lines of another document.</summary>
+        private void ZaliczkaDo(int idKontrahenta, int idPodmiotu, bool liczOdCenBrutto, IEnumerable pozycje)
+        {
+            DocumentNew();
+            Dokument.IDKontrahenta = idKontrahenta;
+            Dokument.IDPodmiotu = idPodmiotu;
+            Dokument.ZamowienieDoZaliczki = new CZamowienieDoZalKon { LiczOdCenBrutto = liczOdCenBrutto };
+            foreach (var zrodlo in pozycje)
+            {
+                var pozycja = new CZamowieniePozycja();
+                PrzepiszPola(zrodlo, pozycja);
+                Dokument.ZamowienieDoZaliczki.DodajPozycje(new[] { pozycja });
+            }
+            Pokaz(Dokument);
+        }
+
         /// <summary>The company the licence check looks at.</summary>
         public int IDPodmiotu => Dokument.IDPodmiotu;
     }
