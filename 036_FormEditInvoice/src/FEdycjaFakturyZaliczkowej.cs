@@ -42,6 +42,34 @@ namespace FormEditInvoice
             ZaliczkaDo(proforma.Dokument.IDKontrahenta, proforma.Dokument.IDPodmiotu, proforma.Dokument.LiczOdCenBrutto, proforma.Pozycje);
         }
 
+
+        /// <summary>The KP payments taken for the proforma stand as the advance's payments, and the advance is their sum.</summary>
+        public void WczytajDokumentyKPZProformy(int idProformy)
+        {
+            using (var bdKP = new DatabaseLibraries.NavBDDokumentyKP())
+            {
+                foreach (System.Data.DataRow row in bdKP.GetRows("IDProformy", idProformy).Tables[0].Rows)
+                {
+                    var kp = DatabaseLibraries.DatabaseObjectProvider.DokumentKPKW.DokumentKP.ReadRow(row);
+                    if (kp.Usuniety) continue;
+                    Dokument.PlatnosciZaliczkowe.Add(new CZaliczkaPlatnoscZaliczkowa
+                    {
+                        Guid = System.Guid.NewGuid(),
+                        NumerKolejny = Dokument.PlatnosciZaliczkowe.Count + 1,
+                        Tytul = kp.TytulWplaty,
+                        NrDokumentu = kp.NrDokumentu,
+                        DataWystawienia = kp.DataWplaty,
+                        DataPlatnosci = kp.DataWplaty,
+                        WartoscBrutto = kp.Wartosc,
+                        WalutaSymbol = kp.SymbolWaluty,
+                        WalutaKurs = kp.KursWaluty
+                    });
+                    Dokument.ZaliczkaBrutto += kp.Wartosc;
+                }
+            }
+            Pokaz(Dokument);
+        }
+
         /// <summary>A new advance invoice split over the lines of another document.</summary>
         private void ZaliczkaDo(int idKontrahenta, int idPodmiotu, bool liczOdCenBrutto, IEnumerable pozycje)
         {
