@@ -8,7 +8,13 @@ namespace FormEditCommon
     public partial class FDocKP : FormEditCommon.FEdytorDokumentu<DokumentKP>, IEdycjaKP
     {
         protected override DokumentKP Wczytaj(int id) => DokumentKP.WczytajDokument(id);
-        protected override DokumentKP Nowy() => DokumentKP.UtworzNowy();
+        protected override DokumentKP Nowy()
+        {
+            var d = DokumentKP.UtworzNowy();
+            d.Dokument.IDPodmiotu = DatabaseLibraries.DatabaseObjectProvider.CDatabaseObjectProvider.PodmiotGlowny.ID;
+            d.Dokument.IDKasy = BaseClasses.CCommonSettings.DomyslnaKasa;
+            return d;
+        }
         protected override DokumentKP Zapisz(DokumentKP d) => DokumentKP.Zapisz(d);
         protected override object Naglowek(DokumentKP d) => d.Dokument;
         protected override int Id(DokumentKP d) => d.Dokument.ID;

@@ -8,7 +8,13 @@ namespace FormEditCommon
     public partial class FDocKW : FormEditCommon.FEdytorDokumentu<DokumentKW>, IEdycjaKW
     {
         protected override DokumentKW Wczytaj(int id) => DokumentKW.WczytajDokument(id);
-        protected override DokumentKW Nowy() => DokumentKW.UtworzNowy();
+        protected override DokumentKW Nowy()
+        {
+            var d = DokumentKW.UtworzNowy();
+            d.Dokument.IDPodmiotu = DatabaseLibraries.DatabaseObjectProvider.CDatabaseObjectProvider.PodmiotGlowny.ID;
+            d.Dokument.IDKasy = BaseClasses.CCommonSettings.DomyslnaKasa;
+            return d;
+        }
         protected override DokumentKW Zapisz(DokumentKW d) => DokumentKW.Zapisz(d);
         protected override object Naglowek(DokumentKW d) => d.Dokument;
         protected override int Id(DokumentKW d) => d.Dokument.ID;

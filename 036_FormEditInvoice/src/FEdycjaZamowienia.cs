@@ -8,7 +8,12 @@ namespace FormEditInvoice
     public partial class FEdycjaZamowienia : FormEditCommon.FEdytorDokumentu<CZamowienie>, IEdycjaZamowieniaDoZaliczki
     {
         protected override CZamowienie Wczytaj(int id) => Zamowienie.DajZamowienie(id);
-        protected override CZamowienie Nowy() => new CZamowienie();
+        protected override CZamowienie Nowy()
+        {
+            var d = new CZamowienie();
+            d.IDPodmiotu = DatabaseLibraries.DatabaseObjectProvider.CDatabaseObjectProvider.PodmiotGlowny.ID;
+            return d;
+        }
         protected override CZamowienie Zapisz(CZamowienie d) => Zamowienie.ZapiszZamowienie(d);
         protected override object Naglowek(CZamowienie d) => d;
         protected override int Id(CZamowienie d) => d.ID;
