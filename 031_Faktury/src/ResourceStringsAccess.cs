@@ -62,7 +62,7 @@ internal static class m
     internal static string a(int id) { return ResourceStrings.DecryptString(id); }
 }
 
-internal static class r
+internal static partial class r
 {
     internal static string a(int id) { return ResourceStrings.DecryptString(id); }
 }

@@ -21,7 +21,7 @@ namespace BaseClasses.Helpers
             return true;
         }
 
-        public static bool IsNull(object value)
+        public static bool IsNull(this object value)
         {
             return !HasValue(value);
         }
@@ -453,6 +453,14 @@ namespace BaseClasses.Helpers
         public static string ToString(object value)
         {
             return Convert.ToString(value);
+        }
+
+        /// <summary>
+        /// ToString as an extension (FKasa's export reads cells by it).
+        /// </summary>
+        public static string ToStr(this object value)
+        {
+            return ToString(value);
         }
 
         public static string ToString(object value, string defaultValue)

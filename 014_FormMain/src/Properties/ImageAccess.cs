@@ -13,6 +13,10 @@ internal static class i
     internal static Bitmap va() => Blank();
     internal static Bitmap W() => Blank();
     internal static Bitmap wa() => Blank();
+    // The cash module's (FKasa's) icon and its filter buttons' images.
+    internal static Bitmap _Kasa => Blank();
+    internal static Bitmap _Wybierz => Blank();
+    internal static Bitmap _Wyczysc => Blank();
 
     static Bitmap Blank() => new Bitmap(16, 16);
 }

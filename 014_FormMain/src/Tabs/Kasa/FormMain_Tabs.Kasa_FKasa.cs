@@ -41,8 +41,6 @@ using DocumentManager.Interfaces;
 
 using FormMain.TabManager;
 
-using i = Dalbeno.Properties.Resources;
-using r = Dalbeno.Properties.Resources;
 using Registry;
 
 namespace FormMain.Tabs.Kasa
@@ -154,7 +152,7 @@ namespace FormMain.Tabs.Kasa
 				else
 				{
 					filtr.IdKontrahenta = -1;
-					filtr.StatusKontrahent = Status.Aktywne;
+					filtr.StatusKontrahent = Status.Aktywny;
 				}
 
 			if (this.FilterData.FilterOn)
@@ -819,7 +817,7 @@ namespace FormMain.Tabs.Kasa
 
 		public void Search()
 		{
-			NestingHelper.SearchControl(this.NestedFormsControl);
+			this.NestedFormsControl.CallSearch();
 		}
 		
 		#endregion

@@ -7,7 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BaseClasses.Helpers;
-using Constants;
+using DevExpress.Utils;
 using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -28,6 +28,8 @@ using DatabaseLibraries.DatabaseObjectProvider;
 using FormEditCommon.Helpers;
 using DatabaseLibraries.Helpers;
 using System.Threading.Tasks;
+using Settings = BaseClasses.Constants.Settings;
+using CommonMessages = BaseClasses.Constants.Messages;
 
 namespace FormMain.Tabs.Kontrahenci
 {
