@@ -283,7 +283,7 @@ namespace FormMain.Tabs
             ClientSize = new Size(640, 480);
             Controls.Add(grid);
             Controls.Add(finePanel1);
-            Name = "NavigableListForm";
+            Name = GetType().Name;
             finePanel1.ResumeLayout(false);
             ((ISupportInitialize)imageCollection1).EndInit();
             ((ISupportInitialize)grid).EndInit();
