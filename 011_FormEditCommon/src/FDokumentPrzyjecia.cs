@@ -8,6 +8,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DialogsCommon.Panels;
 using DocumentLibrariesVat.Helpers;
+using Constants = DocumentLibrariesVat.Helpers.Constants;
 
 namespace FormEditCommon
 {

@@ -20,6 +20,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DialogsCommon.Panels;
 using DocumentLibrariesVat.Helpers;
+using Constants = DocumentLibrariesVat.Helpers.Constants;
 
 namespace FormEditCommon
 {

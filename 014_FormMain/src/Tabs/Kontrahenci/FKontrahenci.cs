@@ -17,11 +17,11 @@ namespace FormMain.Tabs.Kontrahenci
     /// selected contractor's documents, balance and payments, and the contractors' summary, opened
     /// from the side panel.
     /// </summary>
-    [NestedableFormDescription(Constants.GUID_CLIENTS, "Kontrahenci", "#FF1E90FF", DocumentTextAlignment.PageTitle, false, false, false)]
+    [NestedableFormDescription(Constants.GUID_CLIENTS, "Kontrahenci", "#FF4682B4", DocumentTextAlignment.PageTitle, false, false, false)]
     public class FKontrahenci : NavigableListForm
     {
         public FKontrahenci(IRefreshNeededNotifier notifier)
-            : base(notifier, new NavBDKontrahenci(), Constants.GUID_CLIENTS, "Kontrahenci", Color.DodgerBlue, new[]
+            : base(notifier, new NavBDKontrahenci(), Constants.GUID_CLIENTS, "Kontrahenci", Color.SteelBlue, new[]
             {
                 new[] { "Symbol", "Symbol" }, new[] { "NazwaFirmy", "Nazwa" }, new[] { "Nip", "NIP" },
                 new[] { "Ulica", "Ulica" }, new[] { "Numer", "Numer" }, new[] { "KodPocztowy", "Kod pocztowy" },
