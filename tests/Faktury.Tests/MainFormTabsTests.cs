@@ -1,0 +1,31 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using FormMain.TabManager;
+using Xunit;
+
+namespace Faktury.Tests
+{
+	// 014 FormMain: the main window's module tabs are known by the Guid of their
+	// NestedableFormDescription; the tab menu and ModuleIconProvider find them by BaseClasses.Constants.
+	public class MainFormTabsTests
+	{
+		[Fact]
+		public void EveryModuleTabHasItsOwnGuidAmongTheConstants()
+		{
+			var guids = typeof(BaseClasses.Constants).GetFields(BindingFlags.Public | BindingFlags.Static)
+				.Where(f => f.Name.StartsWith("GUID_")).Select(f => new Guid((string)f.GetValue(null))).ToList();
+			// The menu maps each Guid to one position, so two modules may not share one.
+			Assert.Equal(guids.Count, guids.Distinct().Count());
+
+			Type[] types;
+			try { types = typeof(NestedableFormDescriptionAttribute).Assembly.GetTypes(); }
+			catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+			var modules = types.Select(t => (NestedableFormDescriptionAttribute)Attribute.GetCustomAttribute(t, typeof(NestedableFormDescriptionAttribute)))
+				.Where(a => a != null).ToList();
+
+			Assert.NotEmpty(modules);
+			Assert.All(modules, a => Assert.Contains(a.Guid, guids));
+		}
+	}
+}
