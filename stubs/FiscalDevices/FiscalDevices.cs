@@ -33,9 +33,9 @@ namespace Dalbeno.FiscalDevices.Models
         Utf8
     }
 
-    public enum ConnectionType
+    public enum PrinterConnectionType
     {
-        SerialPort,
+        Serial,
         TcpIp
     }
 
@@ -48,18 +48,18 @@ namespace Dalbeno.FiscalDevices.Models
 
         public EncodingType EncodingType { get; set; }
 
-        public PrinterPortSettings PrinterPortSettings { get; set; }
+        public PrinterPortSettings PrinterPortSettings { get; set; } = new PrinterPortSettings();
     }
 
     public class PrinterPortSettings
     {
-        public ConnectionType ConnectionType { get; set; }
+        public PrinterConnectionType ConnectionType { get; set; }
 
-        public int Timeout { get; set; }
+        public System.TimeSpan Timeout { get; set; }
 
-        public SerialPortSettings SerialPort { get; set; }
+        public SerialPortSettings SerialPort { get; set; } = new SerialPortSettings();
 
-        public TcpIpSettings TcpIp { get; set; }
+        public TcpIpSettings TcpIp { get; set; } = new TcpIpSettings();
     }
 
     public class SerialPortSettings
@@ -74,6 +74,58 @@ namespace Dalbeno.FiscalDevices.Models
         public string Hostname { get; set; }
 
         public int PortNumber { get; set; }
+    }
+
+    /// <summary>
+    /// The receipt header lines.
+    /// </summary>
+    public class Header
+    {
+        public List<HeaderLine> Lines { get; } = new List<HeaderLine>();
+    }
+
+    public class HeaderLine
+    {
+        public string Text { get; set; }
+    }
+
+    public enum VatRateType
+    {
+        Value,
+        Freed,
+        Inactive
+    }
+
+    /// <summary>
+    /// A printer's VAT rate: a percentage, exempt or inactive.
+    /// </summary>
+    public class VatRate
+    {
+        public static readonly VatRate Nieaktywna = new VatRate(VatRateType.Inactive, null);
+
+        public static readonly VatRate Zwolniona = new VatRate(VatRateType.Freed, null);
+
+        public VatRate(decimal value) : this(VatRateType.Value, value) { }
+
+        private VatRate(VatRateType type, decimal? value) { Type = type; Value = value; }
+
+        public VatRateType Type { get; }
+
+        public decimal? Value { get; }
+    }
+
+    /// <summary>
+    /// The printer's rates A to G.
+    /// </summary>
+    public class VatRatesSettings
+    {
+        public VatRate VatA { get; set; }
+        public VatRate VatB { get; set; }
+        public VatRate VatC { get; set; }
+        public VatRate VatD { get; set; }
+        public VatRate VatE { get; set; }
+        public VatRate VatF { get; set; }
+        public VatRate VatG { get; set; }
     }
 }
 
@@ -106,6 +158,20 @@ namespace Dalbeno.FiscalDevices
         FiscalEventLog EventLog { get; }
 
         Models.FiscalPrinterSettings Settings { get; }
+
+        System.Threading.Tasks.Task<FiscalPrinterResult<System.DateTime?>> GetDateAndTimeAsync();
+
+        System.Threading.Tasks.Task<FiscalPrinterResult> SetDateAndTimeAsync(System.DateTime value);
+
+        System.Threading.Tasks.Task<FiscalPrinterResult<Models.Header>> GetHeaderAsync();
+
+        System.Threading.Tasks.Task<FiscalPrinterResult> SetHeaderAsync(Models.Header header);
+
+        System.Threading.Tasks.Task<FiscalPrinterResult<Models.VatRatesSettings>> GetVatRatesAsync();
+
+        System.Threading.Tasks.Task<FiscalPrinterResult> SetVatRatesAsync(Models.VatRatesSettings settings);
+
+        System.Threading.Tasks.Task<FiscalPrinterResult<ConnectionStatus>> GetConnectionStatusAsync();
     }
 
     /// <summary>
@@ -113,7 +179,60 @@ namespace Dalbeno.FiscalDevices
     /// </summary>
     public class FiscalPrinterResult
     {
+        public bool Succeeded { get; set; }
+
         public List<string> TransmissionResults { get; } = new List<string>();
+    }
+
+    /// <summary>
+    /// The outcome of a printer job that reads a value.
+    /// </summary>
+    public class FiscalPrinterResult<T> : FiscalPrinterResult
+    {
+        public T Output { get; set; }
+    }
+
+    public class ConnectionStatus
+    {
+        public bool IsConnected { get; set; }
+    }
+
+    /// <summary>
+    /// Creates the printer for the given settings. No device driver is here: every job fails with a
+    /// transmission result that says so, and is written to the printer's event log.
+    /// </summary>
+    public static class FiscalPrinter
+    {
+        public static IFiscalPrinter Create(Models.FiscalPrinterSettings settings)
+        {
+            return new UnavailableFiscalPrinter(settings);
+        }
+
+        private sealed class UnavailableFiscalPrinter : IFiscalPrinter
+        {
+            public UnavailableFiscalPrinter(Models.FiscalPrinterSettings settings) { Settings = settings; }
+
+            public FiscalEventLog EventLog { get; } = new FiscalEventLog();
+
+            public Models.FiscalPrinterSettings Settings { get; }
+
+            private System.Threading.Tasks.Task<R> Fail<R>(string job) where R : FiscalPrinterResult, new()
+            {
+                var result = new R();
+                var text = string.Format("{0}: no fiscal printer driver ({1})", job, Settings?.Protocol);
+                result.TransmissionResults.Add(text);
+                EventLog.Events.Add(text);
+                return System.Threading.Tasks.Task.FromResult(result);
+            }
+
+            public System.Threading.Tasks.Task<FiscalPrinterResult<System.DateTime?>> GetDateAndTimeAsync() => Fail<FiscalPrinterResult<System.DateTime?>>("GetDateAndTime");
+            public System.Threading.Tasks.Task<FiscalPrinterResult> SetDateAndTimeAsync(System.DateTime value) => Fail<FiscalPrinterResult>("SetDateAndTime");
+            public System.Threading.Tasks.Task<FiscalPrinterResult<Models.Header>> GetHeaderAsync() => Fail<FiscalPrinterResult<Models.Header>>("GetHeader");
+            public System.Threading.Tasks.Task<FiscalPrinterResult> SetHeaderAsync(Models.Header header) => Fail<FiscalPrinterResult>("SetHeader");
+            public System.Threading.Tasks.Task<FiscalPrinterResult<Models.VatRatesSettings>> GetVatRatesAsync() => Fail<FiscalPrinterResult<Models.VatRatesSettings>>("GetVatRates");
+            public System.Threading.Tasks.Task<FiscalPrinterResult> SetVatRatesAsync(Models.VatRatesSettings settings) => Fail<FiscalPrinterResult>("SetVatRates");
+            public System.Threading.Tasks.Task<FiscalPrinterResult<ConnectionStatus>> GetConnectionStatusAsync() => Fail<FiscalPrinterResult<ConnectionStatus>>("GetConnectionStatus");
+        }
     }
 
     public static class FiscalPrinterResultExtensions

@@ -18,8 +18,6 @@ using FormEditCommon.Model.BankStatements.Csv;
 using Microsoft.VisualBasic.FileIO;
 using BaseClasses;
 using BaseClasses.Helpers;
-using CommonControls.Wizytowka;
-using FormMain.Dane;
 
 namespace FormMain.Dialogi
 {

@@ -7,7 +7,7 @@ using BaseClasses;
 using BaseClasses.Database;
 using BaseClasses.Helpers;
 using DatabaseLibraries;
-using RodzajCeny = DatabaseLibraries.RodzajCeny;
+using RodzajCeny = BaseClasses.Database.RodzajCeny;
 
 namespace FormMain.Dialogi
 {

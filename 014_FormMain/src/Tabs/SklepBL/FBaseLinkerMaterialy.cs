@@ -7,7 +7,6 @@ namespace FormMain.Tabs.SklepBL
     using CommonClasses.Enums;
     using CommonClasses.Interfaces;
     using CommonControls;
-    using Data;
     using DevExpress.Data;
     using DevExpress.Utils;
     using DevExpress.XtraEditors;

@@ -6,8 +6,6 @@ using System.Linq;
 using BaseClasses.Filters;
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
-using HertzCommon;
-using StringsPL;
 
 namespace FormMain.Tabs.Wykresy
 {

@@ -4,8 +4,6 @@ using System.IO;
 using BaseClasses.Filters;
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
-using HertzCommon;
-using StringsPL;
 
 namespace FormMain.Tabs.Wykresy
 {

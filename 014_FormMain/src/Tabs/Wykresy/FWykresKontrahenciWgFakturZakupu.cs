@@ -1,7 +1,5 @@
 using DevExpress.XtraCharts;
-using Dalbeno.Base.Komunikacja;
-using Dalbeno.DatabaseLibraries;
-using GlobalSettings;
+using DatabaseLibraries;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

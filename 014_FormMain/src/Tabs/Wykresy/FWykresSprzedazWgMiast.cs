@@ -1,5 +1,4 @@
 using DevExpress.XtraCharts;
-using GlobalSettings;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -2,11 +2,11 @@ using System;
 
 using DevExpress.XtraCharts;
 using System.Collections.Generic;
-using Dalbeno.BaseClasses.Filters;
+using BaseClasses.Filters;
 using System.IO;
 using System.Drawing;
 
-namespace Dalbeno.FormMain.Tabs.Wykresy
+namespace FormMain.Tabs.Wykresy
 {
   sealed class FWykresTowaryWedlugGrup : FWykresBazowy, IChartDrawer, IFilterVisibility
   {
