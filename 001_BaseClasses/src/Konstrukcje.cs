@@ -42,6 +42,8 @@ public enum StawkiVAT
     EXPORT = ZeroProcentEksport,
     EKSPORT = ZeroProcentEksport,
     PUSTA = Pusta,
+    // The not-subject rate as the fiscal printer dialog names it.
+    NPTX = NP,
     /// <summary>
     /// The flat-rate refund of a VAT RR invoice (a farmer's sale), a plain 7 percent.
     /// </summary>

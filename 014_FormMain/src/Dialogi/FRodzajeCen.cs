@@ -131,7 +131,7 @@ namespace FormMain.Dialogi
 
         private void LLBOtworzStroneZCennikami_Click(object sender, EventArgs e)
         {
-            GlobalHelper.OpenSite(Site.CennikiProgramuDalbeno, null);
+            GlobalHelper.OpenSite("ZAKUP", null);
         }
 
         private void FRodzajeCen_Load(object sender, EventArgs e)

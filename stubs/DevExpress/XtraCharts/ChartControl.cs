@@ -100,7 +100,7 @@ namespace DevExpress.XtraCharts
         private readonly ChartControl chart;
         internal SeriesCollection(ChartControl chart) { this.chart = chart; }
         public new int Add(Series series) { base.Add(series); return Count - 1; }
-        public int Add(string name, ViewType viewType) => Add(new Series(name, viewType));
+        public Series Add(string name, ViewType viewType) { var series = new Series(name, viewType); Add(series); return series; }
         public void AddRange(Series[] series) { foreach (var s in series) Add(s); }
         public Series this[string name] => this.FirstOrDefault(s => s.Name == name);
         protected override void InsertItem(int index, Series item) { base.InsertItem(index, item); chart.Invalidate(); }

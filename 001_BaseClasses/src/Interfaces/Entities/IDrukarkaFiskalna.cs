@@ -11,7 +11,10 @@ namespace BaseClasses.Interfaces.Entities
     public enum RodzajPolaczeniaDrukarkiFiskalnej
     {
         Usb = 1,
-        TcpIp = 2
+        TcpIp = 2,
+        // The names the printer dialog uses.
+        Serial = Usb,
+        Tcp = TcpIp
     }
 
     /// <summary>
