@@ -103,6 +103,8 @@ namespace DevExpress.XtraCharts
         public Series Add(string name, ViewType viewType) { var series = new Series(name, viewType); Add(series); return series; }
         public void AddRange(Series[] series) { foreach (var s in series) Add(s); }
         public Series this[string name] => this.FirstOrDefault(s => s.Name == name);
+        /// <summary>The series Add(name, viewType) returned (callers index the collection with it).</summary>
+        public Series this[Series series] => series;
         protected override void InsertItem(int index, Series item) { base.InsertItem(index, item); chart.Invalidate(); }
         protected override void ClearItems() { base.ClearItems(); chart.Invalidate(); }
     }
