@@ -207,8 +207,8 @@ namespace FormMain.Dialogi
 				using var form = new DialogsCommon.FWyborDokumentuDoImportuWyciaguBankowego();
 
 				// When date filtering is off, no date bounds are passed.
-				var dateFrom = chkFiltrowanieDokumentowPoDacie.Checked ? tiOd.EditValue.ToNullableDateTime() : null;
-				var dateTo   = chkFiltrowanieDokumentowPoDacie.Checked ? tiDo.EditValue.ToNullableDateTime() : null;
+				var dateFrom = chkFiltrowanieDokumentowPoDacie.Checked ? DataGettingHelper.ToNullableDateTime( tiOd.EditValue ) : null;
+				var dateTo   = chkFiltrowanieDokumentowPoDacie.Checked ? DataGettingHelper.ToNullableDateTime( tiDo.EditValue ) : null;
 				var filterByPaymentMethod = chkFiltrowanieDokumentowPoDacie.Checked && cboSposobZaplaty.EditValue.ToBool();
 
 				form.LoadData( dateFrom, dateTo, filterByPaymentMethod );
@@ -220,7 +220,7 @@ namespace FormMain.Dialogi
 
 					if ( statementLine != null && document != null )
 					{
-						var doctype = document.Type;
+						var doctype = (DocumentType)document.Type;
 						// The document is reloaded by type and Guid from the picker's selection.
 						statementLine.Document = DocumentModelHelper.GetDocument( doctype, document.Guid );
 						// Warning marks a document chosen by hand; the import still processes it.
@@ -685,8 +685,8 @@ namespace FormMain.Dialogi
 
 		private void FiltrujDokumenty ()
 		{
-			var dateFrom           = chkFiltrowanieDokumentowPoDacie.Checked ? tiOd.EditValue.ToNullableDateTime() : null;
-			var dateTo             = chkFiltrowanieDokumentowPoDacie.Checked ? tiDo.EditValue.ToNullableDateTime() : null;
+			var dateFrom           = chkFiltrowanieDokumentowPoDacie.Checked ? DataGettingHelper.ToNullableDateTime( tiOd.EditValue ) : null;
+			var dateTo             = chkFiltrowanieDokumentowPoDacie.Checked ? DataGettingHelper.ToNullableDateTime( tiDo.EditValue ) : null;
 			var filterByPaymentMethod = chkFiltrowanieDokumentowPoDacie.Checked && cboSposobZaplaty.EditValue.ToBool();
 
 			_bankStatementDocumentMatcher.SetDocumentFilter( dateFrom, dateTo, filterByPaymentMethod );
@@ -838,7 +838,7 @@ namespace FormMain.Dialogi
 						{
 							Id       = row[ "Id" ].ToInt(),
 							Number   = DataGettingHelper.ToString( row[ "Numer" ] ),
-							Date     = row[ "Data" ].ToDateTime(),
+							Date     = DataGettingHelper.ToDateTime( row[ "Data" ] ),
 							CashRegister = DataGettingHelper.ToString( row[ "KategoriaKasy" ] ),
 							Value    = DataGettingHelper.ToDecimalRounded( row[ "Wartosc" ], 2 )
 						} );

@@ -6,6 +6,8 @@ namespace Dalbeno.MT940.Models
     public enum OperationSign
     {
         Debit = 0,
-        Credit = 1
+        Credit = 1,
+        // The name the bank-statement import (014) gives the incoming payments it books as KP receipts.
+        Minus = Credit
     }
 }

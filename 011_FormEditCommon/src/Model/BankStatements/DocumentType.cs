@@ -20,6 +20,12 @@ namespace FormEditCommon.Model.BankStatements
         PRO = 4,
         [Description("Korekta sprzedaży")]
         KOR = 5,
+        // The names the bank-statement import dialog (014) uses.
+        SaleInvoice = FS,
+        SaleAdvanceInvoice = ZAL,
+        SaleEndInvoice = KON,
+        ProformaSale = PRO,
+        CorrectionInvoice = KOR,
 
     }
 }

@@ -17,6 +17,12 @@ namespace FormEditCommon.Model.BankStatements
         [Description("Przyporządkowano ręcznie")] 
         ManualMatch = 3,
         [Description("Duplikat")] 
-        Duplicate = 4
+        Duplicate = 4,
+        // The names the bank-statement import dialog (014) uses: Ok a single match, Warning a
+        // document chosen by hand, Error no document, Done a line already stored.
+        Ok = AutomaticMatch,
+        Warning = ManualMatch,
+        Error = NoMatch,
+        Done = Duplicate
     }
 }
