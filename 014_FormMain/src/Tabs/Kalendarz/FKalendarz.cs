@@ -45,7 +45,7 @@ namespace FormMain.Tabs.Kalendarz
             schedulerControl.ActiveViewType = SchedulerViewType.Month;
             schedulerControl.Start = DateTime.Today;
             schedulerControl.EditAppointmentFormShowing += SchedulerControl_EditAppointmentFormShowing;
-            schedulerStorage.AppointmentsInserted += (s, e) => { Zapisz(e.Objects); BeginInvoke(new Action(Wczytaj)); };
+            schedulerStorage.AppointmentsInserted += (s, e) => Zapisz(e.Objects);
             schedulerStorage.AppointmentsChanged += (s, e) => Zapisz(e.Objects);
             schedulerStorage.AppointmentsDeleted += SchedulerStorage_AppointmentsDeleted;
 
@@ -150,6 +150,9 @@ namespace FormMain.Tabs.Kalendarz
                         if (row.RowState == DataRowState.Detached)
                             tabela.Rows.Add(row);
                         bdZdarzenia.UpdateData(dane);
+                        // A new row's id is read back by its Guid, so later changes update it.
+                        if (zdarzenie.ID <= 0)
+                            zdarzenie.ID = DataGettingHelper.ToInt(bdZdarzenia.DajEvent(zdarzenie.Guid)["id"]);
                     }
                 }
             }
