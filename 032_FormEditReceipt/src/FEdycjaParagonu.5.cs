@@ -25,7 +25,25 @@ namespace FormEditReceipt
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject14 = new DevExpress.Utils.SerializableAppearanceObject();
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject15 = new DevExpress.Utils.SerializableAppearanceObject();
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject16 = new DevExpress.Utils.SerializableAppearanceObject();
-            this.m_xtcKartaUslugi = new DevExpress.XtraTab.XtraTabControl();
+            this.xtraTabPage2 = new XtraTabPage();
+            this.tb_nipSprzedawcy = new TextEdit();
+            this.tb_SprzedWystawil = new TextEdit();
+            this.tb_PlatnikNazwaOsobyWystawiajacejDokKw = new TextEdit();
+            this.tb_MiejsceWystawienia = new TextEdit();
+            this.me_SprzedawcaNazwaAdres = new MemoEdit();
+            this.com_waluty = new ComboBoxEdit();
+            this.tb_NipNabywcy = new TextEdit();
+            this.btn_DodajSeriaNumery = new ObroRel();
+            this.btn_EdytujSzablon = new ObroRel();
+            this.i_SzablonDrukuQuickPAET = new ImageComboBoxEdit();
+            this.spe_prKurs = new TextEdit();
+            this.dataGranicyAnulacji = new DateEdit();
+            this.de_DataTransakcji = new DateEdit();
+            this.com_prFlagi = new ImageComboBoxEdit();
+            this.i_SzablonDrukuET = new ImageComboBoxEdit();
+            this.lb_dostepneMaterialyBox = new LabelControl();
+            this.la_SprOnline = new LabelControl();
+            this.xtraTabControl1 = new DevExpress.XtraTab.XtraTabControl();
             this.m_xtpPodstawowe = new DevExpress.XtraTab.XtraTabPage();
             this.m_gcbInformacje = new DevExpress.XtraEditors.GroupControl();
             this.m_elbInformacja2 = new CommonControls.TortazoLabel();
@@ -39,11 +57,11 @@ namespace FormEditReceipt
             this.m_elbSWIFT = new CommonControls.TortazoLabel();
             this.m_gcbPlatnosc = new DevExpress.XtraEditors.GroupControl();
             this.m_elbOpis = new CommonControls.TortazoLabel();
-            this.m_ceInformacjaPolacz = new DevExpress.XtraEditors.CheckEdit();
+            this.cb_PlatnoscPowiazaniaRecznie = new DevExpress.XtraEditors.CheckEdit();
             this.m_teKodOryginalny = new DevExpress.XtraEditors.TextEdit();
-            this.m_deTerminSprzedazy = new DevExpress.XtraEditors.DateEdit();
+            this.tu_DataPlatnosci = new DevExpress.XtraEditors.DateEdit();
             this.m_elbDataSprzedazy = new CommonControls.TortazoLabel();
-            this.m_cbeSposobZaplaty = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.com_prFormaPlatnosci = new DevExpress.XtraEditors.ComboBoxEdit();
             this.m_memOpis = new DevExpress.XtraEditors.MemoEdit();
             this.m_elbKodOryginalny = new CommonControls.TortazoLabel();
             this.m_elbSposobZaplaty = new CommonControls.TortazoLabel();
@@ -57,11 +75,11 @@ namespace FormEditReceipt
             this.m_cbeSklep = new DevExpress.XtraEditors.TextEdit();
             this.m_elbMPK = new CommonControls.TortazoLabel();
             this.m_gcbDokument = new DevExpress.XtraEditors.GroupControl();
-            this.m_deDataWystawienia = new DevExpress.XtraEditors.DateEdit();
+            this.de_DataWystawienia = new DevExpress.XtraEditors.DateEdit();
             this.m_elbOdebral = new CommonControls.TortazoLabel();
             this.m_elbStatusDokumentu = new CommonControls.TortazoLabel();
-            this.m_deDataDostawy = new DevExpress.XtraEditors.DateEdit();
-            this.m_ceDataDostawyJakWystawienia = new DevExpress.XtraEditors.CheckEdit();
+            this.tu_DataSprzedazy = new DevExpress.XtraEditors.DateEdit();
+            this.cb_DataPlatnosci = new DevExpress.XtraEditors.CheckEdit();
             this.m_elbDataDostawy = new CommonControls.TortazoLabel();
             this.m_elbDataWystawienia = new CommonControls.TortazoLabel();
             this.m_elbWystawil = new CommonControls.TortazoLabel();
@@ -69,16 +87,16 @@ namespace FormEditReceipt
             this.m_elbNumerDokumentu = new CommonControls.TortazoLabel();
             this.m_cbeWystawil = new DevExpress.XtraEditors.ComboBoxEdit();
             this.m_xtpPosycja = new DevExpress.XtraTab.XtraTabPage();
-            this.m_cpWycena = new CommonPanels.CPanelWycena();
+            this.cpanel_DokPlatOpcjonalnaPlatnosc = new CommonPanels.CPanelWycena();
             this.m_elbInformacja = new DevExpress.XtraEditors.LabelControl();
-            this.m_pnlInformacja = new System.Windows.Forms.Panel();
+            this.panel1 = new System.Windows.Forms.Panel();
             this.m_lblInformacja = new DevExpress.XtraEditors.LabelControl();
             this.m_elbInfoDebug = new DevExpress.XtraEditors.LabelControl();
-            this.m_lblKomunikat = new DevExpress.XtraEditors.LabelControl();
+            this.lbl_BrakTowarow = new DevExpress.XtraEditors.LabelControl();
             this.m_xtpDokumentyKP = new DevExpress.XtraTab.XtraTabPage();
-            this.m_pnlDokumentyKP = new CommonPanels.PanelDokumentowKP();
+            this.cpnl_KPPowiazania = new CommonPanels.PanelDokumentowKP();
             this.m_xtpDokumentyWZ = new DevExpress.XtraTab.XtraTabPage();
-            this.m_pnlDokumentyWZ = new CommonPanels.PanelDokumentowWZ();
+            this.wp_DokWydania = new CommonPanels.PanelDokumentowWZ();
             this.m_xtpDostawa = new DevExpress.XtraTab.XtraTabPage();
             this.m_ceZastosujUslugeDostawy = new DevExpress.XtraEditors.CheckEdit();
             this.m_dateDokumentWystawienia = new DevExpress.XtraEditors.DateEdit();
@@ -94,20 +112,20 @@ namespace FormEditReceipt
             this.m_btnPobierzZaliczkę = new CommonControls.ObroRel();
             this.m_btnPobierzSKP = new CommonControls.ObroRel();
             this.m_ccbeNumerFormularza = new DevExpress.XtraEditors.ImageComboBoxEdit();
-            this.m_imgCollNumerFormularza = new DevExpress.Utils.ImageCollection();
+            this.imageCollection1 = new DevExpress.Utils.ImageCollection();
             this.m_elbNumerFormularza = new CommonControls.TortazoLabel();
             this.m_ceDruku = new DevExpress.XtraEditors.CheckEdit();
             this.m_ceWyslijOnline = new DevExpress.XtraEditors.CheckEdit();
             this.m_bbtnDruku = new CommonControls.ObroRel();
             this.m_bbtnPodglad = new CommonControls.ObroRel();
-            this.m_cbeFiskalnaDrukarka = new DevExpress.XtraEditors.ImageComboBoxEdit();
+            this.i_casheRegList = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.m_elbFiskalnaDrukarka = new CommonControls.TortazoLabel();
-            this.m_dxErrorProvider1 = new System.Windows.Forms.ErrorProvider();
-            this.m_toolTip = new System.Windows.Forms.ToolTip();
-            this.m_dxErrorProviderB = new System.Windows.Forms.ErrorProvider();
-            this.m_tbFakturaKorygowana = new CommonControls.TortazoNumerDokumentu();
-            ((System.ComponentModel.ISupportInitialize)(this.m_xtcKartaUslugi)).BeginInit();
-            this.m_xtcKartaUslugi.SuspendLayout();
+            this.ep_errorProviderNIP = new System.Windows.Forms.ErrorProvider();
+            this.toolTip1 = new System.Windows.Forms.ToolTip();
+            this.errorProvider2 = new System.Windows.Forms.ErrorProvider();
+            this.wyszukaj_NrDokumentuPR = new CommonControls.TortazoNumerDokumentu();
+            ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl1)).BeginInit();
+            this.xtraTabControl1.SuspendLayout();
             this.m_xtpPodstawowe.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_gcbInformacje)).BeginInit();
             this.m_gcbInformacje.SuspendLayout();
@@ -119,11 +137,11 @@ namespace FormEditReceipt
             ((System.ComponentModel.ISupportInitialize)(this.m_teSWIFT.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_gcbPlatnosc)).BeginInit();
             this.m_gcbPlatnosc.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.m_ceInformacjaPolacz.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cb_PlatnoscPowiazaniaRecznie.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_teKodOryginalny.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_deTerminSprzedazy.Properties.CalendarTimeProperties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_deTerminSprzedazy.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_cbeSposobZaplaty.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tu_DataPlatnosci.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tu_DataPlatnosci.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.com_prFormaPlatnosci.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_memOpis.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_gcbWystawienie)).BeginInit();
             this.m_gcbWystawienie.SuspendLayout();
@@ -134,16 +152,16 @@ namespace FormEditReceipt
             ((System.ComponentModel.ISupportInitialize)(this.m_cbeSklep.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_gcbDokument)).BeginInit();
             this.m_gcbDokument.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.m_deDataWystawienia.Properties.CalendarTimeProperties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_deDataWystawienia.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_deDataDostawy.Properties.CalendarTimeProperties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_deDataDostawy.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_ceDataDostawyJakWystawienia.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.de_DataWystawienia.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.de_DataWystawienia.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tu_DataSprzedazy.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tu_DataSprzedazy.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cb_DataPlatnosci.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_teOdebral.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_cbeWystawil.Properties)).BeginInit();
             this.m_xtpPosycja.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.m_cpWycena)).BeginInit();
-            this.m_pnlInformacja.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.cpanel_DokPlatOpcjonalnaPlatnosc)).BeginInit();
+            this.panel1.SuspendLayout();
             this.m_xtpDokumentyKP.SuspendLayout();
             this.m_xtpDokumentyWZ.SuspendLayout();
             this.m_xtpDostawa.SuspendLayout();
@@ -157,30 +175,30 @@ namespace FormEditReceipt
             ((System.ComponentModel.ISupportInitialize)(this.m_teNumerFaktury.Properties)).BeginInit();
             this.m_xtcPozyckcja.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_ccbeNumerFormularza.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_imgCollNumerFormularza)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imageCollection1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_ceDruku.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_ceWyslijOnline.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_cbeFiskalnaDrukarka.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_dxErrorProvider1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_dxErrorProviderB)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.i_casheRegList.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ep_errorProviderNIP)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider2)).BeginInit();
             this.SuspendLayout();
             // 
             // m_xtcKartaUslugi
             // 
-            this.m_xtcKartaUslugi.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.m_xtcKartaUslugi.Location = new System.Drawing.Point(8, 38);
-            this.m_xtcKartaUslugi.Name = "m_xtcKartaUslugi";
-            this.m_xtcKartaUslugi.SelectedTabPage = this.m_xtpPodstawowe;
-            this.m_xtcKartaUslugi.Size = new System.Drawing.Size(1068, 570);
-            this.m_xtcKartaUslugi.TabIndex = 0;
-            this.m_xtcKartaUslugi.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
+            this.xtraTabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.xtraTabControl1.Location = new System.Drawing.Point(8, 38);
+            this.xtraTabControl1.Name = "m_xtcKartaUslugi";
+            this.xtraTabControl1.SelectedTabPage = this.m_xtpPodstawowe;
+            this.xtraTabControl1.Size = new System.Drawing.Size(1068, 570);
+            this.xtraTabControl1.TabIndex = 0;
+            this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
             this.m_xtpPodstawowe,
             this.m_xtpPosycja,
             this.m_xtpDokumentyKP,
             this.m_xtpDokumentyWZ,
             this.m_xtpDostawa,
             this.m_xtcPozyckcja});
-            this.m_xtcKartaUslugi.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.m_xtcKartaUslugi_SelectedPageChanged);
+            this.xtraTabControl1.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.xtraTabControl1_SelectedPageChanged);
             // 
             // m_xtpPodstawowe
             // 
@@ -294,11 +312,11 @@ namespace FormEditReceipt
             // m_gcbPlatnosc
             // 
             this.m_gcbPlatnosc.Controls.Add(this.m_elbOpis);
-            this.m_gcbPlatnosc.Controls.Add(this.m_ceInformacjaPolacz);
+            this.m_gcbPlatnosc.Controls.Add(this.cb_PlatnoscPowiazaniaRecznie);
             this.m_gcbPlatnosc.Controls.Add(this.m_teKodOryginalny);
-            this.m_gcbPlatnosc.Controls.Add(this.m_deTerminSprzedazy);
+            this.m_gcbPlatnosc.Controls.Add(this.tu_DataPlatnosci);
             this.m_gcbPlatnosc.Controls.Add(this.m_elbDataSprzedazy);
-            this.m_gcbPlatnosc.Controls.Add(this.m_cbeSposobZaplaty);
+            this.m_gcbPlatnosc.Controls.Add(this.com_prFormaPlatnosci);
             this.m_gcbPlatnosc.Controls.Add(this.m_memOpis);
             this.m_gcbPlatnosc.Controls.Add(this.m_elbKodOryginalny);
             this.m_gcbPlatnosc.Controls.Add(this.m_elbSposobZaplaty);
@@ -318,12 +336,12 @@ namespace FormEditReceipt
             // 
             // m_ceInformacjaPolacz
             // 
-            this.m_ceInformacjaPolacz.Location = new System.Drawing.Point(5, 209);
-            this.m_ceInformacjaPolacz.Name = "m_ceInformacjaPolacz";
-            this.m_ceInformacjaPolacz.Properties.Caption = "Procedura odwrotnego obciążenia, art 17 ust 1 pkt.7 Ustawy o VAT";
-            this.m_ceInformacjaPolacz.Size = new System.Drawing.Size(238, 19);
-            this.m_ceInformacjaPolacz.TabIndex = 6;
-            this.m_ceInformacjaPolacz.CheckedChanged += new System.EventHandler(this.m_ceInformacjaPolacz_CheckedChanged);
+            this.cb_PlatnoscPowiazaniaRecznie.Location = new System.Drawing.Point(5, 209);
+            this.cb_PlatnoscPowiazaniaRecznie.Name = "m_ceInformacjaPolacz";
+            this.cb_PlatnoscPowiazaniaRecznie.Properties.Caption = "Procedura odwrotnego obciążenia, art 17 ust 1 pkt.7 Ustawy o VAT";
+            this.cb_PlatnoscPowiazaniaRecznie.Size = new System.Drawing.Size(238, 19);
+            this.cb_PlatnoscPowiazaniaRecznie.TabIndex = 6;
+            this.cb_PlatnoscPowiazaniaRecznie.CheckedChanged += new System.EventHandler(this.PlatnoscPowiazaniaRecznie_CheckedChanged);
             // 
             // m_teKodOryginalny
             // 
@@ -341,19 +359,19 @@ namespace FormEditReceipt
             // 
             // m_deTerminSprzedazy
             // 
-            this.m_deTerminSprzedazy.EditValue = null;
-            this.m_deTerminSprzedazy.Enabled = false;
-            this.m_deTerminSprzedazy.Location = new System.Drawing.Point(142, 234);
-            this.m_deTerminSprzedazy.Margin = new System.Windows.Forms.Padding(3, 3, 3, 0);
-            this.m_deTerminSprzedazy.Name = "m_deTerminSprzedazy";
-            this.m_deTerminSprzedazy.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.tu_DataPlatnosci.EditValue = null;
+            this.tu_DataPlatnosci.Enabled = false;
+            this.tu_DataPlatnosci.Location = new System.Drawing.Point(142, 234);
+            this.tu_DataPlatnosci.Margin = new System.Windows.Forms.Padding(3, 3, 3, 0);
+            this.tu_DataPlatnosci.Name = "m_deTerminSprzedazy";
+            this.tu_DataPlatnosci.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.m_deTerminSprzedazy.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.tu_DataPlatnosci.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.m_deTerminSprzedazy.Properties.Mask.UseMaskAsDisplayFormat = true;
-            this.m_deTerminSprzedazy.Size = new System.Drawing.Size(158, 20);
-            this.m_deTerminSprzedazy.TabIndex = 8;
-            this.m_deTerminSprzedazy.EditValueChanged += new System.EventHandler(this.m_deTerminSprzedazy_EditValueChanged);
+            this.tu_DataPlatnosci.Properties.Mask.UseMaskAsDisplayFormat = true;
+            this.tu_DataPlatnosci.Size = new System.Drawing.Size(158, 20);
+            this.tu_DataPlatnosci.TabIndex = 8;
+            this.tu_DataPlatnosci.EditValueChanged += new System.EventHandler(this.DataPlatnosci_EditValueChanged);
             // 
             // m_elbDataSprzedazy
             // 
@@ -365,18 +383,18 @@ namespace FormEditReceipt
             // 
             // m_cbeSposobZaplaty
             // 
-            this.m_cbeSposobZaplaty.EditValue = "Kleopatra";
-            this.m_cbeSposobZaplaty.Location = new System.Drawing.Point(142, 24);
-            this.m_cbeSposobZaplaty.Margin = new System.Windows.Forms.Padding(3, 3, 3, 0);
-            this.m_cbeSposobZaplaty.Name = "m_cbeSposobZaplaty";
-            this.m_cbeSposobZaplaty.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.com_prFormaPlatnosci.EditValue = "Kleopatra";
+            this.com_prFormaPlatnosci.Location = new System.Drawing.Point(142, 24);
+            this.com_prFormaPlatnosci.Margin = new System.Windows.Forms.Padding(3, 3, 3, 0);
+            this.com_prFormaPlatnosci.Name = "m_cbeSposobZaplaty";
+            this.com_prFormaPlatnosci.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.m_cbeSposobZaplaty.Properties.DropDownItemHeight = 20;
-            this.m_cbeSposobZaplaty.Properties.DropDownRows = 20;
-            this.m_cbeSposobZaplaty.Properties.MaxLength = 4;
-            this.m_cbeSposobZaplaty.Size = new System.Drawing.Size(158, 20);
-            this.m_cbeSposobZaplaty.TabIndex = 1;
-            this.m_cbeSposobZaplaty.TextChanged += new System.EventHandler(this.m_cbeSposobZaplaty_TextChanged);
+            this.com_prFormaPlatnosci.Properties.DropDownItemHeight = 20;
+            this.com_prFormaPlatnosci.Properties.DropDownRows = 20;
+            this.com_prFormaPlatnosci.Properties.MaxLength = 4;
+            this.com_prFormaPlatnosci.Size = new System.Drawing.Size(158, 20);
+            this.com_prFormaPlatnosci.TabIndex = 1;
+            this.com_prFormaPlatnosci.TextChanged += new System.EventHandler(this.Pole_EditValueChanged);
             // 
             // m_memOpis
             // 
@@ -422,7 +440,7 @@ namespace FormEditReceipt
             this.m_teSkroc.Properties.MaxLength = 20;
             this.m_teSkroc.Size = new System.Drawing.Size(241, 20);
             this.m_teSkroc.TabIndex = 1;
-            this.m_teSkroc.Validating += new System.ComponentModel.CancelEventHandler(this.m_teSkroc_Validating);
+            this.m_teSkroc.Validating += new System.ComponentModel.CancelEventHandler(this.tb_NipNabywcy_Validating);
             // 
             // m_elbSkroc
             // 
@@ -463,7 +481,7 @@ namespace FormEditReceipt
             this.m_bbtnWybierzSklep.Size = new System.Drawing.Size(24, 24);
             this.m_bbtnWybierzSklep.TabIndex = 2;
             this.m_bbtnWybierzSklep.ToolTip = "Zmień sklep";
-            this.m_bbtnWybierzSklep.Click += new System.EventHandler(this.m_bbtnWybierzSklep_Click);
+            this.m_bbtnWybierzSklep.Click += new System.EventHandler(this.FirmaWlasna_Click);
             // 
             // m_elbSklep
             // 
@@ -491,12 +509,12 @@ namespace FormEditReceipt
             // 
             // m_gcbDokument
             // 
-            this.m_gcbDokument.Controls.Add(this.m_tbFakturaKorygowana);
-            this.m_gcbDokument.Controls.Add(this.m_deDataWystawienia);
+            this.m_gcbDokument.Controls.Add(this.wyszukaj_NrDokumentuPR);
+            this.m_gcbDokument.Controls.Add(this.de_DataWystawienia);
             this.m_gcbDokument.Controls.Add(this.m_elbOdebral);
             this.m_gcbDokument.Controls.Add(this.m_elbStatusDokumentu);
-            this.m_gcbDokument.Controls.Add(this.m_deDataDostawy);
-            this.m_gcbDokument.Controls.Add(this.m_ceDataDostawyJakWystawienia);
+            this.m_gcbDokument.Controls.Add(this.tu_DataSprzedazy);
+            this.m_gcbDokument.Controls.Add(this.cb_DataPlatnosci);
             this.m_gcbDokument.Controls.Add(this.m_elbDataDostawy);
             this.m_gcbDokument.Controls.Add(this.m_elbDataWystawienia);
             this.m_gcbDokument.Controls.Add(this.m_elbWystawil);
@@ -511,18 +529,18 @@ namespace FormEditReceipt
             // 
             // m_deDataWystawienia
             // 
-            this.m_deDataWystawienia.EditValue = null;
-            this.m_deDataWystawienia.Location = new System.Drawing.Point(140, 49);
-            this.m_deDataWystawienia.Margin = new System.Windows.Forms.Padding(3, 3, 3, 0);
-            this.m_deDataWystawienia.Name = "m_deDataWystawienia";
-            this.m_deDataWystawienia.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
-            this.m_deDataWystawienia.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.de_DataWystawienia.EditValue = null;
+            this.de_DataWystawienia.Location = new System.Drawing.Point(140, 49);
+            this.de_DataWystawienia.Margin = new System.Windows.Forms.Padding(3, 3, 3, 0);
+            this.de_DataWystawienia.Name = "m_deDataWystawienia";
+            this.de_DataWystawienia.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            this.de_DataWystawienia.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.m_deDataWystawienia.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.de_DataWystawienia.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.m_deDataWystawienia.Size = new System.Drawing.Size(128, 20);
-            this.m_deDataWystawienia.TabIndex = 13;
-            this.m_deDataWystawienia.EditValueChanged += new System.EventHandler(this.m_deDataWystawienia_EditValueChanged);
+            this.de_DataWystawienia.Size = new System.Drawing.Size(128, 20);
+            this.de_DataWystawienia.TabIndex = 13;
+            this.de_DataWystawienia.EditValueChanged += new System.EventHandler(this.DataSprzedazy_Changed);
             // 
             // m_elbOdebral
             // 
@@ -543,28 +561,28 @@ namespace FormEditReceipt
             // 
             // m_deDataDostawy
             // 
-            this.m_deDataDostawy.EditValue = null;
-            this.m_deDataDostawy.Location = new System.Drawing.Point(140, 72);
-            this.m_deDataDostawy.Margin = new System.Windows.Forms.Padding(3, 3, 3, 0);
-            this.m_deDataDostawy.Name = "m_deDataDostawy";
-            this.m_deDataDostawy.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
-            this.m_deDataDostawy.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.tu_DataSprzedazy.EditValue = null;
+            this.tu_DataSprzedazy.Location = new System.Drawing.Point(140, 72);
+            this.tu_DataSprzedazy.Margin = new System.Windows.Forms.Padding(3, 3, 3, 0);
+            this.tu_DataSprzedazy.Name = "m_deDataDostawy";
+            this.tu_DataSprzedazy.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            this.tu_DataSprzedazy.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.m_deDataDostawy.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.tu_DataSprzedazy.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.m_deDataDostawy.Properties.Mask.UseMaskAsDisplayFormat = true;
-            this.m_deDataDostawy.Size = new System.Drawing.Size(128, 20);
-            this.m_deDataDostawy.TabIndex = 6;
-            this.m_deDataDostawy.EditValueChanged += new System.EventHandler(this.m_deDataDostawy_EditValueChanged);
+            this.tu_DataSprzedazy.Properties.Mask.UseMaskAsDisplayFormat = true;
+            this.tu_DataSprzedazy.Size = new System.Drawing.Size(128, 20);
+            this.tu_DataSprzedazy.TabIndex = 6;
+            this.tu_DataSprzedazy.EditValueChanged += new System.EventHandler(this.Termin_EditValueChanged);
             // 
             // m_ceDataDostawyJakWystawienia
             // 
-            this.m_ceDataDostawyJakWystawienia.EditValue = true;
-            this.m_ceDataDostawyJakWystawienia.Location = new System.Drawing.Point(272, 72);
-            this.m_ceDataDostawyJakWystawienia.Name = "m_ceDataDostawyJakWystawienia";
-            this.m_ceDataDostawyJakWystawienia.Properties.Caption = "Taka sama jak data wystawienia";
-            this.m_ceDataDostawyJakWystawienia.Size = new System.Drawing.Size(184, 19);
-            this.m_ceDataDostawyJakWystawienia.TabIndex = 7;
+            this.cb_DataPlatnosci.EditValue = true;
+            this.cb_DataPlatnosci.Location = new System.Drawing.Point(272, 72);
+            this.cb_DataPlatnosci.Name = "m_ceDataDostawyJakWystawienia";
+            this.cb_DataPlatnosci.Properties.Caption = "Taka sama jak data wystawienia";
+            this.cb_DataPlatnosci.Size = new System.Drawing.Size(184, 19);
+            this.cb_DataPlatnosci.TabIndex = 7;
             // 
             // m_elbDataDostawy
             // 
@@ -625,10 +643,10 @@ namespace FormEditReceipt
             // 
             this.m_xtpPosycja.Appearance.PageClient.BackColor = System.Drawing.Color.White;
             this.m_xtpPosycja.Appearance.PageClient.Options.UseBackColor = true;
-            this.m_xtpPosycja.Controls.Add(this.m_cpWycena);
+            this.m_xtpPosycja.Controls.Add(this.cpanel_DokPlatOpcjonalnaPlatnosc);
             this.m_xtpPosycja.Controls.Add(this.m_elbInformacja);
-            this.m_xtpPosycja.Controls.Add(this.m_pnlInformacja);
-            this.m_xtpPosycja.Controls.Add(this.m_lblKomunikat);
+            this.m_xtpPosycja.Controls.Add(this.panel1);
+            this.m_xtpPosycja.Controls.Add(this.lbl_BrakTowarow);
             this.m_xtpPosycja.Name = "m_xtpPosycja";
             this.m_xtpPosycja.Padding = new System.Windows.Forms.Padding(3);
             this.m_xtpPosycja.Size = new System.Drawing.Size(1062, 542);
@@ -636,25 +654,25 @@ namespace FormEditReceipt
             // 
             // m_cpWycena
             // 
-            this.m_cpWycena.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.m_cpWycena.LiczbaWierszy = 0;
-            this.m_cpWycena.Location = new System.Drawing.Point(3, 52);
-            this.m_cpWycena.MinimumWierszy = 0;
-            this.m_cpWycena.Name = "m_cpWycena";
-            this.m_cpWycena.NazwaTylkoDoOdczytu = false;
-            this.m_cpWycena.Size = new System.Drawing.Size(1056, 487);
-            this.m_cpWycena.SposobLiczenia = BaseClasses.PriceComputator.SposobLiczenia.Periodyczny;
-            this.m_cpWycena.SposobLiczeniaWidoczny = true;
-            this.m_cpWycena.SprawdzajBrakiMaterialu = true;
-            this.m_cpWycena.TabIndex = 0;
-            this.m_cpWycena.WidoczneSumyTabeli = true;
-            this.m_cpWycena.WidocznyPanelAktualizacji = true;
-            this.m_cpWycena.BrakTowaru += new System.EventHandler<CommonPanels.BrakiMaterialowEventArgs>(this.m_cpWycena_BrakTowaru);
-            this.m_cpWycena.HistoriaCen += new System.EventHandler<CommonPanels.HistoriaCenEventArgs>(this.m_cpWycena_HistoriaCen);
-            this.m_cpWycena.WartoscZaplaconaByUserChanged += new System.EventHandler<CommonControls.ValueChangedEventArgs>(this.m_cpWycena_WartoscZaplaconaByUserChanged);
-            this.m_cpWycena.ZaplaconoCalosc += new System.EventHandler(this.m_cpWycena_ZaplaconoCalosc);
-            this.m_cpWycena.ZasilenieStanow += new System.EventHandler<CommonPanels.ZasilenieStanowEventArgs>(this.m_cpWycena_ZasilenieStanow);
-            this.m_cpWycena.ZmianaStatusuProdukcji += new System.EventHandler<CommonPanels.ProdukcjaEventArgs>(this.m_cpWycena_ZmianaStatusuProdukcji);
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.LiczbaWierszy = 0;
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.Location = new System.Drawing.Point(3, 52);
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.MinimumWierszy = 0;
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.Name = "m_cpWycena";
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.NazwaTylkoDoOdczytu = false;
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.Size = new System.Drawing.Size(1056, 487);
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.SposobLiczenia = BaseClasses.PriceComputator.SposobLiczenia.Periodyczny;
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.SposobLiczeniaWidoczny = true;
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.SprawdzajBrakiMaterialu = true;
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.TabIndex = 0;
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.WidoczneSumyTabeli = true;
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.WidocznyPanelAktualizacji = true;
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.BrakTowaru += new System.EventHandler<CommonPanels.BrakiMaterialowEventArgs>(this.PanelWyceny_BrakiMaterialow);
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.HistoriaCen += new System.EventHandler<CommonPanels.HistoriaCenEventArgs>(this.PanelWyceny_HistoriaCen);
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.WartoscZaplaconaByUserChanged += new System.EventHandler<CommonControls.ValueChangedEventArgs>(this.Wartosc_ValueChanged);
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.ZaplaconoCalosc += new System.EventHandler(this.PanelWyceny_SumaPrzeliczona);
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.ZasilenieStanow += new System.EventHandler<CommonPanels.ZasilenieStanowEventArgs>(this.PanelWyceny_ZasilenieStanow);
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.ZmianaStatusuProdukcji += new System.EventHandler<CommonPanels.ProdukcjaEventArgs>(this.PanelWyceny_Produkcja);
             // 
             // m_elbInformacja
             // 
@@ -667,14 +685,14 @@ namespace FormEditReceipt
             // 
             // m_pnlInformacja
             // 
-            this.m_pnlInformacja.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(225)))), ((int)(((byte)(234)))));
-            this.m_pnlInformacja.Controls.Add(this.m_lblInformacja);
-            this.m_pnlInformacja.Controls.Add(this.m_elbInfoDebug);
-            this.m_pnlInformacja.Dock = System.Windows.Forms.DockStyle.Top;
-            this.m_pnlInformacja.Location = new System.Drawing.Point(3, 26);
-            this.m_pnlInformacja.Name = "m_pnlInformacja";
-            this.m_pnlInformacja.Size = new System.Drawing.Size(1056, 23);
-            this.m_pnlInformacja.TabIndex = 24;
+            this.panel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(225)))), ((int)(((byte)(234)))));
+            this.panel1.Controls.Add(this.m_lblInformacja);
+            this.panel1.Controls.Add(this.m_elbInfoDebug);
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel1.Location = new System.Drawing.Point(3, 26);
+            this.panel1.Name = "m_pnlInformacja";
+            this.panel1.Size = new System.Drawing.Size(1056, 23);
+            this.panel1.TabIndex = 24;
             // 
             // m_lblInformacja
             // 
@@ -703,23 +721,23 @@ namespace FormEditReceipt
             // 
             // m_lblKomunikat
             // 
-            this.m_lblKomunikat.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(194)))), ((int)(((byte)(234)))), ((int)(((byte)(159)))));
-            this.m_lblKomunikat.Appearance.Options.UseBackColor = true;
-            this.m_lblKomunikat.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.m_lblKomunikat.Dock = System.Windows.Forms.DockStyle.Top;
-            this.m_lblKomunikat.Location = new System.Drawing.Point(3, 3);
-            this.m_lblKomunikat.Name = "m_lblKomunikat";
-            this.m_lblKomunikat.Padding = new System.Windows.Forms.Padding(5);
-            this.m_lblKomunikat.Size = new System.Drawing.Size(1056, 23);
-            this.m_lblKomunikat.TabIndex = 21;
-            this.m_lblKomunikat.Text = "Komunikat";
-            this.m_lblKomunikat.Visible = false;
+            this.lbl_BrakTowarow.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(194)))), ((int)(((byte)(234)))), ((int)(((byte)(159)))));
+            this.lbl_BrakTowarow.Appearance.Options.UseBackColor = true;
+            this.lbl_BrakTowarow.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
+            this.lbl_BrakTowarow.Dock = System.Windows.Forms.DockStyle.Top;
+            this.lbl_BrakTowarow.Location = new System.Drawing.Point(3, 3);
+            this.lbl_BrakTowarow.Name = "m_lblKomunikat";
+            this.lbl_BrakTowarow.Padding = new System.Windows.Forms.Padding(5);
+            this.lbl_BrakTowarow.Size = new System.Drawing.Size(1056, 23);
+            this.lbl_BrakTowarow.TabIndex = 21;
+            this.lbl_BrakTowarow.Text = "Komunikat";
+            this.lbl_BrakTowarow.Visible = false;
             // 
             // m_xtpDokumentyKP
             // 
             this.m_xtpDokumentyKP.Appearance.PageClient.BackColor = System.Drawing.Color.White;
             this.m_xtpDokumentyKP.Appearance.PageClient.Options.UseBackColor = true;
-            this.m_xtpDokumentyKP.Controls.Add(this.m_pnlDokumentyKP);
+            this.m_xtpDokumentyKP.Controls.Add(this.cpnl_KPPowiazania);
             this.m_xtpDokumentyKP.Name = "m_xtpDokumentyKP";
             this.m_xtpDokumentyKP.Padding = new System.Windows.Forms.Padding(3);
             this.m_xtpDokumentyKP.Size = new System.Drawing.Size(1062, 542);
@@ -727,19 +745,19 @@ namespace FormEditReceipt
             // 
             // m_pnlDokumentyKP
             // 
-            this.m_pnlDokumentyKP.AllowChangePricingStatus = true;
-            this.m_pnlDokumentyKP.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.m_pnlDokumentyKP.IsReadOnly = false;
-            this.m_pnlDokumentyKP.Location = new System.Drawing.Point(3, 3);
-            this.m_pnlDokumentyKP.Name = "m_pnlDokumentyKP";
-            this.m_pnlDokumentyKP.Size = new System.Drawing.Size(1056, 536);
-            this.m_pnlDokumentyKP.TabIndex = 0;
+            this.cpnl_KPPowiazania.AllowChangePricingStatus = true;
+            this.cpnl_KPPowiazania.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cpnl_KPPowiazania.IsReadOnly = false;
+            this.cpnl_KPPowiazania.Location = new System.Drawing.Point(3, 3);
+            this.cpnl_KPPowiazania.Name = "m_pnlDokumentyKP";
+            this.cpnl_KPPowiazania.Size = new System.Drawing.Size(1056, 536);
+            this.cpnl_KPPowiazania.TabIndex = 0;
             // 
             // m_xtpDokumentyWZ
             // 
             this.m_xtpDokumentyWZ.Appearance.PageClient.BackColor = System.Drawing.Color.White;
             this.m_xtpDokumentyWZ.Appearance.PageClient.Options.UseBackColor = true;
-            this.m_xtpDokumentyWZ.Controls.Add(this.m_pnlDokumentyWZ);
+            this.m_xtpDokumentyWZ.Controls.Add(this.wp_DokWydania);
             this.m_xtpDokumentyWZ.Name = "m_xtpDokumentyWZ";
             this.m_xtpDokumentyWZ.Padding = new System.Windows.Forms.Padding(3);
             this.m_xtpDokumentyWZ.Size = new System.Drawing.Size(1062, 542);
@@ -747,14 +765,14 @@ namespace FormEditReceipt
             // 
             // m_pnlDokumentyWZ
             // 
-            this.m_pnlDokumentyWZ.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.m_pnlDokumentyWZ.IsReadOnly = false;
-            this.m_pnlDokumentyWZ.Location = new System.Drawing.Point(3, 3);
-            this.m_pnlDokumentyWZ.Name = "m_pnlDokumentyWZ";
-            this.m_pnlDokumentyWZ.Size = new System.Drawing.Size(1056, 536);
-            this.m_pnlDokumentyWZ.TabIndex = 0;
-            this.m_pnlDokumentyWZ.AfterAssign += new System.EventHandler<CommonPanels.DocumentWZAssignmentEventArgs>(this.m_pnlDokumentyWZ_AssignmentChanged);
-            this.m_pnlDokumentyWZ.AfterUnassign += new System.EventHandler<CommonPanels.DocumentWZAssignmentEventArgs>(this.m_pnlDokumentyWZ_AssignmentChanged);
+            this.wp_DokWydania.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.wp_DokWydania.IsReadOnly = false;
+            this.wp_DokWydania.Location = new System.Drawing.Point(3, 3);
+            this.wp_DokWydania.Name = "m_pnlDokumentyWZ";
+            this.wp_DokWydania.Size = new System.Drawing.Size(1056, 536);
+            this.wp_DokWydania.TabIndex = 0;
+            this.wp_DokWydania.AfterAssign += new System.EventHandler<CommonPanels.DocumentWZAssignmentEventArgs>(this.PanelWZ_DocumentAssigned);
+            this.wp_DokWydania.AfterUnassign += new System.EventHandler<CommonPanels.DocumentWZAssignmentEventArgs>(this.PanelWZ_DocumentAssigned);
             // 
             // m_xtpDostawa
             // 
@@ -879,7 +897,7 @@ namespace FormEditReceipt
             this.m_xtcPozyckcja.Controls.Add(this.m_ceWyslijOnline);
             this.m_xtcPozyckcja.Controls.Add(this.m_bbtnDruku);
             this.m_xtcPozyckcja.Controls.Add(this.m_bbtnPodglad);
-            this.m_xtcPozyckcja.Controls.Add(this.m_cbeFiskalnaDrukarka);
+            this.m_xtcPozyckcja.Controls.Add(this.i_casheRegList);
             this.m_xtcPozyckcja.Controls.Add(this.m_elbFiskalnaDrukarka);
             this.m_xtcPozyckcja.Name = "m_xtcPozyckcja";
             this.m_xtcPozyckcja.Size = new System.Drawing.Size(1062, 542);
@@ -894,7 +912,7 @@ namespace FormEditReceipt
             this.m_btnPobierzZaliczkę.Size = new System.Drawing.Size(158, 24);
             this.m_btnPobierzZaliczkę.TabIndex = 27;
             this.m_btnPobierzZaliczkę.Text = "Drukuj";
-            this.m_btnPobierzZaliczkę.Click += new System.EventHandler(this.m_btnPobierzZaliczke_Click);
+            this.m_btnPobierzZaliczkę.Click += new System.EventHandler(this.EdytujSzablonEtykiet_Click);
             // 
             // m_btnPobierzSKP
             // 
@@ -906,7 +924,7 @@ namespace FormEditReceipt
             this.m_btnPobierzSKP.Size = new System.Drawing.Size(158, 24);
             this.m_btnPobierzSKP.TabIndex = 26;
             this.m_btnPobierzSKP.Text = "Podgląd";
-            this.m_btnPobierzSKP.Click += new System.EventHandler(this.m_btnPobierzSKP_Click);
+            this.m_btnPobierzSKP.Click += new System.EventHandler(this.EdytujSzablonParagonu_Click);
             // 
             // m_ccbeNumerFormularza
             // 
@@ -918,17 +936,17 @@ namespace FormEditReceipt
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.m_ccbeNumerFormularza.Properties.DropDownItemHeight = 20;
             this.m_ccbeNumerFormularza.Properties.DropDownRows = 20;
-            this.m_ccbeNumerFormularza.Properties.SmallImages = this.m_imgCollNumerFormularza;
+            this.m_ccbeNumerFormularza.Properties.SmallImages = this.imageCollection1;
             this.m_ccbeNumerFormularza.Size = new System.Drawing.Size(322, 20);
             this.m_ccbeNumerFormularza.TabIndex = 25;
             // 
             // m_imgCollNumerFormularza
             // 
-            this.m_imgCollNumerFormularza.ImageStream = ((DevExpress.Utils.ImageCollectionStreamer)(resources.GetObject("m_imgCollNumerFormularza.ImageStream")));
-            this.m_imgCollNumerFormularza.InsertGalleryImage("Użyj standardowego formularza", "images/print/print_16x16.png", DevExpress.Images.ImageResourceCache.Default.GetImage("images/print/print_16x16.png"), 0);
-            this.m_imgCollNumerFormularza.Images.SetKeyName(0, "Użyj standardowego formularza");
-            this.m_imgCollNumerFormularza.InsertGalleryImage("Użyj nowego wydruku", "images/print/preview_16x16.png", DevExpress.Images.ImageResourceCache.Default.GetImage("images/print/preview_16x16.png"), 1);
-            this.m_imgCollNumerFormularza.Images.SetKeyName(1, "Użyj nowego wydruku");
+            this.imageCollection1.ImageStream = ((DevExpress.Utils.ImageCollectionStreamer)(resources.GetObject("m_imgCollNumerFormularza.ImageStream")));
+            this.imageCollection1.InsertGalleryImage("Użyj standardowego formularza", "images/print/print_16x16.png", DevExpress.Images.ImageResourceCache.Default.GetImage("images/print/print_16x16.png"), 0);
+            this.imageCollection1.Images.SetKeyName(0, "Użyj standardowego formularza");
+            this.imageCollection1.InsertGalleryImage("Użyj nowego wydruku", "images/print/preview_16x16.png", DevExpress.Images.ImageResourceCache.Default.GetImage("images/print/preview_16x16.png"), 1);
+            this.imageCollection1.Images.SetKeyName(1, "Użyj nowego wydruku");
             // 
             // m_elbNumerFormularza
             // 
@@ -964,7 +982,7 @@ namespace FormEditReceipt
             this.m_bbtnDruku.Size = new System.Drawing.Size(158, 24);
             this.m_bbtnDruku.TabIndex = 11;
             this.m_bbtnDruku.Text = "Drukuj";
-            this.m_bbtnDruku.Click += new System.EventHandler(this.m_bbtnDruku_Click);
+            this.m_bbtnDruku.Click += new System.EventHandler(this.PodgladEtykiet_Click);
             // 
             // m_bbtnPodglad
             // 
@@ -975,21 +993,21 @@ namespace FormEditReceipt
             this.m_bbtnPodglad.Size = new System.Drawing.Size(158, 24);
             this.m_bbtnPodglad.TabIndex = 10;
             this.m_bbtnPodglad.Text = "Podgląd";
-            this.m_bbtnPodglad.Click += new System.EventHandler(this.m_bbtnPodglad_Click);
+            this.m_bbtnPodglad.Click += new System.EventHandler(this.PodgladParagonu_Click);
             // 
             // m_cbeFiskalnaDrukarka
             // 
-            this.m_cbeFiskalnaDrukarka.EditValue = 1;
-            this.m_cbeFiskalnaDrukarka.Location = new System.Drawing.Point(16, 35);
-            this.m_cbeFiskalnaDrukarka.Margin = new System.Windows.Forms.Padding(3, 3, 3, 0);
-            this.m_cbeFiskalnaDrukarka.Name = "m_cbeFiskalnaDrukarka";
-            this.m_cbeFiskalnaDrukarka.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.i_casheRegList.EditValue = 1;
+            this.i_casheRegList.Location = new System.Drawing.Point(16, 35);
+            this.i_casheRegList.Margin = new System.Windows.Forms.Padding(3, 3, 3, 0);
+            this.i_casheRegList.Name = "m_cbeFiskalnaDrukarka";
+            this.i_casheRegList.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.m_cbeFiskalnaDrukarka.Properties.DropDownItemHeight = 20;
-            this.m_cbeFiskalnaDrukarka.Properties.DropDownRows = 20;
-            this.m_cbeFiskalnaDrukarka.Properties.SmallImages = this.m_imgCollNumerFormularza;
-            this.m_cbeFiskalnaDrukarka.Size = new System.Drawing.Size(322, 20);
-            this.m_cbeFiskalnaDrukarka.TabIndex = 9;
+            this.i_casheRegList.Properties.DropDownItemHeight = 20;
+            this.i_casheRegList.Properties.DropDownRows = 20;
+            this.i_casheRegList.Properties.SmallImages = this.imageCollection1;
+            this.i_casheRegList.Size = new System.Drawing.Size(322, 20);
+            this.i_casheRegList.TabIndex = 9;
             // 
             // m_elbFiskalnaDrukarka
             // 
@@ -1001,30 +1019,30 @@ namespace FormEditReceipt
             // 
             // m_dxErrorProvider1
             // 
-            this.m_dxErrorProvider1.BlinkRate = 100;
-            this.m_dxErrorProvider1.BlinkStyle = System.Windows.Forms.ErrorBlinkStyle.NeverBlink;
-            this.m_dxErrorProvider1.ContainerControl = this;
-            this.m_dxErrorProvider1.Icon = ((System.Drawing.Icon)(resources.GetObject("m_dxErrorProvider1.Icon")));
+            this.ep_errorProviderNIP.BlinkRate = 100;
+            this.ep_errorProviderNIP.BlinkStyle = System.Windows.Forms.ErrorBlinkStyle.NeverBlink;
+            this.ep_errorProviderNIP.ContainerControl = this;
+            this.ep_errorProviderNIP.Icon = ((System.Drawing.Icon)(resources.GetObject("m_dxErrorProvider1.Icon")));
             // 
             // m_dxErrorProviderB
             // 
-            this.m_dxErrorProviderB.BlinkRate = 100;
-            this.m_dxErrorProviderB.ContainerControl = this;
-            this.m_dxErrorProviderB.Icon = ((System.Drawing.Icon)(resources.GetObject("m_dxErrorProviderB.Icon")));
+            this.errorProvider2.BlinkRate = 100;
+            this.errorProvider2.ContainerControl = this;
+            this.errorProvider2.Icon = ((System.Drawing.Icon)(resources.GetObject("m_dxErrorProviderB.Icon")));
             // 
             // m_tbFakturaKorygowana
             // 
-            this.m_tbFakturaKorygowana.Location = new System.Drawing.Point(140, 24);
-            this.m_tbFakturaKorygowana.Margin = new System.Windows.Forms.Padding(3, 3, 3, 0);
-            this.m_tbFakturaKorygowana.Name = "m_tbFakturaKorygowana";
-            this.m_tbFakturaKorygowana.Size = new System.Drawing.Size(316, 22);
-            this.m_tbFakturaKorygowana.TabIndex = 39;
+            this.wyszukaj_NrDokumentuPR.Location = new System.Drawing.Point(140, 24);
+            this.wyszukaj_NrDokumentuPR.Margin = new System.Windows.Forms.Padding(3, 3, 3, 0);
+            this.wyszukaj_NrDokumentuPR.Name = "m_tbFakturaKorygowana";
+            this.wyszukaj_NrDokumentuPR.Size = new System.Drawing.Size(316, 22);
+            this.wyszukaj_NrDokumentuPR.TabIndex = 39;
             // 
             // FEdycjaParagonu
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.ClientSize = new System.Drawing.Size(1084, 656);
-            this.Controls.Add(this.m_xtcKartaUslugi);
+            this.Controls.Add(this.xtraTabControl1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MinimumSize = new System.Drawing.Size(950, 695);
             this.Name = "FEdycjaParagonu";
@@ -1032,9 +1050,9 @@ namespace FormEditReceipt
             this.Text = "Paragon";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FEdycjaParagonu_FormClosing);
             this.Shown += new System.EventHandler(this.FEdycjaParagonu_Shown);
-            this.Controls.SetChildIndex(this.m_xtcKartaUslugi, 0);
-            ((System.ComponentModel.ISupportInitialize)(this.m_xtcKartaUslugi)).EndInit();
-            this.m_xtcKartaUslugi.ResumeLayout(false);
+            this.Controls.SetChildIndex(this.xtraTabControl1, 0);
+            ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl1)).EndInit();
+            this.xtraTabControl1.ResumeLayout(false);
             this.m_xtpPodstawowe.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.m_gcbInformacje)).EndInit();
             this.m_gcbInformacje.ResumeLayout(false);
@@ -1049,11 +1067,11 @@ namespace FormEditReceipt
             ((System.ComponentModel.ISupportInitialize)(this.m_gcbPlatnosc)).EndInit();
             this.m_gcbPlatnosc.ResumeLayout(false);
             this.m_gcbPlatnosc.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.m_ceInformacjaPolacz.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cb_PlatnoscPowiazaniaRecznie.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_teKodOryginalny.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_deTerminSprzedazy.Properties.CalendarTimeProperties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_deTerminSprzedazy.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_cbeSposobZaplaty.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tu_DataPlatnosci.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tu_DataPlatnosci.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.com_prFormaPlatnosci.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_memOpis.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_gcbWystawienie)).EndInit();
             this.m_gcbWystawienie.ResumeLayout(false);
@@ -1067,16 +1085,16 @@ namespace FormEditReceipt
             ((System.ComponentModel.ISupportInitialize)(this.m_gcbDokument)).EndInit();
             this.m_gcbDokument.ResumeLayout(false);
             this.m_gcbDokument.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.m_deDataWystawienia.Properties.CalendarTimeProperties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_deDataWystawienia.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_deDataDostawy.Properties.CalendarTimeProperties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_deDataDostawy.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_ceDataDostawyJakWystawienia.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.de_DataWystawienia.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.de_DataWystawienia.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tu_DataSprzedazy.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tu_DataSprzedazy.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cb_DataPlatnosci.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_teOdebral.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_cbeWystawil.Properties)).EndInit();
             this.m_xtpPosycja.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.m_cpWycena)).EndInit();
-            this.m_pnlInformacja.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.cpanel_DokPlatOpcjonalnaPlatnosc)).EndInit();
+            this.panel1.ResumeLayout(false);
             this.m_xtpDokumentyKP.ResumeLayout(false);
             this.m_xtpDokumentyWZ.ResumeLayout(false);
             this.m_xtpDostawa.ResumeLayout(false);
@@ -1092,12 +1110,12 @@ namespace FormEditReceipt
             this.m_xtcPozyckcja.ResumeLayout(false);
             this.m_xtcPozyckcja.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_ccbeNumerFormularza.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_imgCollNumerFormularza)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imageCollection1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_ceDruku.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_ceWyslijOnline.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_cbeFiskalnaDrukarka.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_dxErrorProvider1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_dxErrorProviderB)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.i_casheRegList.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ep_errorProviderNIP)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider2)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -1105,7 +1123,6 @@ namespace FormEditReceipt
         #endregion Initialize component
 
         #region GUI Elements
-        private DevExpress.XtraTab.XtraTabControl m_xtcKartaUslugi;
         private DevExpress.XtraTab.XtraTabPage m_xtpPodstawowe;
         private DevExpress.XtraTab.XtraTabPage m_xtpPosycja;
         /// <summary>
@@ -1132,16 +1149,13 @@ namespace FormEditReceipt
         /// <summary>
         /// Starts disabled and has an EditValueChanged handler.
         /// </summary>
-        private DevExpress.XtraEditors.DateEdit m_deTerminSprzedazy;
         private CommonControls.TortazoLabel m_elbDataSprzedazy;
         /// <summary>
         /// Typed text is capped at 4 characters, and each text change raises TextChanged.
         /// </summary>
-        private DevExpress.XtraEditors.ComboBoxEdit m_cbeSposobZaplaty;
         private DevExpress.XtraEditors.MemoEdit m_memOpis;
         private DevExpress.XtraEditors.GroupControl m_gcbWystawienie;
         private CommonControls.TortazoLabel m_elbOpis;
-        private DevExpress.XtraEditors.CheckEdit m_ceInformacjaPolacz;
         private DevExpress.XtraEditors.GroupControl m_gcbInformacjeDodatkowe;
         private CommonControls.TortazoLabel m_elbInformacja2;
         private DevExpress.XtraEditors.ImageComboBoxEdit m_cbeFormatZatwierdzania;
@@ -1152,8 +1166,6 @@ namespace FormEditReceipt
         /// <summary>
         /// Set never to blink, while m_dxErrorProviderB keeps the default blink style.
         /// </summary>
-        private System.Windows.Forms.ErrorProvider m_dxErrorProvider1;
-        private System.Windows.Forms.ToolTip m_toolTip;
         private DevExpress.XtraTab.XtraTabPage m_xtpDostawa;
         private DevExpress.XtraEditors.CheckEdit m_ceDokumentWZ;
         private CommonControls.TortazoLabel m_elbFaktura;
@@ -1168,7 +1180,6 @@ namespace FormEditReceipt
         private DevExpress.XtraEditors.DateEdit m_dateDokumentFaktura;
         private CommonControls.ObroRel m_bbtnDruku;
         private CommonControls.ObroRel m_bbtnPodglad;
-        private DevExpress.XtraEditors.ImageComboBoxEdit m_cbeFiskalnaDrukarka;
         private CommonControls.TortazoLabel m_elbFiskalnaDrukarka;
         private DevExpress.XtraEditors.ImageComboBoxEdit m_ccbeNumerFormularza;
         private CommonControls.TortazoLabel m_elbNumerFormularza;
@@ -1178,22 +1189,17 @@ namespace FormEditReceipt
         /// Shared as SmallImages by m_ccbeNumerFormularza and m_cbeFiskalnaDrukarka; index 0 is the
         /// standard form, index 1 the new print.
         /// </summary>
-        private DevExpress.Utils.ImageCollection m_imgCollNumerFormularza;
         /// <summary>
         /// Starts disabled.
         /// </summary>
         private CommonControls.ObroRel m_btnPobierzSKP;
-        private System.Windows.Forms.Panel m_pnlInformacja;
         private DevExpress.XtraEditors.LabelControl m_lblInformacja;
         private DevExpress.XtraEditors.LabelControl m_elbInformacja;
-        private System.Windows.Forms.ErrorProvider m_dxErrorProviderB;
         private DevExpress.XtraEditors.LabelControl m_elbInfoDebug;
         /// <summary>
         /// Hidden at start.
         /// </summary>
-        private DevExpress.XtraEditors.LabelControl m_lblKomunikat;
         private CommonControls.ObroRel m_btnPobierzZaliczkę;
-        private CommonPanels.PanelDokumentowKP m_pnlDokumentyKP;
         private DevExpress.XtraEditors.TextEdit m_teSkroc;
         private CommonControls.TortazoLabel m_elbSkroc;
         private DevExpress.XtraEditors.GroupControl m_gcbInformacje;
@@ -1203,24 +1209,18 @@ namespace FormEditReceipt
         /// <summary>
         /// AfterAssign and AfterUnassign both go to one handler.
         /// </summary>
-        private CommonPanels.PanelDokumentowWZ m_pnlDokumentyWZ;
         /// <summary>
         /// Sits beside the "Numer dokumentu" label.
         /// </summary>
-        private CommonControls.TortazoNumerDokumentu m_tbFakturaKorygowana;
-        private CommonPanels.CPanelWycena m_cpWycena;
         private DevExpress.XtraEditors.GroupControl m_gcbDokument;
         /// <summary>
         /// Null input is off here and in m_deDataDostawy, so both always hold a date.
         /// </summary>
-        private DevExpress.XtraEditors.DateEdit m_deDataWystawienia;
         private CommonControls.TortazoLabel m_elbOdebral;
         private CommonControls.TortazoLabel m_elbStatusDokumentu;
-        private DevExpress.XtraEditors.DateEdit m_deDataDostawy;
         /// <summary>
         /// Starts checked.
         /// </summary>
-        private DevExpress.XtraEditors.CheckEdit m_ceDataDostawyJakWystawienia;
         private CommonControls.TortazoLabel m_elbDataDostawy;
         private CommonControls.TortazoLabel m_elbDataWystawienia;
         private CommonControls.TortazoLabel m_elbWystawil;

@@ -394,6 +394,23 @@ namespace FormEditReceipt
             ZapiszPozycjeFormy();
         }
 
+        private void FEdycjaRachunku_Shown(object sender, EventArgs e)
+        {
+            tcDaneWRaachunkowe.SelectedTabPage = tpDaneOsnowne;
+        }
+
+        private void buttonPayerSecondary_Click(object sender, EventArgs e)
+        {
+            memoPayer.Text = string.Empty;
+        }
+
+        private void comboMainTemplate_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (DuringDataLoading) return;
+
+            _rachunek.Dokument.SzablonID = DataGettingHelper.ToInt(ceSzablonRO.EditValue);
+        }
+
         private void TortazoBEdycjaPodgladKPiWZZapiszPrait_Click(object sender, EventArgs e)
         {
             if (IsDocumentReadOnly)
