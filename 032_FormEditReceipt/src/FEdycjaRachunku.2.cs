@@ -45,13 +45,13 @@ namespace FormEditReceipt
             this.WyczyscDaneRobocze();
 
             this.DocumentID = documentId;
-            this.ia.Visible = false;
+            this.checkIssuedByOption.Visible = false;
             this.WczytajRachunek();
 
             // A lambda is passed rather than the document itself, because df is replaced by a new
             // Rachunek for each new bill. The panel therefore always reads the current one.
-            this.Ja.Inicjalizuj(() => df.Dokument, new InicjalizatorKPDoPaneluWyceny(I, Ea));
-            this.Ka.Inicjuj(I.Wycena, documentId,
+            this.panelDokumentowKP.Inicjalizuj(() => _rachunek.Dokument, new InicjalizatorKPDoPaneluWyceny(PanelWycena, ceWaluta));
+            this.panelDokumentowWZ.Inicjuj(PanelWycena.Wycena, documentId,
                 RodzajDokumentu.Rachunek,
                 () => Domyslny.NieRozliczajFaktDlaDokumentuWZ,
                 () => Domyslny.NieRozliczajFaktDlaDokumentuKPIKPKPI);
@@ -64,38 +64,38 @@ namespace FormEditReceipt
         {
             this.WyczyscDaneRobocze();
 
-            df = new Rachunek();
-            df.Dokument.ID = -1;
-            df.Dokument.IDPodmiotu = CCommonSettings.PodmiotDomyslny;
-            df.Dokument.GuidLiniiNumeracji = LinieNumeracjiCache.Cache.Domyslna.Guid;
-            df.Dokument.DataWystawienia = DateTime.Today;
-            df.Dokument.DataSprzedazy = DateTime.Today;
-            df.Dokument.DataTerminZaplaty = DateTime.Today;
-            df.Dokument.DCDate = DateTime.Now;
-            df.Dokument.DCUserID = CCommonSettings.CurrentUserProfile.Id;
-            df.Dokument.DCUserName = CCommonSettings.CurrentUserProfile.Nazwa;
-            df.Dokument.Usuniety = false;
-            df.Dokument.WalutaSymbol = "PLN";
-            df.Dokument.WalutaKurs = 1M;
-            df.Dokument.LiczbaMiejscPP = 2;
+            _rachunek = new Rachunek();
+            _rachunek.Dokument.ID = -1;
+            _rachunek.Dokument.IDPodmiotu = CCommonSettings.PodmiotDomyslny;
+            _rachunek.Dokument.GuidLiniiNumeracji = LinieNumeracjiCache.Cache.Domyslna.Guid;
+            _rachunek.Dokument.DataWystawienia = DateTime.Today;
+            _rachunek.Dokument.DataSprzedazy = DateTime.Today;
+            _rachunek.Dokument.DataTerminZaplaty = DateTime.Today;
+            _rachunek.Dokument.DCDate = DateTime.Now;
+            _rachunek.Dokument.DCUserID = CCommonSettings.CurrentUserProfile.Id;
+            _rachunek.Dokument.DCUserName = CCommonSettings.CurrentUserProfile.Nazwa;
+            _rachunek.Dokument.Usuniety = false;
+            _rachunek.Dokument.WalutaSymbol = "PLN";
+            _rachunek.Dokument.WalutaKurs = 1M;
+            _rachunek.Dokument.LiczbaMiejscPP = 2;
 
             // A bill is issued without VAT, so the panel works VAT-free and the default rate is
             // 0%.
-            I.PanelBezVAT = true;
-            I.UstawDomyslnaStawkeVAT(StawkiVATHelper.ToInt(StawkiVAT.proc_0));
-            I.DokladnoscPolCen = 2;
-            I.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
-            I.SposobLiczenia = PriceComputator.SposobLiczenia.TR;
+            PanelWycena.PanelBezVAT = true;
+            PanelWycena.UstawDomyslnaStawkeVAT(StawkiVATHelper.ToInt(StawkiVAT.proc_0));
+            PanelWycena.DokladnoscPolCen = 2;
+            PanelWycena.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
+            PanelWycena.SposobLiczenia = PriceComputator.SposobLiczenia.TR;
 
-            this.Ka.Inicjuj(I.Wycena, null,
+            this.panelDokumentowWZ.Inicjuj(PanelWycena.Wycena, null,
                 RodzajDokumentu.Rachunek,
                 () => Domyslny.NieRozliczajFaktDlaDokumentuWZ,
                 () => Domyslny.NieRozliczajFaktDlaDokumentuKPIKPKPI);
 
-            this.Ja.Inicjalizuj(() => df.Dokument, new InicjalizatorKPDoPaneluWyceny(I, Ea));
+            this.panelDokumentowKP.Inicjalizuj(() => _rachunek.Dokument, new InicjalizatorKPDoPaneluWyceny(PanelWycena, ceWaluta));
 
-            this.ia.Visible = true;
-            this.ia.Enabled = true;
+            this.checkIssuedByOption.Visible = true;
+            this.checkIssuedByOption.Enabled = true;
             this.Text = "Wystawianie rachunku";
 
             // The chosen bank account is remembered per Windows user. It is restored only when the
@@ -104,25 +104,25 @@ namespace FormEditReceipt
             {
                 var czyPamietac = registry.GetBool("FEdycjaRachunku_CzyPamietacKontoBankowe", false);
 
-                ia.Checked = czyPamietac;
+                checkIssuedByOption.Checked = czyPamietac;
 
                 if (czyPamietac)
                 {
-                    La.Text = registry.GetString("FEdycjaRachunku_WybraneKontoBankowe", string.Empty);
+                    buttonEditIssuedBy.Text = registry.GetString("FEdycjaRachunku_WybraneKontoBankowe", string.Empty);
                 }
             }
 
-            this.dl = CDatabaseObjectProvider.PodmiotGlowny.DoDrukuNazwa;
-            this.dk = CDatabaseObjectProvider.PodmiotGlowny.DoDrukuAdres;
-            this.dm = CDatabaseObjectProvider.PodmiotGlowny.DoDrukuNip;
+            this._sprzedawcaNazwa = CDatabaseObjectProvider.PodmiotGlowny.DoDrukuNazwa;
+            this._sprzedawcaAdres = CDatabaseObjectProvider.PodmiotGlowny.DoDrukuAdres;
+            this._sprzedawcaNip = CDatabaseObjectProvider.PodmiotGlowny.DoDrukuNip;
 
             // For example, the values "X", "Y" and "123" give "X\r\nY\r\nNIP: 123". An empty NIP
             // adds no label, and Trim drops the trailing line break. An empty address still leaves
             // an empty middle line.
-            this.na.Text = this.DajUWagi(dl, dk, dm);
-            this.ja.Text = CDatabaseObjectProvider.PodmiotGlowny.DomyslneMiejsceWystawienia;
-            this.cu = CDatabaseObjectProvider.PodmiotGlowny.ID;
-            this.pb.Dokument = df.Dokument;
+            this.memoPayer.Text = this.DajUWagi(_sprzedawcaNazwa, _sprzedawcaAdres, _sprzedawcaNip);
+            this.textIssuePlace.Text = CDatabaseObjectProvider.PodmiotGlowny.DomyslneMiejsceWystawienia;
+            this._idFirmy = CDatabaseObjectProvider.PodmiotGlowny.ID;
+            this.ePanelKontoKasa.Dokument = _rachunek.Dokument;
 
             this.WypelnijNumeracje();
             this.DopuscUstawienieWalut();
@@ -131,35 +131,35 @@ namespace FormEditReceipt
             this.UstawDomyslneWartosci();
 
             // These settings are stored as integers, and only the value 1 turns the option on.
-            I.AktualizujNoweTowary = UstawieniaHelper.GetInt(UstawieniaHelper.KeyNoweTowary, 0) == 1;
-            I.AktualizujNoweCeny = UstawieniaHelper.GetInt(UstawieniaHelper.KeyZmienioneCeny, 0) == 1;
+            PanelWycena.AktualizujNoweTowary = UstawieniaHelper.GetInt(UstawieniaHelper.KeyNoweTowary, 0) == 1;
+            PanelWycena.AktualizujNoweCeny = UstawieniaHelper.GetInt(UstawieniaHelper.KeyZmienioneCeny, 0) == 1;
 
-            eb.EditValue = UstawieniaHelper.GetString(UstawieniaHelper.KeyDomyslneKsiegowanieVATZUP, string.Empty);
-            fb.EditValue = UstawieniaHelper.GetInt(UstawieniaHelper.KeyDomyslneKsiegowanieVATUPTU, 0);
+            buttonEditContactPerson.EditValue = UstawieniaHelper.GetString(UstawieniaHelper.KeyDomyslneKsiegowanieVATZUP, string.Empty);
+            imageComboUserRole.EditValue = UstawieniaHelper.GetInt(UstawieniaHelper.KeyDomyslneKsiegowanieVATUPTU, 0);
         }
         protected override void PozycjaDodaj()
         {
-            dq.SelectedTabPage = w;
-            I.Focus();
-            I.DodajNowaPozycje();
+            tcDaneWRaachunkowe.SelectedTabPage = tpPanelWyceny;
+            PanelWycena.Focus();
+            PanelWycena.DodajNowaPozycje();
         }
         protected override void PozycjaDodajTowar()
         {
-            dq.SelectedTabPage = w;
-            I.Focus();
-            I.DodajNowaPozycjeTowaru(true);
+            tcDaneWRaachunkowe.SelectedTabPage = tpPanelWyceny;
+            PanelWycena.Focus();
+            PanelWycena.DodajNowaPozycjeTowaru(true);
         }
         protected override void PozycjaDodajUsluge()
         {
-            dq.SelectedTabPage = w;
-            I.Focus();
-            I.DodajNowaPozycjeUslugi(true);
+            tcDaneWRaachunkowe.SelectedTabPage = tpPanelWyceny;
+            PanelWycena.Focus();
+            PanelWycena.DodajNowaPozycjeUslugi(true);
         }
         protected override void PozycjaUsun()
         {
-            dq.SelectedTabPage = w;
-            I.Focus();
-            I.UsunWiersz(false);
+            tcDaneWRaachunkowe.SelectedTabPage = tpPanelWyceny;
+            PanelWycena.Focus();
+            PanelWycena.UsunWiersz(false);
         }
         protected override void WybierzFirmeWlasna()
         {
@@ -176,7 +176,7 @@ namespace FormEditReceipt
                 dialog.WyborKontrahenta += new EventHandler<WyborKontrahentaEventArgs>(WyborKontrahenta);
                 // The first line of the customer box is passed as the initial search text. An
                 // empty box passes an empty string.
-                dialog.ShowDialog(this, ma.Lines.Length == 0 ? string.Empty : ma.Lines[0]);
+                dialog.ShowDialog(this, teDaneNabywcyLBOTE.Lines.Length == 0 ? string.Empty : teDaneNabywcyLBOTE.Lines[0]);
                 // The handler is detached before the dialog is disposed.
                 dialog.WyborKontrahenta -= new EventHandler<WyborKontrahentaEventArgs>(WyborKontrahenta);
             }
@@ -191,7 +191,7 @@ namespace FormEditReceipt
         }
         protected override BaseClasses.Interfaces.Entities.IAuditableDocument GetAuditableDocument()
         {
-            return this.df;
+            return this._rachunek;
         }
 
         public void UtworzRachunekDoWZ(int idWZ)
@@ -209,8 +209,8 @@ namespace FormEditReceipt
             this.AktualizujKursWaluty();
             this.WypelnijNumeracje();
 
-            dg = true;
-            cv = idWZ;
+            _uwzglednienieDokumentuWZ = true;
+            _idWZ = idWZ;
         }
 
         public void UtworzRachunekDoZlecenia(int idZlecenia)
@@ -223,8 +223,8 @@ namespace FormEditReceipt
             this.KopiujPolaDodatkowe<CZlecenie>(zlecenie);
             this.AktualizujKursWaluty();
 
-            dh = true;
-            cw = idZlecenia;
+            _uwzglednienieZlecenia = true;
+            _idZlecenia = idZlecenia;
         }
 
         public void UtworzRachunekDoZamowieniaPrestaShop(int idZamowienia)
@@ -252,8 +252,8 @@ namespace FormEditReceipt
 
             this.AktualizujKursWaluty();
 
-            cx = idZamowienia;
-            di = true;
+            _idZamowieniaPS = idZamowienia;
+            _uwzglednienieZamowieniaPS = true;
         }
 
         public void UtworzRachunekDoZamowieniaBaseLinker(int idZamowienia)
@@ -282,8 +282,8 @@ namespace FormEditReceipt
 
             this.AktualizujKursWaluty();
 
-            cy = idZamowienia;
-            dj = true;
+            _idZamowieniaBL = idZamowienia;
+            _uwzglednienieZamowieniaBL = true;
         }
 
         public void UtworzRachunekNaTowar(List<Towar> towary)
@@ -292,23 +292,23 @@ namespace FormEditReceipt
 
             this.Text = "Wystawianie rachunku";
 
-            this.dl = CDatabaseObjectProvider.PodmiotGlowny.DoDrukuNazwa;
-            this.dk = CDatabaseObjectProvider.PodmiotGlowny.DoDrukuAdres;
-            this.dm = CDatabaseObjectProvider.PodmiotGlowny.DoDrukuNip;
-            this.cu = CDatabaseObjectProvider.PodmiotGlowny.ID;
-            this.na.Text = this.DajUWagi(dl, dk, dm);
+            this._sprzedawcaNazwa = CDatabaseObjectProvider.PodmiotGlowny.DoDrukuNazwa;
+            this._sprzedawcaAdres = CDatabaseObjectProvider.PodmiotGlowny.DoDrukuAdres;
+            this._sprzedawcaNip = CDatabaseObjectProvider.PodmiotGlowny.DoDrukuNip;
+            this._idFirmy = CDatabaseObjectProvider.PodmiotGlowny.ID;
+            this.memoPayer.Text = this.DajUWagi(_sprzedawcaNazwa, _sprzedawcaAdres, _sprzedawcaNip);
 
-            pa.DateTime = DateTime.Today;
+            deDataWystawienia.DateTime = DateTime.Today;
             // Here the payment due date is 14 days ahead, while a plain new bill uses today.
-            oa.DateTime = DateTime.Today.AddDays(14);
-            qa.DateTime = DateTime.Today;
-            Ea.Text = "PLN";
-            Aa.EditValue = 1M;
+            deTerminPlatnosciDo.DateTime = DateTime.Today.AddDays(14);
+            deDataSprzedazy.DateTime = DateTime.Today;
+            ceWaluta.Text = "PLN";
+            spePrzelicznikKursuLBOTU.EditValue = 1M;
 
-            I.DokladnoscPolCen = 2;
-            I.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
-            I.Zaplacono = 0M;
-            I.SposobLiczenia = PriceComputator.SposobLiczenia.TR;
+            PanelWycena.DokladnoscPolCen = 2;
+            PanelWycena.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
+            PanelWycena.Zaplacono = 0M;
+            PanelWycena.SposobLiczenia = PriceComputator.SposobLiczenia.TR;
 
             var magazyny = DatabaseCache.Cache.Magazyny;
             // SingleOrDefault throws if more than one warehouse is marked default. Without a
@@ -322,32 +322,32 @@ namespace FormEditReceipt
             // The row count is set first and then every row is filled. Each row gets a new
             // uppercase GUID, a quantity of 1 and no discount. Totals are recomputed once, after
             // all rows are filled.
-            I.LiczbaWierszy = towary.Count;
+            PanelWycena.LiczbaWierszy = towary.Count;
             for (int i = 0; i < towary.Count; i++)
             {
-                I[i].Guid = Guid.NewGuid().ToString("D").ToUpper();
-                I[i].NumeryId.IdMagazynu = idMagazynu;
-                I[i].NumeryId.IdMaterialu = towary[i].Dokument.Id;
-                I[i].NazwaTowaru = towary[i].Dokument.Nazwa;
-                I[i].KodTowaru = towary[i].Dokument.OznaczenieKodowe;
-                I[i].KodGTU = towary[i].Dokument.KodGTU;
-                I[i].KodPKWiU = towary[i].Dokument.KodPKWiU;
-                I[i].KodCN = towary[i].Dokument.KodCN;
-                I[i].Jednostka = towary[i].Dokument.Jednostka;
-                I[i].CenaNetto = towary[i].Dokument.CenaSprzedazyNetto;
-                I[i].CenaBrutto = towary[i].Dokument.CenaSprzedazyBrutto;
-                I[i].VAT = towary[i].Dokument.CenaSprzedazyVat;
-                I[i].Ilosc = 1M;
-                I[i].Rabat = 0M;
+                PanelWycena[i].Guid = Guid.NewGuid().ToString("D").ToUpper();
+                PanelWycena[i].NumeryId.IdMagazynu = idMagazynu;
+                PanelWycena[i].NumeryId.IdMaterialu = towary[i].Dokument.Id;
+                PanelWycena[i].NazwaTowaru = towary[i].Dokument.Nazwa;
+                PanelWycena[i].KodTowaru = towary[i].Dokument.OznaczenieKodowe;
+                PanelWycena[i].KodGTU = towary[i].Dokument.KodGTU;
+                PanelWycena[i].KodPKWiU = towary[i].Dokument.KodPKWiU;
+                PanelWycena[i].KodCN = towary[i].Dokument.KodCN;
+                PanelWycena[i].Jednostka = towary[i].Dokument.Jednostka;
+                PanelWycena[i].CenaNetto = towary[i].Dokument.CenaSprzedazyNetto;
+                PanelWycena[i].CenaBrutto = towary[i].Dokument.CenaSprzedazyBrutto;
+                PanelWycena[i].VAT = towary[i].Dokument.CenaSprzedazyVat;
+                PanelWycena[i].Ilosc = 1M;
+                PanelWycena[i].Rabat = 0M;
             }
-            I.PrzeliczWszystko();
+            PanelWycena.PrzeliczWszystko();
 
             this.IsDocumentReadOnly = false;
-            ha.Checked = false;
-            ga.Checked = false;
-            cb.Checked = false;
-            ea.Checked = false;
-            fa.Checked = false;
+            checkOption1.Checked = false;
+            checkOption2.Checked = false;
+            checkOption3.Checked = false;
+            checkOption4.Checked = false;
+            checkOption5.Checked = false;
 
             // Custom fields are copied only when exactly one product is given, because several
             // products give no single source.
@@ -366,7 +366,7 @@ namespace FormEditReceipt
 
         public void RefreshCustomFields(CustomFieldsDefinition definition, Dictionary<string, CustomField> customFields)
         {
-            CustomFieldsDefinitionHelper.BuildCustomFields<CRachunek>(definition, dq, df, customFields);
+            CustomFieldsDefinitionHelper.BuildCustomFields<CRachunek>(definition, tcDaneWRaachunkowe, _rachunek, customFields);
         }
 
         private void AktualizujKursWaluty()
@@ -374,36 +374,36 @@ namespace FormEditReceipt
             // The rate is taken for the day before the earlier of the two dates in qa and pa. For
             // example, if one date is a Wednesday and the other a Thursday, the rate for Tuesday
             // is used. When za is enabled and has a value, its date replaces this.
-            DateTime dataKursu = DateTimeHelper.Min(qa.DateTime.Date, pa.DateTime.Date).Date.AddDays(-1);
-            if (za.Enabled && za.EditValue != null)
+            DateTime dataKursu = DateTimeHelper.Min(deDataSprzedazy.DateTime.Date, deDataWystawienia.DateTime.Date).Date.AddDays(-1);
+            if (dateExchangeRate.Enabled && dateExchangeRate.EditValue != null)
             {
-                dataKursu = za.DateTime.Date;
+                dataKursu = dateExchangeRate.DateTime.Date;
             }
 
-            string waluta = Ea.Text.ToUpperInvariant();
+            string waluta = ceWaluta.Text.ToUpperInvariant();
             // An empty currency or PLN (in any letter case, after ToUpperInvariant) always gets
             // rate 1 and a cleared table description. The rate is still passed to the pricing
             // counter so that an earlier foreign rate does not stay in the prices.
             if (string.IsNullOrEmpty(waluta) || waluta == "PLN")
             {
-                Aa.EditValue = 1M;
-                Ca.EditValue = string.Empty;
-                I.Wycena.LicznikCen.UstawKursWaluty(1M, waluta);
+                spePrzelicznikKursuLBOTU.EditValue = 1M;
+                memoRateDescription.EditValue = string.Empty;
+                PanelWycena.Wycena.LicznikCen.UstawKursWaluty(1M, waluta);
                 return;
             }
 
             Rate kurs = CurrencyRateHelper.DajKurs(waluta, dataKursu);
             if (kurs != null)
             {
-                Ca.Text = CurrencyRateHelper.DajOpisTabeli(kurs);
-                Aa.EditValue = kurs.Kurs;
-                I.Wycena.LicznikCen.UstawKursWaluty(kurs.Kurs, waluta);
+                memoRateDescription.Text = CurrencyRateHelper.DajOpisTabeli(kurs);
+                spePrzelicznikKursuLBOTU.EditValue = kurs.Kurs;
+                PanelWycena.Wycena.LicznikCen.UstawKursWaluty(kurs.Kurs, waluta);
                 return;
             }
 
             // This point is reached only when no rate was found. Aa keeps its previous value and
             // the pricing counter is not updated, so the user must type the rate by hand.
-            Aa.Enabled = true;
+            spePrzelicznikKursuLBOTU.Enabled = true;
             DH.ShowInfo("Nie udało się pobrać kursu waluty. Wprowadź kurs ręcznie.");
         }
 
@@ -427,9 +427,9 @@ namespace FormEditReceipt
             // A single row with no name, codes or unit, a quantity of 0 or 1 and a net price of 0
             // counts as an untouched blank row. It is filled in place instead of adding a second
             // row.
-            if (I.LiczbaWierszy == 1)
+            if (PanelWycena.LiczbaWierszy == 1)
             {
-                CWierszWycenyFaktury wiersz = I[0];
+                CWierszWycenyFaktury wiersz = PanelWycena[0];
                 if (string.IsNullOrWhiteSpace(wiersz.NazwaTowaru) && string.IsNullOrWhiteSpace(wiersz.KodTowaru) && string.IsNullOrWhiteSpace(wiersz.KodGTU)
                     && string.IsNullOrWhiteSpace(wiersz.KodPKWiU) && string.IsNullOrWhiteSpace(wiersz.KodCN) && string.IsNullOrWhiteSpace(wiersz.Jednostka))
                 {
@@ -442,23 +442,23 @@ namespace FormEditReceipt
 
             if (dodajWiersz)
             {
-                I.DodajNowaPozycje();
+                PanelWycena.DodajNowaPozycje();
             }
 
             // The material fills the last row. When no row was added, this is the reused blank
             // row.
-            int indeks = I.LiczbaWierszy - 1;
-            I[indeks].NumeryId.IdMaterialu = material.Id;
-            I[indeks].NazwaTowaru = material.Nazwa;
-            I[indeks].KodTowaru = material.OznaczenieKodowe;
-            I[indeks].KodGTU = material.KodGTU;
-            I[indeks].KodPKWiU = material.KodPKWiU;
-            I[indeks].KodCN = material.KodCN;
-            I[indeks].Jednostka = material.Jednostka;
-            I[indeks].Ilosc = 1M;
-            I[indeks].CenaNetto = material.CenaSprzedazyNetto;
-            I[indeks].CenaBrutto = material.CenaSprzedazyBrutto;
-            I.PrzeliczWszystko();
+            int indeks = PanelWycena.LiczbaWierszy - 1;
+            PanelWycena[indeks].NumeryId.IdMaterialu = material.Id;
+            PanelWycena[indeks].NazwaTowaru = material.Nazwa;
+            PanelWycena[indeks].KodTowaru = material.OznaczenieKodowe;
+            PanelWycena[indeks].KodGTU = material.KodGTU;
+            PanelWycena[indeks].KodPKWiU = material.KodPKWiU;
+            PanelWycena[indeks].KodCN = material.KodCN;
+            PanelWycena[indeks].Jednostka = material.Jednostka;
+            PanelWycena[indeks].Ilosc = 1M;
+            PanelWycena[indeks].CenaNetto = material.CenaSprzedazyNetto;
+            PanelWycena[indeks].CenaBrutto = material.CenaSprzedazyBrutto;
+            PanelWycena.PrzeliczWszystko();
         }
 
         private void DodajNowegoKontrahenta()
@@ -470,7 +470,7 @@ namespace FormEditReceipt
                 dialog.DocumentNew();
                 dialog.ShowDialog();
             }
-            ja.Focus();
+            textIssuePlace.Focus();
         }
 
         private Rate DajKursWaluty(string waluta, DateTime data)
@@ -497,9 +497,9 @@ namespace FormEditReceipt
         {
             // The number is filled from the numbering line only for a new bill whose number is not
             // entered by hand.
-            if (IsDocumentNew && !ob.NumerReczny)
+            if (IsDocumentNew && !tortazoNumerDokumentu.NumerReczny)
             {
-                ob.WczytajNumeracje<DatabaseLibraries.DatabaseObjectProvider.Rachunki.CRachunek>(df.Dokument);
+                tortazoNumerDokumentu.WczytajNumeracje<DatabaseLibraries.DatabaseObjectProvider.Rachunki.CRachunek>(_rachunek.Dokument);
             }
         }
         private void WypelnijSzablon()
@@ -510,12 +510,12 @@ namespace FormEditReceipt
             foreach (ISzablonWydruku szablon in
                 DatabaseCache.Cache.SzablonyWydrukow.Where(x => x.Rodzaj == RodzajSzablonuWydruku.Dokument).OrderByDescending(x => x.Nazwa))
             {
-                ba.Properties.Items.Insert(0, new ImageComboBoxItem(szablon.Nazwa, szablon.Id, 0));
+                ceSzablonRO.Properties.Items.Insert(0, new ImageComboBoxItem(szablon.Nazwa, szablon.Id, 0));
             }
             foreach (ISzablonWydruku szablon in
                 DatabaseCache.Cache.SzablonyWydrukow.Where(x => x.Rodzaj == RodzajSzablonuWydruku.DokumentEksport).OrderByDescending(x => x.Nazwa))
             {
-                Ua.Properties.Items.Insert(0, new ImageComboBoxItem(szablon.Nazwa, szablon.Id, 0));
+                ceSzablonListyEtykiet.Properties.Items.Insert(0, new ImageComboBoxItem(szablon.Nazwa, szablon.Id, 0));
             }
         }
     }

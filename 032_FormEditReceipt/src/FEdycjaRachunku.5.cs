@@ -29,68 +29,68 @@ namespace FormEditReceipt
 		/// </summary>
 		void PrzepiszDaneDoDokumentu()
 		{
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).IDKontrahenta = this.ct;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).IDPodmiotu = this.cu;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).IDFlagi = ((BaseEdit)this.Oa).EditValue.ToNullableInt();
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).DMDate = DateTime.Now;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).DMUserID = BaseClasses.CCommonSettings.CurrentUserProfile.Id;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).DMUserName = BaseClasses.CCommonSettings.CurrentUserProfile.Nazwa;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).NrDokumentu = this.ob.NumerReczny ? this.ob.NumerDokumentu : ((DokumentKupnaSprzedazyBase)this.df.Dokument).NrDokumentu;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).GuidLiniiNumeracji = this.ob.GuidLiniiNumeracji;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).DataWystawienia = this.pa.DateTime.Date;
-			this.df.Dokument.DataTerminZaplaty = this.oa.DateTime.Date;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).DataSprzedazy = this.qa.DateTime.Date;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).MiejsceWystawienia = this.ja.Text;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).DokumentWystawil = this.La.Text;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).DokumentOdebral = this.Ma.Text;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).SposobZaplaty = this.lb.Text;
-			this.df.Dokument.ZwolnienieTytul = this.eb.Text;
-			this.df.Dokument.ZwolnieniePodstawa = ((BaseEdit)this.fb).EditValue.ToInt(0);
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).Informacje = this.la.Text;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).NrWyciaguBankowego = this.mb.Text;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).SprzedawcaNazwa = this.dl;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).SprzedawcaAdres = this.dk;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).SprzedawcaNIP = this.dm;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).NabywcaNazwa = this.dc;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).NabywcaAdres = this.cz;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).NabywcaNIP = this.dd;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).WalutaInfo = this.Ca.Text;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).IDKontrahenta = this._idKontrahenta;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).IDPodmiotu = this._idFirmy;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).IDFlagi = ((BaseEdit)this.cbeTypZastosowanejFlagi).EditValue.ToNullableInt();
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).DMDate = DateTime.Now;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).DMUserID = BaseClasses.CCommonSettings.CurrentUserProfile.Id;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).DMUserName = BaseClasses.CCommonSettings.CurrentUserProfile.Nazwa;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).NrDokumentu = this.tortazoNumerDokumentu.NumerReczny ? this.tortazoNumerDokumentu.NumerDokumentu : ((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).NrDokumentu;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).GuidLiniiNumeracji = this.tortazoNumerDokumentu.GuidLiniiNumeracji;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).DataWystawienia = this.deDataWystawienia.DateTime.Date;
+			this._rachunek.Dokument.DataTerminZaplaty = this.deTerminPlatnosciDo.DateTime.Date;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).DataSprzedazy = this.deDataSprzedazy.DateTime.Date;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).MiejsceWystawienia = this.textIssuePlace.Text;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).DokumentWystawil = this.buttonEditIssuedBy.Text;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).DokumentOdebral = this.buttonEditReceivedBy.Text;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).SposobZaplaty = this.ceFormaPlatnosci.Text;
+			this._rachunek.Dokument.ZwolnienieTytul = this.buttonEditContactPerson.Text;
+			this._rachunek.Dokument.ZwolnieniePodstawa = ((BaseEdit)this.imageComboUserRole).EditValue.ToInt(0);
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).Informacje = this.memoNotes.Text;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).NrWyciaguBankowego = this.teNrWyciaguBankowego.Text;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).SprzedawcaNazwa = this._sprzedawcaNazwa;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).SprzedawcaAdres = this._sprzedawcaAdres;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).SprzedawcaNIP = this._sprzedawcaNip;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).NabywcaNazwa = this._nabywcaNazwa;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).NabywcaAdres = this._nabywcaAdres;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).NabywcaNIP = this._nabywcaNip;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).WalutaInfo = this.memoRateDescription.Text;
 			// A blank currency symbol means the home currency, stored as "zł" with a rate of
 			// exactly 1. Otherwise the typed rate is rounded to 6 decimal places, so 4.31234567 is
 			// stored as 4.312346.
-			if (this.Ea.Text.Trim().Length > 0)
+			if (this.ceWaluta.Text.Trim().Length > 0)
 			{
-				((DokumentKupnaSprzedazyBase)this.df.Dokument).WalutaSymbol = this.Ea.Text;
-				((DokumentKupnaSprzedazyBase)this.df.Dokument).WalutaKurs = this.Aa.Text.ToDecimalRounded(6);
+				((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).WalutaSymbol = this.ceWaluta.Text;
+				((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).WalutaKurs = this.spePrzelicznikKursuLBOTU.Text.ToDecimalRounded(6);
 			}
 			else
 			{
-				((DokumentKupnaSprzedazyBase)this.df.Dokument).WalutaSymbol = "zł";
-				((DokumentKupnaSprzedazyBase)this.df.Dokument).WalutaKurs = 1M;
+				((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).WalutaSymbol = "zł";
+				((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).WalutaKurs = 1M;
 			}
 			// Gross total, amount still due and decimal precision come from the pricing panel, so
 			// the header totals match the lines.
-			this.df.Dokument.WartoscBrutto = ((CPanelWycena)this.I).Wycena.SumaBruttoPoRabacie;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).WartoscZaplacona = ((CPanelWycena)this.I).Zaplacono;
-			this.df.Dokument.PozostaloDoZaplaty = ((CPanelWycena)this.I).Wycena.DoZaplaty;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).LiczbaMiejscPP = ((CPanelWycena)this.I).DokladnoscPolCen;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).DokumentWydrukowany = this.ha.Checked;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).DokumentWyslanyMailem = this.ga.Checked;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).DokumentWyslanyPoczta = this.cb.Checked;
-			((DokumentKupnaSprzedazyBase)this.df.Dokument).DokumentZamkniety = this.ea.Checked;
-			this.df.Dokument.PonaglenieWyslane = this.fa.Checked;
-			this.df.Dokument.SzablonID = ((BaseEdit)this.ba).EditValue.ToInt();
-			this.df.Dokument.SzablonEtykietID = ((BaseEdit)this.Ua).EditValue.ToInt();
-			this.df.Dokument.DrukTytul = this.va.Text.Trim();
+			this._rachunek.Dokument.WartoscBrutto = ((CPanelWycena)this.PanelWycena).Wycena.SumaBruttoPoRabacie;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).WartoscZaplacona = ((CPanelWycena)this.PanelWycena).Zaplacono;
+			this._rachunek.Dokument.PozostaloDoZaplaty = ((CPanelWycena)this.PanelWycena).Wycena.DoZaplaty;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).LiczbaMiejscPP = ((CPanelWycena)this.PanelWycena).DokladnoscPolCen;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).DokumentWydrukowany = this.checkOption1.Checked;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).DokumentWyslanyMailem = this.checkOption2.Checked;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).DokumentWyslanyPoczta = this.checkOption3.Checked;
+			((DokumentKupnaSprzedazyBase)this._rachunek.Dokument).DokumentZamkniety = this.checkOption4.Checked;
+			this._rachunek.Dokument.PonaglenieWyslane = this.checkOption5.Checked;
+			this._rachunek.Dokument.SzablonID = ((BaseEdit)this.ceSzablonRO).EditValue.ToInt();
+			this._rachunek.Dokument.SzablonEtykietID = ((BaseEdit)this.ceSzablonListyEtykiet).EditValue.ToInt();
+			this._rachunek.Dokument.DrukTytul = this.teWystawiajacyRachunek.Text.Trim();
 			// These print conversion options are always switched off on a receipt.
-			this.df.Dokument.DrukUsunPrzeliczenie = false;
-			this.df.Dokument.DrukPrzeliczKwotyNB = false;
-			this.df.Dokument.DrukPrzeliczKwotyVAT = false;
-			this.df.Dokument.DrukFormularzPrzelewu = this.ua.Checked;
-			this.df.Dokument.DrukKodQRPlatnosc = this.hb.Checked;
+			this._rachunek.Dokument.DrukUsunPrzeliczenie = false;
+			this._rachunek.Dokument.DrukPrzeliczKwotyNB = false;
+			this._rachunek.Dokument.DrukPrzeliczKwotyVAT = false;
+			this._rachunek.Dokument.DrukFormularzPrzelewu = this.checkPrintOption1.Checked;
+			this._rachunek.Dokument.DrukKodQRPlatnosc = this.cbDrukujQR.Checked;
 			// Only non-blank GTU codes are kept, without duplicates and sorted. For example, line
 			// codes "GTU_06", "", "GTU_01" and "GTU_06" give "GTU_01, GTU_06".
-			this.df.Dokument.JpkKodyGTU = string.Join(", ", (from _ in ((CPanelWycena)this.I).Pozycje
+			this._rachunek.Dokument.JpkKodyGTU = string.Join(", ", (from _ in ((CPanelWycena)this.PanelWycena).Pozycje
 			select _.KodGTU into _
 			where _.Trim() != ""
 			select _).Distinct().OrderBy((string _) => _));
@@ -99,8 +99,8 @@ namespace FormEditReceipt
 		{
 			// The lines are rebuilt from the panel on every call. Clearing first keeps a second
 			// call from doubling them.
-			this.df.Pozycje.Clear();
-			int num = ((CPanelWycena)this.I).LiczbaWierszy;
+			this._rachunek.Pozycje.Clear();
+			int num = ((CPanelWycena)this.PanelWycena).LiczbaWierszy;
 			for (int i = 0; i < num; i++)
 			{
 				// Every line gets the zero VAT rate, whatever rate the pricing panel shows.
@@ -108,26 +108,26 @@ namespace FormEditReceipt
 				PozycjaRachunku newItem = new PozycjaRachunku
 				{
 					LiczOdCenBrutto = true,
-					IdWZ = ((CPanelWycena)this.I)[i].NumeryId.IdWZ,
-					IdWWZ = ((CPanelWycena)this.I)[i].NumeryId.IdWWZ,
-					IdMagazynu = ((CPanelWycena)this.I)[i].NumeryId.IdMagazynu,
-					IdMaterialu = new int?(((CPanelWycena)this.I)[i].NumeryId.IdMaterialu),
-					NazwaTowaru = ((CPanelWycena)this.I)[i].NazwaTowaru,
-					OpisTowaru = ((CPanelWycena)this.I)[i].OpisTowaru,
-					KodTowaru = ((CPanelWycena)this.I)[i].KodTowaru,
-					KodGTU = ((CPanelWycena)this.I)[i].KodGTU,
-					KodPKWiU = ((CPanelWycena)this.I)[i].KodPKWiU,
-					KodCN = ((CPanelWycena)this.I)[i].KodCN,
-					Jednostka = ((CPanelWycena)this.I)[i].Jednostka,
-					Ilosc = ((CPanelWycena)this.I)[i].Ilosc,
-					Rabat = ((CPanelWycena)this.I)[i].Rabat,
+					IdWZ = ((CPanelWycena)this.PanelWycena)[i].NumeryId.IdWZ,
+					IdWWZ = ((CPanelWycena)this.PanelWycena)[i].NumeryId.IdWWZ,
+					IdMagazynu = ((CPanelWycena)this.PanelWycena)[i].NumeryId.IdMagazynu,
+					IdMaterialu = new int?(((CPanelWycena)this.PanelWycena)[i].NumeryId.IdMaterialu),
+					NazwaTowaru = ((CPanelWycena)this.PanelWycena)[i].NazwaTowaru,
+					OpisTowaru = ((CPanelWycena)this.PanelWycena)[i].OpisTowaru,
+					KodTowaru = ((CPanelWycena)this.PanelWycena)[i].KodTowaru,
+					KodGTU = ((CPanelWycena)this.PanelWycena)[i].KodGTU,
+					KodPKWiU = ((CPanelWycena)this.PanelWycena)[i].KodPKWiU,
+					KodCN = ((CPanelWycena)this.PanelWycena)[i].KodCN,
+					Jednostka = ((CPanelWycena)this.PanelWycena)[i].Jednostka,
+					Ilosc = ((CPanelWycena)this.PanelWycena)[i].Ilosc,
+					Rabat = ((CPanelWycena)this.PanelWycena)[i].Rabat,
 					VAT = StawkiVAT.O00.ToInt(),
-					CenaNetto = ((CPanelWycena)this.I)[i].CenaNetto,
-					CenaBrutto = ((CPanelWycena)this.I)[i].CenaBrutto,
-					CenaNettoPoRabacie = ((CPanelWycena)this.I)[i].CenaNettoPoRabacie,
-					CenaBruttoPoRabacie = ((CPanelWycena)this.I)[i].CenaBruttoPoRabacie
+					CenaNetto = ((CPanelWycena)this.PanelWycena)[i].CenaNetto,
+					CenaBrutto = ((CPanelWycena)this.PanelWycena)[i].CenaBrutto,
+					CenaNettoPoRabacie = ((CPanelWycena)this.PanelWycena)[i].CenaNettoPoRabacie,
+					CenaBruttoPoRabacie = ((CPanelWycena)this.PanelWycena)[i].CenaBruttoPoRabacie
 				};
-				this.df.Pozycje.Add(newItem);
+				this._rachunek.Pozycje.Add(newItem);
 			}
 		}
 		void ZapiszUstawieniaFormularza()
@@ -135,7 +135,7 @@ namespace FormEditReceipt
 			// Form position and panel settings are stored under the same key, so they are restored
 			// together.
 			Registry.RegistryHelper.FormPositionSave(this, "FEdycjaRachunku");
-			((CPanelWycena)this.I).SaveSettings("FEdycjaRachunku");
+			((CPanelWycena)this.PanelWycena).SaveSettings("FEdycjaRachunku");
 		}
 
 		public void DocumentCopy(int idRachunku)
@@ -153,13 +153,13 @@ namespace FormEditReceipt
 			// Seller fields are compared after normalising to upper case, so a change in letter
 			// case alone raises no warning. If the entity is no longer in the cache, the check is
 			// skipped.
-			if (podmiot != null && (this.df.Dokument.SprzedawcaNazwa.ToNormalizedUpper() != podmiot.DoDrukuNazwa.ToNormalizedUpper() || this.df.Dokument.SprzedawcaAdres.ToNormalizedUpper() != podmiot.DoDrukuAdres.ToNormalizedUpper() || this.df.Dokument.SprzedawcaNIP.ToNormalizedUpper() != podmiot.DoDrukuNip.ToNormalizedUpper()))
+			if (podmiot != null && (this._rachunek.Dokument.SprzedawcaNazwa.ToNormalizedUpper() != podmiot.DoDrukuNazwa.ToNormalizedUpper() || this._rachunek.Dokument.SprzedawcaAdres.ToNormalizedUpper() != podmiot.DoDrukuAdres.ToNormalizedUpper() || this._rachunek.Dokument.SprzedawcaNIP.ToNormalizedUpper() != podmiot.DoDrukuNip.ToNormalizedUpper()))
 			{
 				base.InfoAdd("W bazie danych zmieniły się dane sprzedawcy. Możliwe, że są nieaktualne na tym paragonie.", InfoType.Warning, "DaneSprzedawcyZmienilySie", 10);
 			}
 			// A blank account number never warns. A stored number counts as current if it matches
 			// either the SEPA or the plain form of any cached account.
-			if (!string.IsNullOrWhiteSpace(this.df.Dokument.NumerKonta) && !DatabaseCache.Cache.Konta.Any((BaseClasses.Interfaces.Entities.IKontoBankowe kontoBankowe) => kontoBankowe.NumerKonta_SEPA == this.df.Dokument.NumerKonta || kontoBankowe.NumerKonta == this.df.Dokument.NumerKonta))
+			if (!string.IsNullOrWhiteSpace(this._rachunek.Dokument.NumerKonta) && !DatabaseCache.Cache.Konta.Any((BaseClasses.Interfaces.Entities.IKontoBankowe kontoBankowe) => kontoBankowe.NumerKonta_SEPA == this._rachunek.Dokument.NumerKonta || kontoBankowe.NumerKonta == this._rachunek.Dokument.NumerKonta))
 			{
 				base.InfoAdd("W bazie danych zmienił się rachunek bankowy sprzedawcy.\r\nZaakceptuj aktualne dane korzystając ze strony rozliczenia rachunku lub zmień numer konta na właściwy.", InfoType.Warning, "DaneRachunkuBankowegoZmienilySie", 10);
 			}
@@ -173,7 +173,7 @@ namespace FormEditReceipt
 		{
 			get
 			{
-				return this.cu;
+				return this._idFirmy;
 			}
 		}
 	}

@@ -135,6 +135,7 @@ namespace FormEditReceipt
             this.tortazoMWycenaBUsunKontrahentaZFormularza = new ObroRel();
             this.cbDrukujQR = new CheckEdit();
             this.lTrybTestowy = new LabelControl();
+            this.teNrWyciaguBankowego = new TextEdit();
             this.tcDaneWRaachunkowe = new XtraTabControl();
             this.tpDaneOsnowne = new XtraTabPage();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
@@ -871,7 +872,7 @@ namespace FormEditReceipt
             this.PanelWycena.NazwaTylkoDoOdczytu = false;
             this.PanelWycena.PanelBezVAT = true;
             this.PanelWycena.Size = new System.Drawing.Size(1056, 548);
-            this.PanelWycena.SposobLiczenia = SposobLiczenia.WgPoleNazwaTowaru;
+            this.PanelWycena.SposobLiczenia = SposobLiczenia.PoCenachBrutto;
             this.PanelWycena.SprawdzajBrakiMaterialu = true;
             this.PanelWycena.TabIndex = 0;
             this.PanelWycena.WidoczneStawki = false;

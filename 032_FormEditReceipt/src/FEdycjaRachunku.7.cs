@@ -41,13 +41,13 @@ namespace FormEditReceipt
         private void KontoBankoweWybrane(object sender, DialogsCommon.DictionaryRowSelectedEventArgs e)
         {
             // The selected row is turned into a bank account object before it is passed on.
-            this.a(DatabaseLibraries.DatabaseObjectProvider.KontaBankowe.CKontoBankowe.UtworzDokument(e.SelectedRow));
+            PrzypiszKontoDoRachunku(DatabaseLibraries.DatabaseObjectProvider.KontaBankowe.CKontoBankowe.UtworzDokument(e.SelectedRow));
         }
 
         private void ZwolnienieWybrane(object sender, DialogsCommon.WyborZwolnieniaEventArgs e)
         {
-            eb.Text = e.TytulZwolnienia.Tytul;
-            fb.EditValue = e.TytulZwolnienia.Podstawa;
+            buttonEditContactPerson.Text = e.TytulZwolnienia.Tytul;
+            imageComboUserRole.EditValue = e.TytulZwolnienia.Podstawa;
         }
 
         private bool CzyWczytywanieDanych()
@@ -60,91 +60,91 @@ namespace FormEditReceipt
 
             foreach (CMaterial row in e.Materialy)
             {
-                this.a(row);
+                DodajTowar(row);
             }
             // The goods view is refreshed once, after all selected items are added, not after each
             // one.
-            I.RefreshData();
+            PanelWycena.RefreshData();
 
         }
 
         private BaseClasses.Models.DokumentKupnaSprzedazyBase PobierzDokument()
         {
-            return df.Dokument;
+            return _rachunek.Dokument;
         }
 
         private BaseClasses.Models.DokumentKupnaSprzedazyBase PobierzBiezacyDokument()
         {
-            return df.Dokument;
+            return _rachunek.Dokument;
         }
 
         private void FirmaWybrana(object sender, DialogsCommon.WyborFirmyEventArgs e)
         {
-            // The print name, address and tax number are kept in dl, dk and dm, then joined into
-            // the text shown in na.
-            dl = e.Podmiot.DoDrukuNazwa;
-            dk = e.Podmiot.DoDrukuAdres;
-            dm = e.Podmiot.DoDrukuNip;
+            // The print name, address and tax number are kept in the seller fields, then joined into
+            // the text shown in memoPayer.
+            _sprzedawcaNazwa = e.Podmiot.DoDrukuNazwa;
+            _sprzedawcaAdres = e.Podmiot.DoDrukuAdres;
+            _sprzedawcaNip = e.Podmiot.DoDrukuNip;
 
-            na.Text = this.a(dl, dk, dm);
+            memoPayer.Text = DajUWagi(_sprzedawcaNazwa, _sprzedawcaAdres, _sprzedawcaNip);
 
-            ja.Text = e.Podmiot.DomyslneMiejsceWystawienia;
+            textIssuePlace.Text = e.Podmiot.DomyslneMiejsceWystawienia;
 
-            // The chosen company's ID is stored before c() runs.
-            cu = e.Podmiot.ID;
+            // The chosen company's ID is stored before the numbering is filled in.
+            _idFirmy = e.Podmiot.ID;
 
-            c();
+            WypelnijNumeracje();
             InfoClear("Dane firmy zostały pomyślnie wczytane, normalne prowadzenie dokumentu jest obecnie przywrócone");
         }
 
         private void PracownikWybrany(object sender, DialogsCommon.WyborPracownikaEventArgs e)
         {
-            La.Text = e.Pracownik.ImieNazwisko;
+            buttonEditIssuedBy.Text = e.Pracownik.ImieNazwisko;
         }
 
 
         private void OdbiorcaWybrany(object sender, DialogsCommon.WyborKontrahentaEventArgs e)
         {
 
-            df.Dokument.OdbiorcaNazwa = e.Kontrahent.DoDrukuNazwa;
-            df.Dokument.OdbiorcaAdres = e.Kontrahent.DoDrukuAdres;
-            df.Dokument.OdbiorcaNIP = e.Kontrahent.DoDrukuNip;
+            _rachunek.Dokument.OdbiorcaNazwa = e.Kontrahent.DoDrukuNazwa;
+            _rachunek.Dokument.OdbiorcaAdres = e.Kontrahent.DoDrukuAdres;
+            _rachunek.Dokument.OdbiorcaNIP = e.Kontrahent.DoDrukuNip;
             // The recipient ID is set only here, when a contractor record is chosen. Choosing a
             // delivery address clears it again.
-            df.Dokument.IDOdbiorcy = new int?(e.Kontrahent.Id);
-            Za.Text = this.a(df.Dokument.OdbiorcaNazwa, df.Dokument.OdbiorcaAdres, df.Dokument.OdbiorcaNIP);
+            _rachunek.Dokument.IDOdbiorcy = new int?(e.Kontrahent.Id);
+            teOdbiorca.Text = DajUWagi(_rachunek.Dokument.OdbiorcaNazwa, _rachunek.Dokument.OdbiorcaAdres, _rachunek.Dokument.OdbiorcaNIP);
 
         }
 
         private void AdresDostawyWybrany(object sender, DialogsCommon.WyborAdresuDostawyEventArgs e)
         {
-            df.Dokument.OdbiorcaNazwa = e.Nazwa;
-            df.Dokument.OdbiorcaAdres = e.Adres;
-            df.Dokument.OdbiorcaNIP = e.Nip;
+            _rachunek.Dokument.OdbiorcaNazwa = e.Nazwa;
+            _rachunek.Dokument.OdbiorcaAdres = e.Adres;
+            _rachunek.Dokument.OdbiorcaNIP = e.Nip;
             // A delivery address is not tied to a stored contractor, so the recipient ID is
             // cleared. Otherwise the ID of a previously chosen contractor would stay next to the
             // new name and address.
-            df.Dokument.IDOdbiorcy = new int?();
+            _rachunek.Dokument.IDOdbiorcy = new int?();
 
-            Za.Text = this.a(e.Nazwa, e.Adres, e.Nip);
+            teOdbiorca.Text = DajUWagi(e.Nazwa, e.Adres, e.Nip);
         }
 
         private void PrzedstawicielWybrany(object sender, DialogsCommon.WyborPrzedstawicielaEventArgs e)
         {
-            Ma.Text = e.Nazwa;
+            buttonEditReceivedBy.Text = e.Nazwa;
         }
 
         private bool CzyPodmiotDokumentu(IPodmiot podmiot)
         {
             // Compares by ID only, against the company stored on the document.
-            return podmiot.ID == this.df.Dokument.IDPodmiotu;
+            return podmiot.ID == this._rachunek.Dokument.IDPodmiotu;
         }
 
         private bool CzyKontoDokumentu(IKontoBankowe konto)
         {
             // Matches when the account number occurs anywhere in the document's stored number, not
             // only when the two are equal.
-            return df.Dokument.NumerKonta.Contains(konto.NrKonta);
+            return _rachunek.Dokument.NumerKonta.Contains(konto.NrKonta);
         }
     }
 }

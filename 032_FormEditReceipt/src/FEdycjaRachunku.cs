@@ -50,6 +50,9 @@ namespace FormEditReceipt
         private string _nabywcaNazwa;
         private string _nabywcaAdres;
         private string _nabywcaNip;
+        private string _sprzedawcaNazwa;
+        private string _sprzedawcaAdres;
+        private string _sprzedawcaNip;
         private NavBDMaterialy _bdMaterialy;
         private Rachunek _rachunek;
         private bool _uwzglednienieZlecenia;
@@ -164,6 +167,7 @@ namespace FormEditReceipt
         private TortazoPanelKontoKasa ePanelKontoKasa;
         private XtraTabPage tpKSeF;
         private CPanelKSeF ePanelKSeF;
+        private TextEdit teNrWyciaguBankowego;
 
         /// <summary>
         /// The form opens with every field read-only when the document is read-only; the
@@ -558,7 +562,7 @@ namespace FormEditReceipt
             _nabywcaNip = wyborKontrahentaEventArgs.Kontrahent.DoDrukuNip;
             _rachunek.Dokument.NabywcaNIP = _nabywcaNip;
 
-            teDaneNabywcyLBOTE.Text = GetDaneNabywcy(_nabywcaNazwa, _nabywcaAdres, _nabywcaNip);
+            teDaneNabywcyLBOTE.Text = DajUWagi(_nabywcaNazwa, _nabywcaAdres, _nabywcaNip);
 
             PanelWycena.Rabat = wyborKontrahentaEventArgs.Kontrahent.Rabat;
             PanelWycena.KontekstKontrahentGUID = wyborKontrahentaEventArgs.Kontrahent.Guid;

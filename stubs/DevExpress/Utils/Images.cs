@@ -96,6 +96,11 @@ namespace DevExpress.Images
         public Image GetImageById(string id, ImageSize size, ImageType type) => new Bitmap(size == ImageSize.Size32x32 ? 32 : 16, size == ImageSize.Size32x32 ? 32 : 16);
         public string[] GetAllResourceKeys() => new string[0];
     }
+    /// <summary>The editor buttons' built-in glyph: a blank placeholder.</summary>
+    public static class ResourceImages
+    {
+        public static Image GetButtonImage() => new Bitmap(16, 16);
+    }
     public enum ImageSize { Any, Size16x16, Size32x32 }
     public enum ImageType { Default, Colored, GrayScaled, Office2013, Svg }
 }
