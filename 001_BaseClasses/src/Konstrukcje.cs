@@ -42,6 +42,9 @@ public enum StawkiVAT
     EXPORT = ZeroProcentEksport,
     EKSPORT = ZeroProcentEksport,
     PUSTA = Pusta,
+    // The 0 percent rate, under the names the bill editor gives it.
+    proc_0 = 0,
+    O00 = proc_0,
     /// <summary>
     /// The flat-rate refund of a VAT RR invoice (a farmer's sale), a plain 7 percent.
     /// </summary>

@@ -74,6 +74,8 @@ namespace Wydruki
             ExportToPdfStream,
             // The names the document helpers call the same actions by.
             Preview = PrintPreview,
+            PrewiewAndPrint = PrintPreview,
+            PODGLAD = PrintPreview,
             ShowPrintPreview = PrintPreview,
             Normal = PrintPreview,
             Wydruk = PrintPreview,

@@ -82,7 +82,7 @@ namespace FormEditReceipt
             // A bill is issued without VAT, so the panel works VAT-free and the default rate is
             // 0%.
             PanelWycena.PanelBezVAT = true;
-            PanelWycena.UstawDomyslnaStawkeVAT(StawkiVATHelper.ToInt(StawkiVAT.proc_0));
+            PanelWycena.UstawDomyslnaStawkeVAT(BaseClasses.StawkiVATHelper.ToInt(StawkiVAT.proc_0));
             PanelWycena.DokladnoscPolCen = 2;
             PanelWycena.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
             PanelWycena.SposobLiczenia = PriceComputator.SposobLiczenia.TR;
@@ -201,8 +201,8 @@ namespace FormEditReceipt
             base.DocumentNew();
 
             var dokumentWZ = DokumentWZ.WczytajDokument(idWZ);
-            this.WczytajNaglowek(dokumentWZ);
-            this.WczytajPozycje(dokumentWZ);
+            this.WczytajFIRzFirmy(dokumentWZ);
+            this.WczytajPozycjezWZ(dokumentWZ);
             this.KopiujPolaDodatkowe<CDokumentPZWZ>(dokumentWZ);
             // This runs after the header and lines are loaded, so the rate uses the currency and
             // dates then in the form.
@@ -218,8 +218,8 @@ namespace FormEditReceipt
             base.DocumentNew();
 
             var zlecenie = Zlecenie.WczytajZlecenie(idZlecenia);
-            this.WczytajNaglowek(zlecenie);
-            this.WczytajPozycje(zlecenie);
+            this.WczytajFIRzZlecenia(zlecenie);
+            this.WczytajPozycjezZlecenia(zlecenie);
             this.KopiujPolaDodatkowe<CZlecenie>(zlecenie);
             this.AktualizujKursWaluty();
 
@@ -242,7 +242,7 @@ namespace FormEditReceipt
                 }
                 var dokumentWZ = DokumentWZ.WczytajDokument(idWZ);
                 this.WczytajNaglowekZamowieniaPrestaShop(idZamowienia);
-                this.WczytajPozycje(dokumentWZ);
+                this.WczytajPozycjezWZ(dokumentWZ);
             }
             else
             {
@@ -271,7 +271,7 @@ namespace FormEditReceipt
                 }
                 var dokumentWZ = DokumentWZ.WczytajDokument(idWZ);
                 this.WczytajNaglowekZamowieniaBaseLinker(idZamowienia);
-                this.WczytajPozycje(dokumentWZ);
+                this.WczytajPozycjezWZ(dokumentWZ);
                 this.UzupelnijDaneZamowieniaBaseLinker(idZamowienia);
             }
             else

@@ -317,6 +317,15 @@ namespace FormEditReceipt
             DokumentPolaDodatkoweHelper.FillCustomFieldsDictionary<CRachunek>(_rachunek, _polaDodatkowe);
         }
 
+        /// <summary>
+        /// Brings the source document's custom fields over to the bill and shows them.
+        /// </summary>
+        private void KopiujPolaDodatkowe<T>(DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe.IDokumentPolaDodatkowe<T> zrodlo) where T : BaseClasses.Interfaces.Entities.IIdentifiableDocument
+        {
+            DokumentPolaDodatkoweHelper.ImportCustomFieldsFrom(_rachunek, DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe.PolaDodatkoweTypDokumentu.FromDocument(zrodlo), zrodlo.Dokument.Guid);
+            DokumentPolaDodatkoweHelper.FillCustomFieldsDictionary<CRachunek>(_rachunek, _polaDodatkowe);
+        }
+
         private void WczytajPozycjezWZ(DokumentWZ WZ)
         {
             // Row count is set first so I[i] exists for every index; an empty note leaves no rows.
@@ -342,7 +351,7 @@ namespace FormEditReceipt
                 wiersz.Ilosc = pozycja.Ilosc;
                 // Every row is exempt whatever rate the goods-issue line had; order rows below
                 // keep their own rate.
-                wiersz.VAT = StawkiVATHelper.ToInt(StawkiVAT.ZW);
+                wiersz.VAT = BaseClasses.StawkiVATHelper.ToInt(StawkiVAT.ZW);
                 wiersz.Rabat = pozycja.Rabat;
                 wiersz.Jednostka = pozycja.Jednostka;
             }

@@ -145,9 +145,9 @@ namespace FormEditReceipt
 			// details and account number.
 			base.DocumentNew();
 			Rachunek rachunek = Rachunek.WczytajRachunek(idRachunku);
-			this.a(rachunek);
+			this.WczytajFIRzFIR(rachunek);
 			this.c(rachunek);
-			this.b(rachunek);
+			this.KopiujPolaDodatkowezFIR(rachunek);
 			this.e();
 			IPodmiot podmiot = DatabaseCache.Cache.Podmioty.FirstOrDefault((IPodmiot p) => p.TortazoId == this.IDPodmiotu);
 			// Seller fields are compared after normalising to upper case, so a change in letter

@@ -721,7 +721,7 @@ namespace FormEditReceipt
             PanelWycena.PokazujInformacjeTowaru = CCommonSettings.ShowStockItemInfo;
             // The panel works without VAT, so new lines default to the exempt rate.
             PanelWycena.PanelBezVAT = true;
-            PanelWycena.UstawDomyslnaStawkeVAT(StawkiVAT.Zw.ToInt());
+            PanelWycena.UstawDomyslnaStawkeVAT(StawkiVAT.ZW.ToInt());
             PanelWycena.WartoscZaplaconaByUserChanged += TortazoMWycenaPanelWycena_WartoscZaplaconaByUserChanged;
             PanelWycena.ZaplaconoCalosc += tortazoMWycenaPanelWycena_ZaplaconoCalosc;
             PanelWycena.HistoriaCenWidoczna = true;
