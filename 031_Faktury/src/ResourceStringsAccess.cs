@@ -72,6 +72,11 @@ internal static class k
     internal static string js(int id) { return ResourceStrings.DecryptString(id); }
 }
 
+internal static class f
+{
+    internal static string a(int id) { return ResourceStrings.DecryptString(id); }
+}
+
 internal static class h
 {
     internal static string a(int id) { return ResourceStrings.DecryptString(id); }

@@ -37,30 +37,30 @@ namespace FormEditReceipt
 		/// </summary>
 		private void WczytajPozycjeZlecenia(DatabaseLibraries.DatabaseObjectProvider.Zlecenia.Zlecenie zlecenie)
 		{
-			X.LiczbaWierszy = zlecenie.Pozycje.Count;
+			cpanel_DokPlatOpcjonalnaPlatnosc.LiczbaWierszy = zlecenie.Pozycje.Count;
 			for (int i = 0; i < zlecenie.Pozycje.Count; i++)
 			{
-				X[i].NumeryId.IdMagazynu = zlecenie.Pozycje[i].IdMagazynu;
-				X[i].NumeryId.IdMaterialu = zlecenie.Pozycje[i].IdMaterialu ?? -1;
-				X[i].NumeryId.IdZlecenia = zlecenie.Pozycje[i].IdZlecenia ?? -1;
-				X[i].NumeryId.IdWZ = zlecenie.Pozycje[i].IdWZ;
-				X[i].NumeryId.IdWWZ = zlecenie.Pozycje[i].IdWWZ;
-				X[i].NazwaTowaru = zlecenie.Pozycje[i].NazwaTowaru;
-				X[i].OpisTowaru = zlecenie.Pozycje[i].OpisTowaru;
-				X[i].KodTowaru = zlecenie.Pozycje[i].KodTowaru;
-				X[i].KodGTU = zlecenie.Pozycje[i].KodGTU;
-				X[i].KodPKWiU = zlecenie.Pozycje[i].KodPKWiU;
-				X[i].KodCN = zlecenie.Pozycje[i].KodCN;
-				X[i].CenaNetto = zlecenie.Pozycje[i].CenaNetto;
-				X[i].CenaBrutto = zlecenie.Pozycje[i].CenaBrutto;
-				X[i].Ilosc = zlecenie.Pozycje[i].Ilosc;
-				X[i].VAT = zlecenie.Pozycje[i].VAT;
-				X[i].Rabat = zlecenie.Pozycje[i].Rabat;
-				X[i].Jednostka = zlecenie.Pozycje[i].Jednostka;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdMagazynu = zlecenie.Pozycje[i].IdMagazynu;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdMaterialu = zlecenie.Pozycje[i].IdMaterialu ?? -1;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdZlecenia = zlecenie.Pozycje[i].IdZlecenia ?? -1;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdWZ = zlecenie.Pozycje[i].IdWZ;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdWWZ = zlecenie.Pozycje[i].IdWWZ;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NazwaTowaru = zlecenie.Pozycje[i].NazwaTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].OpisTowaru = zlecenie.Pozycje[i].OpisTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodTowaru = zlecenie.Pozycje[i].KodTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodGTU = zlecenie.Pozycje[i].KodGTU;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodPKWiU = zlecenie.Pozycje[i].KodPKWiU;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodCN = zlecenie.Pozycje[i].KodCN;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].CenaNetto = zlecenie.Pozycje[i].CenaNetto;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].CenaBrutto = zlecenie.Pozycje[i].CenaBrutto;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Ilosc = zlecenie.Pozycje[i].Ilosc;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].VAT = zlecenie.Pozycje[i].VAT;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Rabat = zlecenie.Pozycje[i].Rabat;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Jednostka = zlecenie.Pozycje[i].Jednostka;
 			}
 
-			X.PrzeliczWszystko();
-			PanelPozycjiHelper.PowiazPozycjeSprzedazyZWZ(X.Wycena);
+			cpanel_DokPlatOpcjonalnaPlatnosc.PrzeliczWszystko();
+			PanelPozycjiHelper.PowiazPozycjeSprzedazyZWZ(cpanel_DokPlatOpcjonalnaPlatnosc.Wycena);
 		}
 
 		/// <summary>
@@ -68,55 +68,55 @@ namespace FormEditReceipt
 		/// </summary>
 		private void WczytajPozycjeZamowieniaPS(ZamowieniePS zamowienie)
 		{
-			X.LiczbaWierszy = zamowienie.Pozycje.Count;
+			cpanel_DokPlatOpcjonalnaPlatnosc.LiczbaWierszy = zamowienie.Pozycje.Count;
 			for (int i = 0; i < zamowienie.Pozycje.Count; i++)
 			{
-				X[i].NumeryId.IdMagazynu = zamowienie.Pozycje[i].IdMagazynu;
-				X[i].NumeryId.IdMaterialu = zamowienie.Pozycje[i].IdMaterialu ?? -1;
-				X[i].NumeryId.IdZlecenia = -1;
-				X[i].NumeryId.IdWZ = zamowienie.Pozycje[i].IdWZ;
-				X[i].NumeryId.IdWWZ = zamowienie.Pozycje[i].IdWWZ;
-				X[i].NazwaTowaru = zamowienie.Pozycje[i].NazwaTowaru;
-				X[i].KodTowaru = zamowienie.Pozycje[i].KodTowaru;
-				X[i].KodGTU = zamowienie.Pozycje[i].KodGTU;
-				X[i].KodPKWiU = zamowienie.Pozycje[i].KodPKWiU;
-				X[i].KodCN = zamowienie.Pozycje[i].KodCN;
-				X[i].CenaNetto = zamowienie.Pozycje[i].CenaNetto;
-				X[i].CenaBrutto = zamowienie.Pozycje[i].CenaBrutto;
-				X[i].Ilosc = zamowienie.Pozycje[i].Ilosc;
-				X[i].VAT = zamowienie.Pozycje[i].VAT;
-				X[i].Rabat = zamowienie.Pozycje[i].Rabat;
-				X[i].Jednostka = zamowienie.Pozycje[i].Jednostka;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdMagazynu = zamowienie.Pozycje[i].IdMagazynu;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdMaterialu = zamowienie.Pozycje[i].IdMaterialu ?? -1;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdZlecenia = -1;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdWZ = zamowienie.Pozycje[i].IdWZ;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdWWZ = zamowienie.Pozycje[i].IdWWZ;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NazwaTowaru = zamowienie.Pozycje[i].NazwaTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodTowaru = zamowienie.Pozycje[i].KodTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodGTU = zamowienie.Pozycje[i].KodGTU;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodPKWiU = zamowienie.Pozycje[i].KodPKWiU;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodCN = zamowienie.Pozycje[i].KodCN;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].CenaNetto = zamowienie.Pozycje[i].CenaNetto;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].CenaBrutto = zamowienie.Pozycje[i].CenaBrutto;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Ilosc = zamowienie.Pozycje[i].Ilosc;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].VAT = zamowienie.Pozycje[i].VAT;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Rabat = zamowienie.Pozycje[i].Rabat;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Jednostka = zamowienie.Pozycje[i].Jednostka;
 			}
 
-			X.PrzeliczWszystko();
-			PanelPozycjiHelper.PowiazPozycjeSprzedazyZWZ(X.Wycena);
+			cpanel_DokPlatOpcjonalnaPlatnosc.PrzeliczWszystko();
+			PanelPozycjiHelper.PowiazPozycjeSprzedazyZWZ(cpanel_DokPlatOpcjonalnaPlatnosc.Wycena);
 		}
 
 		private void WczytajPozycjeZamowieniaBL(ZamowienieBL zamowienie)
 		{
-			X.LiczbaWierszy = zamowienie.Pozycje.Count;
+			cpanel_DokPlatOpcjonalnaPlatnosc.LiczbaWierszy = zamowienie.Pozycje.Count;
 			for (int i = 0; i < zamowienie.Pozycje.Count; i++)
 			{
-				X[i].NumeryId.IdMagazynu = zamowienie.Pozycje[i].IdMagazynu;
-				X[i].NumeryId.IdMaterialu = zamowienie.Pozycje[i].IdMaterialu ?? -1;
-				X[i].NumeryId.IdZlecenia = -1;
-				X[i].NumeryId.IdWZ = zamowienie.Pozycje[i].IdWZ;
-				X[i].NumeryId.IdWWZ = zamowienie.Pozycje[i].IdWWZ;
-				X[i].NazwaTowaru = zamowienie.Pozycje[i].NazwaTowaru;
-				X[i].KodTowaru = zamowienie.Pozycje[i].KodTowaru;
-				X[i].KodPKWiU = zamowienie.Pozycje[i].KodPKWiU;
-				X[i].KodCN = zamowienie.Pozycje[i].KodCN;
-				X[i].CenaNetto = zamowienie.Pozycje[i].CenaNetto;
-				X[i].CenaBrutto = zamowienie.Pozycje[i].CenaBrutto;
-				X[i].Ilosc = zamowienie.Pozycje[i].Ilosc;
-				X[i].VAT = zamowienie.Pozycje[i].VAT;
-				X[i].Rabat = zamowienie.Pozycje[i].Rabat;
-				X[i].Jednostka = zamowienie.Pozycje[i].Jednostka;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdMagazynu = zamowienie.Pozycje[i].IdMagazynu;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdMaterialu = zamowienie.Pozycje[i].IdMaterialu ?? -1;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdZlecenia = -1;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdWZ = zamowienie.Pozycje[i].IdWZ;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdWWZ = zamowienie.Pozycje[i].IdWWZ;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NazwaTowaru = zamowienie.Pozycje[i].NazwaTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodTowaru = zamowienie.Pozycje[i].KodTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodPKWiU = zamowienie.Pozycje[i].KodPKWiU;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodCN = zamowienie.Pozycje[i].KodCN;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].CenaNetto = zamowienie.Pozycje[i].CenaNetto;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].CenaBrutto = zamowienie.Pozycje[i].CenaBrutto;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Ilosc = zamowienie.Pozycje[i].Ilosc;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].VAT = zamowienie.Pozycje[i].VAT;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Rabat = zamowienie.Pozycje[i].Rabat;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Jednostka = zamowienie.Pozycje[i].Jednostka;
 			}
 
-			X.PrzeliczWszystko();
-			PanelPozycjiHelper.PowiazPozycjeSprzedazyZWZ(X.Wycena);
+			cpanel_DokPlatOpcjonalnaPlatnosc.PrzeliczWszystko();
+			PanelPozycjiHelper.PowiazPozycjeSprzedazyZWZ(cpanel_DokPlatOpcjonalnaPlatnosc.Wycena);
 		}
 
 		private void DodajPozycjeZamowieniaBL(int idZamowienia)
@@ -130,42 +130,42 @@ namespace FormEditReceipt
 				// after the existing ones instead of replacing them. For example, with 3 rows
 				// already present and 2 order lines, the count becomes 5 and the new lines fill
 				// indices 3 and 4.
-				int liczbaWierszy = X.LiczbaWierszy;
+				int liczbaWierszy = cpanel_DokPlatOpcjonalnaPlatnosc.LiczbaWierszy;
 				int liczbaNowychWierszyWycen = wierszeZamowienia.Count;
-				X.LiczbaWierszy = liczbaWierszy + liczbaNowychWierszyWycen;
+				cpanel_DokPlatOpcjonalnaPlatnosc.LiczbaWierszy = liczbaWierszy + liczbaNowychWierszyWycen;
 				for (int i = 0; i < liczbaNowychWierszyWycen; i++)
 				{
-					X[i + liczbaWierszy].NumeryId.IdMagazynu = DataGettingHelper.ToInt(wierszeZamowienia[i]["MagazynId"], 1); //panel rozpoczyna liczenie ,bazowo do niedawna,od id=1
-					X[i + liczbaWierszy].NumeryId.IdZlecenia = -1;
+					cpanel_DokPlatOpcjonalnaPlatnosc[i + liczbaWierszy].NumeryId.IdMagazynu = DataGettingHelper.ToInt(wierszeZamowienia[i]["MagazynId"], 1); //panel rozpoczyna liczenie ,bazowo do niedawna,od id=1
+					cpanel_DokPlatOpcjonalnaPlatnosc[i + liczbaWierszy].NumeryId.IdZlecenia = -1;
 					// A null delivery note or delivery note line id becomes 0 here, and a null
 					// material id becomes -1.
-					X[i + liczbaWierszy].NumeryId.IdWZ = DataGettingHelper.ToInt(wierszeZamowienia[i][global::f.a(1704097083)], 0);
-					X[i + liczbaWierszy].NumeryId.IdWWZ = DataGettingHelper.ToInt(wierszeZamowienia[i]["WWZId"], 0);
-					X[i + liczbaWierszy].NumeryId.IdMaterialu = DataGettingHelper.ToInt(wierszeZamowienia[i]["MaterialId"], -1);
-					X[i + liczbaWierszy].NazwaTowaru = DataGettingHelper.ToString(wierszeZamowienia[i][global::f.a(1704097088)]);
-					X[i + liczbaWierszy].KodTowaru = DataGettingHelper.ToString(wierszeZamowienia[i][global::f.a(1704097110)]);
+					cpanel_DokPlatOpcjonalnaPlatnosc[i + liczbaWierszy].NumeryId.IdWZ = DataGettingHelper.ToInt(wierszeZamowienia[i][global::f.a(1704097083)], 0);
+					cpanel_DokPlatOpcjonalnaPlatnosc[i + liczbaWierszy].NumeryId.IdWWZ = DataGettingHelper.ToInt(wierszeZamowienia[i]["WWZId"], 0);
+					cpanel_DokPlatOpcjonalnaPlatnosc[i + liczbaWierszy].NumeryId.IdMaterialu = DataGettingHelper.ToInt(wierszeZamowienia[i]["MaterialId"], -1);
+					cpanel_DokPlatOpcjonalnaPlatnosc[i + liczbaWierszy].NazwaTowaru = DataGettingHelper.ToString(wierszeZamowienia[i][global::f.a(1704097088)]);
+					cpanel_DokPlatOpcjonalnaPlatnosc[i + liczbaWierszy].KodTowaru = DataGettingHelper.ToString(wierszeZamowienia[i][global::f.a(1704097110)]);
 					// The same price column goes to either the gross or the net price, depending
 					// on this flag. Only one of the two prices is set from the order row.
 					if (DataGettingHelper.ToBool(wierszeZamowienia[i][global::f.a(1704097126)]))
 					{
 						// Prices are rounded to 2 decimal places here, while quantity is rounded
 						// to 6 places, e.g. 1.2345678 becomes 1.234568.
-						X[i + liczbaWierszy].CenaBrutto = DataGettingHelper.ToDecimalRounded(wierszeZamowienia[i][global::f.a(1704097160)], 2);
+						cpanel_DokPlatOpcjonalnaPlatnosc[i + liczbaWierszy].CenaBrutto = DataGettingHelper.ToDecimalRounded(wierszeZamowienia[i][global::f.a(1704097160)], 2);
 					}
 					else
 					{
-						X[i + liczbaWierszy].CenaNetto = DataGettingHelper.ToDecimalRounded(wierszeZamowienia[i][global::f.a(1704097160)], 2);
+						cpanel_DokPlatOpcjonalnaPlatnosc[i + liczbaWierszy].CenaNetto = DataGettingHelper.ToDecimalRounded(wierszeZamowienia[i][global::f.a(1704097160)], 2);
 					}
-					X[i + liczbaWierszy].Ilosc = DataGettingHelper.ToDecimalRounded(wierszeZamowienia[i]["Ilosc"], 6);
-					X[i + liczbaWierszy].VAT = DataGettingHelper.ToByte(wierszeZamowienia[i]["Vat"]);
-					X[i + liczbaWierszy].Rabat = DataGettingHelper.ToDecimal(wierszeZamowienia[i][global::f.a(1704097191)]);
-					X[i + liczbaWierszy].KodPKWiU = DataGettingHelper.ToString(wierszeZamowienia[i]["PKWiU"]);
-					X[i + liczbaWierszy].KodCN = DataGettingHelper.ToString(wierszeZamowienia[i][global::f.a(1704097219)]);
-					X[i + liczbaWierszy].Jednostka = DataGettingHelper.ToString(wierszeZamowienia[i][global::f.a(1704097247)]);
+					cpanel_DokPlatOpcjonalnaPlatnosc[i + liczbaWierszy].Ilosc = DataGettingHelper.ToDecimalRounded(wierszeZamowienia[i]["Ilosc"], 6);
+					cpanel_DokPlatOpcjonalnaPlatnosc[i + liczbaWierszy].VAT = DataGettingHelper.ToByte(wierszeZamowienia[i]["Vat"]);
+					cpanel_DokPlatOpcjonalnaPlatnosc[i + liczbaWierszy].Rabat = DataGettingHelper.ToDecimal(wierszeZamowienia[i][global::f.a(1704097191)]);
+					cpanel_DokPlatOpcjonalnaPlatnosc[i + liczbaWierszy].KodPKWiU = DataGettingHelper.ToString(wierszeZamowienia[i]["PKWiU"]);
+					cpanel_DokPlatOpcjonalnaPlatnosc[i + liczbaWierszy].KodCN = DataGettingHelper.ToString(wierszeZamowienia[i][global::f.a(1704097219)]);
+					cpanel_DokPlatOpcjonalnaPlatnosc[i + liczbaWierszy].Jednostka = DataGettingHelper.ToString(wierszeZamowienia[i][global::f.a(1704097247)]);
 				}
 			}
 			// Recalculation runs once, after every appended row is filled.
-			X.PrzeliczWszystko();
+			cpanel_DokPlatOpcjonalnaPlatnosc.PrzeliczWszystko();
 		}
 
 		/// <summary>
@@ -174,29 +174,29 @@ namespace FormEditReceipt
 		/// </summary>
 		private void WczytajPozycjeFaktury(Faktura faktura)
 		{
-			X.LiczbaWierszy = faktura.Pozycje.Count;
+			cpanel_DokPlatOpcjonalnaPlatnosc.LiczbaWierszy = faktura.Pozycje.Count;
 			for (int i = 0; i < faktura.Pozycje.Count; i++)
 			{
-				X[i].NumeryId.IdMagazynu = faktura.Pozycje[i].IdMagazynu;
-				X[i].NumeryId.IdMaterialu = faktura.Pozycje[i].IdMaterialu ?? -1;
-				X[i].NumeryId.IdZlecenia = -1;
-				X[i].NumeryId.IdWZ = faktura.Pozycje[i].IdWZ;
-				X[i].NumeryId.IdWWZ = faktura.Pozycje[i].IdWWZ;
-				X[i].NazwaTowaru = faktura.Pozycje[i].NazwaTowaru;
-				X[i].OpisTowaru = faktura.Pozycje[i].OpisTowaru;
-				X[i].KodTowaru = faktura.Pozycje[i].KodTowaru;
-				X[i].KodGTU = faktura.Pozycje[i].KodGTU;
-				X[i].KodPKWiU = faktura.Pozycje[i].KodPKWiU;
-				X[i].KodCN = faktura.Pozycje[i].KodCN;
-				X[i].CenaNetto = faktura.Pozycje[i].CenaNetto;
-				X[i].CenaBrutto = faktura.Pozycje[i].CenaBrutto;
-				X[i].Ilosc = faktura.Pozycje[i].Ilosc;
-				X[i].VAT = faktura.Pozycje[i].VAT;
-				X[i].Rabat = faktura.Pozycje[i].Rabat;
-				X[i].Jednostka = faktura.Pozycje[i].Jednostka;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdMagazynu = faktura.Pozycje[i].IdMagazynu;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdMaterialu = faktura.Pozycje[i].IdMaterialu ?? -1;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdZlecenia = -1;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdWZ = faktura.Pozycje[i].IdWZ;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdWWZ = faktura.Pozycje[i].IdWWZ;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NazwaTowaru = faktura.Pozycje[i].NazwaTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].OpisTowaru = faktura.Pozycje[i].OpisTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodTowaru = faktura.Pozycje[i].KodTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodGTU = faktura.Pozycje[i].KodGTU;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodPKWiU = faktura.Pozycje[i].KodPKWiU;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodCN = faktura.Pozycje[i].KodCN;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].CenaNetto = faktura.Pozycje[i].CenaNetto;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].CenaBrutto = faktura.Pozycje[i].CenaBrutto;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Ilosc = faktura.Pozycje[i].Ilosc;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].VAT = faktura.Pozycje[i].VAT;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Rabat = faktura.Pozycje[i].Rabat;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Jednostka = faktura.Pozycje[i].Jednostka;
 			}
 
-			X.PrzeliczWszystko();
+			cpanel_DokPlatOpcjonalnaPlatnosc.PrzeliczWszystko();
 		}
 
 		/// <summary>
@@ -204,29 +204,29 @@ namespace FormEditReceipt
 		/// </summary>
 		private void WczytajPozycjeOferty(Oferta oferta)
 		{
-			X.LiczbaWierszy = oferta.Pozycje.Count;
+			cpanel_DokPlatOpcjonalnaPlatnosc.LiczbaWierszy = oferta.Pozycje.Count;
 			for (int i = 0; i < oferta.Pozycje.Count; i++)
 			{
-				X[i].NumeryId.IdMagazynu = oferta.Pozycje[i].IDMagazynu;
-				X[i].NumeryId.IdMaterialu = oferta.Pozycje[i].IdMaterialu ?? -1;
-				X[i].NumeryId.IdZlecenia = -1;
-				X[i].NumeryId.IdWZ = -1;
-				X[i].NumeryId.IdWWZ = -1;
-				X[i].NazwaTowaru = oferta.Pozycje[i].NazwaTowaru;
-				X[i].OpisTowaru = oferta.Pozycje[i].OpisTowaru;
-				X[i].KodTowaru = oferta.Pozycje[i].KodTowaru;
-				X[i].KodGTU = oferta.Pozycje[i].KodGTU;
-				X[i].KodPKWiU = oferta.Pozycje[i].KodPKWiU;
-				X[i].KodCN = oferta.Pozycje[i].KodCN;
-				X[i].CenaNetto = oferta.Pozycje[i].CenaNetto;
-				X[i].CenaBrutto = oferta.Pozycje[i].CenaBrutto;
-				X[i].Ilosc = oferta.Pozycje[i].Ilosc;
-				X[i].VAT = oferta.Pozycje[i].VAT;
-				X[i].Rabat = oferta.Pozycje[i].Rabat;
-				X[i].Jednostka = oferta.Pozycje[i].Jednostka;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdMagazynu = oferta.Pozycje[i].IDMagazynu;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdMaterialu = oferta.Pozycje[i].IdMaterialu ?? -1;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdZlecenia = -1;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdWZ = -1;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdWWZ = -1;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NazwaTowaru = oferta.Pozycje[i].NazwaTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].OpisTowaru = oferta.Pozycje[i].OpisTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodTowaru = oferta.Pozycje[i].KodTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodGTU = oferta.Pozycje[i].KodGTU;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodPKWiU = oferta.Pozycje[i].KodPKWiU;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodCN = oferta.Pozycje[i].KodCN;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].CenaNetto = oferta.Pozycje[i].CenaNetto;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].CenaBrutto = oferta.Pozycje[i].CenaBrutto;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Ilosc = oferta.Pozycje[i].Ilosc;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].VAT = oferta.Pozycje[i].VAT;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Rabat = oferta.Pozycje[i].Rabat;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Jednostka = oferta.Pozycje[i].Jednostka;
 			}
 
-			X.PrzeliczWszystko();
+			cpanel_DokPlatOpcjonalnaPlatnosc.PrzeliczWszystko();
 		}
 
 		/// <summary>
@@ -235,56 +235,56 @@ namespace FormEditReceipt
 		/// </summary>
 		private void WczytajPozycjeParagonu(Paragon paragon)
 		{
-			X.LiczbaWierszy = paragon.Pozycje.Count;
+			cpanel_DokPlatOpcjonalnaPlatnosc.LiczbaWierszy = paragon.Pozycje.Count;
 			for (int i = 0; i < paragon.Pozycje.Count; i++)
 			{
-				X[i].NumeryId.IdMagazynu = paragon.Pozycje[i].IdMagazynu;
-				X[i].NumeryId.IdMaterialu = paragon.Pozycje[i].IdMaterialu ?? -1;
-				X[i].NumeryId.IdZlecenia = -1;
-				X[i].NumeryId.IdWZ = -1;
-				X[i].NumeryId.IdWWZ = -1;
-				X[i].NazwaTowaru = paragon.Pozycje[i].NazwaTowaru;
-				X[i].OpisTowaru = paragon.Pozycje[i].OpisTowaru;
-				X[i].KodTowaru = paragon.Pozycje[i].KodTowaru;
-				X[i].KodGTU = paragon.Pozycje[i].KodGTU;
-				X[i].KodPKWiU = paragon.Pozycje[i].KodPKWiU;
-				X[i].KodCN = paragon.Pozycje[i].KodCN;
-				X[i].CenaNetto = paragon.Pozycje[i].CenaNetto;
-				X[i].CenaBrutto = paragon.Pozycje[i].CenaBrutto;
-				X[i].Ilosc = paragon.Pozycje[i].Ilosc;
-				X[i].VAT = paragon.Pozycje[i].VAT;
-				X[i].Rabat = paragon.Pozycje[i].Rabat;
-				X[i].Jednostka = paragon.Pozycje[i].Jednostka;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdMagazynu = paragon.Pozycje[i].IdMagazynu;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdMaterialu = paragon.Pozycje[i].IdMaterialu ?? -1;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdZlecenia = -1;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdWZ = -1;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdWWZ = -1;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NazwaTowaru = paragon.Pozycje[i].NazwaTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].OpisTowaru = paragon.Pozycje[i].OpisTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodTowaru = paragon.Pozycje[i].KodTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodGTU = paragon.Pozycje[i].KodGTU;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodPKWiU = paragon.Pozycje[i].KodPKWiU;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodCN = paragon.Pozycje[i].KodCN;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].CenaNetto = paragon.Pozycje[i].CenaNetto;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].CenaBrutto = paragon.Pozycje[i].CenaBrutto;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Ilosc = paragon.Pozycje[i].Ilosc;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].VAT = paragon.Pozycje[i].VAT;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Rabat = paragon.Pozycje[i].Rabat;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Jednostka = paragon.Pozycje[i].Jednostka;
 			}
 
-			X.PrzeliczWszystko();
+			cpanel_DokPlatOpcjonalnaPlatnosc.PrzeliczWszystko();
 		}
 
 		private void WczytajPozycjeFakturyProforma(FakturaProforma proforma)
 		{
-			X.LiczbaWierszy = proforma.Pozycje.Count;
+			cpanel_DokPlatOpcjonalnaPlatnosc.LiczbaWierszy = proforma.Pozycje.Count;
 			for (int i = 0; i < proforma.Pozycje.Count; i++)
 			{
-				X[i].NumeryId.IdMagazynu = proforma.Pozycje[i].IdMagazynu;
-				X[i].NumeryId.IdMaterialu = proforma.Pozycje[i].IdMaterialu ?? -1;
-				X[i].NumeryId.IdZlecenia = -1;
-				X[i].NumeryId.IdWZ = proforma.Pozycje[i].IdWZ;
-				X[i].NumeryId.IdWWZ = proforma.Pozycje[i].IdWWZ;
-				X[i].NazwaTowaru = proforma.Pozycje[i].NazwaTowaru;
-				X[i].OpisTowaru = proforma.Pozycje[i].OpisTowaru;
-				X[i].KodTowaru = proforma.Pozycje[i].KodTowaru;
-				X[i].KodGTU = proforma.Pozycje[i].KodGTU;
-				X[i].KodPKWiU = proforma.Pozycje[i].KodPKWiU;
-				X[i].KodCN = proforma.Pozycje[i].KodCN;
-				X[i].CenaNetto = proforma.Pozycje[i].CenaNetto;
-				X[i].CenaBrutto = proforma.Pozycje[i].CenaBrutto;
-				X[i].Ilosc = proforma.Pozycje[i].Ilosc;
-				X[i].VAT = proforma.Pozycje[i].VAT;
-				X[i].Rabat = proforma.Pozycje[i].Rabat;
-				X[i].Jednostka = proforma.Pozycje[i].Jednostka;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdMagazynu = proforma.Pozycje[i].IdMagazynu;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdMaterialu = proforma.Pozycje[i].IdMaterialu ?? -1;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdZlecenia = -1;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdWZ = proforma.Pozycje[i].IdWZ;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdWWZ = proforma.Pozycje[i].IdWWZ;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NazwaTowaru = proforma.Pozycje[i].NazwaTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].OpisTowaru = proforma.Pozycje[i].OpisTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodTowaru = proforma.Pozycje[i].KodTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodGTU = proforma.Pozycje[i].KodGTU;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodPKWiU = proforma.Pozycje[i].KodPKWiU;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodCN = proforma.Pozycje[i].KodCN;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].CenaNetto = proforma.Pozycje[i].CenaNetto;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].CenaBrutto = proforma.Pozycje[i].CenaBrutto;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Ilosc = proforma.Pozycje[i].Ilosc;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].VAT = proforma.Pozycje[i].VAT;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Rabat = proforma.Pozycje[i].Rabat;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Jednostka = proforma.Pozycje[i].Jednostka;
 			}
 
-			X.PrzeliczWszystko();
+			cpanel_DokPlatOpcjonalnaPlatnosc.PrzeliczWszystko();
 		}
 
 		/// <summary>
@@ -295,33 +295,33 @@ namespace FormEditReceipt
 		/// </summary>
 		private void WczytajPozycjeWZ(DokumentWZ dokumentWZ)
 		{
-			X.LiczbaWierszy = dokumentWZ.Pozycje.Count;
+			cpanel_DokPlatOpcjonalnaPlatnosc.LiczbaWierszy = dokumentWZ.Pozycje.Count;
 			for (int i = 0; i < dokumentWZ.Pozycje.Count; i++)
 			{
-				X[i].NumeryId.IdZlecenia = -1;
-				X[i].NumeryId.IdWZ = dokumentWZ.Dokument.Id.Value;
-				X[i].NumeryId.IdMagazynu = dokumentWZ.Dokument.IDMagazynu;
-				X[i].NumeryId.IdMaterialu = dokumentWZ.Pozycje[i].IdMaterialu.Value;
-				X[i].NumeryId.IdWWZ = dokumentWZ.Pozycje[i].Id.Value;
-				X[i].NazwaTowaru = dokumentWZ.Pozycje[i].NazwaTowaru;
-				X[i].KodTowaru = dokumentWZ.Pozycje[i].KodTowaru;
-				X[i].KodGTU = dokumentWZ.Pozycje[i].KodGTU;
-				X[i].KodPKWiU = dokumentWZ.Pozycje[i].KodPKWiU;
-				X[i].KodCN = dokumentWZ.Pozycje[i].KodCN;
-				X[i].CenaNetto = dokumentWZ.Pozycje[i].CenaNetto;
-				X[i].CenaBrutto = dokumentWZ.Pozycje[i].CenaBrutto;
-				X[i].Ilosc = dokumentWZ.Pozycje[i].Ilosc;
-				X[i].VAT = dokumentWZ.Pozycje[i].VAT;
-				X[i].Rabat = dokumentWZ.Pozycje[i].Rabat;
-				X[i].Jednostka = dokumentWZ.Pozycje[i].Jednostka;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdZlecenia = -1;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdWZ = dokumentWZ.Dokument.Id.Value;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdMagazynu = dokumentWZ.Dokument.IDMagazynu;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdMaterialu = dokumentWZ.Pozycje[i].IdMaterialu.Value;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdWWZ = dokumentWZ.Pozycje[i].Id.Value;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NazwaTowaru = dokumentWZ.Pozycje[i].NazwaTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodTowaru = dokumentWZ.Pozycje[i].KodTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodGTU = dokumentWZ.Pozycje[i].KodGTU;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodPKWiU = dokumentWZ.Pozycje[i].KodPKWiU;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodCN = dokumentWZ.Pozycje[i].KodCN;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].CenaNetto = dokumentWZ.Pozycje[i].CenaNetto;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].CenaBrutto = dokumentWZ.Pozycje[i].CenaBrutto;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Ilosc = dokumentWZ.Pozycje[i].Ilosc;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].VAT = dokumentWZ.Pozycje[i].VAT;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Rabat = dokumentWZ.Pozycje[i].Rabat;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Jednostka = dokumentWZ.Pozycje[i].Jednostka;
 			}
 
-			X.PrzeliczWszystko();
+			cpanel_DokPlatOpcjonalnaPlatnosc.PrzeliczWszystko();
 		}
 
 		private void UstawKase(int idKasy)
 		{
-			ca.EditValue = idKasy;
+			i_casheRegList.EditValue = idKasy;
 		}
 
 		private void UstawWalute(IDokumentKupnaSprzedazy dokument)
@@ -333,13 +333,13 @@ namespace FormEditReceipt
 		{
 			// The symbol is added to the list first so that setting Text can show a currency not
 			// yet in the list.
-			if (!aa.Properties.Items.Contains(symbol))
+			if (!com_waluty.Properties.Items.Contains(symbol))
 			{
-				aa.Properties.Items.Add(symbol);
+				com_waluty.Properties.Items.Add(symbol);
 			}
-			aa.Text = symbol;
-			va.EditValue = kurs;
-			xa.Text = info;
+			com_waluty.Text = symbol;
+			spe_prKurs.EditValue = kurs;
+			memoEdit2.Text = info;
 
 			fd();
 		}
@@ -350,72 +350,72 @@ namespace FormEditReceipt
 		/// </summary>
 		private void WczytajNaglowek()
 		{
-			Text = string.Format(global::f.a(1704097263), bm.Dokument.NrDokumentu);
+			Text = string.Format(global::f.a(1704097263), paragon.Dokument.NrDokumentu);
 			// True only when an invoice id is present and not negative. Both null and -1 give
 			// false.
-			bn = (bm.Dokument.IDFaktury.HasValue && (bm.Dokument.IDFaktury.Value >= 0));
-			bh = bm.Dokument.IDPodmiotu;
-			bi = bm.Dokument.IDZlecenia;
+			zFaktury = (paragon.Dokument.IDFaktury.HasValue && (paragon.Dokument.IDFaktury.Value >= 0));
+			idPodmiotuGlownego = paragon.Dokument.IDPodmiotu;
+			idDodatkowe2 = paragon.Dokument.IDZlecenia;
 			// Null shop order ids are stored as -1.
-			bj = bm.Dokument.IDZamowieniaPS ?? -1;
-			bk = bm.Dokument.IDZamowieniaBL ?? -1;
-			bs = bm.Dokument.SprzedawcaNazwa;
-			br = bm.Dokument.SprzedawcaAdres;
-			bt = bm.Dokument.SprzedawcaNIP;
-			Y.Text = bs + Environment.NewLine + br;
-			K.Text = bt;
-			ea.Text = bm.Dokument.NabywcaNIP;
-			Ea.DateTime = bm.Dokument.DataWystawienia.Date;
-			ba.DateTime = bm.Dokument.DataSprzedazy.Date;
-			W.Text = bm.Dokument.MiejsceWystawienia;
-			Xa.Text = bm.Dokument.SposobZaplaty;
-			Z.Text = bm.Dokument.Informacje;
-			U.Text = bm.Dokument.NrWyciaguBankowego;
+			idDodatkowe3 = paragon.Dokument.IDZamowieniaPS ?? -1;
+			idDodatkowe4 = paragon.Dokument.IDZamowieniaBL ?? -1;
+			nazwaSprzedawcy = paragon.Dokument.SprzedawcaNazwa;
+			adresSprzedawcy = paragon.Dokument.SprzedawcaAdres;
+			nipSprzedawcy = paragon.Dokument.SprzedawcaNIP;
+			me_SprzedawcaNazwaAdres.Text = nazwaSprzedawcy + Environment.NewLine + adresSprzedawcy;
+			tb_nipSprzedawcy.Text = nipSprzedawcy;
+			tb_NipNabywcy.Text = paragon.Dokument.NabywcaNIP;
+			de_DataWystawienia.DateTime = paragon.Dokument.DataWystawienia.Date;
+			tu_DataSprzedazy.DateTime = paragon.Dokument.DataSprzedazy.Date;
+			tb_MiejsceWystawienia.Text = paragon.Dokument.MiejsceWystawienia;
+			com_prFormaPlatnosci.Text = paragon.Dokument.SposobZaplaty;
+			m_memInformacja.Text = paragon.Dokument.Informacje;
+			textEdit1.Text = paragon.Dokument.NrWyciaguBankowego;
 			// The dates are compared without their time part, so 10:00 and 15:30 on the same day
 			// count as equal.
-			oa.Checked = (bm.Dokument.DataWystawienia.Date == bm.Dokument.DataSprzedazy.Date);
-			ja.EditValue = bm.Dokument.SzablonID;
-			Ra.EditValue = bm.Dokument.SzablonEtykietID;
-			if (!aa.Properties.Items.Contains(bm.Dokument.WalutaSymbol))
+			cb_DataPlatnosci.Checked = (paragon.Dokument.DataWystawienia.Date == paragon.Dokument.DataSprzedazy.Date);
+			i_SzablonDrukuET.EditValue = paragon.Dokument.SzablonID;
+			i_SzablonDrukuQuickPAET.EditValue = paragon.Dokument.SzablonEtykietID;
+			if (!com_waluty.Properties.Items.Contains(paragon.Dokument.WalutaSymbol))
 			{
-				aa.Properties.Items.Add(bm.Dokument.WalutaSymbol);
+				com_waluty.Properties.Items.Add(paragon.Dokument.WalutaSymbol);
 			}
-			aa.Text = bm.Dokument.WalutaSymbol;
-			va.EditValue = bm.Dokument.WalutaKurs;
-			xa.Text = bm.Dokument.WalutaInfo;
-			X.Zaplacono = bm.Dokument.WartoscZaplacona;
-			X.DokladnoscPolCen = bm.Dokument.LiczbaMiejscPP;
-			X.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
-			X.SposobLiczenia = bm.Dokument.LiczOdCenBrutto ? SposobLiczenia.OdCenBrutto : SposobLiczenia.OdCenNetto;
-			UstawKase(bm.Dokument.IDKasy);
-			La.EditValue = bm.Dokument.IDFlagi;
-			IsDocumentReadOnly = bm.Dokument.DokumentZamkniety;
-			N.Checked = bm.Dokument.DokumentWydrukowany;
-			Ya.Checked = bm.Dokument.WydrukFiskalny;
-			Ga.DateTime = bm.Dokument.DCDate;
-			Fa.DateTime = bm.Dokument.DMDate;
-			T.Text = bm.Dokument.DCUserName;
-			R.Text = bm.Dokument.DMUserName;
-			Ia.Checked = bm.Dokument.DrukPrzeliczKwotyNB;
-			Ha.Checked = bm.Dokument.DrukPrzeliczKwotyVAT;
+			com_waluty.Text = paragon.Dokument.WalutaSymbol;
+			spe_prKurs.EditValue = paragon.Dokument.WalutaKurs;
+			memoEdit2.Text = paragon.Dokument.WalutaInfo;
+			cpanel_DokPlatOpcjonalnaPlatnosc.Zaplacono = paragon.Dokument.WartoscZaplacona;
+			cpanel_DokPlatOpcjonalnaPlatnosc.DokladnoscPolCen = paragon.Dokument.LiczbaMiejscPP;
+			cpanel_DokPlatOpcjonalnaPlatnosc.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
+			cpanel_DokPlatOpcjonalnaPlatnosc.SposobLiczenia = paragon.Dokument.LiczOdCenBrutto ? SposobLiczenia.OdCenBrutto : SposobLiczenia.OdCenNetto;
+			UstawKase(paragon.Dokument.IDKasy);
+			com_prFlagi.EditValue = paragon.Dokument.IDFlagi;
+			IsDocumentReadOnly = paragon.Dokument.DokumentZamkniety;
+			checkEdit1.Checked = paragon.Dokument.DokumentWydrukowany;
+			m_ceDruku.Checked = paragon.Dokument.WydrukFiskalny;
+			m_dateDokumentWystawienia.DateTime = paragon.Dokument.DCDate;
+			m_dateDokumentFaktura.DateTime = paragon.Dokument.DMDate;
+			m_cbeWystawil.Text = paragon.Dokument.DCUserName;
+			m_teOdebral.Text = paragon.Dokument.DMUserName;
+			checkEdit2.Checked = paragon.Dokument.DrukPrzeliczKwotyNB;
+			checkEdit3.Checked = paragon.Dokument.DrukPrzeliczKwotyVAT;
 
 			if (IsDocumentReadOnly)
 			{
-				for (int i = 0; i < I.Controls.Count; i++)
+				for (int i = 0; i < m_xtpDokumentyWZ.Controls.Count; i++)
 				{
-					I.Controls[i].Enabled = false;
+					m_xtpDokumentyWZ.Controls[i].Enabled = false;
 				}
 
-				for (int i = 0; i < D.Controls.Count; i++)
+				for (int i = 0; i < m_xtpDokumentyKP.Controls.Count; i++)
 				{
-					D.Controls[i].Enabled = false;
+					m_xtpDokumentyKP.Controls[i].Enabled = false;
 				}
 
-				X.TylkoDoOdczytu = true;
-				X.ZaplaconoTylkoDoOdczytu = true;
+				cpanel_DokPlatOpcjonalnaPlatnosc.TylkoDoOdczytu = true;
+				cpanel_DokPlatOpcjonalnaPlatnosc.ZaplaconoTylkoDoOdczytu = true;
 			}
 
-			Za.WczytajNumeracje<CParagon>(bm.Dokument);
+			wyszukaj_NrDokumentuPR.WczytajNumeracje<CParagon>(paragon.Dokument);
 		}
 
 		/// <summary>
@@ -423,7 +423,7 @@ namespace FormEditReceipt
 		/// </summary>
 		private void WczytajDokument()
 		{
-			bm = DatabaseObjectProvider.Paragony.Paragon.WczytajParagon(DocumentID);
+			paragon = DatabaseObjectProvider.Paragony.Paragon.WczytajParagon(DocumentID);
 			WczytajNaglowek();
 			WczytajPozycjeDokumentu();
 		}
@@ -434,45 +434,45 @@ namespace FormEditReceipt
 		/// </summary>
 		private void WczytajPozycjeDokumentu()
 		{
-			int numerWiersza = bm.Pozycje.Count;
-			X.LiczbaWierszy = numerWiersza;
+			int numerWiersza = paragon.Pozycje.Count;
+			cpanel_DokPlatOpcjonalnaPlatnosc.LiczbaWierszy = numerWiersza;
 			for (int i = 0; i < numerWiersza; i++)
 			{
-				DatabaseObjectProvider.Paragony.PozycjaParagonu pozycjaParagonu = bm.Pozycje[i];
-				X[i].NumeryId.IdMagazynu = pozycjaParagonu.IdMagazynu;
-				X[i].NumeryId.IdZlecenia = pozycjaParagonu.IdZlecenia;
-				X[i].NumeryId.IdWZ = pozycjaParagonu.IdWZ;
-				X[i].NumeryId.IdWWZ = pozycjaParagonu.IdWWZ;
-				X[i].NumeryId.IdMaterialu = pozycjaParagonu.IdMaterialu ?? -1;
-				X[i].NazwaTowaru = pozycjaParagonu.NazwaTowaru;
-				X[i].OpisTowaru = pozycjaParagonu.OpisTowaru;
-				X[i].KodTowaru = pozycjaParagonu.KodTowaru;
-				X[i].KodGTU = pozycjaParagonu.KodGTU;
-				X[i].KodPKWiU = pozycjaParagonu.KodPKWiU;
-				X[i].KodCN = pozycjaParagonu.KodCN;
-				X[i].Jednostka = pozycjaParagonu.Jednostka;
-				X[i].Ilosc = pozycjaParagonu.Ilosc;
-				X[i].VAT = pozycjaParagonu.VAT;
-				X[i].Rabat = pozycjaParagonu.Rabat;
-				X[i].CenaNetto = pozycjaParagonu.CenaNetto;
-				X[i].CenaBrutto = pozycjaParagonu.CenaBrutto;
+				DatabaseObjectProvider.Paragony.PozycjaParagonu pozycjaParagonu = paragon.Pozycje[i];
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdMagazynu = pozycjaParagonu.IdMagazynu;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdZlecenia = pozycjaParagonu.IdZlecenia;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdWZ = pozycjaParagonu.IdWZ;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdWWZ = pozycjaParagonu.IdWWZ;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdMaterialu = pozycjaParagonu.IdMaterialu ?? -1;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NazwaTowaru = pozycjaParagonu.NazwaTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].OpisTowaru = pozycjaParagonu.OpisTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodTowaru = pozycjaParagonu.KodTowaru;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodGTU = pozycjaParagonu.KodGTU;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodPKWiU = pozycjaParagonu.KodPKWiU;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodCN = pozycjaParagonu.KodCN;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Jednostka = pozycjaParagonu.Jednostka;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Ilosc = pozycjaParagonu.Ilosc;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].VAT = pozycjaParagonu.VAT;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Rabat = pozycjaParagonu.Rabat;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].CenaNetto = pozycjaParagonu.CenaNetto;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].CenaBrutto = pozycjaParagonu.CenaBrutto;
 			}
 
-			X.PrzeliczWszystko();
-			PanelPozycjiHelper.PowiazPozycjeSprzedazyZWZ(X.Wycena);
+			cpanel_DokPlatOpcjonalnaPlatnosc.PrzeliczWszystko();
+			PanelPozycjiHelper.PowiazPozycjeSprzedazyZWZ(cpanel_DokPlatOpcjonalnaPlatnosc.Wycena);
 		}
 
 		private void UstawDomyslnaWalute()
 		{
 			// The rate is looked up for the day before today, not for today.
 			Rate currentRate = a(CCommonSettings.DomyslnaWaluta, DateTime.Today.AddDays(-1.0));
-			bm.Dokument.WalutaSymbol = currentRate.Kod;
-			bm.Dokument.WalutaKurs = currentRate.Kurs;
-			bm.Dokument.WalutaInfo = CurrencyRateHelper.DajOpisTabeli(currentRate);
+			paragon.Dokument.WalutaSymbol = currentRate.Kod;
+			paragon.Dokument.WalutaKurs = currentRate.Kurs;
+			paragon.Dokument.WalutaInfo = CurrencyRateHelper.DajOpisTabeli(currentRate);
 
-			aa.Text = bm.Dokument.WalutaSymbol;
-			xa.Text = bm.Dokument.WalutaInfo;
-			va.Text = bm.Dokument.WalutaKurs.ToString(global::f.a(1704097269));
+			com_waluty.Text = paragon.Dokument.WalutaSymbol;
+			memoEdit2.Text = paragon.Dokument.WalutaInfo;
+			spe_prKurs.Text = paragon.Dokument.WalutaKurs.ToString(global::f.a(1704097269));
 		}
 
 		/// <summary>
@@ -485,13 +485,13 @@ namespace FormEditReceipt
 			{
 				if (CCommonSettings.CurrentUserProfile.HasAccessTo(global::f.a(1704097282)))
 				{
-					MarzaWyceny marza = WyznaczMarze(X.Wycena);
-					Va.Text = string.Format(global::f.a(1704097337), marza.Marza, marza.Narzut, marza.Kwota);
-					Va.Visible = true;
+					MarzaWyceny marza = WyznaczMarze(cpanel_DokPlatOpcjonalnaPlatnosc.Wycena);
+					m_elbInfoDebug.Text = string.Format(global::f.a(1704097337), marza.Marza, marza.Narzut, marza.Kwota);
+					m_elbInfoDebug.Visible = true;
 				}
 				else
 				{
-					Va.Visible = false;
+					m_elbInfoDebug.Visible = false;
 				}
 			}
 		}

@@ -26,99 +26,99 @@ namespace FormEditReceipt
   /// </summary>
   private void UzupelnijDokument()
   {
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).IDKontrahenta = 0;
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).IDPodmiotu = bh;
-   bm.Dokument.IDZlecenia = bi;
-   bm.Dokument.IDZamowieniaPS = bj;
-   bm.Dokument.IDZamowieniaBL = bk;
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).IDFlagi = La.EditValue.ToNullableInt();
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).DMDate = DateTime.Now;
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).DMUserID = CCommonSettings.CurrentUserProfile.Id;
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).DMUserName = CCommonSettings.CurrentUserProfile.Nazwa;
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).NrDokumentu = Za.NumerReczny ? Za.NumerDokumentu : ((DokumentKupnaSprzedazyBase)bm.Dokument).NrDokumentu;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).IDKontrahenta = 0;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).IDPodmiotu = idPodmiotuGlownego;
+   paragon.Dokument.IDZlecenia = idDodatkowe2;
+   paragon.Dokument.IDZamowieniaPS = idDodatkowe3;
+   paragon.Dokument.IDZamowieniaBL = idDodatkowe4;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).IDFlagi = com_prFlagi.EditValue.ToNullableInt();
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).DMDate = DateTime.Now;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).DMUserID = CCommonSettings.CurrentUserProfile.Id;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).DMUserName = CCommonSettings.CurrentUserProfile.Nazwa;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).NrDokumentu = wyszukaj_NrDokumentuPR.NumerReczny ? wyszukaj_NrDokumentuPR.NumerDokumentu : ((DokumentKupnaSprzedazyBase)paragon.Dokument).NrDokumentu;
    // The document number above changes only when Za holds a manual number, otherwise the existing
    // one stays. The numbering line is always taken from Za.
-   bm.Dokument.GuidLiniiNumeracji = Za.GuidLiniiNumeracji;
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).DataWystawienia = Ea.DateTime.Date;
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).DataSprzedazy = ba.DateTime.Date;
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).MiejsceWystawienia = W.Text;
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).DokumentWystawil = string.Empty;
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).DokumentOdebral = string.Empty;
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).SposobZaplaty = Xa.Text;
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).Informacje = Z.Text;
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).NrWyciaguBankowego = U.Text;
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).SprzedawcaNazwa = bs;
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).SprzedawcaAdres = br;
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).SprzedawcaNIP = bt;
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).NabywcaNazwa = string.Empty;
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).NabywcaAdres = string.Empty;
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).NabywcaNIP = ea.Text;
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).WalutaInfo = xa.Text;
+   paragon.Dokument.GuidLiniiNumeracji = wyszukaj_NrDokumentuPR.GuidLiniiNumeracji;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).DataWystawienia = de_DataWystawienia.DateTime.Date;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).DataSprzedazy = tu_DataSprzedazy.DateTime.Date;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).MiejsceWystawienia = tb_MiejsceWystawienia.Text;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).DokumentWystawil = string.Empty;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).DokumentOdebral = string.Empty;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).SposobZaplaty = com_prFormaPlatnosci.Text;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).Informacje = m_memInformacja.Text;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).NrWyciaguBankowego = textEdit1.Text;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).SprzedawcaNazwa = nazwaSprzedawcy;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).SprzedawcaAdres = adresSprzedawcy;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).SprzedawcaNIP = nipSprzedawcy;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).NabywcaNazwa = string.Empty;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).NabywcaAdres = string.Empty;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).NabywcaNIP = tb_NipNabywcy.Text;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).WalutaInfo = memoEdit2.Text;
    // A blank currency symbol falls back to "zł" at rate 1. Otherwise the typed rate is rounded to
    // 6 decimal places.
-   if (aa.Text.Trim().Length > 0)
+   if (com_waluty.Text.Trim().Length > 0)
    {
-    ((DokumentKupnaSprzedazyBase)bm.Dokument).WalutaSymbol = aa.Text;
-    ((DokumentKupnaSprzedazyBase)bm.Dokument).WalutaKurs = va.Text.ToDecimalRounded(6);
+    ((DokumentKupnaSprzedazyBase)paragon.Dokument).WalutaSymbol = com_waluty.Text;
+    ((DokumentKupnaSprzedazyBase)paragon.Dokument).WalutaKurs = spe_prKurs.Text.ToDecimalRounded(6);
    }
    else
    {
-    ((DokumentKupnaSprzedazyBase)bm.Dokument).WalutaSymbol = "zł";
-    ((DokumentKupnaSprzedazyBase)bm.Dokument).WalutaKurs = Decimal.One;
+    ((DokumentKupnaSprzedazyBase)paragon.Dokument).WalutaSymbol = "zł";
+    ((DokumentKupnaSprzedazyBase)paragon.Dokument).WalutaKurs = Decimal.One;
    }
 
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).IDKasy = ca.EditValue.ToInt(1);
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).IDKasy = i_casheRegList.EditValue.ToInt(1);
    // Totals are stored after discount, rounded to 2 decimals.
-   bm.Dokument.WartoscNetto = LordaRel.DecimalRound(X.Wycena.SumaNettoPoRabacie, 2);
-   bm.Dokument.WartoscBrutto = LordaRel.DecimalRound(X.Wycena.SumaBruttoPoRabacie, 2);
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).WartoscZaplacona = LordaRel.DecimalRound(X.Zaplacono, 2);
+   paragon.Dokument.WartoscNetto = LordaRel.DecimalRound(cpanel_DokPlatOpcjonalnaPlatnosc.Wycena.SumaNettoPoRabacie, 2);
+   paragon.Dokument.WartoscBrutto = LordaRel.DecimalRound(cpanel_DokPlatOpcjonalnaPlatnosc.Wycena.SumaBruttoPoRabacie, 2);
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).WartoscZaplacona = LordaRel.DecimalRound(cpanel_DokPlatOpcjonalnaPlatnosc.Zaplacono, 2);
    // Any mode other than LiczCenyNetto counts as gross for the header.
-   bm.Dokument.LiczOdCenBrutto = X.SposobLiczenia != SposobLiczenia.LiczCenyNetto;
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).LiczbaMiejscPP = X.DokladnoscPolCen;
-   ((DokumentKupnaSprzedazyBase)bm.Dokument).DokumentWydrukowany = N.Checked;
-   bm.Dokument.WydrukFiskalny = Ya.Checked;
-   bm.Dokument.SzablonID = ja.EditValue.ToInt();
-   bm.Dokument.SzablonEtykietID = Ra.EditValue.ToInt();
-   bm.Dokument.DrukPrzeliczKwotyNB = Ia.Checked;
-   bm.Dokument.DrukPrzeliczKwotyVAT = Ha.Checked;
+   paragon.Dokument.LiczOdCenBrutto = cpanel_DokPlatOpcjonalnaPlatnosc.SposobLiczenia != SposobLiczenia.LiczCenyNetto;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).LiczbaMiejscPP = cpanel_DokPlatOpcjonalnaPlatnosc.DokladnoscPolCen;
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).DokumentWydrukowany = checkEdit1.Checked;
+   paragon.Dokument.WydrukFiskalny = m_ceDruku.Checked;
+   paragon.Dokument.SzablonID = i_SzablonDrukuET.EditValue.ToInt();
+   paragon.Dokument.SzablonEtykietID = i_SzablonDrukuQuickPAET.EditValue.ToInt();
+   paragon.Dokument.DrukPrzeliczKwotyNB = checkEdit2.Checked;
+   paragon.Dokument.DrukPrzeliczKwotyVAT = checkEdit3.Checked;
    // Blank GTU codes are skipped and the rest are deduplicated and sorted, so codes "B", "", "A",
    // "B" give "A,B". With no codes the result is an empty string.
-   bm.Dokument.JpkKodyGTU = string.Join(",", (from s in X.Pozycje select s.KodGTU into s where s.Trim().Length > 0 select s).Distinct().OrderBy(s => s));
+   paragon.Dokument.JpkKodyGTU = string.Join(",", (from s in cpanel_DokPlatOpcjonalnaPlatnosc.Pozycje select s.KodGTU into s where s.Trim().Length > 0 select s).Distinct().OrderBy(s => s));
   }
 
   private void UzupelnijPozycje()
   {
    // Cleared first so each save rebuilds the items from the panel instead of appending to earlier
    // ones.
-   bm.Pozycje.Clear();
-   int num = X.LiczbaWierszy;
+   paragon.Pozycje.Clear();
+   int num = cpanel_DokPlatOpcjonalnaPlatnosc.LiczbaWierszy;
    for (int index = 0; index < num; ++index)
    {
     PozycjaParagonu pozycjaParagonu = new PozycjaParagonu();
     // Only LiczCenyBrutto marks an item as gross, while the header test treats every mode except
     // LiczCenyNetto as gross.
-    pozycjaParagonu.LiczOdCenBrutto = X.SposobLiczenia == SposobLiczenia.LiczCenyBrutto;
-    pozycjaParagonu.CzyTowar = X[index].ZawieraMaterial;
-    pozycjaParagonu.IdMagazynu = X[index].NumeryId.IdMagazynu;
-    pozycjaParagonu.IdZlecenia = X[index].NumeryId.IdZlecenia;
-    pozycjaParagonu.IdWZ = X[index].NumeryId.IdWZ;
-    pozycjaParagonu.IdWWZ = X[index].NumeryId.IdWWZ;
-    pozycjaParagonu.IdMaterialu = X[index].NumeryId.IdMaterialu;
-    pozycjaParagonu.NazwaTowaru = X[index].NazwaTowaru;
-    pozycjaParagonu.OpisTowaru = X[index].OpisTowaru;
-    pozycjaParagonu.KodTowaru = X[index].KodTowaru;
-    pozycjaParagonu.KodGTU = X[index].KodGTU;
-    pozycjaParagonu.KodPKWiU = X[index].KodPKWiU;
-    pozycjaParagonu.KodCN = X[index].KodCN;
-    pozycjaParagonu.Jednostka = X[index].Jednostka;
-    pozycjaParagonu.Ilosc = X[index].Ilosc;
-    pozycjaParagonu.Rabat = X[index].Rabat;
-    pozycjaParagonu.VAT = X[index].VAT;
-    pozycjaParagonu.CenaNetto = X[index].CenaNetto;
-    pozycjaParagonu.CenaBrutto = X[index].CenaBrutto;
-    pozycjaParagonu.CenaNettoPoRabacie = X[index].CenaNettoPoRabacie;
-    pozycjaParagonu.CenaBruttoPoRabacie = X[index].CenaBruttoPoRabacie;
-    bm.Pozycje.Add(pozycjaParagonu);
+    pozycjaParagonu.LiczOdCenBrutto = cpanel_DokPlatOpcjonalnaPlatnosc.SposobLiczenia == SposobLiczenia.LiczCenyBrutto;
+    pozycjaParagonu.CzyTowar = cpanel_DokPlatOpcjonalnaPlatnosc[index].ZawieraMaterial;
+    pozycjaParagonu.IdMagazynu = cpanel_DokPlatOpcjonalnaPlatnosc[index].NumeryId.IdMagazynu;
+    pozycjaParagonu.IdZlecenia = cpanel_DokPlatOpcjonalnaPlatnosc[index].NumeryId.IdZlecenia;
+    pozycjaParagonu.IdWZ = cpanel_DokPlatOpcjonalnaPlatnosc[index].NumeryId.IdWZ;
+    pozycjaParagonu.IdWWZ = cpanel_DokPlatOpcjonalnaPlatnosc[index].NumeryId.IdWWZ;
+    pozycjaParagonu.IdMaterialu = cpanel_DokPlatOpcjonalnaPlatnosc[index].NumeryId.IdMaterialu;
+    pozycjaParagonu.NazwaTowaru = cpanel_DokPlatOpcjonalnaPlatnosc[index].NazwaTowaru;
+    pozycjaParagonu.OpisTowaru = cpanel_DokPlatOpcjonalnaPlatnosc[index].OpisTowaru;
+    pozycjaParagonu.KodTowaru = cpanel_DokPlatOpcjonalnaPlatnosc[index].KodTowaru;
+    pozycjaParagonu.KodGTU = cpanel_DokPlatOpcjonalnaPlatnosc[index].KodGTU;
+    pozycjaParagonu.KodPKWiU = cpanel_DokPlatOpcjonalnaPlatnosc[index].KodPKWiU;
+    pozycjaParagonu.KodCN = cpanel_DokPlatOpcjonalnaPlatnosc[index].KodCN;
+    pozycjaParagonu.Jednostka = cpanel_DokPlatOpcjonalnaPlatnosc[index].Jednostka;
+    pozycjaParagonu.Ilosc = cpanel_DokPlatOpcjonalnaPlatnosc[index].Ilosc;
+    pozycjaParagonu.Rabat = cpanel_DokPlatOpcjonalnaPlatnosc[index].Rabat;
+    pozycjaParagonu.VAT = cpanel_DokPlatOpcjonalnaPlatnosc[index].VAT;
+    pozycjaParagonu.CenaNetto = cpanel_DokPlatOpcjonalnaPlatnosc[index].CenaNetto;
+    pozycjaParagonu.CenaBrutto = cpanel_DokPlatOpcjonalnaPlatnosc[index].CenaBrutto;
+    pozycjaParagonu.CenaNettoPoRabacie = cpanel_DokPlatOpcjonalnaPlatnosc[index].CenaNettoPoRabacie;
+    pozycjaParagonu.CenaBruttoPoRabacie = cpanel_DokPlatOpcjonalnaPlatnosc[index].CenaBruttoPoRabacie;
+    paragon.Pozycje.Add(pozycjaParagonu);
    }
   }
 
@@ -128,27 +128,27 @@ namespace FormEditReceipt
    // Tab index and place of issue are stored for the current Windows user.
    using (VirtualRegistry virtualRegistry = new VirtualRegistry(RegistryLocation.CurrentUser))
    {
-    virtualRegistry.SetInt("SelectedTab", w.SelectedTabPageIndex);
-    virtualRegistry.SetString("MiejsceWystawienia", W.Text);
+    virtualRegistry.SetInt("SelectedTab", xtraTabControl1.SelectedTabPageIndex);
+    virtualRegistry.SetString("MiejsceWystawienia", tb_MiejsceWystawienia.Text);
    }
 
-   X.SaveSettings("PanelWycenyParagonu");
+   cpanel_DokPlatOpcjonalnaPlatnosc.SaveSettings("PanelWycenyParagonu");
   }
 
   private void WczytajPolaDodatkowe()
   {
    CustomFieldsDefinition forDokumentTypFromDefinitions = CustomFieldsCache.Cache.Definitions[PolaDodatkoweTypDokumentu.Paragon];
    // bu must be filled here before ZapiszPolaDodatkowe reads it.
-   bu = CustomFieldDictionaryFactory.Instance.CreateCustomFields(bm.PolaDodatkowe, forDokumentTypFromDefinitions);
-   RefreshCustomFields(forDokumentTypFromDefinitions, bu);
+   polaDodatkowe = CustomFieldDictionaryFactory.Instance.CreateCustomFields(paragon.PolaDodatkowe, forDokumentTypFromDefinitions);
+   RefreshCustomFields(forDokumentTypFromDefinitions, polaDodatkowe);
   }
 
   private void ZapiszPolaDodatkowe()
   {
-   DokumentPolaDodatkoweHelper.ZapiszPolaDodatkowe<CParagon>(bm, bu);
+   DokumentPolaDodatkoweHelper.ZapiszPolaDodatkowe<CParagon>(paragon, polaDodatkowe);
   }
 
-  public int IDPodmiotu => bh;
+  public int IDPodmiotu => idPodmiotuGlownego;
 
   public void DocumentCopy(int id)
   {

@@ -26,6 +26,11 @@ namespace FormEditReceipt
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject15 = new DevExpress.Utils.SerializableAppearanceObject();
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject16 = new DevExpress.Utils.SerializableAppearanceObject();
             this.xtraTabPage2 = new DevExpress.XtraTab.XtraTabPage();
+            this.checkEdit1 = new DevExpress.XtraEditors.CheckEdit();
+            this.textEdit1 = new DevExpress.XtraEditors.TextEdit();
+            this.memoEdit2 = new DevExpress.XtraEditors.MemoEdit();
+            this.checkEdit2 = new DevExpress.XtraEditors.CheckEdit();
+            this.checkEdit3 = new DevExpress.XtraEditors.CheckEdit();
             this.tb_nipSprzedawcy = new DevExpress.XtraEditors.TextEdit();
             this.tb_SprzedWystawil = new DevExpress.XtraEditors.TextEdit();
             this.tb_PlatnikNazwaOsobyWystawiajacejDokKw = new DevExpress.XtraEditors.TextEdit();

@@ -52,7 +52,7 @@ namespace FormEditReceipt
         {
             bool czyZmienili = false;
 
-            foreach (CWierszWycenyFaktury wiersz in this.X.Wycena)
+            foreach (CWierszWycenyFaktury wiersz in this.cpanel_DokPlatOpcjonalnaPlatnosc.Wycena)
             {
 
                 // Only rows with a positive material ID are looked up. Rows with no ID, zero or a
@@ -78,7 +78,7 @@ namespace FormEditReceipt
 
             }
 
-            this.X.RefreshData();
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.RefreshData();
 
             // The "not found" message also appears when materials exist but none has a fiscal
             // name, or when there are no rows.
@@ -106,15 +106,15 @@ namespace FormEditReceipt
         private void TabControl1_Deselect(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
         {
             // Buttons u and v are visible only when the page in the event is y.
-            if (e.Page == this.y)
+            if (e.Page == this.xtraTabPage2)
             {
-                this.SetActionButtonVisibility(u, true);
-                this.SetActionButtonVisibility(v, true);
+                this.SetActionButtonVisibility(przyciskDrukuParagonu, true);
+                this.SetActionButtonVisibility(przyciskDrukuQuickPA, true);
             }
             else 
             {
-                this.SetActionButtonVisibility(u, false);
-                this.SetActionButtonVisibility(v, false);
+                this.SetActionButtonVisibility(przyciskDrukuParagonu, false);
+                this.SetActionButtonVisibility(przyciskDrukuQuickPA, false);
             }            
             
         }
@@ -130,7 +130,7 @@ namespace FormEditReceipt
             List<CWierszPrzeliczalny> listaZadaniowa = new List<CWierszPrzeliczalny>();
 
 
-            foreach (CWierszWycenyFaktury wiersz in this.X.Wycena)
+            foreach (CWierszWycenyFaktury wiersz in this.cpanel_DokPlatOpcjonalnaPlatnosc.Wycena)
             {
                 // The dialog's results are matched back to rows by Guid, so a row without one gets
                 // a new Guid here. That change stays on the row even if the dialog is cancelled.
@@ -158,7 +158,7 @@ namespace FormEditReceipt
             {
                 // The rows are handed over together with the document's calculation mode and the
                 // value of va, rounded to 6 decimal places.
-                formaZmianyCen.Przelicz(listaZadaniowa, this.X.SposobLiczenia, DataGettingHelper.ToDecimalRounded(this.va.EditValue, decimal.One, 6));
+                formaZmianyCen.Przelicz(listaZadaniowa, this.cpanel_DokPlatOpcjonalnaPlatnosc.SposobLiczenia, DataGettingHelper.ToDecimalRounded(this.spe_prKurs.EditValue, decimal.One, 6));
                 if (formaZmianyCen.ShowDialog(this) == DialogResult.OK)
                 {
 
@@ -167,7 +167,7 @@ namespace FormEditReceipt
                         // First throws if no row carries the returned Guid, and Guid.Parse throws
                         // on a malformed stored string. Rows are only found because every row was
                         // given a Guid above.
-                        CWierszWycenyFaktury wierszWyceny = this.X.Wycena.First(x => Guid.Parse(x.Guid) == wierszPrzeliczalny.Guid);
+                        CWierszWycenyFaktury wierszWyceny = this.cpanel_DokPlatOpcjonalnaPlatnosc.Wycena.First(x => Guid.Parse(x.Guid) == wierszPrzeliczalny.Guid);
 
                         wierszWyceny.CenaNetto = wierszPrzeliczalny.CenaNetto;
                         wierszWyceny.CenaBrutto = wierszPrzeliczalny.CenaBrutto;
@@ -176,7 +176,7 @@ namespace FormEditReceipt
 
                     // Only net and gross prices are copied back. Other row values are then
                     // recomputed from them, and only on OK.
-                    this.X.PrzeliczWszystko();
+                    this.cpanel_DokPlatOpcjonalnaPlatnosc.PrzeliczWszystko();
 
 
                 }
@@ -185,13 +185,13 @@ namespace FormEditReceipt
 
             // Runs whether the dialog returned OK or not, so the grid also shows Guids assigned in
             // the loop above.
-            this.X.RefreshData();
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.RefreshData();
 
         }
         //================================================================================
         private void SortujClick()
         {
-            this.X.Sortuj();
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.Sortuj();
         }
       
         //================================================================================
@@ -208,18 +208,18 @@ namespace FormEditReceipt
             {
                 this.DodajNowyWierszTowarowyWDanych(material);
             }
-            this.X.RefreshData();
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.RefreshData();
 
         }
         //================================================================================
         private DokumentKupnaSprzedazyBase GetDokument()
         {
-            return bm.Dokument;
+            return paragon.Dokument;
         }
         //================================================================================
         private DokumentKupnaSprzedazyBase GetHistoriaDokumentu()
         {
-            return bm.Dokument;
+            return paragon.Dokument;
         }
         //================================================================================
         
@@ -232,14 +232,14 @@ namespace FormEditReceipt
         {
             // The separate print name, address and tax number are stored apart from the combined
             // text shown in Y and K.
-            this.bs = e.Podmiot.DoDrukuNazwa;
-            this.br = e.Podmiot.DoDrukuAdres;
-            this.bt = e.Podmiot.Nip;
-            this.Y.Text = e.Podmiot.DoDrukuNazwaAdres;
-            this.K.Text = e.Podmiot.DoDrukuNip;
-            this.W.Text = e.Podmiot.DomyslneMiejsceWystawienia;
+            this.nazwaSprzedawcy = e.Podmiot.DoDrukuNazwa;
+            this.adresSprzedawcy = e.Podmiot.DoDrukuAdres;
+            this.nipSprzedawcy = e.Podmiot.Nip;
+            this.me_SprzedawcaNazwaAdres.Text = e.Podmiot.DoDrukuNazwaAdres;
+            this.tb_nipSprzedawcy.Text = e.Podmiot.DoDrukuNip;
+            this.tb_MiejsceWystawienia.Text = e.Podmiot.DomyslneMiejsceWystawienia;
             // The contractor's ID is set before PobierzDaneZKartoteki runs.
-            this.bh = ((IdentifiableEntity)e.Podmiot).ID;
+            this.idPodmiotuGlownego = ((IdentifiableEntity)e.Podmiot).ID;
             this.PobierzDaneZKartoteki();
         }
         //================================================================================

@@ -55,8 +55,8 @@ namespace FormEditReceipt
 
 			PrzepiszPola(oferta);
 			UstawNumer();
-			bo = true;
-			be = idOferty;
+			flagaDodatkowa = true;
+			idDodatkowe1 = idOferty;
 		}
 
 		public void UtworzParagonDoProformy(int idProformy)
@@ -69,9 +69,9 @@ namespace FormEditReceipt
 
 			PrzepiszPola(proforma);
 			UstawNumer();
-			bp = true;
-			bf = idProformy;
-			Ja.PrzepiszPowiazanieZDokumentu(proforma.Dokument);
+			zProformy = true;
+			idProformy = idProformy;
+			cpnl_KPPowiazania.PrzepiszPowiazanieZDokumentu(proforma.Dokument);
 
 		}
 
@@ -85,8 +85,8 @@ namespace FormEditReceipt
 			PrzepiszPola(dokumentWZ);
 			UstawNumer();
 
-			o = true;
-			bg = idWZ;
+			zDokumentuWZ = true;
+			idDokumentuWZ = idWZ;
 		}
 
 		public void UtworzParagonDoZlecenia(int idZlecenia)
@@ -97,13 +97,13 @@ namespace FormEditReceipt
 			Numeracja(zlecenie);
 			PrzepiszPola(zlecenie);
 
-			Ka.PrzypiszZeZlecenia(idZlecenia);
+			wp_DokWydania.PrzypiszZeZlecenia(idZlecenia);
 
 			// The rate is fetched only after the dates have been set to today, because the rate
 			// date is derived from them.
 			PobierzKursWaluty();
-			bq = true;
-			bi = idZlecenia;
+			flagaPomocnicza = true;
+			idDodatkowe2 = idZlecenia;
 		}
 
 		public void UtworzParagonDoZamowieniaPrestaShop(int idZamowienia)
@@ -137,7 +137,7 @@ namespace FormEditReceipt
 			// receipt setup has just filled in.
 			PobierzKursWaluty();
 
-			bj = idZamowienia;
+			idDodatkowe3 = idZamowienia;
 		}
 
 		public void UtworzParagonDoZamowieniaBaseLinker(int idZamowienia)
@@ -170,7 +170,7 @@ namespace FormEditReceipt
 
 			PobierzKursWaluty();
 
-			bk = idZamowienia;
+			idDodatkowe4 = idZamowienia;
 		}
 
 		public void UtworzParagonNaTowar(List<Towar> towary)
@@ -180,72 +180,72 @@ namespace FormEditReceipt
 			Text = LanguageTable.StringTable[517];
 
 			//Dane platnika
-			bh = DatabaseLibraries.DatabaseObjectProvider.CDatabaseObjectProvider.PodmiotGlowny.ID;
-			bm.Dokument.LiczOdCenBrutto = true;
-			bm.Dokument.IDFaktury = null;
-			bm.Dokument.IDZlecenia = -1;
-			bm.Dokument.DataWystawienia = DateTime.Today;
-			bm.Dokument.DataSprzedazy = DateTime.Today;
-			bm.Dokument.IDKontrahenta = -1;
-			bm.Dokument.IDPodmiotu = bh;
-			bm.Dokument.WalutaSymbol = CCommonSettings.WalutaKrajowaAktualna;
-			bs = DatabaseLibraries.DatabaseObjectProvider.CDatabaseObjectProvider.PodmiotGlowny.DoDrukuNazwa;
-			br = DatabaseLibraries.DatabaseObjectProvider.CDatabaseObjectProvider.PodmiotGlowny.DoDrukuAdres;
-			bt = DatabaseLibraries.DatabaseObjectProvider.CDatabaseObjectProvider.PodmiotGlowny.DoDrukuNip;
-			Y.Text = bs + Environment.NewLine + br;
-			K.Text = bt;
+			idPodmiotuGlownego = DatabaseLibraries.DatabaseObjectProvider.CDatabaseObjectProvider.PodmiotGlowny.ID;
+			paragon.Dokument.LiczOdCenBrutto = true;
+			paragon.Dokument.IDFaktury = null;
+			paragon.Dokument.IDZlecenia = -1;
+			paragon.Dokument.DataWystawienia = DateTime.Today;
+			paragon.Dokument.DataSprzedazy = DateTime.Today;
+			paragon.Dokument.IDKontrahenta = -1;
+			paragon.Dokument.IDPodmiotu = idPodmiotuGlownego;
+			paragon.Dokument.WalutaSymbol = CCommonSettings.WalutaKrajowaAktualna;
+			nazwaSprzedawcy = DatabaseLibraries.DatabaseObjectProvider.CDatabaseObjectProvider.PodmiotGlowny.DoDrukuNazwa;
+			adresSprzedawcy = DatabaseLibraries.DatabaseObjectProvider.CDatabaseObjectProvider.PodmiotGlowny.DoDrukuAdres;
+			nipSprzedawcy = DatabaseLibraries.DatabaseObjectProvider.CDatabaseObjectProvider.PodmiotGlowny.DoDrukuNip;
+			me_SprzedawcaNazwaAdres.Text = nazwaSprzedawcy + Environment.NewLine + adresSprzedawcy;
+			tb_nipSprzedawcy.Text = nipSprzedawcy;
 
 			//Dane nabywcy
-			ea.Text = bm.Dokument.NabywcaNIP;
+			tb_NipNabywcy.Text = paragon.Dokument.NabywcaNIP;
 
 			//Ogólne
-			Ea.DateTime = bm.Dokument.DataWystawienia;
-			ba.DateTime = bm.Dokument.DataSprzedazy;
-			W.Text = bm.Dokument.MiejsceWystawienia;
-			Xa.Text = bm.Dokument.SposobZaplaty;
+			de_DataWystawienia.DateTime = paragon.Dokument.DataWystawienia;
+			tu_DataSprzedazy.DateTime = paragon.Dokument.DataSprzedazy;
+			tb_MiejsceWystawienia.Text = paragon.Dokument.MiejsceWystawienia;
+			com_prFormaPlatnosci.Text = paragon.Dokument.SposobZaplaty;
 			//Separuj daty sprzedaży i wystawienia
-			oa.Checked = bm.Dokument.DataWystawienia.Date == bm.Dokument.DataSprzedazy.Date;
+			cb_DataPlatnosci.Checked = paragon.Dokument.DataWystawienia.Date == paragon.Dokument.DataSprzedazy.Date;
 
 			//Waluta
-			aa.Text = CCommonSettings.WalutaKrajowaAktualna;
-			va.EditValue = 1m;
+			com_waluty.Text = CCommonSettings.WalutaKrajowaAktualna;
+			spe_prKurs.EditValue = 1m;
 
 			//Wycena
-			X.DokladnoscPolCen = 2;
-			X.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
-			X.Zaplacono = 0;
-			X.SposobLiczenia = SposobLiczenia.Netto;
-			X.Waluta = CCommonSettings.WalutaKrajowaAktualna;
+			cpanel_DokPlatOpcjonalnaPlatnosc.DokladnoscPolCen = 2;
+			cpanel_DokPlatOpcjonalnaPlatnosc.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
+			cpanel_DokPlatOpcjonalnaPlatnosc.Zaplacono = 0;
+			cpanel_DokPlatOpcjonalnaPlatnosc.SposobLiczenia = SposobLiczenia.Netto;
+			cpanel_DokPlatOpcjonalnaPlatnosc.Waluta = CCommonSettings.WalutaKrajowaAktualna;
 			var magazyny = DatabaseCache.Cache.Magazyny;
 			IMagazyn magazyn = magazyny.SingleOrDefault(x => x.Domyslny);
 			// The default warehouse is used, otherwise the first non-delivery warehouse by name.
 			// SingleOrDefault throws when more than one warehouse is marked default. First throws
 			// when every warehouse is a delivery warehouse.
 			var idMagazynu = magazyn == null ? magazyny.Where(x => x.MagazynDostawy == false).OrderBy(x => x.Nazwa).First().ID : magazyn.ID;
-			X.LiczbaWierszy = towary.Count;
+			cpanel_DokPlatOpcjonalnaPlatnosc.LiczbaWierszy = towary.Count;
 			for (int i = 0; i < towary.Count; i++)
 			{
 				// Each row gets a fresh upper-case GUID string.
-				X[i].Guid = Guid.NewGuid().ToString().ToUpper();
-				X[i].NumeryId.IdMagazynu = idMagazynu;
-				X[i].NumeryId.IdMaterialu = towary[i].Dokument.Id;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Guid = Guid.NewGuid().ToString().ToUpper();
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdMagazynu = idMagazynu;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdMaterialu = towary[i].Dokument.Id;
 				// The fiscal name is used when it is not blank, otherwise the ordinary product
 				// name.
-				X[i].NazwaTowaru = string.IsNullOrWhiteSpace(towary[i].Dokument.NazwaFiskalna) ? towary[i].Dokument.Nazwa : towary[i].Dokument.NazwaFiskalna;
-				X[i].KodTowaru = towary[i].Dokument.OznaczenieKodowe;
-				X[i].KodGTU = towary[i].Dokument.KodGTU;
-				X[i].KodPKWiU = towary[i].Dokument.KodPKWiU;
-				X[i].KodCN = towary[i].Dokument.KodCN;
-				X[i].Jednostka = towary[i].Dokument.Jednostka;
-				X[i].CenaNetto = towary[i].Dokument.CenaSprzedazyNetto;
-				X[i].CenaBrutto = towary[i].Dokument.CenaSprzedazyBrutto;
-				X[i].VAT = towary[i].Dokument.CenaSprzedazyVat;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].NazwaTowaru = string.IsNullOrWhiteSpace(towary[i].Dokument.NazwaFiskalna) ? towary[i].Dokument.Nazwa : towary[i].Dokument.NazwaFiskalna;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodTowaru = towary[i].Dokument.OznaczenieKodowe;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodGTU = towary[i].Dokument.KodGTU;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodPKWiU = towary[i].Dokument.KodPKWiU;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].KodCN = towary[i].Dokument.KodCN;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Jednostka = towary[i].Dokument.Jednostka;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].CenaNetto = towary[i].Dokument.CenaSprzedazyNetto;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].CenaBrutto = towary[i].Dokument.CenaSprzedazyBrutto;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].VAT = towary[i].Dokument.CenaSprzedazyVat;
 				// Every product starts at quantity 1 with no discount. Totals are computed once,
 				// after all rows are filled.
-				X[i].Ilosc = 1;
-				X[i].Rabat = 0;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Ilosc = 1;
+				cpanel_DokPlatOpcjonalnaPlatnosc[i].Rabat = 0;
 			}
-			X.PrzeliczWszystko();
+			cpanel_DokPlatOpcjonalnaPlatnosc.PrzeliczWszystko();
 
 			IsDocumentReadOnly = false;
 			// Fields are copied from the product only when exactly one product was chosen.
@@ -262,8 +262,8 @@ namespace FormEditReceipt
 			CKontrahent kontrahent = DatabaseLibraries.DatabaseObjectProvider.Helpers.KontrahenciHelper.Kontrahent(idKontrahenta, false);
 
 			//Dane nabywcy
-			ea.Text = kontrahent.DoDrukuNip;
-			Ka.UstawFiltrKontrahenta(idKontrahenta);
+			tb_NipNabywcy.Text = kontrahent.DoDrukuNip;
+			wp_DokWydania.UstawFiltrKontrahenta(idKontrahenta);
 		}
 
 		#endregion
@@ -271,7 +271,7 @@ namespace FormEditReceipt
 		#region IRefreshCustomFieldsForm implementation
 		public void RefreshCustomFields(CustomFieldsDefinition definition, Dictionary<string, CustomField> customFields)
 		{
-			PolaDodatkowe.Helpers.CustomFieldsDefinitionHelper.BuildCustomFields(definition, w, bm, customFields);
+			PolaDodatkowe.Helpers.CustomFieldsDefinitionHelper.BuildCustomFields(definition, xtraTabControl1, paragon, customFields);
 		}
 		#endregion
 
@@ -284,7 +284,7 @@ namespace FormEditReceipt
 				return;
 			}
 
-			X.Zaplacono = zaplacono;
+			cpanel_DokPlatOpcjonalnaPlatnosc.Zaplacono = zaplacono;
 			i();
 		}
 
@@ -292,37 +292,37 @@ namespace FormEditReceipt
 		{
 			// Rates are taken for the day before the earlier of the sale and issue dates. With
 			// issue on the 10th and sale on the 8th, the rate date is the 7th.
-			var wybranaData = ba.DateTime.Date > Ea.DateTime.Date ? Ea.DateTime.Date : ba.DateTime.Date;
+			var wybranaData = tu_DataSprzedazy.DateTime.Date > de_DataWystawienia.DateTime.Date ? de_DataWystawienia.DateTime.Date : tu_DataSprzedazy.DateTime.Date;
 			var data = wybranaData.AddDays(-1);
 
 			// A date entered in ua replaces the computed rate date, but only when that editor is
 			// enabled and not empty.
-			if (ua.Enabled && ua.EditValue != null)
-				data = ua.DateTime.Date;
+			if (tu_DataPlatnosci.Enabled && tu_DataPlatnosci.EditValue != null)
+				data = tu_DataPlatnosci.DateTime.Date;
 
-			string waluta = aa.Text.ToUpperInvariant();
+			string waluta = com_waluty.Text.ToUpperInvariant();
 			// An empty currency or the current national currency needs no lookup. The rate is 1,
 			// the table description is cleared and the price counter is set to rate 1.
 			if (string.IsNullOrEmpty(waluta) || waluta == CCommonSettings.WalutaKrajowaAktualna)
 			{
-				va.EditValue = 1m;
-				xa.EditValue = "";
-				X.Wycena.LicznikCen.UstawKursWaluty(1, waluta);
+				spe_prKurs.EditValue = 1m;
+				memoEdit2.EditValue = "";
+				cpanel_DokPlatOpcjonalnaPlatnosc.Wycena.LicznikCen.UstawKursWaluty(1, waluta);
 
 				return;
 			}
 			Rate rate = CurrencyRateHelper.DajKurs(waluta, data);
 			if (rate != null)
 			{
-				xa.Text = CurrencyRateHelper.DajOpisTabeli(rate);
-				va.EditValue = rate.Kurs;
-				X.Wycena.LicznikCen.UstawKursWaluty(rate.Kurs, waluta);
+				memoEdit2.Text = CurrencyRateHelper.DajOpisTabeli(rate);
+				spe_prKurs.EditValue = rate.Kurs;
+				cpanel_DokPlatOpcjonalnaPlatnosc.Wycena.LicznikCen.UstawKursWaluty(rate.Kurs, waluta);
 			}
 			else
 			{
 				// With no rate found, the rate field is unlocked for manual entry. The price
 				// counter keeps whatever rate it had before.
-				va.Enabled = true;
+				spe_prKurs.Enabled = true;
 				BaseClasses.Helpers.DH.ShowInfo(LanguageTable.StringTable[518]);
 			}
 		}
@@ -337,9 +337,9 @@ namespace FormEditReceipt
 			// A single untouched row is reused for the product instead of leaving an empty line
 			// above it. Untouched means all text fields are blank, quantity is 0 or 1 and the net
 			// price is 0.
-			if (X.LiczbaWierszy == 1)
+			if (cpanel_DokPlatOpcjonalnaPlatnosc.LiczbaWierszy == 1)
 			{
-				var wn = X[0];
+				var wn = cpanel_DokPlatOpcjonalnaPlatnosc[0];
 				if (string.IsNullOrWhiteSpace(wn.NazwaTowaru) &&
 					string.IsNullOrWhiteSpace(wn.KodTowaru) &&
 					string.IsNullOrWhiteSpace(wn.KodGTU) &&
@@ -357,22 +357,22 @@ namespace FormEditReceipt
 				}
 			}
 			if (dodajNowa)
-				X.DodajNowaPozycje();
+				cpanel_DokPlatOpcjonalnaPlatnosc.DodajNowaPozycje();
 			// The product always goes into the last row, whether that row was just added or is the
 			// reused blank one.
-			int w = X.LiczbaWierszy - 1;
-			X[w].NumeryId.IdMaterialu = towar.Id;
-			X[w].NazwaTowaru = string.IsNullOrWhiteSpace(towar.NazwaFiskalna) ? towar.Nazwa : towar.NazwaFiskalna;
-			X[w].KodTowaru = towar.OznaczenieKodowe;
-			X[w].KodGTU = towar.KodGTU;
-			X[w].KodPKWiU = towar.KodPKWiU;
-			X[w].KodCN = towar.KodCN;
-			X[w].Jednostka = towar.Jednostka;
-			X[w].Ilosc = 1;
-			X[w].VAT = towar.CenaSprzedazyVat;
-			X[w].CenaNetto = towar.CenaSprzedazyNetto;
-			X[w].CenaBrutto = towar.CenaSprzedazyBrutto;
-			X.PrzeliczWszystko();
+			int xtraTabControl1 = cpanel_DokPlatOpcjonalnaPlatnosc.LiczbaWierszy - 1;
+			cpanel_DokPlatOpcjonalnaPlatnosc[xtraTabControl1].NumeryId.IdMaterialu = towar.Id;
+			cpanel_DokPlatOpcjonalnaPlatnosc[xtraTabControl1].NazwaTowaru = string.IsNullOrWhiteSpace(towar.NazwaFiskalna) ? towar.Nazwa : towar.NazwaFiskalna;
+			cpanel_DokPlatOpcjonalnaPlatnosc[xtraTabControl1].KodTowaru = towar.OznaczenieKodowe;
+			cpanel_DokPlatOpcjonalnaPlatnosc[xtraTabControl1].KodGTU = towar.KodGTU;
+			cpanel_DokPlatOpcjonalnaPlatnosc[xtraTabControl1].KodPKWiU = towar.KodPKWiU;
+			cpanel_DokPlatOpcjonalnaPlatnosc[xtraTabControl1].KodCN = towar.KodCN;
+			cpanel_DokPlatOpcjonalnaPlatnosc[xtraTabControl1].Jednostka = towar.Jednostka;
+			cpanel_DokPlatOpcjonalnaPlatnosc[xtraTabControl1].Ilosc = 1;
+			cpanel_DokPlatOpcjonalnaPlatnosc[xtraTabControl1].VAT = towar.CenaSprzedazyVat;
+			cpanel_DokPlatOpcjonalnaPlatnosc[xtraTabControl1].CenaNetto = towar.CenaSprzedazyNetto;
+			cpanel_DokPlatOpcjonalnaPlatnosc[xtraTabControl1].CenaBrutto = towar.CenaSprzedazyBrutto;
+			cpanel_DokPlatOpcjonalnaPlatnosc.PrzeliczWszystko();
 		}
 
 		private Rate DajKurs(string waluta, DateTime data)
@@ -406,11 +406,11 @@ namespace FormEditReceipt
 		{
 			// Numbers are only assigned to new documents and never overwrite a manually entered
 			// number.
-			if (!IsDocumentNew || Za.NumerReczny)
+			if (!IsDocumentNew || wyszukaj_NrDokumentuPR.NumerReczny)
 			{
 				return;
 			}
-			Za.WczytajNumeracje(bm.Dokument);
+			wyszukaj_NrDokumentuPR.WczytajNumeracje(paragon.Dokument);
 		}
 
 		private void WypelnianieKomboBox()
@@ -418,18 +418,18 @@ namespace FormEditReceipt
 			var items = DatabaseCache.Cache.SzablonyWydrukow.Where(x => x.IdWydrukuPodrzednego == SzablonyWydrukow.SzablonParagon).ToList();
 			foreach (var szablon in items)
 			{
-				ja.Properties.Items.Add(new ImageComboBoxItem(szablon.Nazwa, szablon.Id, 0));
+				i_SzablonDrukuET.Properties.Items.Add(new ImageComboBoxItem(szablon.Nazwa, szablon.Id, 0));
 			}
 
 			// Each default template is inserted at index 0. Walking them in descending name order
 			// therefore leaves them in ascending name order at the top of the list.
 			foreach (var szablon in items.Where(x => x.Domyslny).OrderByDescending(x => x.Nazwa))
 			{
-				Ra.Properties.Items.Insert(0, new ImageComboBoxItem(szablon.Nazwa, szablon.Id, 0));
+				i_SzablonDrukuQuickPAET.Properties.Items.Insert(0, new ImageComboBoxItem(szablon.Nazwa, szablon.Id, 0));
 			}
 
-			ja.SelectedIndex = 0;
-			Ra.SelectedIndex = 0;
+			i_SzablonDrukuET.SelectedIndex = 0;
+			i_SzablonDrukuQuickPAET.SelectedIndex = 0;
 		}
 
 		private void ParagonNaPodstawieZlecenia(Zlecenie zlecenie)
@@ -440,47 +440,47 @@ namespace FormEditReceipt
 			Text = LanguageTable.StringTable[519] + zlecenie.Dokument.NrDokumentu;
 
 			//Dane platnika
-			bh = zlecenie.Dokument.IDPodmiotu;
-			bm.Dokument.IDProformy = null;
-			bm.Dokument.IDFaktury = null;
-			bm.Dokument.IDKontrahenta = zlecenie.Dokument.IDKontrahenta;
-			bm.Dokument.IDPodmiotu = zlecenie.Dokument.IDPodmiotu;
-			bm.Dokument.GuidLiniiNumeracji = zlecenie.Dokument.GuidLiniiNumeracji;
+			idPodmiotuGlownego = zlecenie.Dokument.IDPodmiotu;
+			paragon.Dokument.IDProformy = null;
+			paragon.Dokument.IDFaktury = null;
+			paragon.Dokument.IDKontrahenta = zlecenie.Dokument.IDKontrahenta;
+			paragon.Dokument.IDPodmiotu = zlecenie.Dokument.IDPodmiotu;
+			paragon.Dokument.GuidLiniiNumeracji = zlecenie.Dokument.GuidLiniiNumeracji;
 			// Numbering is loaded here directly, right after the numbering line is taken from the
 			// work order. This skips the new-document and manual-number checks of UstawNumer.
-			Za.WczytajNumeracje(bm.Dokument);
-			bm.Dokument.IDZlecenia = zlecenie.Dokument.ID;
-			bm.Dokument.MiejsceWystawienia = zlecenie.Dokument.MiejsceWystawienia;
-			bm.Dokument.WalutaSymbol = zlecenie.Dokument.WalutaSymbol;
-			bm.Dokument.SposobZaplaty = kontrahent.PlatnoscOpis;
-			bm.Dokument.NabywcaNazwa = kontrahent.DoDrukuNazwa;
-			bm.Dokument.NabywcaAdres = kontrahent.DoDrukuAdres;
-			bm.Dokument.NabywcaNIP = kontrahent.DoDrukuNip;
-			bs = zlecenie.Dokument.SprzedawcaNazwa;
-			br = zlecenie.Dokument.SprzedawcaAdres;
-			bt = zlecenie.Dokument.SprzedawcaNIP;
-			Y.Text = bs + Environment.NewLine + br;
-			K.Text = bt;
+			wyszukaj_NrDokumentuPR.WczytajNumeracje(paragon.Dokument);
+			paragon.Dokument.IDZlecenia = zlecenie.Dokument.ID;
+			paragon.Dokument.MiejsceWystawienia = zlecenie.Dokument.MiejsceWystawienia;
+			paragon.Dokument.WalutaSymbol = zlecenie.Dokument.WalutaSymbol;
+			paragon.Dokument.SposobZaplaty = kontrahent.PlatnoscOpis;
+			paragon.Dokument.NabywcaNazwa = kontrahent.DoDrukuNazwa;
+			paragon.Dokument.NabywcaAdres = kontrahent.DoDrukuAdres;
+			paragon.Dokument.NabywcaNIP = kontrahent.DoDrukuNip;
+			nazwaSprzedawcy = zlecenie.Dokument.SprzedawcaNazwa;
+			adresSprzedawcy = zlecenie.Dokument.SprzedawcaAdres;
+			nipSprzedawcy = zlecenie.Dokument.SprzedawcaNIP;
+			me_SprzedawcaNazwaAdres.Text = nazwaSprzedawcy + Environment.NewLine + adresSprzedawcy;
+			tb_nipSprzedawcy.Text = nipSprzedawcy;
 
 			//Dane nabywcy
-			ea.Text = bm.Dokument.NabywcaNIP;
+			tb_NipNabywcy.Text = paragon.Dokument.NabywcaNIP;
 
 			//Ogólne
-			Ea.DateTime = DateTime.Today;
-			ba.DateTime = DateTime.Today;
-			Z.Text = LanguageTable.StringTable[520] + zlecenie.Dokument.NrDokumentu;
+			de_DataWystawienia.DateTime = DateTime.Today;
+			tu_DataSprzedazy.DateTime = DateTime.Today;
+			m_memInformacja.Text = LanguageTable.StringTable[520] + zlecenie.Dokument.NrDokumentu;
 
-			W.Text = bm.Dokument.MiejsceWystawienia;
-			Xa.Text = bm.Dokument.SposobZaplaty;
-			Z.Text = bm.Dokument.Informacje;
+			tb_MiejsceWystawienia.Text = paragon.Dokument.MiejsceWystawienia;
+			com_prFormaPlatnosci.Text = paragon.Dokument.SposobZaplaty;
+			m_memInformacja.Text = paragon.Dokument.Informacje;
 			//Separuj daty sprzedaży i wystawienia
-			oa.Checked = bm.Dokument.DataWystawienia.Date == bm.Dokument.DataSprzedazy.Date;
+			cb_DataPlatnosci.Checked = paragon.Dokument.DataWystawienia.Date == paragon.Dokument.DataSprzedazy.Date;
 
 			//Wycena
-			X.DokladnoscPolCen = 2;
-			X.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
+			cpanel_DokPlatOpcjonalnaPlatnosc.DokladnoscPolCen = 2;
+			cpanel_DokPlatOpcjonalnaPlatnosc.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
 			// A receipt built from a work order starts with nothing paid.
-			X.Zaplacono = 0;
+			cpanel_DokPlatOpcjonalnaPlatnosc.Zaplacono = 0;
 			ZapiszZdefiniowaneDaneDodatkowe(zlecenie.Dokument);
 		}
 
@@ -492,46 +492,46 @@ namespace FormEditReceipt
 			Text = LanguageTable.StringTable[521] + zamowieniePS.Dokument.NrDokumentu;
 
 			//Dane platnika
-			bh = zamowieniePS.Dokument.IDPodmiotu;
-			bm.Dokument.IDProformy = null;
-			bm.Dokument.IDFaktury = null;
-			bm.Dokument.IDKontrahenta = zamowieniePS.Dokument.IDKontrahenta;
-			bm.Dokument.IDPodmiotu = zamowieniePS.Dokument.IDPodmiotu;
+			idPodmiotuGlownego = zamowieniePS.Dokument.IDPodmiotu;
+			paragon.Dokument.IDProformy = null;
+			paragon.Dokument.IDFaktury = null;
+			paragon.Dokument.IDKontrahenta = zamowieniePS.Dokument.IDKontrahenta;
+			paragon.Dokument.IDPodmiotu = zamowieniePS.Dokument.IDPodmiotu;
 			// -1 marks the absence of a work order here, while the invoice and proforma links use
 			// null.
-			bm.Dokument.IDZlecenia = -1;
-			bm.Dokument.IDZamowieniaPS = zamowieniePS.Dokument.ID;
-			bm.Dokument.MiejsceWystawienia = zamowieniePS.Dokument.MiejsceWystawienia;
-			bm.Dokument.WalutaSymbol = zamowieniePS.Dokument.WalutaSymbol;
-			bm.Dokument.SposobZaplaty = kontrahent.PlatnoscOpis;
-			bm.Dokument.NabywcaNazwa = kontrahent.DoDrukuNazwa;
-			bm.Dokument.NabywcaAdres = kontrahent.DoDrukuAdres;
-			bm.Dokument.NabywcaNIP = kontrahent.DoDrukuNip;
-			bs = zamowieniePS.Dokument.SprzedawcaNazwa;
-			br = zamowieniePS.Dokument.SprzedawcaAdres;
-			bt = zamowieniePS.Dokument.SprzedawcaNIP;
-			Y.Text = bs + Environment.NewLine + br;
-			K.Text = bt;
+			paragon.Dokument.IDZlecenia = -1;
+			paragon.Dokument.IDZamowieniaPS = zamowieniePS.Dokument.ID;
+			paragon.Dokument.MiejsceWystawienia = zamowieniePS.Dokument.MiejsceWystawienia;
+			paragon.Dokument.WalutaSymbol = zamowieniePS.Dokument.WalutaSymbol;
+			paragon.Dokument.SposobZaplaty = kontrahent.PlatnoscOpis;
+			paragon.Dokument.NabywcaNazwa = kontrahent.DoDrukuNazwa;
+			paragon.Dokument.NabywcaAdres = kontrahent.DoDrukuAdres;
+			paragon.Dokument.NabywcaNIP = kontrahent.DoDrukuNip;
+			nazwaSprzedawcy = zamowieniePS.Dokument.SprzedawcaNazwa;
+			adresSprzedawcy = zamowieniePS.Dokument.SprzedawcaAdres;
+			nipSprzedawcy = zamowieniePS.Dokument.SprzedawcaNIP;
+			me_SprzedawcaNazwaAdres.Text = nazwaSprzedawcy + Environment.NewLine + adresSprzedawcy;
+			tb_nipSprzedawcy.Text = nipSprzedawcy;
 
 			//Dane nabywcy
-			ea.Text = bm.Dokument.NabywcaNIP;
+			tb_NipNabywcy.Text = paragon.Dokument.NabywcaNIP;
 
 			//Ogólne
-			Ea.DateTime = DateTime.Today;
-			ba.DateTime = DateTime.Today;
-			Z.Text = LanguageTable.StringTable[196] + zamowieniePS.Dokument.NrDokumentu;
+			de_DataWystawienia.DateTime = DateTime.Today;
+			tu_DataSprzedazy.DateTime = DateTime.Today;
+			m_memInformacja.Text = LanguageTable.StringTable[196] + zamowieniePS.Dokument.NrDokumentu;
 
-			W.Text = bm.Dokument.MiejsceWystawienia;
-			Xa.Text = bm.Dokument.SposobZaplaty;
-			Z.Text = bm.Dokument.Informacje;
+			tb_MiejsceWystawienia.Text = paragon.Dokument.MiejsceWystawienia;
+			com_prFormaPlatnosci.Text = paragon.Dokument.SposobZaplaty;
+			m_memInformacja.Text = paragon.Dokument.Informacje;
 			//Separuj daty sprzedaży i wystawienia
-			oa.Checked = bm.Dokument.DataWystawienia.Date == bm.Dokument.DataSprzedazy.Date;
+			cb_DataPlatnosci.Checked = paragon.Dokument.DataWystawienia.Date == paragon.Dokument.DataSprzedazy.Date;
 
 			//Wycena
-			X.DokladnoscPolCen = 2;
-			X.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
+			cpanel_DokPlatOpcjonalnaPlatnosc.DokladnoscPolCen = 2;
+			cpanel_DokPlatOpcjonalnaPlatnosc.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
 			// The paid amount is carried over from the shop order.
-			X.Zaplacono = zamowieniePS.Dokument.Zaplacono;
+			cpanel_DokPlatOpcjonalnaPlatnosc.Zaplacono = zamowieniePS.Dokument.Zaplacono;
 			ZapiszZdefiniowaneDaneDodatkowe(zamowieniePS.Dokument);
 		}
 	}
