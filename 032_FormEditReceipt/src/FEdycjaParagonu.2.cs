@@ -25,7 +25,6 @@ using Wydruki;
 using PolaDodatkowe.Helpers;
 using static PolaDodatkowe.Helpers.DokumentPolaDodatkoweHelper;
 using BaseClasses.Interfaces.Entities;
-using static PolaDodatkowe.Helpers.CustomFieldsEditFormHelper;
 using PolaDodatkowe.Forms;
 
 namespace FormEditReceipt
@@ -46,42 +45,42 @@ namespace FormEditReceipt
             // stored on the order.
             CKontrahent kontrahent = KontrahenciHelper.Kontrahent(zamowienie.Dokument.IDKontrahenta, false);
             this.Text = f.a(1704096818) + zamowienie.Dokument.NrDokumentu;
-            this.bh = zamowienie.Dokument.IDPodmiotu;
+            this.idPodmiotuGlownego = zamowienie.Dokument.IDPodmiotu;
             // Neither the invoice link nor the proforma link is kept, so the receipt refers only
             // to the order through IDZamowieniaBL.
-            this.bm.Dokument.IDProformy = new int?();
-            this.bm.Dokument.IDFaktury = new int?();
-            this.bm.Dokument.IDKontrahenta = zamowienie.Dokument.IDKontrahenta;
-            this.bm.Dokument.IDPodmiotu = zamowienie.Dokument.IDPodmiotu;
+            this.paragon.Dokument.IDProformy = new int?();
+            this.paragon.Dokument.IDFaktury = new int?();
+            this.paragon.Dokument.IDKontrahenta = zamowienie.Dokument.IDKontrahenta;
+            this.paragon.Dokument.IDPodmiotu = zamowienie.Dokument.IDPodmiotu;
             // Every source in this file sets IDZlecenia to -1 rather than leaving it null.
-            this.bm.Dokument.IDZlecenia = -1;
-            this.bm.Dokument.IDZamowieniaBL = new int?(zamowienie.Dokument.ID);
-            this.bm.Dokument.MiejsceWystawienia = zamowienie.Dokument.MiejsceWystawienia;
-            this.bm.Dokument.WalutaSymbol = zamowienie.Dokument.WalutaSymbol;
-            this.bm.Dokument.SposobZaplaty = zamowienie.Dokument.SposobZaplaty;
-            this.bm.Dokument.NabywcaNazwa = kontrahent.DoDrukuNazwa;
-            this.bm.Dokument.NabywcaAdres = kontrahent.DoDrukuAdres;
-            this.bm.Dokument.NabywcaNIP = kontrahent.DoDrukuNip;
-            this.bs = zamowienie.Dokument.SprzedawcaNazwa;
-            this.br = zamowienie.Dokument.SprzedawcaAdres;
-            this.bt = zamowienie.Dokument.SprzedawcaNIP;
-            this.Y.Text = this.bs + Environment.NewLine + this.br;
-            this.K.Text = this.bt;
-            this.ea.Text = this.bm.Dokument.NabywcaNIP;
-            this.Ea.DateTime = DateTime.Today;
-            this.ba.DateTime = DateTime.Today;
-            this.Z.Text = zamowienie.Dokument.Uwagi;
-            this.W.Text = this.bm.Dokument.MiejsceWystawienia;
-            this.Xa.Text = this.bm.Dokument.SposobZaplaty;
+            this.paragon.Dokument.IDZlecenia = -1;
+            this.paragon.Dokument.IDZamowieniaBL = new int?(zamowienie.Dokument.ID);
+            this.paragon.Dokument.MiejsceWystawienia = zamowienie.Dokument.MiejsceWystawienia;
+            this.paragon.Dokument.WalutaSymbol = zamowienie.Dokument.WalutaSymbol;
+            this.paragon.Dokument.SposobZaplaty = zamowienie.Dokument.SposobZaplaty;
+            this.paragon.Dokument.NabywcaNazwa = kontrahent.DoDrukuNazwa;
+            this.paragon.Dokument.NabywcaAdres = kontrahent.DoDrukuAdres;
+            this.paragon.Dokument.NabywcaNIP = kontrahent.DoDrukuNip;
+            this.nazwaSprzedawcy = zamowienie.Dokument.SprzedawcaNazwa;
+            this.adresSprzedawcy = zamowienie.Dokument.SprzedawcaAdres;
+            this.nipSprzedawcy = zamowienie.Dokument.SprzedawcaNIP;
+            this.me_SprzedawcaNazwaAdres.Text = this.nazwaSprzedawcy + Environment.NewLine + this.adresSprzedawcy;
+            this.tb_nipSprzedawcy.Text = this.nipSprzedawcy;
+            this.tb_NipNabywcy.Text = this.paragon.Dokument.NabywcaNIP;
+            this.de_DataWystawienia.DateTime = DateTime.Today;
+            this.tu_DataSprzedazy.DateTime = DateTime.Today;
+            this.m_memInformacja.Text = zamowienie.Dokument.Uwagi;
+            this.tb_MiejsceWystawienia.Text = this.paragon.Dokument.MiejsceWystawienia;
+            this.com_prFormaPlatnosci.Text = this.paragon.Dokument.SposobZaplaty;
             // This compares the dates already held in bm.Dokument; this method does not assign
             // them.
-            this.oa.Checked = this.bm.Dokument.DataWystawienia.Date == this.bm.Dokument.DataSprzedazy.Date;
+            this.cb_DataPlatnosci.Checked = this.paragon.Dokument.DataWystawienia.Date == this.paragon.Dokument.DataSprzedazy.Date;
             // Price precision is fixed at 2 decimals here, while quantity precision follows the
             // shared setting.
-            this.X.DokladnoscPolCen = 2;
-            this.X.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.DokladnoscPolCen = 2;
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
             // Only the order source copies the paid amount.
-            this.X.Zaplacono = zamowienie.Dokument.Zaplacono;
+            this.cpanel_DokPlatOpcjonalnaPlatnosc.Zaplacono = zamowienie.Dokument.Zaplacono;
             this.a((IDokumentKupnaSprzedazy)zamowienie.Dokument);
         }
 
@@ -93,38 +92,38 @@ namespace FormEditReceipt
         {
             this.Text = f.a(1704096879) + faktura.Dokument.NrDokumentu;
             this.bd = faktura.Dokument.ID;
-            this.bh = faktura.Dokument.IDPodmiotu;
+            this.idPodmiotuGlownego = faktura.Dokument.IDPodmiotu;
             // The receipt links to the invoice and clears the proforma link, so at most one of the
             // two is set.
-            this.bm.Dokument.IDFaktury = new int?(faktura.Dokument.ID);
-            this.bm.Dokument.IDProformy = new int?();
-            this.bm.Dokument.IDZlecenia = -1;
-            this.bm.Dokument.DataWystawienia = DateTime.Today;
-            this.bm.Dokument.DataSprzedazy = faktura.Dokument.DataSprzedazy;
-            this.bm.Dokument.IDKontrahenta = faktura.Dokument.IDKontrahenta;
-            this.bm.Dokument.IDPodmiotu = faktura.Dokument.IDPodmiotu;
-            this.bm.Dokument.GuidLiniiNumeracji = faktura.Dokument.GuidLiniiNumeracji;
+            this.paragon.Dokument.IDFaktury = new int?(faktura.Dokument.ID);
+            this.paragon.Dokument.IDProformy = new int?();
+            this.paragon.Dokument.IDZlecenia = -1;
+            this.paragon.Dokument.DataWystawienia = DateTime.Today;
+            this.paragon.Dokument.DataSprzedazy = faktura.Dokument.DataSprzedazy;
+            this.paragon.Dokument.IDKontrahenta = faktura.Dokument.IDKontrahenta;
+            this.paragon.Dokument.IDPodmiotu = faktura.Dokument.IDPodmiotu;
+            this.paragon.Dokument.GuidLiniiNumeracji = faktura.Dokument.GuidLiniiNumeracji;
             // GuidLiniiNumeracji must be assigned before this call, which reads it from
             // bm.Dokument.
-            this.Za.WczytajNumeracje<CParagon>(this.bm.Dokument);
-            this.bm.Dokument.MiejsceWystawienia = faktura.Dokument.MiejsceWystawienia;
-            this.bm.Dokument.WalutaSymbol = faktura.Dokument.WalutaSymbol;
-            this.bm.Dokument.SposobZaplaty = faktura.Dokument.SposobZaplaty;
-            this.bm.Dokument.NabywcaNazwa = faktura.Dokument.NabywcaNazwa;
-            this.bm.Dokument.NabywcaAdres = faktura.Dokument.NabywcaAdres;
-            this.bm.Dokument.NabywcaNIP = faktura.Dokument.NabywcaNIP;
-            this.bs = faktura.Dokument.SprzedawcaNazwa;
-            this.br = faktura.Dokument.SprzedawcaAdres;
-            this.bt = faktura.Dokument.SprzedawcaNIP;
-            this.Y.Text = this.bs + Environment.NewLine + this.br;
-            this.K.Text = this.bt;
-            this.ea.Text = this.bm.Dokument.NabywcaNIP;
-            this.Ea.DateTime = this.bm.Dokument.DataWystawienia;
-            this.ba.DateTime = this.bm.Dokument.DataSprzedazy;
-            this.Z.Text = f.a(1704096910) + faktura.Dokument.NrDokumentu;
-            this.W.Text = this.bm.Dokument.MiejsceWystawienia;
-            this.Xa.Text = this.bm.Dokument.SposobZaplaty;
-            this.oa.Checked = this.bm.Dokument.DataWystawienia.Date == this.bm.Dokument.DataSprzedazy.Date;
+            this.wyszukaj_NrDokumentuPR.WczytajNumeracje<CParagon>(this.paragon.Dokument);
+            this.paragon.Dokument.MiejsceWystawienia = faktura.Dokument.MiejsceWystawienia;
+            this.paragon.Dokument.WalutaSymbol = faktura.Dokument.WalutaSymbol;
+            this.paragon.Dokument.SposobZaplaty = faktura.Dokument.SposobZaplaty;
+            this.paragon.Dokument.NabywcaNazwa = faktura.Dokument.NabywcaNazwa;
+            this.paragon.Dokument.NabywcaAdres = faktura.Dokument.NabywcaAdres;
+            this.paragon.Dokument.NabywcaNIP = faktura.Dokument.NabywcaNIP;
+            this.nazwaSprzedawcy = faktura.Dokument.SprzedawcaNazwa;
+            this.adresSprzedawcy = faktura.Dokument.SprzedawcaAdres;
+            this.nipSprzedawcy = faktura.Dokument.SprzedawcaNIP;
+            this.me_SprzedawcaNazwaAdres.Text = this.nazwaSprzedawcy + Environment.NewLine + this.adresSprzedawcy;
+            this.tb_nipSprzedawcy.Text = this.nipSprzedawcy;
+            this.tb_NipNabywcy.Text = this.paragon.Dokument.NabywcaNIP;
+            this.de_DataWystawienia.DateTime = this.paragon.Dokument.DataWystawienia;
+            this.tu_DataSprzedazy.DateTime = this.paragon.Dokument.DataSprzedazy;
+            this.m_memInformacja.Text = f.a(1704096910) + faktura.Dokument.NrDokumentu;
+            this.tb_MiejsceWystawienia.Text = this.paragon.Dokument.MiejsceWystawienia;
+            this.com_prFormaPlatnosci.Text = this.paragon.Dokument.SposobZaplaty;
+            this.cb_DataPlatnosci.Checked = this.paragon.Dokument.DataWystawienia.Date == this.paragon.Dokument.DataSprzedazy.Date;
             this.a((IDokumentKupnaSprzedazy)faktura.Dokument);
         }
 
@@ -135,40 +134,40 @@ namespace FormEditReceipt
         private void WczytajZOferty(Oferta oferta)
         {
             this.Text = f.a(1704096924) + oferta.Dokument.NrDokumentu;
-            this.bh = oferta.Dokument.IDPodmiotu;
-            this.bm.Dokument.IDFaktury = new int?();
-            this.bm.Dokument.IDProformy = new int?();
-            this.bm.Dokument.IDZlecenia = -1;
-            this.bm.Dokument.DataWystawienia = DateTime.Today;
-            this.bm.Dokument.DataSprzedazy = DateTime.Today;
+            this.idPodmiotuGlownego = oferta.Dokument.IDPodmiotu;
+            this.paragon.Dokument.IDFaktury = new int?();
+            this.paragon.Dokument.IDProformy = new int?();
+            this.paragon.Dokument.IDZlecenia = -1;
+            this.paragon.Dokument.DataWystawienia = DateTime.Today;
+            this.paragon.Dokument.DataSprzedazy = DateTime.Today;
             // An offer may have no contractor; -1 is stored in that case because IDKontrahenta is
             // not nullable here.
-            this.bm.Dokument.IDKontrahenta = oferta.Dokument.IDKontrahenta ?? -1;
-            this.bm.Dokument.IDPodmiotu = oferta.Dokument.IDPodmiotu;
-            this.bm.Dokument.GuidLiniiNumeracji = oferta.Dokument.GuidLiniiNumeracji;
-            this.Za.WczytajNumeracje<CParagon>(this.bm.Dokument);
+            this.paragon.Dokument.IDKontrahenta = oferta.Dokument.IDKontrahenta ?? -1;
+            this.paragon.Dokument.IDPodmiotu = oferta.Dokument.IDPodmiotu;
+            this.paragon.Dokument.GuidLiniiNumeracji = oferta.Dokument.GuidLiniiNumeracji;
+            this.wyszukaj_NrDokumentuPR.WczytajNumeracje<CParagon>(this.paragon.Dokument);
             // The issue place is blank for offers, so W starts empty.
-            this.bm.Dokument.MiejsceWystawienia = string.Empty;
-            this.bm.Dokument.WalutaSymbol = oferta.Dokument.WalutaSymbol;
-            this.bm.Dokument.SposobZaplaty = oferta.Kontrahent.PlatnoscOpis;
-            this.bm.Dokument.NabywcaNazwa = oferta.Kontrahent.DoDrukuNazwa;
-            this.bm.Dokument.NabywcaAdres = oferta.Kontrahent.DoDrukuAdres;
-            this.bm.Dokument.NabywcaNIP = oferta.Kontrahent.DoDrukuNip;
+            this.paragon.Dokument.MiejsceWystawienia = string.Empty;
+            this.paragon.Dokument.WalutaSymbol = oferta.Dokument.WalutaSymbol;
+            this.paragon.Dokument.SposobZaplaty = oferta.Kontrahent.PlatnoscOpis;
+            this.paragon.Dokument.NabywcaNazwa = oferta.Kontrahent.DoDrukuNazwa;
+            this.paragon.Dokument.NabywcaAdres = oferta.Kontrahent.DoDrukuAdres;
+            this.paragon.Dokument.NabywcaNIP = oferta.Kontrahent.DoDrukuNip;
             // Seller data is taken from the entity record for the offer's IDPodmiotu instead of
             // from the offer itself.
             IPodmiot podmiotById = PodmiotyHelper.DajPodmiot(oferta.Dokument.IDPodmiotu);
-            this.bs = podmiotById.DoDrukuNazwa;
-            this.br = podmiotById.DoDrukuAdres;
-            this.bt = podmiotById.DoDrukuNip;
-            this.Y.Text = this.bs + Environment.NewLine + this.br;
-            this.K.Text = this.bt;
-            this.ea.Text = this.bm.Dokument.NabywcaNIP;
-            this.Ea.DateTime = this.bm.Dokument.DataWystawienia;
-            this.ba.DateTime = this.bm.Dokument.DataSprzedazy;
-            this.Z.Text = f.a(1704096958) + oferta.Dokument.NrDokumentu;
-            this.W.Text = this.bm.Dokument.MiejsceWystawienia;
-            this.Xa.Text = this.bm.Dokument.SposobZaplaty;
-            this.oa.Checked = this.bm.Dokument.DataWystawienia.Date == this.bm.Dokument.DataSprzedazy.Date;
+            this.nazwaSprzedawcy = podmiotById.DoDrukuNazwa;
+            this.adresSprzedawcy = podmiotById.DoDrukuAdres;
+            this.nipSprzedawcy = podmiotById.DoDrukuNip;
+            this.me_SprzedawcaNazwaAdres.Text = this.nazwaSprzedawcy + Environment.NewLine + this.adresSprzedawcy;
+            this.tb_nipSprzedawcy.Text = this.nipSprzedawcy;
+            this.tb_NipNabywcy.Text = this.paragon.Dokument.NabywcaNIP;
+            this.de_DataWystawienia.DateTime = this.paragon.Dokument.DataWystawienia;
+            this.tu_DataSprzedazy.DateTime = this.paragon.Dokument.DataSprzedazy;
+            this.m_memInformacja.Text = f.a(1704096958) + oferta.Dokument.NrDokumentu;
+            this.tb_MiejsceWystawienia.Text = this.paragon.Dokument.MiejsceWystawienia;
+            this.com_prFormaPlatnosci.Text = this.paragon.Dokument.SposobZaplaty;
+            this.cb_DataPlatnosci.Checked = this.paragon.Dokument.DataWystawienia.Date == this.paragon.Dokument.DataSprzedazy.Date;
             // The currency symbol and rate are passed explicitly here, whereas the other sources
             // pass the whole document.
             this.a(oferta.Dokument.WalutaSymbol, string.Empty, oferta.Dokument.WalutaKurs);
@@ -180,34 +179,34 @@ namespace FormEditReceipt
         /// </summary>
         private void WczytajZParagonu(Paragon paragon)
         {
-            this.bh = paragon.Dokument.IDPodmiotu;
-            this.bm.Dokument.IDFaktury = new int?();
-            this.bm.Dokument.IDProformy = new int?();
-            this.bm.Dokument.IDZlecenia = -1;
-            this.bm.Dokument.DataWystawienia = DateTime.Today;
-            this.bm.Dokument.DataSprzedazy = DateTime.Today;
-            this.bm.Dokument.IDKontrahenta = paragon.Dokument.IDKontrahenta;
-            this.bm.Dokument.IDPodmiotu = paragon.Dokument.IDPodmiotu;
-            this.bm.Dokument.GuidLiniiNumeracji = paragon.Dokument.GuidLiniiNumeracji;
-            this.Za.WczytajNumeracje<CParagon>(this.bm.Dokument);
-            this.bm.Dokument.MiejsceWystawienia = paragon.Dokument.MiejsceWystawienia;
-            this.bm.Dokument.WalutaSymbol = paragon.Dokument.WalutaSymbol;
-            this.bm.Dokument.SposobZaplaty = paragon.Dokument.SposobZaplaty;
-            this.bm.Dokument.NabywcaNazwa = paragon.Dokument.NabywcaNazwa;
-            this.bm.Dokument.NabywcaAdres = paragon.Dokument.NabywcaAdres;
-            this.bm.Dokument.NabywcaNIP = paragon.Dokument.NabywcaNIP;
-            this.bm.Dokument.IDFlagi = paragon.Dokument.IDFlagi;
-            this.bs = paragon.Dokument.SprzedawcaNazwa;
-            this.br = paragon.Dokument.SprzedawcaAdres;
-            this.bt = paragon.Dokument.SprzedawcaNIP;
-            this.Y.Text = this.bs + Environment.NewLine + this.br;
-            this.K.Text = this.bt;
-            this.ea.Text = this.bm.Dokument.NabywcaNIP;
-            this.Ea.DateTime = this.bm.Dokument.DataWystawienia;
-            this.ba.DateTime = this.bm.Dokument.DataSprzedazy;
-            this.W.Text = this.bm.Dokument.MiejsceWystawienia;
-            this.Xa.Text = this.bm.Dokument.SposobZaplaty;
-            this.oa.Checked = this.bm.Dokument.DataWystawienia.Date == this.bm.Dokument.DataSprzedazy.Date;
+            this.idPodmiotuGlownego = paragon.Dokument.IDPodmiotu;
+            this.paragon.Dokument.IDFaktury = new int?();
+            this.paragon.Dokument.IDProformy = new int?();
+            this.paragon.Dokument.IDZlecenia = -1;
+            this.paragon.Dokument.DataWystawienia = DateTime.Today;
+            this.paragon.Dokument.DataSprzedazy = DateTime.Today;
+            this.paragon.Dokument.IDKontrahenta = paragon.Dokument.IDKontrahenta;
+            this.paragon.Dokument.IDPodmiotu = paragon.Dokument.IDPodmiotu;
+            this.paragon.Dokument.GuidLiniiNumeracji = paragon.Dokument.GuidLiniiNumeracji;
+            this.wyszukaj_NrDokumentuPR.WczytajNumeracje<CParagon>(this.paragon.Dokument);
+            this.paragon.Dokument.MiejsceWystawienia = paragon.Dokument.MiejsceWystawienia;
+            this.paragon.Dokument.WalutaSymbol = paragon.Dokument.WalutaSymbol;
+            this.paragon.Dokument.SposobZaplaty = paragon.Dokument.SposobZaplaty;
+            this.paragon.Dokument.NabywcaNazwa = paragon.Dokument.NabywcaNazwa;
+            this.paragon.Dokument.NabywcaAdres = paragon.Dokument.NabywcaAdres;
+            this.paragon.Dokument.NabywcaNIP = paragon.Dokument.NabywcaNIP;
+            this.paragon.Dokument.IDFlagi = paragon.Dokument.IDFlagi;
+            this.nazwaSprzedawcy = paragon.Dokument.SprzedawcaNazwa;
+            this.adresSprzedawcy = paragon.Dokument.SprzedawcaAdres;
+            this.nipSprzedawcy = paragon.Dokument.SprzedawcaNIP;
+            this.me_SprzedawcaNazwaAdres.Text = this.nazwaSprzedawcy + Environment.NewLine + this.adresSprzedawcy;
+            this.tb_nipSprzedawcy.Text = this.nipSprzedawcy;
+            this.tb_NipNabywcy.Text = this.paragon.Dokument.NabywcaNIP;
+            this.de_DataWystawienia.DateTime = this.paragon.Dokument.DataWystawienia;
+            this.tu_DataSprzedazy.DateTime = this.paragon.Dokument.DataSprzedazy;
+            this.tb_MiejsceWystawienia.Text = this.paragon.Dokument.MiejsceWystawienia;
+            this.com_prFormaPlatnosci.Text = this.paragon.Dokument.SposobZaplaty;
+            this.cb_DataPlatnosci.Checked = this.paragon.Dokument.DataWystawienia.Date == this.paragon.Dokument.DataSprzedazy.Date;
             this.a((IDokumentKupnaSprzedazy)paragon.Dokument);
         }
 
@@ -219,33 +218,33 @@ namespace FormEditReceipt
         {
             this.Text = f.a(1704096975) + proforma.Dokument.NrDokumentu;
             this.bd = proforma.Dokument.ID;
-            this.bh = proforma.Dokument.IDPodmiotu;
-            this.bm.Dokument.IDProformy = new int?(proforma.Dokument.ID);
-            this.bm.Dokument.IDFaktury = new int?();
-            this.bm.Dokument.IDZlecenia = -1;
-            this.bm.Dokument.DataWystawienia = DateTime.Today;
-            this.bm.Dokument.DataSprzedazy = proforma.Dokument.DataSprzedazy;
-            this.bm.Dokument.IDKontrahenta = proforma.Dokument.IDKontrahenta;
-            this.bm.Dokument.IDPodmiotu = proforma.Dokument.IDPodmiotu;
-            this.bm.Dokument.GuidLiniiNumeracji = proforma.Dokument.GuidLiniiNumeracji;
-            this.bm.Dokument.MiejsceWystawienia = proforma.Dokument.MiejsceWystawienia;
-            this.bm.Dokument.WalutaSymbol = proforma.Dokument.WalutaSymbol;
-            this.bm.Dokument.SposobZaplaty = proforma.Dokument.SposobZaplaty;
-            this.bm.Dokument.NabywcaNazwa = proforma.Dokument.NabywcaNazwa;
-            this.bm.Dokument.NabywcaAdres = proforma.Dokument.NabywcaAdres;
-            this.bm.Dokument.NabywcaNIP = proforma.Dokument.NabywcaNIP;
-            this.bs = proforma.Dokument.SprzedawcaNazwa;
-            this.br = proforma.Dokument.SprzedawcaAdres;
-            this.bt = proforma.Dokument.SprzedawcaNIP;
-            this.Y.Text = this.bs + Environment.NewLine + this.br;
-            this.K.Text = this.bt;
-            this.ea.Text = this.bm.Dokument.NabywcaNIP;
-            this.Ea.DateTime = this.bm.Dokument.DataWystawienia;
-            this.ba.DateTime = this.bm.Dokument.DataSprzedazy;
-            this.Z.Text = f.a(1704097007) + proforma.Dokument.NrDokumentu;
-            this.W.Text = this.bm.Dokument.MiejsceWystawienia;
-            this.Xa.Text = this.bm.Dokument.SposobZaplaty;
-            this.oa.Checked = this.bm.Dokument.DataWystawienia.Date == this.bm.Dokument.DataSprzedazy.Date;
+            this.idPodmiotuGlownego = proforma.Dokument.IDPodmiotu;
+            this.paragon.Dokument.IDProformy = new int?(proforma.Dokument.ID);
+            this.paragon.Dokument.IDFaktury = new int?();
+            this.paragon.Dokument.IDZlecenia = -1;
+            this.paragon.Dokument.DataWystawienia = DateTime.Today;
+            this.paragon.Dokument.DataSprzedazy = proforma.Dokument.DataSprzedazy;
+            this.paragon.Dokument.IDKontrahenta = proforma.Dokument.IDKontrahenta;
+            this.paragon.Dokument.IDPodmiotu = proforma.Dokument.IDPodmiotu;
+            this.paragon.Dokument.GuidLiniiNumeracji = proforma.Dokument.GuidLiniiNumeracji;
+            this.paragon.Dokument.MiejsceWystawienia = proforma.Dokument.MiejsceWystawienia;
+            this.paragon.Dokument.WalutaSymbol = proforma.Dokument.WalutaSymbol;
+            this.paragon.Dokument.SposobZaplaty = proforma.Dokument.SposobZaplaty;
+            this.paragon.Dokument.NabywcaNazwa = proforma.Dokument.NabywcaNazwa;
+            this.paragon.Dokument.NabywcaAdres = proforma.Dokument.NabywcaAdres;
+            this.paragon.Dokument.NabywcaNIP = proforma.Dokument.NabywcaNIP;
+            this.nazwaSprzedawcy = proforma.Dokument.SprzedawcaNazwa;
+            this.adresSprzedawcy = proforma.Dokument.SprzedawcaAdres;
+            this.nipSprzedawcy = proforma.Dokument.SprzedawcaNIP;
+            this.me_SprzedawcaNazwaAdres.Text = this.nazwaSprzedawcy + Environment.NewLine + this.adresSprzedawcy;
+            this.tb_nipSprzedawcy.Text = this.nipSprzedawcy;
+            this.tb_NipNabywcy.Text = this.paragon.Dokument.NabywcaNIP;
+            this.de_DataWystawienia.DateTime = this.paragon.Dokument.DataWystawienia;
+            this.tu_DataSprzedazy.DateTime = this.paragon.Dokument.DataSprzedazy;
+            this.m_memInformacja.Text = f.a(1704097007) + proforma.Dokument.NrDokumentu;
+            this.tb_MiejsceWystawienia.Text = this.paragon.Dokument.MiejsceWystawienia;
+            this.com_prFormaPlatnosci.Text = this.paragon.Dokument.SposobZaplaty;
+            this.cb_DataPlatnosci.Checked = this.paragon.Dokument.DataWystawienia.Date == this.paragon.Dokument.DataSprzedazy.Date;
             this.a((IDokumentKupnaSprzedazy)proforma.Dokument);
         }
 
@@ -261,38 +260,38 @@ namespace FormEditReceipt
             // The note must already be saved, because Value throws InvalidOperationException when
             // Id is null.
             int? id = wz.Dokument.Id;
-            this.bg = id.Value;
+            this.idDokumentuWZ = id.Value;
             // IDPodmiotu and GuidLiniiNumeracji are both set before WczytajNumeracje, so the
             // numbering is read for the main entity.
-            this.bm.Dokument.IDPodmiotu = glownyPodmiot.ID;
-            this.bm.Dokument.GuidLiniiNumeracji = wz.Dokument.GuidLiniiNumeracji;
-            this.Za.WczytajNumeracje<CParagon>(this.bm.Dokument);
-            this.bm.Dokument.IDFaktury = new int?();
-            this.bm.Dokument.IDProformy = new int?();
-            this.bm.Dokument.IDZlecenia = -1;
-            this.bm.Dokument.DataWystawienia = DateTime.Today;
-            this.bm.Dokument.DataSprzedazy = DateTime.Today;
-            this.bm.Dokument.IDKontrahenta = wz.Dokument.IDKontrahenta;
-            this.bm.Dokument.WalutaSymbol = wz.Dokument.WalutaSymbol;
-            this.bm.Dokument.NabywcaNazwa = kontrahent.Dokument.DoDrukuNazwa;
-            this.bm.Dokument.NabywcaAdres = kontrahent.Dokument.DoDrukuAdres;
-            this.bm.Dokument.NabywcaNIP = kontrahent.Dokument.DoDrukuNip;
-            this.bs = glownyPodmiot.DoDrukuNazwa;
-            this.br = glownyPodmiot.DoDrukuAdres;
-            this.bt = glownyPodmiot.DoDrukuNip;
+            this.paragon.Dokument.IDPodmiotu = glownyPodmiot.ID;
+            this.paragon.Dokument.GuidLiniiNumeracji = wz.Dokument.GuidLiniiNumeracji;
+            this.wyszukaj_NrDokumentuPR.WczytajNumeracje<CParagon>(this.paragon.Dokument);
+            this.paragon.Dokument.IDFaktury = new int?();
+            this.paragon.Dokument.IDProformy = new int?();
+            this.paragon.Dokument.IDZlecenia = -1;
+            this.paragon.Dokument.DataWystawienia = DateTime.Today;
+            this.paragon.Dokument.DataSprzedazy = DateTime.Today;
+            this.paragon.Dokument.IDKontrahenta = wz.Dokument.IDKontrahenta;
+            this.paragon.Dokument.WalutaSymbol = wz.Dokument.WalutaSymbol;
+            this.paragon.Dokument.NabywcaNazwa = kontrahent.Dokument.DoDrukuNazwa;
+            this.paragon.Dokument.NabywcaAdres = kontrahent.Dokument.DoDrukuAdres;
+            this.paragon.Dokument.NabywcaNIP = kontrahent.Dokument.DoDrukuNip;
+            this.nazwaSprzedawcy = glownyPodmiot.DoDrukuNazwa;
+            this.adresSprzedawcy = glownyPodmiot.DoDrukuAdres;
+            this.nipSprzedawcy = glownyPodmiot.DoDrukuNip;
             // The issue place is the main entity's town, since the note supplies none here.
-            this.bm.Dokument.MiejsceWystawienia = glownyPodmiot.Miejscowosc;
-            this.Y.Text = this.bs + Environment.NewLine + this.br;
-            this.K.Text = this.bt;
-            this.ea.Text = this.bm.Dokument.NabywcaNIP;
-            this.Ea.DateTime = this.bm.Dokument.DataWystawienia;
-            this.ba.DateTime = this.bm.Dokument.DataSprzedazy;
-            this.Z.Text = f.a(1704097048) + wz.Dokument.NumerWlasny;
-            this.W.Text = this.bm.Dokument.MiejsceWystawienia;
+            this.paragon.Dokument.MiejsceWystawienia = glownyPodmiot.Miejscowosc;
+            this.me_SprzedawcaNazwaAdres.Text = this.nazwaSprzedawcy + Environment.NewLine + this.adresSprzedawcy;
+            this.tb_nipSprzedawcy.Text = this.nipSprzedawcy;
+            this.tb_NipNabywcy.Text = this.paragon.Dokument.NabywcaNIP;
+            this.de_DataWystawienia.DateTime = this.paragon.Dokument.DataWystawienia;
+            this.tu_DataSprzedazy.DateTime = this.paragon.Dokument.DataSprzedazy;
+            this.m_memInformacja.Text = f.a(1704097048) + wz.Dokument.NumerWlasny;
+            this.tb_MiejsceWystawienia.Text = this.paragon.Dokument.MiejsceWystawienia;
             // SposobZaplaty is not set from the note, so Xa shows whatever bm.Dokument already
             // held.
-            this.Xa.Text = this.bm.Dokument.SposobZaplaty;
-            this.oa.Checked = this.bm.Dokument.DataWystawienia.Date == this.bm.Dokument.DataSprzedazy.Date;
+            this.com_prFormaPlatnosci.Text = this.paragon.Dokument.SposobZaplaty;
+            this.cb_DataPlatnosci.Checked = this.paragon.Dokument.DataWystawienia.Date == this.paragon.Dokument.DataSprzedazy.Date;
         }
 
         /// <summary>
@@ -301,8 +300,8 @@ namespace FormEditReceipt
         /// </summary>
         private void KopiujPolaDodatkowe(Paragon paragon)
         {
-            DokumentPolaDodatkoweHelper.CopyCustomFieldsFrom<CParagon>(this.bm, paragon);
-            DokumentPolaDodatkoweHelper.FillCustomFieldsDictionary<CParagon>(this.bm, this.bu);
+            DokumentPolaDodatkoweHelper.CopyCustomFieldsFrom<CParagon>(this.paragon, paragon);
+            DokumentPolaDodatkoweHelper.FillCustomFieldsDictionary<CParagon>(this.paragon, this.polaDodatkowe);
         }
     }
 }
