@@ -81,7 +81,7 @@ namespace FormEditReceipt
             this.cpanel_DokPlatOpcjonalnaPlatnosc.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
             // Only the order source copies the paid amount.
             this.cpanel_DokPlatOpcjonalnaPlatnosc.Zaplacono = zamowienie.Dokument.Zaplacono;
-            this.a((IDokumentKupnaSprzedazy)zamowienie.Dokument);
+            this.UstawWalute((IDokumentKupnaSprzedazy)zamowienie.Dokument);
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace FormEditReceipt
         private void WczytajZFaktury(Faktura faktura)
         {
             this.Text = f.a(1704096879) + faktura.Dokument.NrDokumentu;
-            this.bd = faktura.Dokument.ID;
+            this.idFakturyZrodlowej = faktura.Dokument.ID;
             this.idPodmiotuGlownego = faktura.Dokument.IDPodmiotu;
             // The receipt links to the invoice and clears the proforma link, so at most one of the
             // two is set.
@@ -124,7 +124,7 @@ namespace FormEditReceipt
             this.tb_MiejsceWystawienia.Text = this.paragon.Dokument.MiejsceWystawienia;
             this.com_prFormaPlatnosci.Text = this.paragon.Dokument.SposobZaplaty;
             this.cb_DataPlatnosci.Checked = this.paragon.Dokument.DataWystawienia.Date == this.paragon.Dokument.DataSprzedazy.Date;
-            this.a((IDokumentKupnaSprzedazy)faktura.Dokument);
+            this.UstawWalute((IDokumentKupnaSprzedazy)faktura.Dokument);
         }
 
         /// <summary>
@@ -170,7 +170,7 @@ namespace FormEditReceipt
             this.cb_DataPlatnosci.Checked = this.paragon.Dokument.DataWystawienia.Date == this.paragon.Dokument.DataSprzedazy.Date;
             // The currency symbol and rate are passed explicitly here, whereas the other sources
             // pass the whole document.
-            this.a(oferta.Dokument.WalutaSymbol, string.Empty, oferta.Dokument.WalutaKurs);
+            this.UstawWalute(oferta.Dokument.WalutaSymbol, string.Empty, oferta.Dokument.WalutaKurs);
         }
 
         /// <summary>
@@ -207,7 +207,7 @@ namespace FormEditReceipt
             this.tb_MiejsceWystawienia.Text = this.paragon.Dokument.MiejsceWystawienia;
             this.com_prFormaPlatnosci.Text = this.paragon.Dokument.SposobZaplaty;
             this.cb_DataPlatnosci.Checked = this.paragon.Dokument.DataWystawienia.Date == this.paragon.Dokument.DataSprzedazy.Date;
-            this.a((IDokumentKupnaSprzedazy)paragon.Dokument);
+            this.UstawWalute((IDokumentKupnaSprzedazy)paragon.Dokument);
         }
 
         /// <summary>
@@ -217,7 +217,7 @@ namespace FormEditReceipt
         private void WczytajZProformy(FakturaProforma proforma)
         {
             this.Text = f.a(1704096975) + proforma.Dokument.NrDokumentu;
-            this.bd = proforma.Dokument.ID;
+            this.idFakturyZrodlowej = proforma.Dokument.ID;
             this.idPodmiotuGlownego = proforma.Dokument.IDPodmiotu;
             this.paragon.Dokument.IDProformy = new int?(proforma.Dokument.ID);
             this.paragon.Dokument.IDFaktury = new int?();
@@ -245,7 +245,7 @@ namespace FormEditReceipt
             this.tb_MiejsceWystawienia.Text = this.paragon.Dokument.MiejsceWystawienia;
             this.com_prFormaPlatnosci.Text = this.paragon.Dokument.SposobZaplaty;
             this.cb_DataPlatnosci.Checked = this.paragon.Dokument.DataWystawienia.Date == this.paragon.Dokument.DataSprzedazy.Date;
-            this.a((IDokumentKupnaSprzedazy)proforma.Dokument);
+            this.UstawWalute((IDokumentKupnaSprzedazy)proforma.Dokument);
         }
 
         /// <summary>
@@ -298,6 +298,15 @@ namespace FormEditReceipt
         /// Copies the source receipt's custom fields into bm and then rebuilds bu from bm. The copy
         /// has to come first, or bu would hold the values from before the copy.
         /// </summary>
+        /// <summary>
+        /// Brings the source document's custom fields over to the receipt and shows them.
+        /// </summary>
+        private void PrzepiszPola<T>(IDokumentPolaDodatkowe<T> zrodlo) where T : IIdentifiableDocument
+        {
+            ImportCustomFieldsFrom(this.paragon, PolaDodatkoweTypDokumentu.FromDocument(zrodlo), zrodlo.Dokument.Guid);
+            FillCustomFieldsDictionary<CParagon>(this.paragon, this.polaDodatkowe);
+        }
+
         private void KopiujPolaDodatkowe(Paragon paragon)
         {
             DokumentPolaDodatkoweHelper.CopyCustomFieldsFrom<CParagon>(this.paragon, paragon);

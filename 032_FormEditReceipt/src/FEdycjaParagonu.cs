@@ -267,7 +267,7 @@ namespace FormEditReceipt
                 try
                 {
                     PrzeliczTerminPlatnosci();
-                    PrzepiszDaneDoParagonu();
+                    UzupelnijDokument();
                     return;
                 }
                 catch (Exception)
@@ -313,7 +313,7 @@ namespace FormEditReceipt
         private void FEdycjaParagonu_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Form settings are saved on every close, including Cancel.
-            ZapiszUstawieniaFormularza();
+            ZapiszUstawienia();
         }
 
         private void FEdycjaParagonu_Shown(object sender, EventArgs e)
@@ -361,14 +361,14 @@ namespace FormEditReceipt
         {
             if (DuringDataLoading)
                 return;
-            PrzepiszDaneDoParagonu();
+            UzupelnijDokument();
         }
 
         private void Pole_EditValueChanged(object sender, EventArgs e)
         {
             if (DuringDataLoading)
                 return;
-            PrzepiszDaneDoParagonu();
+            UzupelnijDokument();
         }
 
         private void PanelWyceny_ZasilenieStanow(object sender, ZasilenieStanowEventArgs e)
@@ -439,7 +439,7 @@ namespace FormEditReceipt
                 paragon.Dokument.DCUserID = CCommonSettings.CurrentUserProfile.Id;
                 paragon.Dokument.DCUserName = CCommonSettings.CurrentUserProfile.Nazwa;
                 paragon.Dokument.Usuniety = false;
-                PrzepiszDaneDoParagonu();
+                UzupelnijDokument();
 
                 // First save of a new receipt. The returned object carries the ID assigned on
                 // save, and every link below (invoice, cash-in, goods-issue, pro forma) needs that
@@ -504,7 +504,7 @@ namespace FormEditReceipt
             }
             // Runs for both new and edited receipts. A new receipt is copied twice, and this
             // second copy picks up the state left by the first save.
-            PrzepiszDaneDoParagonu();
+            UzupelnijDokument();
 
             // Uses base.DocumentID, which for a new receipt is only valid after the first save
             // above.
@@ -646,7 +646,7 @@ namespace FormEditReceipt
         protected override void OnDocumentEdit(int documentId)
         {
             base.DocumentID = documentId;
-            WczytajParagon();
+            WczytajDokument();
 
             // An edited receipt uses GetInvoiceToAssign and the invoice-aware goods-issue check. A
             // new receipt uses the variants set up in OnDocumentNew.
@@ -767,9 +767,9 @@ namespace FormEditReceipt
             // defaults.
             DocumentNew();
             Paragon kopiowanyParagon = Paragon.WczytajParagon(idParagonu);
-            AssignReceiptAttributes(kopiowanyParagon);
-            AssignReceiptItems(kopiowanyParagon);
-            AssignReceiptCustomFields(kopiowanyParagon);
+            WczytajZParagonu(kopiowanyParagon);
+            WczytajPozycjeParagonu(kopiowanyParagon);
+            KopiujPolaDodatkowe(kopiowanyParagon);
             UstawStanFormularza();
         }
 
@@ -779,9 +779,9 @@ namespace FormEditReceipt
             // UstawStanFormularza.
             Faktura faktura = Faktura.WczytajFakture(idFaktury);
             DocumentNew();
-            AssignReceiptAttributes(faktura);
-            AssignInvoiceItems(faktura);
-            AssignCustomFields<CFakturaSprzedazy>((IDokumentPolaDodatkowe<CFakturaSprzedazy>)faktura);
+            WczytajZFaktury(faktura);
+            WczytajPozycjeFaktury(faktura);
+            PrzepiszPola<CFakturaSprzedazy>((IDokumentPolaDodatkowe<CFakturaSprzedazy>)faktura);
             UstawStanFormularza();
             cpnl_KPPowiazania.PrzepiszPowiazanieZDokumentu(faktura.Dokument);
             // Set last, after DocumentNew. DocumentSave reads these to write this receipt's number

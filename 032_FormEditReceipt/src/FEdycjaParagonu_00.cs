@@ -50,7 +50,7 @@ namespace FormEditReceipt
 			Oferta oferta = Oferta.WczytajOferte(idOferty);
 
 			DocumentNew();
-			ParagonNaPodstawieOferty(oferta);
+			WczytajZOferty(oferta);
 			Numeracja(oferta);
 
 			PrzepiszPola(oferta);
@@ -64,7 +64,7 @@ namespace FormEditReceipt
 			FakturaProforma proforma = FakturaProforma.WczytajFakture(idProformy);
 
 			DocumentNew();
-			ParagonNaPodstawieProformy(proforma);
+			WczytajZProformy(proforma);
 			Numeracja(proforma);
 
 			PrzepiszPola(proforma);
@@ -80,7 +80,7 @@ namespace FormEditReceipt
 			DokumentWZ dokumentWZ = DokumentWZ.WczytajDokument(idWZ);
 
 			DocumentNew();
-			ParagonNaPodstawieWZ(dokumentWZ);
+			WczytajZWZ(dokumentWZ);
 			Numeracja(dokumentWZ);
 			PrzepiszPola(dokumentWZ);
 			UstawNumer();
@@ -158,13 +158,13 @@ namespace FormEditReceipt
 
 				DokumentWZ dokumentWZ = DokumentWZ.WczytajDokument(idWz);
 
-				ParagonNaPodstawieZamowieniaBaseLinker(zamowienie);
+				WczytajZZamowieniaBL(zamowienie);
 				Numeracja(dokumentWZ);
 				PrzypiszZamowienieBaseLinkerDoWZ(zamowienie.Dokument.ID);
 			}
 			else
 			{
-				ParagonNaPodstawieZamowieniaBaseLinker(zamowienie);
+				WczytajZZamowieniaBL(zamowienie);
 				Numeracja(zamowienie);
 			}
 
