@@ -303,8 +303,8 @@ namespace FormEditReceipt
         /// </summary>
         private void PrzepiszPola<T>(IDokumentPolaDodatkowe<T> zrodlo) where T : IIdentifiableDocument
         {
-            ImportCustomFieldsFrom(this.paragon, PolaDodatkoweTypDokumentu.FromDocument(zrodlo), zrodlo.Dokument.Guid);
-            FillCustomFieldsDictionary<CParagon>(this.paragon, this.polaDodatkowe);
+            DokumentPolaDodatkoweHelper.ImportCustomFieldsFrom(this.paragon, PolaDodatkoweTypDokumentu.FromDocument(zrodlo), zrodlo.Dokument.Guid);
+            DokumentPolaDodatkoweHelper.FillCustomFieldsDictionary<CParagon>(this.paragon, this.polaDodatkowe);
         }
 
         private void KopiujPolaDodatkowe(Paragon paragon)

@@ -85,7 +85,7 @@ namespace FormEditReceipt
             PanelWycena.UstawDomyslnaStawkeVAT(BaseClasses.StawkiVATHelper.ToInt(StawkiVAT.proc_0));
             PanelWycena.DokladnoscPolCen = 2;
             PanelWycena.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
-            PanelWycena.SposobLiczenia = PriceComputator.SposobLiczenia.TR;
+            PanelWycena.SposobLiczenia = BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto;
 
             this.panelDokumentowWZ.Inicjuj(PanelWycena.Wycena, null,
                 RodzajDokumentu.Rachunek,
@@ -165,7 +165,7 @@ namespace FormEditReceipt
         {
             using (var dialog = new FWyborFirmy())
             {
-                dialog.WyborFirmy += new EventHandler<WyborFirmyEventArgs>(WyborFirmy);
+                dialog.WyborFirmy += new EventHandler<WyborFirmyEventArgs>(FirmaWybrana);
                 dialog.ShowDialog(this);
             }
         }
@@ -173,19 +173,19 @@ namespace FormEditReceipt
         {
             using (var dialog = new FWyborKontrahenta())
             {
-                dialog.WyborKontrahenta += new EventHandler<WyborKontrahentaEventArgs>(WyborKontrahenta);
+                dialog.WyborKontrahenta += new EventHandler<WyborKontrahentaEventArgs>(PodczasWyboruKntrahentaZDokumentuZewnetrznego);
                 // The first line of the customer box is passed as the initial search text. An
                 // empty box passes an empty string.
                 dialog.ShowDialog(this, teDaneNabywcyLBOTE.Lines.Length == 0 ? string.Empty : teDaneNabywcyLBOTE.Lines[0]);
                 // The handler is detached before the dialog is disposed.
-                dialog.WyborKontrahenta -= new EventHandler<WyborKontrahentaEventArgs>(WyborKontrahenta);
+                dialog.WyborKontrahenta -= new EventHandler<WyborKontrahentaEventArgs>(PodczasWyboruKntrahentaZDokumentuZewnetrznego);
             }
         }
         protected override void WybierzPracownika()
         {
             using (var dialog = new FWyborPracownika())
             {
-                dialog.WyborPracownika += new EventHandler<WyborPracownikaEventArgs>(WyborPracownika);
+                dialog.WyborPracownika += new EventHandler<WyborPracownikaEventArgs>(PracownikWybrany);
                 dialog.ShowDialog(this);
             }
         }
@@ -308,7 +308,7 @@ namespace FormEditReceipt
             PanelWycena.DokladnoscPolCen = 2;
             PanelWycena.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
             PanelWycena.Zaplacono = 0M;
-            PanelWycena.SposobLiczenia = PriceComputator.SposobLiczenia.TR;
+            PanelWycena.SposobLiczenia = BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto;
 
             var magazyny = DatabaseCache.Cache.Magazyny;
             // SingleOrDefault throws if more than one warehouse is marked default. Without a
@@ -361,7 +361,7 @@ namespace FormEditReceipt
 
         public void WybierzKontrahenta(int idKontrahenta)
         {
-            this.WyborKontrahenta(this, new WyborKontrahentaEventArgs { Kontrahent = KontrahenciHelper.Kontrahent(idKontrahenta, false) });
+            this.PodczasWyboruKntrahentaZDokumentuZewnetrznego(this, new WyborKontrahentaEventArgs { Kontrahent = KontrahenciHelper.Kontrahent(idKontrahenta, false) });
         }
 
         public void RefreshCustomFields(CustomFieldsDefinition definition, Dictionary<string, CustomField> customFields)

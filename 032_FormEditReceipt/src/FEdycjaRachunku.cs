@@ -332,7 +332,7 @@ namespace FormEditReceipt
             {
                 try
                 {
-                    PobierzKursWaluty();
+                    AktualizujKursWaluty();
                     PrzeliczWszystkieZaplaty();
                 }
                 catch (Exception)
@@ -346,14 +346,14 @@ namespace FormEditReceipt
         {
             if (DuringDataLoading) return;
 
-            PobierzKursWaluty();
+            AktualizujKursWaluty();
         }
 
         private void TortazoIRkVatLBOTK_ValueChanged(object sender, EventArgs e)
         {
             if (DuringDataLoading) return;
 
-            PobierzKursWaluty();
+            AktualizujKursWaluty();
         }
 
         private void TortazoDENozZwolnieniemTermin_ValueChanged(object sender, EventArgs e)
@@ -368,7 +368,7 @@ namespace FormEditReceipt
             }
             else
             {
-                PobierzKursWaluty();
+                AktualizujKursWaluty();
             }
 
             int doZaplaty = DataGettingHelper.ToInt(speLbZwDni.EditValue);
@@ -395,7 +395,53 @@ namespace FormEditReceipt
 
         private void FEdycjaRachunku_FormClosing(object sender, FormClosingEventArgs e)
         {
-            ZapiszPozycjeFormy();
+            ZapiszUstawieniaFormularza();
+        }
+
+        private void DictionaryValueSelected(object sender, DictionaryRowSelectedEventArgs e)
+        {
+            OdbiorcaWybrany(sender, new WyborKontrahentaEventArgs { Kontrahent = KontrahenciHelper.Kontrahent(DataGettingHelper.ToInt(e.SelectedRow["ID"]), false) });
+        }
+
+        private void OpcjeEdycjiZawartosciFormy(string tekst)
+        {
+            using (var dialog = new FWyborKontrahenta())
+            {
+                dialog.WyborKontrahenta += OdbiorcaWybrany;
+                dialog.ShowDialog(this, tekst);
+            }
+        }
+
+        private void OpcjeEdycjiZawartosciFormyLbot(string tekst)
+        {
+            WybierzFirmeWlasna();
+        }
+
+        private void PrzypiszZwolnienieDoRachunku(string tytul)
+        {
+            buttonEditContactPerson.Text = tytul;
+        }
+
+        private void PrzypiszKontoDoRachunku(IKontoBankowe konto)
+        {
+            ePanelKontoKasa.UstawKonto(konto);
+        }
+
+        private void PrzypiszKaseDoFormularza(int idKasy)
+        {
+            ePanelKontoKasa.UstawKase(idKasy);
+        }
+
+        private void PrzeliczWszystkieZaplaty()
+        {
+            PanelWycena.PrzeliczWszystko();
+        }
+
+        private void ZapiszWartosciPolRachunku()
+        {
+            PrzepiszDaneDoDokumentu();
+            PrzepiszPozycjeDoDokumentu();
+            PolaDodatkowe.Helpers.DokumentPolaDodatkoweHelper.ZapiszPolaDodatkowe<CRachunek>(_rachunek, _polaDodatkowe);
         }
 
         private void FEdycjaRachunku_Shown(object sender, EventArgs e)
@@ -542,7 +588,7 @@ namespace FormEditReceipt
             var wybierzZwolnienie = new FWyborZwolnienia();
             try
             {
-                wybierzZwolnienie.WyborZwolnienia += ZwolnienieWybrano;
+                wybierzZwolnienie.WyborZwolnienia += ZwolnienieWybrane;
                 wybierzZwolnienie.ShowDialog(this);
             }
             finally
@@ -825,7 +871,7 @@ namespace FormEditReceipt
                 {
                     using (FWyborTowarow wyborTowaru = new FWyborTowarow(materiaal))
                     {
-                        wyborTowaru.WyborMaterialow += PodczasWyborowTowaruZEANu;
+                        wyborTowaru.WyborMaterialow += MaterialyWybrane;
                         wyborTowaru.ShowDialog(this);
                     }
                 }
