@@ -177,7 +177,7 @@ namespace FormEditReceipt
         {
             InitializeComponent();
 
-            ReadOnlyBehavior = ReadOnlyBehavior.ReadOnlyAllFields;
+            ReadOnlyBehavior = ReadOnlyBehavior.DocumentSaveDisabled;
             tZawartoscFakturyPlikow.IgnoreMakeReadOnly();
 
             lTrybTestowy.Visible = false;
@@ -506,7 +506,7 @@ namespace FormEditReceipt
 
         private void PanelWycena_WyswietlHistorieCen(object sender, HistoriaCenEventArgs eventArgs)
         {
-            PokazHistorieCen(_idKontrahenta, eventArgs.WierszWyceny.NazwaTowaru, FHistoriaCen.Historia.Faktury);
+            PokazHistorieCen(_idKontrahenta, eventArgs.WierszWyceny.NazwaTowaru, FHistoriaCen.Historia.Sprzedaz);
         }
 
         private void TortazoMWycenaPanelWycena_ValueChangedByUser(object sender, ValueChangedEventArgs e)
@@ -627,13 +627,13 @@ namespace FormEditReceipt
 
             // The account and cash register are assigned only when the contractor's IDs match an
             // entry in the cache; otherwise the current ones stay.
-            var konto = DatabaseCache.Cache.Konta.FirstOrDefault(f => f.Id == wyborKontrahentaEventArgs.Kontrahent.KontoID);
+            var konto = DatabaseCache.Cache.Konta.FirstOrDefault(f => f.ID == wyborKontrahentaEventArgs.Kontrahent.KontoDomyslne);
             if (konto != null)
             {
                 PrzypiszKontoDoRachunku(konto);
             }
 
-            var kasa = DatabaseCache.Cache.Kasy.FirstOrDefault(f => f.Id == wyborKontrahentaEventArgs.Kontrahent.KasaID);
+            var kasa = DatabaseCache.Cache.Kasy.FirstOrDefault(f => f.Id == wyborKontrahentaEventArgs.Kontrahent.KasaDomyslna);
             if (kasa != null)
             {
                 PrzypiszKaseDoFormularza(kasa.Id);
@@ -655,11 +655,11 @@ namespace FormEditReceipt
 
             // New items and selling prices are written to the stock register before the receipt,
             // and only when the panel asks for it.
-            var towaryDoUtworzenia = from towRow in PanelWycena.Wycena where towRow.DoUtworzeniaTowaru select towRow;
+            var towaryDoUtworzenia = from towRow in PanelWycena.Wycena where !towRow.ZawieraMaterial select towRow;
             if (PanelWycena.AktualizujNoweTowary)
                 MagazynHelper.MagazynUtworzNoweTowary(towaryDoUtworzenia);
 
-            var ceny = from towRow in PanelWycena.Wycena where towRow.UwzglednijWCenie select towRow;
+            var ceny = from towRow in PanelWycena.Wycena where towRow.ZawieraMaterial select towRow;
             if (PanelWycena.AktualizujNoweCeny)
                 MagazynHelper.MagazynAktualizujCenySprzedazy(ceny, PanelWycena.RodzajCeny);
 
@@ -775,7 +775,7 @@ namespace FormEditReceipt
             // The form opens with one empty line already in the pricing panel.
             PanelWycena.DodajNowaPozycje();
 
-            ePanelKontoKasa.Inicjalizuj(rbObslugaKSeF_CheckedChanged);
+            ePanelKontoKasa.Inicjalizuj(CzyWczytywanieDanych);
             deDataWystawienia.DateTime = DateTime.Today;
             deDataSprzedazy.DateTime = DateTime.Today;
             // Called directly so the sale-date editor gets the enabled state that matches the
@@ -794,7 +794,7 @@ namespace FormEditReceipt
 
             RegistryHelper.FormPositionRestore(this, DocumentSettingNames.ReceiptParentKey);
 
-            UstawKontrolkiFormy();
+            WypelnijSzablon();
 
             ceSzablonRO.EditValue = CCommonSettings.DomyslnySzablonRA;
             ceSzablonListyEtykiet.EditValue = CCommonSettings.DomyslnySzablonListyEtykiet;
