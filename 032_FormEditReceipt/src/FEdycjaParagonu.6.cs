@@ -84,14 +84,14 @@ namespace FormEditReceipt
             // name, or when there are no rows.
             if (czyZmienili)
             {
-                this.InfoAdd("Nazwa na wydruku pobrana z kartoteki", FormEditCommon.InfoType.Informacja, "pobierz", 0);
+                this.InfoAdd("Nazwa na wydruku pobrana z kartoteki", FormEditCommon.InfoType.Notice, "pobierz", 0);
                 // Both messages share the key "pobierz", so the delayed InfoClear removes
                 // whichever one was added, after about 4 seconds.
                 TaskHelper.ThenExecuteAction(Task.Factory.StartNew(() => { System.Threading.Thread.Sleep(4000); }), this, () => { this.InfoClear("pobierz"); }, false);
             }
             else
             {
-                this.InfoAdd("Nie znaleziono materiałów", FormEditCommon.InfoType.Informacja, "pobierz", 0);
+                this.InfoAdd("Nie znaleziono materiałów", FormEditCommon.InfoType.Notice, "pobierz", 0);
                 TaskHelper.ThenExecuteAction(Task.Factory.StartNew(() => { System.Threading.Thread.Sleep(4000); }), this, () => { this.InfoClear("pobierz"); }, false);
             }
 

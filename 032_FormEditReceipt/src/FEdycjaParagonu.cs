@@ -209,7 +209,7 @@ namespace FormEditReceipt
 
         private void PodgladEtykiet_Click(object sender, EventArgs e)
         {
-            Wydruki.Drukarnia drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Pokaz);
+            Wydruki.Drukarnia drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show);
             try
             {
                 int idSzablonu = DataGettingHelper.ToInt(i_SzablonDrukuET.EditValue);
@@ -232,7 +232,7 @@ namespace FormEditReceipt
             }
             else
             {
-                Wydruki.Drukarnia drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Pokaz);
+                Wydruki.Drukarnia drukarnia = new Wydruki.Drukarnia(Wydruki.WaitMessage.Show);
                 try
                 {
                     int idSzablonu = DataGettingHelper.ToInt(i_SzablonDrukuQuickPAET.EditValue);
@@ -266,7 +266,7 @@ namespace FormEditReceipt
             {
                 try
                 {
-                    PrzeliczTerminPlatnosci();
+                    PobierzKursWaluty();
                     UzupelnijDokument();
                     return;
                 }
@@ -283,14 +283,14 @@ namespace FormEditReceipt
             // date is left to the other triggers.
             if (DuringDataLoading || !cb_PlatnoscPowiazaniaRecznie.Checked)
                 return;
-            PrzeliczTerminPlatnosci();
+            PobierzKursWaluty();
         }
 
         private void Termin_EditValueChanged(object sender, EventArgs e)
         {
             if (DuringDataLoading)
                 return;
-            PrzeliczTerminPlatnosci();
+            PobierzKursWaluty();
         }
 
         private void DataSprzedazy_Changed(object sender, EventArgs e)
@@ -305,9 +305,19 @@ namespace FormEditReceipt
             }
             else
             {
-                PrzeliczTerminPlatnosci();
+                PobierzKursWaluty();
             }
 
+        }
+
+        private void UstawPodgladDrukuParagonu()
+        {
+            PodgladParagonu_Click(this, EventArgs.Empty);
+        }
+
+        private void UstawPodgladDrukuQuickPA()
+        {
+            PodgladEtykiet_Click(this, EventArgs.Empty);
         }
 
         private void FEdycjaParagonu_FormClosing(object sender, FormClosingEventArgs e)
@@ -354,7 +364,7 @@ namespace FormEditReceipt
 
         private void PanelWyceny_WartoscWycenyChanged(object sender, ValueChangedEventArgs e)
         {
-            PrzeliczPodsumowanie();
+            PokazMarze();
         }
 
         private void Wartosc_ValueChanged(object sender, ValueChangedEventArgs e)
@@ -410,7 +420,7 @@ namespace FormEditReceipt
         {
             // An empty buyer tax number is accepted. A valid or empty value clears any earlier
             // error.
-            if (!string.IsNullOrEmpty(tb_NipNabywcy.Text) && !ValidationHelper.SprawdzNIP(tb_NipNabywcy.Text))
+            if (!string.IsNullOrEmpty(tb_NipNabywcy.Text) && !ValidationHelper.PoprawnyNIP(tb_NipNabywcy.Text))
             {
                 ep_errorProviderNIP.SetError(tb_NipNabywcy, "Nieprawidłowy numer NIP.");
                 return;
@@ -540,7 +550,7 @@ namespace FormEditReceipt
             cpanel_DokPlatOpcjonalnaPlatnosc.HistoriaCenWidoczna = true;
             // The form opens with one blank row ready for input.
             cpanel_DokPlatOpcjonalnaPlatnosc.DodajNowaPozycje();
-            cpanel_DokPlatOpcjonalnaPlatnosc.WyborMaterialow += new EventHandler<WyborMaterialowEventArgs>(PanelWyceny_WyborMaterialow);
+            cpanel_DokPlatOpcjonalnaPlatnosc.WyborMaterialow += new EventHandler<WyborMaterialowEventArgs>(OnWierszeDodane);
 
             tu_DataSprzedazy.DateTime = DateTime.Today;
 
@@ -556,7 +566,7 @@ namespace FormEditReceipt
 
             Registry.RegistryHelper.FormPositionRestore(this, "FormEidtReceipt", new Rectangle?());
 
-            WczytajSzablonyWydruku();
+            WypelnianieKomboBox();
             i_SzablonDrukuQuickPAET.EditValue = CCommonSettings.DomyslnySzablonPA;
 
             cpanel_DokPlatOpcjonalnaPlatnosc.LoadSettings("PanelWyceny_Paragon");
@@ -564,7 +574,7 @@ namespace FormEditReceipt
             btn_DodajSeriaNumery.Enabled = CCommonSettings.CurrentUserProfile.HasAccessTo("Modyfikowanie pola Seria/Numery i IMEI");
             btn_EdytujSzablon.Enabled = CCommonSettings.CurrentUserProfile.HasAccessTo("Modyfikowanie wzorów wydruku");
 
-            xtraTabControl1.SelectedPageChanged += new TabPageChangedEventHandler(Zakladki_ZmianaStrony);
+            xtraTabControl1.SelectedPageChanged += new TabPageChangedEventHandler(TabControl1_Deselect);
             przyciskDrukuParagonu = AddActionButton("Drukuj paragon", new Action(UstawPodgladDrukuParagonu), new Size(95, 25), true);
             przyciskDrukuQuickPA = AddActionButton("Drukuj paragon Quick PA", new Action(UstawPodgladDrukuQuickPA), new Size(95, 25), true);
         }
@@ -611,14 +621,14 @@ namespace FormEditReceipt
                 if (materialyWedlugEan.Rows.Count == 1)
                 {
                     Towar towar = Towar.WczytajTowar(DataGettingHelper.ToInt(materialyWedlugEan.Rows[0]["MaterialID"]));
-                    DodajTowarDoWyceny(towar.Dokument);
+                    DodajTowar(towar.Dokument);
                 }
                 else
                 {
                     FWyborTowarow fwyboroTowarow = new FWyborTowarow(materialyWedlugEan);
                     try
                     {
-                        fwyboroTowarow.WyborMaterialow += new EventHandler<WyborMaterialowEventArgs>(WyborTowarow_WyborMaterialow);
+                        fwyboroTowarow.WyborMaterialow += new EventHandler<WyborMaterialowEventArgs>(OnWierszeDodane);
                         fwyboroTowarow.ShowDialog(this);
                     }
                     finally
@@ -635,7 +645,7 @@ namespace FormEditReceipt
                 using(FEdycjaTowaru fedycjaTowaru = new FEdycjaTowaru())
                 {
                     fedycjaTowaru.NowyIndeksTowaru(barCode);
-                    if (fedycjaTowaru.ShowDialog() == DialogResult.OK) DodajTowarDoWyceny(fedycjaTowaru.Material);
+                    if (fedycjaTowaru.ShowDialog() == DialogResult.OK) DodajTowar(fedycjaTowaru.Material);
                 }
             }
 
@@ -654,11 +664,11 @@ namespace FormEditReceipt
             cpnl_KPPowiazania.BeforeSave += new EventHandler<PanelKPBeforeSaveEventArgs>(PanelKP_BeforeSave);
             // The receipt's ID is passed so existing goods-issue links are loaded. OnDocumentNew
             // passes null instead.
-            wp_DokWydania.Inicjuj(cpanel_DokPlatOpcjonalnaPlatnosc.Wycena, new int?(base.DocumentID), RodzajDokumentu.Gotowka, new Func<bool>(CanMakeWzForResourcesOnInvoices), new Func<bool>(CanAutoLinkWz));
+            wp_DokWydania.Inicjuj(cpanel_DokPlatOpcjonalnaPlatnosc.Wycena, new int?(base.DocumentID), RodzajDokumentu.Paragon, new Func<bool>(CanMakeWzForResourcesOnInvoices), new Func<bool>(CanAutoLinkWz));
             cpanel_DokPlatOpcjonalnaPlatnosc.UstawDomyslnaStawkeVAT(CCommonSettings.DomyslnaStawkaVAT);
 
             UstawDostepnoscEdycji();
-            PrzeliczPodsumowanie();
+            PokazMarze();
         }
 
         protected override void OnDocumentNew()
@@ -682,7 +692,7 @@ namespace FormEditReceipt
             cpanel_DokPlatOpcjonalnaPlatnosc.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
             // No ID yet, so null is passed. The links are written in DocumentSave once the ID
             // exists.
-            wp_DokWydania.Inicjuj(cpanel_DokPlatOpcjonalnaPlatnosc.Wycena, new int?(), RodzajDokumentu.Gotowka, new Func<bool>(CanMakeWzForResources), new Func<bool>(CanAutoLinkWz));
+            wp_DokWydania.Inicjuj(cpanel_DokPlatOpcjonalnaPlatnosc.Wycena, new int?(), RodzajDokumentu.Paragon, new Func<bool>(CanMakeWzForResources), new Func<bool>(CanAutoLinkWz));
             cpnl_KPPowiazania.Inicjalizuj(new Func<DokumentKupnaSprzedazyBase>(GetNewInvoiceToAssign), (IInicjalizatorPaneluDokumentowKP)new InicjalizatorKPDoPaneluWyceny(cpanel_DokPlatOpcjonalnaPlatnosc, com_waluty));
             cpnl_KPPowiazania.BeforeSave += new EventHandler<PanelKPBeforeSaveEventArgs>(PanelKP_BeforeSave);
             de_DataWystawienia.DateTime = DateTime.Today;
@@ -745,7 +755,7 @@ namespace FormEditReceipt
             FWyborFirmy fwyborFirmy = new FWyborFirmy();
             try
             {
-                fwyborFirmy.WyborFirmy += new EventHandler<WyborFirmyEventArgs>(AssignParentPodmiot);
+                fwyborFirmy.WyborFirmy += new EventHandler<WyborFirmyEventArgs>(PodmiotDpzieKontrahenta_WyborFirmyWykonano);
                 fwyborFirmy.ShowDialog(this);
             }
             finally
