@@ -301,7 +301,7 @@ namespace FormEditReceipt
             // In read-only mode the line items and the paid amount are locked as well.
             if (IsDocumentReadOnly)
             {
-                panelPricingHeader.Enabled = false;
+                panel1.Enabled = false;
                 PanelWycena.TylkoDoOdczytu = true;
                 PanelWycena.ZaplaconoTylkoDoOdczytu = true;
             }
@@ -324,6 +324,36 @@ namespace FormEditReceipt
         {
             DokumentPolaDodatkoweHelper.ImportCustomFieldsFrom(_rachunek, DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe.PolaDodatkoweTypDokumentu.FromDocument(zrodlo), zrodlo.Dokument.Guid);
             DokumentPolaDodatkoweHelper.FillCustomFieldsDictionary<CRachunek>(_rachunek, _polaDodatkowe);
+        }
+
+        /// <summary>
+        /// The copied bill's lines go to the pricing panel as they were saved
+        /// (PrzepiszPozycjeDoDokumentu writes them the other way).
+        /// </summary>
+        private void WczytajPozycjezFIR(Rachunek rachunek)
+        {
+            PanelWycena.LiczbaWierszy = rachunek.Pozycje.Count;
+            for (int i = 0; i < rachunek.Pozycje.Count; i++)
+            {
+                var pozycja = rachunek.Pozycje[i];
+                var wiersz = PanelWycena[i];
+                wiersz.NumeryId.IdWZ = pozycja.IdWZ;
+                wiersz.NumeryId.IdWWZ = pozycja.IdWWZ;
+                wiersz.NumeryId.IdMagazynu = pozycja.IdMagazynu;
+                wiersz.NumeryId.IdMaterialu = pozycja.IdMaterialu ?? 0;
+                wiersz.NazwaTowaru = pozycja.NazwaTowaru;
+                wiersz.OpisTowaru = pozycja.OpisTowaru;
+                wiersz.KodTowaru = pozycja.KodTowaru;
+                wiersz.KodGTU = pozycja.KodGTU;
+                wiersz.KodPKWiU = pozycja.KodPKWiU;
+                wiersz.KodCN = pozycja.KodCN;
+                wiersz.Jednostka = pozycja.Jednostka;
+                wiersz.Ilosc = pozycja.Ilosc;
+                wiersz.Rabat = pozycja.Rabat;
+                wiersz.VAT = pozycja.VAT;
+                wiersz.CenaNetto = pozycja.CenaNetto;
+                wiersz.CenaBrutto = pozycja.CenaBrutto;
+            }
         }
 
         private void WczytajPozycjezWZ(DokumentWZ WZ)

@@ -146,10 +146,10 @@ namespace FormEditReceipt
 			base.DocumentNew();
 			Rachunek rachunek = Rachunek.WczytajRachunek(idRachunku);
 			this.WczytajFIRzFIR(rachunek);
-			this.c(rachunek);
+			this.WczytajPozycjezFIR(rachunek);
 			this.KopiujPolaDodatkowezFIR(rachunek);
-			this.e();
-			IPodmiot podmiot = DatabaseCache.Cache.Podmioty.FirstOrDefault((IPodmiot p) => p.TortazoId == this.IDPodmiotu);
+			this.WypelnijNumeracje();
+			IPodmiot podmiot = DatabaseCache.Cache.Podmioty.FirstOrDefault((IPodmiot p) => p.ID == this.IDPodmiotu);
 			// Seller fields are compared after normalising to upper case, so a change in letter
 			// case alone raises no warning. If the entity is no longer in the cache, the check is
 			// skipped.
@@ -159,7 +159,7 @@ namespace FormEditReceipt
 			}
 			// A blank account number never warns. A stored number counts as current if it matches
 			// either the SEPA or the plain form of any cached account.
-			if (!string.IsNullOrWhiteSpace(this._rachunek.Dokument.NumerKonta) && !DatabaseCache.Cache.Konta.Any((BaseClasses.Interfaces.Entities.IKontoBankowe kontoBankowe) => kontoBankowe.NumerKonta_SEPA == this._rachunek.Dokument.NumerKonta || kontoBankowe.NumerKonta == this._rachunek.Dokument.NumerKonta))
+			if (!string.IsNullOrWhiteSpace(this._rachunek.Dokument.NumerKonta) && !DatabaseCache.Cache.Konta.Any((BaseClasses.Interfaces.Entities.IKontoBankowe kontoBankowe) => kontoBankowe.NrIBAN == this._rachunek.Dokument.NumerKonta || kontoBankowe.NrKonta == this._rachunek.Dokument.NumerKonta))
 			{
 				base.InfoAdd("W bazie danych zmienił się rachunek bankowy sprzedawcy.\r\nZaakceptuj aktualne dane korzystając ze strony rozliczenia rachunku lub zmień numer konta na właściwy.", InfoType.Warning, "DaneRachunkuBankowegoZmienilySie", 10);
 			}
