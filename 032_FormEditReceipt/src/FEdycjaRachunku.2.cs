@@ -131,11 +131,11 @@ namespace FormEditReceipt
             this.UstawDomyslneWartosci();
 
             // These settings are stored as integers, and only the value 1 turns the option on.
-            PanelWycena.AktualizujNoweTowary = UstawieniaHelper.GetInt(UstawieniaHelper.KeyNoweTowary, 0) == 1;
-            PanelWycena.AktualizujNoweCeny = UstawieniaHelper.GetInt(UstawieniaHelper.KeyZmienioneCeny, 0) == 1;
+            PanelWycena.AktualizujNoweTowary = UstawieniaHelper.GetInt("RACHUNKI\\AktualizujNoweTowary", 0) == 1;
+            PanelWycena.AktualizujNoweCeny = UstawieniaHelper.GetInt("RACHUNKI\\AktualizujNoweCeny", 0) == 1;
 
-            buttonEditContactPerson.EditValue = UstawieniaHelper.GetString(UstawieniaHelper.KeyDomyslneKsiegowanieVATZUP, string.Empty);
-            imageComboUserRole.EditValue = UstawieniaHelper.GetInt(UstawieniaHelper.KeyDomyslneKsiegowanieVATUPTU, 0);
+            buttonEditContactPerson.EditValue = UstawieniaHelper.GetString("RACHUNKI\\ZwolnieniePodstawaOpis", string.Empty);
+            imageComboUserRole.EditValue = UstawieniaHelper.GetInt("RACHUNKI\\ZwolnieniePodatkowePodstawa", 0);
         }
         protected override void PozycjaDodaj()
         {
@@ -517,6 +517,81 @@ namespace FormEditReceipt
             {
                 ceSzablonListyEtykiet.Properties.Items.Insert(0, new ImageComboBoxItem(szablon.Nazwa, szablon.Id, 0));
             }
+        }
+            /// <summary>
+        /// Forgets what the form was built from, so an edited or new bill starts with no source
+        /// document.
+        /// </summary>
+        private void WyczyscDaneRobocze()
+        {
+            _idKontrahenta = -1;
+            _idWZ = -1;
+            _uwzglednienieDokumentuWZ = false;
+            _uwzglednienieZlecenia = false;
+            _uwzglednienieZamowieniaPS = false;
+            _uwzglednienieZamowieniaBL = false;
+        }
+
+        private void WczytajRachunek()
+        {
+            _rachunek = Rachunek.WczytajRachunek(DocumentID);
+            DokumentPolaDodatkoweHelper.FillCustomFieldsDictionary<CRachunek>(_rachunek, _polaDodatkowe);
+        }
+
+        /// <summary>
+        /// Shows the loaded bill in the form: the reverse of PrzepiszDaneDoDokumentu and
+        /// PrzepiszPozycjeDoDokumentu.
+        /// </summary>
+        private void WypelnijPolaEdycyjne()
+        {
+            var dokument = _rachunek.Dokument;
+            _idKontrahenta = dokument.IDKontrahenta;
+            _idFirmy = dokument.IDPodmiotu;
+            _nabywcaNazwa = dokument.NabywcaNazwa;
+            _nabywcaAdres = dokument.NabywcaAdres;
+            _nabywcaNip = dokument.NabywcaNIP;
+            _sprzedawcaNazwa = dokument.SprzedawcaNazwa;
+            _sprzedawcaAdres = dokument.SprzedawcaAdres;
+            _sprzedawcaNip = dokument.SprzedawcaNIP;
+            teDaneNabywcyLBOTE.Text = DajUWagi(_nabywcaNazwa, _nabywcaAdres, _nabywcaNip);
+            memoPayer.Text = DajUWagi(_sprzedawcaNazwa, _sprzedawcaAdres, _sprzedawcaNip);
+            teOdbiorca.Text = DajUWagi(dokument.OdbiorcaNazwa, dokument.OdbiorcaAdres, dokument.OdbiorcaNIP);
+            cbeTypZastosowanejFlagi.EditValue = dokument.IDFlagi;
+            tortazoNumerDokumentu.WczytajNumeracje(dokument);
+            deDataWystawienia.DateTime = dokument.DataWystawienia;
+            deDataSprzedazy.DateTime = dokument.DataSprzedazy;
+            deTerminPlatnosciDo.DateTime = dokument.DataTerminZaplaty;
+            cbUzyjDATwPlatnosciLBOTE.Checked = dokument.DataWystawienia.Date == dokument.DataSprzedazy.Date;
+            speLbZwDni.EditValue = (dokument.DataTerminZaplaty.Date - dokument.DataWystawienia.Date).Days;
+            textIssuePlace.Text = dokument.MiejsceWystawienia;
+            buttonEditIssuedBy.Text = dokument.DokumentWystawil;
+            buttonEditReceivedBy.Text = dokument.DokumentOdebral;
+            ceFormaPlatnosci.Text = dokument.SposobZaplaty;
+            buttonEditContactPerson.Text = dokument.ZwolnienieTytul;
+            imageComboUserRole.EditValue = dokument.ZwolnieniePodstawa;
+            memoNotes.Text = dokument.Informacje;
+            teNrWyciaguBankowego.Text = dokument.NrWyciaguBankowego;
+            memoRateDescription.Text = dokument.WalutaInfo;
+            ceWaluta.Text = dokument.WalutaSymbol;
+            spePrzelicznikKursuLBOTU.EditValue = dokument.WalutaKurs;
+            checkOption1.Checked = dokument.DokumentWydrukowany;
+            checkOption2.Checked = dokument.DokumentWyslanyMailem;
+            checkOption3.Checked = dokument.DokumentWyslanyPoczta;
+            checkOption4.Checked = dokument.DokumentZamkniety;
+            checkOption5.Checked = dokument.PonaglenieWyslane;
+            ceSzablonRO.EditValue = dokument.SzablonID;
+            ceSzablonListyEtykiet.EditValue = dokument.SzablonEtykietID;
+            teWystawiajacyRachunek.Text = dokument.DrukTytul;
+            checkPrintOption1.Checked = dokument.DrukFormularzPrzelewu;
+            cbDrukujQR.Checked = dokument.DrukKodQRPlatnosc;
+            dateCreated.DateTime = dokument.DCDate;
+            dateModified.DateTime = dokument.DMDate;
+            textWorkstation.Text = dokument.DCUserName;
+            textOperator.Text = dokument.DMUserName;
+            ePanelKontoKasa.Dokument = dokument;
+            PanelWycena.DokladnoscPolCen = dokument.LiczbaMiejscPP;
+            WczytajPozycjezFIR(_rachunek);
+            PanelWycena.Zaplacono = dokument.WartoscZaplacona;
         }
     }
 }
