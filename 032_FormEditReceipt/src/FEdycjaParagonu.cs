@@ -310,6 +310,24 @@ namespace FormEditReceipt
 
         }
 
+        private void ZapiszUstawieniaPaneli()
+        {
+            cpanel_DokPlatOpcjonalnaPlatnosc.SaveSettings("PanelWyceny_Paragon");
+        }
+
+        /// <summary>
+        /// Restores what ZapiszUstawienia stored: the window position, the tab and the place of issue.
+        /// </summary>
+        private void WczytajUstawieniaDomyslne()
+        {
+            Registry.RegistryHelper.FormPositionRestore(this, "FormEditReceipt.FEdycjaParagonu");
+            using (var virtualRegistry = new Registry.VirtualRegistry(Registry.RegistryLocation.CurrentUser))
+            {
+                xtraTabControl1.SelectedTabPageIndex = virtualRegistry.GetInt("SelectedTab", 0);
+                tb_MiejsceWystawienia.Text = virtualRegistry.GetString("MiejsceWystawienia", string.Empty);
+            }
+        }
+
         private void UstawPodgladDrukuParagonu()
         {
             PodgladParagonu_Click(this, EventArgs.Empty);
@@ -660,7 +678,7 @@ namespace FormEditReceipt
 
             // An edited receipt uses GetInvoiceToAssign and the invoice-aware goods-issue check. A
             // new receipt uses the variants set up in OnDocumentNew.
-            cpnl_KPPowiazania.Inicjalizuj(new Func<DokumentKupnaSprzedazyBase>(GetInvoiceToAssign), (IInicjalizatorPaneluDokumentowKP)new InicjalizatorKPDoPaneluWyceny(cpanel_DokPlatOpcjonalnaPlatnosc, com_waluty));
+            cpnl_KPPowiazania.Inicjalizuj(new Func<DokumentKupnaSprzedazyBase>(GetHistoriaDokumentu), (IInicjalizatorPaneluDokumentowKP)new InicjalizatorKPDoPaneluWyceny(cpanel_DokPlatOpcjonalnaPlatnosc, com_waluty));
             cpnl_KPPowiazania.BeforeSave += new EventHandler<PanelKPBeforeSaveEventArgs>(PanelKP_BeforeSave);
             // The receipt's ID is passed so existing goods-issue links are loaded. OnDocumentNew
             // passes null instead.
@@ -693,7 +711,7 @@ namespace FormEditReceipt
             // No ID yet, so null is passed. The links are written in DocumentSave once the ID
             // exists.
             wp_DokWydania.Inicjuj(cpanel_DokPlatOpcjonalnaPlatnosc.Wycena, new int?(), RodzajDokumentu.Paragon, new Func<bool>(CanMakeWzForResources), new Func<bool>(CanAutoLinkWz));
-            cpnl_KPPowiazania.Inicjalizuj(new Func<DokumentKupnaSprzedazyBase>(GetNewInvoiceToAssign), (IInicjalizatorPaneluDokumentowKP)new InicjalizatorKPDoPaneluWyceny(cpanel_DokPlatOpcjonalnaPlatnosc, com_waluty));
+            cpnl_KPPowiazania.Inicjalizuj(new Func<DokumentKupnaSprzedazyBase>(GetDokument), (IInicjalizatorPaneluDokumentowKP)new InicjalizatorKPDoPaneluWyceny(cpanel_DokPlatOpcjonalnaPlatnosc, com_waluty));
             cpnl_KPPowiazania.BeforeSave += new EventHandler<PanelKPBeforeSaveEventArgs>(PanelKP_BeforeSave);
             de_DataWystawienia.DateTime = DateTime.Today;
             tu_DataSprzedazy.DateTime = DateTime.Today;

@@ -241,12 +241,12 @@ namespace FormEditReceipt
                     idWZ = nav.DajDokumentyPrzypisaneDoZamowieniaPrestaShop(idZamowienia).First().Id.Value;
                 }
                 var dokumentWZ = DokumentWZ.WczytajDokument(idWZ);
-                this.WczytajNaglowekZamowieniaPrestaShop(idZamowienia);
+                this.WczytajFIRzRatyAllegro(idZamowienia);
                 this.WczytajPozycjezWZ(dokumentWZ);
             }
             else
             {
-                this.WczytajNaglowekZamowieniaPrestaShop(idZamowienia);
+                this.WczytajFIRzRatyAllegro(idZamowienia);
                 this.WczytajPozycjeZamowieniaPrestaShop(idZamowienia);
             }
 
@@ -270,13 +270,13 @@ namespace FormEditReceipt
                     idWZ = nav.DajDokumentyPrzypisaneDoZamowieniaBaseLinker(idZamowienia).First().Id.Value;
                 }
                 var dokumentWZ = DokumentWZ.WczytajDokument(idWZ);
-                this.WczytajNaglowekZamowieniaBaseLinker(idZamowienia);
+                this.WczytajFIRzRatyBL(idZamowienia);
                 this.WczytajPozycjezWZ(dokumentWZ);
                 this.UzupelnijDaneZamowieniaBaseLinker(idZamowienia);
             }
             else
             {
-                this.WczytajNaglowekZamowieniaBaseLinker(idZamowienia);
+                this.WczytajFIRzRatyBL(idZamowienia);
                 this.WczytajPozycjeZamowieniaBaseLinker(idZamowienia);
             }
 
