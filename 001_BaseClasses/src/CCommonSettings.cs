@@ -79,6 +79,8 @@ namespace BaseClasses
         public static int DomyslnaKasa { get; set; } = 0;
 
         public static string DomyslnaWaluta { get; set; } = null;
+        /// <summary>The national currency's symbol, which a receipt in the home currency carries.</summary>
+        public static string WalutaKrajowaAktualna { get; set; } = "PLN";
 
         public static int DomyslnaStawkaVAT { get; set; } = 0;
 

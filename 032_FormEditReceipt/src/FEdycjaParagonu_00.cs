@@ -45,6 +45,46 @@ namespace FormEditReceipt
 	public partial class FEdycjaParagonu : FCustomFieldsTabEdit, ILicenceValidableForm, IEdycjaParagonu, IShowableDialog, IRefreshCustomFieldsForm
 	{
 		#region IEdycjaParagonu implementation
+        /// <summary>
+        /// The receipt takes the source document's numbering line and its next number, as
+        /// ParagonNaPodstawieZlecenia does for a work order.
+        /// </summary>
+        private void Numeracja(Oferta zrodlo)
+        {
+            paragon.Dokument.GuidLiniiNumeracji = zrodlo.Dokument.GuidLiniiNumeracji;
+            wyszukaj_NrDokumentuPR.WczytajNumeracje(paragon.Dokument);
+        }
+
+        private void Numeracja(FakturaProforma zrodlo)
+        {
+            paragon.Dokument.GuidLiniiNumeracji = zrodlo.Dokument.GuidLiniiNumeracji;
+            wyszukaj_NrDokumentuPR.WczytajNumeracje(paragon.Dokument);
+        }
+
+        private void Numeracja(DokumentWZ zrodlo)
+        {
+            paragon.Dokument.GuidLiniiNumeracji = zrodlo.Dokument.GuidLiniiNumeracji;
+            wyszukaj_NrDokumentuPR.WczytajNumeracje(paragon.Dokument);
+        }
+
+        private void Numeracja(Zlecenie zrodlo)
+        {
+            paragon.Dokument.GuidLiniiNumeracji = zrodlo.Dokument.GuidLiniiNumeracji;
+            wyszukaj_NrDokumentuPR.WczytajNumeracje(paragon.Dokument);
+        }
+
+        private void Numeracja(ZamowieniePS zrodlo)
+        {
+            paragon.Dokument.GuidLiniiNumeracji = zrodlo.Dokument.GuidLiniiNumeracji;
+            wyszukaj_NrDokumentuPR.WczytajNumeracje(paragon.Dokument);
+        }
+
+        private void Numeracja(ZamowienieBL zrodlo)
+        {
+            paragon.Dokument.GuidLiniiNumeracji = zrodlo.Dokument.GuidLiniiNumeracji;
+            wyszukaj_NrDokumentuPR.WczytajNumeracje(paragon.Dokument);
+        }
+
 		public void UtworzParagonDoOferty(int idOferty)
 		{
 			Oferta oferta = Oferta.WczytajOferte(idOferty);
