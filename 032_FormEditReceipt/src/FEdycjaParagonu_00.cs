@@ -325,7 +325,7 @@ namespace FormEditReceipt
 			}
 
 			cpanel_DokPlatOpcjonalnaPlatnosc.Zaplacono = zaplacono;
-			i();
+			UzupelnijDokument();
 		}
 
 		private void PobierzKursWaluty()

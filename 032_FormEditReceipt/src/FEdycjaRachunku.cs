@@ -444,6 +444,16 @@ namespace FormEditReceipt
             PolaDodatkowe.Helpers.DokumentPolaDodatkoweHelper.ZapiszPolaDodatkowe<CRachunek>(_rachunek, _polaDodatkowe);
         }
 
+        private void DajListeFlag()
+        {
+            WczytajFlagi(cbeTypZastosowanejFlagi, "Dokument");
+        }
+
+        private void OdswiezPodsumowanieWyceny()
+        {
+            PanelWycena.RefreshData();
+        }
+
         private void FEdycjaRachunku_Shown(object sender, EventArgs e)
         {
             tcDaneWRaachunkowe.SelectedTabPage = tpDaneOsnowne;
