@@ -423,7 +423,7 @@ namespace FormEditReceipt
 		/// </summary>
 		private void WczytajDokument()
 		{
-			paragon = DatabaseObjectProvider.Paragony.Paragon.WczytajParagon(DocumentID);
+			paragon = DatabaseLibraries.DatabaseObjectProvider.Paragony.Paragon.WczytajParagon(DocumentID);
 			WczytajNaglowek();
 			WczytajPozycjeDokumentu();
 		}
@@ -438,7 +438,7 @@ namespace FormEditReceipt
 			cpanel_DokPlatOpcjonalnaPlatnosc.LiczbaWierszy = numerWiersza;
 			for (int i = 0; i < numerWiersza; i++)
 			{
-				DatabaseObjectProvider.Paragony.PozycjaParagonu pozycjaParagonu = paragon.Pozycje[i];
+				DatabaseLibraries.DatabaseObjectProvider.Paragony.PozycjaParagonu pozycjaParagonu = paragon.Pozycje[i];
 				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdMagazynu = pozycjaParagonu.IdMagazynu;
 				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdZlecenia = pozycjaParagonu.IdZlecenia;
 				cpanel_DokPlatOpcjonalnaPlatnosc[i].NumeryId.IdWZ = pozycjaParagonu.IdWZ;
@@ -465,7 +465,7 @@ namespace FormEditReceipt
 		private void UstawDomyslnaWalute()
 		{
 			// The rate is looked up for the day before today, not for today.
-			Rate currentRate = a(CCommonSettings.DomyslnaWaluta, DateTime.Today.AddDays(-1.0));
+			Rate currentRate = DajKurs(CCommonSettings.DomyslnaWaluta, DateTime.Today.AddDays(-1.0));
 			paragon.Dokument.WalutaSymbol = currentRate.Kod;
 			paragon.Dokument.WalutaKurs = currentRate.Kurs;
 			paragon.Dokument.WalutaInfo = CurrencyRateHelper.DajOpisTabeli(currentRate);

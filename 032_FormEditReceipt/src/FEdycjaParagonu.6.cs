@@ -206,7 +206,7 @@ namespace FormEditReceipt
             // An empty selection adds no rows, but the grid is still refreshed.
             foreach (CMaterial material in e.Materialy)
             {
-                this.DodajNowyWierszTowarowyWDanych(material);
+                this.DodajTowar(material);
             }
             this.cpanel_DokPlatOpcjonalnaPlatnosc.RefreshData();
 
@@ -238,9 +238,9 @@ namespace FormEditReceipt
             this.me_SprzedawcaNazwaAdres.Text = e.Podmiot.DoDrukuNazwaAdres;
             this.tb_nipSprzedawcy.Text = e.Podmiot.DoDrukuNip;
             this.tb_MiejsceWystawienia.Text = e.Podmiot.DomyslneMiejsceWystawienia;
-            // The contractor's ID is set before PobierzDaneZKartoteki runs.
+            // The contractor's ID is set before UstawNumer runs.
             this.idPodmiotuGlownego = ((IdentifiableEntity)e.Podmiot).ID;
-            this.PobierzDaneZKartoteki();
+            this.UstawNumer();
         }
         //================================================================================
         
