@@ -46,6 +46,9 @@ public enum StawkiVAT
     PUSTA = Pusta,
     // The not-subject rate as the fiscal printer dialog names it.
     NPTX = NP,
+    // The 0 percent rate, under the names the bill editor gives it.
+    proc_0 = 0,
+    O00 = proc_0,
     /// <summary>
     /// The flat-rate refund of a VAT RR invoice (a farmer's sale), a plain 7 percent.
     /// </summary>

@@ -50,6 +50,9 @@ namespace FormEditReceipt
         private string _nabywcaNazwa;
         private string _nabywcaAdres;
         private string _nabywcaNip;
+        private string _sprzedawcaNazwa;
+        private string _sprzedawcaAdres;
+        private string _sprzedawcaNip;
         private NavBDMaterialy _bdMaterialy;
         private Rachunek _rachunek;
         private bool _uwzglednienieZlecenia;
@@ -164,6 +167,7 @@ namespace FormEditReceipt
         private TortazoPanelKontoKasa ePanelKontoKasa;
         private XtraTabPage tpKSeF;
         private CPanelKSeF ePanelKSeF;
+        private TextEdit teNrWyciaguBankowego;
 
         /// <summary>
         /// The form opens with every field read-only when the document is read-only; the
@@ -173,7 +177,7 @@ namespace FormEditReceipt
         {
             InitializeComponent();
 
-            ReadOnlyBehavior = ReadOnlyBehavior.ReadOnlyAllFields;
+            ReadOnlyBehavior = ReadOnlyBehavior.DocumentSaveDisabled;
             tZawartoscFakturyPlikow.IgnoreMakeReadOnly();
 
             lTrybTestowy.Visible = false;
@@ -328,7 +332,7 @@ namespace FormEditReceipt
             {
                 try
                 {
-                    PobierzKursWaluty();
+                    AktualizujKursWaluty();
                     PrzeliczWszystkieZaplaty();
                 }
                 catch (Exception)
@@ -342,14 +346,14 @@ namespace FormEditReceipt
         {
             if (DuringDataLoading) return;
 
-            PobierzKursWaluty();
+            AktualizujKursWaluty();
         }
 
         private void TortazoIRkVatLBOTK_ValueChanged(object sender, EventArgs e)
         {
             if (DuringDataLoading) return;
 
-            PobierzKursWaluty();
+            AktualizujKursWaluty();
         }
 
         private void TortazoDENozZwolnieniemTermin_ValueChanged(object sender, EventArgs e)
@@ -364,7 +368,7 @@ namespace FormEditReceipt
             }
             else
             {
-                PobierzKursWaluty();
+                AktualizujKursWaluty();
             }
 
             int doZaplaty = DataGettingHelper.ToInt(speLbZwDni.EditValue);
@@ -391,7 +395,80 @@ namespace FormEditReceipt
 
         private void FEdycjaRachunku_FormClosing(object sender, FormClosingEventArgs e)
         {
-            ZapiszPozycjeFormy();
+            ZapiszUstawieniaFormularza();
+        }
+
+        private void DictionaryValueSelected(object sender, DictionaryRowSelectedEventArgs e)
+        {
+            OdbiorcaWybrany(sender, new WyborKontrahentaEventArgs { Kontrahent = KontrahenciHelper.Kontrahent(DataGettingHelper.ToInt(e.SelectedRow["ID"]), false) });
+        }
+
+        private void OpcjeEdycjiZawartosciFormy(string tekst)
+        {
+            using (var dialog = new FWyborKontrahenta())
+            {
+                dialog.WyborKontrahenta += OdbiorcaWybrany;
+                dialog.ShowDialog(this, tekst);
+            }
+        }
+
+        private void OpcjeEdycjiZawartosciFormyLbot(string tekst)
+        {
+            WybierzFirmeWlasna();
+        }
+
+        private void PrzypiszZwolnienieDoRachunku(string tytul)
+        {
+            buttonEditContactPerson.Text = tytul;
+        }
+
+        private void PrzypiszKontoDoRachunku(IKontoBankowe konto)
+        {
+            ePanelKontoKasa.UstawKonto(konto);
+        }
+
+        private void PrzypiszKaseDoFormularza(int idKasy)
+        {
+            ePanelKontoKasa.UstawKase(idKasy);
+        }
+
+        private void PrzeliczWszystkieZaplaty()
+        {
+            PanelWycena.PrzeliczWszystko();
+        }
+
+        private void ZapiszWartosciPolRachunku()
+        {
+            PrzepiszDaneDoDokumentu();
+            PrzepiszPozycjeDoDokumentu();
+            PolaDodatkowe.Helpers.DokumentPolaDodatkoweHelper.ZapiszPolaDodatkowe<CRachunek>(_rachunek, _polaDodatkowe);
+        }
+
+        private void DajListeFlag()
+        {
+            WczytajFlagi(cbeTypZastosowanejFlagi, "Dokument");
+        }
+
+        private void OdswiezPodsumowanieWyceny()
+        {
+            PanelWycena.RefreshData();
+        }
+
+        private void FEdycjaRachunku_Shown(object sender, EventArgs e)
+        {
+            tcDaneWRaachunkowe.SelectedTabPage = tpDaneOsnowne;
+        }
+
+        private void buttonPayerSecondary_Click(object sender, EventArgs e)
+        {
+            memoPayer.Text = string.Empty;
+        }
+
+        private void comboMainTemplate_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (DuringDataLoading) return;
+
+            _rachunek.Dokument.SzablonID = DataGettingHelper.ToInt(ceSzablonRO.EditValue);
         }
 
         private void TortazoBEdycjaPodgladKPiWZZapiszPrait_Click(object sender, EventArgs e)
@@ -439,7 +516,7 @@ namespace FormEditReceipt
 
         private void PanelWycena_WyswietlHistorieCen(object sender, HistoriaCenEventArgs eventArgs)
         {
-            PokazHistorieCen(_idKontrahenta, eventArgs.WierszWyceny.NazwaTowaru, FHistoriaCen.Historia.Faktury);
+            PokazHistorieCen(_idKontrahenta, eventArgs.WierszWyceny.NazwaTowaru, FHistoriaCen.Historia.Sprzedaz);
         }
 
         private void TortazoMWycenaPanelWycena_ValueChangedByUser(object sender, ValueChangedEventArgs e)
@@ -521,7 +598,7 @@ namespace FormEditReceipt
             var wybierzZwolnienie = new FWyborZwolnienia();
             try
             {
-                wybierzZwolnienie.WyborZwolnienia += ZwolnienieWybrano;
+                wybierzZwolnienie.WyborZwolnienia += ZwolnienieWybrane;
                 wybierzZwolnienie.ShowDialog(this);
             }
             finally
@@ -541,7 +618,7 @@ namespace FormEditReceipt
             _nabywcaNip = wyborKontrahentaEventArgs.Kontrahent.DoDrukuNip;
             _rachunek.Dokument.NabywcaNIP = _nabywcaNip;
 
-            teDaneNabywcyLBOTE.Text = GetDaneNabywcy(_nabywcaNazwa, _nabywcaAdres, _nabywcaNip);
+            teDaneNabywcyLBOTE.Text = DajUWagi(_nabywcaNazwa, _nabywcaAdres, _nabywcaNip);
 
             PanelWycena.Rabat = wyborKontrahentaEventArgs.Kontrahent.Rabat;
             PanelWycena.KontekstKontrahentGUID = wyborKontrahentaEventArgs.Kontrahent.Guid;
@@ -560,13 +637,13 @@ namespace FormEditReceipt
 
             // The account and cash register are assigned only when the contractor's IDs match an
             // entry in the cache; otherwise the current ones stay.
-            var konto = DatabaseCache.Cache.Konta.FirstOrDefault(f => f.Id == wyborKontrahentaEventArgs.Kontrahent.KontoID);
+            var konto = DatabaseCache.Cache.Konta.FirstOrDefault(f => f.ID == wyborKontrahentaEventArgs.Kontrahent.KontoDomyslne);
             if (konto != null)
             {
                 PrzypiszKontoDoRachunku(konto);
             }
 
-            var kasa = DatabaseCache.Cache.Kasy.FirstOrDefault(f => f.Id == wyborKontrahentaEventArgs.Kontrahent.KasaID);
+            var kasa = DatabaseCache.Cache.Kasy.FirstOrDefault(f => f.Id == wyborKontrahentaEventArgs.Kontrahent.KasaDomyslna);
             if (kasa != null)
             {
                 PrzypiszKaseDoFormularza(kasa.Id);
@@ -588,11 +665,11 @@ namespace FormEditReceipt
 
             // New items and selling prices are written to the stock register before the receipt,
             // and only when the panel asks for it.
-            var towaryDoUtworzenia = from towRow in PanelWycena.Wycena where towRow.DoUtworzeniaTowaru select towRow;
+            var towaryDoUtworzenia = from towRow in PanelWycena.Wycena where !towRow.ZawieraMaterial select towRow;
             if (PanelWycena.AktualizujNoweTowary)
                 MagazynHelper.MagazynUtworzNoweTowary(towaryDoUtworzenia);
 
-            var ceny = from towRow in PanelWycena.Wycena where towRow.UwzglednijWCenie select towRow;
+            var ceny = from towRow in PanelWycena.Wycena where towRow.ZawieraMaterial select towRow;
             if (PanelWycena.AktualizujNoweCeny)
                 MagazynHelper.MagazynAktualizujCenySprzedazy(ceny, PanelWycena.RodzajCeny);
 
@@ -700,7 +777,7 @@ namespace FormEditReceipt
             PanelWycena.PokazujInformacjeTowaru = CCommonSettings.ShowStockItemInfo;
             // The panel works without VAT, so new lines default to the exempt rate.
             PanelWycena.PanelBezVAT = true;
-            PanelWycena.UstawDomyslnaStawkeVAT(StawkiVAT.Zw.ToInt());
+            PanelWycena.UstawDomyslnaStawkeVAT(StawkiVAT.ZW.ToInt());
             PanelWycena.WartoscZaplaconaByUserChanged += TortazoMWycenaPanelWycena_WartoscZaplaconaByUserChanged;
             PanelWycena.ZaplaconoCalosc += tortazoMWycenaPanelWycena_ZaplaconoCalosc;
             PanelWycena.HistoriaCenWidoczna = true;
@@ -708,7 +785,7 @@ namespace FormEditReceipt
             // The form opens with one empty line already in the pricing panel.
             PanelWycena.DodajNowaPozycje();
 
-            ePanelKontoKasa.Inicjalizuj(rbObslugaKSeF_CheckedChanged);
+            ePanelKontoKasa.Inicjalizuj(CzyWczytywanieDanych);
             deDataWystawienia.DateTime = DateTime.Today;
             deDataSprzedazy.DateTime = DateTime.Today;
             // Called directly so the sale-date editor gets the enabled state that matches the
@@ -727,7 +804,7 @@ namespace FormEditReceipt
 
             RegistryHelper.FormPositionRestore(this, DocumentSettingNames.ReceiptParentKey);
 
-            UstawKontrolkiFormy();
+            WypelnijSzablon();
 
             ceSzablonRO.EditValue = CCommonSettings.DomyslnySzablonRA;
             ceSzablonListyEtykiet.EditValue = CCommonSettings.DomyslnySzablonListyEtykiet;
@@ -804,7 +881,7 @@ namespace FormEditReceipt
                 {
                     using (FWyborTowarow wyborTowaru = new FWyborTowarow(materiaal))
                     {
-                        wyborTowaru.WyborMaterialow += PodczasWyborowTowaruZEANu;
+                        wyborTowaru.WyborMaterialow += MaterialyWybrane;
                         wyborTowaru.ShowDialog(this);
                     }
                 }

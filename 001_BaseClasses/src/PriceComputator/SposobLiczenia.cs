@@ -21,6 +21,14 @@ namespace BaseClasses.PriceComputator
         Netto = PoCenachNetto,
         Brutto = PoCenachBrutto,
         LiczOdNetto = PoCenachNetto,
-        LiczOdBrutto = PoCenachBrutto
+        LiczOdBrutto = PoCenachBrutto,
+        // The names the receipt and bill editors use for the same two ways.
+        OdWartosciNetto = PoCenachNetto,
+        OdWartosciBrutto = PoCenachBrutto,
+        OdNetto = PoCenachNetto,
+        OdCenNetto = PoCenachNetto,
+        OdCenBrutto = PoCenachBrutto,
+        LiczCenyNetto = PoCenachNetto,
+        LiczCenyBrutto = PoCenachBrutto
     }
 }
