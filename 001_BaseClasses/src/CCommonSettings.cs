@@ -37,6 +37,11 @@ namespace BaseClasses
         public static int LimitMiesFaktur { get; } = 10;
 
         /// <summary>
+        /// The free edition's monthly limit of service jobs (read-only).
+        /// </summary>
+        public static int LimitMiesZlecen { get; } = 10;
+
+        /// <summary>
         /// The free edition's monthly limit of bills (read-only).
         /// </summary>
         public static int LimitMiesRachunkow { get; } = 10;

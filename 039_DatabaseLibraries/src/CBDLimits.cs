@@ -5,7 +5,7 @@ namespace DatabaseLibraries
 {
     /// <summary>
     /// Counts of documents dated in one month, for the free edition's monthly limits
-    /// (CCommonSettings.LimitMiesFaktur, LimitMiesRachunkow).
+    /// (CCommonSettings.LimitMiesFaktur, LimitMiesRachunkow, LimitMiesZlecen).
     /// </summary>
     public static class CBDLimits
     {
@@ -22,6 +22,16 @@ namespace DatabaseLibraries
         public static int LiczbaRachunkow(int rok, int miesiac)
         {
             return Policz("Rachunki", "DataSprzedazy", rok, miesiac);
+        }
+
+        public static int LiczbaZlecen(int rok, int miesiac)
+        {
+            return Policz("Zlecenia", "DataWystawienia", rok, miesiac);
+        }
+
+        public static int LiczbaProform(int rok, int miesiac)
+        {
+            return Policz("BDFakturyProforma", "DataWystawienia", rok, miesiac);
         }
 
         private static int Policz(string tabela, string kolumnaDaty, int rok, int miesiac)

@@ -1,7 +1,8 @@
 namespace FormEditCommon.Helpers
 {
     /// <summary>
-    /// Texts, column names, setting keys and mail-template tags that Rachunki and Wezwania read;
+    /// Texts, column names, setting keys and mail-template tags that Rachunki, Wezwania, Zlecenia,
+    /// ZamowieniaTowaru, ZamowieniaDoZaliczki and FakturyProforma read;
     /// the keys and tags are the ones FakturySprzedazy uses for the same jobs.
     /// </summary>
     public static class Constans
@@ -41,6 +42,45 @@ namespace FormEditCommon.Helpers
                 public const string IDPodmiotu = "IDPodmiotu";
                 public const string IDOdbiorcy = "IDKontrahenta";
             }
+
+            // The columns of the rows that the data classes of 039 read for these documents
+            // (CZlecenie, CZamowienieTowarow, CZamowienie, CFakturaProforma).
+            public static class Zlecenie
+            {
+                public const string NrDokumentu = "NrDokumentu";
+                public const string Wydrukowano = "DokumentWydrukowany";
+                public const string WyslanoMail = "DokumentWyslanyMailem";
+            }
+
+            public static class ZamowienieTowaru
+            {
+                public const string IDPodmiotu = "idp";
+                public const string IDKontrahenta = "idk";
+                public const string NrDokumentu = "nrdok";
+                public const string Wydrukowano = "wydrukowany";
+                public const string WyslanoMail = "wyslany";
+                public const string Zamkniete = "zamkniety";
+            }
+
+            public static class ZamowienieDoZaliczki
+            {
+                public const string IDPodmiotu = "ID_Podmiotu";
+                public const string IDKontrahenta = "ID_Kontrahenta";
+                public const string NrDokumentu = "Nr_Zamowienia";
+                public const string Wydrukowano = "B_Wydrukowane";
+            }
+
+            public static class FakturaProforma
+            {
+                public const string ID = "ID";
+                public const string IDKontrahenta = "IDKontrahenta";
+                public const string IDOdbiorcy = "IDOdbiorcy";
+                public const string NrDokumentu = "NumerFaktury";
+                public const string DataWystawienia = "DataWystawienia";
+                public const string DataTerminZaplaty = "DataTerminZaplaty";
+                public const string PozostaloDoZaplaty = "PozostaloDoZaplaty";
+                public const string WalutaSymbol = "WalutaSymbol";
+            }
         }
 
         public static class Ustawienia
@@ -59,6 +99,26 @@ namespace FormEditCommon.Helpers
             public static class Wezwania
             {
                 public const string IDSzablonuMaila = "SzablonMailaWezwanieGuid";
+            }
+
+            public static class Zlecenie
+            {
+                public const string IDSzablonuMaila = "Newsletter-MoveDefaultSzablonZlecenie";
+            }
+
+            public static class ZamowienieTowaru
+            {
+                public const string IDSzablonuMaila = "SzablonMailaZamowienieTowaruGuid";
+            }
+
+            public static class ZamowienieDoZaliczki
+            {
+                public const string IDSzablonuMaila = "SzablonMailaZamowienieDoZaliczkiGuid";
+            }
+
+            public static class FakturaProforma
+            {
+                public const string DolaczFakturyDoPrzypomnienia = "PrzypomnieniaDodajRachunkiDoMaila";
             }
         }
 

@@ -317,8 +317,8 @@ namespace FormEditCommon.Helpers
                 foreach (var subjectGroup in groupedBySubject)
                 {
                     DataRow firstInvoice = subjectGroup.First();
-                    Kontrahent kontrahent = Kontrahent.WczytajKontrahenta(firstInvoice[DMMF.Kod_kontrahenta].ToInt());
-                    Kontrahent odbiorca = Kontrahent.WczytajOdbiorce(firstInvoice[DMMF.ID_odbiorcy_faktury].ToNullableInt());
+                    Kontrahent kontrahent = Kontrahent.WczytajKontrahenta(firstInvoice[Constans.Columns.FakturaProforma.IDKontrahenta].ToInt());
+                    Kontrahent odbiorca = Kontrahent.WczytajOdbiorce(firstInvoice[Constans.Columns.FakturaProforma.IDOdbiorcy].ToNullableInt());
 
                     List<int> docIds = new List<int>();
                     string messageText = szablonMaila.Dokument.Tresc;
@@ -329,7 +329,7 @@ namespace FormEditCommon.Helpers
                     bool wystawPeFFromPro = UstawieniaHelper.GetInt("p10_fPROWysPrzypAdresatPeF", 0) == 1;
                     string dodatkowyAdresFirmy = UstawieniaHelper.GetString("p10_fPROWysPrzypAdresatPeFImieNazwisko");
                     string dodatkowyAdresEmail = UstawieniaHelper.GetString("p10_fPROWysPrzypAdresatPeFMail");
-                    bool zaplaconoFakturyWDrugiEmail = UstawieniaHelper.GetInt(DMF.Zaplacono_faktury_w_3ci_mail, 0) == 1;
+                    bool zaplaconoFakturyWDrugiEmail = UstawieniaHelper.GetInt(Constans.Ustawienia.FakturaProforma.DolaczFakturyDoPrzypomnienia, 0) == 1;
 
                     Dictionary<string, decimal> currencies = new Dictionary<string, decimal>();
                     StringBuilder summaryText = new StringBuilder();
@@ -337,14 +337,14 @@ namespace FormEditCommon.Helpers
 
                     foreach (DataRow invoice in subjectGroup)
                     {
-                        int invoiceId = invoice[DMMF.ID_faktura].ToInt();
+                        int invoiceId = invoice[Constans.Columns.FakturaProforma.ID].ToInt();
                         docIds.Add(invoiceId);
 
-                        DateTime invoiceDate = invoice[DMMF.data_wystawienia].ToDateTime();
-                        DateTime paymentDate = invoice[DMMF.termin_platnosci].ToDateTime();
-                        decimal amount = invoice[DMMF.Kwota_do_zaplaty].ToDecimalRounded(2);
-                        string invoiceNumber = DataGettingHelper.ToString(invoice[DMMF.nr_dokumentu]);
-                        string currency = DataGettingHelper.ToString(invoice[DMS.Symbol_waluty]);
+                        DateTime invoiceDate = invoice[Constans.Columns.FakturaProforma.DataWystawienia].ToDateTime();
+                        DateTime paymentDate = invoice[Constans.Columns.FakturaProforma.DataTerminZaplaty].ToDateTime();
+                        decimal amount = invoice[Constans.Columns.FakturaProforma.PozostaloDoZaplaty].ToDecimalRounded(2);
+                        string invoiceNumber = DataGettingHelper.ToString(invoice[Constans.Columns.FakturaProforma.NrDokumentu]);
+                        string currency = DataGettingHelper.ToString(invoice[Constans.Columns.FakturaProforma.WalutaSymbol]);
 
                         // Invoices with nothing left to pay are skipped, so they do not appear in
                         // the table, the totals or the attachments.
@@ -443,7 +443,7 @@ namespace FormEditCommon.Helpers
         {
             using (NavBDFakturyProforma navBDFaktury = new NavBDFakturyProforma())
             {
-                string invoiceFullNumber = navBDFaktury.GetRow(idFaktury).Tables[0].Rows[0][DMMF.nr_dokumentu].ToString();
+                string invoiceFullNumber = navBDFaktury.GetRow(idFaktury).Tables[0].Rows[0][Constans.Columns.FakturaProforma.NrDokumentu].ToString();
 
                 using (SavePdfFileDialog saveFileDialog = new SavePdfFileDialog())
                 {

@@ -1,3 +1,4 @@
+using BaseClasses;
 using BaseClasses.DependencyResolver;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Functional;
@@ -47,7 +48,7 @@ namespace FormEditCommon.Helpers
                         {
                             // The printed flag is set only after a confirmed print, so a cancelled
                             // print dialog does not mark the order as printed.
-                            bd.UstawPoleBitowe(idZamowienia, Settings.Default.PoleBitoweDrukowano, true);
+                            bd.UstawPoleBitowe(idZamowienia, Constans.Columns.ZamowienieDoZaliczki.Wydrukowano, true);
                             return true;
                         }
                     }
@@ -82,13 +83,13 @@ namespace FormEditCommon.Helpers
                 var row = bdZamowienia.GetRow(idZamowienia).Tables[0].Rows[0];
                 // The sending context has to be set from the row's entity before the configuration
                 // check, because the check and the sender depend on it.
-                MailSender.KontekstPodmiotu = row[NazwaPola.DM_ID_PODMIOTU].ToInt();
+                MailSender.KontekstPodmiotu = row[Constans.Columns.ZamowienieDoZaliczki.IDPodmiotu].ToInt();
 
                 if (!MailHelper.CheckMailConfiguration()) return false;
                 if (bdZamowienia.CzyWyslaneMailem(idZamowienia) && DH.ShowYesNoQuestion("Dokument dokument został wcześniej już wysłany mailem. Wysłać ponownie?") == DialogResult.No) return false;
 
-                var kontrahent = KontrahenciHelper.Kontrahent(row[NazwaPola.DM_ID_KONTRAHENTA].ToInt());
-                var nrDokumentu = DataGettingHelper.ToString(row[NazwaPola.NR_DOKUMENTU]);
+                var kontrahent = KontrahenciHelper.Kontrahent(row[Constans.Columns.ZamowienieDoZaliczki.IDKontrahenta].ToInt());
+                var nrDokumentu = DataGettingHelper.ToString(row[Constans.Columns.ZamowienieDoZaliczki.NrDokumentu]);
 
                 // An invalid address only shows a warning and sending still continues, so the user
                 // can correct the recipient in the mail editor.
@@ -109,9 +110,9 @@ namespace FormEditCommon.Helpers
                 }
 
                 // Guid.Parse throws if the template setting is empty or malformed.
-                var szablonMaila = SzablonMaila.WczytajSzablon(Guid.Parse(UstawieniaHelper.GetString(NazwaPola.TS_ZALICZKI_MAIL)));
-                var temat = szablonMaila.Dokument.Temat.Replace(Mail.MailHelper.TokenNumerDokumentu, nrDokumentu);
-                var tresc = szablonMaila.Dokument.Tresc.Replace(Mail.MailHelper.TokenNumerDokumentu, nrDokumentu);
+                var szablonMaila = SzablonMaila.WczytajSzablon(Guid.Parse(UstawieniaHelper.GetString(Constans.Ustawienia.ZamowienieDoZaliczki.IDSzablonuMaila)));
+                var temat = szablonMaila.Dokument.Temat.Replace(Constans.Macros.Wiadomosc.NrDokumentu, nrDokumentu);
+                var tresc = szablonMaila.Dokument.Tresc.Replace(Constans.Macros.Wiadomosc.NrDokumentu, nrDokumentu);
 
                 var mail = new CMail
                 {
@@ -144,7 +145,7 @@ namespace FormEditCommon.Helpers
             {
                 // Unlike the mail path, the number is not stripped of restricted characters here.
                 // The save dialog only proposes it as the default name.
-                var nrDokumentu = bdZamowienia.GetRow(idZamowienia).Tables[0].Rows[0][NazwaPola.NR_DOKUMENTU].ToString();
+                var nrDokumentu = bdZamowienia.GetRow(idZamowienia).Tables[0].Rows[0][Constans.Columns.ZamowienieDoZaliczki.NrDokumentu].ToString();
 
                 using (var savePdfFileDialog = new SavePdfFileDialog())
                 {

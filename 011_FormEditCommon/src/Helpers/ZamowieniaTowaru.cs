@@ -1,3 +1,4 @@
+using BaseClasses;
 using BaseClasses.DependencyResolver;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Functional;
@@ -44,7 +45,7 @@ namespace FormEditCommon.Helpers
                         var result = drukarnia.WydrukZamowienieTowaru(idZamowienia, Drukarnia.PrintAction.Print);
                         if (result == Drukarnia.PrintActionResult.Printed)
                         {
-                            bdZamowienia.UstawPoleBitowe(idZamowienia, Settings.Default.PoleBitoweDrukowano, true);
+                            bdZamowienia.UstawPoleBitowe(idZamowienia, Constans.Columns.ZamowienieTowaru.Wydrukowano, true);
                             return true;
                         }
                     }
@@ -73,7 +74,7 @@ namespace FormEditCommon.Helpers
         {
             using (var bdZamowienia = new NavBDZamowienia())
             {
-                bdZamowienia.UstawPoleBitowe(idZamowienia, Settings.Default.PoleBitoweZablokowany, false);
+                bdZamowienia.UstawPoleBitowe(idZamowienia, Constans.Columns.ZamowienieTowaru.Zamkniete, false);
             }
         }
 
@@ -88,14 +89,14 @@ namespace FormEditCommon.Helpers
                 var row = bdZamowienia.GetRow(idZamowienia).Tables[0].Rows[0];
                 // Must be set before CheckMailConfiguration, because the check uses the sending
                 // context.
-                MailSender.KontekstPodmiotu = row[NazwaPola.DM_ID_PODMIOTU].ToInt();
+                MailSender.KontekstPodmiotu = row[Constans.Columns.ZamowienieTowaru.IDPodmiotu].ToInt();
 
                 if (!MailHelper.CheckMailConfiguration()) return false;
 
                 // Goods orders store the customer id in DE_ID_KONTRAHENT and the number in
                 // NR_ZAMOWIENIA_SZERSZY, not in the advance-payment fields.
-                var kontrahent = KontrahenciHelper.Kontrahent(row[NazwaPola.DE_ID_KONTRAHENT].ToInt());
-                var nrDokumentu = DataGettingHelper.ToString(row[NazwaPola.NR_ZAMOWIENIA_SZERSZY]);
+                var kontrahent = KontrahenciHelper.Kontrahent(row[Constans.Columns.ZamowienieTowaru.IDKontrahenta].ToInt());
+                var nrDokumentu = DataGettingHelper.ToString(row[Constans.Columns.ZamowienieTowaru.NrDokumentu]);
 
                 // This is a warning only. The mail editor still opens so the user can enter an
                 // address.
@@ -113,9 +114,9 @@ namespace FormEditCommon.Helpers
                 }
 
                 // Throws if the template setting does not hold a valid Guid.
-                var szablonMaila = SzablonMaila.WczytajSzablon(Guid.Parse(UstawieniaHelper.GetString(NazwaPola.TS_ZAMOWIENIA_MAIL)));
-                var temat = szablonMaila.Dokument.Temat.Replace(Mail.MailHelper.TokenNumerDokumentu, nrDokumentu);
-                var tresc = szablonMaila.Dokument.Tresc.Replace(Mail.MailHelper.TokenNumerDokumentu, nrDokumentu);
+                var szablonMaila = SzablonMaila.WczytajSzablon(Guid.Parse(UstawieniaHelper.GetString(Constans.Ustawienia.ZamowienieTowaru.IDSzablonuMaila)));
+                var temat = szablonMaila.Dokument.Temat.Replace(Constans.Macros.Wiadomosc.NrDokumentu, nrDokumentu);
+                var tresc = szablonMaila.Dokument.Tresc.Replace(Constans.Macros.Wiadomosc.NrDokumentu, nrDokumentu);
 
                 var mail = new CMail
                 {
@@ -132,7 +133,7 @@ namespace FormEditCommon.Helpers
                     if (fbase.ShowDialog() == DialogResult.OK)
                     {
                         // The flag is set only when the mail dialog returns OK.
-                        bdZamowienia.UstawPoleBitowe(idZamowienia, Settings.Default.PoleBitoweZZamowienia, true);
+                        bdZamowienia.UstawPoleBitowe(idZamowienia, Constans.Columns.ZamowienieTowaru.WyslanoMail, true);
                     }
                 }
             }
@@ -143,7 +144,7 @@ namespace FormEditCommon.Helpers
         {
             using (var bdZamowienia = new NavBDZamowienia())
             {
-                bdZamowienia.UstawPoleBitowe(idZamowienia, Settings.Default.PoleBitoweZablokowany, true);
+                bdZamowienia.UstawPoleBitowe(idZamowienia, Constans.Columns.ZamowienieTowaru.Zamkniete, true);
             }
         }
 
@@ -153,7 +154,7 @@ namespace FormEditCommon.Helpers
             {
                 // The default file name keeps the raw number. The user can change it in the
                 // dialog.
-                var nrDokumentu = bdZamowienia.GetRow(idZamowienia).Tables[0].Rows[0][NazwaPola.NR_ZAMOWIENIA_SZERSZY].ToString();
+                var nrDokumentu = bdZamowienia.GetRow(idZamowienia).Tables[0].Rows[0][Constans.Columns.ZamowienieTowaru.NrDokumentu].ToString();
 
                 using (var savePdfFileDialog = new SavePdfFileDialog())
                 {

@@ -1,3 +1,4 @@
+using BaseClasses;
 using BaseClasses.DependencyResolver;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Functional;
@@ -58,7 +59,7 @@ namespace FormEditCommon.Helpers
                         var result = drukarnia.WydrukZlecenie(idZlecenia, Drukarnia.PrintAction.Print);
                         if (result == Drukarnia.PrintActionResult.Printed)
                         {
-                            bd.UstawPoleBitowe(idZlecenia, Settings.Default.PoleBitoweDrukowano, true);
+                            bd.UstawPoleBitowe(idZlecenia, Constans.Columns.Zlecenie.Wydrukowano, true);
                             return true;
                         }
                     }
@@ -91,9 +92,9 @@ namespace FormEditCommon.Helpers
                 // This only warns. The editor opens anyway so the address can be corrected.
                 if (!emailKontrahenta.IsEmailValid()) DH.ShowInfo(CCommonSettings.Messages.InvalidEmail);
 
-                var szablonMaila = SzablonMaila.WczytajSzablon(Guid.Parse(UstawieniaHelper.GetString(NazwaPola.TS_ZLECENIA_MAIL)));
-                var temat = szablonMaila.Dokument.Temat.Replace(Mail.MailHelper.TokenNumerDokumentu, zlecenie.Dokument.NrDokumentu);
-                var tresc = szablonMaila.Dokument.Tresc.Replace(Mail.MailHelper.TokenNumerDokumentu, zlecenie.Dokument.NrDokumentu);
+                var szablonMaila = SzablonMaila.WczytajSzablon(Guid.Parse(UstawieniaHelper.GetString(Constans.Ustawienia.Zlecenie.IDSzablonuMaila)));
+                var temat = szablonMaila.Dokument.Temat.Replace(Constans.Macros.Wiadomosc.NrDokumentu, zlecenie.Dokument.NrDokumentu);
+                var tresc = szablonMaila.Dokument.Tresc.Replace(Constans.Macros.Wiadomosc.NrDokumentu, zlecenie.Dokument.NrDokumentu);
 
                 var mail = new CMail
                 {
@@ -116,7 +117,7 @@ namespace FormEditCommon.Helpers
                         // because the flag is the only write.
                         using (var bd = new NavBDZlecenia())
                         {
-                            bd.UstawPoleBitowe(idZlecenia, Settings.Default.PoleBitoweZZamowienia, true);
+                            bd.UstawPoleBitowe(idZlecenia, Constans.Columns.Zlecenie.WyslanoMail, true);
                         }
                     }
                 }
@@ -130,7 +131,7 @@ namespace FormEditCommon.Helpers
             {
                 // The number is read from NR_ZAMOWIENIA_SZERSZY and used unchanged as the default
                 // file name.
-                var nrDokumentu = bd.GetRow(idZlecenia).Tables[0].Rows[0][NazwaPola.NR_ZAMOWIENIA_SZERSZY].ToString();
+                var nrDokumentu = bd.GetRow(idZlecenia).Tables[0].Rows[0][Constans.Columns.Zlecenie.NrDokumentu].ToString();
 
                 using (var savePdfFileDialog = new SavePdfFileDialog())
                 {
