@@ -49,6 +49,20 @@ namespace CommonClasses.Enums
         ItemCategory = KategoriaTowaru,
         KSeFStatus = StatusKSeF,
         NumberingLine = LiniaNumeracji,
-        KorygowanyDokumentType = RodzajKorygowanegoDokumentu
+        KorygowanyDokumentType = RodzajKorygowanegoDokumentu,
+
+        // The names GridColumnHelper.5.cs and .6.cs use.
+        Num = Integer,
+        Bool = None,
+        Cena = Numeric,
+        Money = Numeric,
+        TextLong = None,
+        Checkbox_Center = TextCenter,
+        Data_8pt = Date,
+        Integer_Prawo_8pt = Integer,
+        Kwota_Prawo_9pt = Numeric,
+        Text_Lewo_8pt = None,
+        Text_Lewo_9pt = None,
+        Text_Srodek_8pt = TextCenter
     }
 }

@@ -169,42 +169,6 @@ namespace FormEditCommon.Helpers
             WlaczRozroznienieStatusRozliczeniaPodczasUzupelniania(grid, ident._148);
         }
 
-        /// <summary>
-        /// Puts one column just after another. Does nothing when either column is missing or the
-        /// moved column is hidden, so callers can pass names that a given layout lacks.
-        /// </summary>
-        public static void SafeMoveColumn(TortazoNavigableDataGridControl grid, string columnNameToMove, string targetColumnName)
-        {
-            var gv = grid.GridView;
-            var colMove = gv.Columns[columnNameToMove];
-            if (colMove == null || !colMove.Visible) return;
-
-            var colTarget = gv.Columns[targetColumnName];
-            if (colTarget == null) return;
-
-            int targetIndex = colTarget.VisibleIndex + 1;
-            // Clamped to the column count minus one, so a target at the far right leaves the moved
-            // column last instead of going out of range.
-            if (targetIndex >= gv.Columns.Count)
-                targetIndex = gv.Columns.Count - 1;
-
-            colMove.VisibleIndex = targetIndex;
-        }
-
-        /// <summary>
-        /// Setting VisibleIndex to the full column count is at or past the last position, so the
-        /// column ends up at the right edge. Hidden or missing columns are skipped.
-        /// </summary>
-        public static void SafeMoveColumnToEnd(TortazoNavigableDataGridControl grid, string columnNameToMove)
-        {
-            var gv = grid.GridView;
-            var colMove = gv.Columns[columnNameToMove];
-            if (colMove == null || !colMove.Visible) return;
-
-            int last = gv.Columns.Count;
-            colMove.VisibleIndex = last;
-        }
-
         // Konwersja daty zapisanej jako liczba -> (dzien, miesiac, rok)
         private static void DekodujDateUtwor(long dataUtwor, out long dzien, out long miesiac, out long rok)
         {
@@ -321,56 +285,6 @@ namespace FormEditCommon.Helpers
                         e.DisplayText = stfz != null && int.Parse(stfz.ToString()) > 0 ? "+" : null;
                     }
                 }
-            };
-        }
-
-        /// <summary>
-        /// Sorts order numbers of the form "number ... year/suffix": first by the text after the
-        /// first slash, then by the four-digit year ending one character before the slash, then by
-        /// the leading number. The date column argument is not used.
-        /// </summary>
-        public static void ApplyCustomSort(
-            this TortazoNavigableDataGridControl grid,
-            string colNumer, string colData)
-        {
-            // Sortowanie szeregu zamówień - tekstowe
-            grid.GridView.CustomColumnSort += (_, e) =>
-            {
-                if (e.Column.FieldName != colNumer)
-                    return;
-
-                var s1 = e.Value1.ToString();
-                var s2 = e.Value2.ToString();
-
-                int idx1 = s1.IndexOf('/');
-                int idx2 = s2.IndexOf('/');
-                // With no slash IndexOf returns -1, so the whole string is compared; the later
-                // Substring calls then throw.
-                int mCmp = string.CompareOrdinal(s1.Substring(idx1 + 1), s2.Substring(idx2 + 1));
-                if (mCmp != 0)
-                {
-                    e.Handled = true;
-                    e.Result = mCmp;
-                    return;
-                }
-
-                // Assumes exactly one character between the year and the slash; for "12/2024A/XX"
-                // the slash at 2 gives Substring(-3) and throws, so every value must match the
-                // layout.
-                int y1 = int.Parse(s1.Substring(idx1 - 5, 4));
-                int y2 = int.Parse(s2.Substring(idx2 - 5, 4));
-                int yCmp = y1.CompareTo(y2);
-                if (yCmp != 0)
-                {
-                    e.Handled = true;
-                    e.Result = yCmp;
-                    return;
-                }
-
-
-                e.Handled = true;
-                // Compared as integers, so 9 comes before 10, unlike an ordinal string comparison.
-                e.Result = int.Parse(s1.Substring(0, idx1)).CompareTo(int.Parse(s2.Substring(0, idx2)));
             };
         }
 

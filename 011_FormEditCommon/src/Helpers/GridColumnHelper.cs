@@ -459,5 +459,210 @@ namespace FormEditCommon.Helpers
             BindUnboundColumn(grid, "DOKUMENTREJESTR", "DOKUMENTREJESTR.ID");
             BindUnboundEnumColumn(grid, "RODZAJDOKUMENTU", "DOKUMENTPEFDOKUMENT.ROZLICZENIE.RODZAJDOKUMENTU");
         }
+
+        /// <summary>
+        /// Puts one column just after another. Does nothing when either column is missing or the
+        /// moved column is hidden, so callers can pass names that a given layout lacks.
+        /// </summary>
+        public static void SafeMoveColumn(TortazoNavigableDataGridControl grid, string columnNameToMove, string targetColumnName)
+        {
+            var gv = grid.GridView;
+            var colMove = gv.Columns[columnNameToMove];
+            if (colMove == null || !colMove.Visible) return;
+
+            var colTarget = gv.Columns[targetColumnName];
+            if (colTarget == null) return;
+
+            int targetIndex = colTarget.VisibleIndex + 1;
+            // Clamped to the column count minus one, so a target at the far right leaves the moved
+            // column last instead of going out of range.
+            if (targetIndex >= gv.Columns.Count)
+                targetIndex = gv.Columns.Count - 1;
+
+            colMove.VisibleIndex = targetIndex;
+        }
+
+        /// <summary>
+        /// Setting VisibleIndex to the full column count is at or past the last position, so the
+        /// column ends up at the right edge. Hidden or missing columns are skipped.
+        /// </summary>
+        public static void SafeMoveColumnToEnd(TortazoNavigableDataGridControl grid, string columnNameToMove)
+        {
+            var gv = grid.GridView;
+            var colMove = gv.Columns[columnNameToMove];
+            if (colMove == null || !colMove.Visible) return;
+
+            int last = gv.Columns.Count;
+            colMove.VisibleIndex = last;
+        }
+
+
+
+        /// <summary>
+        /// Sorts order numbers of the form "number ... year/suffix": first by the text after the
+        /// first slash, then by the four-digit year ending one character before the slash, then by
+        /// the leading number. The date column argument is not used.
+        /// </summary>
+        public static void ApplyCustomSort(
+            this TortazoNavigableDataGridControl grid,
+            string colNumer, string colData)
+        {
+            // Sortowanie szeregu zamówień - tekstowe
+            grid.GridView.CustomColumnSort += (_, e) =>
+            {
+                if (e.Column.FieldName != colNumer)
+                    return;
+
+                var s1 = e.Value1.ToString();
+                var s2 = e.Value2.ToString();
+
+                int idx1 = s1.IndexOf('/');
+                int idx2 = s2.IndexOf('/');
+                // With no slash IndexOf returns -1, so the whole string is compared; the later
+                // Substring calls then throw.
+                int mCmp = string.CompareOrdinal(s1.Substring(idx1 + 1), s2.Substring(idx2 + 1));
+                if (mCmp != 0)
+                {
+                    e.Handled = true;
+                    e.Result = mCmp;
+                    return;
+                }
+
+                // Assumes exactly one character between the year and the slash; for "12/2024A/XX"
+                // the slash at 2 gives Substring(-3) and throws, so every value must match the
+                // layout.
+                int y1 = int.Parse(s1.Substring(idx1 - 5, 4));
+                int y2 = int.Parse(s2.Substring(idx2 - 5, 4));
+                int yCmp = y1.CompareTo(y2);
+                if (yCmp != 0)
+                {
+                    e.Handled = true;
+                    e.Result = yCmp;
+                    return;
+                }
+
+
+                e.Handled = true;
+                // Compared as integers, so 9 comes before 10, unlike an ordinal string comparison.
+                e.Result = int.Parse(s1.Substring(0, idx1)).CompareTo(int.Parse(s2.Substring(0, idx2)));
+            };
+        }
+
+        /// <summary>
+        /// The layout key of GridColumnHelper.5.cs's lists: a grid with no name of its own saves
+        /// and loads its layout (TortazoNavigableDataGridControl.SaveSettings, LoadSettings) under it.
+        /// </summary>
+        private static void ColumnsSerializeSetChangeMode(TortazoNavigableDataGridControl grid, string klucz)
+        {
+            if (string.IsNullOrEmpty(grid.Name))
+                grid.Name = klucz;
+        }
+
+        /// <summary>
+        /// The amount columns of GridColumnHelper.6.cs's lists get the numeric format; null
+        /// entries and fields the view lacks are skipped.
+        /// </summary>
+        private static void UstawColumnEditsMask(TortazoNavigableDataGridControl grid, string fieldName)
+        {
+            UstawColumnEditsMask(grid, grid.GridView.Columns[fieldName]);
+        }
+
+        private static void UstawColumnEditsMask(TortazoNavigableDataGridControl grid, params GridColumn[] kolumny)
+        {
+            foreach (var kolumna in kolumny)
+                kolumna?.SetColumnStyleNumeric();
+        }
+
+        // The goods, services and data-protection lists, built from the columns of their tabs'
+        // navigables (NavBDMaterialy, NavBDUslugi, NavBDRodoEwidencjaIncydentow,
+        // NavBDRodoEwidencjaZadan, NavBDRodoRejestrCzynnosci). GridColumnHelper.4.cs and .7.cs
+        // hold other versions' builders of the same names, whose captions and fields are hidden
+        // strings.
+        public static void UtworzKolumnyDlaTowarow(TortazoNavigableDataGridControl grid)
+        {
+            grid.GridView.Columns.Clear();
+            grid.GridView.GroupSummary.Clear();
+            grid.Grid.RepositoryItems.Clear();
+            grid.AddColumn("Id", "IdTowaru", ColumnStyle.Integer, "IdTowaru").OptionsColumn.AllowGroup = DefaultBoolean.False;
+            grid.AddColumn("Kod", "Kod");
+            grid.AddColumn("Nazwa", "Nazwa");
+            grid.AddColumn("Kod paskowy", "KodPaskowy");
+            grid.AddColumn("Numer katalogowy", "NumerKatalogowy");
+            grid.AddColumn("Jednostka", "Jednostka", ColumnStyle.AlignCenter);
+            grid.AddColumn("Stawka VAT", "StawkaVat", ColumnStyle.AlignRight);
+            grid.AddColumn("Cena zakupu", "CenaZakupu", ColumnStyle.AlignRight);
+            grid.AddColumn("Cena brutto", "CenaBrutto", ColumnStyle.AlignRight);
+            grid.AddColumn("Data modyfikacji", "DataModyfikacji", ColumnStyle.DateTime);
+            grid.GridView.OptionsView.ShowFooter = true;
+            grid.AddSummary(DevExpress.Data.SummaryItemType.Count, "IdTowaru");
+        }
+
+        public static void UtworzKolumnyDlaUslug(TortazoNavigableDataGridControl grid)
+        {
+            grid.GridView.Columns.Clear();
+            grid.GridView.GroupSummary.Clear();
+            grid.Grid.RepositoryItems.Clear();
+            grid.AddColumn("Id", "ID", ColumnStyle.Integer, "ID").OptionsColumn.AllowGroup = DefaultBoolean.False;
+            grid.AddColumn("Nazwa", "Nazwa");
+            grid.AddColumn("Indeks katalogowy", "IndeksKatalogowy");
+            grid.AddColumn("Jm", "Jm", ColumnStyle.AlignCenter);
+            grid.AddColumn("PKWiU", "KodPKWiU");
+            grid.AddColumn("CN", "KodCN");
+            grid.AddColumn("Stawka VAT", "StawkaVAT", ColumnStyle.AlignRight);
+            grid.AddColumn("Cena zakupu netto", "CenaZakupuNetto", ColumnStyle.Numeric);
+            grid.AddColumn("Cena detaliczna", "CenaDetal", ColumnStyle.Numeric);
+            grid.AddColumn("Aktywna", "Aktywne", ColumnStyle.AlignCenter);
+        }
+
+        public static void UtworzKolumnyDlaRodoEwidencjaNaruszen(TortazoNavigableDataGridControl grid)
+        {
+            grid.GridView.Columns.Clear();
+            grid.GridView.GroupSummary.Clear();
+            grid.Grid.RepositoryItems.Clear();
+            GridColumn id = grid.AddColumn("Id", "nId", ColumnStyle.Integer, "nId");
+            grid.AddLiniaNumeracjiColumn("Linia numeracji", "gIdNumer");
+            grid.AddColumn("Numer", "cNumerDokumentu");
+            grid.AddColumn("Nazwa", "cNazwa");
+            grid.AddColumn("Data zdarzenia", "dDataZdarzenia", ColumnStyle.Date);
+            grid.AddColumn("Data wykrycia", "dDataWykryciaZdarzenia", ColumnStyle.Date);
+            grid.AddColumn("Data zgłoszenia", "dDataZglosenia", ColumnStyle.Date);
+            grid.AddColumn("Opis", "cOpis");
+            id.OptionsColumn.AllowGroup = DefaultBoolean.False;
+            id.Visible = false;
+        }
+
+        public static void UtworzKolumnyDlaRodoEwidencjaZadan(TortazoNavigableDataGridControl grid)
+        {
+            grid.GridView.Columns.Clear();
+            grid.GridView.GroupSummary.Clear();
+            grid.Grid.RepositoryItems.Clear();
+            GridColumn id = grid.AddColumn("Id", "id", ColumnStyle.Integer, "id");
+            grid.AddColumn("Opis", "opis");
+            grid.AddColumn("Do wykonania przez", "uzytkownik_do_wykonania");
+            grid.AddColumn("Data spotkania", "data_spotkania", ColumnStyle.Date);
+            grid.AddColumn("Status", "status", ColumnStyle.AlignCenter);
+            grid.AddColumn("Utworzono", "data_utworzenia");
+            grid.AddColumn("Wydane przez", "wydane_przez");
+            grid.AddColumn("Data edycji", "data_edycji", ColumnStyle.DateTime);
+            id.OptionsColumn.AllowGroup = DefaultBoolean.False;
+            id.Visible = false;
+        }
+
+        public static void UtworzKolumnyDlaRodoCzynnosci(TortazoNavigableDataGridControl grid)
+        {
+            grid.GridView.Columns.Clear();
+            grid.GridView.GroupSummary.Clear();
+            grid.Grid.RepositoryItems.Clear();
+            GridColumn id = grid.AddColumn("Id", "id", ColumnStyle.Integer, "id");
+            grid.AddColumn("Nazwa", "nazwa");
+            grid.AddColumn("Nazwa skrócona", "nazwa_skrocona");
+            grid.AddColumn("Cel przetwarzania", "cel_przetwarzania");
+            grid.AddColumn("Podstawa prawna", "podstawa_prawna");
+            grid.AddColumn("Kategorie danych osobowych", "kategorie_danych_osobowych");
+            grid.AddColumn("Edytowane przez", "edytowane_przez");
+            grid.AddColumn("Data edycji", "data_edycji", ColumnStyle.DateTime);
+            id.OptionsColumn.AllowGroup = DefaultBoolean.False;
+            id.Visible = false;
+        }
     }
 }
