@@ -664,5 +664,106 @@ namespace FormEditCommon.Helpers
             id.OptionsColumn.AllowGroup = DefaultBoolean.False;
             id.Visible = false;
         }
+
+        // The sales documents' lists of a contractor's documents (FDokumentyKontrahenta) and of
+        // their tabs, built from the columns of their navigables (NavBDFakturySprzedazy,
+        // NavBDKorektyFakturSprzedazy, NavBDFakturyProforma, NavBDFakturyMarza,
+        // NavBDFakZalFakturaZaliczkowa, NavBDFakZalFakturaKoncowa). GridColumnHelper.2, .3, .4 and
+        // .7 hold other versions' builders of the same names, whose captions and fields are hidden
+        // strings.
+        private static void WyczyscKolumny(TortazoNavigableDataGridControl grid)
+        {
+            grid.GridView.Columns.Clear();
+            grid.GridView.GroupSummary.Clear();
+            grid.Grid.RepositoryItems.Clear();
+        }
+
+        private static void DodajStopke(TortazoNavigableDataGridControl grid, string poleLiczby, params string[] polaSum)
+        {
+            grid.GridView.OptionsView.ShowFooter = true;
+            grid.AddSummary(DevExpress.Data.SummaryItemType.Count, poleLiczby);
+            foreach (var pole in polaSum)
+                grid.AddSummary(DevExpress.Data.SummaryItemType.Sum, pole, "{0:n2}");
+        }
+
+        public static void UtworzKolumnyDlaFakturSprzedazy(TortazoNavigableDataGridControl grid)
+        {
+            WyczyscKolumny(grid);
+            grid.AddColumn("Numer", "NumerFaktury").OptionsColumn.AllowGroup = DefaultBoolean.False;
+            grid.AddColumn("Data wystawienia", "DataWystawienia", ColumnStyle.Date);
+            grid.AddColumn("Data sprzedaży", "DataSprzedazy", ColumnStyle.Date);
+            grid.AddColumn("Termin płatności", "TerminPlatnosci", ColumnStyle.Date);
+            grid.AddColumn("Do zapłaty", "DoZaplaty", ColumnStyle.Numeric);
+            grid.AddColumn("Nr księgowy", "NrKsiegowy");
+            grid.AddColumn("Status KSeF", "KSeFStatus");
+            grid.AddColumn("Numer KSeF", "KSeFReferenceNumber");
+            grid.AddColumn("Ostatnia zmiana", "DataOstatniejModyfikacji", ColumnStyle.DateTime);
+            DodajStopke(grid, "NumerFaktury", "DoZaplaty");
+        }
+
+        public static void UtworzKolumnyDlaKorektFakturSprzedazy(TortazoNavigableDataGridControl grid)
+        {
+            WyczyscKolumny(grid);
+            grid.AddColumn("Numer korekty", "NUMER_KOREKTY").OptionsColumn.AllowGroup = DefaultBoolean.False;
+            grid.AddColumn("Numer faktury", "NUMER");
+            grid.AddColumn("Data wystawienia", "DATA", ColumnStyle.Date);
+            grid.AddColumn("Data sprzedaży", "SPRZEDAZ_DATA", ColumnStyle.Date);
+            grid.AddColumn("Kontrahent", "NAZWA");
+            grid.AddColumn("Odbiorca", "ODBIORCA");
+            grid.AddColumn("Numer KSeF", "KSEF_NUMBER");
+            DodajStopke(grid, "NUMER_KOREKTY");
+        }
+
+        public static void UtworzKolumnyDlaFakturProforma(TortazoNavigableDataGridControl grid)
+        {
+            WyczyscKolumny(grid);
+            grid.AddColumn("Numer", "NumerFaktury").OptionsColumn.AllowGroup = DefaultBoolean.False;
+            grid.AddColumn("Data wystawienia", "DataWystawienia", ColumnStyle.Date);
+            grid.AddColumn("Termin zapłaty", "DataZaplaty", ColumnStyle.Date);
+            grid.AddColumn("Płatnik", "Platnik");
+            grid.AddColumn("NIP", "NipPlatnika");
+            grid.AddColumn("Razem", "Razem", ColumnStyle.Numeric);
+            grid.AddColumn("Zapłacono", "RazemZaplacono", ColumnStyle.Numeric);
+            grid.AddColumn("Waluta", "Waluta", ColumnStyle.AlignCenter);
+            grid.AddColumn("Opis", "Opis");
+            DodajStopke(grid, "NumerFaktury", "Razem", "RazemZaplacono");
+        }
+
+        public static void UtworzKolumnyDlaFakturMarza(TortazoNavigableDataGridControl grid)
+        {
+            WyczyscKolumny(grid);
+            grid.AddColumn("Numer", "NrDokumentu").OptionsColumn.AllowGroup = DefaultBoolean.False;
+            grid.AddColumn("Data wystawienia", "DataWyst", ColumnStyle.Date);
+            grid.AddColumn("Data sprzedaży", "DataSpr", ColumnStyle.Date);
+            grid.AddColumn("Termin płatności", "DataPlat", ColumnStyle.Date);
+            grid.AddColumn("Wartość", "Wartosc", ColumnStyle.Numeric);
+            grid.AddColumn("Nr zamówienia", "NrZamowienia");
+            DodajStopke(grid, "NrDokumentu", "Wartosc");
+        }
+
+        public static void UtworzKolumnyDlaFakturZaliczkowych(TortazoNavigableDataGridControl grid)
+        {
+            WyczyscKolumny(grid);
+            grid.AddColumn("Numer", "NrDokumentu").OptionsColumn.AllowGroup = DefaultBoolean.False;
+            grid.AddColumn("Data wystawienia", "DataWystawienia", ColumnStyle.Date);
+            grid.AddColumn("Data płatności", "DataPlatnosci", ColumnStyle.Date);
+            grid.AddColumn("Kontrahent", "NazwaKontrahenta");
+            grid.AddColumn("Netto", "WartoscNetto", ColumnStyle.Numeric);
+            grid.AddColumn("Brutto", "WartoscBrutto", ColumnStyle.Numeric);
+            DodajStopke(grid, "NrDokumentu", "WartoscNetto", "WartoscBrutto");
+        }
+
+        public static void UtworzKolumnyDlaFakturKoncowych(TortazoNavigableDataGridControl grid)
+        {
+            WyczyscKolumny(grid);
+            grid.AddColumn("Numer", "Numer").OptionsColumn.AllowGroup = DefaultBoolean.False;
+            grid.AddColumn("Data wystawienia", "DataWystawienia", ColumnStyle.Date);
+            grid.AddColumn("Data sprzedaży", "DataSprzedazy", ColumnStyle.Date);
+            grid.AddColumn("Kontrahent", "KontrahentNazwa");
+            grid.AddColumn("NIP", "KontrahentNIP");
+            grid.AddColumn("Forma płatności", "FormaPlatnosciNazwa");
+            grid.AddColumn("Razem", "Razem", ColumnStyle.Numeric);
+            DodajStopke(grid, "Numer", "Razem");
+        }
     }
 }
