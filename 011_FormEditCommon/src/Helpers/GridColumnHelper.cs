@@ -18,6 +18,12 @@ namespace FormEditCommon.Helpers
     public static partial class GridColumnHelper
     {
         /// <summary>
+        /// The company-name column's name, which the PW list (FDokumentyPW) hands to
+        /// UtworzKolumnyDlaDokumentowPWRW.
+        /// </summary>
+        public const string NAZWA_KOLUMNY_NAZWA_FIRMY = "NazwaFirmy";
+
+        /// <summary>
         /// Column names are uppercased with invariant casing, so the upper-case FieldName values
         /// used below match no matter which culture the program runs under.
         /// </summary>
@@ -764,6 +770,50 @@ namespace FormEditCommon.Helpers
             grid.AddColumn("Forma płatności", "FormaPlatnosciNazwa");
             grid.AddColumn("Razem", "Razem", ColumnStyle.Numeric);
             DodajStopke(grid, "Numer", "Razem");
+        }
+
+        public static void UtworzKolumnyDlaFakturZakupu(TortazoNavigableDataGridControl grid)
+        {
+            WyczyscKolumny(grid);
+            grid.AddColumn("Numer", "NrFaktury").OptionsColumn.AllowGroup = DefaultBoolean.False;
+            grid.AddColumn("Numer wewnętrzny", "NrWewnatrzny");
+            grid.AddColumn("Data wystawienia", "DataWystawienia", ColumnStyle.Date);
+            grid.AddColumn("Data operacji", "DataOperacji", ColumnStyle.Date);
+            grid.AddColumn("Data otrzymania", "DataOtrzymania", ColumnStyle.Date);
+            grid.AddColumn("Sposób płatności", "SposobPlatnosci");
+            grid.AddColumn("Wartość", "Wartosc", ColumnStyle.Numeric);
+            grid.AddColumn("Kwota", "Kwota", ColumnStyle.Numeric);
+            grid.AddColumn("Waluta", "WalutaOpis", ColumnStyle.AlignCenter);
+            grid.AddColumn("Wystawił", "Wystawil");
+            grid.AddColumn("Numer KSeF", "NrKSeF");
+            DodajStopke(grid, "NrFaktury", "Wartosc", "Kwota");
+        }
+
+        public static void UtworzKolumnyDlaDokumentowCyklicznych(TortazoNavigableDataGridControl grid)
+        {
+            WyczyscKolumny(grid);
+            grid.AddColumn("Nazwa", "DOC_Nazwa").OptionsColumn.AllowGroup = DefaultBoolean.False;
+            grid.AddColumn("Płatność", "DOC_Platnosc");
+            grid.AddColumn("Data sprzedaży", "DOC_DataSprzedazy", ColumnStyle.Date);
+            grid.AddColumn("Data wpłaty", "DOC_DataWplaty", ColumnStyle.Date);
+            grid.AddColumn("Netto", "DOC_WartoscNettoCustom", ColumnStyle.Numeric);
+            grid.AddColumn("Brutto", "DOC_WartoscBruttoCustom", ColumnStyle.Numeric);
+            grid.AddColumn("Zablokowany", "DOC_Zablokowany", ColumnStyle.AlignCenter);
+            grid.AddColumn("Utworzono", "DOC_Kreacja", ColumnStyle.DateTime);
+            grid.AddColumn("Ostatnia zmiana", "DOC_Modyfikacja", ColumnStyle.DateTime);
+            DodajStopke(grid, "DOC_Nazwa", "DOC_WartoscNettoCustom", "DOC_WartoscBruttoCustom");
+        }
+
+        /// <summary>
+        /// Puts the KSeF columns of the invoice lists (status and KSeF number, under the names
+        /// their navigables give them) last; a list lacking one is left as it is.
+        /// </summary>
+        public static void MoveKSEFColumnsToEnd(TortazoNavigableDataGridControl dgFaktury)
+        {
+            SafeMoveColumnToEnd(dgFaktury, "KSeFStatus");
+            SafeMoveColumnToEnd(dgFaktury, "KSeFReferenceNumber");
+            SafeMoveColumnToEnd(dgFaktury, "KSEF_NUMBER");
+            SafeMoveColumnToEnd(dgFaktury, "NrKSeF");
         }
     }
 }
