@@ -47,6 +47,12 @@ namespace Registry
         #region Properties
 
         /// <summary>
+        /// The branch older versions kept their settings in: the root of the store, where the
+        /// one-argument constructor reads and writes.
+        /// </summary>
+        public const string LegacyPath = "";
+
+        /// <summary>
         /// Полное имя файла для глобального реестра
         /// </summary>
         public static string GlobalRegistryFile

@@ -17,6 +17,13 @@ namespace DatabaseLibraries
     /// </summary>
     public class NavBDFakturyZakupu : BaseNavigable
     {
+        // The value columns the purchase invoices list reads: gross is Wartosc, net is Kwota. The
+        // table keeps its amounts in one currency only, so the PLN names point at the same columns.
+        public const string WARTOSC_BRUTTO = Columns.Wartosc;
+        public const string WARTOSC_NETTO = Columns.Kwota;
+        public const string WARTOSC_BRUTTO_PLN = Columns.Wartosc;
+        public const string WARTOSC_NETTO_PLN = Columns.Kwota;
+
         /// <summary>
         /// Konstruktor standardowy
         /// </summary>

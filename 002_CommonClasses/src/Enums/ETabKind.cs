@@ -35,6 +35,8 @@ namespace CommonClasses.Enums
         GlobalSearch,
         Projekty,
         Rejestry,
+        // The third level FFakturowanie passes on when a path names only two.
+        ZadnySzczegolnyTabTrzeciegoPoziomu,
         Faktury = Fakturowanie
     }
 }

@@ -459,5 +459,35 @@ namespace FormEditCommon.Helpers
             BindUnboundColumn(grid, "DOKUMENTREJESTR", "DOKUMENTREJESTR.ID");
             BindUnboundEnumColumn(grid, "RODZAJDOKUMENTU", "DOKUMENTPEFDOKUMENT.ROZLICZENIE.RODZAJDOKUMENTU");
         }
+
+        /// <summary>
+        /// The purchase invoices list over NavBDFakturyZakupu's columns. The two unbound amounts are
+        /// filled by the list's CustomUnboundColumnData handler.
+        /// </summary>
+        public static void UtworzKolumnyDlaFakturZakupu(TortazoNavigableDataGridControl grid)
+        {
+            grid.GridView.Columns.Clear();
+            grid.GridView.GroupSummary.Clear();
+            grid.Grid.RepositoryItems.Clear();
+            var gridColumn1 = grid.AddColumn("Nr faktury", "NrFaktury", ColumnStyle.AlignRight, "NrFaktury", true, "BRAK");
+            gridColumn1.OptionsColumn.AllowGroup = DefaultBoolean.False;
+            grid.AddColumn("Nr wewnętrzny", "NrWewnatrzny", ColumnStyle.Text);
+            grid.AddColumn("Kontrahent", "Nazwa", ColumnStyle.Text);
+            grid.AddColumn("NIP", "NIP", ColumnStyle.Text);
+            grid.AddColumn("Wystawiono", "DataWystawienia", ColumnStyle.Date);
+            grid.AddColumn("Data otrzymania", "DataOtrzymania", ColumnStyle.Date);
+            grid.AddColumn("Netto", "Kwota", ColumnStyle.Numeric);
+            grid.AddColumn("Brutto", "Wartosc", ColumnStyle.Numeric);
+            grid.AddColumn("Należność", "Naleznosc", ColumnStyle.Numeric);
+            grid.AddColumn("VAT (PLN)", "Do_Zaplaty_Ogolem_Nav", ColumnStyle.Numeric).UnboundType = DevExpress.Data.UnboundColumnType.Decimal;
+            grid.AddColumn("VAT", "Do_Zaplaty_Netto_Ogolem_Nav", ColumnStyle.Numeric).UnboundType = DevExpress.Data.UnboundColumnType.Decimal;
+            grid.AddColumn("Waluta", "WalutaOpis", ColumnStyle.Text);
+            grid.AddColumn("Nr KSeF", "NrKSeF", ColumnStyle.Text);
+            grid.AddColumn("Wystawił", "Wystawil", ColumnStyle.Text);
+            grid.AddSummary(DevExpress.Data.SummaryItemType.Count, "NrFaktury", null);
+            grid.AddSummary(DevExpress.Data.SummaryItemType.Sum, "Kwota", "{0:n2}");
+            grid.AddSummary(DevExpress.Data.SummaryItemType.Sum, "Wartosc", "{0:n2}");
+            grid.GridView.OptionsView.ShowFooter = true;
+        }
     }
 }

@@ -14,5 +14,10 @@ namespace BaseClasses.Interfaces.Functional
         /// </summary>
         /// <param name="idProjektu">ID projektu</param>
         void CopyFromProjekt(int idProjektu);
+
+        /// <summary>
+        /// Opens a new invoice filled from the purchase invoice with the given id.
+        /// </summary>
+        void UtworzFaktureDoFaktury(int idFaktury);
     }
 }

@@ -205,7 +205,7 @@ namespace FormMain.Tabs.Fakturowanie
                 }
             }
 
-            using (IVirtualRegistry reg = new VirtualRegistry(RegistryLocation.CurrentUser))
+            using (VirtualRegistry reg = new VirtualRegistry(RegistryLocation.CurrentUser))
             {
                 // Child tabs load their settings first. A change of index here raises
                 // SelectedPageChanged, which refreshes the newly selected tab. The first run
@@ -230,7 +230,7 @@ namespace FormMain.Tabs.Fakturowanie
                 }
             }
 
-            using (IVirtualRegistry reg = new VirtualRegistry(RegistryLocation.CurrentUser))
+            using (VirtualRegistry reg = new VirtualRegistry(RegistryLocation.CurrentUser))
             {
                 // The index is stored rather than the tab's Guid, so restoring it only returns the
                 // same register while the same set of tabs exists in the same order.

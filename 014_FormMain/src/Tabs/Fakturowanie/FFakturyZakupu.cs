@@ -509,12 +509,12 @@ namespace FormMain.Tabs.Fakturowanie
                 return;
             }
 
-            using (FormEditInvoice.FEdycjaFakturyZakupu edytor = new FormEditInvoice.FEdycjaFakturyZakupu())
+            using (Resolvable<IEdycjaFakturyZakupu> edytor = DependencyContainer.Resolve<IEdycjaFakturyZakupu>())
             {
-                edytor.UtworzFaktureDoFaktury(this.TortazoNavigableDataGridControl1.CurrentRowId);
+                edytor.Instance.UtworzFaktureDoFaktury(this.TortazoNavigableDataGridControl1.CurrentRowId);
 
                 // The grid is refreshed only when the editor returns OK.
-                if (edytor.ShowDialog() == DialogResult.OK)
+                if (edytor.Instance.ShowDialog() == DialogResult.OK)
                 {
                     this.FormEdit_RefreshAfterClose();
                 }
@@ -997,11 +997,11 @@ namespace FormMain.Tabs.Fakturowanie
                 return;
             }
 
-            using (FormEditInvoice.FEdycjaFakturyZakupu edytor = new FormEditInvoice.FEdycjaFakturyZakupu())
+            using (Resolvable<IEdycjaFakturyZakupu> edytor = DependencyContainer.Resolve<IEdycjaFakturyZakupu>())
             {
-                edytor.DocumentEdit(this.TortazoNavigableDataGridControl1.CurrentRowId);
+                edytor.Instance.DocumentEdit(this.TortazoNavigableDataGridControl1.CurrentRowId);
                 // The grid is refreshed after the editor closes, whatever the result.
-                edytor.ShowDialog();
+                edytor.Instance.ShowDialog();
             }
 
             this.FormEdit_RefreshAfterClose();
@@ -1020,14 +1020,16 @@ namespace FormMain.Tabs.Fakturowanie
                 return;
             }
 
-            using (FormEditInvoice.FEdycjaFakturyZakupu edytor = new FormEditInvoice.FEdycjaFakturyZakupu())
+            using (Resolvable<IEdycjaFakturyZakupu> edytor = DependencyContainer.Resolve<IEdycjaFakturyZakupu>())
             {
-                edytor.DocumentNew();
+                edytor.Instance.DocumentNew();
+                int documentID = 0;
 
-                if (edytor.ShowDialog() == DialogResult.OK)
+                // The editor hands the saved invoice's id to the callback.
+                if (edytor.Instance.ShowDialog(null, id => documentID = id) == DialogResult.OK)
                 {
                     // The id and flag let the next RefreshDataCore locate the new invoice, once.
-                    this.addedDocumentTabID = edytor.DocumentID;
+                    this.addedDocumentTabID = documentID;
                     this.selectAddedDocumentTab = true;
                     this.RefreshDataDelayed();
                 }

@@ -12,7 +12,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZakupu
     /// Purchase invoice from a supplier. Built from a table row by UtworzDokument, written back by
     /// WriteRow, and numbered through the line held in GuidLiniiNumeracji.
     /// </summary>
-    public class CFakturaZakupu : DokumentKupnaSprzedazyBase, ISzablonEtykiet, IDokumentNumerowany
+    public class CFakturaZakupu : DokumentKupnaSprzedazyBase, ISzablonEtykiet, IDokumentNumerowany, BaseClasses.Models.IDokumentWartosci
     {
         #region pola
                 
