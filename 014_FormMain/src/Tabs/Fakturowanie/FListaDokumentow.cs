@@ -16,7 +16,7 @@ namespace FormMain.Tabs.Fakturowanie
     {
         private bool settingsLoading;
         private System.ComponentModel.IContainer components;
-        protected CommonControls.TortazoNavigableDataGridControl grid;
+        private CommonControls.TortazoNavigableDataGridControl grid;
         private CommonControls.FinePanel finePanel1;
 
         /// <param name="kolumny">Caption and column name pairs, in display order.</param>
