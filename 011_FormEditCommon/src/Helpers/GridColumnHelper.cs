@@ -783,6 +783,9 @@ namespace FormEditCommon.Helpers
             grid.AddColumn("Sposób płatności", "SposobPlatnosci");
             grid.AddColumn("Wartość", "Wartosc", ColumnStyle.Numeric);
             grid.AddColumn("Kwota", "Kwota", ColumnStyle.Numeric);
+            // The two amounts the list's CustomUnboundColumnData handler fills.
+            grid.AddColumn("VAT (PLN)", "Do_Zaplaty_Ogolem_Nav", ColumnStyle.Numeric).UnboundType = DevExpress.Data.UnboundColumnType.Decimal;
+            grid.AddColumn("VAT", "Do_Zaplaty_Netto_Ogolem_Nav", ColumnStyle.Numeric).UnboundType = DevExpress.Data.UnboundColumnType.Decimal;
             grid.AddColumn("Waluta", "WalutaOpis", ColumnStyle.AlignCenter);
             grid.AddColumn("Wystawił", "Wystawil");
             grid.AddColumn("Numer KSeF", "NrKSeF");
