@@ -18,6 +18,7 @@ namespace DatabaseLibraries
             this.AddColumn("BDKS_GUID", SqlDbType.VarChar, false);
             this.AddColumn("BDKS_Data", SqlDbType.DateTime, false);
             this.AddColumn("BDKS_Usuniete", SqlDbType.Bit, false);
+            this.AddColumn("BDKS_Opis", SqlDbType.NVarChar, false);
         }
 
         /// <summary>

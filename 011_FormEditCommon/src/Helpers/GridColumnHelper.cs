@@ -459,5 +459,17 @@ namespace FormEditCommon.Helpers
             BindUnboundColumn(grid, "DOKUMENTREJESTR", "DOKUMENTREJESTR.ID");
             BindUnboundEnumColumn(grid, "RODZAJDOKUMENTU", "DOKUMENTPEFDOKUMENT.ROZLICZENIE.RODZAJDOKUMENTU");
         }
+
+        /// <summary>
+        /// Puts one column just after another; does nothing when either is missing or the moved one is hidden.
+        /// </summary>
+        public static void SafeMoveColumn(TortazoNavigableDataGridControl grid, string columnNameToMove, string targetColumnName)
+        {
+            var gv = grid.GridView;
+            var colMove = gv.Columns[columnNameToMove];
+            var colTarget = gv.Columns[targetColumnName];
+            if (colMove == null || !colMove.Visible || colTarget == null) return;
+            colMove.VisibleIndex = System.Math.Min(colTarget.VisibleIndex + 1, gv.Columns.Count - 1);
+        }
     }
 }

@@ -7472,6 +7472,7 @@ CREATE TABLE [BDKasa] (
   [BDKS_GUID] nvarchar(max) NULL,
   [BDKS_Data] datetime NULL,
   [BDKS_Usuniete] bit NULL DEFAULT 0,
+  [BDKS_Opis] nvarchar(max) NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );

@@ -33,6 +33,7 @@ using FormEditInvoice;
 using FormMain.Properties;
 using FormMain.Tabs.Magazyn;
 using Wydruki;
+using Resources = FormMain.Properties.Resources;
 
 namespace FormMain.Tabs.Magazyn
 {
@@ -563,7 +564,7 @@ namespace FormMain.Tabs.Magazyn
         private void UtworzKolumny()
         {
             SuspendLayout();
-            GridColumnHelper.UtworzKolumnyDlaDokumentowPZWZ(tortazoNavigableDataGridControl1, CustomField.FW.NazwaKlucza);
+            GridColumnHelper.UtworzKolumnyDlaDokumentowPZWZ(tortazoNavigableDataGridControl1, BaseClasses.Consts.Flagi.MagazynPZ);
             ResumeLayout();
         }
 
