@@ -20,6 +20,10 @@ namespace DatabaseLibraries
     /// </summary>
     public class CBDBase : IDisposable
     {
+        /// <summary>The tags of the buyer-side and supplier-side totals of a grid (the stocktaking's surplus and shortage).</summary>
+        public const string TAG_Nabywca = "Nabywca";
+        public const string TAG_Dostawca = "Dostawca";
+
         #region private fields
 
         protected SqlDataAdapter m_Adapter;

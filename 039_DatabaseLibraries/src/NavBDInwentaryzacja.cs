@@ -26,6 +26,12 @@ namespace DatabaseLibraries
             this.AddColumn("BDIN_Towary", SqlDbType.NVarChar, false);
             this.AddColumn("BDIN_ZatwierdzonaMagazynowo", SqlDbType.Bit, false);
             this.AddColumn("BDIN_Usuniete", SqlDbType.Bit, false);
+            this.AddColumn("BDIN_Guid", SqlDbType.VarChar, false);
+            this.AddColumn("BDIN_IDPW", SqlDbType.NVarChar, false);
+            this.AddColumn("BDIN_IDRW", SqlDbType.NVarChar, false);
+            this.AddColumn("BDIN_Opis", SqlDbType.NVarChar, false);
+            this.AddColumn("BDIN_Wystawil", SqlDbType.NVarChar, false);
+            this.AddColumn("BDIN_Odebral", SqlDbType.NVarChar, false);
             // BDIN_KodMagazynu and BDIN_NazwaMagazynu are aliases for BDMG_Kod and BDMG_Nazwa,
             // which are reached through the two join conditions below.
             this.AddColumn("BDIN_KodMagazynu", "BDMG_Kod", SqlDbType.VarChar, false, null, null, false);

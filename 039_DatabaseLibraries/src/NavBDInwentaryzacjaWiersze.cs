@@ -22,6 +22,9 @@ namespace DatabaseLibraries
             this.AddColumn("BDIW_Stan", SqlDbType.Float, false);
             this.AddColumn("BDIW_CenaZakupu", SqlDbType.Money, false);
             this.AddColumn("BDIW_DokumentPrzesuniety", SqlDbType.Bit, false);
+            this.AddColumn("BDIW_OznaczenieKodowe", SqlDbType.NVarChar, false);
+            this.AddColumn("BDIW_KodEAN", SqlDbType.NVarChar, false);
+            this.AddColumn("BDIW_Zaznaczony", SqlDbType.Bit, false);
         }
 
         public DataTable DajWierszeDoInwentaryzacji(int idInwentaryzacji)

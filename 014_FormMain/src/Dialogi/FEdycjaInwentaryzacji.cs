@@ -370,7 +370,7 @@ namespace FormMain.Dialogi
 
                         // Recorded whenever generation ran, including when neither document was
                         // created.
-                        AuditorHolder.Auditor.SaveHistory(this, HistoryOfChangesOperation.DocRwGeneration);
+                        AuditorHolder.Auditor.SaveHistory(this, HistoryOfChangesOperation.Update);
                     }
                 }
                 base.DialogResult = DialogResult.OK;
@@ -639,7 +639,7 @@ namespace FormMain.Dialogi
 
             this.wczytywanie = false;
 
-            AuditorHolder.Auditor.SaveHistory(this, HistoryOfChangesOperation.EditingAfterOpen);
+            AuditorHolder.Auditor.SaveHistory(this, HistoryOfChangesOperation.Open);
         }
 
         public void NowaInwentaryzacja()
@@ -1013,7 +1013,7 @@ namespace FormMain.Dialogi
                 DataRow row = dtDokument.NewRow();
                 dtDokument.Rows.Add(row);
 
-                CDokumentPWRW dokument = this.UtworzNaglowekDokumentu(RodzajDokumentu.PW, licznik);
+                CDokumentPWRW dokument = this.UtworzNaglowekDokumentu(RodzajDokumentu.DokumentPW, licznik);
                 dokument.SaveToRow(row);
                 dokumenty.UpdateData();
                 idDokumentu = dokumenty.DajIdDlaNumeruGuid(dokument.Guid).Value;
@@ -1060,7 +1060,7 @@ namespace FormMain.Dialogi
                 DataRow row = dtDokument.NewRow();
                 dtDokument.Rows.Add(row);
 
-                CDokumentPWRW dokument = this.UtworzNaglowekDokumentu(RodzajDokumentu.RW, licznik);
+                CDokumentPWRW dokument = this.UtworzNaglowekDokumentu(RodzajDokumentu.DokumentRW, licznik);
                 dokument.SaveToRow(row);
                 dokumenty.UpdateData();
                 idDokumentu = dokumenty.DajIdDlaNumeruGuid(dokument.Guid).Value;

@@ -32,6 +32,9 @@ namespace FormMain.Dialogi
     internal static class RegistryKeys
     {
         internal const string PozycjaOknaSprzedazyTowaru = "FZestawienieMarzyGrupyTowarow";
+
+        /// <summary>The stocktaking editor's window position.</summary>
+        internal const string InwentaryzacjaForm = "FEdycjaInwentaryzacji";
     }
 
     /// <summary>

@@ -1190,7 +1190,10 @@ CREATE TABLE [BDInwentaryzacjaWiersze] (
   [BDIW_Zastane] float NULL,
   [BDIW_Stan] float NULL,
   [BDIW_CenaZakupu] money NULL,
-  [BDIW_DokumentPrzesuniety] bit NULL DEFAULT 0
+  [BDIW_DokumentPrzesuniety] bit NULL DEFAULT 0,
+  [BDIW_OznaczenieKodowe] nvarchar(max) NULL,
+  [BDIW_KodEAN] nvarchar(max) NULL,
+  [BDIW_Zaznaczony] bit NULL DEFAULT 0
 );
 CREATE TABLE [SklepPSRezerwacjaTowaru] (
   [IdTowaru] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -6380,6 +6383,9 @@ CREATE TABLE [BDInwentaryzacja] (
   [BDIN_Guid] uniqueidentifier NULL,
   [BDIN_IDPW] nvarchar(max) NULL,
   [BDIN_IDRW] nvarchar(max) NULL,
+  [BDIN_Opis] nvarchar(max) NULL,
+  [BDIN_Wystawil] nvarchar(max) NULL,
+  [BDIN_Odebral] nvarchar(max) NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
