@@ -17,12 +17,19 @@ namespace DatabaseLibraries
 	/// </summary>
 	public class NavBDZamowienia : BaseNavigable
 	{
+		/// <summary>The order's number (the Zamowienia table's Numer column).</summary>
+		public const string kol_Nr_Dokument_Zamowienia = "Numer";
+
+		/// <summary>The ordered quantity's column, which the goods orders list places its status after when it has one.</summary>
+		public const string kol_Ilosc_Zamowiona = "IloscZamowiona";
+
 		#region Constructors
 
 		public NavBDZamowienia(bool pobierzSzczegoly = true) : base(GlobalLanguageDatabase.Table_Zamowienia, GlobalLanguageDatabase.Column_ZamowieniaId, string.Empty)
 		{
 			HasDeleteFlagColumn = false;
 			AddColumn(GlobalLanguageDatabase.Column_ZamowieniaId, SqlDbType.Int);
+			AddColumn(kol_Nr_Dokument_Zamowienia, SqlDbType.NVarChar);
 			AddColumn(GlobalLanguageDatabase.Column_ZamowieniaIdSposobuPlatnosci, SqlDbType.Int);
 			AddColumn(GlobalLanguageDatabase.Column_ZamowieniaIdKontrahenta, SqlDbType.Int);
 			AddColumn(GlobalLanguageDatabase.Column_ZamowieniaIdLiczbyRobocza, SqlDbType.Int);

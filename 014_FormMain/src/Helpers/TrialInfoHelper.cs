@@ -56,6 +56,21 @@ namespace FormMain.Helpers
             Show(form, ExpiredLicenceInfo, dock, message, Color.LightCoral, null);
         }
 
+        /// <summary>
+        /// A document list's notice of the licence state, docked at its top so the form keeps its
+        /// size: the trial notice while unlicensed, the expired notice once the trial is over. The
+        /// constructor's call and the load's call give the same notice (it is found again by name).
+        /// </summary>
+        public static void ShowDisplayNoResizeForm(Form form, bool fromConstructor = false)
+        {
+            if (BaseClasses.CCommonSettings.TrybLicencjonowany)
+                return;
+            if (BaseClasses.CCommonSettings.TestPeriodExpired)
+                SetExpiredLicenceInfo(form, DockStyle.Top);
+            else
+                SetTrialLicenceInfo(form, DockStyle.Top);
+        }
+
         private static void Show(Form form, string name, DockStyle dock, string message, Color color, Action onClick)
         {
             Remove(form, name);
