@@ -123,6 +123,12 @@ namespace DatabaseLibraries
 			AddJoinCondition("(BDFakturyProforma.IDKontrahenta=BDKontrahenci.IDKontrahenta)", false);
 			AddJoinCondition("(BDFakturyProforma.IDPodmiotu = BDPodmioty.ID )", false);
 		}
+		/// <summary>Another version's list reads its hidden strings here by a text key; their text is not in the first commit and the key is handed back as it stands.</summary>
+		public static string b(string key) { return key; }
+
+		/// <summary>The access right the proforma list's grid export to XLSX needs, named as the other lists name theirs.</summary>
+		public string BD_ROLA_ExportGrideDoXlsx => "FFakturyProforma.ExportToXlsx";
+
 		public static int? PobierzFlage(int id)
 		{
 			return CBDBaseConnection.GetNullableIntScalar(string.Format("SELECT CzyWystapiloProformowanie FROM [dbo].[BDFakturyProforma] WHERE ID = {0}", id));

@@ -14,6 +14,9 @@ namespace DatabaseLibraries
 {
     public class NavBDKontrahenci : BaseNavigable, IIncrementalSearchable
     {
+        /// <summary>Another version's list reads a hidden string here by a text key; its text is not in the first commit and the key is handed back as it stands.</summary>
+        public static string b(string key) { return key; }
+
         public NavBDKontrahenci(string connectionString = "") : base("Kontrahenci", "Id", connectionString)
         {
             AddColumn(IdColumn, SqlDbType.Int);

@@ -50,7 +50,10 @@ namespace BaseClasses.Enums
             Zablokowane,
             Odblokowane,
             Niezablokowana = Odblokowane,
-            Aktywne = Odblokowane
+            Aktywne = Odblokowane,
+            // The proforma list's pair of boxes on the same saved/unsaved condition.
+            Zaplacona = Zablokowane,
+            Niezaplacona = Odblokowane
         }
 
         public enum Rozliczenie
@@ -65,7 +68,9 @@ namespace BaseClasses.Enums
             Nie = Nierozliczone,
             DoRozliczenia = Nierozliczone,
             Do_rozliczenia = Nierozliczone,
-            Rozliczony = Rozliczone
+            Rozliczony = Rozliczone,
+            // The proforma list's "sent" box: the settled ones.
+            Wyslane = Rozliczone
         }
 
         public enum Terminowosc

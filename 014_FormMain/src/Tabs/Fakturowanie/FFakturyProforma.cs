@@ -129,7 +129,7 @@ namespace FormMain.Tabs.Fakturowanie
             btnCommandsServiceOrder.Enabled = BaseClasses.CCommonSettings.CurrentUserProfile.HasAccessTo(DatabaseLibraries.NavBDDokument.b("A7BB972791E47FADC53CC2FDE35B00E7"));
             // A scanned code is converted to an int, and Convert.ToInt32 throws on non-numeric
             // text. The proforma editor opens only if that id exists.
-            CommonClasses.MainFormHolder.BarCodeInterface.RegisterForCode(CommonClasses.Enums.BarCodeType.FV, DatabaseLibraries.NavBDDokument.b("9C11C7DFD6AC87721B08BB18FC3A203E"), DatabaseLibraries.NavBDDokument.b("8EBFIQ4"), x => {
+            CommonClasses.MainFormHolder.BarCodeInterface.RegisterForCode(CommonClasses.Enums.BarCodeType.Dokument, DatabaseLibraries.NavBDDokument.b("9C11C7DFD6AC87721B08BB18FC3A203E"), DatabaseLibraries.NavBDDokument.b("8EBFIQ4"), x => {
                 int id = System.Convert.ToInt32(x);
                 if (FormEditCommon.Helpers.FakturyProforma.CzyIstnieje(id))
                 {
@@ -386,7 +386,7 @@ namespace FormMain.Tabs.Fakturowanie
 
             // Only one receipt per proforma is allowed. If one is already linked, an info message
             // is shown and no dialog opens.
-            if (DataGettingHelper.ToNullableInt(grid.CurrentRow[DatabaseLibraries.NavBDFakturyProforma.b("AAF0135AD00C92173E10D468201CA47C")]).HasValue)
+            if (DataGettingHelper.ToNullableInt(grid.CurrentRow["IDParagonDoProformy"]).HasValue)
             {
                 DH.ShowInfo(DatabaseLibraries.NavBDFakturyProforma.b("8350C5F70B6C712C175CD54E360AA227"));
                 return;
@@ -414,9 +414,9 @@ namespace FormMain.Tabs.Fakturowanie
             var modelList = new System.Collections.Generic.List<FormEditCommon.Model.Rozliczenie>();
             foreach (DataRow row in grid.SelectedDataRows)
             {
-                var proformaID = DataGettingHelper.ToInt(row[DatabaseLibraries.NavBDFakturyProforma.b("74A5A60EAF731F102E09AB11A79796D1")]);
-                var fakturaId = DataGettingHelper.ToNullableInt(row[DatabaseLibraries.NavBDFakturyProforma.b("1273E35F980E214669B047E0E15AE5B5")]);
-                var paragonId = DataGettingHelper.ToNullableInt(row[DatabaseLibraries.NavBDFakturyProforma.b("AAF0135AD00C92173E10D468201CA47C")]);
+                var proformaID = DataGettingHelper.ToInt(row["ID"]);
+                var fakturaId = DataGettingHelper.ToNullableInt(row["IDFakturaDoProformy"]);
+                var paragonId = DataGettingHelper.ToNullableInt(row["IDParagonDoProformy"]);
                 var idZamowienia = DataGettingHelper.ToNullableInt(row["IDZamKlienta"]);
                 int? fakturaZaliczkowaId = null;
                 Guid? guid = null; 
@@ -436,13 +436,13 @@ namespace FormMain.Tabs.Fakturowanie
                     }
                 }
 
-                var wartoscBrutto = DataGettingHelper.ToDecimalRounded(row[DatabaseLibraries.NavBDFakturyProforma.b("15D6582AC7F8083218F0481ACAD13C3C")], decimal.Zero, 2);
+                var wartoscBrutto = DataGettingHelper.ToDecimalRounded(row["Razem"], decimal.Zero, 2);
                 // Rows with a gross value of zero or less are left out of the bulk settlement.
                 if (wartoscBrutto <= decimal.Zero) continue;
 
                 var model = new FormEditCommon.Model.Rozliczenie()
                 {
-                    DoDokumentuNumer = DataGettingHelper.ToString(row[DatabaseLibraries.NavBDFormatka.b("D4BA7D6BF3129909F553E66986E90641")]),
+                    DoDokumentuNumer = DataGettingHelper.ToString(row["NumerFaktury"]),
                     DoProformy = proformaID,
                     DoFaktury = fakturaId,
                     DoParagonu = paragonId,
@@ -452,12 +452,12 @@ namespace FormMain.Tabs.Fakturowanie
                     IDKontrahenta = DataGettingHelper.ToInt(row["IDKontrahenta"]),
                     SymbolWaluty = DataGettingHelper.ToUpperString(row["SymbolWaluty"], string.Empty),
                     KursWaluty = DataGettingHelper.ToDecimal(row["KursWaluty"]),
-                    WartoscBrutto = DataGettingHelper.ToDecimalRounded(row[DatabaseLibraries.NavBDFakturyProforma.b("15D6582AC7F8083218F0481ACAD13C3C")], 2),
+                    WartoscBrutto = DataGettingHelper.ToDecimalRounded(row["Razem"], 2),
                     WartoscZaplacona = m_dbFunctions.IleZaplacono(proformaID),
                     WartoscDoZaplaty = wartoscBrutto,
                     Wplata = decimal.Zero,
                     KasaID = DataGettingHelper.ToInt(row["IDKasa"],CCommonSettings.DomyslnaKasa),
-                    Tytul = string.Format(DatabaseLibraries.NavBDFormatka.b("5DB4BB769944E340E53089635D680AE5"), row[DatabaseLibraries.NavBDFormatka.b("D4BA7D6BF3129909F553E66986E90641")]),
+                    Tytul = string.Format(DatabaseLibraries.NavBDFormatka.b("5DB4BB769944E340E53089635D680AE5"), row["NumerFaktury"]),
                     CustomData = guid.HasValue ? guid.ToString() : null,
                 };
             
@@ -630,7 +630,7 @@ namespace FormMain.Tabs.Fakturowanie
 
             // If an invoice is already linked, the user must confirm before another one is
             // created. After OK the new invoice's number is stored on the proforma.
-            if (DataGettingHelper.ToNullableInt(grid.CurrentRow[DatabaseLibraries.NavBDFakturyProforma.b("1273E35F980E214669B047E0E15AE5B5")]).HasValue)
+            if (DataGettingHelper.ToNullableInt(grid.CurrentRow["IDFakturaDoProformy"]).HasValue)
             {
                 if (DH.ShowYesNoQuestion(DatabaseLibraries.NavBDDokument.b("AF84B3628023CA2A7AB65308AE5B4DBE")) == DialogResult.No) return;
             }
@@ -777,7 +777,7 @@ namespace FormMain.Tabs.Fakturowanie
                 {
                     var eventArgs = new CSchedulerEvent();
                     eventArgs.ID_Proformy = grid.CurrentRowId;
-                    eventArgs.TytulDokumentu = DataGettingHelper.ToString(grid.CurrentRow[DatabaseLibraries.NavBDFormatka.b("D4BA7D6BF3129909F553E66986E90641")]);
+                    eventArgs.TytulDokumentu = DataGettingHelper.ToString(grid.CurrentRow["NumerFaktury"]);
                     // The visit starts at the next full hour today and lasts 15 minutes. For
                     // example, at 14:37 it runs 15:00–15:15. In the 23:00 hour, Today.AddHours(24)
                     // moves it to 00:00 the next day.
@@ -822,7 +822,7 @@ namespace FormMain.Tabs.Fakturowanie
 
             // If any selected row has this flag set, the user must confirm first, with a different
             // question for one row or several. Answering No cancels the send for all rows.
-            if (wybrane.Any(i => DataGettingHelper.ToBool(i[DatabaseLibraries.NavBDDokument.b("0CD05D60AFA385EDE4F3E75C4A2B3C76")])))
+            if (wybrane.Any(i => DataGettingHelper.ToBool(i["CzyZostalaWyslanaMailem"])))
             {
                 System.Windows.Forms.DialogResult result;
                 if (grid.AreMultipleRowsSelected)
@@ -885,7 +885,7 @@ namespace FormMain.Tabs.Fakturowanie
                     // entry is written.
                     foreach (DataRow row in grid.SelectedRows)
                     {
-                        int documentID = DataGettingHelper.ToInt(row[DatabaseLibraries.NavBDFakturyProforma.b("74A5A60EAF731F102E09AB11A79796D1")]);
+                        int documentID = DataGettingHelper.ToInt(row["ID"]);
                         m_dbFunctions.UsunFakture(documentID);
 
                         using (var database2 = new DatabaseLibraries.NavBDSklepBLZamowienia())
@@ -898,7 +898,7 @@ namespace FormMain.Tabs.Fakturowanie
                             // The cash documents are deleted before the linked invoice's payment
                             // state is recomputed, so the removed payments are no longer counted.
                             FormEditCommon.Helpers.DokumentyKasowe.UsunDokumentyKasoweDoDokumentu(documentID, BaseClasses.Enums.RodzajDokumentu.FakturaProforma);
-                            int? fakturaID = DataGettingHelper.ToNullableInt(row[DatabaseLibraries.NavBDFakturyProforma.b("1273E35F980E214669B047E0E15AE5B5")]);
+                            int? fakturaID = DataGettingHelper.ToNullableInt(row["IDFakturaDoProformy"]);
                             if (fakturaID.HasValue)
                             {
                                 DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy.Faktura.UstawStanZaplaty(fakturaID.Value);
