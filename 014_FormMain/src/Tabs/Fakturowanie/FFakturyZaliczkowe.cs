@@ -29,7 +29,7 @@ using Rozliczenie=FormEditCommon.Model.Rozliczenie;
 
 namespace FormMain.Tabs.Fakturowanie
 {
-    public partial class FFakturyZaliczkowe : BaseClasses.BaseNestedableForm, CommonClasses.Interfaces.ISearchable, CommonClasses.Interfaces.INewDocument, CommonClasses.Interfaces.IAfterSettingsChangeRefreshable, CommonClasses.Interfaces.INestedableForm
+    public partial class FFakturyZaliczkowe : BaseNestedableForm, CommonClasses.Interfaces.ISearchable, CommonClasses.Interfaces.INewDocument, CommonClasses.Interfaces.IAfterSettingsChangeRefreshable, CommonClasses.Interfaces.INestedableForm
     {
         /// <summary>
         /// Column sets are built in this order: orders, then advance invoices, then final invoices.
