@@ -36,7 +36,9 @@ namespace Registry
         // The user's branch under the names the invoice registers keep their filters by.
         Windows = LocalUser,
         WindowsRegistry = LocalUser,
-        Specified = LocalUser
+        Specified = LocalUser,
+        // The advance invoices list keeps its filters in the user's branch.
+        CurrentUserPath = LocalUser
     }
 
     /// <summary>

@@ -42,7 +42,9 @@ namespace BaseClasses.Enums
             // The statement and mail lists: a condition that is applied, the current month's dates.
             Brak = Aktywny,
             AktualnyMiesiac = Aktywny,
-            Wylacz = Off
+            Wylacz = Off,
+            // The advance invoices list: only the current user's documents.
+            Aktualny = Aktywny
         }
 
         public enum Blokada

@@ -45,7 +45,7 @@ namespace FormMain.Tabs.Fakturowanie
                     // The e-invoice is recorded against the invoice only when the editor closes
                     // with OK. A cancelled editor leaves no trace.
                     this.bdh.UtworzonoDokumentKSeF(fz.Dokument.ID);
-                    this.w();
+                    this.OdswiezDane();
                 }
             }
         }
@@ -62,7 +62,7 @@ namespace FormMain.Tabs.Fakturowanie
             this.OdswiezZamowienia = false;
             this.OdswiezZaliczki = true;
             this.OdswiezKoncowe = false;
-            this.w();
+            this.OdswiezDane();
         }
 
         private void RozliczZaliczki()
@@ -146,7 +146,7 @@ namespace FormMain.Tabs.Fakturowanie
             }
             // The grids reload whether the dialog was confirmed, cancelled or never shown.
             this.bdr = true;
-            this.u();
+            this.StartujTimer();
         }
 
         private void UsunZaliczke()
@@ -198,7 +198,7 @@ namespace FormMain.Tabs.Fakturowanie
                     {
                         using (DatabaseLibraries.NavBDKorektyFakturSprzedazy korekty = new DatabaseLibraries.NavBDKorektyFakturSprzedazy(string.Empty))
                         {
-                            int[] korektyDoZaliczki = DatabaseLibraries.DatabaseObjectProvider.Helpers.FakturyZaliczkoweHelper.DajKorektyDoZaliczki(id);
+                            var korektyDoZaliczki = DatabaseLibraries.DatabaseObjectProvider.Helpers.FakturyZaliczkoweHelper.DajKorektyDoZaliczki(id);
                             foreach (var idKorekty in korektyDoZaliczki)
                             {
                                 FormEditCommon.Helpers.KorektySprzedazy.UsunKorekte(idKorekty, usuwanie.UsunDokumentyKasowe, usuwanie.UsunDokumentyMagazynowe);
@@ -215,7 +215,7 @@ namespace FormMain.Tabs.Fakturowanie
                     // Deletion is written to the change history only after all related records are
                     // handled.
                     BaseClasses.AuditorHolder.Auditor.SaveHistory(id, DM.FAKTURYZALICZKOWANR, BaseClasses.Enums.HistoryOfChangesOperation.Delete);
-                    this.u();
+                    this.StartujTimer();
                 }
             }
         }
@@ -226,7 +226,7 @@ namespace FormMain.Tabs.Fakturowanie
             {
                 // The handler is attached to a dialog that is disposed when the using block ends,
                 // so the subscription does not outlive it.
-                F.WyborKontrahenta += this.b;
+                F.WyborKontrahenta += this.OnBaseDocumentPerson_WyborKontrahenta;
                 F.ShowDialog(this);
             }
         }
@@ -235,7 +235,7 @@ namespace FormMain.Tabs.Fakturowanie
         {
             using (DialogsCommon.FWyborFirmy F = new DialogsCommon.FWyborFirmy())
             {
-                F.WyborFirmy += this.b;
+                F.WyborFirmy += this.OnBaseDocumentPerson_WyborPodmiotu;
                 F.ShowDialog(this);
             }
         }
@@ -257,7 +257,7 @@ namespace FormMain.Tabs.Fakturowanie
                 this.OdswiezZamowienia = false;
                 this.OdswiezZaliczki = true;
                 this.OdswiezKoncowe = false;
-                this.u();
+                this.StartujTimer();
             }
         }
 
@@ -295,7 +295,7 @@ namespace FormMain.Tabs.Fakturowanie
                     this.OdswiezZamowienia = false;
                     this.OdswiezZaliczki = true;
                     this.OdswiezKoncowe = false;
-                    this.u();
+                    this.StartujTimer();
                 }
             }
         }
@@ -331,7 +331,7 @@ namespace FormMain.Tabs.Fakturowanie
                     this.OdswiezZamowienia = false;
                     this.OdswiezZaliczki = true;
                     this.OdswiezKoncowe = true;
-                    this.u();
+                    this.StartujTimer();
                 }
             }
         }
@@ -369,7 +369,7 @@ namespace FormMain.Tabs.Fakturowanie
                 F.ShowDialog();
             }
             // The grids reload regardless of how the correction dialog closed.
-            this.w();
+            this.OdswiezDane();
         }
 
         private void ZablokujZaliczke()
@@ -384,7 +384,7 @@ namespace FormMain.Tabs.Fakturowanie
             this.OdswiezZamowienia = false;
             this.OdswiezZaliczki = true;
             this.OdswiezKoncowe = false;
-            this.w();
+            this.OdswiezDane();
         }
 
         private void ZapiszZaliczkeDoPDF()
@@ -419,7 +419,7 @@ namespace FormMain.Tabs.Fakturowanie
                 this.OdswiezZamowienia = true;
                 this.OdswiezZaliczki = false;
                 this.OdswiezKoncowe = false;
-                this.w();
+                this.OdswiezDane();
             }
         }
 
@@ -441,7 +441,7 @@ namespace FormMain.Tabs.Fakturowanie
                 this.OdswiezZamowienia = true;
                 this.OdswiezZaliczki = false;
                 this.OdswiezKoncowe = false;
-                this.u();
+                this.StartujTimer();
             }
         }
 
@@ -480,7 +480,7 @@ namespace FormMain.Tabs.Fakturowanie
                     this.OdswiezZamowienia = true;
                     this.OdswiezZaliczki = false;
                     this.OdswiezKoncowe = false;
-                    this.u();
+                    this.StartujTimer();
                 }
             }
         }
@@ -524,7 +524,7 @@ namespace FormMain.Tabs.Fakturowanie
                     this.OdswiezKoncowe = false;
                     // History is saved before the reload, while the id is still at hand.
                     BaseClasses.AuditorHolder.Auditor.SaveHistory(id, DM.ZAMOWIENIEDOZALICZKI, BaseClasses.Enums.HistoryOfChangesOperation.Delete);
-                    u();
+                    StartujTimer();
                 }
             }
         }
@@ -545,7 +545,7 @@ namespace FormMain.Tabs.Fakturowanie
                 this.OdswiezZamowienia = true;
                 this.OdswiezZaliczki = false;
                 this.OdswiezKoncowe = false;
-                this.u();
+                this.StartujTimer();
             }
         }
 
@@ -588,7 +588,7 @@ namespace FormMain.Tabs.Fakturowanie
                     this.OdswiezZamowienia = false;
                     this.OdswiezZaliczki = false;
                     this.OdswiezKoncowe = true;
-                    this.u();
+                    this.StartujTimer();
                 }
             }
         }
@@ -630,7 +630,7 @@ namespace FormMain.Tabs.Fakturowanie
                     this.OdswiezZamowienia = false;
                     this.OdswiezZaliczki = true;
                     this.OdswiezKoncowe = false;
-                    this.u();
+                    this.StartujTimer();
                 }
             }
         }
@@ -655,7 +655,7 @@ namespace FormMain.Tabs.Fakturowanie
             // Current settings are saved before reloading, so the layout in use survives the reset
             // done in between.
             this.SaveSettings();
-            this.d();
+            this.IniciujGridyFaktur();
             this.LoadSettings();
             this.la.RefreshLayout();
             this.bex.RefreshLayout();
@@ -686,13 +686,13 @@ namespace FormMain.Tabs.Fakturowanie
                     if (Fil.StatusRozliczenie == BaseClasses.Enums.Filtr.Status.Aktywny)
                     {
                         this.ddr();
-                        this.u();
+                        this.StartujTimer();
                         return;
                     }
                 }
                 else
                 {
-                    this.u();
+                    this.StartujTimer();
                 }
             }
         }
@@ -764,14 +764,14 @@ namespace FormMain.Tabs.Fakturowanie
                 int id = rejestr.GetInt(Localization.Database.Registry.KontrahentID, -1);
                 if (id > 0 && DatabaseLibraries.DatabaseObjectProvider.Helpers.KontrahenciHelper.IstniejeKontrahent(id))
                 {
-                    this.a(DatabaseLibraries.DatabaseObjectProvider.Helpers.KontrahenciHelper.Kontrahent(id, false));
+                    this.UstawKontrahenta(DatabaseLibraries.DatabaseObjectProvider.Helpers.KontrahenciHelper.Kontrahent(id, false));
                 }
                 // The company filter follows the same rule as the contractor: -1 or a missing
                 // company leaves it unset.
                 int pid = rejestr.GetInt(Localization.Database.Registry.PodmiotID, -1);
                 if (pid > 0 && DatabaseLibraries.DatabaseObjectProvider.Helpers.PodmiotyHelper.IstniejePodmiot(pid))
                 {
-                    this.a(DatabaseLibraries.DatabaseObjectProvider.Helpers.PodmiotyHelper.DajPodmiot(pid));
+                    this.UstawPodmiot(DatabaseLibraries.DatabaseObjectProvider.Helpers.PodmiotyHelper.DajPodmiot(pid));
                 }
             }
             // States are updated only after all values have been read and the settings store is
@@ -791,8 +791,8 @@ namespace FormMain.Tabs.Fakturowanie
             this.Aa.UpdateState();
             this.bdi = false;
             // v runs before u, with loading already marked finished.
-            this.v();
-            this.u();
+            this.UstawPozycjeKontrolekPrawejKolumny();
+            this.StartujTimer();
         }
         #endregion
 

@@ -72,7 +72,7 @@ namespace FormMain.Tabs.Fakturowanie
 
 		public void CallNewDocument()
 		{
-			NewDocument();
+			ObslugaDodajFktZaliczkowa();
 		}
 
 		private void AddOrderReminder(object sender, LinkLabelLinkClickedEventArgs e)

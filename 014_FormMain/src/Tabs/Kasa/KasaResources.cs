@@ -6,6 +6,9 @@
 /// </summary>
 internal static partial class r
 {
+    // The lists beside it read hidden strings as r.a(id), like 031's r, which this class hides in this assembly.
+    internal static string a(int id) { return ResourceStrings.DecryptString(id); }
+
     internal const string _F80BC2AE_AB17_4992_8727_48CFFDCD225C = "F80BC2AE-AB17-4992-8727-48CFFDCD225C";
     internal const string FKasa_Guid = "F80BC2AE-AB17-4992-8727-48CFFDCD225C";
     // The access rights to the cash-in (KP) and cash-out (KW) lists.
