@@ -74,6 +74,9 @@ namespace FormMain.Tabs.Fakturowanie
             ja.Controls.Add(Va);
             ha.Controls.Add(bex);
             ka.Controls.Add(la);
+            ja.Text = "Zamówienia";
+            ha.Text = "Faktury zaliczkowe";
+            ka.Text = "Faktury końcowe";
             ga.TabPages.AddRange(new[] { ja, ha, ka });
             ga.Dock = DockStyle.Fill;
             Controls.Add(ga);
