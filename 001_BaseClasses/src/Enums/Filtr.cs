@@ -42,7 +42,9 @@ namespace BaseClasses.Enums
             // The statement and mail lists: a condition that is applied, the current month's dates.
             Brak = Aktywny,
             AktualnyMiesiac = Aktywny,
-            Wylacz = Off
+            Wylacz = Off,
+            // The advance invoices list: only the current user's documents.
+            Aktualny = Aktywny
         }
 
         public enum Blokada
@@ -50,7 +52,10 @@ namespace BaseClasses.Enums
             Zablokowane,
             Odblokowane,
             Niezablokowana = Odblokowane,
-            Aktywne = Odblokowane
+            Aktywne = Odblokowane,
+            // The proforma list's pair of boxes on the same saved/unsaved condition.
+            Zaplacona = Zablokowane,
+            Niezaplacona = Odblokowane
         }
 
         public enum Rozliczenie
@@ -65,7 +70,9 @@ namespace BaseClasses.Enums
             Nie = Nierozliczone,
             DoRozliczenia = Nierozliczone,
             Do_rozliczenia = Nierozliczone,
-            Rozliczony = Rozliczone
+            Rozliczony = Rozliczone,
+            // The proforma list's "sent" box: the settled ones.
+            Wyslane = Rozliczone
         }
 
         public enum Terminowosc
