@@ -133,7 +133,4 @@ internal static partial class r
     internal const string PanelZestawienie = "PanelZestawienie";
     internal const string ObrazKasaNazwa = "Kasa";
     internal const string ObrazKasaSciezka = "images/business%20objects/bo_sale_16x16.png";
-
-    // This class hides 031's r (same name) from the whole assembly, so its hidden-string reader is repeated here.
-    internal static string a(int id) { return ResourceStrings.DecryptString(id); }
 }
