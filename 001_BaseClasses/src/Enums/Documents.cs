@@ -92,7 +92,42 @@ namespace BaseClasses.Enums
         DokumentRozliczeniowy = FakturaKoncowa,
         // The names the correction registers delete their cash and stock documents by.
         KorektaSprzedazy = KorektaFakturySprzedazy,
-        KorektaZakupu = KorektaFakturyZakupu
+        KorektaZakupu = KorektaFakturyZakupu,
+        // The names 004's PanelZadania links its calendar entries by.
+        Zlecenia = Zlecenie,
+        Ofert = Oferta,
+        Projekty = Projekt,
+        FakturyVAT = FakturaSprzedazy,
+        FakturyKosztowe = FakturaZakupu,
+        FakturyMarza = FakturaMarza,
+        Rachunki = Rachunek,
+        Paragony = Paragon,
+        Proforma = FakturaProforma,
+        Wezwania = Wezwanie,
+        NotyOdsetkowe = NotaOdsetkowa,
+        NotyKsiegowe = NotaKsiegowa,
+        ZamowieniaZaliczki = ZamowienieDoZaliczki,
+        Zaliczki = FakturaZaliczkowa,
+        FakturyProjekty = FakturaKoncowa,
+        ZamowienieTowarow = ZamowienieTowaru,
+        PrzyjecieZewnetrzne = DokumentPZ,
+        WydanieZewnetrzne = DokumentWZ,
+        // The kinds 039's SchedulerEvent maps to the table names of linked events.
+        Faktura = FakturaSprzedazy,
+        KorektaFaktury = KorektaFakturySprzedazy,
+        RodoWniosekABI = 60,
+        KorektaWPZ = 61,
+        KorektaZEW = 62,
+        PozycjaKasowa = 63,
+        DokumentKasowy_KP = 64,
+        DokumentKasowy_KW = 65,
+        ZamowienieProformaWPZ = 66,
+        WniosekOWydanieTowaru = 67,
+        PrzepustkaDostawcy = 68,
+        PrzepustkaKlienta = 69,
+        KalkulacjeWZ = 70,
+        KalkulacjeMM = 71,
+        KorektaRachunku = 72
     }
 
     /// <summary>
