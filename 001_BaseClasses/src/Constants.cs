@@ -46,6 +46,15 @@ namespace BaseClasses
 
         public static class Messages
         {
+            // The messages 013's project editor shows while linking documents.
+            public static class Projects
+            {
+                public static class Costs
+                {
+                    public const string ExchangeRateForInvoiceNotDefined = "Nie zdefiniowano kursu waluty dla dokumentu.";
+                }
+            }
+
             public const string AllFilesXlsx = "Pliki programu Excel (*.xlsx)|*.xlsx";
             public const string CzyUruchomicAplikacje = "Czy otworzyć wyeksportowany plik?";
             public const string MamWybranaFakture = "Do wybranej faktury wystawiono już notę odsetkową. Czy wystawić kolejną?";

@@ -20,7 +20,12 @@ namespace DialogsCommon
         public enum TrybDodaniaDokumentu
         {
             Koszt,
-            Przychod
+            Przychod,
+            // The modes 013's project editor opens its pickers in: Allow for the cost side,
+            // ZastapPozycje and Kopiuj for the chain of order pickers.
+            Allow = Koszt,
+            ZastapPozycje,
+            Kopiuj
         }
 
         private readonly GridControl gridDokumenty = new GridControl();

@@ -27,6 +27,12 @@ namespace FormEditOrder
 {
     public partial class FProjectEdit : FCustomFieldsTabEdit, BaseClasses.ILicenceValidableForm, BaseClasses.Interfaces.Functional.IEdycjaProjektu, BaseClasses.Interfaces.Functional.IShowableDialog, PolaDodatkowe.Forms.IRefreshCustomFieldsForm
     {
+        public FProjectEdit()
+        {
+            InitializeComponent();
+        }
+
+        public int IDPodmiotu => zq.Dokument.IDPodmiotu;
 
         private void GridPowiazaneCustomColumnData(object sender, CustomColumnDataEventArgs e)
         {
@@ -127,19 +133,19 @@ namespace FormEditOrder
 
         private void FProjectEdit_FormClosing(object sender, FormClosingEventArgs e)
         {
-            aec();
+            SaveFormPosition();
         }
 
         private void OdswiezHandler(object sender, EventArgs e)
         {
-            aea();
+            UpdateLabels(this, null);
         }
 
         private void WyborPracownikaButtonClick(object sender, ButtonPressedEventArgs e)
         {
             using (FWyborPracownika f = new FWyborPracownika())
             {
-                f.WyborPracownika += adf;
+                f.WyborPracownika += btPracownikZadaniaSelect_Event;
                 f.ShowDialog(this);
             }
         }
@@ -183,7 +189,7 @@ namespace FormEditOrder
         protected override void DocumentSave()
         {
             // This runs before the new/existing split, so it applies to every save.
-            aee();
+            SaveCustomFields();
 
             if (IsDocumentNew)
             {
@@ -193,7 +199,7 @@ namespace FormEditOrder
                 zq.Dokument.DCUserName = CCommonSettings.CurrentUserProfile.Nazwa;
                 zq.Dokument.DCDate = DateTime.Now;
 
-                aeb();
+                ApplyEditorValuesToDocument();
 
                 // The save returns the stored project, which replaces the local object. Anything
                 // read from zq afterwards, such as the ID or Guid, comes from the saved copy.
@@ -205,7 +211,7 @@ namespace FormEditOrder
             }
             else
             {
-                aeb();
+                ApplyEditorValuesToDocument();
 
                 zq = Projekt.ZapiszProjekt(zq);
             }
@@ -293,7 +299,7 @@ namespace FormEditOrder
             abv.Items.Add(new ImageComboBoxItem("Oferta", RodzajDokumentuHelper.RodzajToString(RodzajDokumentu.Oferta), -1));
             abv.Items.Add(new ImageComboBoxItem(Mapowanie.CostOrder, RodzajDokumentuHelper.RodzajToString(RodzajDokumentu.ZleceniaProdukcji), -1));
             abv.Items.Add(new ImageComboBoxItem("Zamówienie", RodzajDokumentuHelper.RodzajToString(RodzajDokumentu.ZamowieniaOdbiorców), -1));
-            WczytajFlagi(this.aar, DatabaseObjectProvider.NavFlagaProjekty.TableName);
+            WczytajFlagi(this.aar, BaseClasses.Consts.Flagi.Projekt);
 
             
             // The flag editor is added to the grid's repository so the column can use it. The
@@ -363,7 +369,7 @@ namespace FormEditOrder
             // then replaced with the new-project caption.
             WypelnijKontrolki();
             UstawNumeracje();
-            aed();
+            LoadCustomFields();
 
             Text = Mapowanie.ProjectNew;
         }
@@ -372,7 +378,7 @@ namespace FormEditOrder
         {
             using (FWyborFirmy f = new FWyborFirmy())
             {
-                f.WyborFirmy += adf;
+                f.WyborFirmy += btFirmaSelect_Event;
                 f.ShowDialog(this);
             }
         }
@@ -390,7 +396,7 @@ namespace FormEditOrder
         {
             using (FWyborPracownika f = new FWyborPracownika())
             {
-                f.WyborPracownika += adg;
+                f.WyborPracownika += btPracownikSelect_Event;
                 f.ShowDialog(this);
             }
         }
@@ -449,8 +455,8 @@ namespace FormEditOrder
             zq = Projekt.WczytajProjekt(id);
 
             WypelnijKontrolki();
-            aea();
-            aed();
+            UpdateLabels(this, null);
+            LoadCustomFields();
             
             // Attachments are loaded by the project's Guid after the rest of the form is filled.
             this.aaq.WczytajZalaczniki(zq.Dokument.Guid);
@@ -464,7 +470,7 @@ namespace FormEditOrder
             // in that mode without the user being able to switch it.
             k.TrybDodawaniaWidoczny = false;
             k.TrybDodawaniaDokumentu = FBaseWyborDokumentu.TrybDodaniaDokumentu.Allow;
-            k.WyborDokumentu += adi;
+            k.WyborDokumentu += btPZidselect_Event;
             k.ShowDialog(this);
         }
 
@@ -474,7 +480,7 @@ namespace FormEditOrder
             var k = new FWyborDokumentuWZ();
             k.TrybDodawaniaWidoczny = false;
             k.TrybDodawaniaDokumentu = FBaseWyborDokumentu.TrybDodaniaDokumentu.Allow;
-            k.WyborDokumentu += adj;
+            k.WyborDokumentu += btWZidselect_Event;
             k.ShowDialog(this);
         }
 
@@ -484,7 +490,7 @@ namespace FormEditOrder
             var k = new FWyborDokumentuPW();
             k.TrybDodawaniaWidoczny = false;
             k.TrybDodawaniaDokumentu = FBaseWyborDokumentu.TrybDodaniaDokumentu.Allow;
-            k.WyborDokumentu += adk;
+            k.WyborDokumentu += btPWidselect_Event;
             k.ShowDialog(this);
         }
 
@@ -493,7 +499,7 @@ namespace FormEditOrder
             var k = new FWyborDokumentuRW();
             k.TrybDodawaniaWidoczny = false;
             k.TrybDodawaniaDokumentu = FBaseWyborDokumentu.TrybDodaniaDokumentu.Allow;
-            k.WyborDokumentu += adl;
+            k.WyborDokumentu += btRWidselect_Event;
             k.ShowDialog(this);
         }
 
@@ -503,7 +509,7 @@ namespace FormEditOrder
             var k = new FWyborDokumentuFakturaZakupu();
             k.TrybDodawaniaWidoczny = false;
             k.TrybDodawaniaDokumentu = FBaseWyborDokumentu.TrybDodaniaDokumentu.Allow;
-            k.WyborDokumentu += adm;
+            k.WyborDokumentu += btFZidselect_Event;
             k.ShowDialog(this);
         }
 
@@ -513,8 +519,48 @@ namespace FormEditOrder
             var k = new FWyborDokumentuKorektaZakupu();
             k.TrybDodawaniaWidoczny = false;
             k.TrybDodawaniaDokumentu = FBaseWyborDokumentu.TrybDodaniaDokumentu.Allow;
-            k.WyborDokumentu += adn;
+            k.WyborDokumentu += btKorektaZakupuWidselect_Event;
             k.ShowDialog(this);
+        }
+
+        // The revenue side's pickers (and the cost side's order picker): each opens its list and
+        // hands the chosen document to its handler. Warehouse documents go through the
+        // Dodawanie* handlers, which add a cost or a revenue as the dialog's mode says.
+        private void WybierzDokument(FBaseWyborDokumentu k, EventHandler<WyborDokumentuDoProjektuEventArgs> handler, FBaseWyborDokumentu.TrybDodaniaDokumentu tryb)
+        {
+            k.TrybDodawaniaWidoczny = false;
+            k.TrybDodawaniaDokumentu = tryb;
+            k.WyborDokumentu += handler;
+            k.ShowDialog(this);
+        }
+
+        private void ado() { var k = new FWyborDokumentuPZ(); WybierzDokument(k, new DodawanieDokumentuPZ { Form = this, Dialog = k }.OnDocumentSelected, FBaseWyborDokumentu.TrybDodaniaDokumentu.Przychod); }
+        private void adp() { var k = new FWyborDokumentuWZ(); WybierzDokument(k, new DodawanieDokumentuWZ { Form = this, Dialog = k }.OnDocumentSelected, FBaseWyborDokumentu.TrybDodaniaDokumentu.Przychod); }
+        private void adq() { var k = new FWyborDokumentuPW(); WybierzDokument(k, new DodawanieDokumentuPW { Form = this, Dialog = k }.OnDocumentSelected, FBaseWyborDokumentu.TrybDodaniaDokumentu.Przychod); }
+        private void adr() { var k = new FWyborDokumentuRW(); WybierzDokument(k, new DodawanieDokumentuRW { Form = this, Dialog = k }.OnDocumentSelected, FBaseWyborDokumentu.TrybDodaniaDokumentu.Przychod); }
+        private void ads() => WybierzDokument(new FWyborDokumentuParagon(), btParagonPrzychod_Event, FBaseWyborDokumentu.TrybDodaniaDokumentu.Przychod);
+        private void adt() => WybierzDokument(new FWyborDokumentuRachunek(), btRachunekPrzychod_Event, FBaseWyborDokumentu.TrybDodaniaDokumentu.Przychod);
+        private void adu() => WybierzDokument(new FWyborDokumentuFakturaProforma(), btFakturaOUPrzychod_Event, FBaseWyborDokumentu.TrybDodaniaDokumentu.Przychod);
+        private void adv() => WybierzDokument(new FWyborDokumentuFakturaSprzedazy(), btFakturaPFPrzychod_Event, FBaseWyborDokumentu.TrybDodaniaDokumentu.Przychod);
+        private void adw() => WybierzDokument(new FWyborDokumentuFakturaZaliczkowa(), btFakturaZaliczkowaPrzychod_Event, FBaseWyborDokumentu.TrybDodaniaDokumentu.Przychod);
+        private void adx() => WybierzDokument(new FWyborDokumentuFakturaKoncowa(), btFakturaKoncowaPrzychod_Event, FBaseWyborDokumentu.TrybDodaniaDokumentu.Przychod);
+        private void ady() => WybierzDokument(new FWyborDokumentuZamowienieTowaru(), btZamowienieWybierz_Event, FBaseWyborDokumentu.TrybDodaniaDokumentu.Przychod);
+        private void adz() => WybierzDokument(new FWyborDokumentuZlecenie(), btZlecenieWydanie_Event, FBaseWyborDokumentu.TrybDodaniaDokumentu.Przychod);
+        private void adn() => WybierzDokument(new FWyborDokumentuZlecenie(), btRachunekWidselect_Event, FBaseWyborDokumentu.TrybDodaniaDokumentu.Koszt);
+
+        private void btRachunekPrzychod_Event(object sender, WyborDokumentuDoProjektuEventArgs wartosc)
+        {
+            var rachunek = DatabaseLibraries.DatabaseObjectProvider.Rachunki.Rachunek.WczytajRachunek(wartosc.IdDokumentu);
+            Projekt.DodajPrzychod(zq, new Projekt.WiazanieKosztu
+            {
+                SumyDokumentu = rachunek.Licznik,
+                DokumentTyp = wartosc.RodzajDokumentu,
+                DokumentId = rachunek.Dokument.ID,
+                DokumentNumer = rachunek.Dokument.NrDokumentu
+            });
+
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu,
+                rachunek.Dokument.NrDokumentu, rachunek.Dokument.DataWystawienia);
         }
     }
 }

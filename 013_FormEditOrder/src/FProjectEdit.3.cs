@@ -187,12 +187,12 @@ namespace FormEditOrder
 		/// </summary>
 		private void UpdateLabels(object sender, WyborDokumentuDoProjektuEventArgs e)
 		{
-			var przychody = abo.DataSource.Sum(p => p.WartoscBruttoPotrzebnaDoWyliczeniaVatu);
-			var przychodyBezVatu = abp.DataSource.Sum(p => p.WartoscBruttoPotrzebnaDoWyliczeniaVatu);
+			var przychody = abo.DataSource.Sum(p => p.KwotaBruttoPLN);
+			var przychodyBezVatu = abp.DataSource.Sum(p => p.KwotaBruttoPLN);
 			var przychodyCaloscBrutto = LordaRel.DecimalRound(przychody - przychodyBezVatu, 2);
 			
-			var koszty = abo.DataSource.Sum(p => p.WartoscNetto);
-			var kosztyBezVatu = abp.DataSource.Sum(p => p.WartoscNetto);
+			var koszty = abo.DataSource.Sum(p => p.KwotaNettoPLN);
+			var kosztyBezVatu = abp.DataSource.Sum(p => p.KwotaNettoPLN);
 			var kosztyCaloscNetto = LordaRel.DecimalRound(koszty - kosztyBezVatu, 2);
 			
 			abq.Text = string.Format("Wynik - {0} {1} z VAT {1} Wynik - {2} bez VAT", przychodyCaloscBrutto, Environment.NewLine, kosztyCaloscNetto);
@@ -219,13 +219,13 @@ namespace FormEditOrder
 			zq.Dokument.DMUserID = CCommonSettings.CurrentUserProfile.Id;
 			zq.Dokument.DMUserName = CCommonSettings.CurrentUserProfile.Nazwa;
 			zq.Dokument.DMDate = DateTime.Now;
-			zq.Dokument.SumaPrzychodowNetto = abo.DataSource.Sum(p => p.WartoscNetto);
-			zq.Dokument.SumaKosztowNetto = abp.DataSource.Sum(p => p.WartoscNetto);
+			zq.Dokument.SumaPrzychodowNetto = abo.DataSource.Sum(p => p.KwotaNettoPLN);
+			zq.Dokument.SumaKosztowNetto = abp.DataSource.Sum(p => p.KwotaNettoPLN);
 			// Profit is rounded to two decimals, while the two sums it comes from are stored
 			// unrounded. Example: 150.257 - 50.1 = 100.157, stored as 100.16.
 			zq.Dokument.ZyskNetto = LordaRel.DecimalRound(zq.Dokument.SumaPrzychodowNetto - zq.Dokument.SumaKosztowNetto, 2);
-			zq.Dokument.SumaPrzychodowBrutto = abo.DataSource.Sum(p => p.WartoscBrutto);
-			zq.Dokument.SumaKosztowBrutto = abp.DataSource.Sum(p => p.WartoscBrutto);
+			zq.Dokument.SumaPrzychodowBrutto = abo.DataSource.Sum(p => p.KwotaBruttoPLN);
+			zq.Dokument.SumaKosztowBrutto = abp.DataSource.Sum(p => p.KwotaBruttoPLN);
 			zq.Dokument.ZyskBrutto = LordaRel.DecimalRound(zq.Dokument.SumaPrzychodowBrutto - zq.Dokument.SumaKosztowBrutto, 2);
 
 			// Status codes: -1 means no tasks, 0 means every task has Realizacja 0, 1 means every
@@ -233,11 +233,11 @@ namespace FormEditOrder
 			// 1.
 			if (zq.Zadania.Count > 0)
 			{
-				if (zq.Zadania.All(zadanie => zadanie.Realizacja == 0))
+				if (zq.Zadania.All(zadanie => zadanie.Stan == 0))
 				{
 					zq.Dokument.StatusWykonaniaZadan = 0;
 				}
-				else if (zq.Zadania.All(zadanie => zadanie.Realizacja == 1))
+				else if (zq.Zadania.All(zadanie => zadanie.Stan == 1))
 				{
 					zq.Dokument.StatusWykonaniaZadan = 1;
 				}

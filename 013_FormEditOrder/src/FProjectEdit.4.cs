@@ -24,6 +24,7 @@ using BaseClasses.Interfaces.Entities;
 using BaseClasses.Interfaces.Functional;
 using BaseClasses.Interfaces;
 using Database = BaseClasses.Database;
+using CommonMessages = BaseClasses.Constants.Messages;
 
 namespace FormEditOrder
 {
@@ -56,39 +57,39 @@ namespace FormEditOrder
             var oferta = Oferta.WczytajOferte(wartosc.IdDokumentu);
             // Offers, goods orders and service orders are only passed to the shared handler for
             // display. No cost or revenue link is created for them.
-            btOfertaWybierz_Event(wartosc.RodzajDokumentu, wartosc.IdDokumentu, oferta.Dokument.NrDokumentu, oferta.Dokument.DataUtworzenia);
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, oferta.Dokument.NrDokumentu, oferta.Dokument.DataUtworzenia);
         }
 
         private void btZamowienieWybierz_Event(object sender, WyborDokumentuDoProjektuEventArgs wartosc)
         {
             var zamowienie = ZamowienieTowaru.WczytajZamowienie(wartosc.IdDokumentu);
             // A goods order adds no cost or revenue and is only shown through the shared handler.
-            btOfertaWybierz_Event(wartosc.RodzajDokumentu, wartosc.IdDokumentu, zamowienie.Dokument.NrDokumentu, zamowienie.Dokument.DataUtworzenia);
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, zamowienie.Dokument.NrDokumentu, zamowienie.Dokument.DataUtworzenia);
         }
 
         private void btZlecenieWybierz_Event(object sender, WyborDokumentuDoProjektuEventArgs wartosc)
         {
             var zlecenie = Zlecenie.WczytajZlecenie(wartosc.IdDokumentu);
-            btOfertaWybierz_Event(wartosc.RodzajDokumentu, wartosc.IdDokumentu, zlecenie.Dokument.NrDokumentu, zlecenie.Dokument.DataUtworzenia);
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, zlecenie.Dokument.NrDokumentu, zlecenie.Dokument.DataUtworzenia);
         }
 
         private void btOdbiorcaSelect_Event(object sender, WyborKontrahentaEventArgs wartosc)
         {
             // Printed data (name, address, NIP) goes to the document, while the text box shows the
             // company name, so the two may differ.
-            edytowany.Dokument.OdbiorcaNazwa = wartosc.Kontrahent.DoDrukuNazwa;
-            edytowany.Dokument.OdbiorcaAdres = wartosc.Kontrahent.DoDrukuAdres;
-            edytowany.Dokument.OdbiorcaNIP = wartosc.Kontrahent.DoDrukuNip;
-            txOdbiorca.Text = wartosc.Kontrahent.NazwaFirmy;
+            zq.Dokument.OdbiorcaNazwa = wartosc.Kontrahent.DoDrukuNazwa;
+            zq.Dokument.OdbiorcaAdres = wartosc.Kontrahent.DoDrukuAdres;
+            zq.Dokument.OdbiorcaNIP = wartosc.Kontrahent.DoDrukuNip;
+            aas.Text = wartosc.Kontrahent.NazwaFirmy;
         }
 
         private void btOdbiorcaSelect_Event(object sender, WyborAdresuDostawyEventArgs wartosc)
         {
             // For a delivery address the same name serves both the document and the text box.
-            edytowany.Dokument.OdbiorcaNazwa = wartosc.Nazwa;
-            edytowany.Dokument.OdbiorcaAdres = wartosc.Adres;
-            edytowany.Dokument.OdbiorcaNIP = wartosc.Nip;
-            txOdbiorca.Text = wartosc.Nazwa;
+            zq.Dokument.OdbiorcaNazwa = wartosc.Nazwa;
+            zq.Dokument.OdbiorcaAdres = wartosc.Adres;
+            zq.Dokument.OdbiorcaNIP = wartosc.Nip;
+            aas.Text = wartosc.Nazwa;
         }
 
         private void btPracownikZadaniaSelect_Event(object sender, WyborPracownikaEventArgs e)
@@ -100,28 +101,42 @@ namespace FormEditOrder
             Zadanie.IDPracownika = e.Pracownik.Id;
             Zadanie.Pracownik = e.Pracownik.ImieNazwisko;
             // The grid is refreshed by hand because the bound task object was changed in place.
-            this.grTaski.RefreshDataSource();
+            this.abe.RefreshDataSource();
         }
 
         private void btFirmaSelect_Event(object sender, WyborFirmyEventArgs wartosc)
         {
             // The seller's id and its printed data are set together, so the document never keeps
             // one company's id with another's printed details.
-            edytowany.Dokument.IDPodmiotu = wartosc.Podmiot.ID;
-            edytowany.Dokument.SprzedawcaNazwa = wartosc.Podmiot.DoDrukuNazwa;
-            edytowany.Dokument.SprzedawcaAdres = wartosc.Podmiot.DoDrukuAdres;
-            edytowany.Dokument.SprzedawcaNIP = wartosc.Podmiot.DoDrukuNip;
-            txFirma.Text = wartosc.Podmiot.NazwaFirmy;
+            zq.Dokument.IDPodmiotu = wartosc.Podmiot.ID;
+            zq.Dokument.SprzedawcaNazwa = wartosc.Podmiot.DoDrukuNazwa;
+            zq.Dokument.SprzedawcaAdres = wartosc.Podmiot.DoDrukuAdres;
+            zq.Dokument.SprzedawcaNIP = wartosc.Podmiot.DoDrukuNip;
+            aav.Text = wartosc.Podmiot.NazwaFirmy;
 
             // This is called last, after IDPodmiotu and the seller fields already hold the newly
             // chosen company.
             UstawWspolrzedneDostawyNaPodstawiePodmiotu();
         }
 
+        /// <summary>
+        /// The delivery details follow the chosen company while no recipient has been picked.
+        /// </summary>
+        private void UstawWspolrzedneDostawyNaPodstawiePodmiotu()
+        {
+            if (string.IsNullOrEmpty(zq.Dokument.OdbiorcaNazwa))
+            {
+                zq.Dokument.OdbiorcaNazwa = zq.Dokument.SprzedawcaNazwa;
+                zq.Dokument.OdbiorcaAdres = zq.Dokument.SprzedawcaAdres;
+                zq.Dokument.OdbiorcaNIP = zq.Dokument.SprzedawcaNIP;
+                aas.Text = zq.Dokument.OdbiorcaNazwa;
+            }
+        }
+
         private void btPracownikSelect_Event(object sender, WyborPracownikaEventArgs e)
         {
-            edytowany.Dokument.IDPracownika = e.Pracownik.Id;
-            txPracownik.Text = e.Pracownik.ImieNazwisko;
+            zq.Dokument.IDPracownika = e.Pracownik.Id;
+            aad.Text = e.Pracownik.ImieNazwisko;
         }
 
         private void btPZidselect_Event(object sender, WyborDokumentuDoProjektuEventArgs wartosc)
@@ -129,7 +144,7 @@ namespace FormEditOrder
             var dok = DokumentPZ.WczytajDokument(wartosc.IdDokumentu);
             // The link is added before the shared display step, so if that step throws, the cost
             // is already recorded on the project.
-            edytowany.DodajKoszt(new Projekt.WiazanieKosztu
+            Projekt.DodajKoszt(zq, new Projekt.WiazanieKosztu
             {
                 SumyDokumentu = dok.Licznik,
                 DokumentTyp = wartosc.RodzajDokumentu,
@@ -139,14 +154,14 @@ namespace FormEditOrder
 
             // Warehouse documents are shown by their own number (NumerWlasny) and creation date,
             // while invoices and receipts use the issue date.
-            btOfertaWybierz_Event(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
                 dok.Dokument.NumerWlasny, dok.Dokument.DataUtworzenia);
         }
 
         private void btWZidselect_Event(object sender, WyborDokumentuDoProjektuEventArgs wartosc)
         {
             var dok = DokumentWZ.WczytajDokument(wartosc.IdDokumentu);
-            edytowany.DodajKoszt(new Projekt.WiazanieKosztu
+            Projekt.DodajKoszt(zq, new Projekt.WiazanieKosztu
             {
                 SumyDokumentu = dok.Licznik,
                 DokumentTyp = wartosc.RodzajDokumentu,
@@ -154,14 +169,14 @@ namespace FormEditOrder
                 DokumentNumer = dok.Dokument.NumerWlasny
             });
 
-            btOfertaWybierz_Event(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
                 dok.Dokument.NumerWlasny, dok.Dokument.DataUtworzenia);
         }
 
         private void btPWidselect_Event(object sender, WyborDokumentuDoProjektuEventArgs wartosc)
         {
             var dok = DokumentPW.WczytajDokument(wartosc.IdDokumentu);
-            edytowany.DodajKoszt(new Projekt.WiazanieKosztu
+            Projekt.DodajKoszt(zq, new Projekt.WiazanieKosztu
             {
                 SumyDokumentu = dok.Licznik,
                 DokumentTyp = wartosc.RodzajDokumentu,
@@ -169,14 +184,14 @@ namespace FormEditOrder
                 DokumentNumer = dok.Dokument.NumerWlasny
             });
 
-            btOfertaWybierz_Event(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
                 dok.Dokument.NumerWlasny, dok.Dokument.DataUtworzenia);
         }
 
         private void btRWidselect_Event(object sender, WyborDokumentuDoProjektuEventArgs wartosc)
         {
             var dok = DokumentRW.WczytajDokument(wartosc.IdDokumentu);
-            edytowany.DodajKoszt(new Projekt.WiazanieKosztu
+            Projekt.DodajKoszt(zq, new Projekt.WiazanieKosztu
             {
                 SumyDokumentu = dok.Licznik,
                 DokumentTyp = wartosc.RodzajDokumentu,
@@ -184,7 +199,7 @@ namespace FormEditOrder
                 DokumentNumer = dok.Dokument.NumerWlasny
             });
 
-            btOfertaWybierz_Event(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
                 dok.Dokument.NumerWlasny, dok.Dokument.DataUtworzenia);
         }
 
@@ -193,7 +208,7 @@ namespace FormEditOrder
             // A purchase invoice is linked as a cost with its own sums and is displayed by its
             // issue date.
             var faktura = FakturaZakupu.WczytajFakture(wartosc.IdDokumentu);
-            edytowany.DodajKoszt(new Projekt.WiazanieKosztu
+            Projekt.DodajKoszt(zq, new Projekt.WiazanieKosztu
             {
                 SumyDokumentu = faktura.Licznik,
                 DokumentTyp = wartosc.RodzajDokumentu,
@@ -201,7 +216,7 @@ namespace FormEditOrder
                 DokumentNumer = faktura.Dokument.NrDokumentu
             });
 
-            btOfertaWybierz_Event(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
                 faktura.Dokument.NrDokumentu, faktura.Dokument.DataWystawienia);
         }
 
@@ -210,7 +225,7 @@ namespace FormEditOrder
             var faktura = KorektaZakupu.WczytajKorekte(wartosc.IdDokumentu);
             // The correction object itself is passed as SumyDokumentu, not a Licznik member as for
             // the other documents, so it must supply the sums the cost link reads.
-            edytowany.DodajKoszt(new Projekt.WiazanieKosztu
+            Projekt.DodajKoszt(zq, new Projekt.WiazanieKosztu
             {
                 SumyDokumentu = faktura,
                 DokumentTyp = wartosc.RodzajDokumentu,
@@ -218,7 +233,7 @@ namespace FormEditOrder
                 DokumentNumer = faktura.Dokument.NrDokumentu
             });
 
-            btOfertaWybierz_Event(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
                 faktura.Dokument.NrDokumentu, faktura.Dokument.DataWystawienia);
         }
 
@@ -240,7 +255,7 @@ namespace FormEditOrder
                     throw new Exception(CommonMessages.Projects.Costs.ExchangeRateForInvoiceNotDefined);
             }
 
-            edytowany.DodajKoszt(new Projekt.WiazanieKosztu
+            Projekt.DodajKoszt(zq, new Projekt.WiazanieKosztu
             {
                 SumyDokumentu = faktura.Licznik,
                 DokumentTyp = wartosc.RodzajDokumentu,
@@ -248,7 +263,7 @@ namespace FormEditOrder
                 DokumentNumer = faktura.Dokument.NrDokumentu
             });
 
-            btOfertaWybierz_Event(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
                 faktura.Dokument.NrDokumentu, faktura.Dokument.DataUtworzenia);
         }
 
@@ -257,7 +272,7 @@ namespace FormEditOrder
             var dok = DokumentPZ.WczytajDokument(wartosc.IdDokumentu);
             // A PZ chosen on the revenue side goes through DodajPrzychod, unlike
             // btPZidselect_Event, which records the same document type as a cost.
-            edytowany.DodajPrzychod(new Projekt.WiazanieKosztu
+            Projekt.DodajPrzychod(zq, new Projekt.WiazanieKosztu
             {
                 SumyDokumentu = dok.Licznik,
                 DokumentTyp = wartosc.RodzajDokumentu,
@@ -265,14 +280,14 @@ namespace FormEditOrder
                 DokumentNumer = dok.Dokument.NumerWlasny
             });
 
-            btOfertaWybierz_Event(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
                 dok.Dokument.NumerWlasny, dok.Dokument.DataUtworzenia);
         }
 
         private void btWZPrzychod_Event(object sender, WyborDokumentuDoProjektuEventArgs wartosc)
         {
             var dok = DokumentWZ.WczytajDokument(wartosc.IdDokumentu);
-            edytowany.DodajPrzychod(new Projekt.WiazanieKosztu
+            Projekt.DodajPrzychod(zq, new Projekt.WiazanieKosztu
             {
                 SumyDokumentu = dok.Licznik,
                 DokumentTyp = wartosc.RodzajDokumentu,
@@ -280,14 +295,14 @@ namespace FormEditOrder
                 DokumentNumer = dok.Dokument.NumerWlasny
             });
 
-            btOfertaWybierz_Event(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
                 dok.Dokument.NumerWlasny, dok.Dokument.DataUtworzenia);
         }
 
         private void btPWPrzychod_Event(object sender, WyborDokumentuDoProjektuEventArgs wartosc)
         {
             var dok = DokumentPW.WczytajDokument(wartosc.IdDokumentu);
-            edytowany.DodajPrzychod(new Projekt.WiazanieKosztu
+            Projekt.DodajPrzychod(zq, new Projekt.WiazanieKosztu
             {
                 SumyDokumentu = dok.Licznik,
                 DokumentTyp = wartosc.RodzajDokumentu,
@@ -295,14 +310,14 @@ namespace FormEditOrder
                 DokumentNumer = dok.Dokument.NumerWlasny
             });
 
-            btOfertaWybierz_Event(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
                 dok.Dokument.NumerWlasny, dok.Dokument.DataUtworzenia);
         }
 
         private void btRWPrzychod_Event(object sender, WyborDokumentuDoProjektuEventArgs wartosc)
         {
             var dok = DokumentRW.WczytajDokument(wartosc.IdDokumentu);
-            edytowany.DodajPrzychod(new Projekt.WiazanieKosztu
+            Projekt.DodajPrzychod(zq, new Projekt.WiazanieKosztu
             {
                 SumyDokumentu = dok.Licznik,
                 DokumentTyp = wartosc.RodzajDokumentu,
@@ -310,7 +325,7 @@ namespace FormEditOrder
                 DokumentNumer = dok.Dokument.NumerWlasny
             });
 
-            btOfertaWybierz_Event(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
                 dok.Dokument.NumerWlasny, dok.Dokument.DataUtworzenia);
         }
 
@@ -318,7 +333,7 @@ namespace FormEditOrder
         {
             // Receipts are linked with their Licznik sums and shown by their issue date.
             var paragon = Paragon.WczytajParagon(wartosc.IdDokumentu);
-            edytowany.DodajPrzychod(new Projekt.WiazanieKosztu
+            Projekt.DodajPrzychod(zq, new Projekt.WiazanieKosztu
             {
                 SumyDokumentu = paragon.Licznik,
                 DokumentTyp = wartosc.RodzajDokumentu,
@@ -326,14 +341,14 @@ namespace FormEditOrder
                 DokumentNumer = paragon.Dokument.NrDokumentu
             });
 
-            btOfertaWybierz_Event(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
                 paragon.Dokument.NrDokumentu, paragon.Dokument.DataWystawienia);
         }
 
         private void btParagonWidselect_Event(object sender, WyborDokumentuDoProjektuEventArgs wartosc)
         {
             var paragon = Paragon.WczytajParagon(wartosc.IdDokumentu);
-            edytowany.DodajPrzychod(new Projekt.WiazanieKosztu
+            Projekt.DodajPrzychod(zq, new Projekt.WiazanieKosztu
             {
                 SumyDokumentu = paragon.Licznik,
                 DokumentTyp = wartosc.RodzajDokumentu,
@@ -341,7 +356,7 @@ namespace FormEditOrder
                 DokumentNumer = paragon.Dokument.NrDokumentu
             });
 
-            btOfertaWybierz_Event(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
                 paragon.Dokument.NrDokumentu, paragon.Dokument.DataWystawienia);
         }
 
@@ -349,7 +364,7 @@ namespace FormEditOrder
         {
             // FakturaProforma is loaded here and linked as revenue with its Licznik sums.
             var faktura = FakturaProforma.WczytajFakture(wartosc.IdDokumentu);
-            edytowany.DodajPrzychod(new Projekt.WiazanieKosztu
+            Projekt.DodajPrzychod(zq, new Projekt.WiazanieKosztu
             {
                 SumyDokumentu = faktura.Licznik,
                 DokumentTyp = wartosc.RodzajDokumentu,
@@ -357,7 +372,7 @@ namespace FormEditOrder
                 DokumentNumer = faktura.Dokument.NrDokumentu
             });
 
-            btOfertaWybierz_Event(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
                 faktura.Dokument.NrDokumentu, faktura.Dokument.DataWystawienia);
         }
 
@@ -365,7 +380,7 @@ namespace FormEditOrder
         {
             // Faktura is loaded here and linked as revenue with its Licznik sums.
             var faktura = Faktura.WczytajFakture(wartosc.IdDokumentu);
-            edytowany.DodajPrzychod(new Projekt.WiazanieKosztu
+            Projekt.DodajPrzychod(zq, new Projekt.WiazanieKosztu
             {
                 SumyDokumentu = faktura.Licznik,
                 DokumentTyp = wartosc.RodzajDokumentu,
@@ -373,14 +388,14 @@ namespace FormEditOrder
                 DokumentNumer = faktura.Dokument.NrDokumentu
             });
 
-            btOfertaWybierz_Event(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
                 faktura.Dokument.NrDokumentu, faktura.Dokument.DataWystawienia);
         }
 
         private void btFakturaZaliczkowaPrzychod_Event(object sender, WyborDokumentuDoProjektuEventArgs wartosc)
         {
             var faktura = FakturaZaliczkowa.WczytajFakture(wartosc.IdDokumentu);
-            edytowany.DodajPrzychod(new Projekt.WiazanieKosztu
+            Projekt.DodajPrzychod(zq, new Projekt.WiazanieKosztu
             {
                 SumyDokumentu = faktura.Dokument.Licznik,
                 DokumentTyp = wartosc.RodzajDokumentu,
@@ -388,14 +403,14 @@ namespace FormEditOrder
                 DokumentNumer = faktura.Dokument.NrDokumentu
             });
 
-            btOfertaWybierz_Event(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
                 faktura.Dokument.NrDokumentu, faktura.Dokument.DataWystawienia);
         }
 
         private void btFakturaKoncowaPrzychod_Event(object sender, WyborDokumentuDoProjektuEventArgs wartosc)
         {
             var faktura = FakturaKoncowa.WczytajFakture(wartosc.IdDokumentu);
-            edytowany.DodajPrzychod(new Projekt.WiazanieKosztu
+            Projekt.DodajPrzychod(zq, new Projekt.WiazanieKosztu
             {
                 SumyDokumentu = faktura.Dokument.Licznik,
                 DokumentTyp = wartosc.RodzajDokumentu,
@@ -403,7 +418,7 @@ namespace FormEditOrder
                 DokumentNumer = faktura.Dokument.NrDokumentu
             });
 
-            btOfertaWybierz_Event(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
                 faktura.Dokument.NrDokumentu, faktura.Dokument.DataWystawienia);
         }
 
@@ -411,7 +426,7 @@ namespace FormEditOrder
         {
             var faktura = KorektaSprzedazy.WczytajKorekte(wartosc.IdDokumentu);
             // As on the cost side, the sales correction is passed whole as the document sums.
-            edytowany.DodajPrzychod(new Projekt.WiazanieKosztu
+            Projekt.DodajPrzychod(zq, new Projekt.WiazanieKosztu
             {
                 SumyDokumentu = faktura,
                 DokumentTyp = wartosc.RodzajDokumentu,
@@ -419,7 +434,7 @@ namespace FormEditOrder
                 DokumentNumer = faktura.Dokument.NrDokumentu
             });
 
-            btOfertaWybierz_Event(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
                 faktura.Dokument.NrDokumentu, faktura.Dokument.DataWystawienia);
         }
 
@@ -440,7 +455,7 @@ namespace FormEditOrder
             }
 
             // The order's Licznik is added only after any currency conversion above has succeeded.
-            edytowany.DodajPrzychod(new Projekt.WiazanieKosztu
+            Projekt.DodajPrzychod(zq, new Projekt.WiazanieKosztu
             {
                 SumyDokumentu = zlecenie.Licznik,
                 DokumentTyp = wartosc.RodzajDokumentu,
@@ -448,7 +463,7 @@ namespace FormEditOrder
                 DokumentNumer = zlecenie.Dokument.NrDokumentu
             });
 
-            btOfertaWybierz_Event(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
+            DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, 
                 zlecenie.Dokument.NrDokumentu, zlecenie.Dokument.DataUtworzenia);
         }
 

@@ -30,7 +30,7 @@ namespace FormEditOrder
         DokumentPZ document = DokumentPZ.WczytajDokument(e.IdDokumentu);
         // The "as" casts yield null if the loaded document is not of that type, so the NumerWlasny
         // and DataUtworzenia reads would then throw before anything is attached to the project.
-        this.Form.adf(e.RodzajDokumentu, e.IdDokumentu, (document.Dokument as BazowyDokumentMagazynowy).NumerWlasny, (document.Dokument as BazowyDokumentPrzyjeciaWydania).DataUtworzenia);
+        this.Form.DodajPowiazanieDokumentu(e.RodzajDokumentu, e.IdDokumentu, (document.Dokument as BazowyDokumentMagazynowy).NumerWlasny, (document.Dokument as BazowyDokumentPrzyjeciaWydania).DataUtworzenia);
         // Only Koszt and Przychod attach the document; any other mode returns after adf has
         // already run, so adf's effect is not tied to the cost or revenue link being made.
         if (this.Dialog.TrybDodawaniaDokumentu == FBaseWyborDokumentu.TrybDodaniaDokumentu.Koszt)
@@ -78,7 +78,7 @@ namespace FormEditOrder
       internal void OnDocumentSelected(object sender, WyborDokumentuDoProjektuEventArgs e)
       {
         DokumentWZ document = DokumentWZ.WczytajDokument(e.IdDokumentu);
-        this.Form.adf(e.RodzajDokumentu, e.IdDokumentu, (document.Dokument as BazowyDokumentMagazynowy).NumerWlasny, (document.Dokument as BazowyDokumentPrzyjeciaWydania).DataUtworzenia);
+        this.Form.DodajPowiazanieDokumentu(e.RodzajDokumentu, e.IdDokumentu, (document.Dokument as BazowyDokumentMagazynowy).NumerWlasny, (document.Dokument as BazowyDokumentPrzyjeciaWydania).DataUtworzenia);
         if (this.Dialog.TrybDodawaniaDokumentu == FBaseWyborDokumentu.TrybDodaniaDokumentu.Koszt)
         {
           Projekt.DodajKoszt(this.Form.zq, new DatabaseLibraries.DatabaseObjectProvider.Projekty.Projekt.WiazanieKosztu()
@@ -117,7 +117,7 @@ namespace FormEditOrder
       internal void OnDocumentSelected(object sender, WyborDokumentuDoProjektuEventArgs e)
       {
         DokumentPW document = DokumentPW.WczytajDokument(e.IdDokumentu);
-        this.Form.adf(e.RodzajDokumentu, e.IdDokumentu, (document.Dokument as BazowyDokumentMagazynowy).NumerWlasny, (document.Dokument as BazowyDokumentPrzyjeciaWydania).DataUtworzenia);
+        this.Form.DodajPowiazanieDokumentu(e.RodzajDokumentu, e.IdDokumentu, (document.Dokument as BazowyDokumentMagazynowy).NumerWlasny, (document.Dokument as BazowyDokumentPrzyjeciaWydania).DataUtworzenia);
         if (this.Dialog.TrybDodawaniaDokumentu == FBaseWyborDokumentu.TrybDodaniaDokumentu.Koszt)
         {
           Projekt.DodajKoszt(this.Form.zq, new DatabaseLibraries.DatabaseObjectProvider.Projekty.Projekt.WiazanieKosztu()
@@ -156,7 +156,7 @@ namespace FormEditOrder
       internal void OnDocumentSelected(object sender, WyborDokumentuDoProjektuEventArgs e)
       {
         DokumentRW document = DokumentRW.WczytajDokument(e.IdDokumentu);
-        this.Form.adf(e.RodzajDokumentu, e.IdDokumentu, (document.Dokument as BazowyDokumentMagazynowy).NumerWlasny, (document.Dokument as BazowyDokumentPrzyjeciaWydania).DataUtworzenia);
+        this.Form.DodajPowiazanieDokumentu(e.RodzajDokumentu, e.IdDokumentu, (document.Dokument as BazowyDokumentMagazynowy).NumerWlasny, (document.Dokument as BazowyDokumentPrzyjeciaWydania).DataUtworzenia);
         if (this.Dialog.TrybDodawaniaDokumentu == FBaseWyborDokumentu.TrybDodaniaDokumentu.Koszt)
         {
           Projekt.DodajKoszt(this.Form.zq, new DatabaseLibraries.DatabaseObjectProvider.Projekty.Projekt.WiazanieKosztu()

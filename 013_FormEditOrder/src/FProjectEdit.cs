@@ -155,11 +155,6 @@ namespace FormEditOrder
         public int IDPodmiotu => projekt.Dokument.IDPodmiotu;
         #endregion
 
-        public void RefreshCustomFields(CommonClasses.PolaDodatkowe.Definitions.CustomFieldsDefinition definition, Dictionary<string, CustomField> customFields)
-        {
-            PolaDodatkowe.Helpers.CustomFieldsDefinitionHelper.BuildCustomFields(definition, tabControl, this.projekt, customFields);
-        }
-
         #region Menu popup
 
         private void zi_SprzedazPZ_ItemClick(object aD, ItemClickEventArgs aE)

@@ -127,7 +127,16 @@ namespace BaseClasses.Enums
         PrzepustkaKlienta = 69,
         KalkulacjeWZ = 70,
         KalkulacjeMM = 71,
-        KorektaRachunku = 72
+        KorektaRachunku = 72,
+        // The names 013's project editor lists its linked and costed documents by.
+        FakturaProForma = FakturaProforma,
+        ZleceniaProdukcji = Zlecenie,
+        ZamowieniaOdbiorców = ZamowienieTowaru,
+        RentalIn = DokumentPW,
+        RentalOut = DokumentRW,
+        DokumentZamiaru = KorektaFakturyZakupu,
+        ProtokółZaliczki = ZamowienieDoZaliczki,
+        Transaction = Inny
     }
 
     /// <summary>
