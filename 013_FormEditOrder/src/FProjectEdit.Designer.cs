@@ -123,6 +123,8 @@ namespace FormEditOrder
             this.colPracownik.ColumnEdit = this.riPracownik;
             this.colPracownik.Visible = true;
             this.gvTaski.Columns.Add(this.colPracownik);
+            foreach (var pole in new[] { "Opis", "TerminWykonania", "Stan" })
+                this.gvTaski.Columns.Add(new GridColumn { FieldName = pole, Caption = pole, Visible = true });
             this.gvTaski.GridControl = this.abe;
             this.abe.RepositoryItems.Add(this.riPracownik);
             this.tpZadania.Controls.Add(this.abe);
@@ -145,6 +147,8 @@ namespace FormEditOrder
             this.ada.UnboundType = DevExpress.Data.UnboundColumnType.Object;
             this.ada.Visible = true;
             this.gvPowiazane.Columns.AddRange(new GridColumn[] { this.colDokumentTyp, this.ada });
+            foreach (var pole in new[] { "DokumentNumer", "DokumentData" })
+                this.gvPowiazane.Columns.Add(new GridColumn { FieldName = pole, Caption = pole, Visible = true });
             this.gvPowiazane.GridControl = this.abu;
             this.gvPowiazane.CustomUnboundColumnData += this.GridPowiazaneCustomColumnData;
             this.abu.RepositoryItems.Add(this.abv);
