@@ -73,6 +73,15 @@ namespace FormEditOrder
             DodajPowiazanieDokumentu(wartosc.RodzajDokumentu, wartosc.IdDokumentu, zlecenie.Dokument.NrDokumentu, zlecenie.Dokument.DataUtworzenia);
         }
 
+        private void OdbiorcaButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            using (var f = new FWyborKontrahenta())
+            {
+                f.WyborKontrahenta += btOdbiorcaSelect_Event;
+                f.ShowDialog(this);
+            }
+        }
+
         private void btOdbiorcaSelect_Event(object sender, WyborKontrahentaEventArgs wartosc)
         {
             // Printed data (name, address, NIP) goes to the document, while the text box shows the

@@ -164,6 +164,7 @@ namespace FormEditOrder
             this.aac.ButtonClick += this.KontrahentButtonClick;
             this.aav.ButtonClick += this.FirmaWlasnaButtonClick;
             this.aad.ButtonClick += this.PracownikButtonClick;
+            this.aas.ButtonClick += this.OdbiorcaButtonClick;
 
             this.Controls.Add(this.zu);
             this.Name = "FProjectEdit";
