@@ -8,28 +8,6 @@ namespace DokumentyKSeF
 	public static partial class KSeFStringExtensions
 	{
 		/// <summary>
-		/// Enum.TryParse is case-sensitive here and also accepts numeric strings, even ones with no
-		/// named member.
-		/// </summary>
-		public static TEnum? AsEnumOrNull<TEnum>(this string value) where TEnum : struct
-		{
-			if (Enum.TryParse<TEnum>(value, out var ksefEnum))
-			{
-				return ksefEnum;
-			}
-			return null;
-		}
-
-		public static TEnum AsEnumOrDefault<TEnum>(this string value, TEnum defaultValue = default) where TEnum : struct
-		{
-			if (Enum.TryParse<TEnum>(value, out var ksefEnum))
-			{
-				return ksefEnum;
-			}
-			return defaultValue;
-		}
-
-		/// <summary>
 		/// Cash, voucher and cheque need an exact match; card and transfer only need to start with
 		/// the word. Anything unrecognised becomes BrakDanych.
 		/// </summary>

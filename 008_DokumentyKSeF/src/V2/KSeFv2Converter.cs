@@ -21,6 +21,7 @@ using DokumentyKSeF.Common;
 using System.Globalization;
 using Faktura = Dalbeno.Ksef.DocumentModel.Models.Fa2v10e.Faktura;
 using FakturaSprzedazy = DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy.Faktura;
+using TGTU = Dalbeno.Ksef.DocumentModel.Models.Fa1v10e.TGTU;
 
 namespace DokumentyKSeF.V2
 {
@@ -505,7 +506,7 @@ namespace DokumentyKSeF.V2
             // Any other set of rates, or no rates at all, writes the P_19N "no exemption" marker.
             if (((IDokumentDoKSeF)dokument).StawkiDoKSeF.Any(x => x.StawkaVat == 253))
             {
-                FillAdnotacjeZwolnienieTak(eFaktura, dokument);
+                FillAdnotacjeZwolnienieTak(eFaktura, (IDokument<TDokument>)dokument);
             }
             else
             {
@@ -594,15 +595,15 @@ namespace DokumentyKSeF.V2
 
         private TTypKorekty? GetTypKorekty(CKorektaSprzedazy dokument)
         {
-            if (dokument.TypSkutkuKorekty == TypSkutkuKorekty.Powiekszajaca)
+            if (dokument.TypSkutkuKorekty == TypSkutkuKorekty.WDacieUjeciaFakturyPierwotnej)
             {
                 return TTypKorekty.Item1;
             }
-            if (dokument.TypSkutkuKorekty == TypSkutkuKorekty.Pomniejszajaca)
+            if (dokument.TypSkutkuKorekty == TypSkutkuKorekty.WDacieWystawieniaFakturyKorygujacej)
             {
                 return TTypKorekty.Item2;
             }
-            if (dokument.TypSkutkuKorekty == TypSkutkuKorekty.Zerujaca)
+            if (dokument.TypSkutkuKorekty == TypSkutkuKorekty.WDacieInnej)
             {
                 return TTypKorekty.Item3;
             }

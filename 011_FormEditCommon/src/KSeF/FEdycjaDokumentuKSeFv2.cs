@@ -20,6 +20,7 @@ using Dalbeno.Ksef.DocumentModel.DocumentModel;
 using Dalbeno.Ksef.DocumentModel.Models;
 using Dalbeno.Ksef.DocumentModel.Models.Fa2v10e;
 using FormEditCommon.KSeF;
+using Faktura = Dalbeno.Ksef.DocumentModel.Models.Fa2v10e.Faktura;
 
 namespace FormEditCommon.KSeF
 {

@@ -36,7 +36,7 @@ namespace Dalbeno.Ksef.DocumentModel.Models.Fa2v10e
     {
         [XmlElement("PrefiksPodatnika", Order = 0)] public TKodyKrajowUE? PrefiksPodatnika { get; set; }
         [XmlElement("DaneIdentyfikacyjne", Order = 1)] public TPodmiot1 DaneIdentyfikacyjne { get; set; }
-        [XmlElement("Adres", Order = 2)] public TAdres Adres { get; set; }
+        [XmlElement("Adres", Order = 2)] public TAdres_2 Adres { get; set; }
 
         public bool ShouldSerializePrefiksPodatnika() => PrefiksPodatnika.HasValue;
     }
@@ -48,7 +48,7 @@ namespace Dalbeno.Ksef.DocumentModel.Models.Fa2v10e
     public class FakturaFaPodmiot2K
     {
         [XmlElement("DaneIdentyfikacyjne", Order = 0)] public TPodmiot2 DaneIdentyfikacyjne { get; set; }
-        [XmlElement("Adres", Order = 1)] public TAdres Adres { get; set; }
+        [XmlElement("Adres", Order = 1)] public TAdres_2 Adres { get; set; }
         [XmlElement("IDNabywcy", Order = 2)] public string IDNabywcy { get; set; }
     }
 

@@ -18,7 +18,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy
     /// Sales invoice aggregate: the header document, its lines, the extra fields and the totals
     /// computed from the lines. Totals on the header are only current after Przelicz has run.
     /// </summary>
-    public partial class Faktura : IPozycjePrzeliczalne<PozycjaFaktury>, IDokumentPolaDodatkowe<CFakturaSprzedazy>, IAuditableDocument
+    public partial class Faktura : IPozycjePrzeliczalne<PozycjaFaktury>, IDokumentPolaDodatkowe<CFakturaSprzedazy>, IAuditableDocument, IDokumentPozycjeDoKSeF<CFakturaSprzedazy>
     {
         /// <summary>
         /// Loaded lazily on first read and then cached, so changing Dokument.IDKontrahenta
