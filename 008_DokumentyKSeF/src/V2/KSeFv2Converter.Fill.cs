@@ -73,8 +73,8 @@ namespace DokumentyKSeF.V2
             else
             {
                 platnosc.StanyZaplaty = Zaplata.Brak;
-                platnosc.TerminPlatnosci.Add(new FakturaFaPlatnoscTerminPlatnosci() { Termin = d.DataTerminZaplaty });
             }
+            platnosc.TerminPlatnosci.Add(new FakturaFaPlatnoscTerminPlatnosci() { Termin = d.DataTerminZaplaty });
             // The bank account is added only when a number is present; NrRB holds the full number
             // (spaces dropped), and a foreign bank also gets its SWIFT.
             if (!string.IsNullOrEmpty(d.RachunekNumerKonta))
