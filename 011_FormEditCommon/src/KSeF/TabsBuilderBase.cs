@@ -23,18 +23,17 @@ namespace FormEditCommon.KSeF
 
     /// <summary>
     /// Builds the e-invoice window's tabs from the tab list a schema version's builder gives: a
-    /// page a tab with a grid of its elements (name and content), the selected tab's title in the
-    /// header and its description in the info label. The controls and the read-only flag are read
-    /// through the resolvers each time the tabs are built.
+    /// page a tab with a grid of its elements (name and content), its description as the page's
+    /// tooltip, which the window shows in its info label when the page is selected, and the first
+    /// tab's description there at the start. The header keeps the window's title. The controls
+    /// and the read-only flag are read through the resolvers each time the tabs are built.
     /// </summary>
     public abstract class TabsBuilderBase<TData> : ITabsBuilder where TData : IXmlSchemaInfo
     {
         private readonly Func<XtraTabControl> tabControlResolver;
         private readonly Func<DevExpress.Utils.ToolTipController> toolTipControllerResolver;
-        private readonly Func<CommonControls.TortazoHeader> headerResolver;
         private readonly Func<DevExpress.XtraEditors.LabelControl> infoResolver;
         private readonly Func<bool> isDocumentReadOnlyResolver;
-        private List<TabDefinition> tabs = new List<TabDefinition>();
 
         protected TabsBuilderBase(
             Func<XtraTabControl> tabControlResolver,
@@ -45,7 +44,6 @@ namespace FormEditCommon.KSeF
         {
             this.tabControlResolver = tabControlResolver;
             this.toolTipControllerResolver = toolTipControllerResolver;
-            this.headerResolver = headerResolver;
             this.infoResolver = infoResolver;
             this.isDocumentReadOnlyResolver = isDocumentReadOnlyResolver;
         }
@@ -55,15 +53,14 @@ namespace FormEditCommon.KSeF
         public void BuildTabs(IDocument document)
         {
             var tabControl = tabControlResolver();
-            tabControl.SelectedPageChanged -= TabControl_SelectedPageChanged;
             tabControl.TabPages.Clear();
-            tabs = CreateTabs((Document<TData>)document);
+            var tabs = CreateTabs((Document<TData>)document);
             foreach (var tab in tabs)
             {
                 tabControl.TabPages.Add(CreateTabPage(tab));
             }
-            tabControl.SelectedPageChanged += TabControl_SelectedPageChanged;
-            ShowTabInfo(tabs.FirstOrDefault());
+            if (tabs.Count > 0)
+                infoResolver().Text = tabs[0].Description;
         }
 
         private XtraTabPage CreateTabPage(TabDefinition tab)
@@ -78,19 +75,6 @@ namespace FormEditCommon.KSeF
             gridControl.DataSource = new BindingSource() { DataSource = tab.Elements };
             tabPage.Controls.Add(gridControl);
             return tabPage;
-        }
-
-        private void TabControl_SelectedPageChanged(object sender, TabPageChangedEventArgs e)
-        {
-            ShowTabInfo(tabs.FirstOrDefault(t => t.DisplayName == e.Page?.Text));
-        }
-
-        private void ShowTabInfo(TabDefinition tab)
-        {
-            if (tab == null)
-                return;
-            headerResolver().Text = tab.DisplayName;
-            infoResolver().Text = tab.Description;
         }
     }
 }
