@@ -96,7 +96,8 @@ namespace Wydruki
             PDFV2 = ExportToPdf,
             ExportPDFStraight = ExportToPdf,
             Wyswietl = PrintPreview,
-            ShowPreview = PrintPreview
+            ShowPreview = PrintPreview,
+            PokazWydruk = PrintPreview
         }
 
         /// <summary>
@@ -111,7 +112,8 @@ namespace Wydruki
             OK = Printed,
             Success = Printed,
             Poprawny = Printed,
-            Ended = Printed
+            Ended = Printed,
+            Wydrukowano = Printed
         }
 
         #region zmienne

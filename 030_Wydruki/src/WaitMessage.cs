@@ -22,6 +22,7 @@ namespace Wydruki
         StandardMessage = Show,
         NoMessage = Hide,
         ShowWaitMessage = Show,
-        WindowCenter = Show
+        WindowCenter = Show,
+        PrintoutSettings = Show
     }
 }

@@ -116,6 +116,15 @@ namespace DatabaseLibraries
 			base.AddColumn("KsefLinkDoWyslania", SqlDbType.NVarChar, false, null, null);
 			base.AddColumn("KsefOpis", SqlDbType.NVarChar, false, null, null);
 			base.AddColumn("KsefErrorMessage", SqlDbType.NVarChar, false, null, null);
+			// The columns the margin invoices list (FFakturyMarza) reads from its rows.
+			base.AddColumn("PozostaloDoZaplaty", SqlDbType.Decimal, false, null, null);
+			base.AddColumn("WartoscBrutto", SqlDbType.Decimal, false, null, null);
+			base.AddColumn("WalutaSymbol", SqlDbType.NVarChar, false, null, null);
+			base.AddColumn("WalutaKurs", SqlDbType.Decimal, false, null, null);
+			base.AddColumn("IDKasy", SqlDbType.Int, false, null, null);
+			base.AddColumn("GuidLiniiNumeracji", SqlDbType.UniqueIdentifier, false, null, null);
+			base.AddColumn("MaKorekte", SqlDbType.Bit, false, null, null);
+			base.AddColumn("SprzedawcaNazwa", SqlDbType.NVarChar, false, null, null);
 			const string t = "dbo.DokumentyMarza";
 			base.AddColumn(t + ".dbo.DokMarzaKsefTargetAPI.KsefTargetApi", SqlDbType.NVarChar, true, null, t);
 			base.AddColumn("dbo.Magazyny.Alias", SqlDbType.Decimal, true, null, "MagazynyAlias0");

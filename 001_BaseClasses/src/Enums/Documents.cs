@@ -189,7 +189,8 @@ namespace BaseClasses.Enums
         NabywcaLubSprzedawca,
         Faktura,
         SplitPayment,
-        Proforma
+        Proforma,
+        Kontrahent = TylkoNabywca
     }
 
     /// <summary>

@@ -42,7 +42,10 @@ namespace BaseClasses.Enums
             // The statement and mail lists: a condition that is applied, the current month's dates.
             Brak = Aktywny,
             AktualnyMiesiac = Aktywny,
-            Wylacz = Off
+            Wylacz = Off,
+            // The margin invoices list's names.
+            Uzyj = Aktywny,
+            Ignoruj = Off
         }
 
         public enum Blokada
@@ -50,7 +53,8 @@ namespace BaseClasses.Enums
             Zablokowane,
             Odblokowane,
             Niezablokowana = Odblokowane,
-            Aktywne = Odblokowane
+            Aktywne = Odblokowane,
+            NieZablokowane = Odblokowane
         }
 
         public enum Rozliczenie
@@ -65,7 +69,9 @@ namespace BaseClasses.Enums
             Nie = Nierozliczone,
             DoRozliczenia = Nierozliczone,
             Do_rozliczenia = Nierozliczone,
-            Rozliczony = Rozliczone
+            Rozliczony = Rozliczone,
+            DoZaplaty = Nierozliczone,
+            Zaplacono = Rozliczone
         }
 
         public enum Terminowosc
@@ -77,7 +83,9 @@ namespace BaseClasses.Enums
             WTerminie = Terminowe,
             Nieuregulowane = Przeterminowane,
             PozaTerminem = Przeterminowane,
-            Nie = Przeterminowane
+            Nie = Przeterminowane,
+            Zaplacono = Terminowe,
+            Niezaplacono = Przeterminowane
         }
 
         public enum Mail

@@ -24,6 +24,7 @@ namespace CommonClasses.Enums
         Dokument = DocumentIdentifier,
         Document = DocumentIdentifier,
         Zlecenia = DocumentIdentifier,
-        InternalCode = DocumentIdentifier
+        InternalCode = DocumentIdentifier,
+        BarCode = DocumentIdentifier
     }
 }

@@ -4375,6 +4375,7 @@ CREATE TABLE [DokumentyMarza] (
   [Anulowana] bit NULL DEFAULT 0,
   [Zaksiegowana] bit NULL DEFAULT 0,
   [Wydrukowana] bit NULL DEFAULT 0,
+  [DoZaplaty] bit NULL DEFAULT 1,
   [Eksportowana] bit NULL DEFAULT 0,
   [Zatwierdzona] bit NULL DEFAULT 0,
   [Archiwalna] bit NULL DEFAULT 0,

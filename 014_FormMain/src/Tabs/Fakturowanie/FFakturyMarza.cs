@@ -1,7 +1,7 @@
 using BaseClasses;
-using BaseClasses.Modules;
+using FormMain.Tabs.Fakturowanie;
 using CommonClasses;
-using CommonClasses.Modules.Available;
+using FormMain.Properties;
 using CommonControls;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
@@ -13,7 +13,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Resources = Dalbeno.Properties.Resources;
+using Resources = FormMain.Properties.Resources;
 
 namespace FormMain.Tabs.Fakturowanie
 {
@@ -62,7 +62,7 @@ namespace FormMain.Tabs.Fakturowanie
 
             // Scanned codes are converted to an invoice id. The editor opens only if that invoice
             // exists.
-            CommonClasses.MainFormHolder.BarCodeInterface.RegisterForCode(CommonClasses.Enums.BarCodeType.BarCode, FormEditCommon.Resources.ProgramInformation.IDFaktury, Resources.FakturyKolumnaBarCodeOpis, id =>
+            CommonClasses.MainFormHolder.BarCodeInterface.RegisterForCode(CommonClasses.Enums.BarCodeType.BarCode, Resources.ProgramInformation.IDFaktury, Resources.FakturyKolumnaBarCodeOpis, id =>
             {
                 int idFaktury = Convert.ToInt32(id);
                 if (FormEditCommon.Helpers.FakturyMarza.CzyIstnieje(idFaktury))
@@ -591,9 +591,9 @@ namespace FormMain.Tabs.Fakturowanie
 	                    // DateTime.MinValue is the fallback for a missing date and selects the
 	                    // message without a date.
 	                    if (dataWyslania != DateTime.MinValue)
-	                        messageBox = string.Format(FormEditCommon.Resources.KomunikatDokumentUprzednioWyslanyWTymDniu, dataWyslania.ToShortDateString());
+	                        messageBox = string.Format(Resources.KomunikatDokumentUprzednioWyslanyWTymDniu, dataWyslania.ToShortDateString());
 	                    else
-	                        messageBox = BaseClasses.CCommonSettings.Messages.KomunikatDokumentUprzednioWyslany;
+	                        messageBox = Resources.KomunikatDokumentUprzednioWyslany;
 
 	                    if (BaseClasses.Helpers.DH.ShowYesNoQuestion(messageBox) == DialogResult.No)
 	                        return;
@@ -856,7 +856,7 @@ namespace FormMain.Tabs.Fakturowanie
             int idFaktury = gridControl.CurrentRowId;
             // When the invoice already has corrections, the user must confirm before another one
             // is started.
-            if ((bool)gridControl.CurrentRow[FakturySprzedazyGrid.FIELD_KOREKTA] && BaseClasses.Helpers.DH.ShowYesNoQuestion(FormEditCommon.Resources.Faktura_UtworzKorektaDoKoryguj_Info) == DialogResult.No)
+            if ((bool)gridControl.CurrentRow[FakturySprzedazyGrid.FIELD_KOREKTA] && BaseClasses.Helpers.DH.ShowYesNoQuestion(Resources.Faktura_UtworzKorektaDoKoryguj_Info) == DialogResult.No)
                 return;
 
             using (FormEditCore.FKorektaSprzedazy f = new FormEditCore.FKorektaSprzedazy())
@@ -898,7 +898,7 @@ namespace FormMain.Tabs.Fakturowanie
             // With no contractors at all, an info message is shown instead of an empty picker.
             if (DatabaseLibraries.DatabaseObjectProvider.Helpers.KontrahenciHelper.DajLiczbeKontrahentow() <= 0)
             {
-                BaseClasses.Helpers.DH.ShowInfo(FormEditCommon.Resources.KontrahenciNoData);
+                BaseClasses.Helpers.DH.ShowInfo(Resources.KontrahenciNoData);
                 return;
             }
             using (DialogsCommon.FWyborKontrahenta f = new DialogsCommon.FWyborKontrahenta())
@@ -1716,7 +1716,7 @@ namespace FormMain.Tabs.Fakturowanie
 	            {
 	                // The new event starts at the next full hour and lasts 15 minutes. At 14:37 it
 	                // runs from 15:00 to 15:15; after 23:00 it moves to 00:00 the next day.
-	                resolvable.Instance.DocumentEdit(new Dalbeno.Sklepy.CSchedulerEvent
+	                resolvable.Instance.DocumentEdit(new CSchedulerEvent
 	                {
 	                    ID_FakturyMarza = gridControl.CurrentRowId,
 
@@ -1730,7 +1730,7 @@ namespace FormMain.Tabs.Fakturowanie
 	                    Label = 11
 	                });
 
-	                resolvable.Instance.ShowDialog(this, id => CommonClasses.MainFormHolder.MainFormInterface.ShowStatusMessage(FormEditCommon.Resources.HarmonogramZapisany));
+	                resolvable.Instance.ShowDialog(this, id => CommonClasses.MainFormHolder.MainFormInterface.ShowStatusMessage(Resources.HarmonogramZapisany));
 	            }
 	        }
 	    }
@@ -1758,7 +1758,7 @@ namespace FormMain.Tabs.Fakturowanie
                 KasaChecked = true,
                 KorektyVisible = true
             };
-            using (FormMain.Dialogi.FUsuwanieDokumentu f = new FormMain.Dialogi.FUsuwanieDokumentu(BaseClasses.Resources.KorektaSprzedazyUsuwanie, options))
+            using (FormMain.Dialogi.FUsuwanieDokumentu f = new FormMain.Dialogi.FUsuwanieDokumentu(Resources.KorektaSprzedazyUsuwanie, options))
             {
                 if (f.ShowDialog() == DialogResult.Yes)
                 {
