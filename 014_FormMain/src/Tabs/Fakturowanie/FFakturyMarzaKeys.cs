@@ -39,7 +39,7 @@ namespace FormMain.Tabs.Fakturowanie
         internal const string FIELD_KOREKTA = "MaKorekte";
         internal const string FIELD_KOREKTA_DO_FAKTURY = "IdFakturyKorygowanej";
         /// <summary>The setting holding the Guid of the payment confirmation mail template.</summary>
-        internal const string FIELD_SZABLON_POTW = "FakturyMarza.SzablonPotwierdzenia";
+        internal const string FIELD_SZABLON_POTW = "_szablonPotwierdzenieZaplaty";
     }
 
     /// <summary>The column aliases the list moves after loading the stored layout.</summary>
@@ -51,7 +51,7 @@ namespace FormMain.Tabs.Fakturowanie
     /// <summary>The user-registry key the margin invoices list keeps its filters under.</summary>
     internal static class RegistryPaths
     {
-        internal const string FakturyMarza = @"FormMain\FFakturyMarza";
+        internal const string FakturyMarza = "FFakturyMarza";
     }
 
     /// <summary>The user-registry values of the margin invoices list's filters.</summary>
