@@ -233,7 +233,8 @@ namespace BaseClasses.Enums
         NabywcaLubSprzedawca,
         Faktura,
         SplitPayment,
-        Proforma
+        Proforma,
+        Kontrahent = TylkoNabywca
     }
 
     /// <summary>

@@ -44,7 +44,10 @@ namespace BaseClasses.Enums
             AktualnyMiesiac = Aktywny,
             Wylacz = Off,
             // The advance invoices list: only the current user's documents.
-            Aktualny = Aktywny
+            Aktualny = Aktywny,
+            // The margin invoices list's names.
+            Uzyj = Aktywny,
+            Ignoruj = Off
         }
 
         public enum Blokada
@@ -55,7 +58,8 @@ namespace BaseClasses.Enums
             Aktywne = Odblokowane,
             // The proforma list's pair of boxes on the same saved/unsaved condition.
             Zaplacona = Zablokowane,
-            Niezaplacona = Odblokowane
+            Niezaplacona = Odblokowane,
+            NieZablokowane = Odblokowane
         }
 
         public enum Rozliczenie
@@ -72,7 +76,9 @@ namespace BaseClasses.Enums
             Do_rozliczenia = Nierozliczone,
             Rozliczony = Rozliczone,
             // The proforma list's "sent" box: the settled ones.
-            Wyslane = Rozliczone
+            Wyslane = Rozliczone,
+            DoZaplaty = Nierozliczone,
+            Zaplacono = Rozliczone
         }
 
         public enum Terminowosc
@@ -84,7 +90,9 @@ namespace BaseClasses.Enums
             WTerminie = Terminowe,
             Nieuregulowane = Przeterminowane,
             PozaTerminem = Przeterminowane,
-            Nie = Przeterminowane
+            Nie = Przeterminowane,
+            Zaplacono = Terminowe,
+            Niezaplacono = Przeterminowane
         }
 
         public enum Mail
