@@ -139,5 +139,44 @@ namespace Faktury.Tests
 				connection.Close();
 			}
 		}
+
+		[Fact]
+		public void CBDLimits_CountsTheSalesInvoicesOfThatMonthOnly()
+		{
+			StartStandIn();
+			CBDPolaczenie.CurrentConnectionParameters = new ConnectionParameters
+			{
+				ConfigName = "TEST",
+				Workstation = "127.0.0.1,1433",
+				InstanceName = string.Empty,
+				DatabaseName = "FakturyLimitTests",
+				UserName = "dalbeno",
+				Password = "x",
+				PacketSize = "8192",
+				Timeout = "30",
+				AuthenticationMode = 1
+			};
+			CBDPolaczenie.CancelConnection();
+			using (var master = new SqlConnection(CBDPolaczenie.MasterDatabaseConnectionString))
+			{
+				master.Open();
+				new SqlCommand("IF DB_ID('FakturyLimitTests') IS NULL CREATE DATABASE [FakturyLimitTests]", master).ExecuteNonQuery();
+			}
+			using (var connection = CBDPolaczenie.GetNewConnection())
+			{
+				connection.Open();
+				new SqlCommand("IF OBJECT_ID('[dbo].[Faktury]') IS NOT NULL DROP TABLE [dbo].[Faktury]", connection).ExecuteNonQuery();
+				new SqlCommand("CREATE TABLE [dbo].[Faktury]([Id] [int] IDENTITY(1,1) NOT NULL, [DataWystawienia] [datetime] NULL)", connection).ExecuteNonQuery();
+				foreach (var date in new[] { new DateTime(2026, 3, 1), new DateTime(2026, 3, 31, 23, 0, 0), new DateTime(2026, 2, 28), new DateTime(2025, 3, 15) })
+				{
+					var insert = new SqlCommand("INSERT INTO [dbo].[Faktury] (DataWystawienia) VALUES (@Data)", connection);
+					insert.Parameters.Add("@Data", SqlDbType.DateTime).Value = date;
+					insert.ExecuteNonQuery();
+				}
+			}
+
+			Assert.Equal(2, CBDLimits.LiczbaFakturSprzedazy(2026, 3));
+			Assert.Equal(0, CBDLimits.LiczbaFakturSprzedazy(2026, 4));
+		}
 	}
 }
