@@ -341,7 +341,7 @@ namespace FormEditReceipt
 			spe_prKurs.EditValue = kurs;
 			memoEdit2.Text = info;
 
-			fd();
+			UzupelnijDokument();
 		}
 
 		/// <summary>

@@ -452,9 +452,9 @@ namespace FormEditReceipt
             // below touches only rows that already have an item, so each row falls into exactly
             // one branch.
             if (cpanel_DokPlatOpcjonalnaPlatnosc.AktualizujNoweTowary)
-                MagazynHelper.MagazynUtworzNoweTowary(cpanel_DokPlatOpcjonalnaPlatnosc.Wycena.Where(wiersz => wiersz.Towar == null));
+                MagazynHelper.MagazynUtworzNoweTowary(cpanel_DokPlatOpcjonalnaPlatnosc.Wycena.Where(wiersz => !wiersz.ZawieraMaterial));
             if (cpanel_DokPlatOpcjonalnaPlatnosc.AktualizujNoweCeny)
-                MagazynHelper.MagazynAktualizujCenySprzedazy(cpanel_DokPlatOpcjonalnaPlatnosc.Wycena.Where(wiersz => wiersz.Towar != null), cpanel_DokPlatOpcjonalnaPlatnosc.RodzajCeny);
+                MagazynHelper.MagazynAktualizujCenySprzedazy(cpanel_DokPlatOpcjonalnaPlatnosc.Wycena.Where(wiersz => wiersz.ZawieraMaterial), cpanel_DokPlatOpcjonalnaPlatnosc.RodzajCeny);
             if (IsDocumentNew)
             {
                 // Missing items are produced only for new receipts, dated by the sale date.
@@ -816,6 +816,68 @@ namespace FormEditReceipt
             // back onto the invoice and its cash-in documents.
             zFaktury = true;
             idFakturyZrodlowej = idFaktury;
+        }
+
+        /// <summary>
+        /// Shows the online-sale label once the receipt is marked for sending online.
+        /// </summary>
+        private void UstawSprOnline()
+        {
+            la_SprOnline.Visible = true;
+        }
+
+        /// <summary>
+        /// A closed receipt's items and payment stay read-only; an open one can be edited.
+        /// </summary>
+        private void UstawDostepnoscEdycji()
+        {
+            cpanel_DokPlatOpcjonalnaPlatnosc.TylkoDoOdczytu = IsDocumentReadOnly;
+            cpanel_DokPlatOpcjonalnaPlatnosc.ZaplaconoTylkoDoOdczytu = IsDocumentReadOnly;
+        }
+
+        /// <summary>
+        /// Brings the form in line with what was loaded: totals recalculated and the margin shown.
+        /// </summary>
+        private void UstawStanFormularza()
+        {
+            cpanel_DokPlatOpcjonalnaPlatnosc.PrzeliczWszystko();
+            PokazMarze();
+        }
+
+        // Goods-issue links follow the warehouse rights the other editors check for the same panel.
+        private bool CanMakeWzForResources()
+        {
+            return CCommonSettings.CurrentUserProfile.HasAccessTo("MagazynTowary");
+        }
+
+        private bool CanMakeWzForResourcesOnInvoices()
+        {
+            return CCommonSettings.CurrentUserProfile.HasAccessTo("MagazynTowary");
+        }
+
+        private bool CanAutoLinkWz()
+        {
+            return CCommonSettings.CurrentUserProfile.HasAccessTo("MagazynTowaryKsiegowanie");
+        }
+
+        /// <summary>
+        /// Imports the source document's custom fields, when its kind has them, and shows the
+        /// receipt's fields.
+        /// </summary>
+        private void ZapiszZdefiniowaneDaneDodatkowe(DokumentKupnaSprzedazyBase zrodlo)
+        {
+            var typ = PolaDodatkoweTypDokumentu.GetValues().FirstOrDefault(x => x.RodzajDokumentu == zrodlo.RodzajDokumentu);
+            if (typ != null)
+                global::PolaDodatkowe.Helpers.DokumentPolaDodatkoweHelper.ImportCustomFieldsFrom(this.paragon, typ, zrodlo.Guid);
+            global::PolaDodatkowe.Helpers.DokumentPolaDodatkoweHelper.FillCustomFieldsDictionary<CParagon>(this.paragon, this.polaDodatkowe);
+        }
+
+        /// <summary>
+        /// An order row becomes a receipt line unless it is marked deleted.
+        /// </summary>
+        private static bool JestWierszemPozycji(DataRow wiersz)
+        {
+            return !DataGettingHelper.ToBool(wiersz["IsDeleted"], false);
         }
     }
 }

@@ -200,7 +200,7 @@ namespace FormEditReceipt
 
 				WczytajZZamowieniaBL(zamowienie);
 				Numeracja(dokumentWZ);
-				PrzypiszZamowienieBaseLinkerDoWZ(zamowienie.Dokument.ID);
+				DodajPozycjeZamowieniaBL(zamowienie.Dokument.ID);
 			}
 			else
 			{
@@ -217,7 +217,7 @@ namespace FormEditReceipt
 		{
 			DocumentNew();
 
-			Text = LanguageTable.StringTable[517];
+			Text = string.Empty;
 
 			//Dane platnika
 			idPodmiotuGlownego = DatabaseLibraries.DatabaseObjectProvider.CDatabaseObjectProvider.PodmiotGlowny.ID;
@@ -363,7 +363,7 @@ namespace FormEditReceipt
 				// With no rate found, the rate field is unlocked for manual entry. The price
 				// counter keeps whatever rate it had before.
 				spe_prKurs.Enabled = true;
-				BaseClasses.Helpers.DH.ShowInfo(LanguageTable.StringTable[518]);
+				BaseClasses.Helpers.DH.ShowInfo(string.Empty);
 			}
 		}
 
@@ -431,7 +431,7 @@ namespace FormEditReceipt
 			{
 				return rate;
 			}
-			InfoAdd(string.Concat(FormEditingSetter.Constans.LanguageTable.StringTable[224], waluta, FormEditingSetter.Constans.LanguageTable.StringTable[612]), InfoType.Warning, FormEditingSetter.Constans.LanguageTable.StringTable[254], 4);
+			InfoAdd(waluta, InfoType.Warning, string.Empty, 4);
 			// A missing rate falls back to 1 in the national currency after a warning. Callers
 			// always get a rate, and only Kod tells the fallback apart from a real one.
 			return new Rate
@@ -455,7 +455,7 @@ namespace FormEditReceipt
 
 		private void WypelnianieKomboBox()
 		{
-			var items = DatabaseCache.Cache.SzablonyWydrukow.Where(x => x.IdWydrukuPodrzednego == SzablonyWydrukow.SzablonParagon).ToList();
+			var items = DatabaseCache.Cache.SzablonyWydrukow.Where(x => x.Typ == PolaDodatkoweTypDokumentu.Paragon.PrintTemplateType).ToList();
 			foreach (var szablon in items)
 			{
 				i_SzablonDrukuET.Properties.Items.Add(new ImageComboBoxItem(szablon.Nazwa, szablon.Id, 0));
@@ -463,7 +463,7 @@ namespace FormEditReceipt
 
 			// Each default template is inserted at index 0. Walking them in descending name order
 			// therefore leaves them in ascending name order at the top of the list.
-			foreach (var szablon in items.Where(x => x.Domyslny).OrderByDescending(x => x.Nazwa))
+			foreach (var szablon in items.Where(x => x.Predefiniowany).OrderByDescending(x => x.Nazwa))
 			{
 				i_SzablonDrukuQuickPAET.Properties.Items.Insert(0, new ImageComboBoxItem(szablon.Nazwa, szablon.Id, 0));
 			}
@@ -477,7 +477,7 @@ namespace FormEditReceipt
 			CKontrahent kontrahent = DatabaseLibraries.DatabaseObjectProvider.Helpers.KontrahenciHelper.Kontrahent(zlecenie.Dokument.IDKontrahenta, false);
 
 			//Header
-			Text = LanguageTable.StringTable[519] + zlecenie.Dokument.NrDokumentu;
+			Text = string.Empty + zlecenie.Dokument.NrDokumentu;
 
 			//Dane platnika
 			idPodmiotuGlownego = zlecenie.Dokument.IDPodmiotu;
@@ -508,7 +508,7 @@ namespace FormEditReceipt
 			//Ogólne
 			de_DataWystawienia.DateTime = DateTime.Today;
 			tu_DataSprzedazy.DateTime = DateTime.Today;
-			m_memInformacja.Text = LanguageTable.StringTable[520] + zlecenie.Dokument.NrDokumentu;
+			m_memInformacja.Text = string.Empty + zlecenie.Dokument.NrDokumentu;
 
 			tb_MiejsceWystawienia.Text = paragon.Dokument.MiejsceWystawienia;
 			com_prFormaPlatnosci.Text = paragon.Dokument.SposobZaplaty;
@@ -529,7 +529,7 @@ namespace FormEditReceipt
 			CKontrahent kontrahent = DatabaseLibraries.DatabaseObjectProvider.Helpers.KontrahenciHelper.Kontrahent(zamowieniePS.Dokument.IDKontrahenta, false);
 
 			//Header
-			Text = LanguageTable.StringTable[521] + zamowieniePS.Dokument.NrDokumentu;
+			Text = string.Empty + zamowieniePS.Dokument.NrDokumentu;
 
 			//Dane platnika
 			idPodmiotuGlownego = zamowieniePS.Dokument.IDPodmiotu;
@@ -559,7 +559,7 @@ namespace FormEditReceipt
 			//Ogólne
 			de_DataWystawienia.DateTime = DateTime.Today;
 			tu_DataSprzedazy.DateTime = DateTime.Today;
-			m_memInformacja.Text = LanguageTable.StringTable[196] + zamowieniePS.Dokument.NrDokumentu;
+			m_memInformacja.Text = string.Empty + zamowieniePS.Dokument.NrDokumentu;
 
 			tb_MiejsceWystawienia.Text = paragon.Dokument.MiejsceWystawienia;
 			com_prFormaPlatnosci.Text = paragon.Dokument.SposobZaplaty;

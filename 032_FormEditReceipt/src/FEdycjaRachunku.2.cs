@@ -466,7 +466,7 @@ namespace FormEditReceipt
             using (var dialog = new FEdycjaKontrahenta())
             {
                 dialog.StartPosition = FormStartPosition.CenterScreen;
-                dialog.ZmodyfikowanoKontrahenta += new ModyfikacjaKontrahentaDelegate(this.KontrahentZmodyfikowany);
+                dialog.ZmodyfikowanoKontrahenta += new ModyfikacjaKontrahentaDelegate(this.WybierzKontrahenta);
                 dialog.DocumentNew();
                 dialog.ShowDialog();
             }
@@ -508,12 +508,12 @@ namespace FormEditReceipt
             // The list therefore ends in ascending name order, above any items that were already
             // present.
             foreach (ISzablonWydruku szablon in
-                DatabaseCache.Cache.SzablonyWydrukow.Where(x => x.Rodzaj == RodzajSzablonuWydruku.Dokument).OrderByDescending(x => x.Nazwa))
+                DatabaseCache.Cache.SzablonyWydrukow.Where(x => x.Typ == DatabaseLibraries.DatabaseObjectProvider.PolaDodatkowe.PolaDodatkoweTypDokumentu.Rachunek.PrintTemplateType).OrderByDescending(x => x.Nazwa))
             {
                 ceSzablonRO.Properties.Items.Insert(0, new ImageComboBoxItem(szablon.Nazwa, szablon.Id, 0));
             }
             foreach (ISzablonWydruku szablon in
-                DatabaseCache.Cache.SzablonyWydrukow.Where(x => x.Rodzaj == RodzajSzablonuWydruku.DokumentEksport).OrderByDescending(x => x.Nazwa))
+                DatabaseCache.Cache.SzablonyWydrukow.Where(x => x.Typ == "Etykiety").OrderByDescending(x => x.Nazwa))
             {
                 ceSzablonListyEtykiet.Properties.Items.Insert(0, new ImageComboBoxItem(szablon.Nazwa, szablon.Id, 0));
             }

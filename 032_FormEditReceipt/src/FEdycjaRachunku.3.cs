@@ -67,7 +67,7 @@ namespace FormEditReceipt
             PanelWycena.AktualizujNoweTowary = UstawieniaHelper.GetInt("RACHUNKI\\AktualizujNoweTowary", 0) == 1;
             PanelWycena.AktualizujNoweCeny = UstawieniaHelper.GetInt("RACHUNKI\\AktualizujNoweCeny", 0) == 1;
 
-            VypelnSlownik();
+            WypelnijPolaEdycyjne();
             Text = "Wystawianie na podstawie " + WZ.Dokument.NumerWlasny;
         }
 
@@ -273,7 +273,7 @@ namespace FormEditReceipt
             PanelWycena.Zaplacono = _rachunek.Dokument.WartoscZaplacona;
             // Loaded before the account fields below, so the copied bank details win over whatever
             // this call sets.
-            WczytajDaneRachunkuBankowego(rachunek.Dokument.IDKasy);
+            PrzypiszKaseDoFormularza(rachunek.Dokument.IDKasy);
             _rachunek.Dokument.NumerKonta = rachunek.Dokument.RachunekNumerKonta;
             _rachunek.Dokument.RachunekNazwaBanku = rachunek.Dokument.RachunekNazwaBanku;
             _rachunek.Dokument.RachunekNumerKonta = rachunek.Dokument.RachunekNumerKonta;

@@ -585,7 +585,7 @@ namespace FormEditReceipt
 
         private void TortazoBPrzeliczenAPP_Click(object sender, EventArgs e)
         {
-            PrzeliczSumeDoAPP();
+            PrzeliczWszystkieZaplaty();
         }
 
         private void TortazoTBSprzedawcaLBOTEZastepLBOTBPracownik_Click(object sender, ButtonPressedEventArgs eventArgs)
@@ -904,5 +904,164 @@ namespace FormEditReceipt
         }
 
         #endregion
+
+        #region Form state and defaults
+
+        /// <summary>
+        /// The currency and its rate can be changed while the bill is open for editing.
+        /// </summary>
+        private void DopuscUstawienieWalut()
+        {
+            ceWaluta.Enabled = !IsDocumentReadOnly;
+            spePrzelicznikKursuLBOTU.Enabled = !IsDocumentReadOnly;
+        }
+
+        /// <summary>
+        /// A bill carries no VAT, so no separate VAT posting is offered: the panel stays VAT-free.
+        /// </summary>
+        private void DopuscOsobneKsiegowanieVAT()
+        {
+            PanelWycena.PanelBezVAT = true;
+        }
+
+        /// <summary>
+        /// Cash receipts of a new bill go to the default cash register.
+        /// </summary>
+        private void InicjujMagazynyKP()
+        {
+            PrzypiszKaseDoFormularza(CCommonSettings.DomyslnaKasa);
+        }
+
+        /// <summary>
+        /// Puts the settings' defaults back in the fields a previously edited bill may have changed.
+        /// </summary>
+        private void UstawDomyslneWartosci()
+        {
+            teWystawiajacyRachunek.Text = CCommonSettings.TytulDokumentuRachunek;
+            cbeTypZastosowanejFlagi.EditValue = CCommonSettings.DomyslnaFlaga;
+            cbDrukujQR.Checked = CCommonSettings.DrukQR;
+            ceSzablonRO.EditValue = CCommonSettings.DomyslnySzablonRA;
+            ceSzablonListyEtykiet.EditValue = CCommonSettings.DomyslnySzablonListyEtykiet;
+        }
+
+        /// <summary>
+        /// Replaces all rows with the shop order's lines; a bill's lines are always exempt (ZW).
+        /// </summary>
+        private void WczytajPozycjeZamowieniaPrestaShop(int idZamowienia)
+        {
+            var zamowienie = DatabaseLibraries.DatabaseObjectProvider.SklepPS.ZamowieniePS.WczytajZamowienie(idZamowienia);
+            PanelWycena.LiczbaWierszy = zamowienie.Pozycje.Count;
+            for (int i = 0; i < zamowienie.Pozycje.Count; i++)
+            {
+                var pozycja = zamowienie.Pozycje[i];
+                var wiersz = PanelWycena[i];
+                wiersz.NumeryId.IdMagazynu = pozycja.IdMagazynu;
+                wiersz.NumeryId.IdMaterialu = pozycja.IdMaterialu ?? -1;
+                wiersz.NumeryId.IdZlecenia = -1;
+                wiersz.NumeryId.IdWZ = pozycja.IdWZ;
+                wiersz.NumeryId.IdWWZ = pozycja.IdWWZ;
+                wiersz.NazwaTowaru = pozycja.NazwaTowaru;
+                wiersz.KodTowaru = pozycja.KodTowaru;
+                wiersz.KodGTU = pozycja.KodGTU;
+                wiersz.KodPKWiU = pozycja.KodPKWiU;
+                wiersz.KodCN = pozycja.KodCN;
+                wiersz.CenaNetto = pozycja.CenaNetto;
+                wiersz.CenaBrutto = pozycja.CenaBrutto;
+                wiersz.Ilosc = pozycja.Ilosc;
+                wiersz.VAT = BaseClasses.StawkiVATHelper.ToInt(StawkiVAT.ZW);
+                wiersz.Rabat = pozycja.Rabat;
+                wiersz.Jednostka = pozycja.Jednostka;
+            }
+            PanelWycena.PrzeliczWszystko();
+        }
+
+        /// <summary>
+        /// Same as the shop order loader, for a BaseLinker order.
+        /// </summary>
+        private void WczytajPozycjeZamowieniaBaseLinker(int idZamowienia)
+        {
+            var zamowienie = DatabaseLibraries.DatabaseObjectProvider.SklepBL.ZamowienieBL.WczytajZamowienie(idZamowienia);
+            PanelWycena.LiczbaWierszy = zamowienie.Pozycje.Count;
+            for (int i = 0; i < zamowienie.Pozycje.Count; i++)
+            {
+                var pozycja = zamowienie.Pozycje[i];
+                var wiersz = PanelWycena[i];
+                wiersz.NumeryId.IdMagazynu = pozycja.IdMagazynu;
+                wiersz.NumeryId.IdMaterialu = pozycja.IdMaterialu ?? -1;
+                wiersz.NumeryId.IdZlecenia = -1;
+                wiersz.NumeryId.IdWZ = pozycja.IdWZ;
+                wiersz.NumeryId.IdWWZ = pozycja.IdWWZ;
+                wiersz.NazwaTowaru = pozycja.NazwaTowaru;
+                wiersz.KodTowaru = pozycja.KodTowaru;
+                wiersz.KodPKWiU = pozycja.KodPKWiU;
+                wiersz.KodCN = pozycja.KodCN;
+                wiersz.CenaNetto = pozycja.CenaNetto;
+                wiersz.CenaBrutto = pozycja.CenaBrutto;
+                wiersz.Ilosc = pozycja.Ilosc;
+                wiersz.VAT = BaseClasses.StawkiVATHelper.ToInt(StawkiVAT.ZW);
+                wiersz.Rabat = pozycja.Rabat;
+                wiersz.Jednostka = pozycja.Jednostka;
+            }
+            PanelWycena.PrzeliczWszystko();
+        }
+
+        /// <summary>
+        /// Lines taken from the order's issue note keep the order's paid amount.
+        /// </summary>
+        private void UzupelnijDaneZamowieniaBaseLinker(int idZamowienia)
+        {
+            var zamowienie = DatabaseLibraries.DatabaseObjectProvider.SklepBL.ZamowienieBL.WczytajZamowienie(idZamowienia);
+            PanelWycena.Zaplacono = zamowienie.Dokument.Zaplacono;
+        }
+
+        /// <summary>
+        /// The paid amount goes onto the bill and the KP panel adds a receipt for it.
+        /// </summary>
+        private void DodajNowyKPZaplacony()
+        {
+            PrzepiszDaneDoDokumentu();
+            panelDokumentowKP.SynchronizePayments();
+        }
+
+        private void TworzenieDokumentuKSeFPoZapisie(List<MapowanieTransakcjiKSeF> mapowanie)
+        {
+            _rachunek.MapowanieTransakcji = mapowanie;
+        }
+
+        /// <summary>
+        /// The contractor's description goes into the notes when they are still empty.
+        /// </summary>
+        private void PrzypiszAdnotacjeKontrahentaDoFormularza(BaseClasses.Database.CKontrahent kontrahent)
+        {
+            if (string.IsNullOrEmpty(memoNotes.Text) && !string.IsNullOrEmpty(kontrahent.Opis))
+                memoNotes.Text = kontrahent.Opis;
+        }
+
+        /// <summary>
+        /// After the first save the number control shows the number the bill was saved under.
+        /// </summary>
+        private void PrzypiszNextIDDoNumeru()
+        {
+            tortazoNumerDokumentu.WczytajNumeracje(_rachunek.Dokument);
+        }
+
+        /// <summary>
+        /// A bill holds no contract link in this version, so there is nothing to assign.
+        /// </summary>
+        private void PrzypiszDokumentDoUmowy()
+        {
+        }
+
+        #endregion
+    }
+
+    /// <summary>
+    /// The bill's settlement defaults for the goods-issue panel, read from the settings.
+    /// </summary>
+    internal static class Domyslny
+    {
+        public static bool NieRozliczajFaktDlaDokumentuWZ => UstawieniaHelper.GetInt("RACHUNKI\\NieRozliczajFaktDlaDokumentuWZ", 0) == 1;
+
+        public static bool NieRozliczajFaktDlaDokumentuKPIKPKPI => UstawieniaHelper.GetInt("RACHUNKI\\NieRozliczajFaktDlaDokumentuKPIKPKPI", 0) == 1;
     }
 }

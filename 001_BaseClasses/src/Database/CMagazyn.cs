@@ -69,6 +69,9 @@ namespace BaseClasses.Database
         /// </summary>
         public bool Domyslny { get; set; }
 
+        /// <summary>A delivery warehouse, which is not offered as a default for sales.</summary>
+        public bool MagazynDostawy { get; set; }
+
         /// <summary>
         /// Identyfikator GUID
         /// </summary>

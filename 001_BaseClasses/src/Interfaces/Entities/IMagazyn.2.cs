@@ -26,6 +26,9 @@ namespace BaseClasses.Interfaces.Entities
 
         bool Domyslny { get; set; }
 
+        /// <summary>A delivery warehouse, which is not offered as a default for sales.</summary>
+        bool MagazynDostawy { get; set; }
+
         Guid Guid { get; set; }
 
         int ID { get; set; }
