@@ -873,6 +873,14 @@ namespace FormEditReceipt
         }
 
         /// <summary>
+        /// Takes the order's lines, each tied to its goods-issue line, onto the receipt.
+        /// </summary>
+        private void PrzypiszZamowienieBaseLinkerDoWZ(int idZamowienia)
+        {
+            WczytajPozycjeZamowieniaBL(DatabaseLibraries.DatabaseObjectProvider.SklepBL.ZamowienieBL.WczytajZamowienie(idZamowienia));
+        }
+
+        /// <summary>
         /// An order row becomes a receipt line unless it is marked deleted.
         /// </summary>
         private static bool JestWierszemPozycji(DataRow wiersz)

@@ -200,7 +200,7 @@ namespace FormEditReceipt
 
 				WczytajZZamowieniaBL(zamowienie);
 				Numeracja(dokumentWZ);
-				DodajPozycjeZamowieniaBL(zamowienie.Dokument.ID);
+				PrzypiszZamowienieBaseLinkerDoWZ(zamowienie.Dokument.ID);
 			}
 			else
 			{
