@@ -66,5 +66,14 @@ namespace FormEditCommon
                 get => idCzynnosci;
                 set => idCzynnosci = value;
             }
-        }
+        
+            // The names another build of the contractor editor (FEdycjaKontrahenta.3.cs) reads:
+            // an entry in the register means the activity is processed for the record.
+            public System.Guid DO_ID => GuidCzynnosci;
+            public bool IstniejePrzetwarzanieDanych => true;
+            public bool ZgodaNaPrzetwarzanieDanych => true;
+            public System.DateTime DataOstatniejZmiany => DCDate;
+            public string NazwaUzytkownikaOstatniejZmiany => DCUserName;
+            public string NazwaUzytkownikaStworzenia => DCUserName;
+     }
 }

@@ -12,6 +12,7 @@ using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Entities;
 using BaseClasses.Interfaces.Functional;
 using CommonClasses.Mail;
+using Dalbeno.Locale;
 using CommonClasses.PolaDodatkowe;
 using CommonClasses.PolaDodatkowe.Definitions;
 using DatabaseLibraries;
@@ -220,7 +221,7 @@ namespace FormEditCommon
         {
             SaveCelePrzetwarzania();
             DokumentPolaDodatkoweHelper.ZapiszPolaDodatkowe(kontrahent, customFields);
-            kontrahent = Kontrahent.ZapiszKontrahenta(kontrahent);
+            kontrahent = DatabaseLibraries.DatabaseObjectProvider.Kontrahenci.Kontrahent.ZapiszKontrahenta(kontrahent);
             if (IsDocumentNew)
             {
                 DocumentID = kontrahent.Dokument.Id;
@@ -303,7 +304,7 @@ namespace FormEditCommon
         {
             DocumentID = documentId;
             BeginDataLoading();
-            kontrahent = Kontrahent.WczytajKontrahenta(documentId);
+            kontrahent = DatabaseLibraries.DatabaseObjectProvider.Kontrahenci.Kontrahent.WczytajKontrahenta(documentId);
             if (kontrahent.Dokument.Guid == Guid.Empty)
             {
                 kontrahent.Dokument.Guid = Guid.NewGuid();

@@ -24,7 +24,7 @@ namespace FormEditCommon
 {
     public partial class FEdycjaKontrahenta : FExtendedForm, IEdycjaKontrahenta, IShowableDialog, IRefreshCustomFieldsForm
     {
-        private void bkh(CompanyDescription e)
+        private void FillFieldsWithInfoAboutFirm(CompanyDescription e)
         {
             CompanyDescription o = e;
             // When the registry returns the same text for post office and city, only the zip code
@@ -65,7 +65,7 @@ namespace FormEditCommon
             // of bkh receives it as "first last".
             if (!string.IsNullOrWhiteSpace(o.OwnerFirstName))
             {
-                bkh($"{o.OwnerFirstName} {o.OwnerLastName}");
+                DodajOsobeKontaktowa($"{o.OwnerFirstName} {o.OwnerLastName}");
             }
         }
 
@@ -78,7 +78,7 @@ namespace FormEditCommon
             RefreshCustomFields(customFieldsDefinition, azs);
         }
 
-        private void bkn()
+        private void FillInformacjeOFirmie()
         {
             CKontrahent dokument = azf.Dokument;
             bdr.Text = dokument.NazwaFirmy;

@@ -244,7 +244,7 @@ namespace FormEditCommon
             base.Dispose(disposing);
         }
         private void SetVisibilityOfElements() {
-            if (!KSeF.SynchronizationEnabled) {
+            if (!CommonClasses.KSeF.SynchronizationEnabled) {
                 cbeZgodaWysylkiKSeF.Visible = false;
             }
         }
@@ -344,6 +344,7 @@ namespace FormEditCommon
                 else if (e.IsSetData)
                 {
                     _zmienionoCeny = true;
+                    cenaKontrahenta.Changed = true;
                     if (e.Value == null)
                     {
                         cenaKontrahenta.Cena = null;

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using BaseClasses;
 using BaseClasses.Helpers;
 using BaseClasses.Interfaces.Functional;
+using BaseClasses.Localization;
 using CommonClasses.PolaDodatkowe;
 using CommonControls;
 using DatabaseLibraries;

@@ -28,5 +28,17 @@ namespace FormEditCommon
 		public string DCUserName  { get; set; }
 
 		public DateTime DCDate { get; set; }
+
+		// The names another build of the contractor editor (FEdycjaKontrahenta.3.cs) gives these.
+		public Guid DO_ID { get => GuidCzynnosci; set => GuidCzynnosci = value; }
+		public string Nazwa { get => Administrator; set => Administrator = value; }
+		public string Cel { get => Rejestr; set => Rejestr = value; }
+		public string OpisKategoriiPrzetwarzanychDanych { get; set; }
+		public string KategorieOsobKtorychDotycza { get; set; }
+		public bool? IstniejePrzetwarzanieDanych { get => Przetwarzanie; set => Przetwarzanie = value ?? false; }
+		public bool? ZgodaNaPrzetwarzanieDanych { get; set; }
+		public DateTime? DataOstatniejZmiany { get => DataWpisu; set => DataWpisu = value; }
+		public string NazwaUzytkownikaOstatniejZmiany { get => DCUserName; set => DCUserName = value; }
+		public string NazwaUzytkownikaStworzenia { get; set; }
 	}
 }

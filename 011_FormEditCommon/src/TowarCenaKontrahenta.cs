@@ -25,5 +25,8 @@ namespace FormEditCommon
             get => _cena;
             set => _cena = value;
         }
+
+        /// <summary>Set when the price was edited, so it is saved.</summary>
+        public bool Changed { get; set; }
     }
 }

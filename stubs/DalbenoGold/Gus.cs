@@ -67,7 +67,11 @@ namespace Dalbeno.Gold.Client.Gus.Models
 
         public string Regon { get; set; }
 
+        public string Nip { get; set; }
+
         public string CompanyName { get; set; }
+
+        public string CompanyShortName { get; set; }
 
         public string OwnerFirstName { get; set; }
 

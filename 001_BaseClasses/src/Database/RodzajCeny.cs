@@ -24,6 +24,9 @@ namespace BaseClasses.Database
 
         public bool Aktywny { get; set; }
 
+        /// <summary>Offered on printouts and as a contractor's default price: the active kinds.</summary>
+        public bool PokazywacNaWydrukach => Aktywny;
+
         public static RodzajCeny WczytajDokument(DataRow row)
         {
             var rodzaj = new RodzajCeny();

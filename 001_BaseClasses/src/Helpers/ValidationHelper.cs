@@ -52,5 +52,50 @@ namespace BaseClasses.Helpers
             int sum = weights.Select((weight, i) => weight * (regon[i] - '0')).Sum();
             return sum % 11 % 10 == regon[regon.Length - 1] - '0';
         }
+
+        /// <summary>A NIP as typed (hyphens, spaces) checked by its digits.</summary>
+        public static bool SprawdzNIP(string nip)
+        {
+            return PoprawnyNIP(ExtractDigits(nip));
+        }
+
+        /// <summary>A PESEL is eleven digits whose last is (10 - weighted sum mod 10) mod 10, weights 1,3,7,9 repeated.</summary>
+        public static bool PoprawnyPESEL(string pesel)
+        {
+            if (pesel == null || pesel.Length != 11 || !pesel.All(char.IsDigit))
+            {
+                return false;
+            }
+            int[] weights = { 1, 3, 7, 9, 1, 3, 7, 9, 1, 3 };
+            int sum = weights.Select((weight, i) => weight * (pesel[i] - '0')).Sum();
+            return (10 - sum % 10) % 10 == pesel[10] - '0';
+        }
+
+        /// <summary>An IBAN (country code, check digits, account) passes the ISO 7064 mod 97 check.</summary>
+        public static bool PoprawnyIBAN(string iban)
+        {
+            iban = RemoveHypensAndWhitespaces(iban).ToUpper();
+            if (iban.Length < 15 || iban.Length > 34 || !iban.All(char.IsLetterOrDigit))
+            {
+                return false;
+            }
+            int reszta = 0;
+            foreach (char c in iban.Substring(4) + iban.Substring(0, 4))
+            {
+                string cyfry = char.IsDigit(c) ? c.ToString() : (c - 'A' + 10).ToString();
+                foreach (char d in cyfry)
+                {
+                    reszta = (reszta * 10 + (d - '0')) % 97;
+                }
+            }
+            return reszta == 1;
+        }
+
+        /// <summary>A Polish account number: 26 digits passing the IBAN check with "PL".</summary>
+        public static bool IsValidPolishAccountNumber(string rachunek)
+        {
+            string cyfry = ExtractDigits(rachunek);
+            return cyfry.Length == 26 && PoprawnyIBAN("PL" + cyfry);
+        }
     }
 }

@@ -127,6 +127,12 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rodo
 			set { kategoriaOdbiorcy = value; }
 		}
 
+		// The names another build of the contractor editor (011 FEdycjaKontrahenta.3.cs) reads.
+		public Guid DO_ID => Guid;
+		public string Nazwa => AdoNazwa;
+		public string Cel => CelPrzetwarzania;
+		public string OpisKategoriiPrzetwarzanychDanych => KategoriaDanych;
+		public string KategorieOsobKtorychDotycza => KategoriaOsoby;
 		public string PodmiotPrzetwarzajacy {  get { return podmiotPrzetwarzajacy; } set { podmiotPrzetwarzajacy = value; } }
 		public string SzczegolyPrzetwarzania { get { return szczegolyPrzetwarzania; } set { szczegolyPrzetwarzania = value; } }
 		public string TransferDanychPozaUE { get { return transferDanychPozaUE; } set { transferDanychPozaUE = value; } }
