@@ -311,6 +311,7 @@ namespace FormEditCommon
             }
             FillCelePrzetwarzania();
             FillInformacjeOFirmie();
+            bkm();
             WczytajPrzetwarzanieDanych();
             // The notes tab is removed when the user lacks the rights, so later code cannot assume
             // the tab is there.
@@ -331,6 +332,7 @@ namespace FormEditCommon
         protected override void OnDocumentNew()
         {
             kontrahent = new Kontrahent();
+            bkm();
 
             kontaktyosob = new NavBDOsobyKontaktowe();
             kontaktyosob.PageSize = 1000;

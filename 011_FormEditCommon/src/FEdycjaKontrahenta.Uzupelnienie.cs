@@ -276,16 +276,22 @@ namespace FormEditCommon
 		/// <summary>One row per processing activity, checked where the contractor has an entry for it.</summary>
 		private void WczytajPrzetwarzanieDanych()
 		{
-			List<CzynnosciDoKartoteki> czynnosciKontrahenta;
-			using (NavBDRodoRejestrCzynnosciDoKartoteki nav = new NavBDRodoRejestrCzynnosciDoKartoteki())
-			{
-				czynnosciKontrahenta = nav.DajRejestrKontrahenta(DocumentID).Rows.OfType<DataRow>().Select(ejn).ToList();
-			}
+			List<CCzynnoscPrzetwarzania> czynnosci;
 			using (NavBDRodoRejestrCzynnosci nav = new NavBDRodoRejestrCzynnosci())
 			{
-				listaPrzetwarzanieDanych = nav.AllDataTable().Rows.OfType<DataRow>().Select(CCzynnoscPrzetwarzania.UtworzDokument)
-					.Select(czynnosc => UtworzPrzetwarzanieDanych(czynnosc, czynnosciKontrahenta)).ToList();
+				czynnosci = nav.AllDataTable().Rows.OfType<DataRow>().Select(CCzynnoscPrzetwarzania.UtworzDokument).ToList();
 			}
+			// As in bks: the contractor's entries are read only for a stored record and only when
+			// any activity is defined.
+			List<CzynnosciDoKartoteki> czynnosciKontrahenta = new List<CzynnosciDoKartoteki>();
+			if (!IsDocumentNew && czynnosci.Any())
+			{
+				using (NavBDRodoRejestrCzynnosciDoKartoteki nav = new NavBDRodoRejestrCzynnosciDoKartoteki())
+				{
+					czynnosciKontrahenta = nav.DajRejestrKontrahenta(DocumentID).Rows.OfType<DataRow>().Select(ejn).ToList();
+				}
+			}
+			listaPrzetwarzanieDanych = czynnosci.Select(czynnosc => UtworzPrzetwarzanieDanych(czynnosc, czynnosciKontrahenta)).ToList();
 			gridPrzetwarzanieDanych.DataSource = listaPrzetwarzanieDanych;
 		}
 
