@@ -186,18 +186,18 @@ namespace FormEditCommon
 		#endregion
 		#region Metody, których żaden plik nie ma
 
-		/// <summary>Fills the form's lists (groups, countries, employees, rates, prices, accounts, cash desks, currencies, payment forms).</summary>
+		/// <summary>
+		/// Fills the form's lists: rates, prices, accounts, cash desks. The
+		/// groups (bkp), countries (bkr) and employees (bkt) lists read other builds' tables and columns
+		/// (NIEZAARCHIWIZOWANE, bd.pracownicy ...) that this schema lacks, and the currencies (bki) and
+		/// payment forms (bkh(ComboBoxEdit)) come from DatabaseCache lists that read hidden strings: these are not filled here.
+		/// </summary>
 		private void InicjalizujFormularz()
 		{
-			bkp();
-			bkr();
-			bkt();
 			bku();
 			bko();
 			bkq();
 			bkh(icePlatnoscKasaDomyslna);
-			bki(iceWalutaDomyslna);
-			bkh(cbePlatnoscOpis);
 			SetVisibilityOfElements();
 		}
 
