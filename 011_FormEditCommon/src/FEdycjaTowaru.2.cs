@@ -76,13 +76,13 @@ namespace FormEditCommon
             CenaTowaru senCenaTowaru = civ.GetFocusedRow() as CenaTowaru;
             if (senCenaTowaru != null)
             {
-                if (senCenaTowaru.Grupa == "CLT")
+                if (senCenaTowaru.Grupa == CenaTowaru.ZAKUP)
                 {
                     // On a CLT row, editing this column while the rate is ZW switches the row to
                     // 23% VAT. RCE rows do the opposite below.
-                    if (o.Column == ciz && senCenaTowaru.StawkaVat == StawkiVATHelper.ToInt(StawkiVAT.vatZW))
+                    if (o.Column == ciz && senCenaTowaru.StawkaVat == StawkiVATHelper.ToInt(StawkiVAT.ZW))
                     {
-                        senCenaTowaru.StawkaVat = StawkiVATHelper.ToInt(StawkiVAT.vat23);
+                        senCenaTowaru.StawkaVat = StawkiVATHelper.ToInt((StawkiVAT)23);
                     }
 
                     if (o.Column == ciy || o.Column == ciz)
@@ -107,13 +107,13 @@ namespace FormEditCommon
 
                     civ.RefreshData();
                 }
-                else if (senCenaTowaru.Grupa == "RCE")
+                else if (senCenaTowaru.Grupa == CenaTowaru.SPRZEDAZ)
                 {
                     // On an RCE row, editing this column while the rate is 23% switches the row to
                     // ZW. This mirrors the CLT rule above.
-                    if (o.Column == ciz && senCenaTowaru.StawkaVat == StawkiVATHelper.ToInt(StawkiVAT.vat23))
+                    if (o.Column == ciz && senCenaTowaru.StawkaVat == StawkiVATHelper.ToInt((StawkiVAT)23))
                     {
-                        senCenaTowaru.StawkaVat = StawkiVATHelper.ToInt(StawkiVAT.vatZW);
+                        senCenaTowaru.StawkaVat = StawkiVATHelper.ToInt(StawkiVAT.ZW);
                     }
 
                     // For RCE rows only one branch runs per edit. The column that changed decides
@@ -183,7 +183,7 @@ namespace FormEditCommon
 
             if (senCenaTowaru != null)
             {
-                if (senCenaTowaru.Grupa == "CLT")
+                if (senCenaTowaru.Grupa == CenaTowaru.ZAKUP)
                 {
                     // Setting the fore colour equal to the back colour hides margin and markup
                     // values on CLT rows. ShowingEditor blocks editing those same cells.
@@ -194,7 +194,7 @@ namespace FormEditCommon
                     }
                 }
 
-                if (senCenaTowaru.Grupa == "RCE")
+                if (senCenaTowaru.Grupa == CenaTowaru.SPRZEDAZ)
                 {
                     // RCE rows other than the default sale price kind are greyed here, and
                     // ShowingEditor makes them read-only.
@@ -212,7 +212,7 @@ namespace FormEditCommon
 
             if ((senCenaTowaru = civ.GetFocusedRow() as CenaTowaru) != null)
             {
-                if (senCenaTowaru.Grupa == "CLT")
+                if (senCenaTowaru.Grupa == CenaTowaru.ZAKUP)
                 {
                     // Keep these conditions in step with gvCeny_RowCellStyle, so that greyed cells
                     // are exactly the ones that cannot be edited.
@@ -222,7 +222,7 @@ namespace FormEditCommon
                     }
                 }
 
-                if (senCenaTowaru.Grupa == "RCE")
+                if (senCenaTowaru.Grupa == CenaTowaru.SPRZEDAZ)
                 {
                     if (senCenaTowaru.GuidRodzajuCeny != CCommonSettings.DomyslnyRodzajCenySprzedazy)
                     {
@@ -351,7 +351,7 @@ namespace FormEditCommon
             CenaTowaru row = civ.GetRow(civ.FocusedRowHandle) as CenaTowaru;
             if (row != null)
             {
-                if (row.Grupa == "CLT")
+                if (row.Grupa == CenaTowaru.ZAKUP)
                 {
                     ImageComboBoxItem ucTxtNazwa = o.Item as ImageComboBoxItem;
                     if (ucTxtNazwa != null && ucTxtNazwa.Description == "CTKTW_TB1")
@@ -360,7 +360,7 @@ namespace FormEditCommon
                     }
                 }
 
-                if (row.Grupa == "RCE")
+                if (row.Grupa == CenaTowaru.SPRZEDAZ)
                 {
                     ImageComboBoxItem ucTxtNazwa = o.Item as ImageComboBoxItem;
                     if (ucTxtNazwa != null && ucTxtNazwa.Description == "CTKTW_TB2")
@@ -401,8 +401,8 @@ namespace FormEditCommon
                     List<HistoriaTowaruKontrahenta> kon = new List<HistoriaTowaruKontrahenta>();
                     // Purchases and sales are grouped by partner name. Rows for different partners
                     // that share a name are merged.
-                    var pom = cbw.DajHistorieTowaru(ckn().Dokument.Id)
-                            .GroupBy(oz => oz.NazwaDostawcyKlienta);
+                    var pom = cbw.DajHistorieTowaru(ckn().Dokument.Id, null)
+                            .GroupBy(oz => oz.NazwaFirmy);
 
                     foreach (var item in pom)
                     {
@@ -649,7 +649,7 @@ namespace FormEditCommon
 
         public void RefreshCustomFields(CustomFieldsDefinition definition, Dictionary<string, CustomField> customFields)
         {
-            CustomFieldsDefinitionHelper.BuildCustomFields<CMaterial>(definition, cen, ckn(), customFields);
+            PolaDodatkowe.Helpers.CustomFieldsDefinitionHelper.BuildCustomFields<CMaterial>(definition, cen, ckn(), customFields);
         }
 
         private void UstawKodKreskowy(string e)

@@ -142,7 +142,7 @@ namespace FormEditCommon
         /// </summary>
         private void ZaladujJednoskiFormatyDodatkowe()
         {
-            foreach (ISzablonWydruku szablon in DatabaseObjectProvider.Cache.DatabaseCache.Cache.SzablonyWydrukow.Where(d=>d.RodzajObiektu==RodzajSzablonów.EtykietyTowarów))
+            foreach (ISzablonWydruku szablon in DatabaseCache.Cache.SzablonyWydrukow.Where(d=>d.Typ=="Etykiety"))
             {
                 formatPrintCombo.Properties.Items.Add(new ImageComboBoxItem(szablon.Nazwa, szablon.Id, 0));
             }
@@ -225,7 +225,7 @@ namespace FormEditCommon
         {
             if (Towar.Dokument.Composed)
             {
-                decimal nettoSum = Towar.Dokument.Skladniki.Sum(d => d.Netto);
+                decimal nettoSum = Towar.Dokument.Skladniki.Sum(d => d.WartoscNetto);
                 // A warning shows only for a composed item whose sale net price is below the
                 // summed net of its components; equal prices give no warning.
                 if (Towar.Dokument.CenaSprzedazyNetto < nettoSum)
@@ -326,7 +326,7 @@ namespace FormEditCommon
             jednostkaTxt.Text = Towar.Dokument.Jednostka;
             // Adds the item's category when no list entry has that description, so the bound value
             // can still be shown.
-            if (groupIDTxt.Properties.Items.All(d => DataGettingHelper.ToString(Towar.Dokument.KategoriaTowaru) != d.Description))
+            if (groupIDTxt.Properties.Items.Cast<ImageComboBoxItem>().All(d => DataGettingHelper.ToString(Towar.Dokument.KategoriaTowaru) != d.Description))
             {
                 groupIDTxt.Properties.Items.Add(new ImageComboBoxItem(DataGettingHelper.ToString(Towar.Dokument.KategoriaTowaru), Towar.Dokument.GrupaGUID, -1));
             }
@@ -382,7 +382,7 @@ namespace FormEditCommon
             {
                 // Adds a zero price for every price type the item lacks, so the grid has one row
                 // per price type.
-                if (Towar.Dokument.Ceny.NotExist(d=>d.IdRodzajuCeny==rodzajCeny.Id))
+                if (Towar.Dokument.Ceny.NotExist(d=>d.GuidRodzajuCeny==rodzajCeny.Guid))
                 {
                     var cenaTowaru = CenaTowaru.UtworzDokument(rodzajCeny);
                     cenaTowaru.IdTowaru = Towar.Dokument.Id;
@@ -516,7 +516,7 @@ namespace FormEditCommon
         {
             // Markup is always applied to the net price of price type 1; Single throws if the item
             // has no such price or has more than one.
-            var netto = DataGettingHelper.ToDecimalRounded(Towar.Dokument.Ceny.Single(d=>d.IdRodzajuCeny == 1).Netto, 0, 2);
+            var netto = DataGettingHelper.ToDecimalRounded(Towar.Dokument.Ceny.Single(d=>d.GuidRodzajuCeny == CCommonSettings.DomyslnyRodzajCenyZakupu).Netto, 0, 2);
             var narzut = DataGettingHelper.ToDecimalRounded(e.Narzut, 0, 4);
             // Worked example: base net 100.00 with markup 25 gives 100.00 * 125 / 100 = 125.00.
             e.Netto = LordaRel.DecimalRound(netto * (100 + narzut) / 100, 2);

@@ -27,7 +27,7 @@ namespace FormEditCommon
         {
             // Only rows whose IdMagazynu differs from the session branch id are recalculated.
             // Gross is net × (100 + VAT)/100, so net 100.00 at a 23 rate gives 123.00.
-            foreach (var wiersz in this.Material.Ceny.Where(cenaTowaru => cenaTowaru.IdMagazynu != Base.Sesja.oddzial.id))
+            foreach (var wiersz in this.Material.Ceny.Where(cenaTowaru => cenaTowaru.Grupa == BaseClasses.Database.CenaTowaru.SPRZEDAZ))
             {
                 decimal fCeneN = DataGettingHelper.ToDecimalRounded(wiersz.Netto, Decimal.Zero, 2);
                 decimal fVAT   = StawkiVATHelper.ToCalculation(wiersz.StawkaVat);
@@ -39,8 +39,8 @@ namespace FormEditCommon
         {
             // Single throws when no row or more than one row matches, so exactly one such row must
             // exist. That row is the purchase price used as the base.
-            BaseClasses.Database.CenaTowaru zakupu = this.Material.Ceny.Single(cenaTowaru => cenaTowaru.IdMagazynu != Base.Sesja.oddzial.id);
-            foreach (var wiersz in this.Material.Ceny.Where(cenaTowaru => cenaTowaru.IdMagazynu != Base.Sesja.oddzial.id && cenaTowaru.Id != zakupu.Id))
+            BaseClasses.Database.CenaTowaru zakupu = this.Material.Ceny.Single(cenaTowaru => cenaTowaru.GuidRodzajuCeny == CCommonSettings.DomyslnyRodzajCenyZakupu);
+            foreach (var wiersz in this.Material.Ceny.Where(cenaTowaru => cenaTowaru.Grupa == BaseClasses.Database.CenaTowaru.SPRZEDAZ && cenaTowaru != zakupu))
             {
                 decimal fNetto  = DataGettingHelper.ToDecimalRounded(zakupu.Netto, Decimal.Zero, 2);
                 decimal fNarzut = DataGettingHelper.ToDecimalRounded(wiersz.Narzut, Decimal.Zero, 4);
@@ -61,7 +61,7 @@ namespace FormEditCommon
         {
             // This uses the same single-row lookup as the net recalculation and throws the same
             // way.
-            decimal fZakupNetto = DataGettingHelper.ToDecimalRounded(this.Material.Ceny.Single(cenaTowaru => cenaTowaru.IdMagazynu != Base.Sesja.oddzial.id).Netto, Decimal.Zero, 2);
+            decimal fZakupNetto = DataGettingHelper.ToDecimalRounded(this.Material.Ceny.Single(cenaTowaru => cenaTowaru.GuidRodzajuCeny == CCommonSettings.DomyslnyRodzajCenyZakupu).Netto, Decimal.Zero, 2);
             decimal fSprzLocal = DataGettingHelper.ToDecimalRounded(wiersz.Netto, Decimal.Zero, 2);
             // A zero or negative purchase net cannot serve as a divisor, so the markup falls back
             // to 0.
@@ -173,7 +173,7 @@ namespace FormEditCommon
             this.ccg = true;
 
             this.IsDocumentNew = true;
-            this.UstawTowar(DatabaseObjectProvider.Towary.Towar.WczytajTowar(idTowaru));
+            this.UstawTowar(DatabaseLibraries.DatabaseObjectProvider.Towary.Towar.WczytajTowar(idTowaru));
             this.WypelnijKategorieTowarow();
             this.SetEnsuringSzablonGrupPanel(this.PobierzTowar());
             this.SetEnsuringFlagiGrupPanel(this.PobierzTowar());

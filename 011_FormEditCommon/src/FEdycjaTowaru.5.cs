@@ -64,7 +64,7 @@ namespace FormEditCommon
             }
 
             // Each product may appear only once among the components, matched by Guid.
-            if (Material.Skladniki.Any(v => v.MaterialGuid == args.Material.Guid))
+            if (Material.Skladniki.Any(v => v.Material?.Guid == args.Material.Guid))
             {
                 DH.ShowInfo("Towar " + args.Material.Nazwa + " został już wcześniej dodany jako składnik.");
                 return;

@@ -509,19 +509,19 @@ namespace FormEditCommon
 			_barCodeResolver = new BarCodeResolver(null);
 			if (CCommonSettings.BarCodeEnabledUPC)
 			{
-				_barCodeResolver.RegisterForCode(BarCodeType.UPC, OnBarCodeScanned, null);
+				_barCodeResolver.RegisterForCode(BarCodeType.UPC, UstawKodKreskowy, null);
 			}
 			if (CCommonSettings.BarCodeEnabledEAN8)
 			{
-				_barCodeResolver.RegisterForCode(BarCodeType.EAN8, OnBarCodeScanned, null);
+				_barCodeResolver.RegisterForCode(BarCodeType.EAN8, UstawKodKreskowy, null);
 			}
 			if (CCommonSettings.BarCodeEnabledEAN13)
 			{
-				_barCodeResolver.RegisterForCode(BarCodeType.EAN13, OnBarCodeScanned, null);
+				_barCodeResolver.RegisterForCode(BarCodeType.EAN13, UstawKodKreskowy, null);
 			}
 			if (CCommonSettings.BarCodeEnabledCode128)
 			{
-				_barCodeResolver.RegisterForCode(BarCodeType.Code128, OnBarCodeScanned, null);
+				_barCodeResolver.RegisterForCode(BarCodeType.Code128, UstawKodKreskowy, null);
 			}
 			_cbdObliczeniaMagazynowe = new CBDObliczeniaMagazynowe();
 			gridView2.OptionsBehavior.AllowPixelScrolling = DefaultBoolean.True;
@@ -545,14 +545,148 @@ namespace FormEditCommon
 			// without a live data source.
 			if (!base.DesignMode)
 			{
-				LadujComboJakoscTowaru();
-				LadujComboRodzajInfMagazynowej();
-				LadujUnitsOfMeasure();
+				ZaladujGTU();
+				ZaladujMagazyny();
+				ZaladujJednoskiFormatyDodatkowe();
 				// The supply-contract button is shown only when at least one active, non-archived
 				// supplier exists.
 				if (DatabaseCache.Cache.Podmioty.Any((IPodmiot x) => x.Dostawca && x.PodmiotAktywny && !x.Archiwalny))
 				{
 					cmd_przypisz_umowe_na_dostawe.Visible = true;
+				}
+			}
+		}
+
+		// The pieces of this form come from builds that named one member differently: each other
+		// name below stands for the member named on its right.
+		private Towar Towar { get => GetTowar(); set => SetTowar(value); }
+		private Towar PobierzTowar() => GetTowar();
+		private Towar ckn() => GetTowar();
+		private void ckn(Towar e) => SetTowar(e);
+		private void UstawTowar(Towar e) => SetTowar(e);
+		private void ckn(byte[] e) => SetObraz(e);
+		private void ckn(string e, int o) => ShowDoc(e, o);
+		private bool ckn(CMaterial e, Guid o) => HaveEditableWorker(e, o);
+		private void ckn(CenaTowaru e) => CenaCenaNarzut(e);
+		private void cko(CenaTowaru e) => NarzutNetto(e);
+		private void ckp(CenaTowaru e) => BruttoNetto(e);
+		private void ckq(CenaTowaru e) => RecalculateBrutto(e);
+		private void ckr(CenaTowaru e) => ObliczCeneBrutto(e);
+		private void cks(CenaTowaru e) => PrzeliczMarzes(e);
+		private void ckt(CenaTowaru e) => PrzeliczNarzuty(e);
+		private void clf() => PrzeliczCenyBrutto();
+		private void clg() => PrzeliczCenyNetto();
+		private void ckq() => LoadCharts();
+		private void ckr() => jakieZamowienia();
+		private void cks() => PobierzHistoriaTowarow();
+		private void ckx() => ZapiszStanMagazynu();
+		private void cky() => RefreshCustomFields();
+		private void ckz() => WczytajTowar();
+		private void WypelnijFormularz() => WczytajTowar();
+		private void WypelnijArkusz() => LoadComponents();
+		private void cla() => ApplyCustomFields();
+		private void clb() => NotificationWhenComposedItemBadPrice();
+		private void clc() => LoadComponents();
+		private void cld() => FindDostawca();
+		private void cle() => FindKontrahent();
+		private void clh() => WpiszDaneMaterialu();
+		private void PobierzDostawce(object e, WyborKontrahentaEventArgs o) => ckn(e, o);
+		private void PobierzKontrahenta(object e, WyborKontrahentaEventArgs o) => cko(e, o);
+		private void EraseGTUWhenChange(object e, DevExpress.XtraEditors.Controls.ChangingEventArgs o) => ckn(e, o);
+		private StanTowaru Sprawdzaj(StanTowaru e) => ckn(e);
+		private Color cbx => _fillColorRed;
+		private byte[] ccb => _currentObraz;
+		private byte[] _imageAsByteArray { get => _currentObraz; set => _currentObraz = value; }
+		private bool cbz => _currentObrazChanged;
+		private bool cbu;
+		private bool ccg;
+		private bool _modified;
+		private Dictionary<int, List<StanTowaru>> cce => _stanyTowarowWgTowarow;
+		private CBDObliczeniaMagazynowe cbw => _cbdObliczeniaMagazynowe;
+		private CBDObliczeniaMagazynowe _obliczeniaMagazynowe => _cbdObliczeniaMagazynowe;
+		private NavBDMaterialy cca => _bdMaterialy;
+		private List<PozycjaHistoriiTowaru> _poHist;
+		private List<PozycjaHistoriiTowaru> cby => _poHist;
+		private List<StanTowaru> _stanyTowaru { get => _stanyTowarow; set => _stanyTowarow = value; }
+		private readonly List<StanTowaru> _olds = new List<StanTowaru>();
+		private List<StanTowaru> ccc => _olds;
+		private Dictionary<string, CustomField> _pd { get => _polaDodatkoweDlaTowaru; set => _polaDodatkoweDlaTowaru = value; }
+
+		private void SetObraz(byte[] e)
+		{
+			PictureChanged(e);
+			_currentObrazChanged = true;
+		}
+
+		private void RecalculateProductionCost()
+		{
+			// The production cost is the components' summed purchase value.
+			lbl_koszt_prod_t_0.Text = Material.Skladniki.Sum((CSkladnik x) => x.WartoscNetto).ToString("n2");
+		}
+
+		private void PokazInneObrazy()
+		{
+			if (_currentObraz != null)
+			{
+				using (Form form = new Form())
+				{
+					form.Controls.Add(new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom, Image = ImageHelper.ByteArrayToImage(_currentObraz) });
+					form.ShowDialog(this);
+				}
+			}
+		}
+
+		private bool DoesntContainsMagazines(IMagazyn e)
+		{
+			return warehouseComboBox.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().All((DevExpress.XtraEditors.Controls.ImageComboBoxItem x) => !Equals(x.Value, e.ID));
+		}
+
+		private void WypelnijKategorieTowarow()
+		{
+			// The product's own category is added when the list lacks it.
+			if (groupIDTxt.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().All(ckn))
+			{
+				groupIDTxt.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(Material.KategoriaTowaru, Material.KategoriaTowaruGuid, -1));
+			}
+		}
+
+		private void SetEnsuringSzablonGrupPanel(Towar e)
+		{
+			formatPrintCombo.EditValue = e.Dokument.SzablonID;
+		}
+
+		private void SetEnsuringFlagiGrupPanel(Towar e)
+		{
+			flagaCombo.EditValue = e.Dokument.IDFlagi;
+		}
+
+		private void UstawUAktualizujFlageTyluPrzyciskow()
+		{
+			aktualizujBox.EditValue = Material.AktualizujCeneSprzedazy ? 1 : 0;
+		}
+
+		// This version has no FDocPW / FDocMM class of its own: the editors FakturyMain registers
+		// for IEdycjaPW and IEdycjaMM open those documents.
+		private static class FDocPW
+		{
+			public static DialogResult EditDocument(int id)
+			{
+				using (var form = BaseClasses.DependencyResolver.DependencyContainer.Resolve<IEdycjaPW>())
+				{
+					form.Instance.DocumentEdit(id);
+					return form.Instance.ShowDialog();
+				}
+			}
+		}
+
+		private static class FDocMM
+		{
+			public static DialogResult EditDocument(int id)
+			{
+				using (var form = BaseClasses.DependencyResolver.DependencyContainer.Resolve<IEdycjaMM>())
+				{
+					form.Instance.DocumentEdit(id);
+					return form.Instance.ShowDialog();
 				}
 			}
 		}
@@ -590,7 +724,7 @@ namespace FormEditCommon
 
 		private void cmd_dostawa_Click(object sender, EventArgs e)
 		{
-			OnUmowaNaDostawe();
+			FindDostawca();
 		}
 
 		private void cmd_drukuj_Click(object sender, EventArgs e)
@@ -603,7 +737,7 @@ namespace FormEditCommon
 			PozycjaHistoriiTowaru pozycjaHistoriiTowaru = gridView2.GetFocusedRow() as PozycjaHistoriiTowaru;
 			if (pozycjaHistoriiTowaru != null)
 			{
-				OnWydarzenieProdukcyjne(pozycjaHistoriiTowaru.Typ, pozycjaHistoriiTowaru.IdDokumentu);
+				ShowDoc(pozycjaHistoriiTowaru.Typ, pozycjaHistoriiTowaru.IdDokumentu);
 			}
 		}
 
@@ -683,7 +817,7 @@ namespace FormEditCommon
 
 		private void cmd_przypisz_umowe_na_dostawe_Click(object sender, EventArgs e)
 		{
-			OnUmowaNaDostawe();
+			FindDostawca();
 		}
 
 		private void cmd_dodaj_pozycje_kompozycji_Click(object sender, EventArgs e)
@@ -691,7 +825,7 @@ namespace FormEditCommon
 			FWyborMaterialu fWyborMaterialu = new FWyborMaterialu();
 			try
 			{
-				fWyborMaterialu.WyborMaterialu += OnWyborMaterialu;
+				fWyborMaterialu.WyborMaterialu += ckn;
 				fWyborMaterialu.ShowDialog();
 			}
 			finally
@@ -718,7 +852,7 @@ namespace FormEditCommon
 			PozycjaHistoriiZamowienia pozycjaHistoriiZamowienia = gridView3.GetFocusedRow() as PozycjaHistoriiZamowienia;
 			if (pozycjaHistoriiZamowienia != null)
 			{
-				OnSzczegolyDostawy(pozycjaHistoriiZamowienia);
+				EdytujZamowienie(pozycjaHistoriiZamowienia);
 			}
 		}
 
@@ -762,12 +896,12 @@ namespace FormEditCommon
 			{
 				if (o.Row is CSkladnik cSkladnik && cSkladnik.Material != null)
 				{
-					List<StanTowaru> list = GetStanyTowaru(cSkladnik.Material.Id);
+					List<StanTowaru> list = DajStanTowaru(cSkladnik.Material.Id);
 					// The component counts as in stock when the summed quantity over all its stock
 					// entries covers the quantity the recipe needs. For example, entries of 3 and
 					// 4 give 7, which covers a need of 6 but not a need of 8. An empty list sums
 					// to 0, so any positive need shows as not in stock.
-					o.Value = list.Sum((StanTowaru x) => x.Ilosc) >= cSkladnik.Ilosc;
+					o.Value = list.Sum((StanTowaru x) => x.Stan) >= cSkladnik.Ilosc;
 				}
 				else
 				{
@@ -782,7 +916,7 @@ namespace FormEditCommon
 				{
 					return;
 				}
-				List<StanTowaru> list = GetStanyTowaru(cSkladnik2.Material.Id);
+				List<StanTowaru> list = DajStanTowaru(cSkladnik2.Material.Id);
 				// Reserved quantity is summed over every stock entry of the component's material.
 				o.Value = list.Sum((StanTowaru x) => x.IlePrzypisano);
 			}
@@ -802,7 +936,7 @@ namespace FormEditCommon
 					PozycjaHistoriiZamowienia pozycjaHistoriiZamowienia = val.GetRow(val2.RowHandle) as PozycjaHistoriiZamowienia;
 					if (pozycjaHistoriiZamowienia != null)
 					{
-						OnSzczegolyDostawy(pozycjaHistoriiZamowienia);
+						EdytujZamowienie(pozycjaHistoriiZamowienia);
 					}
 				}
 			}
@@ -825,7 +959,7 @@ namespace FormEditCommon
 				fProdukcjaKompozycja.Towar = Material;
 				if (fProdukcjaKompozycja.ShowDialog(this) == DialogResult.OK)
 				{
-					OdswiezKompozycje();
+					LoadComponents();
 					// The production dialog may have moved stock, so the per-material stock cache
 					// is cleared to force fresh figures on the next cell read.
 					_stanyTowarowWgTowarow.Clear();
@@ -845,7 +979,7 @@ namespace FormEditCommon
 				fProdukcjaDekompozycja.Towar = Material;
 				if (fProdukcjaDekompozycja.ShowDialog(this) == DialogResult.OK)
 				{
-					OdswiezKompozycje();
+					LoadComponents();
 					_stanyTowarowWgTowarow.Clear();
 				}
 			}

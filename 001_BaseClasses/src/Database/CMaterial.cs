@@ -122,6 +122,12 @@ namespace BaseClasses.Database
 
         public decimal Ilosc { get; set; }
 
+        /// <summary>The flag chosen in the goods editor.</summary>
+        public int? IDFlagi { get; set; }
+
+        /// <summary>Whether the goods editor marks the product for the BaseLinker export.</summary>
+        public bool DoEksportuBL { get; set; }
+
         /// <summary>
         /// Reads a row of the Materialy table (NavBDMaterialy).
         /// </summary>

@@ -162,6 +162,13 @@ namespace BaseClasses.Database
             }
         }
 
+        /// <summary>The operation's quantity and its net and gross value (the goods editor's history).</summary>
+        public decimal IloscOperacji => Ilosc;
+
+        public decimal WartoscOperacji => Ilosc * CenaNetto;
+
+        public decimal WartoscOperacjiBrutto => Ilosc * CenaBrutto;
+
         public string NazwaFirmy
         {
             get

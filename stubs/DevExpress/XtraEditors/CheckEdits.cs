@@ -174,6 +174,7 @@ namespace DevExpress.XtraEditors
     /// <summary>Shows an image; EditValue is an Image or the bytes of one (PictureStoreMode).</summary>
     public class PictureEdit : BaseEdit
     {
+        public void CopyImage() { if (Image != null) Clipboard.SetImage(Image); }
         readonly PictureBox picture;
         public PictureEdit()
         {

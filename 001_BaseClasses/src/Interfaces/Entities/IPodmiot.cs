@@ -116,6 +116,12 @@ namespace BaseClasses.Interfaces.Entities
 
         bool Usuniety { get; set; }
 
+        bool Dostawca { get; }
+
+        bool PodmiotAktywny { get; }
+
+        bool Archiwalny { get; }
+
         string Wojewodztwo { get; set; }
 
         bool Zamkniety { get; }

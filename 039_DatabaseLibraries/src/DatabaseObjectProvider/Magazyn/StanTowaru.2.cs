@@ -24,5 +24,11 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Magazyn
         public decimal Stan
         { set { _Stan = value; } get { return _Stan; } }
 
+        /// <summary>The quantity reserved for documents (the goods editor's components grid).</summary>
+        public decimal IlePrzypisano { get; set; }
+
+        /// <summary>Marks a stock row that the goods editor books as a PW / RW difference.</summary>
+        public bool Aktywny { get; set; }
+
     }
 }

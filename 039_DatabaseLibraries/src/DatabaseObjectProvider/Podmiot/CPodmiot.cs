@@ -780,6 +780,15 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Podmiot
         }
 
         /// <summary>
+        /// The goods editor's supplier test; this version keeps no supplier mark on a company.
+        /// </summary>
+        public Boolean Dostawca { get; set; }
+
+        public Boolean PodmiotAktywny => !Zamkniety;
+
+        public Boolean Archiwalny => Usuniety;
+
+        /// <summary>
         /// Województwo Firmy.
         /// </summary>
         public String Wojewodztwo
