@@ -326,6 +326,8 @@ namespace DatabaseLibraries
             string columnsSelectionString = GetColumnsSelectionString();
             string joinConditionsString = GetJoinConditionsString();
             string whereCondition = GetWhereCondition();
+            // The filters' condition starts with its own WHERE: it joins the key's condition with AND.
+            whereCondition = whereCondition.Trim().StartsWith("WHERE") ? " AND " + whereCondition.Trim().Substring(5) : whereCondition;
             string commandText = @"SELECT " + columnsSelectionString + " FROM " + joinConditionsString + " WHERE " + this._tableName + "."+ uniqueColumnName +" = @foreignKeyValue" + whereCondition;
 
 
@@ -815,7 +817,11 @@ namespace DatabaseLibraries
             {
                 return string.Format(" {0} ", whereCondition);
             }
-            return string.Format(" ({0}) AND ({1}) ", _alwaysFilter, whereCondition);
+            if (string.IsNullOrEmpty(whereCondition))
+            {
+                return string.Format(" WHERE ({0}) ", _alwaysFilter);
+            }
+            return string.Format(" {0} AND ({1}) ", whereCondition, _alwaysFilter);
         }
 
         private void LoadMoveCondition(DataTable dataTable, string orderByColumn, string idColumn)

@@ -65,6 +65,7 @@ namespace DatabaseLibraries
 			AddColumn("Utracony", SqlDbType.Bit, false, null, null);
 			AddColumn("IdDostawcy", SqlDbType.Int, false, null, null);
 			AddColumn("Composed", SqlDbType.Bit, false, null, null);
+			AddColumn("AutoProduce", SqlDbType.Bit, false, null, null);
 
 			if (!excludeImage)
 				AddColumn("Obrazek", SqlDbType.VarBinary, false, null, null);
@@ -82,9 +83,9 @@ namespace DatabaseLibraries
 			AddColumn("TypyPodstawCennika", "StPodTow", SqlDbType.NVarChar, false, null, null, false);
 			AddColumn("TypyPodstawCennika", "Kod", SqlDbType.NVarChar, false, null, null, false);
 			AddColumn("TypyPodstawCennika", "TypSprzedazy2", SqlDbType.Int, false, null, null, false);
-			AddJoinCondition("Materialy.GruCechId = Grupy.GruCechId", false);
-			AddJoinCondition("Materialy.StPodwBaz = TypyPodstawCennika.TypyPodId", false);
-			AddJoinCondition("Materialy.Typ = TypyPodstawCennika.TypyPodGuid", false);
+			AddJoinCondition("LEFT JOIN Grupy ON Materialy.GruCechId = Grupy.GruCechId", false);
+			AddJoinCondition("LEFT JOIN TypyPodstawCennika ON Materialy.StPodwBaz = TypyPodstawCennika.TypyPodId", false);
+			AddJoinCondition("AND Materialy.Typ = TypyPodstawCennika.TypyPodGuid", false);
 
 			// By default hidden products (Utracony = 1) are excluded for the whole life of this
 			// instance.

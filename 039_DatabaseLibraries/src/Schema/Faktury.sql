@@ -413,7 +413,8 @@ CREATE TABLE [Magazyn] (
   [Ukryty] bit NULL DEFAULT 0,
   [ObrazekSklepu] varbinary(max) NULL,
   [ID] int NULL,
-  [Kolejnosc] int NULL
+  [Kolejnosc] int NULL,
+  [IsDeleted] bit NULL DEFAULT 0
 );
 CREATE TABLE [SrodekTransportu] (
   [Nazwa] nvarchar(max) NULL
@@ -1530,16 +1531,20 @@ CREATE TABLE [Materialy] (
   [DELETED] bit NULL DEFAULT 0,
   [IdDostawcy] int NULL,
   [Composed] bit NULL DEFAULT 0,
-  [AutoProduce] bit NULL DEFAULT 0
+  [AutoProduce] bit NULL DEFAULT 0,
+  [StPodwBaz] int NULL
 );
 CREATE TABLE [Grupy] (
   [KodGrupy] nvarchar(max) NULL,
-  [KodCechyGlownejGrupy] nvarchar(max) NULL
+  [KodCechyGlownejGrupy] nvarchar(max) NULL,
+  [GruCechId] int NULL
 );
 CREATE TABLE [TypyPodstawCennika] (
   [StPodTow] nvarchar(max) NULL,
   [Kod] nvarchar(max) NULL,
-  [TypSprzedazy2] int NULL
+  [TypSprzedazy2] int NULL,
+  [TypyPodId] int NULL,
+  [TypyPodGuid] uniqueidentifier NULL
 );
 CREATE TABLE [RejestrVATDokumentZakup] (
   [DokumentID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,

@@ -116,7 +116,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Towary
                 AuditorHolder.Auditor.SaveHistory(xxx, HistoryOfChangesOperation.Update);
                 return xxx;
             }
-            using (var s = new NavBDMaterialy(true, false))
+            // The new row is stored hidden (NavBDMaterialy.GetNewRow): it is read back without the
+            // hidden-products filter.
+            using (var s = new NavBDMaterialy(false, false))
             {
                 var dataRow = s.UtworzNowyTowar();
                 // The id of the new row is taken before prices are saved, since ZapiszCeny stamps
