@@ -31,6 +31,16 @@ namespace DatabaseLibraries
             AddColumn("CenaNettoWaluta", SqlDbType.Decimal, false, null, null);
             AddColumn("KursWaluty", SqlDbType.Decimal, false, null, null);
             AddColumn("CzyPozycja", SqlDbType.Bit, false, null, null);
+            // The goods editor's price (CenaTowaru) keeps its kind, rate and markup in these.
+            AddColumn("cen_lp", SqlDbType.Int, false, null, null);
+            AddColumn("cen_aktywny", SqlDbType.Bit, false, null, null);
+            AddColumn("cen_id_rc", SqlDbType.UniqueIdentifier, false, null, null);
+            AddColumn("cen_grupa", SqlDbType.NVarChar, false, null, null);
+            AddColumn("cen_rodzaj", SqlDbType.NVarChar, false, null, null);
+            AddColumn("cen_stawka_vat", SqlDbType.Int, false, null, null);
+            AddColumn("cen_narzut", SqlDbType.Decimal, false, null, null);
+            AddColumn("cen_marza", SqlDbType.Decimal, false, null, null);
+            AddColumn("cen_aktual", SqlDbType.Bit, false, null, null);
 
             AddColumn("RodzajeCen", "Nazwa",
                 SqlDbType.Int, false, null, null, false);
@@ -42,7 +52,7 @@ namespace DatabaseLibraries
                 SqlDbType.Bit, false, null, null, false);
 
             // The RodzajeCen columns added above are reached through this join on IdRodzajuCeny.
-            AddJoinCondition("IdRodzajuCeny", false);
+            AddJoinCondition("LEFT JOIN RodzajeCen ON Ceny.IdRodzajuCeny = RodzajeCen.IdRodzaju", false);
         }
 
         /// <summary>

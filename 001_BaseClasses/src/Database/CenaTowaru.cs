@@ -120,18 +120,18 @@ namespace BaseClasses.Database
         {
             try
             {
-                Id = BaseClasses.Helpers.DataGettingHelper.ToNullableInt(row["cen_id"]);
+                Id = BaseClasses.Helpers.DataGettingHelper.ToNullableInt(row["IdCeny"]);
                 Lp = BaseClasses.Helpers.DataGettingHelper.ToInt(row["cen_lp"]);
                 Aktywny = BaseClasses.Helpers.DataGettingHelper.ToBool(row["cen_aktywny"]);
-                IdTowaru = BaseClasses.Helpers.DataGettingHelper.ToInt(row["cen_idt"]);
+                IdTowaru = BaseClasses.Helpers.DataGettingHelper.ToInt(row["IdTowaru"]);
                 GuidRodzajuCeny = BaseClasses.Helpers.DataGettingHelper.ToGuid(row["cen_id_rc"], null);
                 Grupa = BaseClasses.Helpers.DataGettingHelper.ToString(row["cen_grupa"]);
                 Rodzaj = BaseClasses.Helpers.DataGettingHelper.ToString(row["cen_rodzaj"]);
                 StawkaVat = BaseClasses.Helpers.DataGettingHelper.ToInt(row["cen_stawka_vat"]);
                 // Net and gross are read to 2 decimals, markup to 4, matching the rounding used by
                 // CenaTowaruHelper.
-                Netto = BaseClasses.Helpers.DataGettingHelper.ToDecimal(row["cen_netto"], 0M, 2);
-                Brutto = BaseClasses.Helpers.DataGettingHelper.ToDecimal(row["cen_brutto"], 0M, 2);
+                Netto = BaseClasses.Helpers.DataGettingHelper.ToDecimal(row["CenaNetto"], 0M, 2);
+                Brutto = BaseClasses.Helpers.DataGettingHelper.ToDecimal(row["CenaBrutto"], 0M, 2);
                 Narzut = BaseClasses.Helpers.DataGettingHelper.ToDecimal(row["cen_narzut"], 0M, 4);
 
                 // Margin is not read from cen_marza but derived from markup, e.g. markup 25 gives
@@ -147,20 +147,24 @@ namespace BaseClasses.Database
         }
 
         /// <summary>
-        /// Writes only the price values and links; Id, Lp, Aktywny, Grupa and Rodzaj are left
-        /// untouched in the row. Marza is saved as currently held, so it should be recomputed
+        /// Writes the price values, links and the kind's Lp, Aktywny, Grupa and Rodzaj; Id is left
+        /// to the database. Marza is saved as currently held, so it should be recomputed
         /// before saving.
         /// </summary>
         public void SaveToRow(System.Data.DataRow row)
         {
             row["cen_id_rc"] = GuidRodzajuCeny;
-            row["cen_idt"] = IdTowaru;
+            row["IdTowaru"] = IdTowaru;
             row["cen_stawka_vat"] = StawkaVat;
-            row["cen_netto"] = Netto;
-            row["cen_brutto"] = Brutto;
+            row["CenaNetto"] = Netto;
+            row["CenaBrutto"] = Brutto;
             row["cen_narzut"] = Narzut;
             row["cen_marza"] = Marza;
             row["cen_aktual"] = Aktualizuj;
+            row["cen_lp"] = Lp;
+            row["cen_aktywny"] = Aktywny;
+            row["cen_grupa"] = Grupa;
+            row["cen_rodzaj"] = Rodzaj;
         }
     }
 }

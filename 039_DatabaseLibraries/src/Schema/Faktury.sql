@@ -3400,7 +3400,16 @@ CREATE TABLE [Ceny] (
   [CenaBrutto] decimal(19,4) NULL,
   [CenaNettoWaluta] decimal(19,4) NULL,
   [KursWaluty] decimal(19,4) NULL,
-  [CzyPozycja] bit NULL DEFAULT 0
+  [CzyPozycja] bit NULL DEFAULT 0,
+  [cen_lp] int NULL,
+  [cen_aktywny] bit NULL,
+  [cen_id_rc] uniqueidentifier NULL,
+  [cen_grupa] nvarchar(max) NULL,
+  [cen_rodzaj] nvarchar(max) NULL,
+  [cen_stawka_vat] int NULL,
+  [cen_narzut] decimal(19,4) NULL,
+  [cen_marza] decimal(19,4) NULL,
+  [cen_aktual] bit NULL
 );
 CREATE TABLE [SklepPSMaterialy] (
   [IdTowaru] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
