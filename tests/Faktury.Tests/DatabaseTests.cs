@@ -18,7 +18,7 @@ namespace Faktury.Tests
 	/// </summary>
 	public class DatabaseTests
 	{
-		private static void StartStandIn()
+		internal static void StartStandIn()
 		{
 			try
 			{

@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BaseClasses;
+using BaseClasses.Administracja;
+using BaseClasses.DependencyResolver;
+using BaseClasses.Interfaces.Entities;
+using BaseClasses.Interfaces.Functional;
+using CommonClasses;
+using DatabaseLibraries;
+using DatabaseLibraries.DatabaseObjectProvider.Cache;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using FormEditCommon;
+using Xunit;
+
+namespace Faktury.Tests
+{
+	/// <summary>
+	/// 011's goods editor (FEdycjaTowaru) against the SQL Server stand-in: a new product typed in and
+	/// saved with OK is read back by DocumentEdit.
+	/// </summary>
+	public class GoodsEditorTests
+	{
+		private static T Control<T>(object form, string name)
+		{
+			const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+			var field = form.GetType().GetField(name, flags);
+			return (T)(field != null ? field.GetValue(form) : form.GetType().GetProperty(name, flags).GetValue(form));
+		}
+
+		[Fact]
+		public void NewProduct_SavedWithOk_IsReadBackByDocumentEdit()
+		{
+			DatabaseTests.StartStandIn();
+			CBDPolaczenie.CurrentConnectionParameters = new ConnectionParameters
+			{
+				ConfigName = "TEST", Workstation = "127.0.0.1,1433", InstanceName = string.Empty, DatabaseName = "FakturyGoodsEditorTests",
+				UserName = "dalbeno", Password = "x", PacketSize = "8192", Timeout = "30", AuthenticationMode = 1
+			};
+			CBDPolaczenie.CancelConnection();
+			using (var master = new SqlConnection(CBDPolaczenie.MasterDatabaseConnectionString))
+			{
+				master.Open();
+				new SqlCommand("IF DB_ID('FakturyGoodsEditorTests') IS NOT NULL DROP DATABASE [FakturyGoodsEditorTests]", master).ExecuteNonQuery();
+			}
+			CBDInit.CreateDatabase();
+			var zakup = Guid.NewGuid();
+			var polaczenie = new CBDPolaczenie();
+			polaczenie.Initialize();
+			polaczenie.GetConnection().Open();
+			polaczenie.GetCommand().CommandText = "INSERT INTO RodzajeCen (Guid, OrdinalNumber, Nazwa, Grupa, DomyslnaStawkaVAT, Aktywny) VALUES ('" + zakup + "', 0, N'Zakupu', N'ZAKUP', 23, 1)";
+			polaczenie.GetCommand().ExecuteNonQuery();
+			polaczenie.GetConnection().Close();
+
+			// What the program's start and log-in set up (FakturyMain, SettingsManager).
+			CCommonSettings.CurrentUserProfile = new UserProfile { Id = 1, Nazwa = "admin", Admin = true };
+			CCommonSettings.DomyslnyRodzajCenyZakupu = zakup;
+			AuditorHolder.Auditor = new DummyAuditor();
+			if (DependencyContainer.Container.GetCurrentRegistrations().All(r => r.ServiceType != typeof(IUstawienia)))
+				DependencyContainer.Container.Register<IUstawienia, Ustawienia>(SimpleInjector.Lifestyle.Singleton);
+			// The dictionaries' and templates' table names are hidden strings (031's ResourceStrings,
+			// not in the first commit): the cache is handed them empty, and the companies too.
+			var cache = DatabaseCache.Cache;
+			foreach (var name in new[] { "_jednostki", "_formaty", "_oznaczeniaKodowe", "_kodyGTU" })
+				cache.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(cache, new List<ISlownik>());
+			cache.GetType().GetField("_szablonyWydrukow", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(cache, new List<ISzablonWydruku>());
+			cache.GetType().GetField("_podmioty", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(cache, new List<IPodmiot>());
+			cache.GetType().GetField("_rodzajeCen", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(cache, null);
+
+			int id;
+			using (var form = new FEdycjaTowaru())
+			{
+				((IEdycjaTowaru)form).DocumentNew();
+				form.Shown += (s, e) =>
+				{
+					Control<TextEdit>(form, "nazwaTxt").Text = "Śruba M8";
+					Control<ComboBoxEdit>(form, "jednostkaTxt").Text = "szt.";
+					var ceny = Control<GridView>(form, "gvCeny");
+					int wiersz = form.Material.Ceny.FindIndex(c => c.GuidRodzajuCeny == zakup);
+					ceny.FocusedRowHandle = wiersz;
+					ceny.SetRowCellValue(wiersz, Control<GridColumn>(form, "ciz"), 8);
+					ceny.SetRowCellValue(wiersz, Control<GridColumn>(form, "ciy"), 100m);
+					Control<SimpleButton>(form, "cmd_ok").PerformClick();
+				};
+				Assert.Equal(DialogResult.OK, form.ShowDialog());
+				id = form.Material.Id;
+			}
+
+			Assert.True(id > 0);
+			using (var form = new FEdycjaTowaru())
+			{
+				form.DocumentEdit(id);
+				Assert.Equal("Śruba M8", Control<TextEdit>(form, "nazwaTxt").Text);
+				Assert.Equal("szt.", Control<ComboBoxEdit>(form, "jednostkaTxt").Text);
+				var cena = form.Material.Ceny.Single(c => c.GuidRodzajuCeny == zakup);
+				Assert.Equal(8, cena.StawkaVat);
+				Assert.Equal(100m, cena.Netto);
+				Assert.Equal(108m, cena.Brutto);
+			}
+		}
+	}
+}
