@@ -612,6 +612,9 @@ namespace FormEditCommon
 			this.bandedGridView2.CellValueChanged += this.OnSkladnikModified;
 			this.bandedGridView2.CustomUnboundColumnData += this.OngridView1CustomColumnDataGet;
 			this.gridView3.DoubleClick += this.gridView3_DoubleClick;
+			this.gvCeny.MasterRowExpanding += this.grid_RowAllow;
+			this.gridView2.MasterRowExpanding += this.grid_RowAllow;
+			this.gridView3.MasterRowExpanding += this.grid_RowAllow;
 			this.ck_start_produkcji.CheckedChanged += this.ck_start_produkcji_CheckedChanged;
 			this.de_start_produkcji.EditValueChanged += this.de_start_produkcji_EditValueChanged;
 			this.cmd_ok.Click += this.cmd_ok_Click;
