@@ -413,7 +413,8 @@ CREATE TABLE [Magazyn] (
   [Ukryty] bit NULL DEFAULT 0,
   [ObrazekSklepu] varbinary(max) NULL,
   [ID] int NULL,
-  [Kolejnosc] int NULL
+  [Kolejnosc] int NULL,
+  [IsDeleted] bit NULL DEFAULT 0
 );
 CREATE TABLE [SrodekTransportu] (
   [Nazwa] nvarchar(max) NULL
@@ -1533,16 +1534,20 @@ CREATE TABLE [Materialy] (
   [DELETED] bit NULL DEFAULT 0,
   [IdDostawcy] int NULL,
   [Composed] bit NULL DEFAULT 0,
-  [AutoProduce] bit NULL DEFAULT 0
+  [AutoProduce] bit NULL DEFAULT 0,
+  [StPodwBaz] int NULL
 );
 CREATE TABLE [Grupy] (
   [KodGrupy] nvarchar(max) NULL,
-  [KodCechyGlownejGrupy] nvarchar(max) NULL
+  [KodCechyGlownejGrupy] nvarchar(max) NULL,
+  [GruCechId] int NULL
 );
 CREATE TABLE [TypyPodstawCennika] (
   [StPodTow] nvarchar(max) NULL,
   [Kod] nvarchar(max) NULL,
-  [TypSprzedazy2] int NULL
+  [TypSprzedazy2] int NULL,
+  [TypyPodId] int NULL,
+  [TypyPodGuid] uniqueidentifier NULL
 );
 CREATE TABLE [RejestrVATDokumentZakup] (
   [DokumentID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -3398,7 +3403,16 @@ CREATE TABLE [Ceny] (
   [CenaBrutto] decimal(19,4) NULL,
   [CenaNettoWaluta] decimal(19,4) NULL,
   [KursWaluty] decimal(19,4) NULL,
-  [CzyPozycja] bit NULL DEFAULT 0
+  [CzyPozycja] bit NULL DEFAULT 0,
+  [cen_lp] int NULL,
+  [cen_aktywny] bit NULL,
+  [cen_id_rc] uniqueidentifier NULL,
+  [cen_grupa] nvarchar(max) NULL,
+  [cen_rodzaj] nvarchar(max) NULL,
+  [cen_stawka_vat] int NULL,
+  [cen_narzut] decimal(19,4) NULL,
+  [cen_marza] decimal(19,4) NULL,
+  [cen_aktual] bit NULL
 );
 CREATE TABLE [SklepPSMaterialy] (
   [IdTowaru] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
