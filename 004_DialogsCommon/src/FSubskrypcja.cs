@@ -49,7 +49,12 @@ namespace DialogsCommon
       /// <summary>
       /// Przedłużenie subskrypcji
       /// </summary>
-      RenewSubscription
+      RenewSubscription,
+
+      /// <summary>
+      /// Bez komunikatu: okno zostaje z tekstem z projektanta (FDokumentyJPK)
+      /// </summary>
+      Default
     }
 
     private void InitMessage(OrderMessageType messageType)

@@ -60,8 +60,14 @@ namespace FormMain.Tabs.Ksiegowanie
 	/// <summary>
 	/// Formularz zawiera listę dokumentów JPK.
 	/// </summary>
+	[TabManager.NestedableFormDescription(NameId, "Dokumenty JPK", "#FF1E90FF", DocumentTextAlignment.Right, false, false, false)]
 	public class FDokumentyJPK : TableNestedableForm, INestedableForm, INestedableDocument
 	{
+		/// <summary>
+		/// The tab's document key (its Guid), under which FMain looks it up and activates it.
+		/// </summary>
+		public const string NameId = "d4804c03-f5f4-41b4-9fdb-e303e5a91d58";
+
 		#region Pola prywatne
 		private readonly NavBDDokumentyJPK _nbd = new NavBDDokumentyJPK();
 		private bool _blokadaLadowaniaDanych;
@@ -321,7 +327,7 @@ namespace FormMain.Tabs.Ksiegowanie
 			}
 
 			// The licence manager is resolved per call and disposed at the end of this block.
-			using (var ili = DependencyResolver.DependencyContainer.Resolve<ILicenceManager>())
+			using (var ili = BaseClasses.DependencyResolver.DependencyContainer.Resolve<ILicenceManager>())
 			{
 				if (!ili.Instance.AnyNotExpiredLicenceExists())
 				{
