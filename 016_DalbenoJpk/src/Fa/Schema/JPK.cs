@@ -10,6 +10,13 @@ namespace Dalbeno.Jpk.Fa.Schema {
     [XmlTypeAttribute(Namespace="http://jpk.mf.gov.pl/wzor/2016/03/09/03095/", AnonymousType=true)]
     [XmlRootAttribute(Namespace="http://jpk.mf.gov.pl/wzor/2016/03/09/03095/", IsNullable=false)]
     public class JPK {
+        /// <summary>
+        /// The schema's target namespace (as in XmlRoot), for loading its XSD.
+        /// </summary>
+        public static class Metadata {
+            public const string Namespace = "http://jpk.mf.gov.pl/wzor/2016/03/09/03095/";
+        }
+
         
         private JPKNaglowek naglowekField;
         

@@ -6,6 +6,13 @@ namespace Dalbeno.Jpk.Fa2.Schema {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace= "http://jpk.mf.gov.pl/wzor/2019/03/21/03211/")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace= "http://jpk.mf.gov.pl/wzor/2019/03/21/03211/", IsNullable=false)]
     public class JPK {
+        /// <summary>
+        /// The schema's target namespace (as in XmlRoot), for loading its XSD.
+        /// </summary>
+        public static class Metadata {
+            public const string Namespace = "http://jpk.mf.gov.pl/wzor/2019/03/21/03211/";
+        }
+
 
         private JPKNaglowek naglowekField;
 

@@ -8,6 +8,13 @@ namespace Dalbeno.Jpk.V7K.Schema {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://crd.gov.pl/wzor/2020/05/08/9394/")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://crd.gov.pl/wzor/2020/05/08/9394/", IsNullable=false)]
     public class JPK {
+        /// <summary>
+        /// The schema's target namespace (as in XmlRoot), for loading its XSD.
+        /// </summary>
+        public static class Metadata {
+            public const string Namespace = "http://crd.gov.pl/wzor/2020/05/08/9394/";
+        }
+
         
         private JPKNaglowek naglowekField;
         

@@ -10,6 +10,13 @@ namespace Dalbeno.Jpk.V7M.Schema
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
     public class JPK
     {
+        /// <summary>
+        /// The schema's target namespace (as in XmlRoot), for loading its XSD.
+        /// </summary>
+        public static class Metadata {
+            public const string Namespace = "http://crd.gov.pl/wzor/2020/05/08/9393/";
+        }
+
 
         private JPKNaglowek naglowekField;
 

@@ -7,6 +7,13 @@ namespace Dalbeno.Jpk.Vat2.Schema
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://jpk.mf.gov.pl/wzor/2016/10/26/10261/")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://jpk.mf.gov.pl/wzor/2016/10/26/10261/", IsNullable=false)]
     public class JPK {
+        /// <summary>
+        /// The schema's target namespace (as in XmlRoot), for loading its XSD.
+        /// </summary>
+        public static class Metadata {
+            public const string Namespace = "http://jpk.mf.gov.pl/wzor/2016/10/26/10261/";
+        }
+
         
         private TNaglowek naglowekField;
         

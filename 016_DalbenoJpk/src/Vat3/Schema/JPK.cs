@@ -10,6 +10,13 @@ namespace Dalbeno.Jpk.Vat3.Schema
     [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://jpk.mf.gov.pl/wzor/2017/11/13/1113/", IsNullable = false)]
     public partial class JPK
     {
+        /// <summary>
+        /// The schema's target namespace (as in XmlRoot), for loading its XSD.
+        /// </summary>
+        public static class Metadata {
+            public const string Namespace = "http://jpk.mf.gov.pl/wzor/2017/11/13/1113/";
+        }
+
 
         private TNaglowek naglowekField;
 
