@@ -13,7 +13,8 @@ namespace Dalbeno.Jpk.V7M.Schema
         /// <summary>
         /// The schema's target namespace (as in XmlRoot), for loading its XSD.
         /// </summary>
-        public static class Metadata {
+        public static class Metadata
+        {
             public const string Namespace = "http://crd.gov.pl/wzor/2020/05/08/9393/";
         }
 

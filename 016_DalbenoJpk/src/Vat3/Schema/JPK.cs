@@ -13,7 +13,8 @@ namespace Dalbeno.Jpk.Vat3.Schema
         /// <summary>
         /// The schema's target namespace (as in XmlRoot), for loading its XSD.
         /// </summary>
-        public static class Metadata {
+        public static class Metadata
+        {
             public const string Namespace = "http://jpk.mf.gov.pl/wzor/2017/11/13/1113/";
         }
 
