@@ -189,6 +189,9 @@ namespace Faktury.Tests
 		{
 			DependencyContainer.Container.Register<Edytor>();
 			DependencyContainer.Container.Register<Ustawienia>(Lifestyle.Singleton);
+			// The settings service FakturyMain registers, which the goods editor's test resolves from
+			// this one container after the first resolve has locked it.
+			DependencyContainer.Container.Register<IUstawienia, DatabaseLibraries.Ustawienia>(Lifestyle.Singleton);
 
 			Edytor edytor;
 			using (var resolvable = DependencyContainer.Resolve<Edytor>())
