@@ -174,24 +174,20 @@ namespace Faktury.Tests
 			Assert.False(user.KontoWazne);
 		}
 
-		private class Edytor : IDisposable
+		internal class Edytor : IDisposable
 		{
 			public bool Disposed;
 			public void Dispose() => Disposed = true;
 		}
 
-		private class Ustawienia : Edytor
+		internal class Ustawienia : Edytor
 		{
 		}
 
 		[Fact]
 		public void DependencyContainer_DisposesTransientsAfterUse_AndKeepsSingletons()
 		{
-			DependencyContainer.Container.Register<Edytor>();
-			DependencyContainer.Container.Register<Ustawienia>(Lifestyle.Singleton);
-			// The settings service FakturyMain registers, which the goods editor's test resolves from
-			// this one container after the first resolve has locked it.
-			DependencyContainer.Container.Register<IUstawienia, DatabaseLibraries.Ustawienia>(Lifestyle.Singleton);
+			TestContainer.Register();
 
 			Edytor edytor;
 			using (var resolvable = DependencyContainer.Resolve<Edytor>())
@@ -225,6 +221,26 @@ namespace Faktury.Tests
 			var lista = BaseClasses.Helpers.MapowanieTransakcjiKSeFHelper.AsMapowaniaTransakcjiKSeF(json);
 			Assert.Equal(RodzajTransakcjiKSeF.Marza, Assert.Single(lista).RodzajTransakcji);
 			Assert.Empty(BaseClasses.Helpers.MapowanieTransakcjiKSeFHelper.AsMapowaniaTransakcjiKSeF(""));
+		}
+	}
+
+	/// <summary>
+	/// The one global container locks at its first resolve, so every test's registrations are made
+	/// together, by whichever test comes first.
+	/// </summary>
+	internal static class TestContainer
+	{
+		private static bool registered;
+
+		internal static void Register()
+		{
+			if (registered)
+				return;
+			registered = true;
+			DependencyContainer.Container.Register<CoreTests.Edytor>();
+			DependencyContainer.Container.Register<CoreTests.Ustawienia>(Lifestyle.Singleton);
+			// The settings service FakturyMain registers, which the goods editor reads.
+			DependencyContainer.Container.Register<IUstawienia, DatabaseLibraries.Ustawienia>(Lifestyle.Singleton);
 		}
 	}
 }

@@ -61,8 +61,7 @@ namespace Faktury.Tests
 			CCommonSettings.CurrentUserProfile = new UserProfile { Id = 1, Nazwa = "admin", Admin = true };
 			CCommonSettings.DomyslnyRodzajCenyZakupu = zakup;
 			AuditorHolder.Auditor = new DummyAuditor();
-			if (DependencyContainer.Container.GetCurrentRegistrations().All(r => r.ServiceType != typeof(IUstawienia)))
-				DependencyContainer.Container.Register<IUstawienia, Ustawienia>(SimpleInjector.Lifestyle.Singleton);
+			TestContainer.Register();
 			// The dictionaries' and templates' table names are hidden strings (031's ResourceStrings,
 			// not in the first commit): the cache is handed them empty, and the companies too.
 			var cache = DatabaseCache.Cache;
