@@ -12,6 +12,14 @@ namespace Dalbeno.Jpk.Fa4.Schema
     [XmlRootAttribute(Namespace = "http://jpk.mf.gov.pl/wzor/2022/02/17/02171/", IsNullable = false)]
     public class JPK
     {
+        /// <summary>
+        /// The schema's target namespace (as in XmlRoot), for loading its XSD.
+        /// </summary>
+        public static class Metadata
+        {
+            public const string Namespace = "http://jpk.mf.gov.pl/wzor/2022/02/17/02171/";
+        }
+
         List<JPKZamowienieZamowienieWiersz> _wierszeZamowien = new List<JPKZamowienieZamowienieWiersz>();
 
         private JPKNaglowek naglowekField;
