@@ -19,18 +19,19 @@ namespace Dalbeno.Exporter.Models.InvoiceSummary
         public static class Format
         {
             /// <summary>
-            /// Each read returns a new FormatDescription with the same name and mode.
+            /// Each read returns a new FormatDescription with the name and extension that
+            /// R2LedgerTextWriter is registered under.
             /// </summary>
             public static FormatDescription ResetR2Ksiega
             {
-                get { return new FormatDescription("RESET R2 Księga", "INDIVIDUAL"); }
+                get { return new FormatDescription(FormatName.ResetR2Ksiega, FileExtensions.Txt); }
             }
         }
 
         public static class FormatName
         {
             /// <summary>
-            /// Display name of the export format; the same name as in Format with a suffix.
+            /// Display name of the export format.
             /// </summary>
             public const string ResetR2Ksiega = "RESET R2 Księga: Faktury";
         }
