@@ -5,6 +5,7 @@ using Dalbeno.Jpk.Common.Mapping;
 using Dalbeno.Jpk.Common.Mapping.Configuration;
 using Dalbeno.Jpk.Common.Validation;
 using Dalbeno.Jpk.V7M.DocumentModel.Extensions;
+using Dalbeno.Jpk.V7K.DocumentModel.Extensions;
 using Dalbeno.Jpk.V7M.Model;
 using Dalbeno.Jpk.V7M.Schema;
 using Newtonsoft.Json;
@@ -21,6 +22,10 @@ namespace Dalbeno.Jpk.V7M.DocumentModel
     /// </summary>
     public class JpkV7MDocument : JpkDocument<JpkV7M, JPK>
     {
+        // the document's name and description
+        private const string OBLIGATORY_TO_INCLUDE_FIELDGROUP_NAME = "JPK_V7M";
+        private const string ELEMENT_NAME_GROUP_NAME = "Deklaracja i ewidencja VAT (JPK_V7M)";
+
         private readonly MapperBuilder<JpkV7M, JPK> mapperBuilder;
         private bool autoMacerMode = false;
 

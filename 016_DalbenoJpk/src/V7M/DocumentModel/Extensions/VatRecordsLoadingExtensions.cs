@@ -22,7 +22,7 @@ namespace Dalbeno.Jpk.V7M.DocumentModel.Extensions
             var declarationField = headerSection[declarationFieldName];
             // Rows whose K_10 reads "---" are excluded sales and add nothing to the total.
             var val = innerTable.Rows.Where(o => o["K_10"].GetValueOrDefault<string>() != "---")
-                .Select(o => (decimal?) o[vatRecordsColumnName])
+                .Select(o => o[vatRecordsColumnName].GetValueOrDefault<decimal?>())
                 .ToList()
                 .SumForJpk();
 
@@ -46,7 +46,7 @@ namespace Dalbeno.Jpk.V7M.DocumentModel.Extensions
 
             var declarationField = headerSection[declarationFieldName];
             var val = innerTable.Rows
-                .Select(o => (decimal?) o[vatRecordsColumnName])
+                .Select(o => o[vatRecordsColumnName].GetValueOrDefault<decimal?>())
                 .ToList()
                 .SumForJpk();
 
