@@ -7,6 +7,13 @@ namespace Dalbeno.Jpk.V7M2.Schema
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://crd.gov.pl/wzor/2021/12/27/11148/")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://crd.gov.pl/wzor/2021/12/27/11148/", IsNullable=false)]
     public class JPK {
+        /// <summary>
+        /// The schema's target namespace (as in XmlRoot), for loading its XSD.
+        /// </summary>
+        public static class Metadata {
+            public const string Namespace = "http://crd.gov.pl/wzor/2021/12/27/11148/";
+        }
+
         private JPKNaglowek naglowekField;
         
         private JPKPodmiot1 podmiot1Field;
