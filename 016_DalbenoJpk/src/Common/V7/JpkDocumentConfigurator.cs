@@ -33,7 +33,31 @@ namespace Dalbeno.Jpk.Common.DocumentModel.Configurators {
             action(jpkDocument);
         }
 
+        /// <summary>
+        /// A group named by its path in the declaration (parts joined by "|").
+        /// </summary>
+        protected void Groups(string name, string? description, Action<GroupConfigurator<TModel, TSchema, TJpkDocument>> configure) {
+            Group(name, description, configure);
+        }
+
+        /// <summary>
+        /// Runs on the document after any field of the sections configured so far changes value.
+        /// </summary>
+        protected void UseFieldsRevalidationPostprocessor(Action<TJpkDocument> postprocessor) {
+            foreach (var section in sections) {
+                foreach (var field in section.Fields) {
+                    field.PropertyChanged += (sender, e) => {
+                        if (e.PropertyName == nameof(JpkField.Value)) postprocessor(jpkDocument);
+                    };
+                }
+            }
+        }
+
         public List<JpkSectionGroup> GetGroups() => groups;
+
+        public List<JpkSection> GetTopLevelSections() => sections;
+
+        public List<Action<MapperBuilder<TModel, TSchema>>> GetMappings() => mapperActions;
 
         public List<JpkSection> GetSections() => sections;
 
@@ -77,6 +101,37 @@ namespace Dalbeno.Jpk.Common.DocumentModel.Configurators {
         public static void Handle<TModel, TSchema, TJpkDocument>(this FieldConfigurator<TModel, TSchema, TJpkDocument> field, Action<TJpkDocument, JpkField> onChanged)
             where TSchema : new() where TJpkDocument : JpkDocument<TModel, TSchema> {
             field.PropertyChanged(onChanged);
+        }
+
+        /// <summary>
+        /// The V7M(2) configurator's names: HasMapping/HasCalculation with a name set the field's
+        /// caption, with delegates its mapping and its change handler.
+        /// </summary>
+        public static void HasMapping<TModel, TSchema, TJpkDocument>(this FieldConfigurator<TModel, TSchema, TJpkDocument> field, string description)
+            where TSchema : new() where TJpkDocument : JpkDocument<TModel, TSchema> {
+            field.Description(description);
+        }
+
+        public static void HasCalculation<TModel, TSchema, TJpkDocument>(this FieldConfigurator<TModel, TSchema, TJpkDocument> field, string description)
+            where TSchema : new() where TJpkDocument : JpkDocument<TModel, TSchema> {
+            field.Description(description);
+        }
+
+        public static void HasMapping<TModel, TSchema, TJpkDocument>(this FieldConfigurator<TModel, TSchema, TJpkDocument> field,
+            Action<Mapping.Configuration.Model.IConfigureModelMapper<TModel>> model, Action<Mapping.Configuration.Schema.IConfigureSchemaMapper<TSchema>> schema)
+            where TSchema : new() where TJpkDocument : JpkDocument<TModel, TSchema> {
+            field.Mapper(model, schema);
+        }
+
+        public static void HasCalculation<TModel, TSchema, TJpkDocument>(this FieldConfigurator<TModel, TSchema, TJpkDocument> field, Action<TJpkDocument, JpkField> onChanged)
+            where TSchema : new() where TJpkDocument : JpkDocument<TModel, TSchema> {
+            field.PropertyChanged(onChanged);
+        }
+
+        public static void Sections<TModel, TSchema, TJpkDocument>(this GroupConfigurator<TModel, TSchema, TJpkDocument> group, string name, string? description,
+            Action<SectionConfigurator<TModel, TSchema, TJpkDocument>> configure)
+            where TSchema : new() where TJpkDocument : JpkDocument<TModel, TSchema> {
+            group.Section(name, description!, configure);
         }
 
         public static void LayoutSection<TModel, TSchema, TJpkDocument>(this GroupConfigurator<TModel, TSchema, TJpkDocument> group, string name, string description,
