@@ -38,7 +38,9 @@ namespace Registry
         WindowsRegistry = LocalUser,
         Specified = LocalUser,
         // The advance invoices list keeps its filters in the user's branch.
-        CurrentUserPath = LocalUser
+        CurrentUserPath = LocalUser,
+        // The VAT RR invoices list keeps its filters in the user's branch.
+        HiddenSettings = LocalUser
     }
 
     /// <summary>

@@ -35,6 +35,7 @@ namespace BaseClasses.Enums
         KorektaFakturyZakupu = 10,
         DokumentCykliczny = 11,
         FakturaRR = 12,
+        FakturaSprzedazyRR = FakturaRR,
         ZamowienieTowaru = 13,
         Oferta = 14,
         DokumentPZ = 15,

@@ -59,7 +59,9 @@ namespace BaseClasses.Enums
             // The proforma list's pair of boxes on the same saved/unsaved condition.
             Zaplacona = Zablokowane,
             Niezaplacona = Odblokowane,
-            NieZablokowane = Odblokowane
+            NieZablokowane = Odblokowane,
+            Zablokowany = Zablokowane,
+            Odblokowany = Odblokowane
         }
 
         public enum Rozliczenie
@@ -77,6 +79,7 @@ namespace BaseClasses.Enums
             Rozliczony = Rozliczone,
             // The proforma list's "sent" box: the settled ones.
             Wyslane = Rozliczone,
+            Niezaplacona = Nierozliczone,
             DoZaplaty = Nierozliczone,
             Zaplacono = Rozliczone
         }
@@ -92,7 +95,8 @@ namespace BaseClasses.Enums
             PozaTerminem = Przeterminowane,
             Nie = Przeterminowane,
             Zaplacono = Terminowe,
-            Niezaplacono = Przeterminowane
+            Niezaplacono = Przeterminowane,
+            Nieterminowe = Przeterminowane
         }
 
         public enum Mail

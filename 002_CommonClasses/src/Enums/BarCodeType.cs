@@ -23,6 +23,7 @@ namespace CommonClasses.Enums
         Upc = UPC,
         Dokument = DocumentIdentifier,
         Document = DocumentIdentifier,
+        OpenDocument = DocumentIdentifier,
         Zlecenia = DocumentIdentifier,
         InternalCode = DocumentIdentifier,
         BarCode = DocumentIdentifier

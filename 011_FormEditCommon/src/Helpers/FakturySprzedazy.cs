@@ -28,6 +28,9 @@ namespace FormEditCommon.Helpers
         // Joins the contractor's addresses and the CC address, as MailHelper joins addresses.
         private const string DELIMITER = ", ";
 
+        /// <summary>The lock column the VAT RR invoices list sets through NavBDFakturyRR.UstawPoleBitowe.</summary>
+        public const string Czy_Zablokowana = "bBlokada";
+
         /// <summary>
         /// Checks the free-edition monthly limit of sales invoices for the current calendar month.
         /// True means another invoice may be created.

@@ -772,6 +772,24 @@ namespace FormEditCommon.Helpers
             DodajStopke(grid, "Numer", "Razem");
         }
 
+        public static void UtworzKolumnyDlaFakturRR(TortazoNavigableDataGridControl grid)
+        {
+            WyczyscKolumny(grid);
+            grid.AddColumn("Numer", "sNumer").OptionsColumn.AllowGroup = DefaultBoolean.False;
+            grid.AddColumn("Data wystawienia", "dDataWyst", ColumnStyle.Date);
+            grid.AddColumn("Data sprzedaży", "dDataSprzed", ColumnStyle.Date);
+            grid.AddColumn("Termin płatności", "dDataTermin", ColumnStyle.Date);
+            grid.AddColumn("Kontrahent", "sKontrahent_Nazwa1");
+            grid.AddColumn("Netto", "cWartoscNetto", ColumnStyle.Numeric);
+            grid.AddColumn("VAT", "cWartoscVAT", ColumnStyle.Numeric);
+            grid.AddColumn("Brutto", "cWartoscBrutto", ColumnStyle.Numeric);
+            grid.AddColumn("Saldo", "cSaldo", ColumnStyle.Numeric);
+            grid.AddColumn("Sposób płatności", "sSrodekPlat");
+            grid.AddColumn("Zablokowana", "bBlokada", ColumnStyle.Flaga);
+            grid.AddColumn("Numer KSeF", "sKSeFReferenceNumber");
+            DodajStopke(grid, "sNumer", "cWartoscNetto", "cWartoscVAT", "cWartoscBrutto");
+        }
+
         public static void UtworzKolumnyDlaFakturZakupu(TortazoNavigableDataGridControl grid)
         {
             WyczyscKolumny(grid);
