@@ -156,7 +156,12 @@ namespace BaseClasses.Enums
         Faktura = 1,
         FakturaZaliczkowa = 2,
         FakturaKoncowa = 3,
-        FakturaMarza = 4
+        FakturaMarza = 4,
+        // The names the KSeF purchase import (008's KSeFv2Importer) uses for the same kinds.
+        Standardowa = Faktura,
+        Zaliczkowa = FakturaZaliczkowa,
+        Rozliczeniowa = FakturaKoncowa,
+        FakturaMarzy = FakturaMarza
     }
 
     /// <summary>

@@ -28,6 +28,8 @@ namespace BaseClasses.PriceComputator
         OdNetto = PoCenachNetto,
         OdCenNetto = PoCenachNetto,
         OdCenBrutto = PoCenachBrutto,
+        PoCenieNetto = PoCenachNetto,
+        PoCenieBrutto = PoCenachBrutto,
         LiczCenyNetto = PoCenachNetto,
         LiczCenyBrutto = PoCenachBrutto
     }

@@ -21,7 +21,7 @@ using DatabaseLibraries.DatabaseObjectProvider.Helpers;
 using DatabaseLibraries.DatabaseObjectProvider.Kontrahenci;
 using DatabaseLibraries.DatabaseObjectProvider.RodzajeCen;
 using DatabaseLibraries.DatabaseObjectProvider.Towary;
-using RodzajCeny = DatabaseLibraries.RodzajCeny;
+using RodzajCeny = BaseClasses.Database.RodzajCeny;
 
 namespace DokumentyKSeF.V2
 {
@@ -45,8 +45,9 @@ namespace DokumentyKSeF.V2
             switch (faktura.Fa.RodzajFaktury)
             {
                 case TRodzajFaktury.KOR:
-                case TRodzajFaktury.KORUPR:
-                case TRodzajFaktury.KORZAL:
+                // FA(2) has no KORUPR (a simplified invoice's correction is a KOR): its third correction kind stands here.
+                case TRodzajFaktury.KOR_ROZ:
+                case TRodzajFaktury.KOR_ZAL:
                     dokumentKSeF.Dokument.DokumentTyp = "KZ";
                     break;
                 case TRodzajFaktury.VAT:
@@ -168,7 +169,7 @@ namespace DokumentyKSeF.V2
 
             // A fully paid invoice is marked as paid in full at its gross value. Partial payments
             // leave these fields untouched.
-            if (fa.Fa.Platnosc.StanyZaplaty == Zaplata.Item1)
+            if (fa.Fa.Platnosc.StanyZaplaty == Zaplata.Calkowita)
             {
                 fakturaZakupu.Dokument.WartoscZaplacona = fakturaZakupu.Dokument.WartoscBrutto;
                 fakturaZakupu.Dokument.DokumentZaplacony = true;
@@ -284,7 +285,7 @@ namespace DokumentyKSeF.V2
 
             // A fully paid invoice gives a single payout for the whole gross value, dated on the
             // issue date. Any other payment state gives an empty list.
-            if (document.Data.Fa.Platnosc.StanyZaplaty == Zaplata.Item1)
+            if (document.Data.Fa.Platnosc.StanyZaplaty == Zaplata.Calkowita)
             {
                 var dokKasaWyplaty = new DokumentKW();
 
@@ -309,7 +310,7 @@ namespace DokumentyKSeF.V2
 
                 kasaWypl.Add(dokKasaWyplaty);
             }
-            else if (document.Data.Fa.Platnosc.StanyZaplaty == Zaplata.Item2)
+            else if (document.Data.Fa.Platnosc.StanyZaplaty == Zaplata.Czesciowa)
             {
                 // Partial payment: one cash payout per listed partial payment, with its own amount
                 // and date. Typ 1 marks these, while a full payment uses Typ 0.
@@ -399,7 +400,7 @@ namespace DokumentyKSeF.V2
         private static IEnumerable<CMaterial> GetExistingMaterialsByName(Faktura fa)
         {
             // PageSize is int.MaxValue so that every matching material comes back in one page.
-            using (var matManager = new NavBDMaterialy(onlyActual: true, useInitFilters: false) { PageSize = int.MaxValue })
+            using (var matManager = new NavBDMaterialy(excludeHidden: true) { PageSize = int.MaxValue })
             {
                 var nazwyTowarow = fa.Fa.FaWiersz.Select(x => x.P_7).Distinct().ToList();
 
@@ -440,10 +441,10 @@ namespace DokumentyKSeF.V2
             // paid, 0 for anything else.
             switch (fa.Fa.Platnosc.StanyZaplaty)
             {
-                case Zaplata.Item2:
+                case Zaplata.Czesciowa:
                     return 2;
                 // Faktura zapłacona
-                case Zaplata.Item1:
+                case Zaplata.Calkowita:
                     return 4;
                 default:
                     return 0;
@@ -475,7 +476,7 @@ namespace DokumentyKSeF.V2
 
             switch (stawka.Value)
             {
-                case TStawkaPodatku.Item0KR:
+                case TStawkaPodatku.Item0:
                     return 0;
                 case TStawkaPodatku.Item3:
                     return 3;
@@ -491,14 +492,14 @@ namespace DokumentyKSeF.V2
                     return 22;
                 case TStawkaPodatku.Item23:
                     return 23;
-                case TStawkaPodatku.zw:
+                case TStawkaPodatku.Zw:
                     // 253, 254 and 251 are the program's own codes for exempt, not subject to tax
                     // and reverse charge. They must match the codes used elsewhere for these kinds
                     // of rate. An unknown or missing rate falls back to 0%.
                     return 253;
-                case TStawkaPodatku.NP:
+                case TStawkaPodatku.Np:
                     return 254;
-                case TStawkaPodatku.oo:
+                case TStawkaPodatku.Oo:
                     return 251;
                 default:
                     return 0;
