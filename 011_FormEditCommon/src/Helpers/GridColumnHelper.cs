@@ -772,6 +772,19 @@ namespace FormEditCommon.Helpers
             DodajStopke(grid, "Numer", "Razem");
         }
 
+        public static void UtworzKolumnyDlaKSeFDokumentowZakupu(TortazoNavigableDataGridControl grid)
+        {
+            WyczyscKolumny(grid);
+            grid.AddColumn("Numer KSeF", "NumerKSeF").OptionsColumn.AllowGroup = DefaultBoolean.False;
+            grid.AddColumn("Status", "Nazwa");
+            grid.AddColumn("Dostawca", "IdentyfikatorPodmiotuWysylajacego");
+            grid.AddColumn("Potwierdzony", "Potwierdzony", ColumnStyle.Flaga);
+            grid.AddColumn("Potwierdził", "PotwierdzonyLoginOperatora");
+            grid.AddColumn("Data potwierdzenia", "PotwierdzonyDataOperacji", ColumnStyle.DateTime);
+            grid.AddColumn("Data UPO", "UPODateAndTime", ColumnStyle.DateTime);
+            DodajStopke(grid, "NumerKSeF");
+        }
+
         public static void UtworzKolumnyDlaFakturRR(TortazoNavigableDataGridControl grid)
         {
             WyczyscKolumny(grid);

@@ -158,7 +158,7 @@ namespace FormMain.Tabs.Ksiegowanie
             if (!CCommonSettings.CurrentUserProfile.HasAccessTo(BlokadyOpcje.KSeFDokumentZakupu.BlokadaUsuwania))
                 return;
 
-            using (var form = new FUsuwanieDokumentu("dokument KSeF zakupu", trzeciWariant: false, false))
+            using (var form = new FUsuwanieDokumentu("dokument KSeF zakupu", includeDeleteOptions: false, false))
                 if (form.ShowDialog() == DialogResult.Yes)
                 {
                     navBDKSeFDokumentyZakupu.UsunDokument(id);
