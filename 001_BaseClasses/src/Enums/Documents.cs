@@ -35,6 +35,7 @@ namespace BaseClasses.Enums
         KorektaFakturyZakupu = 10,
         DokumentCykliczny = 11,
         FakturaRR = 12,
+        FakturaSprzedazyRR = FakturaRR,
         ZamowienieTowaru = 13,
         Oferta = 14,
         DokumentPZ = 15,
@@ -155,7 +156,12 @@ namespace BaseClasses.Enums
         Faktura = 1,
         FakturaZaliczkowa = 2,
         FakturaKoncowa = 3,
-        FakturaMarza = 4
+        FakturaMarza = 4,
+        // The names the KSeF purchase import (008's KSeFv2Importer) uses for the same kinds.
+        Standardowa = Faktura,
+        Zaliczkowa = FakturaZaliczkowa,
+        Rozliczeniowa = FakturaKoncowa,
+        FakturaMarzy = FakturaMarza
     }
 
     /// <summary>
