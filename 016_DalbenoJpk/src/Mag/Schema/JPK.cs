@@ -11,6 +11,14 @@ namespace Dalbeno.Jpk.Mag.Schema
     [XmlType(AnonymousType = true, Namespace = "http://jpk.mf.gov.pl/wzor/2016/03/09/03093/")]
     public class JPK
     {
+        /// <summary>
+        /// The schema's target namespace (as in XmlRoot), for loading its XSD.
+        /// </summary>
+        public static class Metadata
+        {
+            public const string Namespace = "http://jpk.mf.gov.pl/wzor/2016/03/09/03093/";
+        }
+
         public TNaglowek Naglowek { get; set; } = new TNaglowek();
         public JPKPodmiot1 Podmiot1 { get; set; } = new JPKPodmiot1();
         public string Magazyn { get; set; }
