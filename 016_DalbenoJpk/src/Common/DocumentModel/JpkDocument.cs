@@ -8,7 +8,7 @@ namespace Dalbeno.Jpk.Common.DocumentModel {
     /// Represents JPK file Document - root JSON object containing JPK Document definition.
     /// </summary>
     [JsonConverter(typeof(JpkDocumentConverter))]
-    public abstract class JpkDocument {
+    public abstract partial class JpkDocument {
         /// <summary>
         /// Serialization goes through JpkDocumentConverter. Only Sections is serialized directly,
         /// and Groups, Name and Description are ignored.

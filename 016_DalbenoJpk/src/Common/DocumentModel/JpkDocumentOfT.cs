@@ -14,7 +14,7 @@ namespace Dalbeno.Jpk.Common.DocumentModel {
     /// A JPK document whose fields are filled from a business model (TModel) and written to, or
     /// read from, the XML of the published schema (TSchema) through the document's Mapper.
     /// </summary>
-    public abstract class JpkDocument<TModel, TSchema> : JpkDocument, IJpkDocument<TModel> where TSchema : new() {
+    public abstract partial class JpkDocument<TModel, TSchema> : JpkDocument, IJpkDocument<TModel> where TSchema : new() {
         private readonly Dictionary<string, string> displayNames = new Dictionary<string, string>();
 
         protected JpkDocument(string name, string description) {

@@ -10,7 +10,7 @@ namespace Dalbeno.Jpk.Common.DocumentModel {
     /// One value of a JPK document: a form field, or a cell of a table row. Only Name and Value
     /// are stored in the document's JSON; the rest comes from the configurator.
     /// </summary>
-    public class JpkField : INotifyPropertyChanged, IJpkElement {
+    public partial class JpkField : INotifyPropertyChanged, IJpkElement {
         private readonly List<Func<string?>> validators = new List<Func<string?>>();
         private object? value;
         private bool isReadOnly;

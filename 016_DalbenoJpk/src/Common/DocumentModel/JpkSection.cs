@@ -8,7 +8,7 @@ namespace Dalbeno.Jpk.Common.DocumentModel {
     /// <summary>
     /// A named part of a JPK document holding fields, found by field name.
     /// </summary>
-    public class JpkSection : IJpkElement, IHaveJpkFields {
+    public partial class JpkSection : IJpkElement, IHaveJpkFields {
         public JpkSection(string name, string? description, JpkSectionLayout layout = JpkSectionLayout.Form) {
             Name = name;
             Description = description;

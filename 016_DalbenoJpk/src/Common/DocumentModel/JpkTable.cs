@@ -5,7 +5,7 @@ namespace Dalbeno.Jpk.Common.DocumentModel {
     /// A section laid out as a table: column headers describe the cells of each row. A field
     /// name "Column[i]" stands for the cell of that column in row i.
     /// </summary>
-    public class JpkTable : JpkSection {
+    public partial class JpkTable : JpkSection {
         public JpkTable(string name, string? description) : base(name, description, JpkSectionLayout.Table) { }
 
         public ObservableCollection<JpkColumnHeader> ColumnHeaders { get; } = new ObservableCollection<JpkColumnHeader>();

@@ -7,7 +7,7 @@ namespace Dalbeno.Jpk.Common.DocumentModel.Configurators {
     /// Base of the VAT declaration configurators (V7M, V7M2, V7K2): collects the groups, sections,
     /// tables and mapper actions that the document's constructor takes over.
     /// </summary>
-    internal abstract class JpkDocumentConfigurator<TModel, TSchema, TJpkDocument>
+    internal abstract partial class JpkDocumentConfigurator<TModel, TSchema, TJpkDocument>
         where TSchema : new()
         where TJpkDocument : JpkDocument<TModel, TSchema> {
         private readonly TJpkDocument jpkDocument;

@@ -12,7 +12,7 @@ namespace Dalbeno.Jpk.Common.DocumentModel.Configurators {
     /// Fills in one JpkColumnHeader while its table is being configured. Mapper registrations are
     /// appended to a list shared with the whole document and are applied later.
     /// </summary>
-    internal sealed class ColumnConfigurator<TModel, TSchema, TJpkDocument>
+    internal sealed partial class ColumnConfigurator<TModel, TSchema, TJpkDocument>
         where TSchema : new()
         where TJpkDocument : JpkDocument<TModel, TSchema> {
         private readonly TJpkDocument jpkDocument;

@@ -15,7 +15,7 @@ namespace Dalbeno.Jpk.Common.DocumentModel.Configurators {
     /// Fills in one JpkField while its section is being configured. Mapper registrations go to the
     /// document-wide list and are applied later.
     /// </summary>
-    internal sealed class FieldConfigurator<TModel, TSchema, TJpkDocument>
+    internal sealed partial class FieldConfigurator<TModel, TSchema, TJpkDocument>
         where TSchema : new()
         where TJpkDocument : JpkDocument<TModel, TSchema> {
         private readonly TJpkDocument jpkDocument;

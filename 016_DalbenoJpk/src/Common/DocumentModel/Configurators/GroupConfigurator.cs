@@ -8,7 +8,7 @@ namespace Dalbeno.Jpk.Common.DocumentModel.Configurators {
     /// Builds one section group. Each section or table is added both to the flat document lists and
     /// to the group.
     /// </summary>
-    internal sealed class GroupConfigurator<TModel, TSchema, TJpkDocument>
+    internal sealed partial class GroupConfigurator<TModel, TSchema, TJpkDocument>
         where TSchema : new()
         where TJpkDocument : JpkDocument<TModel, TSchema> {
         private readonly TJpkDocument jpkDocument;

@@ -8,7 +8,7 @@ namespace Dalbeno.Jpk.Common.DocumentModel.Configurators {
     /// Creates the fields of a single form section. Each field path is the section path plus the
     /// field name.
     /// </summary>
-    internal sealed class SectionConfigurator<TModel, TSchema, TJpkDocument>
+    internal sealed partial class SectionConfigurator<TModel, TSchema, TJpkDocument>
         where TSchema : new()
         where TJpkDocument : JpkDocument<TModel, TSchema> {
         private readonly TJpkDocument jpkDocument;

@@ -8,7 +8,7 @@ namespace Dalbeno.Jpk.Common.DocumentModel.Configurators {
     /// Creates the column headers of a table. Each column path is the table path plus the column
     /// name.
     /// </summary>
-    internal sealed class TableConfigurator<TModel, TSchema, TJpkDocument>
+    internal sealed partial class TableConfigurator<TModel, TSchema, TJpkDocument>
         where TSchema : new()
         where TJpkDocument : JpkDocument<TModel, TSchema> {
         private readonly TJpkDocument jpkDocument;

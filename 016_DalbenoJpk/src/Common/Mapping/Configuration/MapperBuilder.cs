@@ -13,7 +13,7 @@ namespace Dalbeno.Jpk.Common.Mapping.Configuration
     /// Collects the field mappings and hooks a document's configurator registers, and builds the
     /// Mapper that runs them.
     /// </summary>
-    public class MapperBuilder<TModel, TSchema> where TSchema : new()
+    public partial class MapperBuilder<TModel, TSchema> where TSchema : new()
     {
         private readonly List<FieldMapperBuilder> fields = new List<FieldMapperBuilder>();
         private readonly List<Delegate> afterSchemaMaps = new List<Delegate>();
