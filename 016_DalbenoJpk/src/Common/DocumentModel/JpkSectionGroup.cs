@@ -6,7 +6,7 @@ namespace Dalbeno.Jpk.Common.DocumentModel {
     /// <summary>
     /// A tab of the document's editor: the sections shown together.
     /// </summary>
-    public class JpkSectionGroup : IJpkElement, IHaveJpkSections, INotifyPropertyChanged {
+    public partial class JpkSectionGroup : IJpkElement, IHaveJpkSections, INotifyPropertyChanged {
         private bool enabled = true;
 
         public JpkSectionGroup(string name, string? description) {
