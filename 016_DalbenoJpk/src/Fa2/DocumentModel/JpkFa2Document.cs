@@ -424,16 +424,15 @@ namespace Dalbeno.Jpk.Fa2.DocumentModel
             #endregion
 
             #region "DataUtworzenia" field mappings
-            // Three schema header fields are grouped under the "DataUtworzenia" mapping name, but
-            // each reads its own custom field. The group name does not decide which model value is
-            // used.
-            builder.AddField("DataUtworzenia")
+            // Three schema header fields, each mapped under its own header field's name (the mapper
+            // keeps one mapping a name) and each reading its own custom field.
+            builder.AddField("CelZlozenia")
                     .Model(model => model.CustomField("CelZlozenia"))
                     .Schema(schema => schema.Naglowek.CelZlozenia);
-            builder.AddField("DataUtworzenia")
+            builder.AddField("DataWytworzeniaJPK")
                     .Model(model => model.CustomField("DataWytworzeniaJPK"))
                     .Schema(schema => schema.Naglowek.DataWytworzeniaJPK);
-            builder.AddField("DataUtworzenia")
+            builder.AddField("NazwaSystemu")
                     .Model(model => model.CustomField("NazwaSystemu"))
                     .Schema(schema => schema.Naglowek.NazwaSystemu);
             #endregion
