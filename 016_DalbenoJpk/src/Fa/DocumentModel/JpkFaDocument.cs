@@ -170,7 +170,7 @@ namespace Dalbeno.Jpk.Fa.DocumentModel
                 var result = new XmlSerializerNamespaces();
                 // The default namespace is the invoice schema. The etd, xsd and xsi prefixes are
                 // the ones the serialized output declares.
-                result.Add("xmlns", FAResources.JPK_FA_Namespace_1_0);
+                result.Add(string.Empty, FAResources.JPK_FA_Namespace_1_0);
                 result.Add("etd", FAResources.JPK_ElementsTypesDefinitions_1_1);
                 result.Add("xsd", FAResources.JPK_WZ_Namespace_1_0);
                 result.Add("xsi", FAResources.JPK_XInstance_Namespace);
