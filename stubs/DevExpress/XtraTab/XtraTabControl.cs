@@ -41,6 +41,9 @@ namespace DevExpress.XtraTab
 
         public new XtraTabPageCollection TabPages { get; }
 
+        /// <summary>The space inside the control's edges (Control.Padding; TabControl's own Padding is the header's).</summary>
+        public new Padding Padding { get => ((Control)this).Padding; set => ((Control)this).Padding = value; }
+
         public XtraTabPage SelectedTabPage
         {
             get => base.SelectedTab as XtraTabPage;
