@@ -52,5 +52,13 @@ public enum StawkiVAT
     /// <summary>
     /// The flat-rate refund of a VAT RR invoice (a farmer's sale), a plain 7 percent.
     /// </summary>
-    RR = 7
+    RR = 7,
+    // The names the JPK_FA editor checks the special rates by: exempt, not subject, reverse
+    // charge, the 0 percent intra-EU supply (DI) and export (OS), and the EU not-subject rate (ZW2).
+    VAT_ZW = ZW,
+    VAT_NP = NP,
+    VAT_OO = OO,
+    VAT_DI = ZeroProcentWDT,
+    VAT_OS = ZeroProcentEksport,
+    VAT_ZW2 = NPUE
 }

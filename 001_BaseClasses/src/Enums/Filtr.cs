@@ -38,6 +38,8 @@ namespace BaseClasses.Enums
             Nieaktywny = Off,
             Enabled = Aktywny,
             Disabled = Off,
+            // The JPK_FA editor's name for a criterion left out.
+            Nieokreslony = Off,
             Wylaczony = Off,
             // The statement and mail lists: a condition that is applied, the current month's dates.
             Brak = Aktywny,
@@ -123,6 +125,8 @@ namespace BaseClasses.Enums
             Nie = TylkoNieDetaliczne,
             // Retail invoices included (no retail condition) or left out.
             Uwzgledniaj = WszystkieFaktury,
+            // The JPK_FA editor's name for no retail condition.
+            Nieokreslony = WszystkieFaktury,
             Wyłączony = WszystkieFaktury,
             NieUwzgledniaj = TylkoNieDetaliczne
         }

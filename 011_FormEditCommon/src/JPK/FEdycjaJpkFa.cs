@@ -689,7 +689,7 @@ namespace FormEditCommon.JPK
             GetCurrentDocument().Dokument.DMUserID = CCommonSettings.CurrentUserProfile.Id;
             GetCurrentDocument().Dokument.DMUserName = CCommonSettings.CurrentUserProfile.Nazwa;
             // The header keys must match element names of the document model exactly.
-            GetCurrentDocument().Dokument.DataUtworzenia = DataGettingHelper.ToDateTime(dokument.Naglowek["DataUtworzenia"].Value);
+            GetCurrentDocument().Dokument.DataUtworzenia = DataGettingHelper.ToDateTime(dokument.Naglowek["DataWytworzeniaJPK"].Value);
             GetCurrentDocument().Dokument.DataOd = DataGettingHelper.ToDateTime(dokument.Naglowek["DataOd"].Value);
             GetCurrentDocument().Dokument.DataDo = DataGettingHelper.ToDateTime(dokument.Naglowek["DataDo"].Value);
             GetCurrentDocument().Dokument.RodzajDokumentu = DataGettingHelper.ToString(Rodzaj);

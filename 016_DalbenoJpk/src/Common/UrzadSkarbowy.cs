@@ -9,7 +9,7 @@ namespace Dalbeno.Jpk.Common
     /// and GetHashCode members follow that same rule, so instances work as keys in hashed
     /// collections.
     /// </summary>
-    public class UrzadSkarbowy
+    public partial class UrzadSkarbowy
     {
         /// <summary>
         /// Built once by the static constructor and never reassigned. Urzedy returns this same

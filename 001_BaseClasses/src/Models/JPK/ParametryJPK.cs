@@ -94,6 +94,15 @@ namespace BaseClasses.Models.JPK
 			set { _urzadSkarbowy = value; }
 		}
 
+		/// <summary>
+		/// The tax office's code, UrzadSkarbowy under the name the JPK_FA editor reads it by.
+		/// </summary>
+		public string KodUrzedu
+		{
+			get { return _urzadSkarbowy; }
+			set { _urzadSkarbowy = value; }
+		}
+
 		public string Waluta
 		{
 			get { return _waluta; }
