@@ -37,6 +37,10 @@ namespace Dalbeno.Jpk.Fa.DocumentModel
             // require: the header with its form code, the company and each part that has rows.
             builder.AfterSchemaMap(jpk =>
             {
+                // The invoice number column P_2A of the line table maps through the invoices' one
+                // mapping (one mapping a name), which adds an invoice element a line; those hold
+                // no number and are no invoices.
+                jpk.Faktura.RemoveAll(f => !f.P_2ASpecified);
                 jpk.NaglowekSpecified = true;
                 jpk.Naglowek.KodFormularzaSpecified = true;
                 jpk.Naglowek.KodFormularza.ValueSpecified = true;

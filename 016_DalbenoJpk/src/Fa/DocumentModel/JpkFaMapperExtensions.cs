@@ -104,8 +104,10 @@ namespace Dalbeno.Jpk.Common.Mapping.Configuration
                 }
                 else if (depth > 1 && !typeof(IEnumerable).IsAssignableFrom(property.PropertyType))
                 {
-                    var found = Find(Expression.Property(owner, property), name, depth - 1);
-                    if (found != null) return found;
+                    // A member of an object the model doesn't hold reads as no value.
+                    var inner = Expression.Property(owner, property);
+                    var found = Find(inner, name, depth - 1);
+                    if (found != null) return inner.Type.IsValueType ? found : Expression.Condition(Expression.ReferenceEqual(inner, Expression.Constant(null, inner.Type)), Expression.Default(found.Type), found);
                 }
             }
             return null;

@@ -83,7 +83,8 @@ namespace Dalbeno.Jpk.Fa2.DocumentModel
             builder.AddField("P_16").Model(MapFalseFlag).Schema(MapP16);
             builder.AddField("P_17").Model(MapFalseFlag).Schema(MapP17);
             builder.AddField("P_18").Model(MapFalseFlag).Schema(MapP18);
-            builder.AddField("P_19").Model(MapFalseFlag).Schema(MapP19);
+            // The P_19 column holds text, the schema a flag.
+            builder.AddField("P_19").Model(MapFalseFlag).Schema(s => s.ForEach(x => x.Faktura).Property(f => f.P_19).ConvertUsing(JpkFaMapperExtensions.ConvertTo<bool>));
             builder.AddField("P_19A").Model(MapPodstawaZwolnieniaA).Schema(MapPodstawaZwolnieniaA);
             builder.AddField("P_106E_2").Model(MapFalseFlag).Schema(s => s.ForEach(x => x.Faktura).Property(f => f.P_106E_2));
             builder.AddField("P_106E_3").Model(MapFalseFlag).Schema(s => s.ForEach(x => x.Faktura).Property(f => f.P_106E_3));
