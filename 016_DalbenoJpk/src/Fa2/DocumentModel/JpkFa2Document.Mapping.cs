@@ -19,18 +19,19 @@ namespace Dalbeno.Jpk.Fa2.DocumentModel
         {
             builder.AddField(JpkPodmiot1.FieldNames.IdentyfikatorPodmiotu_Nip).Model(m => m.Property(x => x.Podmiot.NIP)).Schema(s => s.Property(x => x.Podmiot1.IdentyfikatorPodmiotu.NIP));
             builder.AddField(JpkPodmiot1.FieldNames.IdentyfikatorPodmiotu_PelnaNazwa).Model(m => m.Property(x => x.Podmiot.Nazwa)).Schema(s => s.Property(x => x.Podmiot1.IdentyfikatorPodmiotu.PelnaNazwa));
-            builder.AddField(JpkPodmiot1.FieldNames.IdentyfikatorPodmiotu_Regon).Model(m => m.Property(x => x.Podmiot.Regon)).Schema(s => s.Property(x => x.Podmiot1.IdentyfikatorPodmiotu.REGON));
+            var mappings = new Mappings();
+            builder.AddField(JpkPodmiot1.FieldNames.IdentyfikatorPodmiotu_Regon).Model(m => m.Property(x => x.Podmiot.Regon)).Schema(mappings.MapRegon);
             // TAdresPolski is a Polish address: its country code is always PL.
-            builder.AddField(JpkPodmiot1.FieldNames.AdresPodmiotu_KodKraju).Model(m => m.Constant(TKodKraju.PL.ToString())).Schema(s => s.PropertyAsEnum(x => x.Podmiot1.AdresPodmiotu.KodKraju));
-            builder.AddField(JpkPodmiot1.FieldNames.AdresPodmiotu_Wojewodztwo).Model(m => m.Property(x => x.Podmiot.Adres.Wojewodztwo)).Schema(s => s.Property(x => x.Podmiot1.AdresPodmiotu.Wojewodztwo));
-            builder.AddField(JpkPodmiot1.FieldNames.AdresPodmiotu_Powiat).Model(m => m.Property(x => x.Podmiot.Adres.Powiat)).Schema(s => s.Property(x => x.Podmiot1.AdresPodmiotu.Powiat));
-            builder.AddField(JpkPodmiot1.FieldNames.AdresPodmiotu_Gmina).Model(m => m.Property(x => x.Podmiot.Adres.Gmina)).Schema(s => s.Property(x => x.Podmiot1.AdresPodmiotu.Gmina));
-            builder.AddField(JpkPodmiot1.FieldNames.AdresPodmiotu_Ulica).Model(m => m.Property(x => x.Podmiot.Adres.Ulica)).Schema(s => s.Property(x => x.Podmiot1.AdresPodmiotu.Ulica));
-            builder.AddField(JpkPodmiot1.FieldNames.AdresPodmiotu_NrDomu).Model(m => m.Property(x => x.Podmiot.Adres.NrDomu)).Schema(s => s.Property(x => x.Podmiot1.AdresPodmiotu.NrDomu));
-            builder.AddField(JpkPodmiot1.FieldNames.AdresPodmiotu_NrLokalu).Model(m => m.Property(x => x.Podmiot.Adres.NrLokalu)).Schema(s => s.Property(x => x.Podmiot1.AdresPodmiotu.NrLokalu));
-            builder.AddField(JpkPodmiot1.FieldNames.AdresPodmiotu_Miejscowosc).Model(m => m.Property(x => x.Podmiot.Adres.Miejscowosc)).Schema(s => s.Property(x => x.Podmiot1.AdresPodmiotu.Miejscowosc));
-            builder.AddField(JpkPodmiot1.FieldNames.AdresPodmiotu_KodPocztowy).Model(m => m.Property(x => x.Podmiot.Adres.KodPocztowy)).Schema(s => s.Property(x => x.Podmiot1.AdresPodmiotu.KodPocztowy));
-            builder.AddField(JpkPodmiot1.FieldNames.AdresPodmiotu_Poczta).Model(m => m.Property(x => x.Podmiot.Adres.Poczta)).Schema(s => s.Property(x => x.Podmiot1.AdresPodmiotu.Poczta));
+            builder.AddField(JpkPodmiot1.FieldNames.AdresPodmiotu_KodKraju).Model(m => m.Constant(TKodKraju.PL.ToString())).Schema(mappings.MapKodKraju);
+            builder.AddField(JpkPodmiot1.FieldNames.AdresPodmiotu_Wojewodztwo).Model(mappings.MapWojewodztwo).Schema(mappings.MapWojewodztwo);
+            builder.AddField(JpkPodmiot1.FieldNames.AdresPodmiotu_Powiat).Model(mappings.MapPowiat).Schema(mappings.MapPowiat);
+            builder.AddField(JpkPodmiot1.FieldNames.AdresPodmiotu_Gmina).Model(mappings.MapGmina).Schema(mappings.MapGmina);
+            builder.AddField(JpkPodmiot1.FieldNames.AdresPodmiotu_Ulica).Model(mappings.MapUlica).Schema(mappings.MapUlica);
+            builder.AddField(JpkPodmiot1.FieldNames.AdresPodmiotu_NrDomu).Model(mappings.MapNrDomu).Schema(mappings.MapNrDomu);
+            builder.AddField(JpkPodmiot1.FieldNames.AdresPodmiotu_NrLokalu).Model(mappings.MapNrLokalu).Schema(mappings.MapNrLokalu);
+            builder.AddField(JpkPodmiot1.FieldNames.AdresPodmiotu_Miejscowosc).Model(mappings.MapMiejscowosc).Schema(mappings.MapMiejscowosc);
+            builder.AddField(JpkPodmiot1.FieldNames.AdresPodmiotu_KodPocztowy).Model(mappings.MapKodPocztowy).Schema(mappings.MapKodPocztowy);
+            builder.AddField(JpkPodmiot1.FieldNames.AdresPodmiotu_Poczta).Model(mappings.MapPoczta).Schema(mappings.MapPoczta);
 
             // The root elements are written only when flagged, as the schema's generated classes
             // require: the header with its form code, the company and each part that has rows.
@@ -56,12 +57,12 @@ namespace Dalbeno.Jpk.Fa2.DocumentModel
         /// </summary>
         private static void BuildFaktury(MapperBuilder<JpkFaktury, JPK> builder)
         {
-            builder.AddField("P_1").Model(m => m.ForEach(x => x.Faktury).Property(f => f.DataWystawienia)).Schema(s => s.ForEach(x => x.Faktura).Property(f => f.P_1));
-            builder.AddField("P_2A").Model(m => m.ForEach(x => x.Faktury).Property(f => f.NrFaktury)).Schema(s => s.ForEach(x => x.Faktura).Property(f => f.P_2A));
-            builder.AddField("P_3A").Model(m => m.ForEach(x => x.Faktury).Property(f => f.Sprzedawca.Nazwa)).Schema(s => s.ForEach(x => x.Faktura).Property(f => f.P_3A));
-            builder.AddField("P_3B").Model(m => m.ForEach(x => x.Faktury).Property(f => f.Sprzedawca.Adres)).Schema(s => s.ForEach(x => x.Faktura).Property(f => f.P_3B));
-            builder.AddField("P_3C").Model(m => m.ForEach(x => x.Faktury).Property(f => f.Nabywca.Nazwa)).Schema(s => s.ForEach(x => x.Faktura).Property(f => f.P_3C));
-            builder.AddField("P_3D").Model(m => m.ForEach(x => x.Faktury).Property(f => f.Nabywca.Adres)).Schema(s => s.ForEach(x => x.Faktura).Property(f => f.P_3D));
+            builder.AddField("P_1").Model(ConfigureIssueDateModelMapping).Schema(ConfigureIssueDateSchemaMapping);
+            builder.AddField("P_2A").Model(ConfigureInvoiceNumberModelMapping).Schema(ConfigureInvoiceNumberSchemaMapping);
+            builder.AddField("P_3A").Model(ConfigureBuyerNameModelMapping).Schema(ConfigureBuyerNameSchemaMapping);
+            builder.AddField("P_3B").Model(ConfigureBuyerAddressModelMapping).Schema(ConfigureBuyerAddressSchemaMapping);
+            builder.AddField("P_3C").Model(ConfigureSellerNameModelMapping).Schema(ConfigureSellerNameSchemaMapping);
+            builder.AddField("P_3D").Model(ConfigureSellerAddressModelMapping).Schema(ConfigureSellerAddressSchemaMapping);
             builder.AddField("P_4A").Model(m => m.ForEach(x => x.Faktury).Property(f => f.Sprzedawca.KodKrajuUE)).Schema(s => s.ForEach(x => x.Faktura).PropertyAsEnum(f => f.P_4A));
             builder.AddField("P_4B").Model(m => m.ForEach(x => x.Faktury).Property(f => f.Sprzedawca.Nip)).Schema(s => s.ForEach(x => x.Faktura).Property(f => f.P_4B));
             builder.AddField("P_5A").Model(m => m.ForEach(x => x.Faktury).Property(f => f.Nabywca.KodKrajuUE)).Schema(s => s.ForEach(x => x.Faktura).PropertyAsEnum(f => f.P_5A));
