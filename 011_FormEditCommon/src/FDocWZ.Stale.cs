@@ -53,5 +53,8 @@ namespace FormEditCommon
         public static Image jf() => Pusty();
 
         public static Image jg() => Pusty();
+
+        /// <summary>The V7M editor's control sums button.</summary>
+        public static Image GetImage() => Pusty();
     }
 }

@@ -703,7 +703,7 @@ namespace FormEditCommon.JPK
             // First throws InvalidOperationException when no tax office has this ID. The same
             // happens for the subject lookup above when the filter's PodmiotID is not in the
             // cache.
-            model.Naglowek.UrzadSkarbowy = Dalbeno.Jpk.Common.UrzadSkarbowy.Urzedy.First(e => e.ID == urzadSkarbowy);
+            model.Naglowek.UrzadSkarbowy = Dalbeno.Jpk.Common.UrzadSkarbowy.Urzedy.First(e => e.Kod == urzadSkarbowy);
 
             model.Podmiot1.NIP = NIPNormalizuj(podmiot.Nip);
             model.Podmiot1.PelnaNazwa = podmiot.NazwaFirmyPelna;
@@ -752,7 +752,7 @@ namespace FormEditCommon.JPK
         /// </summary>
         private static List<TransakcjaVAT> WybierzKolumne(List<TransakcjaVAT> transakcje, string kolumna)
         {
-            return transakcje.Where(e => e.Kwalifikator == kolumna).ToList();
+            return transakcje.Where(e => e.TransakcjaPoleJPK == kolumna).ToList();
         }
 
         /// <summary>

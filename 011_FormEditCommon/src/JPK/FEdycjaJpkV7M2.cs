@@ -857,7 +857,7 @@ namespace FormEditCommon.JPK
         /// <returns></returns>
         private List<TransakcjaVAT> PobierzRekordySwdlugLst(List<TransakcjaVAT> pozycje, string kodGTU)
         {
-            return pozycje.Where(o => TaSkladowaAktywnaDlaRejestru(o.KodGTU, kodGTU)).ToList();
+            return pozycje.Where(o => TaSkladowaAktywnaDlaRejestru(o.TransakcjaPoleJPK, kodGTU)).ToList();
         }
 
         /// <summary>
