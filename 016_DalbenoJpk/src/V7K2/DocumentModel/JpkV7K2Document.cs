@@ -7,6 +7,12 @@ namespace Dalbeno.Jpk.V7K2.DocumentModel
     using Common.Mapping;
     using Common.Mapping.Configuration;
     using DocumentModel.Extensions;
+    using FieldP37Extensions = Dalbeno.Jpk.V7K.DocumentModel.Extensions.FieldP37Extensions;
+    using FieldP38Extensions = Dalbeno.Jpk.V7K.DocumentModel.Extensions.FieldP38Extensions;
+    using FieldP48Extensions = Dalbeno.Jpk.V7K.DocumentModel.Extensions.FieldP48Extensions;
+    using FieldP51Extensions = Dalbeno.Jpk.V7K.DocumentModel.Extensions.FieldP51Extensions;
+    using FieldP53Extensions = Dalbeno.Jpk.V7K.DocumentModel.Extensions.FieldP53Extensions;
+    using FieldP62Extensions = Dalbeno.Jpk.V7K.DocumentModel.Extensions.FieldP62Extensions;
     using Model;
     using Newtonsoft.Json;
     using Schema;

@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace Dalbeno.Jpk.V7K2.Model
 {
-    public class JpkV7K2
+    public partial class JpkV7K2
     {
         private JpkV7K2Naglowek _naglowek;
         private JpkV7K2Podmiot1 _podmiot1;
