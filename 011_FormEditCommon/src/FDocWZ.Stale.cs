@@ -53,5 +53,7 @@ namespace FormEditCommon
         public static Image jf() => Pusty();
 
         public static Image jg() => Pusty();
+
+        public static Image jh() => Pusty();
     }
 }

@@ -766,9 +766,9 @@ namespace FormEditCommon.JPK
 
     private JpkV7K2 BuildModel(CFiltrDokumentowSprzedazy filter, string urzadSkarbowy)
     {
-      // First throws InvalidOperationException when no cached entity has this RejestrID. The same
+      // First throws InvalidOperationException when no cached entity has this ID. The same
       // happens at the tax office lookup below when no office code matches exactly.
-      IPodmiot podmiot = DatabaseCache.Cache.Podmioty.First(u => u.RejestrID == filter.PodmiotID);
+      IPodmiot podmiot = DatabaseCache.Cache.Podmioty.First(u => u.ID == filter.PodmiotID);
       JpkV7K2 model = new JpkV7K2();
 
       model.Naglowek.CelZlozenia = "1";
@@ -818,7 +818,7 @@ namespace FormEditCommon.JPK
     /// </summary>
     private List<TransakcjaVAT> FilterByKind(List<TransakcjaVAT> lista, string rodzajPozycji)
     {
-      return lista.Where(poz => poz.RodzajPozycjiVAT == rodzajPozycji).ToList();
+      return lista.Where(poz => poz.TransakcjaRodzaj == rodzajPozycji).ToList();
     }
 
     /// <summary>
@@ -948,7 +948,7 @@ namespace FormEditCommon.JPK
         row.KodKrajuNadaniaTIN = GetCountryCode(document.KontrahentNIP);
 
         // Each K pair sums net and VAT over positions of a single VAT kind. Matching uses exact
-        // string equality on RodzajPozycjiVAT.
+        // string equality on TransakcjaRodzaj.
         List<TransakcjaVAT> netPositions = this.FilterByKind(document.Pozycje, StringResolver.js(447773517));
         row.K_40 = this.SumNet(netPositions);
         row.K_41 = this.SumVat(netPositions);
@@ -1083,7 +1083,7 @@ namespace FormEditCommon.JPK
 
     private void InitializeComponent()
     {
-      ComponentResourceManager resources = new ComponentResourceManager(typeof(FEdycjaJpkV7M));
+      ComponentResourceManager resources = new ComponentResourceManager(typeof(FEdycjaJpkV7K2));
       this.imageList = new ImageList();
       this.SuspendLayout();
       this.imageList.ImageStream = (ImageListStreamer)resources.GetObject(StringResolver.js(447773477));
