@@ -20,7 +20,7 @@ namespace Dalbeno.Jpk.V7K2.DocumentModel.Extensions
             // the table or the whole load fails.
             foreach (var jpkDocument in new[] { currentJpk }.Union(previousJpkDocuments))
             {
-                var jpkTable = jpkDocument.Sections.FirstOrDefault(o => o.Name == "SprzedazWiersz") as JpkTable;
+                var jpkTable = jpkDocument.Sections.FirstOrDefault(o => o.Name == JpkV7K2Document.SectionNames.Ewidencja_SprzedazWiersz) as JpkTable;
 
                 if (jpkTable == null)
                 { 
@@ -28,19 +28,19 @@ namespace Dalbeno.Jpk.V7K2.DocumentModel.Extensions
                 }
 
                 vatRecords.AddRange(jpkTable.Rows
-                                            .Where(o => o["GTU"].GetValueOrDefault<string>() != "GTU_12")
+                                            .Where(o => !o[JpkV7K2Document.ColumnNames.GTU_12].GetValueOrDefault<bool>())
                                             .Select(o => o[vatRecordsColumnName].GetValueOrDefault<decimal?>())
                                             .ToList());
             }
 
-            var currentJpkRejestrySprzedazyVatSection = currentJpk.Sections.FirstOrDefault(o => o.Name == "Naglowek");
+            var currentJpkRejestrySprzedazyVatSection = currentJpk.Sections.FirstOrDefault(o => o.Name == JpkV7K2Document.SectionNames.Deklaracja_PozycjeSzczegolowe);
 
             if (currentJpkRejestrySprzedazyVatSection == null)
             {
-                throw new System.InvalidOperationException("Nie można załadować wartości pól szczególnych. Brak sekcji Naglowek.");
+                throw new System.InvalidOperationException("Nie można załadować wartości pól szczególnych. Brak sekcji Deklaracja/PozycjeSzczegolowe.");
             }
 
-            // The result is always written to the current document's Naglowek section, never to
+            // The result is always written to the current document's Deklaracja/PozycjeSzczegolowe section, never to
             // earlier documents.
             var field = currentJpkRejestrySprzedazyVatSection[declarationFieldName];
 
@@ -57,7 +57,7 @@ namespace Dalbeno.Jpk.V7K2.DocumentModel.Extensions
 
             foreach (var jpkDocument in new[] { currentJpk }.Union(previousJpkDocuments))
             {
-                var jpkTable = jpkDocument.Sections.FirstOrDefault(o => o.Name == "ZakupWiersz") as JpkTable;
+                var jpkTable = jpkDocument.Sections.FirstOrDefault(o => o.Name == JpkV7K2Document.SectionNames.Ewidencja_ZakupWiersz) as JpkTable;
 
                 if (jpkTable == null)
                 {
@@ -69,11 +69,11 @@ namespace Dalbeno.Jpk.V7K2.DocumentModel.Extensions
                                             .ToList());
             }
 
-            var currentJpkRejestryZakupuVatSection = currentJpk.Sections.FirstOrDefault(o => o.Name == "Naglowek");
+            var currentJpkRejestryZakupuVatSection = currentJpk.Sections.FirstOrDefault(o => o.Name == JpkV7K2Document.SectionNames.Deklaracja_PozycjeSzczegolowe);
 
             if (currentJpkRejestryZakupuVatSection == null)
             {
-                throw new System.InvalidOperationException("Nie można załadować wartości pól szczególnych. Brak sekcji Naglowek.");
+                throw new System.InvalidOperationException("Nie można załadować wartości pól szczególnych. Brak sekcji Deklaracja/PozycjeSzczegolowe.");
             }
 
             var field = currentJpkRejestryZakupuVatSection[declarationFieldName];
