@@ -56,5 +56,6 @@ namespace FormEditCommon
 
         /// <summary>The V7M editor's control sums button.</summary>
         public static Image GetImage() => Pusty();
+        public static Image jh() => Pusty();
     }
 }
