@@ -301,7 +301,7 @@ namespace Dalbeno.Jpk.Fa4.DocumentModel
 
         protected override XmlSchemaSet Schemas
         {
-            get { return JpkSchemas.Instance.JpkFa3.GetXmlSchemaSet(); }
+            get { return JpkSchemas.Instance.JpkFa4.GetXmlSchemaSet(); }
         }
 
         protected override XmlSerializerNamespaces XmlNamespaces
@@ -311,7 +311,7 @@ namespace Dalbeno.Jpk.Fa4.DocumentModel
                 var namespaces = new XmlSerializerNamespaces();
                 // The empty prefix makes this the default namespace, so schema elements are
                 // written without a prefix. Shared definition types use the etd prefix.
-                namespaces.Add("", "http://jpk.mf.gov.pl/wzor/2018/12/27/12661/");
+                namespaces.Add("", JPK.Metadata.Namespace);
                 namespaces.Add("etd", "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2016/01/25/eD/DefinicjeTypy/");
                 return namespaces;
             }
@@ -330,8 +330,9 @@ namespace Dalbeno.Jpk.Fa4.DocumentModel
         private void CalculateFakturaWierszCtrl()
         {
             FakturaWierszCtrl[FakturaWierszCtrlFieldNames.LiczbaWierszyFaktur].Value = FakturaWiersz.Rows.Count;
-            // Empty P_12 values count as zero. With no rows, both control fields become 0.
-            FakturaWierszCtrl[FakturaWierszCtrlFieldNames.WartoscWierszyFaktur].Value = FakturaWiersz.Rows.Sum(o => o[FakturaWierszColumnNames.P_12].GetValueOrDefault<decimal>());
+            // The lines' net values (P_11); empty ones count as zero. With no rows, both control
+            // fields become 0.
+            FakturaWierszCtrl[FakturaWierszCtrlFieldNames.WartoscWierszyFaktur].Value = FakturaWiersz.Rows.Sum(o => o[FakturaWierszColumnNames.P_11].GetValueOrDefault<decimal>());
         }
     }
 }

@@ -1,25 +1,26 @@
 using System.Linq;
-using JetBrains.Annotations;
+using Dalbeno.Jpk.Annotations;
 using Dalbeno.Jpk.Common.DocumentModel;
 using Dalbeno.Jpk.Common.DocumentModel.Configurators;
 using Dalbeno.Jpk.Fa4.Model;
 using Dalbeno.Jpk.Fa4.Schema;
 using Enum = System.Enum;
+using TKodKraju = Dalbeno.Jpk.Fa3.Schema.TKodKraju;
 
 namespace Dalbeno.Jpk.Fa4.DocumentModel
 {
-    internal sealed partial class JpkFa4DocumentConfigurator : DocumentConfigurator<JpkFa4, JPK, JpkFa4Document>
+    internal sealed partial class JpkFa4DocumentConfigurator : JpkDocumentConfigurator<JpkFa4, JPK, JpkFa4Document>
     {
         public JpkFa4DocumentConfigurator([NotNull] JpkFa4Document o)
             : base(o)
         {
             // Groups are registered in this order. The first adds both the header section and the
             // "J_P_K" section that the rest of the class depends on.
-            Group("", null, KodFormularza_Section);
-            Group("", null, Second_Group);
-            Group("", null, Third_Group);
-            Group("", null, Fourth_Group);
-            Group("", null, Fifth_Group);
+            Group(JpkFa4Document.GroupNames.DaneOgolne, null, KodFormularza_Section);
+            Group(JpkFa4Document.GroupNames.Faktury, null, Second_Group);
+            Group(JpkFa4Document.GroupNames.WierszeFaktur, null, Third_Group);
+            Group(JpkFa4Document.GroupNames.Zamowienia, null, Fourth_Group);
+            Group(JpkFa4Document.GroupNames.WierszeZamowien, null, Fifth_Group);
             // The hook runs after a document is decoded from XML, once the mapped values are
             // loaded.
             AfterDecodingFromXml(AfterDecoding_Schema);

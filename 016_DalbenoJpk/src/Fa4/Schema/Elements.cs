@@ -11,6 +11,11 @@ namespace Dalbeno.Jpk.Fa4.Schema
     [XmlType(AnonymousType = true, Namespace = "http://jpk.mf.gov.pl/wzor/2022/02/17/02171/")]
     public class JPKNaglowek
     {
+        public JPKNaglowek()
+        {
+            this.KodFormularza = new JPKNaglowekKodFormularza();
+        }
+
         public JPKNaglowekKodFormularza KodFormularza { get; set; }
 
         public sbyte WariantFormularza { get; set; }
@@ -35,6 +40,12 @@ namespace Dalbeno.Jpk.Fa4.Schema
     [XmlType(AnonymousType = true, Namespace = "http://jpk.mf.gov.pl/wzor/2022/02/17/02171/")]
     public class JPKPodmiot1
     {
+        public JPKPodmiot1()
+        {
+            this.IdentyfikatorPodmiotu = new JPKPodmiot1IdentyfikatorPodmiotu();
+            this.AdresPodmiotu = new JPKPodmiot1AdresPodmiotu();
+        }
+
         public JPKPodmiot1IdentyfikatorPodmiotu IdentyfikatorPodmiotu { get; set; }
 
         public JPKPodmiot1AdresPodmiotu AdresPodmiotu { get; set; }
@@ -176,6 +187,12 @@ namespace Dalbeno.Jpk.Fa4.Schema
     [XmlType(AnonymousType = true, Namespace = "http://jpk.mf.gov.pl/wzor/2022/02/17/02171/")]
     public class JPKZamowienieZamowienieWiersz
     {
+        /// <summary>
+        /// The advance invoice whose order holds the line (JPK.WierszeZamowien is collected flat).
+        /// </summary>
+        [XmlIgnore]
+        internal string NrFakturyZaliczkowej { get; set; }
+
         public string P_7Z { get; set; }
 
         public string P_8AZ { get; set; }
