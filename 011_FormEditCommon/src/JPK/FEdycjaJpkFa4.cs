@@ -158,7 +158,7 @@ public partial class FEdycjaJpkFa4 : FJpkBase
         List<string> allFieldErrorMessages = jpkDocument.GetAllFieldErrorMessages();
         if (allFieldErrorMessages.Any())
         {
-            using (FWynikWalidacjiPolJPK fWynikWalidacjiPolJPK = new FWynikWalidacjiPolJPK())
+            using (KSeF.FWynikWalidacjiKSeF fWynikWalidacjiPolJPK = new KSeF.FWynikWalidacjiKSeF())
             {
                 fWynikWalidacjiPolJPK.SetErrorMessages(allFieldErrorMessages);
                 if (fWynikWalidacjiPolJPK.ShowDialog() == DialogResult.OK)
@@ -292,20 +292,20 @@ public partial class FEdycjaJpkFa4 : FJpkBase
     private static CDokumentySprzedazy LoadSalesDocuments(CFiltrDokumentowSprzedazy filtr)
     {
         NavBDFakturySprzedazyID navBDFakturySprzedazyID = new NavBDFakturySprzedazyID();
-        // A negative KontrahentID selects documents with no counterparty (TylkoPusta). Any ID of
-        // zero or more filters by that counterparty. The retail-status filter is set only on this
+        // A negative KontrahentID switches the counterparty filter off. Any ID of zero or more
+        // filters by that counterparty. The retail-status filter is set only on this
         // query; the other five queries have no retail condition.
         navBDFakturySprzedazyID.SetFilter(new CFiltrFaktur
         {
-            StatusDatyOdDo = Status.WszystkieWartosci,
-            StatusPodmiot = Status.WszystkieWartosci,
-            StatusKontrahent = ((filtr.KontrahentID >= 0) ? Status.WszystkieWartosci : Status.TylkoPusta),
+            StatusDatyOdDo = Status.Wlaczony,
+            StatusPodmiot = Status.Wlaczony,
+            StatusKontrahent = ((filtr.KontrahentID >= 0) ? Status.Wlaczony : Status.Wylaczony),
             IdKontrahenta = filtr.KontrahentID,
             DataOd = filtr.DateFrom.Date,
             DataDo = filtr.DateTo.Date,
             IdPodmiotu = filtr.PodmiotID,
             WyborWedlugDaty = filtr.DataRejestruVAT,
-            StatusDetaliczny = (filtr.UwzglednijFakturyDetaliczne ? StatusDetaliczny.WszystkieWartosci : StatusDetaliczny.TylkoNieDetaliczne),
+            StatusDetaliczny = (filtr.UwzglednijFakturyDetaliczne ? StatusDetaliczny.WszystkieFaktury : StatusDetaliczny.TylkoNieDetaliczne),
             StatusProceduraOSS = filtr.StatusProceduraOSS,
             ProceduraOSS = filtr.ProceduraOSS
         });
@@ -323,9 +323,9 @@ public partial class FEdycjaJpkFa4 : FJpkBase
         NavBDKorektySprzedazyID navBDKorektySprzedazyID = new NavBDKorektySprzedazyID();
         navBDKorektySprzedazyID.SetFilter(new CFiltrFaktur
         {
-            StatusDatyOdDo = Status.WszystkieWartosci,
-            StatusPodmiot = Status.WszystkieWartosci,
-            StatusKontrahent = ((filtr.KontrahentID >= 0) ? Status.WszystkieWartosci : Status.TylkoPusta),
+            StatusDatyOdDo = Status.Wlaczony,
+            StatusPodmiot = Status.Wlaczony,
+            StatusKontrahent = ((filtr.KontrahentID >= 0) ? Status.Wlaczony : Status.Wylaczony),
             IdKontrahenta = filtr.KontrahentID,
             DataOd = filtr.DateFrom.Date,
             DataDo = filtr.DateTo.Date,
@@ -345,9 +345,9 @@ public partial class FEdycjaJpkFa4 : FJpkBase
         NavBDFakturyZaliczkoweID navBDFakturyZaliczkoweID = new NavBDFakturyZaliczkoweID();
         navBDFakturyZaliczkoweID.SetFilter(new CFiltrFaktur
         {
-            StatusDatyOdDo = Status.WszystkieWartosci,
-            StatusPodmiot = Status.WszystkieWartosci,
-            StatusKontrahent = ((filtr.KontrahentID >= 0) ? Status.WszystkieWartosci : Status.TylkoPusta),
+            StatusDatyOdDo = Status.Wlaczony,
+            StatusPodmiot = Status.Wlaczony,
+            StatusKontrahent = ((filtr.KontrahentID >= 0) ? Status.Wlaczony : Status.Wylaczony),
             IdKontrahenta = filtr.KontrahentID,
             DataOd = filtr.DateFrom.Date,
             DataDo = filtr.DateTo.Date,
@@ -365,9 +365,9 @@ public partial class FEdycjaJpkFa4 : FJpkBase
         NavBDFakturyKoncoweID navBDFakturyKoncoweID = new NavBDFakturyKoncoweID();
         navBDFakturyKoncoweID.SetFilter(new CFiltrFaktur
         {
-            StatusDatyOdDo = Status.WszystkieWartosci,
-            StatusPodmiot = Status.WszystkieWartosci,
-            StatusKontrahent = ((filtr.KontrahentID >= 0) ? Status.WszystkieWartosci : Status.TylkoPusta),
+            StatusDatyOdDo = Status.Wlaczony,
+            StatusPodmiot = Status.Wlaczony,
+            StatusKontrahent = ((filtr.KontrahentID >= 0) ? Status.Wlaczony : Status.Wylaczony),
             IdKontrahenta = filtr.KontrahentID,
             DataOd = filtr.DateFrom.Date,
             DataDo = filtr.DateTo.Date,
@@ -385,9 +385,9 @@ public partial class FEdycjaJpkFa4 : FJpkBase
         NavBDParagonyID navBDParagonyID = new NavBDParagonyID();
         navBDParagonyID.SetFilter(new CFiltrParagon
         {
-            StatusDatyOdDo = Status.WszystkieWartosci,
-            StatusPodmiot = Status.WszystkieWartosci,
-            StatusKontrahent = ((filtr.KontrahentID >= 0) ? Status.WszystkieWartosci : Status.TylkoPusta),
+            StatusDatyOdDo = Status.Wlaczony,
+            StatusPodmiot = Status.Wlaczony,
+            StatusKontrahent = ((filtr.KontrahentID >= 0) ? Status.Wlaczony : Status.Wylaczony),
             IdKontrahenta = filtr.KontrahentID,
             DataOd = filtr.DateFrom.Date,
             DataDo = filtr.DateTo.Date,
@@ -405,9 +405,9 @@ public partial class FEdycjaJpkFa4 : FJpkBase
         NavBDRachunkiID navBDRachunkiID = new NavBDRachunkiID();
         navBDRachunkiID.SetFilter(new CFiltrFaktur
         {
-            StatusDatyOdDo = Status.WszystkieWartosci,
-            StatusPodmiot = Status.WszystkieWartosci,
-            StatusKontrahent = ((filtr.KontrahentID >= 0) ? Status.WszystkieWartosci : Status.TylkoPusta),
+            StatusDatyOdDo = Status.Wlaczony,
+            StatusPodmiot = Status.Wlaczony,
+            StatusKontrahent = ((filtr.KontrahentID >= 0) ? Status.Wlaczony : Status.Wylaczony),
             IdKontrahenta = filtr.KontrahentID,
             DataOd = filtr.DateFrom.Date,
             DataDo = filtr.DateTo.Date,
@@ -427,7 +427,7 @@ public partial class FEdycjaJpkFa4 : FJpkBase
 
     /// <summary>
     /// Builds the full model. First throws InvalidOperationException when the cache has no entity
-    /// with the filter's PodmiotID, or when no tax office has a NIP equal to the entity's NIP.
+    /// with the filter's PodmiotID, or when no tax office has the parameters' office code.
     /// Nothing is added to the model in that case.
     /// </summary>
     private JpkFa4 BuildJpkModel(ParametryJPK settings)
@@ -442,7 +442,7 @@ public partial class FEdycjaJpkFa4 : FJpkBase
         // The header period comes from the loaded document set, not directly from the parameters.
         jpkFa4.Naglowek.DataOd = cDokumentySprzedazy.DataOd;
         jpkFa4.Naglowek.DataDo = cDokumentySprzedazy.DataDo;
-        jpkFa4.Naglowek.UrzadSkarbowy = UrzadSkarbowy.Urzedy.First((UrzadSkarbowy u) => u.NIP == podmiot.Nip);
+        jpkFa4.Naglowek.UrzadSkarbowy = UrzadSkarbowy.Urzedy.First((UrzadSkarbowy u) => u.Kod == settings.UrzadSkarbowy);
         jpkFa4.Podmiot.NIP = NIPNormalizuj(podmiot.Nip);
         jpkFa4.Podmiot.Nazwa = podmiot.DoDrukuNazwa;
         // Empty address fields become null so they are left out of the file instead of being
@@ -511,23 +511,23 @@ public partial class FEdycjaJpkFa4 : FJpkBase
             case 23:
                 return "23";
             default:
-                if (stawka == StawkiVATHelper.ToInt(StawkiVAT.TylkoSprzedaz_ZW))
+                if (stawka == StawkiVATHelper.ToInt(StawkiVAT.ZW))
                 {
                     return "zw";
                 }
-                if (stawka == StawkiVATHelper.ToInt(StawkiVAT.PrzyNabyciuGR14a_NP))
+                if (stawka == StawkiVATHelper.ToInt(StawkiVAT.NPUE))
                 {
                     return "np I";
                 }
-                if (stawka == StawkiVATHelper.ToInt(StawkiVAT.Np))
+                if (stawka == StawkiVATHelper.ToInt(StawkiVAT.NP))
                 {
                     return "np II";
                 }
-                if (stawka == StawkiVATHelper.ToInt(StawkiVAT.WSTO_EEG_O) || stawka == StawkiVATHelper.ToInt(StawkiVAT.WSTO_EEG_OSS))
+                if (stawka == StawkiVATHelper.ToInt(StawkiVAT.ZeroProcentWDT) || stawka == StawkiVATHelper.ToInt(StawkiVAT.ZeroProcentEksport))
                 {
                     return "WDT";
                 }
-                if (stawka == StawkiVATHelper.ToInt(StawkiVAT.Oo))
+                if (stawka == StawkiVATHelper.ToInt(StawkiVAT.OO))
                 {
                     return null;
                 }
@@ -682,13 +682,13 @@ public partial class FEdycjaJpkFa4 : FJpkBase
                 jpkFaktura.ZwolnienieOdPodatku = true;
                 switch (parametry.ParametryJpkFa.FakturyZwolnieniePodstawa)
                 {
-                    case PodstawaZwolnieniaVat.wskazaneWyzej:
+                    case PodstawaZwolnieniaVat.Ustawa:
                         jpkFaktura.PodstawaZwolnieniaA = parametry.ParametryJpkFa.FakturyZwolnienieTytul;
                         break;
-                    case PodstawaZwolnieniaVat.wymienioneWart43ust3:
+                    case PodstawaZwolnieniaVat.Dyrektywa:
                         jpkFaktura.PodstawaZwolnieniaB = parametry.ParametryJpkFa.FakturyZwolnienieTytul;
                         break;
-                    case PodstawaZwolnieniaVat.inną:
+                    case PodstawaZwolnieniaVat.Inna:
                         jpkFaktura.PodstawaZwolnieniaC = parametry.ParametryJpkFa.FakturyZwolnienieTytul;
                         break;
                 }
@@ -753,13 +753,13 @@ public partial class FEdycjaJpkFa4 : FJpkBase
                 faktura.ZwolnienieOdPodatku = true;
                 switch (parametry.ParametryJpkFa.FakturyZwolnieniePodstawa)
                 {
-                    case PodstawaZwolnieniaVat.wskazaneWyzej:
+                    case PodstawaZwolnieniaVat.Ustawa:
                         faktura.PodstawaZwolnieniaA = parametry.ParametryJpkFa.FakturyZwolnienieTytul;
                         break;
-                    case PodstawaZwolnieniaVat.wymienioneWart43ust3:
+                    case PodstawaZwolnieniaVat.Dyrektywa:
                         faktura.PodstawaZwolnieniaB = parametry.ParametryJpkFa.FakturyZwolnienieTytul;
                         break;
-                    case PodstawaZwolnieniaVat.inną:
+                    case PodstawaZwolnieniaVat.Inna:
                         faktura.PodstawaZwolnieniaC = parametry.ParametryJpkFa.FakturyZwolnienieTytul;
                         break;
                 }
@@ -804,8 +804,8 @@ public partial class FEdycjaJpkFa4 : FJpkBase
             else
             {
                 DatabaseLibraries.DatabaseObjectProvider.Korekty.PozycjaStawkiTuple rate0 = korektaSprzedazy.Stawki.Pozycje.FirstOrDefault((DatabaseLibraries.DatabaseObjectProvider.Korekty.PozycjaStawkiTuple s) => s.Roznica.StopaProcentowa == 0);
-                DatabaseLibraries.DatabaseObjectProvider.Korekty.PozycjaStawkiTuple rateWstoO = korektaSprzedazy.Stawki.Pozycje.FirstOrDefault((DatabaseLibraries.DatabaseObjectProvider.Korekty.PozycjaStawkiTuple s) => s.Roznica.StopaProcentowa == StawkiVATHelper.ToInt(StawkiVAT.WSTO_EEG_O));
-                DatabaseLibraries.DatabaseObjectProvider.Korekty.PozycjaStawkiTuple rateWstoOss = korektaSprzedazy.Stawki.Pozycje.FirstOrDefault((DatabaseLibraries.DatabaseObjectProvider.Korekty.PozycjaStawkiTuple s) => s.Roznica.StopaProcentowa == StawkiVATHelper.ToInt(StawkiVAT.WSTO_EEG_OSS));
+                DatabaseLibraries.DatabaseObjectProvider.Korekty.PozycjaStawkiTuple rateWstoO = korektaSprzedazy.Stawki.Pozycje.FirstOrDefault((DatabaseLibraries.DatabaseObjectProvider.Korekty.PozycjaStawkiTuple s) => s.Roznica.StopaProcentowa == StawkiVATHelper.ToInt(StawkiVAT.ZeroProcentWDT));
+                DatabaseLibraries.DatabaseObjectProvider.Korekty.PozycjaStawkiTuple rateWstoOss = korektaSprzedazy.Stawki.Pozycje.FirstOrDefault((DatabaseLibraries.DatabaseObjectProvider.Korekty.PozycjaStawkiTuple s) => s.Roznica.StopaProcentowa == StawkiVATHelper.ToInt(StawkiVAT.ZeroProcentEksport));
                 // Rate 0 and both WSTO codes are added into one Stawka0 group. A code with no row
                 // adds 0. The whole group is filled only when at least one of the three exists.
                 if (rate0 != null || rateWstoO != null || rateWstoOss != null)
@@ -859,7 +859,7 @@ public partial class FEdycjaJpkFa4 : FJpkBase
                         faktura.Stawka23.KwotaVatPLN = (rate23?.Roznica.KwotaVATPLN ?? 0m) + (rate22?.Roznica.KwotaVATPLN ?? 0m);
                     }
                 }
-                DatabaseLibraries.DatabaseObjectProvider.Korekty.PozycjaStawkiTuple rateZw = korektaSprzedazy.Stawki.Pozycje.FirstOrDefault((DatabaseLibraries.DatabaseObjectProvider.Korekty.PozycjaStawkiTuple s) => s.Roznica.StopaProcentowa == StawkiVATHelper.ToInt(StawkiVAT.TylkoSprzedaz_ZW));
+                DatabaseLibraries.DatabaseObjectProvider.Korekty.PozycjaStawkiTuple rateZw = korektaSprzedazy.Stawki.Pozycje.FirstOrDefault((DatabaseLibraries.DatabaseObjectProvider.Korekty.PozycjaStawkiTuple s) => s.Roznica.StopaProcentowa == StawkiVATHelper.ToInt(StawkiVAT.ZW));
                 if (rateZw != null)
                 {
                     faktura.StawkaZw.KwotaNetto = (rateZw?.Roznica.KwotaNetto ?? 0m);
@@ -869,7 +869,7 @@ public partial class FEdycjaJpkFa4 : FJpkBase
                         faktura.StawkaZw.KwotaVatPLN = (rateZw?.Roznica.KwotaVATPLN ?? 0m);
                     }
                 }
-                DatabaseLibraries.DatabaseObjectProvider.Korekty.PozycjaStawkiTuple rateNpI = korektaSprzedazy.Stawki.Pozycje.FirstOrDefault((DatabaseLibraries.DatabaseObjectProvider.Korekty.PozycjaStawkiTuple s) => s.Roznica.StopaProcentowa == StawkiVATHelper.ToInt(StawkiVAT.PrzyNabyciuGR14a_NP));
+                DatabaseLibraries.DatabaseObjectProvider.Korekty.PozycjaStawkiTuple rateNpI = korektaSprzedazy.Stawki.Pozycje.FirstOrDefault((DatabaseLibraries.DatabaseObjectProvider.Korekty.PozycjaStawkiTuple s) => s.Roznica.StopaProcentowa == StawkiVATHelper.ToInt(StawkiVAT.NPUE));
                 if (rateNpI != null)
                 {
                     faktura.StawkaNp.KwotaNetto = (rateNpI?.Roznica.KwotaNetto ?? 0m);
@@ -879,7 +879,7 @@ public partial class FEdycjaJpkFa4 : FJpkBase
                         faktura.StawkaNp.KwotaVatPLN = (rateNpI?.Roznica.KwotaVATPLN ?? 0m);
                     }
                 }
-                DatabaseLibraries.DatabaseObjectProvider.Korekty.PozycjaStawkiTuple rateNpII = korektaSprzedazy.Stawki.Pozycje.FirstOrDefault((DatabaseLibraries.DatabaseObjectProvider.Korekty.PozycjaStawkiTuple s) => s.Roznica.StopaProcentowa == StawkiVATHelper.ToInt(StawkiVAT.Np));
+                DatabaseLibraries.DatabaseObjectProvider.Korekty.PozycjaStawkiTuple rateNpII = korektaSprzedazy.Stawki.Pozycje.FirstOrDefault((DatabaseLibraries.DatabaseObjectProvider.Korekty.PozycjaStawkiTuple s) => s.Roznica.StopaProcentowa == StawkiVATHelper.ToInt(StawkiVAT.NP));
                 if (rateNpII != null)
                 {
                     faktura.StawkaOo.KwotaNetto = (rateNpII?.Roznica.KwotaNetto ?? 0m);
@@ -923,13 +923,13 @@ public partial class FEdycjaJpkFa4 : FJpkBase
                 faktura.ZwolnienieOdPodatku = true;
                 switch (parametry.ParametryJpkFa.FakturyZwolnieniePodstawa)
                 {
-                    case PodstawaZwolnieniaVat.wskazaneWyzej:
+                    case PodstawaZwolnieniaVat.Ustawa:
                         faktura.PodstawaZwolnieniaA = parametry.ParametryJpkFa.FakturyZwolnienieTytul;
                         break;
-                    case PodstawaZwolnieniaVat.wymienioneWart43ust3:
+                    case PodstawaZwolnieniaVat.Dyrektywa:
                         faktura.PodstawaZwolnieniaB = parametry.ParametryJpkFa.FakturyZwolnienieTytul;
                         break;
-                    case PodstawaZwolnieniaVat.inną:
+                    case PodstawaZwolnieniaVat.Inna:
                         faktura.PodstawaZwolnieniaC = parametry.ParametryJpkFa.FakturyZwolnienieTytul;
                         break;
                 }
@@ -964,7 +964,7 @@ public partial class FEdycjaJpkFa4 : FJpkBase
             faktura.Nabywca.Adres = rachunek.Dokument.NabywcaAdres.Replace(Environment.NewLine, ";").Replace($"{'\u00A0'}", " ");
             SetBuyerTaxId(faktura.Nabywca, rachunek.Dokument.NabywcaNIP, parametry);
             faktura.ZwolnienieOdPodatku = true;
-            if (parametry.ParametryJpkFa.RachunkiZwolnienieSposob == SposobOkresleniaZwolnienia.Oba)
+            if (parametry.ParametryJpkFa.RachunkiZwolnienieSposob == SposobOkresleniaZwolnienia.WedlugDokumentu)
             {
                 switch (rachunek.Dokument.ZwolnieniePodstawa)
                 {
@@ -983,13 +983,13 @@ public partial class FEdycjaJpkFa4 : FJpkBase
             {
                 switch (parametry.ParametryJpkFa.RachunkiZwolnieniePodstawa)
                 {
-                    case PodstawaZwolnieniaVat.wskazaneWyzej:
+                    case PodstawaZwolnieniaVat.Ustawa:
                         faktura.PodstawaZwolnieniaA = parametry.ParametryJpkFa.RachunkiZwolnienieTytul;
                         break;
-                    case PodstawaZwolnieniaVat.wymienioneWart43ust3:
+                    case PodstawaZwolnieniaVat.Dyrektywa:
                         faktura.PodstawaZwolnieniaB = parametry.ParametryJpkFa.RachunkiZwolnienieTytul;
                         break;
-                    case PodstawaZwolnieniaVat.inną:
+                    case PodstawaZwolnieniaVat.Inna:
                         faktura.PodstawaZwolnieniaC = parametry.ParametryJpkFa.RachunkiZwolnienieTytul;
                         break;
                 }
@@ -1031,7 +1031,7 @@ public partial class FEdycjaJpkFa4 : FJpkBase
         {
             Dalbeno.Jpk.Fa4.Model.Faktura faktura = new Dalbeno.Jpk.Fa4.Model.Faktura();
             faktura.DalbenoID = $"{"FakturaZaliczkowa"};{zaliczka.Dokument.ID}";
-            faktura.RodzajFaktury = "FakturaZaliczkowa";
+            faktura.RodzajFaktury = "ZAL";
             faktura.IsSplitPayment = zaliczka.Dokument.SplitPayment;
             faktura.NrFaktury = zaliczka.Dokument.NrDokumentu;
             faktura.DataWystawienia = zaliczka.Dokument.DataWystawienia;
@@ -1054,13 +1054,13 @@ public partial class FEdycjaJpkFa4 : FJpkBase
                 faktura.ZwolnienieOdPodatku = true;
                 switch (parametry.ParametryJpkFa.FakturyZwolnieniePodstawa)
                 {
-                    case PodstawaZwolnieniaVat.wskazaneWyzej:
+                    case PodstawaZwolnieniaVat.Ustawa:
                         faktura.PodstawaZwolnieniaA = parametry.ParametryJpkFa.FakturyZwolnienieTytul;
                         break;
-                    case PodstawaZwolnieniaVat.wymienioneWart43ust3:
+                    case PodstawaZwolnieniaVat.Dyrektywa:
                         faktura.PodstawaZwolnieniaB = parametry.ParametryJpkFa.FakturyZwolnienieTytul;
                         break;
-                    case PodstawaZwolnieniaVat.inną:
+                    case PodstawaZwolnieniaVat.Inna:
                         faktura.PodstawaZwolnieniaC = parametry.ParametryJpkFa.FakturyZwolnienieTytul;
                         break;
                 }
@@ -1122,13 +1122,13 @@ public partial class FEdycjaJpkFa4 : FJpkBase
         }
         else
         {
-            if(suma.IstniejeStawka(0) || suma.IstniejeStawka(StawkiVAT.WSTO_EEG_O) ||
-                suma.IstniejeStawka(StawkiVAT.WSTO_EEG_OSS))
+            if(suma.IstniejeStawka(0) || suma.IstniejeStawka(StawkiVAT.ZeroProcentWDT) ||
+                suma.IstniejeStawka(StawkiVAT.ZeroProcentEksport))
             {
                 // Stawka is read for all three codes, even those IstniejeStawka did not find. The
                 // sums below count on a missing rate giving zero amounts rather than null.
                 var (rate0, rateWstoO, rateWstoOss) = (suma.Stawka(0),
-                    suma.Stawka(StawkiVAT.WSTO_EEG_O), suma.Stawka(StawkiVAT.WSTO_EEG_OSS));
+                    suma.Stawka(StawkiVAT.ZeroProcentWDT), suma.Stawka(StawkiVAT.ZeroProcentEksport));
                 faktura.Stawka0.KwotaNetto = rate0.WartoscNetto + rateWstoO.WartoscNetto +
                     rateWstoOss.WartoscNetto;
                 faktura.Stawka0.KwotaVat = rate0.KwotaVat + rateWstoO.KwotaVat +
@@ -1173,9 +1173,9 @@ public partial class FEdycjaJpkFa4 : FJpkBase
                         rate23.KwotaVATPLN;
                 }
             }
-            if(suma.IstniejeStawka(StawkiVAT.TylkoSprzedaz_ZW))
+            if(suma.IstniejeStawka(StawkiVAT.ZW))
             {
-                var rateZw = suma.Stawka(StawkiVAT.TylkoSprzedaz_ZW);
+                var rateZw = suma.Stawka(StawkiVAT.ZW);
                 faktura.StawkaZw.KwotaNetto = rateZw.WartoscNetto;
                 faktura.StawkaZw.KwotaVat = rateZw.KwotaVat;
                 if (suma.WalutaSymbol != "PLN")
@@ -1183,9 +1183,9 @@ public partial class FEdycjaJpkFa4 : FJpkBase
                     faktura.StawkaZw.KwotaVatPLN = rateZw.KwotaVATPLN;
                 }
             }
-            if(suma.IstniejeStawka(StawkiVAT.PrzyNabyciuGR14a_NP))
+            if(suma.IstniejeStawka(StawkiVAT.NPUE))
             {
-                var rateNpI = suma.Stawka(StawkiVAT.PrzyNabyciuGR14a_NP);
+                var rateNpI = suma.Stawka(StawkiVAT.NPUE);
                 faktura.StawkaNp.KwotaNetto = rateNpI.WartoscNetto;
                 faktura.StawkaNp.KwotaVat = rateNpI.KwotaVat;
                 if (suma.WalutaSymbol != "PLN")
@@ -1193,9 +1193,9 @@ public partial class FEdycjaJpkFa4 : FJpkBase
                     faktura.StawkaNp.KwotaVatPLN = rateNpI.KwotaVATPLN;
                 }
             }
-            if(suma.IstniejeStawka(StawkiVAT.Np))
+            if(suma.IstniejeStawka(StawkiVAT.NP))
             {
-                var rateNpII = suma.Stawka(StawkiVAT.Np);
+                var rateNpII = suma.Stawka(StawkiVAT.NP);
                 faktura.StawkaOo.KwotaNetto = rateNpII.WartoscNetto;
                 faktura.StawkaOo.KwotaVat = rateNpII.KwotaVat;
                 if (suma.WalutaSymbol != "PLN")
