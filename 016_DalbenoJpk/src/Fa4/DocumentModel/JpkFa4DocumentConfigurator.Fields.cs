@@ -264,7 +264,7 @@ namespace Dalbeno.Jpk.Fa4.DocumentModel
         {
             // Filled by JpkFa4Document.CalculateChecksums.
             Field(o, WC.LiczbaWierszyFaktur, typeof(int), false, m => m.Ignored(), s => s.Property(x => x.FakturaWierszCtrl.LiczbaWierszyFaktur).ConvertUsing(ToText));
-            Field(o, WC.WartoscWierszyFaktur, typeof(decimal), false, m => m.Ignored(), s => s.Property(x => x.FakturaWierszCtrl.WartoscWierszyFaktur));
+            Field(o, WC.WartoscWierszyFaktur, typeof(decimal), false, m => m.Ignored(), s => s.Property(x => x.FakturaWierszCtrl.WartoscWierszyFaktur).ConvertUsing(ToAmount));
         }
 
         private static Action<IConfigureModelMapper<JpkFa4>> Wi<T>(Expression<Func<PozycjaFaktury, T>> property) => m => m.ForEach(x => x.WierszeFaktur).Property(property);
@@ -285,13 +285,13 @@ namespace Dalbeno.Jpk.Fa4.DocumentModel
         {
             Column(t, Z.DalbenoID, typeof(string), m => m.ForEach(x => x.Zamowienia).Property(x => x.DalbenoId), s => s.Ignored(), c => c.IsVisible(false));
             Column(t, Z.P_2AZ, typeof(string), m => m.ForEach(x => x.Zamowienia).Property(x => x.NrFakturyZaliczkowej), s => s.ForEach(x => x.Zamowienie).Property(x => x.P_2AZ), c => c.IsRequired(true));
-            Column(t, Z.WartoscZamowienia, typeof(decimal), m => m.ForEach(x => x.Zamowienia).Property(x => x.WartoscBrutto), s => s.ForEach(x => x.Zamowienie).Property(x => x.WartoscZamowienia));
+            Column(t, Z.WartoscZamowienia, typeof(decimal), m => m.ForEach(x => x.Zamowienia).Property(x => x.WartoscBrutto), s => s.ForEach(x => x.Zamowienie).Property(x => x.WartoscZamowienia).ConvertUsing(ToAmount));
         }
 
         private static void ZamowienieCtrl_Section(SectionConfigurator<JpkFa4, JPK, JpkFa4Document> o)
         {
             Field(o, ZC.LiczbaZamowien, typeof(int), false, m => m.Property(x => x.Zamowienia.Count), s => s.Property(x => x.ZamowienieCtrl.LiczbaZamowien).ConvertUsing(ToText));
-            Field(o, ZC.WartoscZamowien, typeof(decimal), false, m => m.Property(x => x.Zamowienia.Sum(z => z.WartoscBrutto)), s => s.Property(x => x.ZamowienieCtrl.WartoscZamowien));
+            Field(o, ZC.WartoscZamowien, typeof(decimal), false, m => m.Property(x => x.Zamowienia.Sum(z => z.WartoscBrutto)), s => s.Property(x => x.ZamowienieCtrl.WartoscZamowien).ConvertUsing(ToAmount));
         }
 
         #endregion
@@ -333,6 +333,11 @@ namespace Dalbeno.Jpk.Fa4.DocumentModel
                     configure?.Invoke(c);
                 });
         }
+
+        /// <summary>
+        /// An amount the schema always holds: none entered is 0.
+        /// </summary>
+        private static decimal ToAmount(object value) => value == null ? 0m : Convert.ToDecimal(value, CultureInfo.InvariantCulture);
 
         /// <summary>
         /// A count as the schema's nonNegativeInteger text.
