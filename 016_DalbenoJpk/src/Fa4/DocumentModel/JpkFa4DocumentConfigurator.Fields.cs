@@ -32,30 +32,31 @@ namespace Dalbeno.Jpk.Fa4.DocumentModel
 
         private void JPK_NAGLOWEK_Section(SectionConfigurator<JpkFa4, JPK, JpkFa4Document> o)
         {
-            Field(o, "Naglowek.DataWytworzeniaJpk", typeof(DateTime), true, m => m.Property(x => x.Naglowek.DataWytworzeniaJpk), s => s.Property(x => x.Naglowek.DataWytworzeniaJPK));
-            Field(o, "Naglowek.DataOd", typeof(DateTime), true, m => m.Property(x => x.Naglowek.DataOd), s => s.Property(x => x.Naglowek.DataOd));
-            Field(o, "Naglowek.DataDo", typeof(DateTime), true, m => m.Property(x => x.Naglowek.DataDo), s => s.Property(x => x.Naglowek.DataDo));
-            Field(o, "Naglowek.CelZlozenia", typeof(int), true, m => m.Property(x => x.Naglowek.CelZlozenia), s => s.Property(x => x.Naglowek.CelZlozenia).ConvertUsing<Int32ToSByteConverter>());
-            Field(o, "Podmiot.Nip", typeof(string), true, m => m.Property(x => x.Podmiot.NIP), s => s.Property(x => x.Podmiot1.IdentyfikatorPodmiotu.NIP));
-            Field(o, "Podmiot.Nazwa", typeof(string), true, m => m.Property(x => x.Podmiot.Nazwa), s => s.Property(x => x.Podmiot1.IdentyfikatorPodmiotu.PelnaNazwa));
-            Field(o, "Podmiot.Regon", typeof(string), false, m => m.Property(x => x.Podmiot.Regon), s => s.Property(x => x.Podmiot1.IdentyfikatorPodmiotu.REGON));
-            Field(o, "Podmiot.KodKraju", typeof(string), true, m => m.Property(x => x.Podmiot.Adres.KodPanstwa), s => s.Property(x => x.Podmiot1.AdresPodmiotu.KodKraju));
-            Field(o, "Podmiot.Wojewodztwo", typeof(string), true, m => m.Property(x => x.Podmiot.Adres.Wojewodztwo), s => s.Property(x => x.Podmiot1.AdresPodmiotu.Wojewodztwo));
-            Field(o, "Podmiot.Powiat", typeof(string), true, m => m.Property(x => x.Podmiot.Adres.Powiat), s => s.Property(x => x.Podmiot1.AdresPodmiotu.Powiat));
-            Field(o, "Podmiot.Gmina", typeof(string), true, m => m.Property(x => x.Podmiot.Adres.Gmina), s => s.Property(x => x.Podmiot1.AdresPodmiotu.Gmina));
-            Field(o, "Podmiot.Ulica", typeof(string), false, m => m.Property(x => x.Podmiot.Adres.Ulica), s => s.Property(x => x.Podmiot1.AdresPodmiotu.Ulica));
-            Field(o, "Podmiot.NrDomu", typeof(string), true, m => m.Property(x => x.Podmiot.Adres.NrDomu), s => s.Property(x => x.Podmiot1.AdresPodmiotu.NrDomu));
-            Field(o, "Podmiot.NrLokalu", typeof(string), false, m => m.Property(x => x.Podmiot.Adres.NrLokalu), s => s.Property(x => x.Podmiot1.AdresPodmiotu.NrLokalu));
-            Field(o, "Podmiot.Miejscowosc", typeof(string), true, m => m.Property(x => x.Podmiot.Adres.Miejscowosc), s => s.Property(x => x.Podmiot1.AdresPodmiotu.Miejscowosc));
-            Field(o, "Podmiot.Kod", typeof(string), true, m => m.Property(x => x.Podmiot.Adres.KodPocztowy), s => s.Property(x => x.Podmiot1.AdresPodmiotu.KodPocztowy));
-            Field(o, "Podmiot.Poczta", typeof(string), true, m => m.Property(x => x.Podmiot.Adres.Poczta), s => s.Property(x => x.Podmiot1.AdresPodmiotu.Poczta));
+            Field(o, "Naglowek.DataWytworzeniaJpk", "Data wytworzenia JPK", typeof(DateTime), true, m => m.Property(x => x.Naglowek.DataWytworzeniaJpk), s => s.Property(x => x.Naglowek.DataWytworzeniaJPK));
+            Field(o, "Naglowek.DataOd", "Data początkowa", typeof(DateTime), true, m => m.Property(x => x.Naglowek.DataOd), s => s.Property(x => x.Naglowek.DataOd));
+            Field(o, "Naglowek.DataDo", "Data końcowa", typeof(DateTime), true, m => m.Property(x => x.Naglowek.DataDo), s => s.Property(x => x.Naglowek.DataDo));
+            Field(o, "Naglowek.CelZlozenia", "Cel złożenia", typeof(int), true, m => m.Property(x => x.Naglowek.CelZlozenia), s => s.Property(x => x.Naglowek.CelZlozenia).ConvertUsing<Int32ToSByteConverter>());
+            Field(o, "Podmiot.Nip", "NIP podatnika", typeof(string), true, m => m.Property(x => x.Podmiot.NIP), s => s.Property(x => x.Podmiot1.IdentyfikatorPodmiotu.NIP));
+            Field(o, "Podmiot.Nazwa", "Pełna nazwa podmiotu", typeof(string), true, m => m.Property(x => x.Podmiot.Nazwa), s => s.Property(x => x.Podmiot1.IdentyfikatorPodmiotu.PelnaNazwa));
+            Field(o, "Podmiot.Regon", "REGON podatnika", typeof(string), false, m => m.Property(x => x.Podmiot.Regon), s => s.Property(x => x.Podmiot1.IdentyfikatorPodmiotu.REGON));
+            Field(o, "Podmiot.KodKraju", "Symbol kraju", typeof(string), true, m => m.Property(x => x.Podmiot.Adres.KodPanstwa), s => s.Property(x => x.Podmiot1.AdresPodmiotu.KodKraju));
+            Field(o, "Podmiot.Wojewodztwo", "Województwo", typeof(string), true, m => m.Property(x => x.Podmiot.Adres.Wojewodztwo), s => s.Property(x => x.Podmiot1.AdresPodmiotu.Wojewodztwo));
+            Field(o, "Podmiot.Powiat", "Powiat", typeof(string), true, m => m.Property(x => x.Podmiot.Adres.Powiat), s => s.Property(x => x.Podmiot1.AdresPodmiotu.Powiat));
+            Field(o, "Podmiot.Gmina", "Gmina", typeof(string), true, m => m.Property(x => x.Podmiot.Adres.Gmina), s => s.Property(x => x.Podmiot1.AdresPodmiotu.Gmina));
+            Field(o, "Podmiot.Ulica", "Ulica", typeof(string), false, m => m.Property(x => x.Podmiot.Adres.Ulica), s => s.Property(x => x.Podmiot1.AdresPodmiotu.Ulica));
+            Field(o, "Podmiot.NrDomu", "Numer domu", typeof(string), true, m => m.Property(x => x.Podmiot.Adres.NrDomu), s => s.Property(x => x.Podmiot1.AdresPodmiotu.NrDomu));
+            Field(o, "Podmiot.NrLokalu", "Numer lokalu", typeof(string), false, m => m.Property(x => x.Podmiot.Adres.NrLokalu), s => s.Property(x => x.Podmiot1.AdresPodmiotu.NrLokalu));
+            Field(o, "Podmiot.Miejscowosc", "Miejscowość", typeof(string), true, m => m.Property(x => x.Podmiot.Adres.Miejscowosc), s => s.Property(x => x.Podmiot1.AdresPodmiotu.Miejscowosc));
+            Field(o, "Podmiot.Kod", "Kod pocztowy", typeof(string), true, m => m.Property(x => x.Podmiot.Adres.KodPocztowy), s => s.Property(x => x.Podmiot1.AdresPodmiotu.KodPocztowy));
+            Field(o, "Podmiot.Poczta", "Poczta", typeof(string), true, m => m.Property(x => x.Podmiot.Adres.Poczta), s => s.Property(x => x.Podmiot1.AdresPodmiotu.Poczta));
         }
 
-        private static void Field(SectionConfigurator<JpkFa4, JPK, JpkFa4Document> o, string name, Type type, bool required,
+        private static void Field(SectionConfigurator<JpkFa4, JPK, JpkFa4Document> o, string name, string description, Type type, bool required,
             Action<IConfigureModelMapper<JpkFa4>> model, Action<IConfigureSchemaMapper<JPK>> schema)
         {
             o.Field(name, type, f =>
                 {
+                    f.Description(description);
                     f.IsRequired(required);
                     f.Mapper(model, schema);
                 });
@@ -220,8 +221,8 @@ namespace Dalbeno.Jpk.Fa4.DocumentModel
         private static void FakturaCtrl_Section(SectionConfigurator<JpkFa4, JPK, JpkFa4Document> o)
         {
             // Filled by JpkFa4Document.CalculateChecksums.
-            Field(o, FC.LiczbaFaktur, typeof(int), false, m => m.Ignored(), s => s.Property(x => x.FakturaCtrl.LiczbaFaktur).ConvertUsing(ToText));
-            Field(o, FC.WartoscFaktur, typeof(decimal), false, m => m.Ignored(), s => s.Property(x => x.FakturaCtrl.WartoscFaktur));
+            Field(o, FC.LiczbaFaktur, "Liczba faktur", typeof(int), false, m => m.Ignored(), s => s.Property(x => x.FakturaCtrl.LiczbaFaktur).ConvertUsing(ToText));
+            Field(o, FC.WartoscFaktur, "Łączna wartość faktur", typeof(decimal), false, m => m.Ignored(), s => s.Property(x => x.FakturaCtrl.WartoscFaktur));
         }
 
         private static Action<IConfigureModelMapper<JpkFa4>> Fa<T>(Expression<Func<Model.Faktura, T>> property) => m => m.ForEach(x => x.Faktury).Property(property);
@@ -263,8 +264,8 @@ namespace Dalbeno.Jpk.Fa4.DocumentModel
         private static void FakturaWierszCtrl_Section(SectionConfigurator<JpkFa4, JPK, JpkFa4Document> o)
         {
             // Filled by JpkFa4Document.CalculateChecksums.
-            Field(o, WC.LiczbaWierszyFaktur, typeof(int), false, m => m.Ignored(), s => s.Property(x => x.FakturaWierszCtrl.LiczbaWierszyFaktur).ConvertUsing(ToText));
-            Field(o, WC.WartoscWierszyFaktur, typeof(decimal), false, m => m.Ignored(), s => s.Property(x => x.FakturaWierszCtrl.WartoscWierszyFaktur).ConvertUsing(ToAmount));
+            Field(o, WC.LiczbaWierszyFaktur, "Liczba wierszy faktur", typeof(int), false, m => m.Ignored(), s => s.Property(x => x.FakturaWierszCtrl.LiczbaWierszyFaktur).ConvertUsing(ToText));
+            Field(o, WC.WartoscWierszyFaktur, "Łączna wartość netto wierszy faktur", typeof(decimal), false, m => m.Ignored(), s => s.Property(x => x.FakturaWierszCtrl.WartoscWierszyFaktur).ConvertUsing(ToAmount));
         }
 
         private static Action<IConfigureModelMapper<JpkFa4>> Wi<T>(Expression<Func<PozycjaFaktury, T>> property) => m => m.ForEach(x => x.WierszeFaktur).Property(property);
@@ -290,8 +291,8 @@ namespace Dalbeno.Jpk.Fa4.DocumentModel
 
         private static void ZamowienieCtrl_Section(SectionConfigurator<JpkFa4, JPK, JpkFa4Document> o)
         {
-            Field(o, ZC.LiczbaZamowien, typeof(int), false, m => m.Property(x => x.Zamowienia.Count), s => s.Property(x => x.ZamowienieCtrl.LiczbaZamowien).ConvertUsing(ToText));
-            Field(o, ZC.WartoscZamowien, typeof(decimal), false, m => m.Property(x => x.Zamowienia.Sum(z => z.WartoscBrutto)), s => s.Property(x => x.ZamowienieCtrl.WartoscZamowien).ConvertUsing(ToAmount));
+            Field(o, ZC.LiczbaZamowien, "Liczba zamówień", typeof(int), false, m => m.Property(x => x.Zamowienia.Count), s => s.Property(x => x.ZamowienieCtrl.LiczbaZamowien).ConvertUsing(ToText));
+            Field(o, ZC.WartoscZamowien, "Łączna wartość zamówień", typeof(decimal), false, m => m.Property(x => x.Zamowienia.Sum(z => z.WartoscBrutto)), s => s.Property(x => x.ZamowienieCtrl.WartoscZamowien).ConvertUsing(ToAmount));
         }
 
         #endregion
