@@ -158,7 +158,7 @@ public partial class FEdycjaJpkFa4 : FJpkBase
         List<string> allFieldErrorMessages = jpkDocument.GetAllFieldErrorMessages();
         if (allFieldErrorMessages.Any())
         {
-            using (KSeF.FWynikWalidacjiKSeF fWynikWalidacjiPolJPK = new KSeF.FWynikWalidacjiKSeF())
+            using (FWynikWalidacjiPolJPK fWynikWalidacjiPolJPK = new FWynikWalidacjiPolJPK())
             {
                 fWynikWalidacjiPolJPK.SetErrorMessages(allFieldErrorMessages);
                 if (fWynikWalidacjiPolJPK.ShowDialog() == DialogResult.OK)

@@ -1083,7 +1083,7 @@ namespace FormEditCommon.JPK
 
     private void InitializeComponent()
     {
-      ComponentResourceManager resources = new ComponentResourceManager(typeof(FEdycjaJpkV7K2));
+      ComponentResourceManager resources = new ComponentResourceManager(typeof(FEdycjaJpkV7M));
       this.imageList = new ImageList();
       this.SuspendLayout();
       this.imageList.ImageStream = (ImageListStreamer)resources.GetObject(StringResolver.js(447773477));
