@@ -209,10 +209,10 @@ namespace Dalbeno.Jpk.Fa3.DocumentModel
 
                 // The default namespace and the tns prefix point to the same URI, so elements of
                 // that schema may be written with or without the prefix.
-                xmlNamespaces.Add("", "http://crd.gov.pl/wzor/2020/05/08/9393/");
-                xmlNamespaces.Add("tns", "http://crd.gov.pl/wzor/2020/05/08/9393/");
-                xmlNamespaces.Add("etd", "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2020/03/11/eD/DefinicjeTypy/");
-                xmlNamespaces.Add("kck", "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2016/01/25/eD/KodyCECHKRAJOW/");
+                xmlNamespaces.Add("", JPK.Metadata.Namespace);
+                xmlNamespaces.Add("tns", JPK.Metadata.Namespace);
+                xmlNamespaces.Add("etd", "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2018/08/24/eD/DefinicjeTypy/");
+                xmlNamespaces.Add("kck", "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2013/05/23/eD/KodyCECHA/");
 
                 return xmlNamespaces;
             }
@@ -234,7 +234,7 @@ namespace Dalbeno.Jpk.Fa3.DocumentModel
         }
 
         /// <summary>
-        /// Writes the line count and the sum of P_12 over all invoice-line rows, with missing
+        /// Writes the line count and the sum of P_11 (net value) over all invoice-line rows, with missing
         /// values counted as zero; no rows gives 0 and 0.
         /// </summary>
         private void CalculateFakturaWierszCtrl()
@@ -242,7 +242,7 @@ namespace Dalbeno.Jpk.Fa3.DocumentModel
             FakturaWierszCtrl[FakturaWierszCtrlFieldNames.LiczbaWierszyFaktur].Value 
                 = FakturaWiersz.Rows.Count;
             FakturaWierszCtrl[FakturaWierszCtrlFieldNames.WartoscWierszyFaktur].Value 
-                = FakturaWiersz.Rows.Sum(o => o[FakturaWierszColumnNames.P_12].GetValueOrDefault<decimal>());
+                = FakturaWiersz.Rows.Sum(o => o[FakturaWierszColumnNames.P_11].GetValueOrDefault<decimal>());
         }
         
         #region FakturaColumnNames

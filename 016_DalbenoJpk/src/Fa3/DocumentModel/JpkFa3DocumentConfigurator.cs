@@ -8,7 +8,7 @@ using Dalbeno.Jpk.Fa3.Model;
 using Dalbeno.Jpk.Fa3.Schema;
 
 namespace Dalbeno.Jpk.Fa3.DocumentModel {
-    internal sealed partial class JpkFa3DocumentConfigurator : JpkDocumentConfiguratorBase<JpkFa3, JPK, JpkFa3Document> {
+    internal sealed partial class JpkFa3DocumentConfigurator : JpkDocumentConfigurator<JpkFa3, JPK, JpkFa3Document> {
         /// <summary>
         /// Builds the form groups in the order they are registered here, then hands PrepareSchema
         /// to InitializeSchema so the schema is set up once the groups exist.

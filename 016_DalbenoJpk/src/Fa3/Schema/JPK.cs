@@ -23,8 +23,12 @@ namespace Dalbeno.Jpk.Fa3.Schema
 
         public JPK()
         {
+            this.Naglowek = new JPKNaglowek();
+            this.Podmiot1 = new JPKPodmiot1();
             this.Faktura = new List<JPKFaktura>();
+            this.FakturaCtrl = new JPKFakturaCtrl();
             this.FakturaWiersz = new List<JPKFakturaWiersz>();
+            this.FakturaWierszCtrl = new JPKFakturaWierszCtrl();
             this.Zamowienie = new List<JPKZamowienie>();
         }
 
