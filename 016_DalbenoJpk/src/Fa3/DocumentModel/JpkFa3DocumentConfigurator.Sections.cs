@@ -21,24 +21,14 @@ namespace Dalbeno.Jpk.Fa3.DocumentModel {
         #region Header and taxpayer
 
         /// <summary>
-        /// The header (Naglowek): the form's fixed code, variant and schema version, then the
-        /// period, the date of the file and the tax office.
+        /// The header (Naglowek): the form's fixed code and variant (its system code and schema
+        /// version are the schema's own), then the period, the date of the file and the tax office.
         /// </summary>
         static void ConfigureIdentificationSection(SectionConfigurator<JpkFa3, JPK, JpkFa3Document> section) {
             section.Field("KodFormularza", typeof(string), field => {
                 field.IsReadOnly(true);
                 field.Value(nameof(TKodFormularza.JPK_FA));
                 field.Map(m => m.Constant(nameof(TKodFormularza.JPK_FA)), s => s.PropertyAsEnum(j => j.Naglowek.KodFormularza.Value));
-            });
-            section.Field("kodSystemowy", typeof(string), field => {
-                field.IsReadOnly(true);
-                field.Value("JPK_FA (3)");
-                field.Map(m => m.Constant("JPK_FA (3)"), s => s.Property(j => j.Naglowek.KodFormularza.kodSystemowy));
-            });
-            section.Field("wersjaSchemy", typeof(string), field => {
-                field.IsReadOnly(true);
-                field.Value("1-0");
-                field.Map(m => m.Constant("1-0"), s => s.Property(j => j.Naglowek.KodFormularza.wersjaSchemy));
             });
             section.Field("WariantFormularza", typeof(int), field => {
                 field.IsReadOnly(true);
@@ -155,6 +145,8 @@ namespace Dalbeno.Jpk.Fa3.DocumentModel {
         static void PrepareSchema(JPK schema) {
             schema.Naglowek.KodFormularzaSpecified = true;
             schema.Naglowek.KodFormularza.ValueSpecified = true;
+            schema.Naglowek.KodFormularza.kodSystemowySpecified = true;
+            schema.Naglowek.KodFormularza.wersjaSchemySpecified = true;
             schema.Podmiot1.IdentyfikatorPodmiotuSpecified = true;
             schema.Podmiot1.Item = schema.Podmiot1.AdresPolski.IsEmpty ? schema.Podmiot1.AdresZagraniczny : (object)schema.Podmiot1.AdresPolski;
             schema.Podmiot1.ItemSpecified = !schema.Podmiot1.AdresPolski.IsEmpty || !schema.Podmiot1.AdresZagraniczny.IsEmpty;
