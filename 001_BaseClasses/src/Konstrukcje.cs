@@ -24,8 +24,8 @@ public enum StatusWiersza
 public enum StawkiVAT
 {
     /// <summary>
-    /// These special rates count down from 255 and currently stop at 247, so the next one would
-    /// take 246.
+    /// These special rates count down from 255 and currently stop at 245, so the next one would
+    /// take 244.
     /// </summary>
     ZeroProcentWDT = 255,
     NP = 254,
@@ -52,5 +52,14 @@ public enum StawkiVAT
     /// <summary>
     /// The flat-rate refund of a VAT RR invoice (a farmer's sale), a plain 7 percent.
     /// </summary>
-    RR = 7
+    RR = 7,
+    // The special rates under the names the JPK_FA(3) editor gives them.
+    StawkaZW = ZW,
+    StawkaNP = NP,
+    StawkaOO = OO,
+    StawkaEKS = ZeroProcentEksport,
+    // The JPK_FA(3) editor's two lump-sum rates, which it counts with 0 percent; no other file
+    // names them, so they take the next free special values.
+    Stwk8Ryczalt = 246,
+    Stawka23Ryczalt = 245
 }

@@ -124,7 +124,9 @@ namespace BaseClasses.Enums
             // Retail invoices included (no retail condition) or left out.
             Uwzgledniaj = WszystkieFaktury,
             Wyłączony = WszystkieFaktury,
-            NieUwzgledniaj = TylkoNieDetaliczne
+            NieUwzgledniaj = TylkoNieDetaliczne,
+            // Only the ordinary (non-retail) invoices, as the JPK_FA(3) editor names them.
+            TylkoZwykle = TylkoNieDetaliczne
         }
 
         public enum StatusPrzypisania

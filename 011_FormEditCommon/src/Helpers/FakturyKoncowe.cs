@@ -24,6 +24,11 @@ namespace FormEditCommon.Helpers
     /// </summary>
     public static class FakturyKoncowe
     {
+        /// <summary>
+        /// The kind of document in a JPK row's DalbenoID (Nazwa#id), by which the JPK editor opens it.
+        /// </summary>
+        public const string Nazwa = nameof(FakturyKoncowe);
+
         public static bool IstniejeFaktura(int idPodmiotu, string numerFaktury)
         {
             using var dbNav = new NavBDFakZalFakturaKoncowa();

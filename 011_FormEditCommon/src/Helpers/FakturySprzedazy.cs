@@ -25,6 +25,11 @@ namespace FormEditCommon.Helpers
 {
     public static partial class FakturySprzedazy
     {
+        /// <summary>
+        /// The kind of document in a JPK row's DalbenoID (Nazwa#id), by which the JPK editor opens it.
+        /// </summary>
+        public const string Nazwa = nameof(FakturySprzedazy);
+
         // Joins the contractor's addresses and the CC address, as MailHelper joins addresses.
         private const string DELIMITER = ", ";
 

@@ -25,6 +25,11 @@ namespace FormEditCommon.Helpers
     /// </summary>
     public static class FakturyZaliczkowe
     {
+        /// <summary>
+        /// The kind of document in a JPK row's DalbenoID (Nazwa#id), by which the JPK editor opens it.
+        /// </summary>
+        public const string Nazwa = nameof(FakturyZaliczkowe);
+
         public static bool CzyIstnieje(int idPodmiotu, string numerFaktury)
         {
             using (var dokumenty = new NavBDFakZalFakturaZaliczkowa(string.Empty))

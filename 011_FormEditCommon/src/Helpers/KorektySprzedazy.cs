@@ -35,6 +35,11 @@ namespace FormEditCommon.Helpers
     /// </summary>
     public static class KorektySprzedazy
     {
+        /// <summary>
+        /// The kind of document in a JPK row's DalbenoID (Nazwa#id), by which the JPK editor opens it.
+        /// </summary>
+        public const string Nazwa = nameof(KorektySprzedazy);
+
         #region << Methods >>
 
         public static bool CzyIstnieje( int idKorekty )

@@ -29,6 +29,11 @@ namespace FormEditCommon.Helpers
     public static class Rachunki
     {
         /// <summary>
+        /// The kind of document in a JPK row's DalbenoID (Nazwa#id), by which the JPK editor opens it.
+        /// </summary>
+        public const string Nazwa = nameof(Rachunki);
+
+        /// <summary>
         /// sprwdzenia czy mozna wystawic kolejny rachunek w miesiacu
         /// </summary>
         public static bool DozwolonyLimit()

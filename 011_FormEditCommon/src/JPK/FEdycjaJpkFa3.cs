@@ -22,6 +22,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Zamowienie = Dalbeno.Jpk.Fa3.Model.Zamowienie;
  
 namespace FormEditCommon.JPK
 {
@@ -453,7 +454,7 @@ namespace FormEditCommon.JPK
             // The period comes from the loaded documents object, not straight from the parameters.
             jpkModel.Naglowek.DataOd = dokumenty.DataOd;
             jpkModel.Naglowek.DataDo = dokumenty.DataDo;
-            jpkModel.Naglowek.UrzadSkarbowy = UrzadSkarbowy.Urzedy.First(_ => _.ID == parametryJpk.IDPodmiotu);
+            jpkModel.Naglowek.UrzadSkarbowy = UrzadSkarbowy.Urzedy.First(_ => _.Kod == parametryJpk.UrzadSkarbowy);
 
             // Dane podmiotu
             jpkModel.Podmiot.NIP = NIPNormalizuj(podmiot.Nip);
