@@ -8,10 +8,6 @@ namespace Dalbeno.Jpk.Common.DocumentModel.Configurators {
     /// The FA(3) configurator's names of the field settings.
     /// </summary>
     internal sealed partial class FieldConfigurator<TModel, TSchema, TJpkDocument> {
-        public void Label(string label) {
-            Description(label);
-        }
-
         /// <summary>
         /// Only the values of Items may be chosen.
         /// </summary>

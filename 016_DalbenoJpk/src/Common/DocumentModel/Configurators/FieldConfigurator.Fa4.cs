@@ -31,10 +31,6 @@ namespace Dalbeno.Jpk.Common.DocumentModel.Configurators {
             AllowedValues(values);
         }
 
-        public void Map(Action<IConfigureModelMapper<TModel>> configureModelMapper, Action<IConfigureSchemaMapper<TSchema>> configureSchemaMapper) {
-            Mapper(configureModelMapper, configureSchemaMapper);
-        }
-
         public void OnChange(Action<TJpkDocument, JpkField> onChange) {
             PropertyChanged(onChange);
         }
