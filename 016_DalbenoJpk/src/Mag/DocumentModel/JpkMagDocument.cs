@@ -308,6 +308,18 @@ namespace Dalbeno.Jpk.Mag.DocumentModel
             builder.AddField(Resources.PrzeslaneDokumenty)
                 .Model(m => m.HeaderPrzeslaneDokumenty())
                 .Schema(s => s.HeaderPrzeslaneDokumenty());
+            builder.AddField(Resources.DataOd)
+                .Model(m => m.HeaderDataOd())
+                .Schema(s => s.HeaderDataOd());
+            builder.AddField(Resources.DataDo)
+                .Model(m => m.HeaderDataDo())
+                .Schema(s => s.HeaderDataDo());
+            builder.AddField(Resources.DomyslnyKodWaluty)
+                .Model(m => m.HeaderDomyslnyKodWaluty())
+                .Schema(s => s.HeaderDomyslnyKodWaluty());
+            builder.AddField(Resources.Magazyn)
+                .Model(m => m.HeaderMagazyn())
+                .Schema(s => s.HeaderMagazyn());
         }
 
         private static void MapSchemaPodmiot(MapperBuilder<JpkMag, JPK> builder)
