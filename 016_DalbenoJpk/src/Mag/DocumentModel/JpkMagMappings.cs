@@ -44,7 +44,10 @@ namespace Dalbeno.Jpk.Mag.DocumentModel
         public static void HeaderNazwaSystemuInformatycznego(this IConfigureModelMapper<JpkMag> m) => m.Property(x => x.Naglowek.NazwaSystemu);
         public static void HeaderNazwaSystemuInformatycznego(this IConfigureSchemaMapper<JPK> s) => s.Ignored();
 
-        public static void HeaderKodUrzedu(this IConfigureModelMapper<JpkMag> m) => m.Property(x => x.Naglowek.UrzadSkarbowy.Kod);
+        /// <summary>
+        /// A model with no tax office leaves the code empty.
+        /// </summary>
+        public static void HeaderKodUrzedu(this IConfigureModelMapper<JpkMag> m) => m.Property(x => (object)x.Naglowek.UrzadSkarbowy != null ? x.Naglowek.UrzadSkarbowy.Kod : null);
         public static void HeaderKodUrzedu(this IConfigureSchemaMapper<JPK> s) => s.Property(x => x.Naglowek.KodUrzedu).ConvertUsing<KodUrzeduConverter>();
 
         /// <summary>
