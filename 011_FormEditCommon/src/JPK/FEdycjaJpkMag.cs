@@ -468,7 +468,7 @@ namespace FormEditCommon.JPK
             // First() throws InvalidOperationException when the firm is not in the cache; the same
             // applies to the tax office and warehouse lookups. The header currency defaults to PLN
             // when the filter currency is null or empty.
-            IPodmiot podmiot = DatabaseCache.Cache.Podmioty.First(p => p.Id == parametry.IDPodmiotu);
+            IPodmiot podmiot = DatabaseCache.Cache.Podmioty.First(p => p.ID == parametry.IDPodmiotu);
             JpkMag jpk = new JpkMag();
             jpk.Magazyn = PobierzNazweMagazynu(parametry.IDMagazynu);
 
@@ -480,7 +480,7 @@ namespace FormEditCommon.JPK
             // DataOd/DataDo.
             jpk.Naglowek.DataOd = parametry.Filtr.DateFrom;
             jpk.Naglowek.DataDo = parametry.Filtr.DateTo;
-            jpk.Naglowek.UrzadSkarbowy = UrzadSkarbowy.Urzedy.First(us => us.Id == podmiot.IdUrzaduSkarbowego);
+            jpk.Naglowek.UrzadSkarbowy = UrzadSkarbowy.Urzedy.First(us => us.Kod == parametry.UrzadSkarbowy);
 
             // dane o podmiocie
             jpk.Podmiot.NIP = NIPNormalizuj(podmiot.Nip);
@@ -545,7 +545,7 @@ namespace FormEditCommon.JPK
 
         private string PobierzNazweMagazynu(int id)
         {
-            return DatabaseCache.Cache.Magazyny.First(m => m.Id == id).Nazwa;
+            return DatabaseCache.Cache.Magazyny.First(m => m.ID == id).Nazwa;
         }
 
         /// <summary>
@@ -638,7 +638,7 @@ namespace FormEditCommon.JPK
             GetCurrentDocument().Dokument.DMUserName = CCommonSettings.CurrentUserProfile.Nazwa;
             // The keys must match the header element names of the JSON model, otherwise the
             // indexer lookup fails on save.
-            GetCurrentDocument().Dokument.DataUtworzenia = DataGettingHelper.ToDateTime(documentModel.Naglowek["DataUtworzeniaJPK"].Value);
+            GetCurrentDocument().Dokument.DataUtworzenia = DataGettingHelper.ToDateTime(documentModel.Naglowek["DataWytworzeniaJPK"].Value);
             GetCurrentDocument().Dokument.DataOd = DataGettingHelper.ToDateTime(documentModel.Naglowek["DataOd"].Value);
             GetCurrentDocument().Dokument.DataDo = DataGettingHelper.ToDateTime(documentModel.Naglowek["DataDo"].Value);
             GetCurrentDocument().Dokument.RodzajDokumentu = DataGettingHelper.ToString(Rodzaj);
