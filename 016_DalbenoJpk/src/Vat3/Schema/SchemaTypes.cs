@@ -35,6 +35,8 @@ namespace Dalbeno.Jpk.Vat3.Schema
     public class JPKSprzedazWiersz
     {
         [XmlElement(DataType = "nonNegativeInteger")] public string LpSprzedazy { get; set; }
+        // optional: the country that gave the buyer's tax number, for a foreign one
+        public string KodKrajuNadaniaTIN { get; set; }
         public string NrKontrahenta { get; set; }
         public string NazwaKontrahenta { get; set; }
         public string AdresKontrahenta { get; set; }
@@ -118,6 +120,8 @@ namespace Dalbeno.Jpk.Vat3.Schema
     public class JPKZakupWiersz
     {
         [XmlElement(DataType = "nonNegativeInteger")] public string LpZakupu { get; set; }
+        // optional: the country that gave the supplier's tax number, for a foreign one
+        public string KodKrajuNadaniaTIN { get; set; }
         public string NrDostawcy { get; set; }
         public string NazwaDostawcy { get; set; }
         public string AdresDostawcy { get; set; }
