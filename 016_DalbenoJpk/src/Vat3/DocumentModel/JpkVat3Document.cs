@@ -28,7 +28,7 @@ namespace Dalbeno.Jpk.Vat3.DocumentModel {
             AddFieldGroup6(builder);
             // This hook runs after the field groups have been mapped into the schema object, so it
             // sees Podmiot1.OsobaFizyczna as the mapping left it.
-            builder.AfterSchemaMap(s => JpkInfo.EnsureMpKodu(s.Podmiot1.OsobaFizyczna));
+            builder.AfterSchemaMap<JPK>(s => JpkInfo.EnsureMpKodu(s.Podmiot1.OsobaFizyczna));
             return builder.Build();
         }
 
@@ -64,7 +64,7 @@ namespace Dalbeno.Jpk.Vat3.DocumentModel {
 
             // The groups are added before the AddSectionToGroup calls below, so every group those
             // calls name already exists.
-            Groups.Add(new JpkSectionGroup(StrRef.Deklaracja));
+            Groups.Add(new JpkSectionGroup(StrRef.Deklaracja, null));
             Groups.Add(new JpkSectionGroup(StrRef.SkrotEwidencji, null));
             Groups.Add(new JpkSectionGroup(StrRef.SkrotWartosci, null));
 

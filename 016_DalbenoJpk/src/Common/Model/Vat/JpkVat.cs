@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace Dalbeno.Jpk.Common.Model.Vat
@@ -26,5 +27,30 @@ namespace Dalbeno.Jpk.Common.Model.Vat
         public List<SprzedazWiersz> Sprzedaz { get; set; }
 
         public List<ZakupWiersz> Zakup { get; set; }
+
+        // The JPK_VAT(3) document maps these (AddFieldGroup1/2); JPK_VAT(3) has no element for them.
+        public string P_5F { get; set; }
+
+        public string P_6F { get; set; }
+
+        public DateTime? P_44F { get; set; }
+
+        public decimal? P_37F { get; set; }
+
+        public decimal? P_38F { get; set; }
+
+        public decimal? P_51F { get; set; }
+
+        public decimal? P_52F { get; set; }
+
+        public bool? P_43F { get; set; }
+
+        public bool? P_395F { get; set; }
+
+        public bool? P_42F { get; set; }
+
+        public bool? P_105F { get; set; }
+
+        public bool? P_106EAF { get; set; }
     }
 }
