@@ -36,7 +36,7 @@ namespace Dalbeno.Jpk.Vat2.DocumentModel
             // Runs after all fields are mapped onto the schema, so the control sum is set from the
             // finished schema object; moving it before the field registrations would not change
             // when it runs, but removing it leaves the control sum unset.
-            mapperBuilder.AfterSchemaMap(schema => schema.SetSumaControlna());
+            mapperBuilder.AfterSchemaMap<JPK>(schema => schema.SetSumaControlna());
 
             return mapperBuilder.Build();
         }
@@ -46,7 +46,7 @@ namespace Dalbeno.Jpk.Vat2.DocumentModel
             mapperBuilder
                 .AddField(fields.KodFormularza)
                 .Model(model => model.Info.KodFormularza)
-                .Schema(schema => schema.Naglowek.KodFormularza);
+                .Schema(schema => schema.Naglowek.KodFormularza.Value);
             mapperBuilder
                 .AddField(fields.WariantFormularza)
                 .Model(model => model.Info.WariantFormularza)

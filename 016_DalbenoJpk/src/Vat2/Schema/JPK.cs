@@ -6,7 +6,7 @@ namespace Dalbeno.Jpk.Vat2.Schema
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://jpk.mf.gov.pl/wzor/2016/10/26/10261/")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://jpk.mf.gov.pl/wzor/2016/10/26/10261/", IsNullable=false)]
-    public class JPK {
+    public partial class JPK {
         /// <summary>
         /// The schema's target namespace (as in XmlRoot), for loading its XSD.
         /// </summary>
@@ -168,7 +168,7 @@ namespace Dalbeno.Jpk.Vat2.Schema
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1064.2")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://jpk.mf.gov.pl/wzor/2016/10/26/10261/")]
-    public class JPKPodmiot1 {
+    public partial class JPKPodmiot1 {
         
         private TIdentyfikatorOsobyNiefizycznej identyfikatorPodmiotuField;
         

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Expressions;
 using System.Xml.Schema;
 using Dalbeno.Jpk.Common;
 using Dalbeno.Jpk.Common.DocumentModel;
@@ -84,8 +83,8 @@ namespace Dalbeno.Jpk.Vat3.DocumentModel {
         }
 
         private static void AddKColumns(JpkTable table, int from, int to) {
-            for (var k = from; k <= to; k++) {
-                table.ColumnHeaders.Add(new JpkColumnHeader("K_" + k, typeof(decimal)));
+            foreach (var name in KNames(from, to)) {
+                table.ColumnHeaders.Add(new JpkColumnHeader(name, typeof(decimal)));
             }
         }
 
@@ -180,7 +179,7 @@ namespace Dalbeno.Jpk.Vat3.DocumentModel {
             builder.AddField("DataSprzedazy")
                 .Model(m => m.ForEach(x => x.Sprzedaz).Property(w => w.DataSprzedazy))
                 .Schema(s => s.ForEach(x => x.SprzedazWiersz).Property(w => w.DataSprzedazy));
-            AddKFields<SprzedazWiersz, JPKSprzedazWiersz>(builder, x => x.Sprzedaz, x => x.SprzedazWiersz, 10, 39);
+            builder.AddRowFields<SprzedazWiersz, JPKSprzedazWiersz, decimal?, decimal>(x => x.Sprzedaz, x => x.SprzedazWiersz, KNames(10, 39));
             builder.AddField(SprzedazLiczba)
                 .Schema(s => s.Property(x => x.SprzedazCtrl.LiczbaWierszySprzedazy).ConvertUsing<StringToInt32Converter>());
             builder.AddField(SprzedazPodatek).Schema(s => s.Property(x => x.SprzedazCtrl.PodatekNalezny));
@@ -212,7 +211,7 @@ namespace Dalbeno.Jpk.Vat3.DocumentModel {
             builder.AddField("ZakupWiersz_DataWplywu")
                 .Model(m => m.ForEach(x => x.Zakup).Property(w => w.DataWplywuDowoduZakupu))
                 .Schema(s => s.ForEach(x => x.ZakupWiersz).Property(w => w.DataWplywu));
-            AddKFields<ZakupWiersz, JPKZakupWiersz>(builder, x => x.Zakup, x => x.ZakupWiersz, 43, 50);
+            builder.AddRowFields<ZakupWiersz, JPKZakupWiersz, decimal?, decimal>(x => x.Zakup, x => x.ZakupWiersz, KNames(43, 50));
             builder.AddField(ZakupLiczba)
                 .Schema(s => s.Property(x => x.ZakupCtrl.LiczbaWierszyZakupow).ConvertUsing<StringToInt32Converter>());
             builder.AddField(ZakupPodatek).Schema(s => s.Property(x => x.ZakupCtrl.PodatekNaliczony));
@@ -221,19 +220,8 @@ namespace Dalbeno.Jpk.Vat3.DocumentModel {
                 = s.SprzedazCtrlSpecified = s.ZakupWierszSpecified = s.ZakupCtrlSpecified = true);
         }
 
-        /// <summary>
-        /// The K_from ... K_to amounts of a register row, by the same name in the model and the schema.
-        /// </summary>
-        private static void AddKFields<TRow, TSchemaRow>(MapperBuilder<JpkVat, JPK> builder,
-            Expression<Func<JpkVat, IList<TRow>>> rows, Expression<Func<JPK, IList<TSchemaRow>>> schemaRows, int from, int to) {
-            for (var k = from; k <= to; k++) {
-                var name = "K_" + k;
-                var row = Expression.Parameter(typeof(TRow), "w");
-                var schemaRow = Expression.Parameter(typeof(TSchemaRow), "w");
-                builder.AddField(name)
-                    .Model(m => m.ForEach(rows).Property(Expression.Lambda<Func<TRow, decimal?>>(Expression.Property(row, name), row)))
-                    .Schema(s => s.ForEach(schemaRows).Property(Expression.Lambda<Func<TSchemaRow, decimal>>(Expression.Property(schemaRow, name), schemaRow)));
-            }
+        private static IEnumerable<string> KNames(int from, int to) {
+            return Enumerable.Range(from, to - from + 1).Select(k => "K_" + k);
         }
     }
 }

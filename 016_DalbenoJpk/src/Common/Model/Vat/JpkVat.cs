@@ -18,6 +18,9 @@ namespace Dalbeno.Jpk.Common.Model.Vat
             Podmiot = new Podmiot();
             Sprzedaz = new List<SprzedazWiersz>();
             Zakup = new List<ZakupWiersz>();
+            Info = new JpkVatInfo();
+            Identyfikator = new JpkVatIdentyfikator();
+            Podsumowanie2 = new JpkVatPodsumowanie();
         }
 
         public Naglowek Naglowek { get; set; }
@@ -27,6 +30,13 @@ namespace Dalbeno.Jpk.Common.Model.Vat
         public List<SprzedazWiersz> Sprzedaz { get; set; }
 
         public List<ZakupWiersz> Zakup { get; set; }
+
+        // The JPK_VAT(2) document maps these (its bindings and declaration regions).
+        public JpkVatInfo Info { get; set; }
+
+        public JpkVatIdentyfikator Identyfikator { get; set; }
+
+        public JpkVatPodsumowanie Podsumowanie2 { get; set; }
 
         // The JPK_VAT(3) document maps these (AddFieldGroup1/2); JPK_VAT(3) has no element for them.
         public string P_5F { get; set; }
