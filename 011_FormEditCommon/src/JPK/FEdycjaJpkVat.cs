@@ -233,7 +233,7 @@ namespace FormEditCommon.JPK
             model.Naglowek.DataDo = filter.DateTo;
 
             // First throws InvalidOperationException when no tax office has the given Id.
-            model.Naglowek.UrzadSkarbowy = UrzadSkarbowy.Urzedy.First(_ => _.Id == urzadSkarbowy);
+            model.Naglowek.UrzadSkarbowy = UrzadSkarbowy.Urzedy.First(_ => _.Kod == urzadSkarbowy);
 
             model.Podmiot.NIP = NIPNormalizuj(podmiot.Nip);
             model.Podmiot.Nazwa = podmiot.DoDrukuNazwa;
@@ -328,8 +328,8 @@ namespace FormEditCommon.JPK
         
         private List<TransakcjaVAT> FiltrPozycji(List<TransakcjaVAT> pozycje, string kodSprzedazy)
         {
-            // Codes are matched by exact, case-sensitive equality with StawkaVAT.
-            return pozycje.Where(_ => _.StawkaVAT == kodSprzedazy).ToList();
+            // Codes are matched by exact, case-sensitive equality with TransakcjaPoleJPK.
+            return pozycje.Where(_ => _.TransakcjaPoleJPK == kodSprzedazy).ToList();
         }
 
         /// <summary>
@@ -386,7 +386,7 @@ namespace FormEditCommon.JPK
             GetCurrentDocument().Dokument.DMDate = DateTime.Now;
             // The header values are read back from the edited document, so header edits made on
             // the form reach the stored record.
-            GetCurrentDocument().Dokument.DataUtworzenia = DataGettingHelper.ToDateTime(_jpk.Naglowek["DataWytworzeniaJpk"].Value);
+            GetCurrentDocument().Dokument.DataUtworzenia = DataGettingHelper.ToDateTime(_jpk.Naglowek["DataWytworzeniaJPK"].Value);
             GetCurrentDocument().Dokument.DataOd = DataGettingHelper.ToDateTime(_jpk.Naglowek["DataOd"].Value);
             GetCurrentDocument().Dokument.DataDo = DataGettingHelper.ToDateTime(_jpk.Naglowek["DataDo"].Value);
             // Dane holds the whole file as JSON. WczytajPozycje rebuilds it with FromJson for the
