@@ -31,7 +31,8 @@ namespace Dalbeno.Jpk.Common.Extensions
         }
 
         /// <summary>
-        /// The document's value is converted to the schema property's type (an enum by name).
+        /// The document's value is converted to the schema property's type (an enum by name); an
+        /// empty one leaves the type's default.
         /// </summary>
         public static IConfigureFieldMapper<TModel, TSchema> Schema<TModel, TSchema, TProperty>(
             this IConfigureFieldMapper<TModel, TSchema> field, Expression<Func<TSchema, TProperty>> property)
@@ -42,7 +43,11 @@ namespace Dalbeno.Jpk.Common.Extensions
         private static TProperty To<TProperty>(object value)
         {
             var type = Nullable.GetUnderlyingType(typeof(TProperty)) ?? typeof(TProperty);
-            if (value == null || type.IsInstanceOfType(value))
+            if (value == null)
+            {
+                return default(TProperty);
+            }
+            if (type.IsInstanceOfType(value))
             {
                 return (TProperty)value;
             }
