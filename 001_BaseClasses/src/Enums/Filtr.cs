@@ -128,7 +128,9 @@ namespace BaseClasses.Enums
             // The JPK_FA editor's name for no retail condition.
             Nieokreslony = WszystkieFaktury,
             Wyłączony = WszystkieFaktury,
-            NieUwzgledniaj = TylkoNieDetaliczne
+            NieUwzgledniaj = TylkoNieDetaliczne,
+            // Only the ordinary (non-retail) invoices, as the JPK_FA(3) editor names them.
+            TylkoZwykle = TylkoNieDetaliczne
         }
 
         public enum StatusPrzypisania

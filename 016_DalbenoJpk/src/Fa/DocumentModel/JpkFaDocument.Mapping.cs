@@ -16,6 +16,18 @@ namespace Dalbeno.Jpk.Fa.DocumentModel
     /// </summary>
     public partial class JpkFaDocument
     {
+        /// <summary>
+        /// Puts the named section into the named group's tab. The constructor also names sections
+        /// its layout doesn't hold (the two P_13 and P_9 field groups); those add nothing.
+        /// </summary>
+        private new void AddSectionToGroup(string sectionName, string groupName)
+        {
+            if (Sections.Any(s => s.Name == sectionName))
+            {
+                base.AddSectionToGroup(sectionName, groupName);
+            }
+        }
+
         private static void BuildPodmiot1(MapperBuilder<JpkFaktury, JPK> builder)
         {
             builder.AddField(JpkPodmiot1.FieldNames.IdentyfikatorPodmiotu_Nip).Model(m => m.Property(x => x.Podmiot.NIP)).Schema(s => s.Property(x => x.Podmiot1.IdentyfikatorPodmiotu.NIP));

@@ -4,10 +4,13 @@ using System.Globalization;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
+using Dalbeno.Jpk.Common.Mapping.Configuration;
 using Dalbeno.Jpk.Common.Mapping.Configuration.Model;
 using Dalbeno.Jpk.Common.Mapping.Configuration.Schema;
 
-namespace Dalbeno.Jpk.Common.Mapping.Configuration
+// In the namespace of the JPK_FA model, which only the two FA documents' files import, so that
+// other documents' forms of the same calls stay theirs.
+namespace Dalbeno.Jpk.Common.Model.Fa
 {
     /// <summary>
     /// The short forms the JPK_FA documents map their fields with: .Model(m => m.X) and
