@@ -9,7 +9,7 @@ using Dalbeno.Jpk.Common.Mapping.Configuration.Schema;
 
 namespace Dalbeno.Jpk.V7K.DocumentModel
 {
-    internal sealed partial class JpkV7KDocumentConfigurator : DocumentConfigurator<JpkV7K, JPK, JpkV7KDocument>
+    internal sealed partial class JpkV7KDocumentConfigurator : JpkDocumentConfigurator<JpkV7K, JPK, JpkV7KDocument>
     {
         public JpkV7KDocumentConfigurator(JpkV7KDocument document) : base(document)
         {
@@ -19,6 +19,9 @@ namespace Dalbeno.Jpk.V7K.DocumentModel
 
             // Items come second, after the header, so they appear below it in the document.
             ConfigurePozycje();
+
+            // The registers, which the document totals in CalculateChecksums.
+            ConfigureEwidencja();
 
             ConfigureKodFormularza();
 
