@@ -30,6 +30,7 @@ using Dalbeno.Jpk.V7K.DocumentModel;
 using Dalbeno.Jpk.V7K.Model;
 using Dalbeno.Jpk.V7K.Schema;
 using FormEditCommon.Helpers;
+using DocumentType = FormEditCommon.Model.BankStatements.DocumentType;
 
 #pragma warning disable 693
 
@@ -38,7 +39,7 @@ namespace FormEditCommon.JPK
 	/// <summary>
 	/// JPK_V7K formatka edytuj¹ca lub dodaj¹ca dokument do rejestru JPK.
 	/// </summary>
-    public class FEdycjaJpkV7K : FJpkBase
+    public partial class FEdycjaJpkV7K : FJpkBase
     {
         private JpkV7KDocument dokumentJpk;
 
@@ -624,10 +625,10 @@ namespace FormEditCommon.JPK
             jpk.Naglowek.Miesiac = filtr.DateFrom.Month;
             jpk.Naglowek.Rok = filtr.DateFrom.Year;
             // First throws if no tax office has this exact name. A valid name must be passed in.
-            jpk.Naglowek.UrzadSkarbowy = UrzadSkarbowy.Urzedy.First(_ => _.Name == urzadSkarbowy);
+            jpk.Naglowek.UrzadSkarbowy = UrzadSkarbowy.Urzedy.First(_ => _.Nazwa == urzadSkarbowy);
 
             // The current entity must be in the cache, or First throws.
-            var podmiot = DatabaseCache.Cache.Podmioty.First(_ => _.ID == CPodstawoweInformacjeOBazie.AktualnyPodmiot);
+            var podmiot = DatabaseCache.Cache.Podmioty.First(_ => _.ID == CCommonSettings.PodmiotDomyslny);
             jpk.Podmiot1.NIP = NIPNormalizuj(podmiot.Nip);
             jpk.Podmiot1.PelnaNazwa = podmiot.NazwaFirmyPelna;
             jpk.Podmiot1.CzyOsobaFizyczna = "1";
@@ -800,7 +801,7 @@ namespace FormEditCommon.JPK
         private List<TransakcjaVAT> LownikTransakcjeVAT_12_13(List<TransakcjaVAT> transakcjeVAT, string OznKodow)
         {
             // Rows are selected by exact equality of the code marker.
-            return transakcjeVAT.Where(_ => _.OznaczenieKodow == OznKodow).ToList();
+            return transakcjeVAT.Where(_ => _.TransakcjaPoleJPK == OznKodow).ToList();
         }
 
         private decimal? SumaDostawTowarowIUslug_12_13poz(List<TransakcjaVAT> transakcjeVAT)
