@@ -1,11 +1,10 @@
-namespace FormEditCommon.JPK {
+namespace FormEditCommon.JPK
+{
     /// <summary>
-    /// The JPK editors' window of field errors before a save (OK goes on saving): the validation
-    /// result window, with its SetErrorMessages.
+    /// The JPK editors' window of field errors (SetErrorMessages, then OK lets the form count as
+    /// valid): the KSeF validation result window, which shows a list of error messages the same way.
     /// </summary>
-    public class FWynikWalidacjiPolJPK : KSeF.FWynikWalidacjiKSeF {
-        public FWynikWalidacjiPolJPK() {
-            Text = "Walidacja pól JPK";
-        }
+    public class FWynikWalidacjiPolJPK : KSeF.FWynikWalidacjiKSeF
+    {
     }
 }
