@@ -21,7 +21,9 @@ namespace Faktury.Tests
 			Type[] types;
 			try { types = typeof(NestedableFormDescriptionAttribute).Assembly.GetTypes(); }
 			catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
-			var modules = types.Select(t => (NestedableFormDescriptionAttribute)Attribute.GetCustomAttribute(t, typeof(NestedableFormDescriptionAttribute)))
+			// A tab that names its own Guid (the JPK tab's NameId) is not one of the menu's modules.
+			var modules = types.Where(t => t.GetField("NameId") == null)
+				.Select(t => (NestedableFormDescriptionAttribute)Attribute.GetCustomAttribute(t, typeof(NestedableFormDescriptionAttribute)))
 				.Where(a => a != null).ToList();
 
 			Assert.NotEmpty(modules);
