@@ -208,7 +208,8 @@ namespace Dalbeno.Jpk.Ewp.DocumentModel {
             mapper.AddField(EwpCtrlFieldNames.LiczbaWierszy)
                 .Model(m => m.Property(x => x.Wiersze.Count))
                 .Schema(s => s
-                    .Property(x => x.EWPCtrl.LiczbaWierszy));
+                    .Property(x => x.EWPCtrl.LiczbaWierszy)
+                    .ConvertUsing<StringToInt32Converter>());
             mapper.AddField(EwpCtrlFieldNames.SumaPrzychodow)
                 .Model(m => m.Property(x => x.SumaPrzychodow))
                 .Schema(s => s
@@ -217,6 +218,7 @@ namespace Dalbeno.Jpk.Ewp.DocumentModel {
 
             // Register the hook before Build so the finished mapper carries the row renumbering.
             mapper.AfterSchemaMap(AfterMapping);
+            mapper.AfterSchemaMap(MarkElementsPresent);
 
             return mapper.Build();
         });

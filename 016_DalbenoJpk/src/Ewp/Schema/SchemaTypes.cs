@@ -7,7 +7,9 @@ namespace Dalbeno.Jpk.Ewp.Schema
     [XmlType(Namespace = "http://jpk.mf.gov.pl/wzor/2016/03/09/03097/")]
     public enum TKodFormularza
     {
-        JPK_EWP,
+        // The document maps the form code as "EWP"; the schema's text is JPK_EWP.
+        [XmlEnum("JPK_EWP")]
+        EWP,
     }
 
     /// <summary>

@@ -1,7 +1,9 @@
+using Dalbeno.Jpk.Ewp.Schema;
+
 namespace Dalbeno.Jpk.Ewp.DocumentModel {
     /// <summary>
-    /// The captions of the register's columns and control fields (the "Field Hints" region) and
-    /// the subject's country code.
+    /// The captions of the register's columns and control fields (the "Field Hints" region), the
+    /// subject's country code and the schema's parts switched on for the serializer.
     /// </summary>
     public partial class JpkEwpDocument {
         private const string DomyslnyKodKraju = "PL";
@@ -21,5 +23,19 @@ namespace Dalbeno.Jpk.Ewp.DocumentModel {
         private const string DataOtrzymaniaPrzychoduFieldHint = "Data otrzymania przychodu";
         private const string LiczbaWierszyFieldHint = "Liczba wierszy";
         private const string SumaPrzychodowFieldHint = "Suma przychodów";
+
+        /// <summary>
+        /// The serializer writes an element only while its Specified flag is set; the mapper sets
+        /// the flags of the values, these are the parts that hold them.
+        /// </summary>
+        private static void MarkElementsPresent(JPK jpk) {
+            jpk.NaglowekSpecified = true;
+            jpk.Naglowek.KodFormularzaSpecified = true;
+            jpk.Podmiot1Specified = true;
+            jpk.Podmiot1.IdentyfikatorPodmiotuSpecified = true;
+            jpk.Podmiot1.AdresPodmiotuSpecified = true;
+            jpk.EWPWierszSpecified = jpk.EWPWiersz.Count > 0;
+            jpk.EWPCtrlSpecified = true;
+        }
     }
 }
