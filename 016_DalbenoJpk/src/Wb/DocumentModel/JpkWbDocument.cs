@@ -217,6 +217,7 @@ namespace Dalbeno.Jpk.Wb.DocumentModel
             AddWyciagCtrlMapping(builder);
 
             builder.AfterSchemaMap(AssignWierszNumbers);
+            builder.AfterSchemaMap(JpkWbSchemaMappings.MarkElementsPresent);
 
             return builder.Build();
         }
