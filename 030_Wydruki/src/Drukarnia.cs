@@ -94,7 +94,7 @@ namespace Wydruki
             PdfExport = ExportToPdf,
             PdfFile = ExportToPdf,
             PDFV2 = ExportToPdf,
-            ExportPDFStraight = ExportToPdf,
+            ExportPDFStraight = ExportToPdfStream,
             Wyswietl = PrintPreview,
             ShowPreview = PrintPreview,
             PokazWydruk = PrintPreview

@@ -13,13 +13,14 @@ namespace DatabaseLibraries
             "Id", 
             string.Empty)
         {
+            // The columns CLiniaNumeracji reads and writes.
             AddColumn("Id", SqlDbType.Int, false);
-            AddColumn("IdPodmiotu", SqlDbType.Int, false);
-            AddColumn("guid", SqlDbType.UniqueIdentifier, false);
-            AddColumn("NumeracjaPodstawowaNazwa", SqlDbType.NVarChar, false);
-            AddColumn("Skrot", SqlDbType.NVarChar, false);
-            AddColumn("BrakNumeracjiPodstawowej", SqlDbType.Bit, false);
-            AddColumn("DokumentPorzyczony", SqlDbType.Bit, false);
+            AddColumn("LP", SqlDbType.Int, false);
+            AddColumn("Guid", SqlDbType.UniqueIdentifier, false);
+            AddColumn("Nazwa", SqlDbType.NVarChar, false);
+            AddColumn("Znacznik", SqlDbType.NVarChar, false);
+            AddColumn("Domyslna", SqlDbType.Bit, false);
+            AddColumn("Usuniety", SqlDbType.Bit, false);
 
             // Turning off the delete flag handling makes rows marked deleted come back as well.
             if (includeDeletedEntries)

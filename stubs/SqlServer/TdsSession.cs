@@ -239,6 +239,9 @@ namespace SqlServerStandIn
       return list;
     }
 
+    // SqlClient sends a transaction's name with its length in bytes, not characters.
+    private static string TransactionName( TdsBuffer b ) { return b.Unicode( b.Byte() / 2 ); }
+
     private void TransactionManager( TdsBuffer b )
     {
       b.SkipAllHeaders();
@@ -250,26 +253,26 @@ namespace SqlServerStandIn
           case 5:
             {
               byte iso = b.Byte();
-              b.BVarChar();
+              TransactionName( b );
               exec.Begin( Isolation( iso ) );
               break;
             }
           case 7:
           case 8:
             {
-              string name = b.BVarChar();
+              string name = TransactionName( b );
               byte flags = b.AtEnd ? (byte)0 : b.Byte();
               if ( request == 7 ) exec.Commit(); else exec.Rollback( name );
               if ( ( flags & 1 ) != 0 )
               {
                 byte iso = b.Byte();
-                b.BVarChar();
+                TransactionName( b );
                 exec.Begin( Isolation( iso ) );
               }
               break;
             }
           case 9:
-            exec.Save( b.BVarChar() );
+            exec.Save( TransactionName( b ) );
             break;
           default:
             throw new SqlError( 8501, "Distributed transactions are not available." );

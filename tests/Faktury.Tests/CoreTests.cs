@@ -241,6 +241,8 @@ namespace Faktury.Tests
 			DependencyContainer.Container.Register<CoreTests.Ustawienia>(Lifestyle.Singleton);
 			// The settings service FakturyMain registers, which the goods editor reads.
 			DependencyContainer.Container.Register<IUstawienia, DatabaseLibraries.Ustawienia>(Lifestyle.Singleton);
+			// The numbering lines FakturyMain registers, which numbering a document reads.
+			DependencyContainer.Container.Register<ILinieNumeracjiCache>(() => DatabaseLibraries.DatabaseObjectProvider.NumeryDokumentow.LinieNumeracjiCache.Cache, Lifestyle.Singleton);
 		}
 	}
 }

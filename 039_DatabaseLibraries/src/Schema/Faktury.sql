@@ -1114,7 +1114,14 @@ CREATE TABLE [BD_LinieNumeracji] (
   [NumeracjaPodstawowaNazwa] nvarchar(max) NULL,
   [Skrot] nvarchar(max) NULL,
   [BrakNumeracjiPodstawowej] bit NULL DEFAULT 0,
-  [DokumentPorzyczony] bit NULL DEFAULT 0
+  [DokumentPorzyczony] bit NULL DEFAULT 0,
+  [LP] int NULL,
+  [Nazwa] nvarchar(max) NULL,
+  [Znacznik] nvarchar(max) NULL,
+  [Domyslna] bit NULL DEFAULT 0,
+  [Usuniety] bit NULL DEFAULT 0,
+  [IsDeleted] bit NULL DEFAULT 0,
+  [DELETED] bit NULL DEFAULT 0
 );
 CREATE TABLE [y2014_BDAdm_AccessRights] (
   [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -9986,7 +9993,18 @@ CREATE TABLE [BDplanKont] (
 );
 CREATE TABLE [BDNumeracja] (
   [IDPodmiotu] int NULL,
-  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY
+  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [GUIDLiniiNumeracji] uniqueidentifier NULL,
+  [NRDOKUMENTU] nvarchar(100) NULL,
+  [FORMATDOKUMENTU] nvarchar(100) NULL,
+  [NR_1] int NULL,
+  [NR_2] int NULL,
+  [NR_3] int NULL,
+  [NR_4] int NULL,
+  [NR_5] int NULL,
+  [OD_POCZATKU_2] int NULL,
+  [OD_POCZATKU_3] int NULL,
+  [OD_POCZATKU_4] int NULL
 );
 CREATE TABLE [BDMacierzKont] (
   [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -10993,4 +11011,6 @@ VALUES (1, 'Administrator', 'Administrator', 1, 'Administrator', 'Administrator'
 INSERT INTO [Waluty] ([ID], [Kod], [Nazwa], [Waluta], [kurs]) VALUES (1, 'PLN', 'złoty polski', 'PLN', 1);
 -- The document types the links between documents (edok_Dokumenty) look up by symbol.
 INSERT INTO [edok_Typy] ([Symbol]) VALUES ('WZ'), ('WZbezMarzy'), ('WZMarza'), ('WZMarzaZak'), ('FS'), ('FZ'), ('KFS'), ('KFZ'), ('PF'), ('PA');
+-- The main numbering line (Numeracja.LINIA_GLOWNA), which the numbering of every document falls back to.
+INSERT INTO [BD_LinieNumeracji] ([LP], [Guid], [Nazwa], [Znacznik], [Domyslna], [Usuniety]) VALUES (1, '32d47052-c02f-40f3-9bf3-b3b8bab5c014', 'Podstawowa', '', 1, 0);
 GO

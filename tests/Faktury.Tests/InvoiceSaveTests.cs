@@ -1,0 +1,46 @@
+using System.Data.SqlClient;
+using BaseClasses;
+using BaseClasses.Administracja;
+using CommonClasses;
+using DatabaseLibraries;
+using DatabaseLibraries.DatabaseObjectProvider.FakturySprzedazy;
+using Xunit;
+
+namespace Faktury.Tests
+{
+	/// <summary>
+	/// Saving a new sales invoice (Faktura.ZapiszFakture, which 036's FEdycjaFakturySprzedazy calls)
+	/// on a database CBDInit creates: its first step, the number from the company's numbering line.
+	/// </summary>
+	[Collection("CCommonSettings")]
+	public class InvoiceSaveTests
+	{
+		[Fact]
+		public void NewSalesInvoices_AreNumberedOneAfterAnotherOnTheMainNumberingLine()
+		{
+			DatabaseTests.StartStandIn();
+			CBDPolaczenie.CurrentConnectionParameters = new ConnectionParameters
+			{
+				ConfigName = "TEST", Workstation = "127.0.0.1,1433", InstanceName = string.Empty, DatabaseName = "FakturyInvoiceSaveTests",
+				UserName = "dalbeno", Password = "x", PacketSize = "8192", Timeout = "30", AuthenticationMode = 1
+			};
+			CBDPolaczenie.CancelConnection();
+			using (var master = new SqlConnection(CBDPolaczenie.MasterDatabaseConnectionString))
+			{
+				master.Open();
+				new SqlCommand("IF DB_ID('FakturyInvoiceSaveTests') IS NOT NULL DROP DATABASE [FakturyInvoiceSaveTests]", master).ExecuteNonQuery();
+			}
+			CBDInit.CreateDatabase();
+			CCommonSettings.CurrentUserProfile = new UserProfile { Id = 1, Nazwa = "admin", Admin = true };
+			TestContainer.Register();
+			DatabaseLibraries.DatabaseObjectProvider.NumeryDokumentow.LinieNumeracjiCache.Cache.Refresh();
+
+			var pierwsza = CBDBase.DajNowyKompletNumerow(new Faktura().Dokument);
+			var druga = CBDBase.DajNowyKompletNumerow(new Faktura().Dokument);
+
+			Assert.Equal(1, pierwsza.NumerGlowny);
+			Assert.Equal(2, druga.NumerGlowny);
+			Assert.Equal("02", druga.NumerSformatowany);
+		}
+	}
+}
