@@ -239,6 +239,8 @@ namespace SqlServerStandIn
       return list;
     }
 
+    private string transactionName;
+
     // SqlClient sends a transaction's name with its length in bytes, not characters.
     private static string TransactionName( TdsBuffer b ) { return b.Unicode( b.Byte() / 2 ); }
 
@@ -253,7 +255,7 @@ namespace SqlServerStandIn
           case 5:
             {
               byte iso = b.Byte();
-              TransactionName( b );
+              transactionName = TransactionName( b );
               exec.Begin( Isolation( iso ) );
               break;
             }
@@ -262,7 +264,8 @@ namespace SqlServerStandIn
             {
               string name = TransactionName( b );
               byte flags = b.AtEnd ? (byte)0 : b.Byte();
-              if ( request == 7 ) exec.Commit(); else exec.Rollback( name );
+              // A rollback naming the transaction itself (not a savepoint) rolls all of it back.
+              if ( request == 7 ) exec.Commit(); else exec.Rollback( name == transactionName ? null : name );
               if ( ( flags & 1 ) != 0 )
               {
                 byte iso = b.Byte();
