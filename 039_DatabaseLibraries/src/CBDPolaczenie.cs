@@ -45,7 +45,7 @@ namespace DatabaseLibraries
     public static string DEF_SERVER_NAME = "SERWERMSSQL";
     public static string DEF_TIMEOUT = "30";
     public static string DEF_USERNAME = "dalbeno";
-    public static string DEF_WINAUTH = "WinAuth";
+    public static string DEF_WINAUTH = "0";
 
     #region Konstruktory
 

@@ -1359,15 +1359,15 @@ namespace DialogsStarting
 				result.Tables.Add("config");
 				result.Tables[0].Columns.Add("configName", typeof(string));
 
-				result.Tables[0].Columns.Add("workstation", typeof(string));
-				result.Tables[0].Columns.Add("instanceName", typeof(string));
-				result.Tables[0].Columns.Add("databaseName", typeof(string));
-				result.Tables[0].Columns.Add("userName", typeof(string));
+				result.Tables[0].Columns.Add("WorkstationId", typeof(string));
+				result.Tables[0].Columns.Add("DataSource", typeof(string));
+				result.Tables[0].Columns.Add("Database", typeof(string));
+				result.Tables[0].Columns.Add("User", typeof(string));
 				result.Tables[0].Columns.Add("password", typeof(string));
 				result.Tables[0].Columns.Add("authenticationMode", typeof(int));
 				result.Tables[0].Columns.Add("packetSize", typeof(string));
 				result.Tables[0].Columns.Add("timeout", typeof(string));
-				result.Tables[0].Columns.Add("licence", typeof(string));
+				result.Tables[0].Columns.Add("Unk2", typeof(string));
 
 				result.Tables[0].Columns.Add("encryptConnection", typeof(bool));
 
@@ -1375,20 +1375,20 @@ namespace DialogsStarting
 				{
 					var tableRow = result.Tables[0].NewRow();
 					tableRow["configName"] = conn.ConfigName;
-					tableRow["workstation"] = conn.Workstation;
-					tableRow["instanceName"] = conn.InstanceName;
-					tableRow["databaseName"] = conn.DatabaseName;
-					tableRow["userName"] = conn.UserName;
+					tableRow["WorkstationId"] = conn.Workstation;
+					tableRow["DataSource"] = conn.InstanceName;
+					tableRow["Database"] = conn.DatabaseName;
+					tableRow["User"] = conn.UserName;
 					tableRow["password"] = conn.Password;
 					tableRow["authenticationMode"] = conn.AuthenticationMode;
 					tableRow["packetSize"] = conn.PacketSize;
 					tableRow["timeout"] = conn.Timeout;
-					tableRow["licence"] = conn.LicenceNumber;
+					tableRow["Unk2"] = conn.LicenceNumber;
 					tableRow["encryptConnection"] = conn.EncryptConnection;
 					result.Tables[0].Rows.Add(tableRow);
 				}
 
-				registry.SetString("configurations", BaseClasses.Helpers.SerializationHelper.SerializeDataSet(result));
+				registry.SetString("ParametryPolaczenia", BaseClasses.Helpers.SerializationHelper.SerializeDataSet(result));
 			}
 			finally
 			{
