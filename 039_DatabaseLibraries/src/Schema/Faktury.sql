@@ -10985,10 +10985,11 @@ CREATE TABLE [WyciagiBankowePrzyporzadkowanePozycje] (
 GO
 -- The database version BDWersja reads (the version FLogging accepts).
 INSERT INTO [Ustawienia] ([ID], [INTEGER], [FLAG]) VALUES ('WersjaBazy', 563, 2);
--- The first user: Administrator with an empty password (auzHaslo is the MD5 of the password,
--- auzKlucz the MD5 of name, password hash, description, creation and expiry dates and the admin flag).
+-- The first user: Administrator with an empty password (auzHaslo is HashString of the password,
+-- Base64 of its SHA-1; auzKlucz HashString of name, password hash, description, creation and expiry
+-- dates and the admin flag).
 INSERT INTO [Dictionary_Admin_Uzytkownicy] ([ID], [Nazwa], [NAZWAOBCY], [idAdmUzy], [auzNazwa], [auzOpis], [auzHaslo], [auzData], [auzWaznosc], [auzKlucz], [auzAdmin])
-VALUES (1, 'Administrator', 'Administrator', 1, 'Administrator', 'Administrator', 'd41d8cd98f00b204e9800998ecf8427e', '2020-01-01', '2100-01-01', 'a26e3748eb2b097dce23133a4743170d', 1);
+VALUES (1, 'Administrator', 'Administrator', 1, 'Administrator', 'Administrator', '2jmj7l5rSw0yVb/vlWAYkK/YBwk=', '2020-01-01', '2100-01-01', 'xICSDUzD/WCfBAKRZhX256x/kVw=', 1);
 -- The home currency.
 INSERT INTO [Waluty] ([ID], [Kod], [Nazwa], [Waluta], [kurs]) VALUES (1, 'PLN', 'złoty polski', 'PLN', 1);
 -- The document types the links between documents (edok_Dokumenty) look up by symbol.
