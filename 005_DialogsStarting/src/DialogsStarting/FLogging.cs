@@ -1088,7 +1088,7 @@ namespace DialogsStarting
 						var startInfo = new System.Diagnostics.ProcessStartInfo(Application.ExecutablePath);
 						startInfo.Verb = "runas";
 
-						startInfo.Arguments = string.Format("\"{0}\" \"{1}\" \"true\"", Registry.VirtualRegistry.GlobalRegistryFile, Configuration.ConfigName);
+						startInfo.Arguments = string.Format("/cnf \"{0}\" \"{1}\"", Registry.VirtualRegistry.GlobalRegistryFile, Configuration.ConfigName);
 
 						startInfo.UseShellExecute = true;
 
