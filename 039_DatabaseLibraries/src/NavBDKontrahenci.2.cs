@@ -118,11 +118,10 @@ namespace DatabaseLibraries
             AddColumn("MdDate", SqlDbType.DateTime);
             AddColumn("Zablokowany", SqlDbType.Bit);
             AddColumn("OznaczenieVat", SqlDbType.VarChar);
-            AddColumn("KodRejestruPramg", "KodRejestru", SqlDbType.VarChar, false, null, null, false);
+            AddColumn(TableName, "KodRejestru", SqlDbType.VarChar, false, null, null, false);
             AddColumn("Serial", SqlDbType.NVarChar, true, null, "LEN(LTRIM(NazwaFirmyPelna))");
             AddColumn("RodzajPramgId", SqlDbType.Int, true, null, null);
-            AddJoinCondition("NazwaFirmyPelna NOT LIKE '%PRACODAWCA DOMOWY%'", false);
-            AddJoinCondition("NazwaFirmyPelna <> 'Przykladowa Sp. z o.o.'", false);
+            SetPermanentUserFilter("NazwaFirmyPelna NOT LIKE '%PRACODAWCA DOMOWY%' AND NazwaFirmyPelna <> 'Przykladowa Sp. z o.o.'");
         }
 
         protected string UserWhereCondition

@@ -111,6 +111,10 @@ namespace SqlServerStandIn
         return CreateTable( s );
       if ( first == "ALTER" && s.Count > 3 && s[ 1 ].Is( "TABLE" ) )
         return AlterTable( s );
+      // An expression's COLLATE (database_default, a Windows or SQL collation) has no PostgreSQL
+      // name: the comparison takes the database's own.
+      for ( int i = 0; i + 1 < s.Count; i++ )
+        if ( s[ i ].Is( "COLLATE" ) && s[ i + 1 ].IsName ) s.RemoveRange( i--, 2 );
       if ( first == "CREATE" && s.Any( x => x.Is( "INDEX" ) ) )
         s = s.Where( x => !x.Is( "CLUSTERED" ) && !x.Is( "NONCLUSTERED" ) ).ToList();
       if ( ( first == "INSERT" || first == "MERGE" ) && !s[ 1 ].Is( "INTO" ) )

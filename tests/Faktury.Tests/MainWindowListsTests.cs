@@ -25,6 +25,14 @@ namespace Faktury.Tests
 		readonly ITestOutputHelper output;
 		public MainWindowListsTests(ITestOutputHelper output) { this.output = output; }
 
+		/// <summary>The main window's bar-code registration (FMain hands its BarCodeResolver on), which the lists register with.</summary>
+		class Okno : DevExpress.XtraEditors.XtraForm, IBarCodeResolver
+		{
+			readonly CommonClasses.BarCode.BarCodeResolver kody = new CommonClasses.BarCode.BarCodeResolver();
+			public void RegisterForCode(CommonClasses.Enums.BarCodeType typ, Action<string> akcja, string komunikat = null) => kody.RegisterForCode(typ, akcja, komunikat);
+			public void RegisterForCode(CommonClasses.Enums.BarCodeType typ, string prefiks, string sufiks, Action<string> akcja, string komunikat = null) => kody.RegisterForCode(typ, prefiks, sufiks, akcja, komunikat);
+		}
+
 		static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
 		[Fact]
@@ -47,7 +55,7 @@ namespace Faktury.Tests
 			using (var c = CBDPolaczenie.GetNewConnection())
 			{
 				c.Open();
-				new SqlCommand("INSERT INTO Kontrahenci (Symbol, Nazwa, NazwaFirmy, NIP, Miejscowosc) VALUES (N'KOW', N'Kowalski', N'Kowalski sp. z o.o.', N'5250000000', N'Warszawa')", c).ExecuteNonQuery();
+				new SqlCommand("INSERT INTO Kontrahenci (Symbol, Nazwa, NazwaFirmy, NazwaFirmyPelna, NIP, Miejscowosc, Aktywny) VALUES (N'KOW', N'Kowalski', N'Kowalski sp. z o.o.', N'Kowalski spółka z o.o.', N'5250000000', N'Warszawa', 1)", c).ExecuteNonQuery();
 				new SqlCommand("INSERT INTO Materialy (Kod, Nazwa, Jednostka, StawkaVat) VALUES (N'SR8', N'Śruba M8', N'szt.', 23)", c).ExecuteNonQuery();
 			}
 
@@ -63,6 +71,7 @@ namespace Faktury.Tests
 			cache.GetType().GetField("_rodzajeCen", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(cache, null);
 			CCommonSettings.DomyslnaCzcionkaRozmiar = 8;
 
+			MainFormHolder.MainForm = new Okno();
 			var errors = new List<string>();
 			string current = null;
 			var timer = new Timer { Interval = 200 };

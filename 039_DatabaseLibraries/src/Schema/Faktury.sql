@@ -580,6 +580,7 @@ CREATE TABLE [Kontrahenci] (
   [Zablokowany] bit NULL DEFAULT 0,
   [OznaczenieVat] nvarchar(max) NULL,
   [Serial] nvarchar(max) NULL,
+  [KodRejestru] nvarchar(max) NULL,
   [RodzajPramgId] int NULL,
   [NazwaSkrocona] nvarchar(max) NULL,
   [TerminPlatnosci] int NULL,
@@ -1114,7 +1115,8 @@ CREATE TABLE [BD_LinieNumeracji] (
   [NumeracjaPodstawowaNazwa] nvarchar(max) NULL,
   [Skrot] nvarchar(max) NULL,
   [BrakNumeracjiPodstawowej] bit NULL DEFAULT 0,
-  [DokumentPorzyczony] bit NULL DEFAULT 0
+  [DokumentPorzyczony] bit NULL DEFAULT 0,
+  [IsDeleted] bit NULL DEFAULT 0
 );
 CREATE TABLE [y2014_BDAdm_AccessRights] (
   [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -8701,7 +8703,7 @@ CREATE TABLE [DokumentyKP] (
   [IDProformy] int NULL,
   [Usuniety] bit NULL DEFAULT 0,
   [DokumentyKP_ID] int NULL,
-  [DokumentyKP_IDOrganizacja] nvarchar(max) NULL,
+  [DokumentyKP_IDOrganizacja] int NULL,
   [DokumentyKP_LiniaNumeracji] nvarchar(max) NULL,
   [DokumentyKP_Wydrukowany] bit NULL DEFAULT 0,
   [DokumentyKP_IDFaktury] int NULL,
