@@ -589,7 +589,7 @@ namespace FormEditCommon.Helpers
             grid.GridView.Columns.Clear();
             grid.GridView.GroupSummary.Clear();
             grid.Grid.RepositoryItems.Clear();
-            grid.AddColumn("Id", "IdTowaru", ColumnStyle.Integer, "IdTowaru").OptionsColumn.AllowGroup = DefaultBoolean.False;
+            grid.AddColumn("Id", "IdTowaru", ColumnStyle.Integer, "ID").OptionsColumn.AllowGroup = DefaultBoolean.False;
             grid.AddColumn("Kod", "Kod");
             grid.AddColumn("Nazwa", "Nazwa");
             grid.AddColumn("Kod paskowy", "KodPaskowy");

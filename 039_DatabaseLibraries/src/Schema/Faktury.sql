@@ -598,7 +598,7 @@ CREATE TABLE [Kontrahenci] (
   [Nazwa_Skrocona] nvarchar(max) NULL,
   [Kraj] nvarchar(max) NULL,
   [Typ] nvarchar(max) NULL,
-  [Kod] nvarchar(max) NULL,
+  [Kod] int NULL,
   [Gmina] nvarchar(max) NULL,
   [Powiat] nvarchar(max) NULL,
   [Krs] nvarchar(max) NULL,
@@ -3066,7 +3066,7 @@ CREATE TABLE [NavBDRodoEwidencjaIncydentow] (
   [dDataZglosenia] datetime NULL,
   [cNumerDokumentu] nvarchar(max) NULL,
   [gIdNumer] uniqueidentifier NULL,
-  [nIdPracownika] nvarchar(max) NULL,
+  [nIdPracownika] int NULL,
   [ID] int NULL,
   [GUID] uniqueidentifier NULL,
   [ID_PODMIOTU] int NULL,
@@ -6509,7 +6509,7 @@ CREATE TABLE [NavBDRodoCzynnoscDaneOsobowe] (
   [cNazwaDokumentuSprzedazy] nvarchar(max) NULL,
   [dDataDokumentuSprzedazy] datetime NULL,
   [nIdKontrahenta] nvarchar(max) NULL,
-  [nIdPracownika] nvarchar(max) NULL
+  [nIdPracownika] int NULL
 );
 CREATE TABLE [RodoKategoria] (
   [Kategoria] nvarchar(max) NULL
