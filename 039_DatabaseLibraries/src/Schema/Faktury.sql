@@ -580,6 +580,7 @@ CREATE TABLE [Kontrahenci] (
   [Zablokowany] bit NULL DEFAULT 0,
   [OznaczenieVat] nvarchar(max) NULL,
   [Serial] nvarchar(max) NULL,
+  [KodRejestru] nvarchar(max) NULL,
   [RodzajPramgId] int NULL,
   [NazwaSkrocona] nvarchar(max) NULL,
   [TerminPlatnosci] int NULL,
@@ -597,7 +598,7 @@ CREATE TABLE [Kontrahenci] (
   [Nazwa_Skrocona] nvarchar(max) NULL,
   [Kraj] nvarchar(max) NULL,
   [Typ] nvarchar(max) NULL,
-  [Kod] nvarchar(max) NULL,
+  [Kod] int NULL,
   [Gmina] nvarchar(max) NULL,
   [Powiat] nvarchar(max) NULL,
   [Krs] nvarchar(max) NULL,
@@ -3071,7 +3072,7 @@ CREATE TABLE [NavBDRodoEwidencjaIncydentow] (
   [dDataZglosenia] datetime NULL,
   [cNumerDokumentu] nvarchar(max) NULL,
   [gIdNumer] uniqueidentifier NULL,
-  [nIdPracownika] nvarchar(max) NULL,
+  [nIdPracownika] int NULL,
   [ID] int NULL,
   [GUID] uniqueidentifier NULL,
   [ID_PODMIOTU] int NULL,
@@ -6514,7 +6515,7 @@ CREATE TABLE [NavBDRodoCzynnoscDaneOsobowe] (
   [cNazwaDokumentuSprzedazy] nvarchar(max) NULL,
   [dDataDokumentuSprzedazy] datetime NULL,
   [nIdKontrahenta] nvarchar(max) NULL,
-  [nIdPracownika] nvarchar(max) NULL
+  [nIdPracownika] int NULL
 );
 CREATE TABLE [RodoKategoria] (
   [Kategoria] nvarchar(max) NULL
@@ -8708,7 +8709,7 @@ CREATE TABLE [DokumentyKP] (
   [IDProformy] int NULL,
   [Usuniety] bit NULL DEFAULT 0,
   [DokumentyKP_ID] int NULL,
-  [DokumentyKP_IDOrganizacja] nvarchar(max) NULL,
+  [DokumentyKP_IDOrganizacja] int NULL,
   [DokumentyKP_LiniaNumeracji] nvarchar(max) NULL,
   [DokumentyKP_Wydrukowany] bit NULL DEFAULT 0,
   [DokumentyKP_IDFaktury] int NULL,
