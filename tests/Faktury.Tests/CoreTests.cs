@@ -241,6 +241,8 @@ namespace Faktury.Tests
 			DependencyContainer.Container.Register<CoreTests.Ustawienia>(Lifestyle.Singleton);
 			// The settings service FakturyMain registers, which the goods editor reads.
 			DependencyContainer.Container.Register<IUstawienia, DatabaseLibraries.Ustawienia>(Lifestyle.Singleton);
+			// The features service FakturyMain registers, which the purchase invoices' list reads as it loads.
+			DependencyContainer.Container.Register<BaseClasses.Features.IFeaturesManager, BaseClasses.Features.FeaturesManager>(Lifestyle.Singleton);
 		}
 	}
 }
