@@ -1475,7 +1475,7 @@ CREATE TABLE [Podmioty] (
   [FormaPlatnosciSymbKatId] int NULL,
   [terminy_platnosci] datetime NULL,
   [ostrzezenie_przed] nvarchar(max) NULL,
-  [nKategoria] nvarchar(max) NULL,
+  [nKategoria] int NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
@@ -7909,7 +7909,7 @@ CREATE TABLE [Faktury] (
   [Druk_UsunDateDostawy] nvarchar(max) NULL,
   [dbo] nvarchar(max) NULL,
   [ID_Faktury] int NULL,
-  [nIDFaktury] nvarchar(max) NULL,
+  [nIDFaktury] int NULL,
   [Flaga] int NULL,
   [IdFaktury] int NULL,
   [IsDeleted] bit NULL DEFAULT 0,
