@@ -243,6 +243,8 @@ namespace Faktury.Tests
 			DependencyContainer.Container.Register<IUstawienia, DatabaseLibraries.Ustawienia>(Lifestyle.Singleton);
 			// The numbering lines FakturyMain registers, which numbering a document reads.
 			DependencyContainer.Container.Register<ILinieNumeracjiCache>(() => DatabaseLibraries.DatabaseObjectProvider.NumeryDokumentow.LinieNumeracjiCache.Cache, Lifestyle.Singleton);
+			// The features service FakturyMain registers, which the purchase invoices' list reads as it loads.
+			DependencyContainer.Container.Register<BaseClasses.Features.IFeaturesManager, BaseClasses.Features.FeaturesManager>(Lifestyle.Singleton);
 		}
 	}
 }

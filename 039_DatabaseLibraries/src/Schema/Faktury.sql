@@ -1481,7 +1481,7 @@ CREATE TABLE [Podmioty] (
   [FormaPlatnosciSymbKatId] int NULL,
   [terminy_platnosci] datetime NULL,
   [ostrzezenie_przed] nvarchar(max) NULL,
-  [nKategoria] nvarchar(max) NULL,
+  [nKategoria] int NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
@@ -7915,7 +7915,7 @@ CREATE TABLE [Faktury] (
   [Druk_UsunDateDostawy] nvarchar(max) NULL,
   [dbo] nvarchar(max) NULL,
   [ID_Faktury] int NULL,
-  [nIDFaktury] nvarchar(max) NULL,
+  [nIDFaktury] int NULL,
   [Flaga] int NULL,
   [IdFaktury] int NULL,
   [IsDeleted] bit NULL DEFAULT 0,
@@ -10934,7 +10934,8 @@ CREATE TABLE [KOREKTY_FAKTUR_SPRZEDAZY] (
   [B_NALEZNOSC] float NULL,
   [B_NALEZNOSC_ZAPLACONO] float NULL,
   [B_NALEZNOSC_DO_ZAPLATY] float NULL,
-  [SELECTED] bit NULL DEFAULT 0
+  [SELECTED] bit NULL DEFAULT 0,
+  [IsDeleted] bit NULL DEFAULT 0
 );
 CREATE TABLE [KOREKTY_FAKTUR_SPRZEDAZY_STAWKI_PODATKU] (
   [ID_KOREKTY] int NULL
