@@ -1,6 +1,9 @@
 using System;
 using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Net.Sockets;
 using Dalbeno.Imports;
 using Dalbeno.Imports.Database;
 using Xunit;
@@ -36,12 +39,35 @@ namespace Faktury.Tests
 			}
 		}
 
+		private static string ConnectionString(string database)
+		{
+			// The form ConnectionParameters.CreateConnectionString gives with SQL Server authentication.
+			return string.Format("Data Source=127.0.0.1,1433;Initial Catalog={0};User ID=dalbeno;Password=x;Workstation ID=127.0.0.1;Packet Size=8192;Connection Timeout=30;", database);
+		}
+
+		private static void EnsureStarted()
+		{
+			try
+			{
+				using (var c = new TcpClient()) c.Connect("127.0.0.1", 1433);
+			}
+			catch (SocketException)
+			{
+				string dir = AppDomain.CurrentDomain.BaseDirectory;
+				while (dir != null && !File.Exists(Path.Combine(dir, "stubs", "SqlServer", "start.sh")))
+					dir = Path.GetDirectoryName(dir);
+				Assert.NotNull(dir);
+				using (var p = Process.Start(new ProcessStartInfo("bash", "\"" + Path.Combine(dir, "stubs", "SqlServer", "start.sh") + "\"") { UseShellExecute = false }))
+					p.WaitForExit();
+			}
+		}
+
 		private static string NewDatabase(string name)
 		{
-			SqlServerStandInTests.EnsureStarted();
-			Run(SqlServerStandInTests.ConnectionString("master"), "IF DB_ID('" + name + "') IS NOT NULL DROP DATABASE [" + name + "]");
-			Run(SqlServerStandInTests.ConnectionString("master"), "CREATE DATABASE [" + name + "]");
-			return SqlServerStandInTests.ConnectionString(name);
+			EnsureStarted();
+			Run(ConnectionString("master"), "IF DB_ID('" + name + "') IS NOT NULL DROP DATABASE [" + name + "]");
+			Run(ConnectionString("master"), "CREATE DATABASE [" + name + "]");
+			return ConnectionString(name);
 		}
 
 		[Fact]
