@@ -383,7 +383,7 @@ namespace DatabaseLibraries
                     sqlCmd.CommandText = "select max(ID) from Sesja with (xlock)";
                     var obj = sqlCmd.ExecuteScalar();
                     // The new session ID is one more than the current maximum.
-                    session.ID = obj.ToInt() + 1;
+                    session.ID = obj.ToInt(0) + 1;
                     sqlCmd.Parameters.Clear();
                     var r1 = sqlCmd.Parameters.Add(new SqlParameter("@id", SqlDbType.Int)) as SqlParameter;
                     r1.Value = session.ID;

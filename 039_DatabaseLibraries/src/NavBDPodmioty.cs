@@ -11,12 +11,12 @@ namespace DatabaseLibraries
 {
 	public class NavBDPodmioty : BaseNavigable
 	{
-		public NavBDPodmioty() : base("", "ID_Podmiotu", string.Empty)
+		public NavBDPodmioty() : base("Podmioty", "ID", string.Empty)
 		{
 			InitTable();
 		}
 
-		public NavBDPodmioty(string connectionString) : base("", "ID_Podmiotu", connectionString)
+		public NavBDPodmioty(string connectionString) : base("Podmioty", "ID", connectionString)
 		{
 			InitTable();
 		}
@@ -36,12 +36,12 @@ namespace DatabaseLibraries
 		public List<int> DajIdPodmiotow()
 		{
 			// Branches (Oddzial true) are dropped, so only main entities' numbers come back.
-			return AllDataRows().Where(a => !BaseClasses.Helpers.DataGettingHelper.ToBool(a["Oddzial"])).Select(a => BaseClasses.Helpers.DataGettingHelper.ToInt(a["ID_Podmiotu"])).ToList();
+			return AllDataRows().Where(a => !BaseClasses.Helpers.DataGettingHelper.ToBool(a["Oddzial"])).Select(a => BaseClasses.Helpers.DataGettingHelper.ToInt(a["ID"])).ToList();
 		}
 
 		public DataRow UtworzNowyPodmiot(Guid guid)
 		{
-			// ID_Podmiotu is never set here, so the new record is found again afterwards by its
+			// ID is never set here, so the new record is found again afterwards by its
 			// guid.
 			DataSet dataSet = GetEmptyDataSet();
 			DataRow row = dataSet.Tables[0].NewRow();
@@ -66,48 +66,49 @@ namespace DatabaseLibraries
 		{
 			// One page is made large enough to hold every row.
 			PageSize = int.MaxValue;
-			AddColumn("ID_Podmiotu", SqlDbType.Int, false);
+			AddColumn("ID", SqlDbType.Int, false);
 			AddColumn("Guid", SqlDbType.UniqueIdentifier, false);
 			AddColumn("Ulica", SqlDbType.VarChar, false);
 			AddColumn("Miejscowosc", SqlDbType.VarChar, false);
-			AddColumn("DataOd", SqlDbType.DateTime, false);
-			AddColumn("DataDo", SqlDbType.DateTime, false);
+			AddColumn("DzialaOd", SqlDbType.DateTime, false);
+			AddColumn("DzialaDo", SqlDbType.DateTime, false);
 			AddColumn("NrLokalu", SqlDbType.VarChar, false);
-			AddColumn("KodPocztowy", SqlDbType.VarChar, false);
-			AddColumn("Olsztyn", SqlDbType.VarChar, false);
-			AddColumn("Warszawa", SqlDbType.VarChar, false);
-			AddColumn("Sokolka", SqlDbType.VarChar, false);
-			AddColumn("Kraj", SqlDbType.VarChar, false);
+			AddColumn("NrPocztowy", SqlDbType.VarChar, false);
+			AddColumn("NrDomu", SqlDbType.VarChar, false);
+			AddColumn("Gmina", SqlDbType.VarChar, false);
+			AddColumn("Powiat", SqlDbType.VarChar, false);
+			AddColumn("Panstwo", SqlDbType.VarChar, false);
 			AddColumn("Wojewodztwo", SqlDbType.VarChar, false);
 			AddColumn("Telefon", SqlDbType.VarChar, false);
 			AddColumn("Email", SqlDbType.VarChar, false);
-			AddColumn("Strona_www", SqlDbType.VarChar, false);
-			AddColumn("Wlasnosc", SqlDbType.VarChar, false);
-			AddColumn("Skrot", SqlDbType.VarChar, false);
-			AddColumn("Baza", SqlDbType.VarChar, false);
-			AddColumn("KodBanku", SqlDbType.VarChar, false);
+			AddColumn("StronaWWW", SqlDbType.VarChar, false);
+			AddColumn("PanstwoKod", SqlDbType.VarChar, false);
+			AddColumn("Poczta", SqlDbType.VarChar, false);
+			AddColumn("NaglowekWydruku", SqlDbType.VarChar, false);
+			AddColumn("NaglowekWydrukuRTF", SqlDbType.VarChar, false);
 			AddColumn("Nazwa", SqlDbType.VarChar, false);
-			AddColumn("Nazwa_banku", SqlDbType.VarChar, false);
-			AddColumn("Numer_konta", SqlDbType.VarChar, false);
-			AddColumn("KontoSamochodu", SqlDbType.VarChar, false);
-			AddColumn("Rejon_VAT", SqlDbType.VarChar, false);
-			AddColumn("DataCsv", SqlDbType.NVarChar, false);
-			AddColumn("MailHost", SqlDbType.NVarChar, false);
-			AddColumn("MailLogin", SqlDbType.NVarChar, false);
-			AddColumn("MialHaslo", SqlDbType.VarChar, false);
-			AddColumn("MailPort", SqlDbType.VarChar, false);
-			AddColumn("MailSendTo", SqlDbType.VarChar, false);
-			AddColumn("MailSendTo1", SqlDbType.VarChar, false);
-			AddColumn("Logo", SqlDbType.Image, false);
-			AddColumn("Wyroznik", SqlDbType.VarChar, false);
-			AddColumn("NIP", SqlDbType.VarChar, false);
-			AddColumn("KodProducenta", SqlDbType.VarChar, false);
-			AddColumn("ProfilEmail", SqlDbType.Text, false);
-			AddColumn("Uczelnia", SqlDbType.VarChar, false);
+			AddColumn("NazwaBanku", SqlDbType.VarChar, false);
+			AddColumn("NrRachunku", SqlDbType.VarChar, false);
+			AddColumn("NumerBDO", SqlDbType.VarChar, false);
+			AddColumn("NumerGLN", SqlDbType.VarChar, false);
+			AddColumn("NumerKRS", SqlDbType.NVarChar, false);
+			AddColumn("Opis", SqlDbType.NVarChar, false);
+			AddColumn("NazwaPelna", SqlDbType.NVarChar, false);
+			AddColumn("NipKraj", SqlDbType.VarChar, false);
+			AddColumn("NipZagraniczny", SqlDbType.VarChar, false);
+			AddColumn("Regon", SqlDbType.VarChar, false);
+			AddColumn("Regon2", SqlDbType.VarChar, false);
+			AddColumn("Logo_Firmy", SqlDbType.Image, false);
+			AddColumn("MiejsceWystawienia", SqlDbType.VarChar, false);
+			AddColumn("Nip", SqlDbType.VarChar, false);
+			AddColumn("Imie", SqlDbType.VarChar, false);
+			AddColumn("Licencje", SqlDbType.Text, false);
+			AddColumn("Nazwisko", SqlDbType.VarChar, false);
 			AddColumn("Oddzial", SqlDbType.Bit, false);
 			AddColumn("CzasUtw", SqlDbType.DateTime, false);
 			AddColumn("CzasMod", SqlDbType.DateTime, false);
-			AddColumn("AiD", SqlDbType.NVarChar, false);
+			AddColumn("DrukujPelnaNazwe", SqlDbType.Int, false);
+			AddColumn("Usuniety", SqlDbType.Bit, false);
 		}
 	}
 }

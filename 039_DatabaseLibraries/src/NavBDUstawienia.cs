@@ -8,15 +8,15 @@ namespace DatabaseLibraries
   public class NavBDUstawienia : BaseNavigable
   {
     public NavBDUstawienia() :
-      base("UstawieniaOgolne", "ID", string.Empty)
+      base("Ustawienia", "ID", string.Empty)
     {
       PageSize = int.MaxValue;
       HasDeleteFlagColumn = false;
-      AddColumn("ID", SqlDbType.Int);
-      AddColumn("Netto", SqlDbType.VarChar);
-      AddColumn("Brutto", SqlDbType.VarChar);
-      AddColumn("PrecyzjaCeny", SqlDbType.Int);
-      AddColumn("PozycjeDlugiNazwyTowarow", SqlDbType.Int);
+      ForceInsertIdColumn = true;
+      AddColumn("ID", SqlDbType.VarChar);
+      AddColumn("TEXT", SqlDbType.NVarChar);
+      AddColumn("INTEGER", SqlDbType.Int);
+      AddColumn("FLAG", SqlDbType.Int);
     }
   }
 }

@@ -52,12 +52,12 @@ namespace Faktury.Tests
 		// prefixed with a schema-qualified table as one name, [BD.Pracownicy].[...] (FPracownicy),
 		// columns of tables nothing joins (FDokumentyWZ: Magazyn; FEwidencjaNaruszen: RodoNazwaPola; FKasa:
 		// DokumentyKW_DokumentFKID, and DajPrzychody's rate of two joined currency tables), a
-		// filter ending in ORDER BY (FUslugi), a navigable naming no table (FFirma: NavBDPodmioty).
+		// filter ending in ORDER BY (FUslugi).
 		private static readonly string[] Known =
 		{
 			"FFakturySprzedazy", "FZlecenia", "FSzablonyWydrukow", "FSklepPrestaShop", "FEwidencjaZadan", "FPulpit",
 			"FSklepBaseLinker", "FProjekty", "FOferty", "FMaile", "FDokumentyPZ", "FDokumentyJPK", "FPracownicy",
-			"FEwidencjaNaruszen", "FKasa", "FUslugi", "FFirma", "FDokumentyWZ", "FDokumentyPW", "FDokumentyRW", "FDokumentyMM",
+			"FEwidencjaNaruszen", "FKasa", "FUslugi", "FDokumentyWZ", "FDokumentyPW", "FDokumentyRW", "FDokumentyMM",
 			"FInwentaryzacja",
 		};
 
