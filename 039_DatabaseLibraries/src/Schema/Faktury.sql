@@ -3795,6 +3795,9 @@ CREATE TABLE [BDKontaBankowe] (
   [BDKB_Miasto] nvarchar(max) NULL,
   [BDKB_AdresBanku] nvarchar(max) NULL
 );
+CREATE TABLE [Tabela] (
+  [Typ] int NULL
+);
 CREATE TABLE [TabelaPlatnosci] (
   [idTabelaPlatnosci] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [cTypDokumentu] nvarchar(max) NULL,
@@ -8697,7 +8700,7 @@ CREATE TABLE [dok_sprzedazy_pozycje] (
 );
 CREATE TABLE [KonfiguracjaLCD] (
   [Value] nvarchar(max) NULL,
-  [ID] int NOT NULL PRIMARY KEY
+  [ID] nvarchar(100) NOT NULL PRIMARY KEY
 );
 CREATE TABLE [BD_Firma] (
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
