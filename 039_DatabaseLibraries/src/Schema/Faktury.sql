@@ -1385,7 +1385,7 @@ CREATE TABLE [tblDokumentPozycja] (
   [DELETED] bit NULL DEFAULT 0
 );
 CREATE TABLE [Podmioty] (
-  [nIDPodmiotu] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
+  [nIDPodmiotu] int NULL,
   [uGuidPodmiotu] uniqueidentifier NULL,
   [cSprzedajacy] nvarchar(max) NULL,
   [cOdbiorca] nvarchar(max) NULL,
@@ -1453,14 +1453,41 @@ CREATE TABLE [Podmioty] (
   [Opis] nvarchar(max) NULL,
   [Opcje] nvarchar(max) NULL,
   [Usuniety] bit NULL DEFAULT 0,
-  [DrukujPelnaNazwe] nvarchar(max) NULL,
+  [DrukujPelnaNazwe] int NULL,
+  [Guid] uniqueidentifier NULL,
+  [NipZagraniczny] nvarchar(max) NULL,
+  [Regon2] nvarchar(max) NULL,
+  [NazwaPelna] nvarchar(max) NULL,
+  [MiejsceWystawienia] nvarchar(max) NULL,
+  [DzialaOd] datetime NULL,
+  [DzialaDo] datetime NULL,
+  [NrPocztowy] nvarchar(max) NULL,
+  [NrDomu] nvarchar(max) NULL,
+  [NrLokalu] nvarchar(max) NULL,
+  [Gmina] nvarchar(max) NULL,
+  [Powiat] nvarchar(max) NULL,
+  [PanstwoKod] nvarchar(max) NULL,
+  [Poczta] nvarchar(max) NULL,
+  [NaglowekWydruku] nvarchar(max) NULL,
+  [NaglowekWydrukuRTF] nvarchar(max) NULL,
+  [NazwaBanku] nvarchar(max) NULL,
+  [NrRachunku] nvarchar(max) NULL,
+  [NumerBDO] nvarchar(max) NULL,
+  [NumerGLN] nvarchar(max) NULL,
+  [NumerKRS] nvarchar(max) NULL,
+  [StronaWWW] nvarchar(max) NULL,
+  [Licencje] nvarchar(max) NULL,
+  [Logo_Firmy] varbinary(max) NULL,
+  [Oddzial] bit NULL DEFAULT 0,
+  [CzasUtw] datetime NULL,
+  [CzasMod] datetime NULL,
   [Naglowek_Wydruku] nvarchar(max) NULL,
   [Regon_Jednostka] nvarchar(max) NULL,
   [Naglowek_Wydruku_Rtf] nvarchar(max) NULL,
   [dbo] nvarchar(max) NULL,
   [IdPodmiotu] int NULL,
   [Data] datetime NULL,
-  [ID] int NULL,
+  [ID] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [HandlAppowId] int NULL,
   [Anulowany] bit NULL DEFAULT 0,
   [RodzajDokumentu] int NULL,
@@ -3767,6 +3794,9 @@ CREATE TABLE [BDKontaBankowe] (
   [BDKB_NazwaBanku] nvarchar(max) NULL,
   [BDKB_Miasto] nvarchar(max) NULL,
   [BDKB_AdresBanku] nvarchar(max) NULL
+);
+CREATE TABLE [Tabela] (
+  [Typ] int NULL
 );
 CREATE TABLE [TabelaPlatnosci] (
   [idTabelaPlatnosci] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
@@ -8670,7 +8700,7 @@ CREATE TABLE [dok_sprzedazy_pozycje] (
 );
 CREATE TABLE [KonfiguracjaLCD] (
   [Value] nvarchar(max) NULL,
-  [ID] int NOT NULL PRIMARY KEY
+  [ID] nvarchar(100) NOT NULL PRIMARY KEY
 );
 CREATE TABLE [BD_Firma] (
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY
