@@ -433,10 +433,12 @@ namespace BaseClasses
         /// </summary>
         public CWierszWycenyFaktury PodstawNowyWiersz(int index)
         {
-            // The old row is marked Deleted and kept for deletion; a fresh default row with status
-            // Added takes its place at the same index.
+            // The old row, unless its status is Added, is marked Deleted and kept for deletion; a
+            // fresh default row with status Added takes its place at the same index.
             CWierszWycenyFaktury noweDaneWiersza = this[index];
-            noweDaneWiersza.Status = StatusWiersza.Deleted;
+            bool bylZapisany = noweDaneWiersza.Status != StatusWiersza.Added;
+            if (bylZapisany)
+                noweDaneWiersza.Status = StatusWiersza.Deleted;
             CWierszWycenyFaktury nowyWiersz = new CWierszWycenyFaktury();
             ustawDomyslneWartosciWiersza(nowyWiersz);
             nowyWiersz.Status = StatusWiersza.Added;
@@ -444,7 +446,8 @@ namespace BaseClasses
             // later rows.
             this.Insert(index, nowyWiersz);
             Remove(noweDaneWiersza);
-            fDeletedRows.Add(noweDaneWiersza);
+            if (bylZapisany)
+                fDeletedRows.Add(noweDaneWiersza);
             PrzeliczWszystko();
             WyzwolZmianaLiczbyWierszy();
             return nowyWiersz;
