@@ -124,13 +124,13 @@ namespace BaseClasses
 		}
 
 		/// <summary>
-		/// string formatowany na D2 z kodem waluty i wartością VAT w złotówkach
+		/// string formatowany na F2 z kodem waluty i wartością VAT w złotówkach
 		/// </summary>
 		public string KwotaVatWWalutach
 		{
 			get
 			{
-				return string.Format("{0}{1}{2}", this.KwotaVat.ToString("D2"), this.KodWaluty, Environment.NewLine, this.KwotaVATPLN.ToString("D2"));
+				return string.Format("{0}{1}{2}{3}", this.KwotaVat.ToString("F2"), this.KodWaluty, Environment.NewLine, this.KwotaVATPLN.ToString("F2"));
 			}
 		}
 
@@ -158,13 +158,13 @@ namespace BaseClasses
 		public decimal WartoscBrutto { get; set; }
 
 		/// <summary>
-		/// string formatowany na D2 z kodem waluty i wartością brutto w złotówkach
+		/// string formatowany na F2 z kodem waluty i wartością brutto w złotówkach
 		/// </summary>
 		public string WartoscBruttoWWalutach
 		{
 			get
 			{
-				return string.Format("{0}{1}{2}", this.WartoscBrutto.ToString("D2"), this.KodWaluty, Environment.NewLine, this.KwotaBruttoPLN.ToString("D2"));
+				return string.Format("{0}{1}{2}{3}", this.WartoscBrutto.ToString("F2"), this.KodWaluty, Environment.NewLine, this.KwotaBruttoPLN.ToString("F2"));
 			}
 		}
 
@@ -174,13 +174,13 @@ namespace BaseClasses
 		public decimal WartoscNetto { get; set; }
 
 		/// <summary>
-		/// string formatowany na D2 z kodem waluty i wartością netto w złotówkach
+		/// string formatowany na F2 z kodem waluty i wartością netto w złotówkach
 		/// </summary>
 		public string WartoscNettoWWalutach
 		{
 			get
 			{
-				return string.Format("{0}{1}{2}", this.WartoscNetto.ToString("D2"), this.KodWaluty, Environment.NewLine, this.KwotaNettoPLN.ToString("D2"));
+				return string.Format("{0}{1}{2}{3}", this.WartoscNetto.ToString("F2"), this.KodWaluty, Environment.NewLine, this.KwotaNettoPLN.ToString("F2"));
 			}
 		}
 
