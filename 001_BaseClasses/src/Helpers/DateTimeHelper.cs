@@ -46,12 +46,12 @@ namespace BaseClasses.Helpers
 
         public static string ToInvariantDateString(this DateTime dateTime)
         {
-            return dateTime.ToString("yyyy-MM-dd");
+            return dateTime.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
         }
 
         public static string ToInvariantDateTimeString(this DateTime dateTime)
         {
-            return dateTime.ToString("yyyy-MM-ddTHH:mm:ss");
+            return dateTime.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture);
         }
 
         public static string ToStringWithTime(this DateTime dateTime)
