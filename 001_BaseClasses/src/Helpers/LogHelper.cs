@@ -47,8 +47,9 @@ namespace BaseClasses.Helpers
                     }
                     catch //Błąd struktury pliku
                     {
-                        // This table is added after a failed read; if ReadXml had already added a
-                        // table, Tables[0] below still points to that one.
+                        // This table is added after a failed read; any table ReadXml had already
+                        // added is cleared first, so Tables[0] below points to this one.
+                        dataSet.Reset();
                         var tableStrings = dataSet.Tables.Add("Logi");
                         tableStrings.Columns.Add("DataWpisu", typeof(string));
                         tableStrings.Columns.Add("Plik", typeof(string));
