@@ -45,9 +45,9 @@ namespace BaseClasses.Helpers
 
         public static string StreamToBase64String(MemoryStream stream)
         {
-            // GetBuffer returns the whole internal buffer, which can be longer than the stream's
-            // Length, so the Base64 may carry trailing zero bytes.
-            return Convert.ToBase64String(stream.GetBuffer());
+            // ToArray copies only the stream's data up to its Length, so no unused buffer bytes
+            // are encoded.
+            return Convert.ToBase64String(stream.ToArray());
         }
 
         public static string StreamToString(Stream stream)
