@@ -22,13 +22,14 @@ namespace BaseClasses.Helpers
         {
             #region Checks
 
-            // The token cancels only the bookkeeping continuations; the user continuation itself
-            // is registered without it.
+            // The token cancels the bookkeeping continuations and the returned task; the user
+            // continuation itself is registered without it.
             cancellationToken = cancellationToken ?? CancellationToken.None;
 
             #endregion
 
             var completeSource = new TaskCompletionSource<bool>();
+            ((CancellationToken) cancellationToken).Register(() => completeSource.TrySetCanceled());
             // The user continuation runs only after success; if the source did not succeed it is
             // cancelled, and the check on task.Status below then leaves completeSource to the
             // second continuation.
@@ -66,6 +67,7 @@ namespace BaseClasses.Helpers
             #endregion
 
             var completeSource = new TaskCompletionSource<bool>();
+            ((CancellationToken) cancellationToken).Register(() => completeSource.TrySetCanceled());
             task.ContinueWith(continuation, TaskContinuationOptions.OnlyOnRanToCompletion).ContinueWith(t =>
             {
                 if (task.Status == TaskStatus.RanToCompletion)
@@ -96,6 +98,7 @@ namespace BaseClasses.Helpers
             #endregion
 
             var completeSource = new TaskCompletionSource<TResult>();
+            ((CancellationToken) cancellationToken).Register(() => completeSource.TrySetCanceled());
             task.ContinueWith(continuation, TaskContinuationOptions.OnlyOnRanToCompletion).ContinueWith(t =>
             {
                 if (task.Status == TaskStatus.RanToCompletion)
@@ -126,6 +129,7 @@ namespace BaseClasses.Helpers
             #endregion
 
             var completeSource = new TaskCompletionSource<TResult>();
+            ((CancellationToken) cancellationToken).Register(() => completeSource.TrySetCanceled());
             task.ContinueWith(continuation, TaskContinuationOptions.OnlyOnRanToCompletion).ContinueWith(t =>
             {
                 if (task.Status == TaskStatus.RanToCompletion)
@@ -184,6 +188,7 @@ namespace BaseClasses.Helpers
             #endregion
 
             var completeSource = new TaskCompletionSource<TNewResult>();
+            ((CancellationToken) cancellationToken).Register(() => completeSource.TrySetCanceled());
             // Unwrap makes the result follow the inner task the continuation returns, not just the
             // delegate call; a continuation returning null makes the unwrapped task cancelled.
             task.ContinueWith(continuation,
@@ -224,6 +229,7 @@ namespace BaseClasses.Helpers
             #endregion
 
             var completeSource = new TaskCompletionSource<bool>();
+            ((CancellationToken) cancellationToken).Register(() => completeSource.TrySetCanceled());
             task.ContinueWith(continuation,
                     TaskContinuationOptions.NotOnFaulted | TaskContinuationOptions.NotOnCanceled |
                     TaskContinuationOptions.ExecuteSynchronously)
@@ -260,6 +266,7 @@ namespace BaseClasses.Helpers
             #endregion
 
             var completeSource = new TaskCompletionSource<TNewResult>();
+            ((CancellationToken) cancellationToken).Register(() => completeSource.TrySetCanceled());
             task.ContinueWith(continuation,
                     TaskContinuationOptions.NotOnFaulted | TaskContinuationOptions.NotOnCanceled |
                     TaskContinuationOptions.ExecuteSynchronously)
@@ -296,6 +303,7 @@ namespace BaseClasses.Helpers
             #endregion
 
             var completeSource = new TaskCompletionSource<bool>();
+            ((CancellationToken) cancellationToken).Register(() => completeSource.TrySetCanceled());
             task.ContinueWith(continuation,
                     TaskContinuationOptions.NotOnFaulted | TaskContinuationOptions.NotOnCanceled |
                     TaskContinuationOptions.ExecuteSynchronously)
