@@ -128,10 +128,9 @@ namespace BaseClasses.Models.Konto
 					{
 						if (l.Length >= 26)
 						{
-							// "PL" is removed before matching, so this pattern succeeds only when
-							// another "PL" remains in the line, for example where "PLPL" appeared
-							// in the input.
-							Match m = Regex.Match(l.Replace("PL", string.Empty).Replace("IBAN", string.Empty).Replace("/", string.Empty), @"PL[0-9]*$");
+							// "IBAN" and "/" are removed before matching, so this pattern succeeds
+							// when the line ends in "PL" followed by digits.
+							Match m = Regex.Match(l.Replace("IBAN", string.Empty).Replace("/", string.Empty), @"PL[0-9]*$");
 							if (m.Success)
 							{
 								MarkKontoCyfry(ValidationHelper.ExtractDigits(m.Value));
