@@ -64,6 +64,7 @@ namespace BaseClasses.PriceComputator
 		public LicznikCen()
 		{
 			Zaplacono = 0;
+			dokladnoscObliczenIlosc = dokladnosc;
 
 			// Defaults to net-price mode; Przelicz and the other constructors overwrite this.
 			SposobLiczenia = SposobLiczenia.PoCenachNetto;
