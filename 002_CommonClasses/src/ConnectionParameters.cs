@@ -119,15 +119,13 @@ namespace CommonClasses
 
             if (WindowsAuthentication)
             {
-                // Values go into the string unescaped. A ';' in any of them would split into extra
-                // keywords.
                 connectionString = string.Format
                     (
                      "Data Source={0};Initial Catalog={1};Integrated Security=SSPI;Workstation ID={2};Packet Size={3};Connection Timeout={4};",
-                     workstationInstanceName,
-                     DatabaseName,
-                     Workstation,
-                     PacketSize,
+                     QuoteValue(workstationInstanceName),
+                     QuoteValue(DatabaseName),
+                     QuoteValue(Workstation),
+                     QuoteValue(PacketSize),
                      timeout
                     );
             } else
@@ -135,12 +133,12 @@ namespace CommonClasses
                 connectionString = string.Format
                   (
                    "Data Source={0};Initial Catalog={1};User ID={3};Password={4};Workstation ID={2};Packet Size={5};Connection Timeout={6};",
-                   workstationInstanceName,
-                   DatabaseName,
-                   Workstation,
-                   UserName,
-                   Password,
-                   PacketSize,
+                   QuoteValue(workstationInstanceName),
+                   QuoteValue(DatabaseName),
+                   QuoteValue(Workstation),
+                   QuoteValue(UserName),
+                   QuoteValue(Password),
+                   QuoteValue(PacketSize),
                    timeout
                   );
             }
@@ -154,6 +152,13 @@ namespace CommonClasses
             {
                 return connectionString;
             }
+        }
+
+        private static string QuoteValue(string value)
+        {
+            var builder = new System.Data.Common.DbConnectionStringBuilder();
+            builder["v"] = value ?? string.Empty;
+            return builder.ConnectionString.Substring(2);
         }
 
         /// <summary>
@@ -203,10 +208,10 @@ namespace CommonClasses
                 connectionString = string.Format
                     (
                      "Data Source={0};Initial Catalog={1};Integrated Security=SSPI;Workstation ID={2};Packet Size={3};Connection Timeout={4};",
-                     workstationInstanceName,
+                     QuoteValue(workstationInstanceName),
                      initialCatalog,
-                     Workstation,
-                     PacketSize,
+                     QuoteValue(Workstation),
+                     QuoteValue(PacketSize),
                      timeout
                     );
             }
@@ -215,12 +220,12 @@ namespace CommonClasses
                 connectionString = string.Format
                   (
                    "Data Source={0};Initial Catalog={1};User ID={3};Password={4};Workstation ID={2};Packet Size={5};Connection Timeout={6};",
-                   workstationInstanceName,
+                   QuoteValue(workstationInstanceName),
                    initialCatalog,
-                   Workstation,
-                   UserName,
-                   Password,
-                   PacketSize,
+                   QuoteValue(Workstation),
+                   QuoteValue(UserName),
+                   QuoteValue(Password),
+                   QuoteValue(PacketSize),
                    timeout
                   );
             }
