@@ -11,12 +11,13 @@ namespace CommonClasses.PolaDodatkowe.Definitions
         private bool _exceedsLimitations;
 
         /// <summary>
-        /// TabPages is not created here, so it must be set before GetChildren or GetDescendants is
-        /// called.
+        /// TabPages starts as an empty list here, so GetChildren and GetDescendants can be called
+        /// before any page is added.
         /// </summary>
         public TabControlInfo()
         {
             IsVisible = true;
+            TabPages = new List<TabPageInfo>();
         }
 
         public string Type => ControlInfoTypes.TabControlInfo;
