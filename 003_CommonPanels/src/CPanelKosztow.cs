@@ -340,7 +340,7 @@ namespace CommonPanels
                 {
                     // Input is compared in upper case. Text that is none of the labels and not an
                     // integer falls back to 23.
-                    if (e.Value.ToString().ToUpper() == "BRAK")
+                    if (e.Value.ToString().ToUpper() == "BRAK" || e.Value.ToString().ToUpper() == "BRAK(255)")
                     {
                         row.StawkaVat = 255;
                     }
@@ -364,7 +364,7 @@ namespace CommonPanels
                     {
                         row.StawkaVat = 250;
                     }
-                    else if (Int32.TryParse(e.Value.ToString(), out var i))
+                    else if (Int32.TryParse(e.Value.ToString().TrimEnd('%'), out var i))
                     {
                         row.StawkaVat = i;
                     }
