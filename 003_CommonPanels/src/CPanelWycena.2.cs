@@ -397,12 +397,13 @@ namespace CommonPanels
         {
             // The typed amount is rounded to two places, and the amount due is refreshed from the
             // list.
+            var poprzednioZaplacono = Wycena.Zaplacono;
             Wycena.Zaplacono = paidEdit.EditValue.ToDecimalRounded(0m, 2);
             amountDueEdit.EditValue = Wycena.DoZaplaty;
 
             if (paidAmountChangedHandler != null)
             {
-                paidAmountChangedHandler(this, new ValueChangedEventArgs(Wycena.Zaplacono, Wycena.Zaplacono));
+                paidAmountChangedHandler(this, new ValueChangedEventArgs(poprzednioZaplacono, Wycena.Zaplacono));
             }
         }
 
@@ -695,7 +696,7 @@ namespace CommonPanels
         {
             // The new row starts in the panel's warehouse. Totals are recomputed before the
             // events, so listeners read the new sums.
-            this.Wycena.DodajWiersz(StatusWiersza.Towar).NumeryId.IdMagazynu = IdMagazynu;
+            this.Wycena.DodajWiersz(statusWiersza).NumeryId.IdMagazynu = IdMagazynu;
             this.PrzeliczWszystko();
             this.RaiseRecalculate();
             this.ZawiadomOZmiananiuWartosciNetto();
