@@ -199,7 +199,7 @@ namespace CommonPanels
                     }
                 // The discount comes from the first returned row and falls back to 0 when the
                 // value cannot be read as a byte.
-                Wycena.DomyslnyRabat = DataGettingHelper.ToByte(t.Rows[0][TextResources.a(2084365900)], 0);
+                Wycena.DomyslnyRabat = t.Rows.Count > 0 ? DataGettingHelper.ToByte(t.Rows[0][TextResources.a(2084365900)], 0) : 0;
                 }
             else
                 {
