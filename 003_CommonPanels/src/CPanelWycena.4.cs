@@ -71,7 +71,7 @@ namespace CommonPanels
 								DT1 = c.FirstPage();
 							}
 
-							Pozycja.Rabat = DataGettingHelper.ToDecimalRounded(DT1.Rows[0][global::TextResources.a(2084365900)], 2);
+							Pozycja.Rabat = DT1.Rows.Count > 0 ? DataGettingHelper.ToDecimalRounded(DT1.Rows[0][global::TextResources.a(2084365900)], 2) : invoicePricing.DomyslnyRabat;
 							return;
 						}
 						else
@@ -84,7 +84,7 @@ namespace CommonPanels
 								DT2 = c.FirstPage();
 							}
 
-							Pozycja.Rabat = DataGettingHelper.ToDecimalRounded(DT2.Rows[0][global::TextResources.a(2084365900)], 2);
+							Pozycja.Rabat = DT2.Rows.Count > 0 ? DataGettingHelper.ToDecimalRounded(DT2.Rows[0][global::TextResources.a(2084365900)], 2) : invoicePricing.DomyslnyRabat;
 						}
 					}
 					return;
