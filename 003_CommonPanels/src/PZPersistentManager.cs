@@ -205,9 +205,9 @@ namespace CommonPanels
                 noweDokumentPZ.Dokument.GuidLiniiNumeracji = dokumentKS.GuidLiniiNumeracji;
                 noweDokumentPZ.Dokument.Data = dokumentKS.DataSprzedazy.Date;
                 noweDokumentPZ.Dokument.DataUtworzenia = DateTime.Now;
-                // The warehouse comes from the first goods row, so all new lines land in that one
-                // warehouse.
-                noweDokumentPZ.Dokument.IDMagazynu = currentWycena.Where(x => x.ZawieraMaterial).First().NumeryId.IdMagazynu;
+                // The warehouse comes from the first goods row without a receipt, so all new lines
+                // land in that one warehouse.
+                noweDokumentPZ.Dokument.IDMagazynu = wycenyBezPZ.First().NumeryId.IdMagazynu;
                 noweDokumentPZ.Dokument.Typ = 0;
                 noweDokumentPZ.Dokument.IDKontrahenta = dokumentKS.IDKontrahenta;
                 noweDokumentPZ.Dokument.KtoUtworzyl = CCommonSettings.CurrentUserProfile.Id;

@@ -213,9 +213,9 @@ namespace CommonPanels
                 nowydokumentWZ.Dokument.GuidLiniiNumeracji = wyceny.GuidLiniiNumeracji;
                 nowydokumentWZ.Dokument.Data = wyceny.DataSprzedazy.Date;
                 nowydokumentWZ.Dokument.DataUtworzenia = DateTime.Now;
-                // The warehouse comes from the first goods row only; all new lines go to that one
-                // warehouse even if other rows name a different one.
-                nowydokumentWZ.Dokument.IDMagazynu = wycenaFaktury.First(x => x.ZawieraMaterial).NumeryId.IdMagazynu;
+                // The warehouse comes from the first goods row without a note only; all new lines
+                // go to that one warehouse even if other rows name a different one.
+                nowydokumentWZ.Dokument.IDMagazynu = wierszeKopiowane.First().NumeryId.IdMagazynu;
                 nowydokumentWZ.Dokument.Typ = TypDokumentuPrzyjeciaWydania.WydanieZMagazynu;
                 nowydokumentWZ.Dokument.IDKontrahenta = wyceny.IDKontrahenta;
                 nowydokumentWZ.Dokument.IDOdbiorcy = wyceny.IDOdbiorcy;
