@@ -95,7 +95,7 @@ namespace CommonPanels
             this.btnKP_Add.Size = new System.Drawing.Size(180, 25);
             this.btnKP_Add.TabIndex = 6;
             this.btnKP_Add.Text = "Dodaj dokument";
-            this.btnKP_Add.Click += new System.EventHandler(this.ZerwijPowiazanieKP);
+            this.btnKP_Add.Click += new System.EventHandler(this.PodajPowiazanieKP);
             // 
             // btnKP_Remove
             // 
@@ -106,7 +106,7 @@ namespace CommonPanels
             this.btnKP_Remove.Size = new System.Drawing.Size(180, 25);
             this.btnKP_Remove.TabIndex = 5;
             this.btnKP_Remove.Text = "Usuń dokument";
-            this.btnKP_Remove.Click += new System.EventHandler(this.PodajPowiazanieKP);
+            this.btnKP_Remove.Click += new System.EventHandler(this.ZerwijPowiazanieKP);
             // 
             // pnKPBottom
             // 
