@@ -781,6 +781,7 @@ namespace CommonPanels
                 row["DoFakturyMarza"] = DBNull.Value;
                 row["DoZaliczki"] = DBNull.Value;
                 row["DoKoncowej"] = DBNull.Value;
+                row["DoProformy"] = DBNull.Value;
 
                 row["WalutaSymbol"] = @base.WalutaSymbol;
                 row["WalutaKurs"] = @base.WalutaKurs;
@@ -859,7 +860,7 @@ namespace CommonPanels
                 row["Usuniety"] = 0;
 
                 row["KtoWystawil"] = @base.DokumentWystawil;
-                row["KtoWystawilID"] = @base.IDKontrahenta;
+                row["KtoWplacilID"] = @base.IDKontrahenta;
                 row["KtoWplacil"] = @base.DokumentOdebral;
 
                 // The amount comes from the document's paid amount, not from the panel entry.
