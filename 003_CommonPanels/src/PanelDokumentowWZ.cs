@@ -276,13 +276,17 @@ namespace CommonPanels
 
         public void PrzypiszZeZlecenia(int idZlecenia)
         {
-            // Only the model is updated; the grids are not rebound here.
+            // The model is updated and the free list is rebound.
             dokumentPrzypisanyWZModel.LoadWzForOrder(idZlecenia);
+            gridControlDokumenty.DataSource = dokumentPrzypisanyWZModel.GetUnassignedDocuments();
+            gridControlDokumenty.RefreshDataSource();
         }
 
         public void PrzypiszZZamowieniaPrestaShop(int idZamowienia)
         {
             dokumentPrzypisanyWZModel.LoadWzForPrestaShopOrder(idZamowienia);
+            gridControlDokumenty.DataSource = dokumentPrzypisanyWZModel.GetUnassignedDocuments();
+            gridControlDokumenty.RefreshDataSource();
         }
 
         public void ZapiszDokumentyWZ(int idFaktury, DokumentKupnaSprzedazyBase dokumentSprzedazy)

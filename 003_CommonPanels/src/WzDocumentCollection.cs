@@ -117,6 +117,7 @@ internal sealed class WzDocumentCollection : WzDocumentBase
                 // Added without clearing or checking duplicates; calling this after LoadDocuments
                 // with the same order adds the documents a second time.
                 this.dokumentyPrzypisane.Add(Dokument);
+                this.dokumentyDostepne.Remove(this.dokumentyDostepne.FirstOrDefault(Element => Element.Id == Dokument.Id));
             }
         }
     }
@@ -137,6 +138,7 @@ internal sealed class WzDocumentCollection : WzDocumentBase
                 CDokumentPZWZ Dokument = CDokumentPZWZ.UtworzDokumentWZ(row);
 
                 this.dokumentyPrzypisane.Add(Dokument);
+                this.dokumentyDostepne.Remove(this.dokumentyDostepne.FirstOrDefault(Element => Element.Id == Dokument.Id));
             }
         }
     }
