@@ -109,7 +109,7 @@ namespace DialogsCommon
 
         private void ButtonKontrahentClickHandler(object sender, ButtonPressedEventArgs e)
         {
-            if (e.Button.Tag.ToString() == "szkło")
+            if (e.Button.Tag.ToString() == "0")
             {
                 using (FWyborKontrahenta f = new FWyborKontrahenta())
                 {
@@ -129,7 +129,7 @@ namespace DialogsCommon
 
         private void ButtonTowarClickHandler(object sender, ButtonPressedEventArgs e)
         {
-            if (e.Button.Tag.ToString() == "szkło")
+            if (e.Button.Tag.ToString() == "0")
             {
                 using (FWyborMaterialu fWyborMaterialu = new FWyborMaterialu())
                 {
@@ -220,6 +220,9 @@ namespace DialogsCommon
         /// </summary>
         public void PokazHistorie(string nazwaTowaru, Historia historia = Historia.Sprzedaz)
         {
+            this.zmianaZakladki = true;
+            this.tabControl.SelectedTabPage = historia == Historia.Zakup ? this.tabPageZakup : this.tabPageSprzedaz;
+            this.zmianaZakladki = false;
             this.kontrahent = null;
             this.nazwaTowaru = nazwaTowaru;
             CFiltrFaktur filtr = new CFiltrFaktur();
@@ -232,6 +235,9 @@ namespace DialogsCommon
         /// </summary>
         public void PokazHistorie(Historia historia = Historia.Sprzedaz)
         {
+            this.zmianaZakladki = true;
+            this.tabControl.SelectedTabPage = historia == Historia.Zakup ? this.tabPageZakup : this.tabPageSprzedaz;
+            this.zmianaZakladki = false;
             this.kontrahent = null;
             this.nazwaTowaru = null;
             this.OdswiezDane();
@@ -540,8 +546,8 @@ namespace DialogsCommon
             this.colSprzedazCena.Name = "column7";
             this.colSprzedazCena.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[]
             {
-                new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Min, "Wartosc", "MW={0:c}"),
-                new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Average, "Wartosc", "MIN={0:c}"),
+                new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Min, "Wartosc", "MIN={0:c}"),
+                new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Average, "Wartosc", "MW={0:c}"),
                 new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Max, "Wartosc", "MAX={0:c}")
             });
             this.colSprzedazCena.Visible = true;
@@ -708,8 +714,8 @@ namespace DialogsCommon
             this.colZakupCena.Name = "gridColumn5";
             this.colZakupCena.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[]
             {
-                new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Min, "Wartosc", "MW={0:c}"),
-                new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Average, "Wartosc", "MIN={0:c}"),
+                new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Min, "Wartosc", "MIN={0:c}"),
+                new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Average, "Wartosc", "MW={0:c}"),
                 new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Max, "Wartosc", "MAX={0:c}")
             });
             this.colZakupCena.Visible = true;
