@@ -64,6 +64,8 @@ namespace DialogsCommon
     protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
     {
       base.OnClosing(e);
+      var wybor = DataGettingHelper.ToInt(this.radioGrupa.EditValue, 0);
+      this.SposobWysylki = wybor == 0 ? OdbiorcaWysylkiMaila.Faktura : wybor == 1 ? OdbiorcaWysylkiMaila.SplitPayment : OdbiorcaWysylkiMaila.Proforma;
       using (var us = DependencyResolver.DependencyContainer.Resolve<BaseClasses.Interfaces.Functional.IUstawienia>())
       {
         us.Instance.SetInt("SB_WYS_MAIL", DataGettingHelper.ToInt(this.radioGrupa.EditValue, 0));
@@ -126,8 +128,8 @@ namespace DialogsCommon
       {
         var form = new FPotwierdzenieWysylki();
         form.ShowDialog(MainFormHolder.MainWindow);
-        // The radio value is read after the dialog closes, since the form sets SposobWysylki only
-        // in the OK handler.
+        // The radio value is read after the dialog closes, since the form sets SposobWysylki
+        // whenever it closes.
         result = form.SposobWysylki;
       }
 
