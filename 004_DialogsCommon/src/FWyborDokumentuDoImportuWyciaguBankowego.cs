@@ -165,14 +165,14 @@ namespace DialogsCommon
         {
             using (var nav = new NavBDWyciagiBankoweDokumentyDoPrzyporzadkowania())
             {
-                // Row keys are read by the grid columns' FieldName where possible, so renaming a
-                // column's FieldName changes which data column is read.
+                // Row keys are the data source's column names; the grid columns bind to the
+                // DocumentModel property names instead.
                 var documents = nav.DajDokumenty(dataWystawieniaOd, dataWystawieniaDo, tylkoNiezaplacone)
                     .Select(a=> new DocumentModel
                                     {
-                                        Id = a[gcID.FieldName].ToInt(), 
+                                        Id = a["ID"].ToInt(), 
                                         Guid = a["GID"].ToGuidOrEmpty(), 
-                                        Number = DataGettingHelper.ToString(a[gcOpis.FieldName]),
+                                        Number = DataGettingHelper.ToString(a["OPIS"]),
                                         Contractor = DataGettingHelper.ToString(a["NAZWA"]), 
                                         Type = (DocumentType) a["RODZAJ"].ToInt(),
                                         Date = a["DATA_WYSTAWIENIA"].ToDateTime(),
@@ -406,7 +406,7 @@ namespace DialogsCommon
             // gcID
             // 
             this.gcID.Caption = "Lp.";
-            this.gcID.FieldName = "ID";
+            this.gcID.FieldName = "Id";
             this.gcID.Name = "gcID";
             this.gcID.Visible = true;
             this.gcID.VisibleIndex = 0;
@@ -424,7 +424,7 @@ namespace DialogsCommon
             // gcOpis
             // 
             this.gcOpis.Caption = "Opis";
-            this.gcOpis.FieldName = "OPIS";
+            this.gcOpis.FieldName = "Number";
             this.gcOpis.Name = "gcOpis";
             this.gcOpis.Visible = true;
             this.gcOpis.VisibleIndex = 1;
@@ -452,7 +452,7 @@ namespace DialogsCommon
             // colPaymentStatus
             // 
             this.colPaymentStatus.Caption = "Termin płatności";
-            this.colPaymentStatus.FieldName = "TERMINOWOSC_PLATNOSCI";
+            this.colPaymentStatus.FieldName = "PaymentStatus";
             this.colPaymentStatus.Name = "colPaymentStatus";
             this.colPaymentStatus.Visible = true;
             this.colPaymentStatus.VisibleIndex = 6;
@@ -483,7 +483,7 @@ namespace DialogsCommon
             // gcKwota
             // 
             this.gcKwota.Caption = "Do zapłaty";
-            this.gcKwota.FieldName = "BRUTTO";
+            this.gcKwota.FieldName = "GrossValue";
             this.gcKwota.Name = "gcKwota";
             this.gcKwota.Visible = true;
             this.gcKwota.VisibleIndex = 2;
