@@ -295,7 +295,6 @@ namespace DialogsCommon
 			// colKierujacy
 			// 
 			this.colKierujacy.Caption = "Kierujący";
-			this.colKierujacy.ColumnEdit = this.repositoryItemDateTerminPlatnosci;
 			this.colKierujacy.FieldName = "IdDokumentuKierujacego";
 			this.colKierujacy.Name = "colKierujacy";
 			this.colKierujacy.Visible = true;
