@@ -310,14 +310,9 @@ namespace DialogsCommon
 
         private void updateGrid()
         {
-            if (_navigable != null)
-            {
-                _navigable.Dispose();
-                _navigable = null;
-            }
             // Loading runs on a worker thread, so the form stays responsive.
-            // synchronizeKontrahenci creates a new _navigable and marshals the grid update back
-            // through Invoke.
+            // synchronizeKontrahenci creates a new navigator and swaps it into _navigable, together
+            // with the grid update, on the UI thread through Invoke.
             Task.Factory.StartNew(this.synchronizeKontrahenci);
         }
 
@@ -654,32 +649,38 @@ namespace DialogsCommon
         //etap wczytywania danych
         private void synchronizeKontrahenci()
         {
-            _navigable = new NavBDKontrahenci(string.Empty);
+            var navigable = new NavBDKontrahenci(string.Empty);
             // With the page size set to int.MaxValue, FirstPage returns every matching partner in
             // one table. Find and sort then work over the whole list.
-            _navigable.PageSize = int.MaxValue;
+            navigable.PageSize = int.MaxValue;
 
             // 0 is the "all partners" entry added by fillGroupsAndCombo and set as the combo's
             // initial EditValue, so no group filter is applied.
             if (_selectedGroupId == 0)
             {
-                _navigable.SetFilter(new CFiltrKontrahentow { FiltrujRodzajKontrahenta = false});
+                navigable.SetFilter(new CFiltrKontrahentow { FiltrujRodzajKontrahenta = false});
             } 
             else
             {
-                _navigable.SetFilter(new CFiltrKontrahentow { FiltrujRodzajKontrahenta = true, Grupa = _selectedGroupId});
+                navigable.SetFilter(new CFiltrKontrahentow { FiltrujRodzajKontrahenta = true, Grupa = _selectedGroupId});
             }
 
-            _dataTable = _navigable.FirstPage();
+            DataTable dataTable = navigable.FirstPage();
 
             // Grid field names and lookups such as row["ID"] and row["TELEFON1"] use upper-case
             // names, so the column names must be normalised before binding.
-            DataSetHelper.MakeAllUpperColumnNames(_dataTable);
+            DataSetHelper.MakeAllUpperColumnNames(dataTable);
 
             // The grid may only be touched on the UI thread. This call blocks the worker until the
             // binding is done.
             this.Invoke(new Action(()=> {
 
+                if (_navigable != null)
+                {
+                    _navigable.Dispose();
+                }
+                _navigable = navigable;
+                _dataTable = dataTable;
                 gridControl1.DataSource = _dataTable;
 
                 // The search text comes from ShowDialog(window, searchFor) and is applied on every
