@@ -57,6 +57,7 @@ namespace DialogsCommon
         private LabelControl labelControl1;
         private RepositoryItemCheckEdit repositoryItemCheckEdit1;
         private GridColumn gridColumn4;
+        private string _szukajOd;
 
         public FWyborMaterialu()
         {
@@ -427,10 +428,10 @@ namespace DialogsCommon
                 {
                     Odswierz();
                     gridView1.BestFitColumns();
-                    // The new item is located through the find filter by exact name. Odswierz runs
+                    // The new item is located through the find filter by its name. Odswierz runs
                     // asynchronously, so the filter is applied before the reloaded rows arrive; it
                     // persists and filters them once they are bound.
-                    gridView1.ApplyFindFilter("Nazwa='" + wnd.Instance.Material.Nazwa + "'");
+                    gridView1.ApplyFindFilter(wnd.Instance.Material.Nazwa);
                 }
             }
         }
@@ -458,9 +459,10 @@ namespace DialogsCommon
                 Height = registry.GetInt("Wysokosc", Height);
             }
             // A stored layout may contain a saved find text or column filter; both are cleared so
-            // that every opening starts with the full list.
+            // that every opening starts with the full list, or with the search text passed to
+            // ShowDialog.
             GridLayoutHelper.RestoreLayout(gridView1, "FWyborMaterialu", null);
-            gridView1.ApplyFindFilter(null);
+            gridView1.ApplyFindFilter(_szukajOd);
             gridView1.ActiveFilter.Clear();
             Size size = Screen.PrimaryScreen.WorkingArea.Size;
             // Centred on the primary screen's working area, ignoring the owner window;
@@ -483,9 +485,9 @@ namespace DialogsCommon
 
         public DialogResult ShowDialog(IWin32Window window, string searchFor)
         {
-            // The search text is applied before the form loads. OnLoad clears the find filter
-            // after restoring the layout, so this text may not survive to display; SzukajOd has
-            // the same limitation when called before loading.
+            // The search text is applied before the form loads and again by OnLoad after
+            // restoring the layout; SzukajOd does not survive loading when called before it.
+            _szukajOd = searchFor;
             gridView1.ApplyFindFilter(searchFor);
             return ShowDialog(window);
         }
@@ -511,6 +513,7 @@ namespace DialogsCommon
             using (NavBDMaterialyCeny cenyDajacy = new NavBDMaterialyCeny())
             {
                 tabelaCen = cenyDajacy.DajCeny();
+                ceny.Clear();
                 IEnumerable<CenaTowaru> cenyIEnumerable = tabelaCen.Rows.OfType<DataRow>().Select(CenaTowaru.UtworzDokument);
                 foreach (CenaTowaru item in cenyIEnumerable)
                 {
