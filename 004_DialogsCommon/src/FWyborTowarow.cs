@@ -144,14 +144,23 @@ namespace DialogsCommon
 				if (edycjaTowaruForm.Instance.ShowDialog(this) == DialogResult.OK)
 				{
 					WczytajCeny();
+					List<int> idsChecked = towary.Rows.OfType<DataRow>().Where(r => (bool)r["ZAZNACZ"]).Select(r => (int)r["ID"]).ToList();
 					WczytajTowary();
+					foreach (DataRow row in towary.Rows)
+					{
+						if (idsChecked.Contains((int)row["ID"]))
+						{
+							row["ZAZNACZ"] = true;
+						}
+					}
+					WczytajCenyWgRodzajuCeny();
 
 					// After the reload, focus is put back on the edited item by its ID. The walk
 					// covers visible rows only and stops when the handle becomes int.MinValue,
 					// which marks no further row.
 					for (int visibleRow = 0, rowHandle = gridView.GetVisibleRowHandle(visibleRow); rowHandle != int.MinValue; visibleRow = visibleRow = gridView.GetNextVisibleRow(visibleRow), rowHandle = gridView.GetVisibleRowHandle(visibleRow))
 					{
-						if ((int)gridView.GetDataRow(rowHandle)["ID"] == id)
+						if (rowHandle >= 0 && (int)gridView.GetDataRow(rowHandle)["ID"] == id)
 						{
 							gridView.FocusedRowHandle = rowHandle;
 
@@ -405,10 +414,10 @@ namespace DialogsCommon
 				this.cbRodzajCeny.Properties.Items.Add(new ImageComboBoxItem(cennik.Nazwa, cennik));
 			}
 
-			// The default comes from settings. Otherwise the first active type by LP is used, and
+			// The default comes from settings. Otherwise the first active sale type by LP is used, and
 			// First throws if there is none.
 			IRodzajCeny domyslny = cenniki.SingleOrDefault(r => r.Guid == CCommonSettings.DomyslnyRodzajCenySprzedazy);
-			cbRodzajCeny.EditValue = (domyslny != null) ? domyslny : cenniki.Where(c => c.Aktywny).OrderBy(c => c.LP).First();
+			cbRodzajCeny.EditValue = (domyslny != null) ? domyslny : cenniki.Where(c => c.Grupa == "Sprzedaz" && c.Aktywny).OrderBy(c => c.LP).First();
 		}
 
 		private void ZapiszUstawienia()
