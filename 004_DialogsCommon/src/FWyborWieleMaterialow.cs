@@ -313,7 +313,7 @@ namespace DialogsCommon
                             row[@"checkbox"] = true;
                     }
 
-                    bandedGridView.ApplyFindFilter($@"[FRONTPLU]='{edycja.Instance.Material.Nazwa}'");
+                    bandedGridView.ApplyFindFilter(edycja.Instance.Material.Nazwa);
                 }
             }
         }
@@ -406,18 +406,18 @@ namespace DialogsCommon
         private void cbKolumnaMinimalny_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The indexes match the item values 0, 1 and 2 set in the designer: no filter, stock
-            // above zero, stock zero or below.
+            // above the minimum, stock at or below the minimum.
             if (cbKolumnaMinimalny.SelectedIndex == 0)
             {
                 bandedGridView.Columns[bandedGridColumnStan.FieldName].ClearFilter();
             }
             else if (cbKolumnaMinimalny.SelectedIndex == 1)
             {
-                bandedGridView.Columns[bandedGridColumnStan.FieldName].FilterInfo = new ColumnFilterInfo(@"[STANMAGAZYNU] > 0");
+                bandedGridView.Columns[bandedGridColumnStan.FieldName].FilterInfo = new ColumnFilterInfo(@"[STANMAGAZYNU] > [STANMINIMALNY]");
             }
             else if (cbKolumnaMinimalny.SelectedIndex == 2)
             {
-                bandedGridView.Columns[bandedGridColumnStan.FieldName].FilterInfo = new ColumnFilterInfo(@"[STANMAGAZYNU] <= 0");
+                bandedGridView.Columns[bandedGridColumnStan.FieldName].FilterInfo = new ColumnFilterInfo(@"[STANMAGAZYNU] <= [STANMINIMALNY]");
             }
         }
 
@@ -486,6 +486,7 @@ namespace DialogsCommon
                     edycja.Instance.NowyIndeksTowaru(kod);
                     if (edycja.Instance.ShowDialog(this) == DialogResult.OK)
                     {
+                        ZaladujCeny();
                         OdswiezListe();
                         bandedGridView.ApplyFindFilter(kod);
                     }
@@ -516,7 +517,6 @@ namespace DialogsCommon
         private void OdswiezListe()
         {
             DataTable tabela = navigable.FirstPage();
-            UzupelnijCeny();
 
             // The checkbox column is added only if the returned table lacks it, then every row
             // starts unticked.
@@ -531,6 +531,7 @@ namespace DialogsCommon
             NazwyKolumnWielkimiLiterami(tabela);
             gridControl.DataSource = tabela;
             tabelaMaterialow = tabela;
+            UzupelnijCeny();
         }
 
         private void NazwyKolumnWielkimiLiterami(DataTable tabela)
@@ -650,9 +651,9 @@ namespace DialogsCommon
 
                     CenaTowaru cena;
                     // Only sales-group types are listed in the filter, and for those the price of
-                    // the default sales type is shown.
+                    // the chosen type is shown, or the default sales type when it has none.
                     if (ceny.Grupa == @"Sprzedaż")
-                        cena = cenyTowarow[id].FirstOrDefault(c => c.GuidRodzajuCeny == CCommonSettings.DomyslnyRodzajCenySprzedazy);
+                        cena = cenyTowarow[id].FirstOrDefault(c => c.GuidRodzajuCeny == ceny.Guid) ?? cenyTowarow[id].FirstOrDefault(c => c.GuidRodzajuCeny == CCommonSettings.DomyslnyRodzajCenySprzedazy);
                     else
                         cena = cenyTowarow[id].FirstOrDefault(c => c.GuidRodzajuCeny == ceny.Guid);
 
@@ -1075,7 +1076,7 @@ namespace DialogsCommon
             bandedGridColumnSprzedazyBrutto.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             bandedGridColumnSprzedazyBrutto.AppearanceHeader.Options.UseTextOptions = true;
             bandedGridColumnSprzedazyBrutto.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            bandedGridColumnSprzedazyBrutto.Caption = "Cen. zak. netto";
+            bandedGridColumnSprzedazyBrutto.Caption = "Cen. sprz. netto";
             bandedGridColumnSprzedazyBrutto.DisplayFormat.FormatString = "n2";
             bandedGridColumnSprzedazyBrutto.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             bandedGridColumnSprzedazyBrutto.FieldName = "CENANETTO";
@@ -1091,7 +1092,7 @@ namespace DialogsCommon
             bandedGridColumnZakupuBrutto.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             bandedGridColumnZakupuBrutto.AppearanceHeader.Options.UseTextOptions = true;
             bandedGridColumnZakupuBrutto.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            bandedGridColumnZakupuBrutto.Caption = "Cen. zak. brutto";
+            bandedGridColumnZakupuBrutto.Caption = "Cen. sprz. brutto";
             bandedGridColumnZakupuBrutto.DisplayFormat.FormatString = "n2";
             bandedGridColumnZakupuBrutto.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             bandedGridColumnZakupuBrutto.FieldName = "CENMABRUTTO";
