@@ -143,20 +143,23 @@ public class FZnajdzKontrahenta : FBaseForm
     /// </summary>
     private void GetCompanyDataComplete(Task<ApiResponse<GusData>> gusTask)
     {
-        if (gusTask.IsCompleted && gusTask.IsFaulted == false)
+        if (gusTask.IsCompleted && gusTask.IsFaulted == false && gusTask.IsCanceled == false)
         {
             Invoke(new Action(() =>
             {
                 if (GusHelper.Succeeded(gusTask.Result))
                 {
                     // Only active entries are kept. If none are active, CompanyDescription becomes
-                    // null and the method returns without touching the combo or the form fields,
-                    // leaving whatever was shown before.
+                    // null, the combo items are cleared and the method returns without touching
+                    // the form fields, leaving whatever was shown before.
                     _companies = gusTask.Result.Data.Companies.Where(x => x.IsActive).ToList();
                     this.CompanyDescription = _companies.FirstOrDefault();
 
                     if (CompanyDescription == null)
+                    {
+                        cmbCompanies.Properties.Items.Clear();
                         return;
+                    }
 
                     // Shortens a 14-digit REGON to its first 9 digits when the last five are all
                     // "00000"; any other length or suffix is kept. Example: "12345678900000"
