@@ -29,10 +29,9 @@ namespace DialogsCommon.Helpers
             if (sposobWysylki == OdbiorcaWysylkiMaila.NabywcaLubSprzedawca)
             {
                 // Amounts are read as ints; an unreadable amount becomes -1 in the filters and
-                // lands in the negative branch, while a zero amount matches neither filter and its
-                // invoice is dropped from the result.
+                // lands in the negative branch, as does an invoice with a zero amount.
                 var kwotaDodatnia = faktury.Where(a => DataGettingHelper.ToInt(a["ft_dozaplaty"], -1) > 0).GroupBy(a => "Sprz" + DataGettingHelper.ToInt(a["ft_dozaplaty"]));
-                var kwotaUjemna = faktury.Where(a => DataGettingHelper.ToInt(a["ft_dozaplaty"], -1) < 0).GroupBy(a => "Kup" + DataGettingHelper.ToInt(a["kl_id"]));
+                var kwotaUjemna = faktury.Where(a => DataGettingHelper.ToInt(a["ft_dozaplaty"], -1) <= 0).GroupBy(a => "Kup" + DataGettingHelper.ToInt(a["kl_id"]));
                 // The group keys use different prefixes, so Union never merges a positive-amount
                 // group with a buyer group.
                 return kwotaDodatnia.Union(kwotaUjemna);
