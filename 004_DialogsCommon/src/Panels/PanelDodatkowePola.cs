@@ -112,6 +112,7 @@ namespace DialogsCommon.Panels
             this.RestoreModelBackup();
 
             this.RebuildGui();
+            this.RestoreFieldValues();
         }
 
         private void btnSaveFields_Click(object sender, EventArgs e)
