@@ -1179,7 +1179,7 @@ namespace DialogsCommon.Panels
             this.btnDodajPozycje.Size = new Size(140, 40);
             this.btnDodajPozycje.TabIndex = 13;
             this.btnDodajPozycje.Text = "&dodaj pozycję";
-            this.btnDodajPozycje.Click += this.btnUsunDokument_Click;
+            this.btnDodajPozycje.Click += this.btnDodajPozycje_Click;
             //
             // btnWyksiegujDokument
             //
@@ -1191,7 +1191,7 @@ namespace DialogsCommon.Panels
             this.btnWyksiegujDokument.Size = new Size(140, 40);
             this.btnWyksiegujDokument.TabIndex = 10;
             this.btnWyksiegujDokument.Text = "księguj właściwy dokument";
-            this.btnWyksiegujDokument.Click += this.btnDodajPozycje_Click;
+            this.btnWyksiegujDokument.Click += this.btnWyksiegujDokument_Click;
             //
             // btnUsunDokument
             //
@@ -1203,7 +1203,7 @@ namespace DialogsCommon.Panels
             this.btnUsunDokument.Size = new Size(140, 40);
             this.btnUsunDokument.TabIndex = 11;
             this.btnUsunDokument.Text = "&usuń dokument z rejestru";
-            this.btnUsunDokument.Click += this.repoUsunPozycje_ButtonClick;
+            this.btnUsunDokument.Click += this.btnUsunDokument_Click;
             //
             // lblKurs2
             //
