@@ -279,22 +279,23 @@ namespace DialogsCommon.Panels
 
                 if (attacment.Plik != null && attacment.Plik.Length > 0)
                 {
-                    // The extension checks are case-sensitive. A type that matches none of the
+                    // The extension checks ignore case and a missing dot. A type that matches none of the
                     // branches shows no preview.
-                    if (attacment.PlikTyp.EndsWith(".pdf"))
+                    string typ = "." + attacment.PlikTyp.ToLowerInvariant();
+                    if (typ.EndsWith(".pdf"))
                     {
                         FPdfViewer.ShowPDF(attacment.Plik);
                     } // word
-                    else if (attacment.PlikTyp.EndsWith(".doc") || attacment.PlikTyp.EndsWith(".docx") || attacment.PlikTyp.EndsWith(".rtf") || attacment.PlikTyp.EndsWith(".dotx") || attacment.PlikTyp.EndsWith(".dotm") ||
-                        attacment.PlikTyp.EndsWith(".doct") || attacment.PlikTyp.EndsWith(".docm") || attacment.PlikTyp.EndsWith(".odt"))
+                    else if (typ.EndsWith(".doc") || typ.EndsWith(".docx") || typ.EndsWith(".rtf") || typ.EndsWith(".dotx") || typ.EndsWith(".dotm") ||
+                        typ.EndsWith(".doct") || typ.EndsWith(".docm") || typ.EndsWith(".odt"))
                     {
                         FWordViewer.ShowWord(attacment.Plik, attacment.PlikTyp);
                     } // excel
-                    else if (attacment.PlikTyp.EndsWith(".xls") || attacment.PlikTyp.EndsWith(".xlsx") || attacment.PlikTyp.EndsWith(".xlsm"))
+                    else if (typ.EndsWith(".xls") || typ.EndsWith(".xlsx") || typ.EndsWith(".xlsm"))
                     {
                         FExcelViewer.ShowExcel(attacment.Plik, attacment.PlikTyp);
                     } // obrazy
-                    else if (attacment.PlikTyp.EndsWith(".jpg") || attacment.PlikTyp.EndsWith(".jpeg") || attacment.PlikTyp.EndsWith(".png") || attacment.PlikTyp.EndsWith(".bmp"))
+                    else if (typ.EndsWith(".jpg") || typ.EndsWith(".jpeg") || typ.EndsWith(".png") || typ.EndsWith(".bmp"))
                     {
                         FImageViewer.ShowImage(attacment.Plik, attacment.PlikTyp);
                     }
