@@ -706,7 +706,7 @@ namespace DialogsStarting
 			_imgComboConfigList.Properties.Items.Clear();
 			_imgComboConfigList.Properties.Items.AddRange(browseConfig);
 
-			_imgComboConfigList.EditValue = browseConfig.First();
+			_imgComboConfigList.EditValue = _configuration.First();
 
 			var registry = new Registry.VirtualRegistry(Registry.RegistryLocation.LocalUser, "Dane logowania");
 			try
