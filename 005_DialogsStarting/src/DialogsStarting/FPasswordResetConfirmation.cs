@@ -109,8 +109,11 @@ namespace DialogsStarting
                 // The returned value is the plain password, not the hash, and it is what gets
                 // e-mailed.
                 string passwordInDatabase = GenerateAdminPasswordHashToDatabase();
-                WebAccess.WebAccess.SendPasswordResetEmail(CCommonSettings.NazwaProgramu, "Zakończono proces reset hasła", "admin", passwordInDatabase);
-                DialogResult = DialogResult.OK;
+                if (passwordInDatabase != null)
+                {
+                    WebAccess.WebAccess.SendPasswordResetEmail(CCommonSettings.NazwaProgramu, "Zakończono proces reset hasła", "admin", passwordInDatabase);
+                    DialogResult = DialogResult.OK;
+                }
             }
 
             Close();
@@ -118,13 +121,13 @@ namespace DialogsStarting
 
         /// <summary>
         /// Inserts a new "admin" row into UzytkownicyLogowanie holding the hash of a freshly
-        /// generated password, then returns the plain password.
+        /// generated password, then returns the plain password, or null when the insert fails.
         /// </summary>
         private string GenerateAdminPasswordHashToDatabase()
         {
-            // The "N" format gives 32 hex digits, and six of them are taken from index 5. For
-            // example, the password is six characters from 0-9 and A-F.
-            string pas = Guid.NewGuid().ToString("N").ToUpperInvariant().Substring(5, 6);
+            // The "N" format gives 32 hex digits, and all of them are used. For
+            // example, the password is 32 characters from 0-9 and A-F.
+            string pas = Guid.NewGuid().ToString("N").ToUpperInvariant();
             var user = new UserProfile
             {
                 Id = 1,
@@ -165,6 +168,7 @@ namespace DialogsStarting
                     catch (Exception exc)
                     {
                         ErrorHelper.HandleException(exc);
+                        pas = null;
                     }
                     finally
                     {
