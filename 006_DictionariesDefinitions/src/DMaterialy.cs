@@ -176,13 +176,13 @@ namespace Dictionaries.Definitions
         }
 
         /// <summary>
-        /// Reads the field, not the property, so DataSourceLibrary must already have been read once
-        /// to build the dictionary. Every listed column except ID gets a value here, and name is
+        /// Reads the property, so the dictionary is built on first use if it has not been already.
+        /// Every listed column except ID gets a value here, and name is
         /// stored as given.
         /// </summary>
         public void AddNewRow(string name)
         {
-            var newRow = m_DataSourceLibrary.GetNew();
+            var newRow = DataSourceLibrary.GetNew();
             newRow["NAZWA"] = name;
             newRow["GRUPA"] = string.Empty;
             newRow["CECHA"] = string.Empty;
