@@ -87,12 +87,12 @@ namespace Dictionaries.Definitions
         }
 
         /// <summary>
-        /// Reads the field directly, so DataSourceLibrary must have been read before this call. The
+        /// Reads through DataSourceLibrary, which creates the dictionary on first use. The
         /// name is stored as CODE without checks for empty or duplicate values.
         /// </summary>
         public void AddNewRow(string name)
         {
-            var row = m_DataSourceLibrary.GetNew();
+            var row = DataSourceLibrary.GetNew();
             row["CODE"] = name;
             row["VISIBLE"] = 1;
             DataSourceLibrary.SaveChanges();
