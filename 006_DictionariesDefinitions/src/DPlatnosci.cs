@@ -88,12 +88,12 @@ namespace Dictionaries.Definitions
         }
 
         /// <summary>
-        /// Uses the field, which is null until DataSourceLibrary has been read once. The name is
+        /// Uses DataSourceLibrary, which builds the dictionary on the first read. The name is
         /// saved as given, including empty or repeated names.
         /// </summary>
         public void AddNewRow(string name)
         {
-            var row = m_DataSourceLibrary.GetNew();
+            var row = DataSourceLibrary.GetNew();
             row["NAZWAPLATNOSCI"] = name;
             row["WIDOCZNE"] = 1;
             DataSourceLibrary.SaveChanges();
