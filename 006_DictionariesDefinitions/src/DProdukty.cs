@@ -39,6 +39,7 @@ namespace Dictionaries.Definitions
                     mClmns.Add("CENA4_S");
                     mClmns.Add("PNC");
                     mClmns.Add("VATIP");
+                    mClmns.Add("CECHA");
                     mClmns.Add("CECHA2");
 
                     m_DataSourceLibrary = new CBDUniversalDictionary("SLOWNIKU", mClmns, "NAZWA", "ID", false);
