@@ -148,16 +148,16 @@ namespace Dictionaries.Definitions
 			GridColumnHelper.SetColumnStyleNumeric(outputCollection[4],2);
 			GridColumnHelper.SetColumnAlignCenter(outputCollection[5]);
             GridColumnHelper.SetColumnStyleNumeric(outputCollection[6], 2);
-			GridColumnHelper.SetColumnStyleDate(outputCollection[7]);
+			GridColumnHelper.SetColumnStyleNumeric(outputCollection[7], 2);
 
             return outputCollection.ToList();
 		}
 
 		public void AddNewRow(string name)
 		{
-			// Reads the field directly, so DataSourceLibrary must have been read at least once
-			// before, or the field is still null.
-			DataRow newRow = m_DataSourceLibrary.GetNew();
+			// Goes through DataSourceLibrary, so the data source is created here if it was not
+			// read before.
+			DataRow newRow = DataSourceLibrary.GetNew();
 			newRow["FName"] = name;
 			newRow["FPKWiU"] = string.Empty;
 			newRow["FUnitSymbol"] = string.Empty;
