@@ -85,8 +85,8 @@ namespace Dictionaries.Definitions
 
 		public void AddNewRow(string name)
 		{
-			// Reads the field directly, so DataSourceLibrary must have been read before this call.
-			DataRow newRow = m_DataSourceLibrary.GetNew();
+			// Reads through DataSourceLibrary, so the library is created on first use.
+			DataRow newRow = DataSourceLibrary.GetNew();
 			newRow["FName"] = name;
 			newRow["Wylaczony"] = 1;
 
