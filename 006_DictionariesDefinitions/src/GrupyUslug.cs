@@ -64,9 +64,9 @@ namespace Dictionaries.Definitions
 			DataGridViewColumn[] outputCollection =
 			{
 				//kolejność jest istotna!
-				new DataGridViewTextBoxColumn() { HeaderText = "Symbol", DataPropertyName = "Symbol", Name = "Symbol", Width = 80 },
-				new DataGridViewTextBoxColumn() { HeaderText = "Nazwa", DataPropertyName = "Nazwa", Name = "Nazwa", Width = 160 },
-				new DataGridViewTextBoxColumn() { HeaderText = "Raport Automat.", DataPropertyName = "Raport Automat.", Name = "Raport Automat.", Width = 160 }
+				new DataGridViewTextBoxColumn() { HeaderText = "Symbol", DataPropertyName = "FSymbol", Name = "Symbol", Width = 80 },
+				new DataGridViewTextBoxColumn() { HeaderText = "Nazwa", DataPropertyName = "FName", Name = "Nazwa", Width = 160 },
+				new DataGridViewTextBoxColumn() { HeaderText = "Raport Automat.", DataPropertyName = "Automat", Name = "Raport Automat.", Width = 160 }
 			};
 
 			return outputCollection.ToList();
