@@ -8,7 +8,16 @@ internal sealed class IconConverter {
     }
     public static System.Drawing.Icon ToIcon(System.Drawing.Bitmap bmp) {
         // GetHicon creates a native icon handle that Icon.FromHandle does not take ownership of,
-        // so disposing the returned icon leaves that handle allocated.
-        return System.Drawing.Icon.FromHandle(bmp.GetHicon());
+        // so the icon is cloned into one that owns its own handle and the temporary one is destroyed.
+        System.IntPtr hIcon = bmp.GetHicon();
+        try {
+            using (System.Drawing.Icon temp = System.Drawing.Icon.FromHandle(hIcon)) {
+                return (System.Drawing.Icon)temp.Clone();
+            }
+        } finally {
+            DestroyIcon(hIcon);
+        }
     }
+    [System.Runtime.InteropServices.DllImport("user32.dll")]
+    private static extern bool DestroyIcon(System.IntPtr hIcon);
 }
