@@ -208,6 +208,7 @@ namespace DokumentyKSeF
 
                     Towar.ZapiszTowar(towarModification);
                     towar = towarModification.Dokument;
+                    materialy.Add(towar);
                 }
 
                 // The item is created above, so a fresh item also gets its purchase price updated
@@ -365,8 +366,8 @@ namespace DokumentyKSeF
             dokumentPZ.Dokument.NazwaFirmy = fakturaZakupu.Dokument.SprzedawcaNazwa;
             dokumentPZ.Dokument.Tytul = string.Format("Przyjęcie towaru do faktury zakupu {0}", fakturaZakupu.Dokument.NrDokumentu);
 
-            // Every invoice line is copied, including those without a stock item.
-            foreach (PozycjaFakturyZakupu pozycja in fakturaZakupu.Pozycje)
+            // Only invoice lines linked to a stock item are copied.
+            foreach (PozycjaFakturyZakupu pozycja in fakturaZakupu.Pozycje.Where(x => x.CzyTowar))
             {
                 var pozycjaPZ = new PozycjaPZ();
 

@@ -383,8 +383,8 @@ namespace DokumentyKSeF.V2
 
                 dokumentPZ.Dokument.Tytul = String.Format("Przyjęcie towaru do faktury zakupu {0}", fakturaZakupu.Dokument.NrDokumentu);
 
-                // Every line is copied, including lines not linked to a material.
-                foreach (var pozycja in fakturaZakupu.Pozycje)
+                // Only lines linked to a material are copied.
+                foreach (var pozycja in fakturaZakupu.Pozycje.Where(x => x.CzyTowar))
                 {
                     var pozycjaPZ = new PozycjaPZ();
                     KonwerterPozycjiWycen.LoadFrom(pozycjaPZ, pozycja);
