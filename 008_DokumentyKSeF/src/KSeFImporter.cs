@@ -385,7 +385,7 @@ namespace DokumentyKSeF
 
         /// <summary>
         /// Builds one SQL parameter per distinct line name, so names reach the filter as parameters
-        /// rather than as text. An invoice with no lines would give an empty IN list.
+        /// rather than as text. An invoice with no lines gives an empty list.
         /// </summary>
         private static IEnumerable<CMaterial> GetExistingMaterialsByName(Faktura fa)
         {
@@ -393,6 +393,9 @@ namespace DokumentyKSeF
             using (var materialy = new NavBDMaterialy(true, false) { PageSize = int.MaxValue })
             {
                 var names = fa.Fa.FaWiersze.FaWiersz.Select(x => x.P_7).Distinct().ToList();
+                if (names.Count == 0)
+                    return new List<CMaterial>();
+
                 for (var i = 0; i < names.Count; i++)
                 {
                     var name = names[i];

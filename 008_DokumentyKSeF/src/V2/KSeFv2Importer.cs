@@ -232,6 +232,7 @@ namespace DokumentyKSeF.V2
 
                     Towar.ZapiszTowar(towar);
                     material = towar.Dokument;
+                    materialy.Add(material);
                 }
 
                 if (material != null && imporSettings.AktualizujCeneZakupu)
@@ -403,6 +404,9 @@ namespace DokumentyKSeF.V2
             using (var matManager = new NavBDMaterialy(excludeHidden: true) { PageSize = int.MaxValue })
             {
                 var nazwyTowarow = fa.Fa.FaWiersz.Select(x => x.P_7).Distinct().ToList();
+
+                if (nazwyTowarow.Count == 0)
+                    return new List<CMaterial>();
 
                 for (int i = 0; i < nazwyTowarow.Count; i++)
                 {
