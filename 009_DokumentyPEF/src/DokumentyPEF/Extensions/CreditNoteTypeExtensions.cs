@@ -89,7 +89,7 @@ namespace DokumentyPEF.Extensions
             invoice.Delivery[0].DeliveryLocation = new LocationType1();
             // The location ID takes the number as passed, before the cleaning SetParty applies.
             invoice.Delivery[0].DeliveryLocation.ID = new IDType() { Value = nip };
-            invoice.Delivery[0].DeliveryLocation.Address = ParsujAdresDruku(adresDoDruku);
+            invoice.Delivery[0].DeliveryLocation.Address = ParsujAdresDruku(adresDoDruku ?? string.Empty);
 
             invoice.Delivery[0].DeliveryParty = new PartyType()
             {
@@ -1109,7 +1109,7 @@ namespace DokumentyPEF.Extensions
 
             foreach (var pozycja in faktura.StawkiVAT())
             {
-                string currencyLines = oryginalnaFaktura.TaxTotal[0].TaxAmount.currencyID;
+                string currencyLines = currency;
                 pozycja.TaxableAmount.currencyID = currencyLines;
                 pozycja.TaxAmount.currencyID = currencyLines;
             }

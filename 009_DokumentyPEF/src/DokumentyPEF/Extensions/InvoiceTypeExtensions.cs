@@ -429,14 +429,14 @@ namespace DokumentyPEF.Extensions
         /// <summary>
         /// Parses the text written by AdresDoDruku back into an address. Only exactly two non-empty
         /// lines are parsed; any other shape gives an empty AddressType. Splitting on both '\r' and
-        /// '\n' with empty entries removed treats "\r\n" as a single break. A null argument throws
-        /// here, so UzupelnijPartnera callers must pass a string.
+        /// '\n' with empty entries removed treats "\r\n" as a single break. A null argument gives
+        /// an empty AddressType too.
         /// </summary>
         private static AddressType ObetnijAdres(this String adresDoDruku)
         {
             AddressType retValue = new AddressType();
 
-            String[] linie = adresDoDruku.Split(new char[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
+            String[] linie = (adresDoDruku ?? String.Empty).Split(new char[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
             if (linie.Length == 2)
             {
                 var linia1 = linie[0].Split(new char[] { InvoiceTypeExtensions.ADDRESS_FIELD_SEPARATOR });
