@@ -169,7 +169,7 @@ namespace DokumentyPEF.Extensions
                     if (adresLinia2.Length >= 2)
                     {
                         string kodPocztowy = adresLinia2[0];
-                        string miejscowosc = adresLinia2[1].Trim(new char[] { ',' });
+                        string miejscowosc = adresLinia2[1].Trim(new char[] { ',', ' ' });
 
                         party.KodPocztowy(kodPocztowy);
                         party.Miejscowosc(miejscowosc);
@@ -217,7 +217,7 @@ namespace DokumentyPEF.Extensions
                 if (adresLinia2.Length >= 2)
                 {
                     string kodPocztowy = adresLinia2[0];
-                    string miejscowosc = adresLinia2[1].Trim(new char[] { ',' });
+                    string miejscowosc = adresLinia2[1].Trim(new char[] { ',', ' ' });
 
                     adres.PostalZone = new PostalZoneType() { Value = kodPocztowy };
                     adres.CityName = new CityNameType() { Value = miejscowosc };

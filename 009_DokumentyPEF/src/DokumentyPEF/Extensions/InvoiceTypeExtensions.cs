@@ -453,7 +453,7 @@ namespace DokumentyPEF.Extensions
                 if (linia2.Length >= 2)
                 {
                     var kodPocztowy = linia2[0];
-                    var miasto = linia2[1].Trim(',');
+                    var miasto = linia2[1].Trim(',', ' ');
 
                     retValue.PostalZone = new PostalZoneType() { Value = kodPocztowy };
                     retValue.CityName = new CityNameType() { Value = miasto };
