@@ -252,7 +252,7 @@ namespace DokumentyPEF
             korektaPef.TerminZaplaty(korekta.Dokument.DataTerminZaplaty);
             korektaPef.WartoscNetto(korekta.Dokument.WartoscNetto);
             korektaPef.WartoscBrutto(korekta.Dokument.WartoscBrutto);
-            korektaPef.SumaPodatek(korekta.LicznikOryginal.SumaPodatek);
+            korektaPef.SumaPodatek(korekta.Stawki.SumaPodatek);
 
             var fakturaOryginalna = new OriginalInvoiceData();
             fakturaOryginalna.SumaPodatek(korekta.LicznikOryginal.SumaPodatek);
