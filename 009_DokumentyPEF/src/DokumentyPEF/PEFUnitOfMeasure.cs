@@ -106,7 +106,7 @@ namespace DokumentyPEF
         {
             // Normalising makes case and dots irrelevant: "szt." becomes "SZT" and "godz." becomes
             // "GODZ". ToUpper follows the current culture.
-            text = text.ToUpper().Replace(".", string.Empty).Replace("²", string.Empty);
+            text = text.ToUpper().Replace(".", string.Empty).Replace("²", "2").Replace("³", "3");
             switch (text)
             {
                 case "SZTUKA":
@@ -125,6 +125,7 @@ namespace DokumentyPEF
                 case "M2":
                     return MetrKwadratowy;
                 case "METR SZESCIENNY":
+                case "METR SZEŚCIENNY":
                 case "M3":
                     return MetrSzescienny;
                 case "KILOMETR":
