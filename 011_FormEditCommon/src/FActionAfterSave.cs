@@ -140,7 +140,7 @@ namespace FormEditCommon
             if (!UstawieniaHelper.GetBool(UstawieniaHelper.USTAWIENIE_STRING_AfterSaveWindowOpen, true)) return;
             using (var window = new FActionAfterSave())
             {
-                window.OpenDialog(RodzajDokumentu.FakturaSprzedazyVAT, documentID);
+                window.OpenDialog(fakturaSprzedazy, documentID);
             }
         }
 
