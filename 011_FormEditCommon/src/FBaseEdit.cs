@@ -566,7 +566,12 @@ namespace FormEditCommon
             _infoPanel.Visible = true;
             // Labels are rebuilt from scratch, one equal-width column per message, in the order
             // they were added.
+            Control[] oldLabels = _infoTableLayoutPanel.Controls.Cast<Control>().ToArray();
             _infoTableLayoutPanel.Controls.Clear();
+            foreach (Control oldLabel in oldLabels)
+            {
+                oldLabel.Dispose();
+            }
             _infoTableLayoutPanel.ColumnCount = _infos.Count;
             _infoTableLayoutPanel.ColumnStyles.Clear();
             for (int i = 0; i < _infos.Count; i++)
