@@ -83,8 +83,11 @@ namespace FormEditCommon
         protected List<PozycjaStanuTowaru> DajStanyTowarow(int idMagazynu, DateTime data)
         {
             // The key is the date number times 100 plus the warehouse id. It stays unique only
-            // while warehouse ids are below 100; warehouse 105 would collide with another date's
-            // key.
+            // while warehouse ids are 0 to 99, so other warehouses are loaded without caching.
+            if (idMagazynu < 0 || idMagazynu >= 100)
+            {
+                return StanyMagazynuHolder.DajStanWszystkichTowarow(data, idMagazynu, false);
+            }
             int key = DateTimeHelper.ToInt(data) * 100 + idMagazynu;
             if (m_StanyMemory.ContainsKey(key))
             {
