@@ -277,7 +277,7 @@ namespace FormEditCommon
                 return false;
             }
             // The error is attached to the landline field even when both phone fields are empty.
-            if (wymagajAdresuEMailaLubTelefonu && edTelefon.Text.Trim().Length == 0 && edTelefonKomorkowy.Text.Trim().Length == 0)
+            if (wymagajAdresuEMailaLubTelefonu && edEmail.Text.Trim().Length == 0 && edTelefon.Text.Trim().Length == 0 && edTelefonKomorkowy.Text.Trim().Length == 0)
             {
                 errorProvider.SetError(edTelefon, Dalbeno.Locale.Sss.Rp3binsemailortelefon);
                 return false;
@@ -500,8 +500,7 @@ namespace FormEditCommon
 
         /// <summary>
         /// Lp is one more than the largest Lp among rows that are not deleted. Deleted rows are
-        /// skipped because reading their fields throws. If every row is deleted, Max over an empty
-        /// sequence throws.
+        /// skipped because reading their fields throws. If every row is deleted, Lp is 1.
         /// </summary>
         private void DodajOsobeKontaktowa(string nazwa)
         {
@@ -516,7 +515,7 @@ namespace FormEditCommon
                 // Example: rows with Lp 1, 2 and 5 give Lp 6, so gaps are never filled.
                 wiersz[KolumnaLp] = tabela.Rows.OfType<DataRow>()
                     .Where(r => r.RowState != DataRowState.Deleted)
-                    .Max(r => Convert.ToInt32(r[KolumnaLp])) + 1;
+                    .Select(r => Convert.ToInt32(r[KolumnaLp])).DefaultIfEmpty(0).Max() + 1;
             }
             wiersz[KolumnaNazwa] = nazwa;
             tabela.Rows.Add(wiersz);
