@@ -248,9 +248,9 @@ namespace FormEditCommon
             DataTable dataTable;
             using (NavBDGrupyKontrahentow nav = new NavBDGrupyKontrahentow())
             {
-                // Only groups with NIEZAARCHIWIZOWANE = 0 are listed, and only the first page is
+                // Only groups with NIEZAARCHIWIZOWANE <> 0 are listed, and only the first page is
                 // read. Group items must be loaded before bkn so their checkboxes can be set.
-                nav.SetFilter("NIEZAARCHIWIZOWANE = 0");
+                nav.SetFilter("NIEZAARCHIWIZOWANE <> 0");
                 dataTable = nav.FirstPage();
             }
 
