@@ -104,10 +104,11 @@ namespace FormEditCommon
                 {
                     if (s.Exists(v => v.KodGTU == wpisanyKod) == false)
                     {
-                        // The typed code must exist in the cached GTU dictionary, because First
-                        // throws when nothing matches.
-                        ISlownik istniejacyKod = DatabaseCache.Cache.KodyGTU.First(v => v.Wartosc == wpisanyKod);
-                        s.Add(new KoduGTU { KodGTU = istniejacyKod.Wartosc, Opis = istniejacyKod.Opis });
+                        // Only a code present in the cached GTU dictionary is added to the list;
+                        // other codes are ignored.
+                        ISlownik istniejacyKod = DatabaseCache.Cache.KodyGTU.FirstOrDefault(v => v.Wartosc == wpisanyKod);
+                        if (istniejacyKod != null)
+                            s.Add(new KoduGTU { KodGTU = istniejacyKod.Wartosc, Opis = istniejacyKod.Opis });
                     }
                 }
             }
