@@ -389,7 +389,7 @@ namespace FormEditCommon
             btnZapisz.Size = new Size(75, 25);
             btnZapisz.TabIndex = 2;
             btnZapisz.Text = "Zapisz";
-            btnZapisz.Click += new EventHandler(btnAnuluj_Click);
+            btnZapisz.Click += new EventHandler(btnZapisz_Click);
             //
             // btnAnuluj
             //
@@ -399,7 +399,7 @@ namespace FormEditCommon
             btnAnuluj.Size = new Size(75, 25);
             btnAnuluj.TabIndex = 1;
             btnAnuluj.Text = "Anuluj";
-            btnAnuluj.Click += new EventHandler(btnZapisz_Click);
+            btnAnuluj.Click += new EventHandler(btnAnuluj_Click);
             //
             // treeListMaterialy
             //
@@ -515,7 +515,7 @@ namespace FormEditCommon
             mwSIlSkl.ColumnEdit = tceCurrencyEditor;
             mwSIlSkl.FieldName = "ilosc";
             mwSIlSkl.Name = "mwSIlSkl";
-            mwSIlSkl.UnboundType = DevExpress.XtraTreeList.Data.UnboundColumnType.Integer;
+            mwSIlSkl.UnboundType = DevExpress.XtraTreeList.Data.UnboundColumnType.Bound;
             mwSIlSkl.Visible = true;
             mwSIlSkl.VisibleIndex = 2;
             mwSIlSkl.Width = 120;
