@@ -317,7 +317,7 @@ namespace FormEditCommon
 			this.miesiacBiezacyLink.TabStop = true;
 			this.miesiacBiezacyLink.Text = "Bieżący miesiąc";
 			this.miesiacBiezacyLink.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.miesiacBiezacyLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.MiesiacPoprzedniButtonClick);
+			this.miesiacBiezacyLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.MiesiacButtonClick);
 			// 
 			// okButton
 			// 
@@ -349,7 +349,7 @@ namespace FormEditCommon
 			this.miesiacPoprzedniLink.TabStop = true;
 			this.miesiacPoprzedniLink.Text = "Miesiąc poprzedni";
 			this.miesiacPoprzedniLink.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.miesiacPoprzedniLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.MiesiacButtonClick);
+			this.miesiacPoprzedniLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.MiesiacPoprzedniButtonClick);
 			// 
 			// naglowek
 			// 
