@@ -173,6 +173,7 @@ namespace FormEditCommon
             }
 
             this.btn_szukaj.Enabled = true;
+            this.txt_nip.Enabled = true;
         }
 
         private void LoadLicenceData()
