@@ -25,21 +25,20 @@ namespace FormEditCommon.Helpers.BankStatements
             }
 
             // Three fixed layouts are tried before the culture-invariant parse. Text that matches
-            // a pattern but holds an impossible date makes ParseExact throw FormatException
-            // instead of returning null.
+            // a pattern but holds an impossible date gives null.
             if (Regex.IsMatch(s, @"^\d{8}$"))
             {
-                return DateTime.ParseExact(s, "yyyyMMdd", CultureInfo.InvariantCulture);
+                return DateTime.TryParseExact(s, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var r1) ? r1 : (DateTime?)null;
             }
 
             if (Regex.IsMatch(s, @"^\d{2}-\d{2}-\d{4}$"))
             {
-                return DateTime.ParseExact(s, "dd-MM-yyyy", CultureInfo.InvariantCulture);
+                return DateTime.TryParseExact(s, "dd-MM-yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out var r2) ? r2 : (DateTime?)null;
             }
 
             if (Regex.IsMatch(s, @"^\d{4}-\d{2}-\d{2}$"))
             {
-                return DateTime.ParseExact(s, "yyyy-MM-dd", CultureInfo.InvariantCulture);
+                return DateTime.TryParseExact(s, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var r3) ? r3 : (DateTime?)null;
             }
 
             if (DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.None, out var dt))

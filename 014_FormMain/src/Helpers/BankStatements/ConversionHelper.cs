@@ -23,12 +23,12 @@ namespace FormMain.Helpers.BankStatements
             if (str == null)
                 return null;
 
-            // Eight digits are read as yyyyMMdd and six as yyMMdd. ParseExact throws on digits
-            // that form no valid date, such as month 13, instead of returning null.
+            // Eight digits are read as yyyyMMdd and six as yyMMdd. Digits that form no valid
+            // date, such as month 13, give null.
             if (Regex.IsMatch(str, @"^\d{8}$"))
-                return DateTime.ParseExact(str, "yyyyMMdd", CultureInfo.InvariantCulture);
+                return DateTime.TryParseExact(str, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var d8) ? d8 : (DateTime?)null;
             if (Regex.IsMatch(str, @"^\d{6}$"))
-                return DateTime.ParseExact(str, "yyMMdd", CultureInfo.InvariantCulture);
+                return DateTime.TryParseExact(str, "yyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var d6) ? d6 : (DateTime?)null;
 
             DateTime result;
             if (DateTime.TryParse(str, CultureInfo.InvariantCulture, DateTimeStyles.None, out result))
