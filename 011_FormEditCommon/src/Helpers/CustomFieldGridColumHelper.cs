@@ -18,9 +18,11 @@ namespace FormEditCommon.Helpers
         public static void LoadCustomFieldGridColumns(PolaDodatkoweTypDokumentu typDokumentu, BaseNavigable nav, TortazoNavigableDataGridControl grid)
         {
             LoadCustomFieldGridColumnsInner(typDokumentu, nav, grid);
-            // Subscribes to the static cache event with no matching unsubscribe, so each call
-            // keeps nav and grid referenced and adds another reload on every change.
-            CustomFieldsCache.Cache.CustomFieldGridColumnChanged += (o, e) => LoadCustomFieldGridColumnsInner(typDokumentu, nav, grid);
+            // Subscribes to the static cache event and unsubscribes when the grid is disposed,
+            // so closed lists are neither kept referenced nor reloaded.
+            void OnCustomFieldGridColumnChanged(object o, System.EventArgs e) => LoadCustomFieldGridColumnsInner(typDokumentu, nav, grid);
+            CustomFieldsCache.Cache.CustomFieldGridColumnChanged += OnCustomFieldGridColumnChanged;
+            grid.Disposed += (s, e) => CustomFieldsCache.Cache.CustomFieldGridColumnChanged -= OnCustomFieldGridColumnChanged;
         }
 
         private static void LoadCustomFieldGridColumnsInner(PolaDodatkoweTypDokumentu typDokumentu, BaseNavigable nav, TortazoNavigableDataGridControl grid)
