@@ -333,8 +333,8 @@ namespace FormEditCommon.Helpers
         }
 
         /// <summary>
-        /// Assumes the invoice row exists. The suggested file name keeps the raw invoice number,
-        /// without stripping restricted characters. Nothing is exported if the dialog is cancelled.
+        /// Assumes the invoice row exists. The suggested file name uses the cleaned invoice number.
+        /// Nothing is exported if the dialog is cancelled.
         /// </summary>
         public static void ZapiszDoPDF(int idFaktury)
         {
@@ -342,7 +342,7 @@ namespace FormEditCommon.Helpers
             var numerPelny = dbNav.GetRow(idFaktury).Tables[0].Rows[0]["numerPelny"].ToString();
 
             using var f = new DialogsCommon.FileDialogs.SavePdfFileDialog();
-            f.FileName = string.Format("mailing_faktura_koncowa_{0}.pdf", numerPelny);
+            f.FileName = string.Format("mailing_faktura_koncowa_{0}.pdf", GlobalHelper.RemoveRestrictedChars(numerPelny));
             if (f.ShowDialog() == DialogResult.OK)
             {
                 using var prn = new Drukarnia();

@@ -130,8 +130,8 @@ namespace FormEditCommon.Helpers
         /// </summary>
         public static bool WyslijPrzypomnienieZaplaty(DataRow[] faktury, OdbiorcaWysylkiMaila sposobWysylki)
         {
-            // Declared outside the group loop, so ids from earlier, unconfirmed groups accumulate
-            // and are marked too when a later group is confirmed.
+            // Declared outside the group loop and cleared for each group, so only the ids of the
+            // confirmed group are marked.
             var lFaktury = new System.Collections.Generic.List<int>();
 
             if (faktury.Length == 0)
@@ -144,6 +144,7 @@ namespace FormEditCommon.Helpers
             var grupaWysylki = DialogsCommon.Helpers.Common.GrupujWedlugWysylki(faktury, sposobWysylki).ToList();
             foreach (var grupa in grupaWysylki)
             {
+                lFaktury.Clear();
                 var dane = grupa.First();
 
                 var kontrahent = Kontrahent.WczytajKontrahenta(DataGettingHelper.ToInt(dane["id_kontrahent"]));
@@ -256,7 +257,7 @@ namespace FormEditCommon.Helpers
         }
 
         /// <summary>
-        /// Assumes the row exists. The suggested name uses the raw invoice number, and the export
+        /// Assumes the row exists. The suggested name uses the cleaned invoice number, and the export
         /// runs only if the user confirms the save dialog.
         /// </summary>
         public static void ZapiszDoPDF(int idFaktury)
@@ -265,7 +266,7 @@ namespace FormEditCommon.Helpers
             var numerPelny = dbNav.GetRow(idFaktury).Tables[0].Rows[0]["numerPelny"].ToString();
 
             using var f = new DialogsCommon.FileDialogs.SavePdfFileDialog();
-            f.FileName = string.Format("mailing_faktura_marza_{0}.pdf", numerPelny);
+            f.FileName = string.Format("mailing_faktura_marza_{0}.pdf", GlobalHelper.RemoveRestrictedChars(numerPelny));
             if (f.ShowDialog() == DialogResult.OK)
             {
                 using var prn = new Drukarnia();

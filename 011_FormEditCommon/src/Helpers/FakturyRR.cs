@@ -53,7 +53,7 @@ namespace FormEditCommon.Helpers
 
                 using (SavePdfFileDialog saveFileDialog = new SavePdfFileDialog())
                 {
-                    saveFileDialog.FileName = string.Format("FakturaRR_{0}.pdf", invoiceFullNumber);
+                    saveFileDialog.FileName = string.Format("FakturaRR_{0}.pdf", GlobalHelper.RemoveRestrictedChars(invoiceFullNumber));
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
                         using (Drukarnia drukarnia = new Drukarnia(WaitMessage.Show))

@@ -121,7 +121,7 @@ namespace FormEditCommon.Helpers
             Wezwanie xDok = Wezwanie.WczytajWezwanie(idWezwania);
             using (var dlg = new SavePdfFileDialog())
             {
-                dlg.FileName = string.Format("Wezwanie nr {0}.pdf", xDok.Dokument.NrDokumentu);
+                dlg.FileName = string.Format("Wezwanie nr {0}.pdf", GlobalHelper.RemoveRestrictedChars(xDok.Dokument.NrDokumentu));
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     byte[] dane = WydrukiHelper.EksportWezwania(idWezwania);
