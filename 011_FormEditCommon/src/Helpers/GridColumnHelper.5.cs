@@ -68,9 +68,8 @@ namespace FormEditCommon.Helpers
 			AddColumn(grid, "Nagł.seg", "Seg1Nazwa", ColumnStyle.Text_Lewo_8pt, null, true, "Typ dokumentu");
 			AddColumn(grid, "Pozy.seg1", "Seg2Nazwa", ColumnStyle.Text_Lewo_8pt, null, true, "Typ dokumentu");
 			AddColumn(grid, "Pozy.seg2", "Seg3Nazwa", ColumnStyle.Text_Lewo_8pt, null, true, "Typ dokumentu");
-			// This column binds to DokNumer, the same field as the "Numer" column above, so both
-			// show the same value.
-			AddColumn(grid, "Pozy.seg3", "DokNumer", ColumnStyle.Text_Lewo_8pt, null, true, "Typ dokumentu");
+			// This column binds to Seg4Nazwa, the fourth segment name.
+			AddColumn(grid, "Pozy.seg3", "Seg4Nazwa", ColumnStyle.Text_Lewo_8pt, null, true, "Typ dokumentu");
 			AddColumn(grid, "Nagł. seg.kod", "Seg1Kod", ColumnStyle.Text_Lewo_8pt, null, true, "Typ dokumentu");
 			AddColumn(grid, "Pozy.seg1.kod", "Seg2Kod", ColumnStyle.Text_Lewo_8pt, null, true, "Typ dokumentu");
 			AddColumn(grid, "Pozy.seg2.kod", "Seg3Kod", ColumnStyle.Text_Lewo_8pt, null, true, "Typ dokumentu");
