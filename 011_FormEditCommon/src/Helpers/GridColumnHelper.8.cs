@@ -275,14 +275,14 @@ namespace FormEditCommon.Helpers
                     else if (e.Column == colStLi)
                     {
                         var stli = row["StanLiW"];
-                        // int.Parse throws on DBNull or an empty string, because both pass the
-                        // null check.
-                        e.DisplayText = stli != null && int.Parse(stli.ToString()) > 0 ? "+" : null;
+                        // DBNull or an empty string pass the null check; TryParse leaves the cell
+                        // empty for them.
+                        e.DisplayText = stli != null && int.TryParse(stli.ToString(), out var stanLi) && stanLi > 0 ? "+" : null;
                     }
                     else if (e.Column == colStFz)
                     {
                         var stfz = row["StanFZ"];
-                        e.DisplayText = stfz != null && int.Parse(stfz.ToString()) > 0 ? "+" : null;
+                        e.DisplayText = stfz != null && int.TryParse(stfz.ToString(), out var stanFz) && stanFz > 0 ? "+" : null;
                     }
                 }
             };
@@ -301,7 +301,7 @@ namespace FormEditCommon.Helpers
                 // The value is taken from colReturn only when colCompare shows exactly "1"; any
                 // other text, including formatted values, gives null.
                 if (e.Column.FieldName == col)
-                    e.Value = grv.GetRowCellDisplayText(e.ListSourceRowIndex, colCompare) == "1" ? grv.GetRowCellDisplayText(e.ListSourceRowIndex, colReturn) : null;
+                    e.Value = grv.GetRowCellDisplayText(grv.GetRowHandle(e.ListSourceRowIndex), colCompare) == "1" ? grv.GetRowCellDisplayText(grv.GetRowHandle(e.ListSourceRowIndex), colReturn) : null;
             };
         }
 
@@ -311,7 +311,7 @@ namespace FormEditCommon.Helpers
             grv.CustomUnboundColumnData += (s, e) =>
             {
                 if (e.Column.FieldName == col)
-                    e.Value = !string.IsNullOrEmpty(grv.GetRowCellDisplayText(e.ListSourceRowIndex, colReturn));
+                    e.Value = !string.IsNullOrEmpty(grv.GetRowCellDisplayText(grv.GetRowHandle(e.ListSourceRowIndex), colReturn));
             };
         }
 
