@@ -371,8 +371,8 @@ namespace FormEditCommon.Helpers
             grid.AddColumn( "Rodzaj", "RODZAJDOKUMENTU", ColumnStyle.JPKDocumentType);
             grid.AddColumn( "Historia", "NAZWA0", ColumnStyle.AlignCenter);
             grid.AddColumn( "Wystawiono", "DATAWYSTAWIENIA", ColumnStyle.Text);
-            grid.AddColumn( "Wartość netto", "WARTOSCNETTO", ColumnStyle.DateTime);
-            grid.AddColumn( "Wartość brutto", "WARTOSCBRUTTO", ColumnStyle.Date);
+            grid.AddColumn( "Wartość netto", "WARTOSCNETTO", ColumnStyle.Numeric);
+            grid.AddColumn( "Wartość brutto", "WARTOSCBRUTTO", ColumnStyle.Numeric);
             grid.AddColumn( "Ostatnia zmiana", "DATAZMIANY", ColumnStyle.Date);
             grid.AddColumn( "Wartość VAT", "WARTOSCVAT", ColumnStyle.Text);
             grid.AddColumn( "Rejestr", "DOKUMENTPEFDOKUMENT.ROZLICZENIE.DOKUMENTREJESTR.NAZWA", ColumnStyle.Text);
@@ -450,9 +450,9 @@ namespace FormEditCommon.Helpers
             AddColumn(grid, "Miesiąc", "NRMIESIACA", ColumnStyle.AlignRight);
             AddColumn(grid, "KSeF", "STATUSKSEFKOD", ColumnStyle.KSeFStatus, null, true, "BRAK").UnboundType = DevExpress.Data.UnboundColumnType.String;
             AddColumn(grid, "Wystawiono", "DATAWYSTAWIENIA", ColumnStyle.Text);
-            AddColumn(grid, "Wartość netto", "WARTOSCNETTO", ColumnStyle.Date);
-            AddColumn(grid, "Wartość VAT", "WARTOSCVAT", ColumnStyle.Date);
-            AddColumn(grid, "Rejestr", "DOKUMENTREJESTR", ColumnStyle.Text).UnboundType = DevExpress.Data.UnboundColumnType.Boolean;
+            AddColumn(grid, "Wartość netto", "WARTOSCNETTO", ColumnStyle.Numeric);
+            AddColumn(grid, "Wartość VAT", "WARTOSCVAT", ColumnStyle.Numeric);
+            AddColumn(grid, "Rejestr", "DOKUMENTREJESTR", ColumnStyle.Text).UnboundType = DevExpress.Data.UnboundColumnType.String;
             AddColumn(grid, "Status", "STATUSREALIZACJI", ColumnStyle.Text);
             AddColumn(grid, "MPK", "MPK", ColumnStyle.Text);
             AddColumn(grid, "Data skonsumowania", "DATASKONSUMOWANIA", ColumnStyle.Date);
