@@ -125,8 +125,8 @@ namespace FormEditCommon.Helpers
 
         /// <summary>
         /// Unlike the final-invoice variant, this returns true and stops after the first group
-        /// confirmed with OK. It returns false if no group is confirmed or the array is empty. The
-        /// subject context and mail configuration are not checked here.
+        /// confirmed with OK. It returns false if no group is confirmed, the array is empty or a
+        /// group's mail configuration check fails.
         /// </summary>
         public static bool WyslijPrzypomnienieZaplaty(DataRow[] faktury, OdbiorcaWysylkiMaila sposobWysylki)
         {
@@ -146,6 +146,12 @@ namespace FormEditCommon.Helpers
             {
                 lFaktury.Clear();
                 var dane = grupa.First();
+                MailSender.KontekstPodmiotu = DataGettingHelper.ToInt(dane["id_podmiotu"]);
+
+                if (!MailHelper.CheckMailConfiguration(showMessage: true))
+                {
+                    return false;
+                }
 
                 var kontrahent = Kontrahent.WczytajKontrahenta(DataGettingHelper.ToInt(dane["id_kontrahent"]));
                 var odbiorca = Kontrahent.WczytajOdbiorce(DataGettingHelper.ToNullableInt(dane["id_odbiorcy"]));

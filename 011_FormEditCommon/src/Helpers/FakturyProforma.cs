@@ -304,7 +304,8 @@ namespace FormEditCommon.Helpers
         }
 
         /// <summary>
-        /// Sends payment reminders grouped by recipient. Returns false only for an empty input.
+        /// Sends payment reminders grouped by recipient. Returns false for an empty input or a failed
+        /// mail configuration check.
         /// Each mail is shown in the editor, and its result does not change any invoice.
         /// </summary>
         public static bool WyslijPrzypomnienieZaplaty(DataRow[] faktury, BaseClasses.Enums.OdbiorcaWysylkiMaila sposobWysylki)
@@ -317,6 +318,13 @@ namespace FormEditCommon.Helpers
                 foreach (var subjectGroup in groupedBySubject)
                 {
                     DataRow firstInvoice = subjectGroup.First();
+                    CommonClasses.Mail.MailSender.KontekstPodmiotu = CFakturaProforma.UtworzDokument(firstInvoice).IDPodmiotu;
+
+                    if (MailHelper.CheckMailConfiguration(true) == false)
+                    {
+                        return false;
+                    }
+
                     Kontrahent kontrahent = Kontrahent.WczytajKontrahenta(firstInvoice[Constans.Columns.FakturaProforma.IDKontrahenta].ToInt());
                     Kontrahent odbiorca = Kontrahent.WczytajOdbiorce(firstInvoice[Constans.Columns.FakturaProforma.IDOdbiorcy].ToNullableInt());
 

@@ -384,6 +384,10 @@ namespace FormEditCommon.Helpers
                 foreach (var fakturyPodmiotu in fakturyWgPodmiotu)
                 {
                     DataRow pierwsza = fakturyPodmiotu.First();
+                    MailSender.KontekstPodmiotu = pierwsza[Constans.Columns.Faktura.IDPodmiotu].ToInt();
+
+                    if (!MailHelper.CheckMailConfiguration(true))
+                        return false;
 
                     Kontrahent kontrahent = Kontrahent.WczytajKontrahenta(pierwsza[Constans.Columns.Faktura.IDPodmiotu].ToInt());
                     Kontrahent odbiorca = Kontrahent.WczytajOdbiorce(pierwsza[Constans.Columns.Faktura.IDOdbiorcy].ToNullableInt());
