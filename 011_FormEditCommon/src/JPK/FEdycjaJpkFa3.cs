@@ -302,7 +302,7 @@ namespace FormEditCommon.JPK
                 DataDo = filtr.DateTo.Date,
                 IdPodmiotu = filtr.PodmiotID,
                 WyborWedlugDaty = filtr.DataRejestruVAT,
-                StatusDetaliczny = filtr.UwzglednijFakturyDetaliczne ? BaseClasses.Enums.Filtr.StatusDetaliczny.TylkoZwykle : BaseClasses.Enums.Filtr.StatusDetaliczny.TylkoDetaliczne,
+                StatusDetaliczny = filtr.UwzglednijFakturyDetaliczne ? BaseClasses.Enums.Filtr.StatusDetaliczny.WszystkieFaktury : BaseClasses.Enums.Filtr.StatusDetaliczny.TylkoZwykle,
                 StatusProceduraOSS = filtr.StatusProceduraOSS,
                 ProceduraOSS = filtr.ProceduraOSS 
             });
