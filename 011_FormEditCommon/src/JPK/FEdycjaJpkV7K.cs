@@ -836,7 +836,8 @@ namespace FormEditCommon.JPK
 
         private string SeparujNrDostawcyIKodKraju_2(string wymaganyString)
         {
-            if (string.Equals(wymaganyString, "brak", StringComparison.InvariantCultureIgnoreCase))
+            if (string.Equals(wymaganyString, "brak", StringComparison.InvariantCultureIgnoreCase) ||
+                string.Equals(wymaganyString, "brak nr NIP", StringComparison.InvariantCultureIgnoreCase))
             {
                 return null;
             }
