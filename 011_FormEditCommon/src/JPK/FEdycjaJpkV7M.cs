@@ -848,12 +848,12 @@ namespace FormEditCommon.JPK
             GetCurrentDocument().Dokument.DMDate = DateTime.Now;
             GetCurrentDocument().Dokument.Wersja = "N";
 
-            // Reads values back from the edited header. ToDateTime and ToInt decide how empty
-            // fields convert.
+            // Reads the creation date and year back from the edited header, and keeps the month of
+            // the stored period start. ToDateTime and ToInt decide how empty fields convert.
             GetCurrentDocument().Dokument.DataUtworzenia = DataGettingHelper.ToDateTime(_jpkDocument.Naglowek["P_4A"].Value);
 
             var rok = DataGettingHelper.ToInt(_jpkDocument.Naglowek["P_4B"].Value);
-            var miesiac = DataGettingHelper.ToInt(_jpkDocument.Naglowek["WariantFormularza"].Value);
+            var miesiac = DataGettingHelper.ToDateTime(GetCurrentDocument().Dokument.DataOd).Month;
 
             // new DateTime throws ArgumentOutOfRangeException unless the year is 1 to 9999 and the
             // month is 1 to 12. The end date is the last day of that month: month 2 of a leap year
