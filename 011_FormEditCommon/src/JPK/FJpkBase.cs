@@ -55,6 +55,8 @@ namespace FormEditCommon.JPK
         protected const int CONTROL_SPACE = 23;
         // cache for enum fields (there's no reason to duplicate repository items)
         private readonly Dictionary<string, RepositoryItemImageComboBox> _repositoryItemsCache = new Dictionary<string, RepositoryItemImageComboBox>();
+        // fields whose ErrorMessage changes already refresh their grid row
+        private readonly HashSet<JpkField> _observedFields = new HashSet<JpkField>();
         /// <summary>
         /// Repozytorium na kolumny typu bool
         /// </summary>
@@ -302,18 +304,19 @@ namespace FormEditCommon.JPK
             }
 
             var row = (JpkField)((GridView)sender).GetRow(e.RowHandle);
+            var repositoryItems = ((GridView)sender).GridControl.RepositoryItems;
             var dataType = row.Type;
             if (dataType == typeof(int))
             {
-                e.RepositoryItem = this._repositoryItemInt;
+                e.RepositoryItem = repositoryItems[1];
             }
             else if (dataType == typeof(decimal))
             {
-                e.RepositoryItem = this._repositoryItemDec;
+                e.RepositoryItem = repositoryItems[2];
             }
             else if (dataType == typeof(bool))
             {
-                e.RepositoryItem = this._repositoryItemChecked;
+                e.RepositoryItem = repositoryItems[0];
             }
         }
 
@@ -383,13 +386,14 @@ namespace FormEditCommon.JPK
                     e.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
                 }
 
-                if (field != null)
+                if (field != null && this._observedFields.Add(field))
                 {
+                    var rowHandle = e.RowHandle;
                     field.PropertyChanged += (o, args) =>
                                              {
                                                  if (args.PropertyName == nameof(field.ErrorMessage))
                                                  {
-                                                     view.RefreshRow(e.RowHandle);
+                                                     view.RefreshRow(rowHandle);
                                                  }
                                              };
                 }
@@ -1156,7 +1160,7 @@ namespace FormEditCommon.JPK
                     if (this.ShouldDisplaySummary(column.Name))
                     {
                         // The summary sums the unbound column's values through its FieldName.
-                        gridViewColumn.Summary.Add(SummaryItemType.Sum, gridViewColumn.FieldName, "{0:########,00}");
+                        gridViewColumn.Summary.Add(SummaryItemType.Sum, gridViewColumn.FieldName, "{0:#,########0.00}");
                     }
 
                     if (column.Type == typeof(decimal))
@@ -1245,8 +1249,8 @@ namespace FormEditCommon.JPK
             gridView.GroupFormat = "[#image]{0}";
 
             // These three fields are replaced each time a grid section is built.
-            // UiPrimaryColumn_CustomRowCellEdit reads them when the event fires, not when the grid
-            // is built.
+            // UiPrimaryColumn_CustomRowCellEdit takes the editors from the sender grid's own
+            // repository, in the order they are added below.
             this._repositoryItemChecked = new RepositoryItemCheckEdit();
             this._repositoryItemChecked.CheckedChanged += delegate(object sender, EventArgs e)
                                                           {
