@@ -55,7 +55,7 @@ namespace FormEditCommon.KSeF
             };
             dov.ParseEditValue += (sender, e) =>
             {
-                e.Value = e.OldValue == null || e.OldValue == e.Value ? (object)null :
+                e.Value = e.Value == null ? (object)null :
                     e.Value is DateTime && (DateTime)e.Value == DateTime.MinValue ? (object)null :
                     ParseDate(e.Value);
             };
@@ -64,7 +64,7 @@ namespace FormEditCommon.KSeF
             dow = new RepositoryItemDateEdit { NullDate = DateTime.MinValue, NullText = string.Empty, VistaEditTime = DefaultBoolean.True, Mask = { EditMask = @"yyyy\-MM\-dd", UseMaskAsDisplayFormat = true } };
             dow.ParseEditValue += (sender, e) =>
             {
-                e.Value = e.OldValue == null || e.OldValue == e.Value ? (object)null :
+                e.Value = e.Value == null ? (object)null :
                     e.Value is DateTime && (DateTime)e.Value == DateTime.MinValue ? (object)null :
                     ParseDateTime(e.Value);
             };
@@ -197,10 +197,10 @@ namespace FormEditCommon.KSeF
                     Tag = e
                 };
 
-                if (i.Template.GroupName != null)
+                if (!string.IsNullOrEmpty(i.Template.GroupName))
                 {
                     // First throws if no band matches. Every band name comes from the same column
-                    // grouping, so each non-null GroupName has its band.
+                    // grouping, so each non-empty GroupName has its band.
                     column.OwnerBand = gridView.Bands.First(j => j.Name == i.Template.GroupName);
                 }
                 else
