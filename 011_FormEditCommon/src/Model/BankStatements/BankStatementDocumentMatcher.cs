@@ -35,9 +35,9 @@ namespace FormEditCommon.Model.BankStatements
             // The first pass loads the documents from the database; later lines reuse that list.
             foreach (var fk in Documents.Value)
             {
-                // The number goes into the pattern unescaped. \b needs a word character at each
+                // The number goes into the pattern escaped. \b needs a word character at each
                 // edge, so "FV/12" matches in "zapl. FV/12" but not in "FV/123".
-                var haniebnyWorzorzec = @"\b" + fk.Number + @"\b";
+                var haniebnyWorzorzec = @"\b" + Regex.Escape(fk.Number) + @"\b";
                 // A line without a description matches nothing.
                 if (model.Description != null && Regex.IsMatch(model.Description, haniebnyWorzorzec))
                 {
