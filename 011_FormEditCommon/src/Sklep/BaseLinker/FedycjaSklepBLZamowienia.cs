@@ -591,6 +591,7 @@ namespace FormEditCommon.Sklep.BaseLinker
                 pozycja.KodTowaru = panelWycena[indeks].KodTowaru;
                 pozycja.KodPKWiU = panelWycena[indeks].KodPKWiU;
                 pozycja.KodCN = panelWycena[indeks].KodCN;
+                pozycja.KodGTU = panelWycena[indeks].KodGTU;
                 pozycja.Jednostka = panelWycena[indeks].Jednostka;
 
                 pozycja.Ilosc = panelWycena[indeks].Ilosc;
