@@ -633,6 +633,7 @@ namespace FormEditCore
             // A missing material ID becomes 0, which the warehouse steps treat as "no material"
             // and skip.
             registeredSiatka[lp].NumeryId.IdMaterialu = jsonValue.IdMaterialu ?? 0;
+            registeredSiatka[lp].NumeryId.IdMagazynu = jsonValue.IdMagazynu;
             registeredSiatka[lp].NazwaTowaru = jsonValue.NazwaTowaru;
             registeredSiatka[lp].KodTowaru = jsonValue.KodTowaru;
             registeredSiatka[lp].CenaNetto = jsonValue.CenaNetto;
