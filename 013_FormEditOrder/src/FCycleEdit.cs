@@ -364,6 +364,7 @@ namespace FormEditOrder {
 
 				CDokumentCykliczny.RodzajDokumentuCyklicznego rodzaj = (CDokumentCykliczny.RodzajDokumentuCyklicznego) DataGettingHelper.ToInt(this.documentKindCombo.EditValue);
 
+				this.document.Dokument.RodzajDokumentu = rodzaj;
 				this.LoadTemplates(rodzaj);
 				this.ApplyDocumentKind(rodzaj);
 
