@@ -580,6 +580,7 @@ namespace FormEditOrder
                 // When editing, attachments are saved before the note itself.
                 this.pnlZalaczniki.ZapiszZalaczniki( this.notaKsiegowa.Dokument.Guid );
                 this.notaKsiegowa = NotaKsiegowa.ZapiszNote( this.notaKsiegowa );
+                this.elisPanelKontoKasa.Dokument = notaKsiegowa.Dokument;
             }
         }
         /// <summary>
