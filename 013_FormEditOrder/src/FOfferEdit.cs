@@ -974,9 +974,8 @@ namespace FormEditOrder
             fDocument.Dokument.NrDokumentu = tbNrDokumentu.NumerReczny ? tbNrDokumentu.NumerDokumentu : fDocument.Dokument.NrDokumentu;
             fDocument.Dokument.GuidLiniiNumeracji = tbNrDokumentu.GuidLiniiNumeracji;
             fDocument.Dokument.DataUtworzenia = dateEditCreationDate.DateTime;
-            // DateTime is read instead of EditValue, so an empty validity date is stored as a date
-            // value, not as null.
-            fDocument.Dokument.DataWaznosci = dataWaznosci.DateTime;
+            // EditValue is checked first, so an empty validity date is stored as null.
+            fDocument.Dokument.DataWaznosci = dataWaznosci.EditValue is DateTime ? (DateTime?)dataWaznosci.DateTime : null;
             fDocument.Dokument.Nazwa = txtTitle.Text;
             fDocument.Dokument.Tresc = txtDocumentContent.GetDocumentAsBase64String();
             fDocument.Dokument.Uwagi = memoEditInformationForRecipient.Text;
@@ -1409,7 +1408,7 @@ namespace FormEditOrder
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, editorButtonImageOptions4, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject13, serializableAppearanceObject14, serializableAppearanceObject15, serializableAppearanceObject16, "Wybierz mail sprzedawcy z podanych w bazie danych.", null, null, DevExpress.Utils.ToolTipAnchor.Default)});
             this.txtSalesPersonEmail.Properties.Mask.BeepOnError = true;
             this.txtSalesPersonEmail.Properties.Mask.EditMask = "(\\(?\\d{3}\\)?( |-)?)?\\d{3}( |-)?\\d{3};(;)?;";
-            this.txtSalesPersonEmail.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.txtSalesPersonEmail.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.None;
             this.txtSalesPersonEmail.Properties.MaxLength = 50;
             this.txtSalesPersonEmail.Size = new System.Drawing.Size(469, 22);
             this.txtSalesPersonEmail.TabIndex = 16;
@@ -1453,17 +1452,17 @@ namespace FormEditOrder
             // 
             this.labelControl4.Location = new System.Drawing.Point(12, 158);
             this.labelControl4.Name = "labelControl4";
-            this.labelControl4.Size = new System.Drawing.Size(69, 13);
+            this.labelControl4.Size = new System.Drawing.Size(79, 13);
             this.labelControl4.TabIndex = 17;
-            this.labelControl4.Text = "Data utworzenia";
+            this.labelControl4.Text = "Data ważności";
             // 
             // labelControl5
             // 
             this.labelControl5.Location = new System.Drawing.Point(12, 135);
             this.labelControl5.Name = "labelControl5";
-            this.labelControl5.Size = new System.Drawing.Size(79, 13);
+            this.labelControl5.Size = new System.Drawing.Size(69, 13);
             this.labelControl5.TabIndex = 13;
-            this.labelControl5.Text = "Data ważności";
+            this.labelControl5.Text = "Data utworzenia";
             // 
             // dateEditCreationDate
             // 
@@ -1768,9 +1767,9 @@ namespace FormEditOrder
             // 
             this.labelControl23.Location = new System.Drawing.Point(11, 61);
             this.labelControl23.Name = "labelControl23";
-            this.labelControl23.Size = new System.Drawing.Size(90, 13);
+            this.labelControl23.Size = new System.Drawing.Size(89, 13);
             this.labelControl23.TabIndex = 4;
-            this.labelControl23.Text = "Proforma sprzedaży";
+            this.labelControl23.Text = "Faktura zaliczkowa";
             // 
             // labelControl21
             // 
@@ -1792,17 +1791,17 @@ namespace FormEditOrder
             // 
             this.labelControl19.Location = new System.Drawing.Point(12, 36);
             this.labelControl19.Name = "labelControl19";
-            this.labelControl19.Size = new System.Drawing.Size(84, 13);
+            this.labelControl19.Size = new System.Drawing.Size(90, 13);
             this.labelControl19.TabIndex = 2;
-            this.labelControl19.Text = "Faktura sprzedaży";
+            this.labelControl19.Text = "Proforma sprzedaży";
             // 
             // labelControl18
             // 
             this.labelControl18.Location = new System.Drawing.Point(12, 11);
             this.labelControl18.Name = "labelControl18";
-            this.labelControl18.Size = new System.Drawing.Size(89, 13);
+            this.labelControl18.Size = new System.Drawing.Size(84, 13);
             this.labelControl18.TabIndex = 0;
-            this.labelControl18.Text = "Faktura zaliczkowa";
+            this.labelControl18.Text = "Faktura sprzedaży";
             // 
             // tabPageOpcje
             // 
