@@ -186,10 +186,11 @@ namespace FormMain.Dialogi {
                 return;
             }
             if (this.navigationFrame.SelectedPage == this.pagePodglad) {
-                // Back, Next and Export are hidden before saving starts so the update cannot be
-                // started twice or left mid-way.
+                // Back, Next and Export are hidden and Close is disabled before saving starts so
+                // the update cannot be started twice or left mid-way.
                 this.navigationFrame.SelectNextPage();
                 this.header.StartProgress();
+                this.btnZamknij.Enabled = false;
                 this.btnEksport.Visible = false;
                 this.btnWstecz.Visible = false;
                 this.btnDalej.Visible = false;
@@ -303,6 +304,7 @@ namespace FormMain.Dialogi {
                 this.progressBar.Position = wykonano;
             }
             this.lblStatus.Text = "Aktualizacja cen zakończona.";
+            this.btnZamknij.Enabled = true;
             this.btnWstecz.Visible = false;
             this.btnDalej.Visible = false;
         }
