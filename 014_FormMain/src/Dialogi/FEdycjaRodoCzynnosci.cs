@@ -1017,7 +1017,7 @@ namespace FormMain.Dialogi
             this.btnCancel.Size = new System.Drawing.Size(75, 25);
             this.btnCancel.TabIndex = 0;
             this.btnCancel.Text = "Anuluj";
-            this.btnCancel.Click += new System.EventHandler(this.Zapisz_Click);
+            this.btnCancel.Click += new System.EventHandler(this.Anuluj_Click);
             // 
             // btnZapisz
             // 
@@ -1027,7 +1027,7 @@ namespace FormMain.Dialogi
             this.btnZapisz.Size = new System.Drawing.Size(75, 25);
             this.btnZapisz.TabIndex = 1;
             this.btnZapisz.Text = "Zapisz";
-            this.btnZapisz.Click += new System.EventHandler(this.Anuluj_Click);
+            this.btnZapisz.Click += new System.EventHandler(this.Zapisz_Click);
             // 
             // btnAddFromRecord
             // 
@@ -1038,7 +1038,7 @@ namespace FormMain.Dialogi
             this.btnAddFromRecord.Size = new System.Drawing.Size(150, 40);
             this.btnAddFromRecord.TabIndex = 3;
             this.btnAddFromRecord.Text = "Wskaż przetwarzane dane";
-            this.btnAddFromRecord.Click += new System.EventHandler(this.Eksportuj_Click);
+            this.btnAddFromRecord.Click += new System.EventHandler(this.WskazDane_Click);
             // 
             // FEdycjaRodoCzynnosci
             // 
