@@ -148,10 +148,10 @@ namespace FormMain.Dialogi
 
             cboFlaga.EditValue = _incydent.Dokument.IdFlagi;
             dedDataNaruszenia.EditValue = _incydent.Dokument.DataNaruszenia;
-            // dedDataWplyniecia holds the regulator notification date, and
-            // dedDataNowaPolitykaObIodo holds the user notification date.
-            dedDataWplyniecia.EditValue = _incydent.Dokument.DataZawiadomieniaOrganu;
-            dedDataNowaPolitykaObIodo.EditValue = _incydent.Dokument.DataZawiadomieniaUzytkownika;
+            // dedDataNowaPolitykaObIodo holds the regulator notification date, and
+            // dedDataWplyniecia holds the user notification date.
+            dedDataNowaPolitykaObIodo.EditValue = _incydent.Dokument.DataZawiadomieniaOrganu;
+            dedDataWplyniecia.EditValue = _incydent.Dokument.DataZawiadomieniaUzytkownika;
             txtTytul.Text = _incydent.Dokument.Tytul;
             memUwagi.Text = _incydent.Dokument.Uwagi;
 
@@ -186,8 +186,8 @@ namespace FormMain.Dialogi
             // This is read as a non-nullable date. The editor disallows null input, and new
             // incidents start with today's date.
             _incydent.Dokument.DataNaruszenia = dedDataNaruszenia.EditValue.ToDateTime();
-            _incydent.Dokument.DataZawiadomieniaOrganu = dedDataWplyniecia.EditValue.ToNullableDateTime();
-            _incydent.Dokument.DataZawiadomieniaUzytkownika = dedDataNowaPolitykaObIodo.EditValue.ToNullableDateTime();
+            _incydent.Dokument.DataZawiadomieniaOrganu = dedDataNowaPolitykaObIodo.EditValue.ToNullableDateTime();
+            _incydent.Dokument.DataZawiadomieniaUzytkownika = dedDataWplyniecia.EditValue.ToNullableDateTime();
             _incydent.Dokument.Tytul = txtTytul.Text;
             _incydent.Dokument.Uwagi = memUwagi.Text;
         }
