@@ -325,6 +325,10 @@ namespace FormMain.Dialogi
 				kontrahenci = WczytajKontrahentowZExceli();
 				gridControl1.DataSource = kontrahenci;
 			}
+			else
+			{
+				kontrahenci = null;
+			}
 		}
 
 
