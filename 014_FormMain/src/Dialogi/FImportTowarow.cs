@@ -813,7 +813,11 @@ namespace FormMain.Dialogi
                             break;
                         case "CENAZAKUPUBRUTTO":
                         case "ZAKUPBRUTTO":
-                            t.CenaZakupuBrutto = DataGettingHelper.ToDecimal(OczyscLiczbe(wartoscKomorki), decimal.Zero, 2);
+                            try
+                            {
+                                t.CenaZakupuBrutto = DataGettingHelper.ToDecimal(OczyscLiczbe(wartoscKomorki), decimal.Zero, 2);
+                            }
+                            catch { _bledneKomorkiExcel.Add(cell); }
                             break;
                         case "CENAZAKUPUSTAWKA":
                             try
@@ -1057,24 +1061,27 @@ namespace FormMain.Dialogi
 
                 // Both collections are rebuilt from scratch, so the keys always match the current
                 // mode.
-                _towary.Clear();
-                _towaryDict.Clear();
+                var towary = new List<CMaterial>();
+                var towaryDict = new Dictionary<string, CMaterial>();
 
                 int i = 0;
                 foreach (DataRow r in dr.Rows)
                 {
                     CMaterial p = CMaterial.UtworzDokument(r);
 
-                    _towary.Add(p);
+                    towary.Add(p);
                     string key = GetKeyDict(p);
 
                     // With duplicate keys the first item is kept in the dictionary. _towary still
                     // holds every item, because receipt lines look items up there by Guid.
-                    if (!_towaryDict.ContainsKey(key))
-                        _towaryDict.Add(key, p);
+                    if (!towaryDict.ContainsKey(key))
+                        towaryDict.Add(key, p);
 
                     setProgress.Invoke(++i, dr.Rows.Count);
                 }
+
+                _towary = towary;
+                _towaryDict = towaryDict;
             }
         }
 
