@@ -209,7 +209,7 @@ namespace FormMain.Dialogi
 				// When date filtering is off, no date bounds are passed.
 				var dateFrom = chkFiltrowanieDokumentowPoDacie.Checked ? DataGettingHelper.ToNullableDateTime( tiOd.EditValue ) : null;
 				var dateTo   = chkFiltrowanieDokumentowPoDacie.Checked ? DataGettingHelper.ToNullableDateTime( tiDo.EditValue ) : null;
-				var filterByPaymentMethod = chkFiltrowanieDokumentowPoDacie.Checked && cboSposobZaplaty.EditValue.ToBool();
+				var filterByPaymentMethod = chkSzukajTlkoWSposoZaplatyPrzelew.Checked && cboSposobZaplaty.EditValue.ToBool();
 
 				form.LoadData( dateFrom, dateTo, filterByPaymentMethod );
 
@@ -687,7 +687,7 @@ namespace FormMain.Dialogi
 		{
 			var dateFrom           = chkFiltrowanieDokumentowPoDacie.Checked ? DataGettingHelper.ToNullableDateTime( tiOd.EditValue ) : null;
 			var dateTo             = chkFiltrowanieDokumentowPoDacie.Checked ? DataGettingHelper.ToNullableDateTime( tiDo.EditValue ) : null;
-			var filterByPaymentMethod = chkFiltrowanieDokumentowPoDacie.Checked && cboSposobZaplaty.EditValue.ToBool();
+			var filterByPaymentMethod = chkSzukajTlkoWSposoZaplatyPrzelew.Checked && cboSposobZaplaty.EditValue.ToBool();
 
 			_bankStatementDocumentMatcher.SetDocumentFilter( dateFrom, dateTo, filterByPaymentMethod );
 		}
