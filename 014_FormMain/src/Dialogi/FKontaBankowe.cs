@@ -450,7 +450,7 @@ namespace FormMain.Dialogi
             textEdNrRachunku.Location = new Point(155, 77);
             textEdNrRachunku.Margin = new Padding(3, 3, 3, 0);
             textEdNrRachunku.Name = "textEdNrRachunku";
-            textEdNrRachunku.Properties.MaxLength = 20;
+            textEdNrRachunku.Properties.MaxLength = 26;
             textEdNrRachunku.Size = new Size(346, 20);
             textEdNrRachunku.TabIndex = 5;
             // 
