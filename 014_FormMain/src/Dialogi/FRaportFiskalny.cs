@@ -321,6 +321,8 @@ namespace FormMain.Dialogi
         // Picking the first item raises deOkresy_EditValueChanged, which fills the start date.
         if (this.iokOkresy.EditValue == null)
           this.iokOkresy.SelectedIndex = 0;
+        else
+          this.deDataPoczatkowa.DateTime = (DateTime)this.iokOkresy.EditValue;
       }
       else
       {
