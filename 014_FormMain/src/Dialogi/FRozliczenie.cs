@@ -109,6 +109,11 @@ namespace FormMain.Dialogi
 
         private void WPotwierdz_Click(object sender, EventArgs e)
         {
+            if (!string.IsNullOrEmpty(WKwotaZaplaty.GetError(this.TKwotaWplaty)))
+            {
+                return;
+            }
+
             VirtualRegistry Registry = new VirtualRegistry(RegistryLocation.CurrentUser, "Dalbeno");
 
             try
@@ -139,8 +144,8 @@ namespace FormMain.Dialogi
 
             if (Wplata > WartoscDoZaplaty)
             {
-                // This only shows an error icon. WPotwierdz_Click does not check it, so an
-                // overpayment is still saved on confirm.
+                // This shows an error icon. WPotwierdz_Click checks it, so an overpayment
+                // cannot be confirmed.
                 WKwotaZaplaty.SetError(this.TKwotaWplaty, global::CommonControls.Strings.Wyplata_KwotaWyplatyNieMozeByWyzszaNizNaleznosc);
             }
             else
