@@ -60,7 +60,7 @@ namespace FormMain.Dialogi
             this._updateInfo = updateInfo;
 
             this.labelVersion.Text = $"Dostępna aktualizacja v{updateInfo.Version}";
-            this.labelInfo.Text = string.Format(updateInfo.UpdateInformation);
+            this.labelInfo.Text = updateInfo.UpdateInformation;
             // An expired licence, checked only in licensed mode, replaces the release notes with
             // instructions and shows the key-activation button.
             if (CCommonSettings.TrybLicencjonowany && CCommonSettings.LicenceValidDate < DateTime.Today)
