@@ -22,6 +22,9 @@ namespace FormMain.Dialogi
 
 		static bool operationCompleted;
 		private static Thread t;
+		private static int generation;
+		[ThreadStatic]
+		private static int ownGeneration;
 
 		private int opacityValue;
 
@@ -120,7 +123,7 @@ namespace FormMain.Dialogi
 				{
 					Thread.Sleep(10);
 					Application.DoEvents();
-					if (operationCompleted)
+					if (operationCompleted || ownGeneration != generation)
 					{
 						if (CCommonSettings.DisableWindowsFading)
 						{
@@ -181,8 +184,9 @@ namespace FormMain.Dialogi
         {
             // The flag is reset first so that an earlier HideProgress does not end the new window
             // immediately.
+            var gen = ++generation;
             operationCompleted = false;
-            t = new Thread(() => ShowProgressInternal(bounds, messageTitle, messageText));
+            t = new Thread(() => { ownGeneration = gen; ShowProgressInternal(bounds, messageTitle, messageText); });
             t.Start();
         }
 
