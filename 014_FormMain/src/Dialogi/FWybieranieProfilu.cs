@@ -109,7 +109,9 @@ namespace FormMain.Dialogi
                     // by SelectItemByDescription.
                     imageComboBoxEditProfile.Properties.Items.Add(profilePath.DisplayName, profilePath, -1);
                 });
-            imageComboBoxEditProfile.SelectItemByDescription(_profileFiles.First().DisplayName);
+            ProfileMetadata firstVisible = _profileFiles.FirstOrDefault(p => p.Description.IsVisible);
+            if (firstVisible != null)
+                imageComboBoxEditProfile.SelectItemByDescription(firstVisible.DisplayName);
         }
 
         private ProfileMetadata GetSelectedFile()
