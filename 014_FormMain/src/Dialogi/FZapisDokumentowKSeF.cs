@@ -273,9 +273,8 @@ namespace FormMain.Dialogi
                         foreach (DataRow dr in dokumenty)
                         {
                             CKSeFDokumentSprzedazy dokument = CKSeFDokumentSprzedazy.UtworzDokument(dr);
-                            // Retail, corrective and settlement documents also use the "Faktura"
-                            // prefix. If two of these kinds share a document number, they map to
-                            // the same path, and the later write replaces the earlier file.
+                            // Each kind uses its own prefix, so documents of different kinds that
+                            // share a document number map to different paths.
                             ZapiszXML(dokument, "Faktura");
                         }
                     }
@@ -286,7 +285,7 @@ namespace FormMain.Dialogi
                         foreach (DataRow dr in dokumenty)
                         {
                             CKSeFDokumentSprzedazy dokument = CKSeFDokumentSprzedazy.UtworzDokument(dr);
-                            ZapiszXML(dokument, "Faktura");
+                            ZapiszXML(dokument, "FakturaDetaliczna");
                         }
                     }
 
@@ -316,7 +315,7 @@ namespace FormMain.Dialogi
                         foreach (DataRow dr in dokumenty)
                         {
                             CKSeFDokumentSprzedazy dokument = CKSeFDokumentSprzedazy.UtworzDokument(dr);
-                            ZapiszXML(dokument, "Faktura");
+                            ZapiszXML(dokument, "FakturaKorygujaca");
                         }
                     }
 
@@ -326,7 +325,7 @@ namespace FormMain.Dialogi
                         foreach (DataRow dr in dokumenty)
                         {
                             CKSeFDokumentSprzedazy dokument = CKSeFDokumentSprzedazy.UtworzDokument(dr);
-                            ZapiszXML(dokument, "Faktura");
+                            ZapiszXML(dokument, "FakturaRozliczeniowa");
                         }
                     }
                 }
