@@ -229,6 +229,10 @@ namespace FormMain.Dialogi
 
                 // Grid and binding source members may only be touched on the UI thread, so the
                 // result is passed back through Invoke.
+                if (IsDisposed || !IsHandleCreated)
+                {
+                    return;
+                }
                 Invoke(new Action(() =>
                 {
                     bindingSource1.DataSource = _sprzedazKontrahenta;
@@ -236,7 +240,13 @@ namespace FormMain.Dialogi
                     // values shown.
                     bandedGridView1.BestFitColumns();
                 }));
-            });
+            }).ContinueWith(t =>
+            {
+                if (t.IsFaulted && !IsDisposed && IsHandleCreated)
+                {
+                    MessageBox.Show(this, t.Exception.GetBaseException().Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         private void UstawDateKonca()
