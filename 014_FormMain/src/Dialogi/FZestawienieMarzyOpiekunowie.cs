@@ -692,7 +692,7 @@ namespace FormMain.Dialogi
             this.linkLabelYesterday.TabIndex = 5;
             this.linkLabelYesterday.TabStop = true;
             this.linkLabelYesterday.Text = "Wczoraj";
-            this.linkLabelYesterday.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.buttonLastMonth);
+            this.linkLabelYesterday.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.buttonYesterday);
             // 
             // linkLabelThisYear
             // 
@@ -716,7 +716,7 @@ namespace FormMain.Dialogi
             this.linkLabelLastMonth.TabIndex = 3;
             this.linkLabelLastMonth.TabStop = true;
             this.linkLabelLastMonth.Text = "Poprzedni miesiąc";
-            this.linkLabelLastMonth.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.buttonCurrentMonthClicked);
+            this.linkLabelLastMonth.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.buttonLastMonth);
             // 
             // linkLabelToday
             // 
@@ -728,7 +728,7 @@ namespace FormMain.Dialogi
             this.linkLabelToday.TabIndex = 0;
             this.linkLabelToday.TabStop = true;
             this.linkLabelToday.Text = "Dziś";
-            this.linkLabelToday.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.buttonYesterday);
+            this.linkLabelToday.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.buttonToday);
             // 
             // linkLabelThisMonth
             // 
@@ -740,7 +740,7 @@ namespace FormMain.Dialogi
             this.linkLabelThisMonth.TabIndex = 1;
             this.linkLabelThisMonth.TabStop = true;
             this.linkLabelThisMonth.Text = "Bieżący";
-            this.linkLabelThisMonth.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.buttonToday);
+            this.linkLabelThisMonth.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.buttonCurrentMonthClicked);
             // 
             // linkLabelThisWeek
             // 
@@ -817,7 +817,7 @@ namespace FormMain.Dialogi
             this.buttonCancel.Size = new System.Drawing.Size(163, 25);
             this.buttonCancel.TabIndex = 43;
             this.buttonCancel.Text = "Odśwież";
-            this.buttonCancel.Click += new System.EventHandler(this.buttonSaveClicked);
+            this.buttonCancel.Click += new System.EventHandler(this.buttonCancelClicked);
             // 
             // obroRel2
             // 
@@ -827,7 +827,7 @@ namespace FormMain.Dialogi
             this.obroRel2.Size = new System.Drawing.Size(163, 25);
             this.obroRel2.TabIndex = 42;
             this.obroRel2.Text = "Eksportuj dane";
-            this.obroRel2.Click += new System.EventHandler(this.buttonCancelClicked);
+            this.obroRel2.Click += new System.EventHandler(this.buttonSaveClicked);
             // 
             // tortazoLabel1
             // 
