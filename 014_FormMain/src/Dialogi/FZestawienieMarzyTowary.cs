@@ -12,6 +12,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -302,7 +303,14 @@ namespace FormMain.Dialogi
                     gridView1.BestFitColumns();
                     tortazoHeader1.StopProgress();
                 }));
-            });
+            }).ContinueWith(t =>
+            {
+                if (IsDisposed || !IsHandleCreated)
+                    return;
+
+                tortazoHeader1.StopProgress();
+                MessageBox.Show(this, t.Exception.GetBaseException().Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }, CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, TaskScheduler.FromCurrentSynchronizationContext());
         }
     }
 }
