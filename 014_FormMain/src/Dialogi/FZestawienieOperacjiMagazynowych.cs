@@ -1566,9 +1566,11 @@ namespace FormMain.Dialogi
             this.bandWzRozchody.Columns.Add(this.colWzBrutto);
             this.bandWzRozchody.Columns.Add(this.colWzWaluta);
             this.bandWzRozchody.Columns.Add(this.colWzKurs);
+            this.bandWzRozchody.Columns.Add(this.colWzNettoPLN);
+            this.bandWzRozchody.Columns.Add(this.colWzBruttoPLN);
             this.bandWzRozchody.Name = "bandWzRozchody";
             this.bandWzRozchody.VisibleIndex = 0;
-            this.bandWzRozchody.Width = 720;
+            this.bandWzRozchody.Width = 870;
             // 
             // bandWzDodatkowy
             // 
