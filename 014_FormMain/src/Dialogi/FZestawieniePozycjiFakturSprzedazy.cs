@@ -54,6 +54,11 @@ namespace FormMain.Dialogi
 		/// must exist before any rows are built.
 		/// </summary>
 		private KontrahenciDictionaryProvider m_KontrahentsManager;
+		/// <summary>
+		/// Number of the most recently started query. Only the query with this number binds its
+		/// rows to the grid.
+		/// </summary>
+		private int m_NumerZapytania;
 		private System.ComponentModel.IContainer components;
 		private ObroRel btnZamknij;
 		private TortazoHeader header;
@@ -213,12 +218,14 @@ namespace FormMain.Dialogi
 			// The whole fetch and row building run off the UI thread. Only the grid binding and
 			// stopping the progress bar are sent back through Invoke, because controls may only be
 			// touched on the thread that owns them.
+			var numer = ++m_NumerZapytania;
 			if (!m_FormIsLoading) Task.Factory.StartNew(() =>
 			{
 				if (m_KontrahentsManager == null) m_KontrahentsManager = new KontrahenciDictionaryProvider();
 				var dane = PobierzDane(filtr);
 				var dokumenty = PrzygotujDokumenty(dane);
 				Invoke(new Action(() => {
+					if (numer != m_NumerZapytania) return;
 					PozycjeDokumentow.DataSource = dokumenty;
 					header.StopProgress();
 				}));
