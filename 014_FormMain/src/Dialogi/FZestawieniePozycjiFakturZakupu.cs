@@ -199,9 +199,7 @@ e.Value = (object)(!idMaterialu.HasValue || idMaterialu.Value < 0);
 if (e.Column != this.grdColWartoscBrutto)
 return;
 PozycjaZestawieniaDokumentow row = (PozycjaZestawieniaDokumentow)e.Row;
-if (row.Towar == null)
-return;
-e.Value = (object)(row.Ilosc * row.Towar.WagaKG);
+e.Value = (object)row.WartoscBrutto;
 }
 private void icbPodmiot_SelectedValueChanged(object sender, EventArgs e)
 {
@@ -455,7 +453,14 @@ this.Invoke((Action) (() =>
 this.grdDane.DataSource = (object)itemsList;
 this.hdrNaglowek.StopProgress();
 }));
-}));
+})).ContinueWith((Action<Task>) (t =>
+{
+Exception blad = t.Exception;
+if (blad == null || this.IsDisposed)
+return;
+this.hdrNaglowek.StopProgress();
+MessageBox.Show(blad.GetBaseException().Message);
+}), TaskScheduler.FromCurrentSynchronizationContext());
 }
 /// <summary>
 /// Invoice rows come first and correction rows after them. One material provider serves both lists,
