@@ -30,6 +30,7 @@ namespace FormMain.Dialogi
         /// </summary>
         private bool isInitializing;
         private KontrahenciDictionaryProvider kontrahenciProvider;
+        private int refreshSequence;
 
         /// <summary>
         /// Sets the company and the current month with the flag raised, so filter-state changes
@@ -219,20 +220,46 @@ namespace FormMain.Dialogi
                 return;
             // The query runs on a thread-pool thread. The filter is built beforehand on the UI
             // thread, so no control is read from the background.
+            int requestId = ++refreshSequence;
             Task.Factory.StartNew(() =>
             {
-                if (kontrahenciProvider == null)
+                DataTable list = null;
+                Exception error = null;
+                try
                 {
-                    kontrahenciProvider = new KontrahenciDictionaryProvider();
+                    if (kontrahenciProvider == null)
+                    {
+                        kontrahenciProvider = new KontrahenciDictionaryProvider();
+                    }
+                    list = GetDataTableFromStore(filter);
                 }
-                var list = GetDataTableFromStore(filter);
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
                 // The grid and header are touched only here, on the UI thread. Invoke blocks the
                 // worker until the table is bound.
-                Invoke(new Action(() =>
+                try
                 {
-                    gridControl.DataSource = list;
-                    header.StopProgress();
-                }));
+                    Invoke(new Action(() =>
+                    {
+                        if (IsDisposed || requestId != refreshSequence)
+                            return;
+                        header.StopProgress();
+                        if (error != null)
+                        {
+                            MessageBox.Show(this, error.Message);
+                            return;
+                        }
+                        gridControl.DataSource = list;
+                    }));
+                }
+                catch (ObjectDisposedException)
+                {
+                }
+                catch (InvalidOperationException)
+                {
+                }
             });
         }
 
