@@ -611,10 +611,10 @@ namespace FormMain.Dialogi
             this.colPotencjalnymyDocelowymZeZmienionegoFormularzaPanelZWartosciamiNaPlynepowZerowaniuWielkosciWyswietlanychWartosciPoPrzecinku1.Caption = "Cena";
             this.colPotencjalnymyDocelowymZeZmienionegoFormularzaPanelZWartosciamiNaPlynepowZerowaniuWielkosciWyswietlanychWartosciPoPrzecinku1.DisplayFormat.FormatString = "c";
             this.colPotencjalnymyDocelowymZeZmienionegoFormularzaPanelZWartosciamiNaPlynepowZerowaniuWielkosciWyswietlanychWartosciPoPrzecinku1.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colPotencjalnymyDocelowymZeZmienionegoFormularzaPanelZWartosciamiNaPlynepowZerowaniuWielkosciWyswietlanychWartosciPoPrzecinku1.FieldName = "SprzedazDetal";
+            this.colPotencjalnymyDocelowymZeZmienionegoFormularzaPanelZWartosciamiNaPlynepowZerowaniuWielkosciWyswietlanychWartosciPoPrzecinku1.FieldName = "SprzedazUslugi";
             this.colPotencjalnymyDocelowymZeZmienionegoFormularzaPanelZWartosciamiNaPlynepowZerowaniuWielkosciWyswietlanychWartosciPoPrzecinku1.Name = "colPotencjalnymyDocelowymZeZmienionegoFormularzaPanelZWartosciamiNaPlynepowZerowaniuWielkosciWyswieYWARTOSCIPLNlanychWartosciPoPrzecinku1";
             this.colPotencjalnymyDocelowymZeZmienionegoFormularzaPanelZWartosciamiNaPlynepowZerowaniuWielkosciWyswietlanychWartosciPoPrzecinku1.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "SprzedazDetal", "Suma={0:c}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "SprzedazUslugi", "Suma={0:c}")});
             this.colPotencjalnymyDocelowymZeZmienionegoFormularzaPanelZWartosciamiNaPlynepowZerowaniuWielkosciWyswietlanychWartosciPoPrzecinku1.Visible = true;
             // 
             // colSprzedaz0
@@ -626,7 +626,7 @@ namespace FormMain.Dialogi
             this.colSprzedaz0.Caption = "Data s.";
             this.colSprzedaz0.DisplayFormat.FormatString = "c";
             this.colSprzedaz0.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colSprzedaz0.FieldName = "SprzedazDetal1";
+            this.colSprzedaz0.FieldName = "SprzedazUslugi1";
             this.colSprzedaz0.Name = "colSprzedaz0";
             this.colSprzedaz0.OptionsColumn.ReadOnly = true;
             this.colSprzedaz0.Visible = true;
