@@ -113,7 +113,16 @@ namespace FormMain.Dialogi
                     gridViewRow.BestFitColumns();
                     StopProgress();
                 }));
-            });
+            }).ContinueWith(t =>
+            {
+                if (!t.IsFaulted)
+                    return;
+                Exception blad = t.Exception.GetBaseException();
+                if (IsDisposed)
+                    return;
+                StopProgress();
+                MessageBox.Show(this, blad.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         /// <summary>
