@@ -33,6 +33,7 @@ namespace FormMain.Dialogi
 	public class FZestawienieMarzyGrupyTowarow : FBaseForm
 	{
 		private bool _filterOff;
+		private int numerZapytania;
 		private IContainer components;
 
 		private ObroRel obroRel1;
@@ -237,6 +238,7 @@ namespace FormMain.Dialogi
 		/// </summary>
 		private void FillSaleData(DateTime startDate, DateTime endDate)
 		{
+			int nr = ++numerZapytania;
 			Task.Factory.StartNew(() =>
 			{
 				List<PozycjaSprzedazy> saleItems = ZestawieniaMagazynowe.DajZestawienieSprzedazy(DateTime.Today);
@@ -279,10 +281,16 @@ namespace FormMain.Dialogi
                 // marshalled back to the UI thread.
                 Invoke(new Action(() =>
 				{
+					if (nr != numerZapytania)
+						return;
 					saleBindingSource.DataSource = sprzedazGrupyTowaru;
                     bandedGridView1.BestFitColumns();
                 }));
-			});
+			}).ContinueWith(t =>
+			{
+				if (t.IsFaulted && !IsDisposed)
+					MessageBox.Show(this, t.Exception.GetBaseException().Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}, TaskScheduler.FromCurrentSynchronizationContext());
 		}
 
 

@@ -24,6 +24,7 @@ namespace FormMain.Dialogi
         #region Własności
 
         private bool _filterOff = false;
+        private int _numerZapytania;
 
         #endregion
 
@@ -186,6 +187,7 @@ namespace FormMain.Dialogi
         {
             // The data is fetched and aggregated on a worker thread so the form stays responsive
             // while it loads.
+            int nr = ++_numerZapytania;
             Task.Factory.StartNew(() =>
             {
                 DatabaseLibraries.DatabaseObjectProvider.KontrahenciDictionaryProvider _kontrahentProvider = new KontrahenciDictionaryProvider();
@@ -235,6 +237,8 @@ namespace FormMain.Dialogi
                 }
                 Invoke(new Action(() =>
                 {
+                    if (nr != _numerZapytania)
+                        return;
                     bindingSource1.DataSource = _sprzedazKontrahenta;
                     // Column widths are fitted only after the new data is bound, so they match the
                     // values shown.

@@ -30,6 +30,7 @@ namespace FormMain.Dialogi
     {
 
         private bool switchStated = false;
+        private int numerZapytania;
 
         public FZestawienieMarzyOpiekunowie()
         {
@@ -186,7 +187,8 @@ namespace FormMain.Dialogi
         private void FetchData(DateTime dateFrom, DateTime dateTo)
         {
             // The work runs off the UI thread so the window stays responsive. Several quick
-            // requests start several tasks, and the grid shows whichever finishes last.
+            // requests start several tasks, and the grid shows only the latest one's rows.
+            int nr = ++numerZapytania;
             Task.Factory.StartNew(() =>
             {
                 // W pamięci cache'uję kontrahentów
@@ -289,11 +291,17 @@ namespace FormMain.Dialogi
                 // the task until the grid is rebound.
                 Invoke(new Action(() =>
                 {
+                    if (nr != numerZapytania)
+                        return;
                     bindingSource1.DataSource = sprzedazOpiekunow;
 
                     BandedGridView.BestFitColumns();
                 }));
-            });
+            }).ContinueWith(t =>
+            {
+                if (t.IsFaulted && !IsDisposed)
+                    MessageBox.Show(this, t.Exception.GetBaseException().Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         private void SetLastMonth()

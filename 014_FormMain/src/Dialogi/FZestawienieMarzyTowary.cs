@@ -22,6 +22,7 @@ namespace FormMain.Dialogi
     {
         private int? _idTowaru;
         private bool _pokazJeden = false;
+        private int _numerZapytania;
 
         public FZestawienieMarzyTowary()
         {
@@ -256,6 +257,7 @@ namespace FormMain.Dialogi
             // Runs off the UI thread. All sale rows are fetched and then narrowed here to od up
             // to, but not including, the day after "to", so the whole last day is counted whatever
             // its time of day.
+            int nr = ++_numerZapytania;
             Task.Factory.StartNew(() =>
             {
                 // Wszystkie towary
@@ -297,6 +299,8 @@ namespace FormMain.Dialogi
                 // belong to the UI thread.
                 Invoke(new Action(() =>
                 {
+                    if (nr != _numerZapytania)
+                        return;
                     // The single-product filter is applied only at binding time, so the totals of
                     // all products are still computed.
                     bindingSourceTowary.DataSource = _idTowaru.HasValue ? sumy.Where(a => a.IDMaterialu == _idTowaru.Value) : sumy;

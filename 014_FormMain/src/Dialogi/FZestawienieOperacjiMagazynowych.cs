@@ -27,6 +27,7 @@ namespace FormMain.Dialogi
         /// database several times before the form is shown.
         /// </summary>
         private bool wczytywanie;
+        private int numerZapytania;
         #region Construction/Destruction
        
         public FZestawienieOperacjiMagazynowych()
@@ -389,11 +390,12 @@ namespace FormMain.Dialogi
         /// <summary>
         /// The three queries run on a thread-pool task. Grid DataSources are assigned only inside
         /// Invoke on the UI thread, so controls must not be touched elsewhere in this delegate.
-        /// Requests are neither cancelled nor ordered: if several run at once, the last to finish
-        /// decides what the grids show.
+        /// Requests are not cancelled: if several run at once, only the latest one's results are
+        /// shown.
         /// </summary>
         private void PobierzDane(int IDMagazynu, DateTime dataOd, DateTime dataDo)
         {
+            int nr = ++numerZapytania;
             Action action = delegate
             {
                 var dokumentyPL = OperacjeMagazynu.PobierzDokumentyPrzychodowe(IDMagazynu, dataOd, dataDo);
@@ -402,6 +404,8 @@ namespace FormMain.Dialogi
 
                 Action akcja = delegate
                 {
+                    if (nr != numerZapytania)
+                        return;
                     gridControlPW.DataSource = dokumentyPL;
                     gridControlWZ.DataSource = dokumentyWZ;
                     gridGłównyZestawieniaTowaru.DataSource = zestawienieTowaru;
@@ -416,7 +420,11 @@ namespace FormMain.Dialogi
             // the Load handler.
             if (!wczytywanie)
             {
-                Task.Factory.StartNew(action);
+                Task.Factory.StartNew(action).ContinueWith(t =>
+                {
+                    if (t.IsFaulted && !IsDisposed)
+                        MessageBox.Show(this, t.Exception.GetBaseException().Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }, TaskScheduler.FromCurrentSynchronizationContext());
             }
         }
 

@@ -229,7 +229,12 @@ namespace FormMain.Dialogi
 					PozycjeDokumentow.DataSource = dokumenty;
 					header.StopProgress();
 				}));
-			});
+			}).ContinueWith(t =>
+			{
+				if (!t.IsFaulted || numer != m_NumerZapytania || IsDisposed) return;
+				header.StopProgress();
+				MessageBox.Show(this, t.Exception.GetBaseException().Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}, TaskScheduler.FromCurrentSynchronizationContext());
 		}
 
 		/// <summary>

@@ -34,6 +34,7 @@ public class FZestawieniePozycjiFakturZakupu : FBaseForm
 /// loading. The constructor sets it so that setting up dates and filters does not trigger a query.
 /// </summary>
 private bool trwaInicjalizacja;
+private int numerZapytania;
 private System.ComponentModel.IContainer components;
 private ObroRel btOk;
 private TortazoHeader hdrNaglowek;
@@ -438,6 +439,7 @@ private void WczytajDane(CFiltrDokumentowZakupu filtr)
 {
 if (this.trwaInicjalizacja)
 return;
+int numer = ++this.numerZapytania;
 // Queries and row building run on a worker thread to keep the form responsive. The contractor
 // provider is created on the first run and reused by later refreshes.
 Task.Factory.StartNew((Action) (() =>
@@ -450,6 +452,8 @@ List<PozycjaZestawieniaDokumentow> itemsList = this.PrzygotujPozycje(dokFaktZaku
 // with StartProgress in OdswiezDane.
 this.Invoke((Action) (() =>
 {
+if (numer != this.numerZapytania)
+return;
 this.grdDane.DataSource = (object)itemsList;
 this.hdrNaglowek.StopProgress();
 }));

@@ -25,6 +25,7 @@ namespace FormMain.Dialogi
         /// </summary>
         private int? idTowaruFiltr;
         private bool blokadaWczytywania;
+        private int numerZapytania;
         private Func<bool> kolumnyDodatkoweWidoczne;
         private Func<bool> pokazSekcjeA;
         private Func<bool> pokazSekcjeB;
@@ -93,6 +94,7 @@ namespace FormMain.Dialogi
 
             StartProgress();
             bindingSource.DataSource = null;
+            int nr = ++numerZapytania;
             Task.Factory.StartNew(() =>
             {
                 // Loads all sales for the warehouse; the date range is applied in memory below.
@@ -107,6 +109,8 @@ namespace FormMain.Dialogi
                 // the UI thread.
                 Invoke(new Action(() =>
                 {
+                    if (nr != numerZapytania)
+                        return;
                     bindingSource.DataSource = idTowaruFiltr.HasValue
                         ? pozycje.Where(p => p.IDMaterialu == idTowaruFiltr.Value)
                         : pozycje;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using BaseClasses;
@@ -17,6 +18,7 @@ namespace FormMain.Dialogi
     public partial class FZestawienieWZ : FBaseForm
     {
         private bool isLoadInProgress;
+        private int numerZapytania;
  
         public FZestawienieWZ()
         {
@@ -266,7 +268,8 @@ namespace FormMain.Dialogi
             pozycjaSprzedazyBindingSource.DataSource = null;
 
             // Fetching and grouping run on a worker thread so the form stays responsive. Only the
-            // Invoke block below touches controls.
+            // Invoke block and the fault handler below touch controls.
+            int nr = ++numerZapytania;
             Task.Factory.StartNew(() =>
             {
                 // Pobieramy pozycje sprzedaży z wybranego magazynu
@@ -309,6 +312,9 @@ namespace FormMain.Dialogi
                 // Wyświetlamy wyniki w wątku interfejsu
                 this.Invoke(new Action(() =>
                 {
+                    // Wyniki starszego zapytania pomijamy
+                    if (nr != numerZapytania)
+                        return;
                     // The result list is bound in one step on the UI thread. Columns are then
                     // best-fitted to the new content.
                     pozycjaSprzedazyBindingSource.DataSource = dokumenty;
@@ -316,7 +322,14 @@ namespace FormMain.Dialogi
                     // This ends the progress indicator started at the top of this method.
                     tortazoHeader1.StopProgress();
                 }));
-            });
+            }).ContinueWith(t =>
+            {
+                var blad = t.Exception.GetBaseException();
+                if (nr != numerZapytania || IsDisposed)
+                    return;
+                tortazoHeader1.StopProgress();
+                XtraMessageBox.Show("Nie udało się pobrać zestawienia: " + blad.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }, CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         private void FillMagazyny()
