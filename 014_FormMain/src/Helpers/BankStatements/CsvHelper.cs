@@ -27,15 +27,15 @@ namespace FormMain.Helpers.BankStatements
 
         private static string DetectSeparator(string[] lines)
         {
-            // For each candidate, lines are grouped by how often it occurs. The winner has the
-            // most distinct non-zero counts, then the fewest distinct counts. Ties keep list
+            // For each candidate, lines are grouped by how often it occurs. The winner occurs at
+            // all, then has the fewest distinct counts. Ties keep list
             // order, so ';' wins.
             var result = Separators.Select(a => new
                 {
                     Separator = a,
                     Counts = lines.GroupBy(b => b.Count(c => c == a))
                 })
-                .OrderByDescending(a => a.Counts.Count(b => b.Key > 0))
+                .OrderByDescending(a => a.Counts.Any(b => b.Key > 0))
                 .ThenBy(a => a.Counts.Count());
 
             return result.First().Separator.ToString();
