@@ -39,7 +39,7 @@ namespace FormMain.Model.BankStatements
                 // The number must have a non-digit on both sides. For example, 12/2020 matches "FV
                 // 12/2020 zapl" but not "FV 112/2020", and not a description that starts or ends
                 // with the number.
-                var pattern = @"\D" + document.Number + @"\D";
+                var pattern = @"\D" + Regex.Escape(document.Number) + @"\D";
                 if (Regex.IsMatch(model.Description, pattern))
                 {
                     matchingDocuments.Add(document);
