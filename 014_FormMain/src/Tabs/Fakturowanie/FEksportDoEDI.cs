@@ -276,7 +276,7 @@ namespace FormMain.Tabs.Fakturowanie
             _standardFaktura.AdditionalProperties[Pef.AdditionalPropertyName.SprzedawcaGLN] = this.textEdit_PzSprzedawcaGLN.Text;
             _standardFaktura.AdditionalProperties[Pef.AdditionalPropertyName.NabywcaGLN] = this.textEdit_PzNabywcaGLN.Text;
             _standardFaktura.AdditionalProperties[Pef.AdditionalPropertyName.OdbiorcaGLN] = this.textEdit_PzOdbiorcaGln.Text;
-            _standardFaktura.AdditionalProperties[AdditionalPropertyName.SplitPayment] = this.textEdit_PzNabywcaGLN.Text;
+            _standardFaktura.AdditionalProperties[AdditionalPropertyName.SplitPayment] = _standardFaktura.SplitPayment;
 
             if (_sprzedawcaWymaga)
             {
