@@ -85,7 +85,7 @@ namespace FormMain.Tabs.Fakturowanie
                 NestForm(new FNotyOdsetkowe());
             }
 
-            if (CCommonSettings.CurrentUserProfile.HasAccessTo(CCommonUserActions.AccessFormFakturowanieNotyOdsetkowe))
+            if (CCommonSettings.CurrentUserProfile.HasAccessTo(CCommonUserActions.AccessFormFakturowanieNotyKsiegowe))
             {
                 NestForm(new FNotyKsiegowe());
             }

@@ -18,6 +18,7 @@ namespace FormMain.Tabs.Fakturowanie
         internal const string AccessFormFakturowanieDokumentyCykliczne = "Tab.Faktury.DokumentyCykliczne";
         internal const string AccessFormFakturowanieWezwaniaDoZaplaty = "Tab.Faktury.WezwaniaDoZaplaty";
         internal const string AccessFormFakturowanieNotyOdsetkowe = "Tab.Faktury.NotyOdsetkowe";
+        internal const string AccessFormFakturowanieNotyKsiegowe = "Tab.Faktury.NotyKsiegowe";
     }
 
     /// <summary>
