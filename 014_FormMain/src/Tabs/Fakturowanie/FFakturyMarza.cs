@@ -219,16 +219,16 @@ namespace FormMain.Tabs.Fakturowanie
                 return;
 
             // Exactly one of the two links is enabled. A positive amount due enables the
-            // confirmation link; zero or less enables the reminder link.
+            // reminder link; zero or less enables the confirmation link.
             if (BaseClasses.Helpers.DataGettingHelper.ToDouble(gridControl.CurrentRow[FakturySprzedazyGrid.FIELD_DO_ZAPLATY]) > 0)
-            {
-                labelLinkSendEmail.Enabled = true;
-                labelLinkWyslijPrzypomnienie.Enabled = false;
-            }
-            else
             {
                 labelLinkSendEmail.Enabled = false;
                 labelLinkWyslijPrzypomnienie.Enabled = true;
+            }
+            else
+            {
+                labelLinkSendEmail.Enabled = true;
+                labelLinkWyslijPrzypomnienie.Enabled = false;
             }
         }
         private void gridControl_RowEdit(object sender, BaseClasses.RowEditEventArgs e)
@@ -451,8 +451,8 @@ namespace FormMain.Tabs.Fakturowanie
             FilterKontrahent.CloseFilter();
             FilterPodmiot.CloseFilter();
             FilterBlokada.CloseFilter();
-            checkBoxDoZaplaty.Checked = false;
-            checkBoxNieZaplacono.Checked = true;
+            checkBoxDoZaplaty.Checked = true;
+            checkBoxNieZaplacono.Checked = false;
             FilterDoZaplaty.FilterOn = true;
             FilterTerminowosc.FilterOn = true;
             checkBoxZaplacone.Checked = false;
