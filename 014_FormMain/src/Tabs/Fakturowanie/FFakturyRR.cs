@@ -258,7 +258,8 @@ namespace FormMain.Tabs.Fakturowanie
 
         private void v_RowNew(object sender, EventArgs e)
         {
-            DodajNowąFakturę();
+            if (CCommonSettings.CurrentUserProfile.HasAccessTo(EntitiesGuid.MOPerDodanieFakturSprzedazy))
+                DodajNowąFakturę();
         }
 
         private void v_RowEdit(object sender, RowEditEventArgs e)
@@ -277,7 +278,8 @@ namespace FormMain.Tabs.Fakturowanie
 
         private void v_RowDelete(object sender, RowEditEventArgs e)
         {
-            UsuńFakturę();
+            if (CCommonSettings.CurrentUserProfile.HasAccessTo(EntitiesGuid.MOPerUsuniecieFakturSprzedazy))
+                UsuńFakturę();
         }
 
         private void beanerFilter_FilterStateChanged(object sender, FilterStateChangedEventArgs e)
