@@ -1089,7 +1089,7 @@ namespace FormMain.Tabs.Fakturowanie
 			int documentId = gridFaktury.CurrentRowId;
 
 			// Correcting an accepted invoice needs an extra confirmation.
-			if ( (bool)gridFaktury.CurrentRow[ "CzyZaakceptowano" ] )
+			if ( gridFaktury.CurrentRow[ "CzyZaakceptowano" ].ToNullableBool() == true )
 			{
 				if (DH.ShowYesNoQuestion(r.a(-1386763761)) == DialogResult.No)
 					return;
