@@ -1168,9 +1168,15 @@ namespace FormMain.Tabs.Fakturowanie
             {
                 if (okno.ShowDialog() == DialogResult.Yes)
                 {
+                    var korektyFaktur = new Dictionary<int, bool>();
+                    foreach (DataRow row in this.TortazoNavigableDataGridControl1.SelectedDataRows)
+                    {
+                        korektyFaktur[DataGettingHelper.ToInt(row["Id_rekordu"])] = DataGettingHelper.ToBool(row["Jest_Korekta_Nav"], false);
+                    }
+
                     foreach (int idfakturazakupunav in this.TortazoNavigableDataGridControl1.SelectedRowsId)
                     {
-                        var jestKorekta = DataGettingHelper.ToBool(this.TortazoNavigableDataGridControl1.CurrentRow["Jest_Korekta_Nav"], false);
+                        korektyFaktur.TryGetValue(idfakturazakupunav, out bool jestKorekta);
 
                         this.navFakturyZakupu.UsunFakture(idfakturazakupunav);
 
