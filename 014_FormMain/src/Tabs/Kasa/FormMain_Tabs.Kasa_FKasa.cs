@@ -623,10 +623,10 @@ namespace FormMain.Tabs.Kasa
 				worksheet.Cells[r.D + row].Alignment.Horizontal = SpreadsheetHorizontalAlignment.Right;
 				worksheet.Cells[r.D + row].Font.Bold = true;
 				worksheet.Cells[r.D + row].Font.Color = Color.Black;
-				worksheet.Cells[r.E + row].Formula = string.Format(r.SUM_F7_F0_, row - 1);
+				worksheet.Cells[r.E + row].Formula = string.Format("=SUM(E7:E{0})", row - 1);
 				worksheet.Cells[r.E + row].Font.Bold = true;
 				worksheet.Cells[r.E + row].Font.Color = Color.Black;
-				worksheet.Cells[r.F + row].Formula = string.Format(r.SUM_G7_G0_, row - 1);
+				worksheet.Cells[r.F + row].Formula = string.Format(r.SUM_F7_F0_, row - 1);
 				worksheet.Cells[r.F + row].Font.Bold = true;
 				worksheet.Cells[r.F + row].Font.Color = Color.Black;
 

@@ -82,8 +82,8 @@ internal static partial class r
     internal const string A0_H0 = "A{0}:H{0}";
     // The running balance: the row above plus this row's income less its outgo.
     internal const string F0__G0 = "=G{0}+E{1}-F{1}";
-    internal const string SUM_F7_F0_ = "=SUM(E7:E{0})";
-    internal const string SUM_G7_G0_ = "=SUM(F7:F{0})";
+    internal const string SUM_F7_F0_ = "=SUM(F7:F{0})";
+    internal const string SUM_G7_G0_ = "=SUM(G7:G{0})";
 
     // Setting names.
     internal const string DataOd = "Kasa.DataOd";
