@@ -1373,7 +1373,7 @@ namespace FormMain.Tabs.Kontrahenci
         // Metoda wysłania oferty mailem.
         private void WyslijMailemOferte()
         {
-            if (gridOferty.CurrentRowIndex >= 0 && CCommonSettings.CurrentUserProfile.HasAccessTo(CSecurityObject.FORM_KARTACH_OFERTY_WYDRUKOFERTY))
+            if (gridOferty.CurrentRowIndex >= 0 && CCommonSettings.CurrentUserProfile.HasAccessTo(CSecurityObject.FORM_CRM_OFERTY_WYSYLANIEOFERTYMAILEM))
             {
                 FormEditCommon.Helpers.Oferty.WyslijMailem(gridOferty.CurrentRowId);
             }
@@ -1384,7 +1384,7 @@ namespace FormMain.Tabs.Kontrahenci
         /// </summary>
         private void ZapiszOferteDoPlikuPDF()
         {
-            if (gridOferty.CurrentRowIndex >= 0 && CCommonSettings.CurrentUserProfile.HasAccessTo(CSecurityObject.FORM_KARTACH_OFERTY_WYDRUKOFERTY))
+            if (gridOferty.CurrentRowIndex >= 0 && CCommonSettings.CurrentUserProfile.HasAccessTo(CSecurityObject.FORM_CRM_OFERTY_ZAPISYWANIEOFERTYDOPLIKUPDF))
             {
                 FormEditCommon.Helpers.Oferty.ZapiszDoPDF(gridOferty.CurrentRowId);
             }
