@@ -78,10 +78,11 @@ namespace FormMain.Tabs.Kontrahenci
 		private void BalanceFormLoadCallback(List<Saldo> balances)
 		{
 			// _balances must be set before PrepareValues, which reads it. PLN matches the
-			// selector's initial EditValue from the designer.
+			// selector's initial EditValue from the designer; a single currency is shown directly,
+			// since the selector is then hidden.
 			_balances = balances;
 			PrepareList(balances);
-			PrepareValues(@"PLN");
+			PrepareValues(balances.Count == 1 ? balances[0].Currency : @"PLN");
 		}
 
 		private List<Saldo> GetData()
