@@ -1364,7 +1364,7 @@ namespace FormMain.Tabs.Kontrahenci
 			this.btnZamknij.Name = "ucBtnEksport";
 			this.btnZamknij.Size = new System.Drawing.Size(75, 25);
 			this.btnZamknij.TabIndex = 4;
-			this.btnZamknij.Text = "Eksportuj...";
+			this.btnZamknij.Text = "Zamknij";
 			this.btnZamknij.Click += new System.EventHandler(btnZamknij_Click);
 			this.ucHead.BackColor = System.Drawing.Color.Transparent;
 			this.ucHead.Dock = System.Windows.Forms.DockStyle.Top;
@@ -1415,7 +1415,7 @@ namespace FormMain.Tabs.Kontrahenci
 			this.btnEksport.Size = new System.Drawing.Size(163, 40);
 			this.btnEksport.TabIndex = 0;
 			this.btnEksport.Text = "Exportuj do Excela";
-			this.btnEksport.Visible = false;
+			this.btnEksport.Visible = true;
 			this.btnEksport.Click += new System.EventHandler(btnEksport_Click);
 			this.llPoprzedniMiesiac.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.llPoprzedniMiesiac.Location = new System.Drawing.Point(9, 156);
@@ -1424,7 +1424,7 @@ namespace FormMain.Tabs.Kontrahenci
 			this.llPoprzedniMiesiac.Size = new System.Drawing.Size(148, 15);
 			this.llPoprzedniMiesiac.TabIndex = 8;
 			this.llPoprzedniMiesiac.TabStop = true;
-			this.llPoprzedniMiesiac.Text = "Poprzedni tydzień (pon.-ndz.)";
+			this.llPoprzedniMiesiac.Text = "Poprzedni miesiąc";
 			this.llPoprzedniMiesiac.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(llPoprzedniMiesiac_LinkClicked);
 			this.llBiezacyRok.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.llBiezacyRok.Location = new System.Drawing.Point(9, 177);
@@ -1433,7 +1433,7 @@ namespace FormMain.Tabs.Kontrahenci
 			this.llBiezacyRok.Size = new System.Drawing.Size(97, 15);
 			this.llBiezacyRok.TabIndex = 9;
 			this.llBiezacyRok.TabStop = true;
-			this.llBiezacyRok.Text = "Zeszły rok";
+			this.llBiezacyRok.Text = "Bieżący rok";
 			this.llBiezacyRok.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(llBiezacyRok_LinkClicked);
 			this.llBiezacyMiesiac.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.llBiezacyMiesiac.Location = new System.Drawing.Point(9, 135);
@@ -1442,7 +1442,7 @@ namespace FormMain.Tabs.Kontrahenci
 			this.llBiezacyMiesiac.Size = new System.Drawing.Size(97, 15);
 			this.llBiezacyMiesiac.TabIndex = 7;
 			this.llBiezacyMiesiac.TabStop = true;
-			this.llBiezacyMiesiac.Text = "Poprzedni miesiąc";
+			this.llBiezacyMiesiac.Text = "Bieżący miesiąc";
 			this.llBiezacyMiesiac.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(llBiezacyMiesiac_LinkClicked);
 			this.llWczoraj.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.llWczoraj.Location = new System.Drawing.Point(9, 93);
@@ -1451,7 +1451,7 @@ namespace FormMain.Tabs.Kontrahenci
 			this.llWczoraj.Size = new System.Drawing.Size(60, 15);
 			this.llWczoraj.TabIndex = 5;
 			this.llWczoraj.TabStop = true;
-			this.llWczoraj.Text = "Miesiąc";
+			this.llWczoraj.Text = "Wczoraj";
 			this.llWczoraj.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(llWczoraj_LinkClicked);
 			this.llDzisiaj.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.llDzisiaj.Location = new System.Drawing.Point(9, 72);
@@ -1460,7 +1460,7 @@ namespace FormMain.Tabs.Kontrahenci
 			this.llDzisiaj.Size = new System.Drawing.Size(65, 15);
 			this.llDzisiaj.TabIndex = 4;
 			this.llDzisiaj.TabStop = true;
-			this.llDzisiaj.Text = "Tydzień";
+			this.llDzisiaj.Text = "Dzisiaj";
 			this.llDzisiaj.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(llDzisiaj_LinkClicked);
 			this.llBiezacyTydzien.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.llBiezacyTydzien.Location = new System.Drawing.Point(9, 114);
@@ -1469,7 +1469,7 @@ namespace FormMain.Tabs.Kontrahenci
 			this.llBiezacyTydzien.Size = new System.Drawing.Size(97, 15);
 			this.llBiezacyTydzien.TabIndex = 6;
 			this.llBiezacyTydzien.TabStop = true;
-			this.llBiezacyTydzien.Text = "Bieżący rok";
+			this.llBiezacyTydzien.Text = "Bieżący tydzień";
 			this.llBiezacyTydzien.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(llBiezacyTydzien_LinkClicked);
 			this.filtrData.Controls.Add(this.lblOd);
 			this.filtrData.Controls.Add(this.lblDo);
