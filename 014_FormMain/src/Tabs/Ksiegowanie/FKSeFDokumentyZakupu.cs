@@ -303,7 +303,7 @@ namespace FormMain.Tabs.Ksiegowanie
         {
             try
             {
-                var faktura = Document<Faktura>.FromXml(KSeFDokumentZakupu.WczytajDokument(_navTortazoDataGridControl.CurrentRowId).Dokument.XML, false);
+                var faktura = Document<FakturaFa2>.FromXml(KSeFDokumentZakupu.WczytajDokument(_navTortazoDataGridControl.CurrentRowId).Dokument.XML, false);
                 IEnumerable<XmlNamespaceDeclaration> przestrzenieNazw = faktura.Data.GetXmlNamespaceDeclarations();
 
                 var wynik = faktura.ValidateXsd();
@@ -384,7 +384,7 @@ namespace FormMain.Tabs.Ksiegowanie
 
                     // The stored XML is parsed and serialized again, so the file holds the model's
                     // output rather than the raw stored text.
-                    var xml = Document<Faktura>.FromXml(ksefDokumentZakupu.Dokument.XML, false).ToXml();
+                    var xml = Document<FakturaFa2>.FromXml(ksefDokumentZakupu.Dokument.XML, false).ToXml();
 
                     File.WriteAllText(sciezka, xml);
 
