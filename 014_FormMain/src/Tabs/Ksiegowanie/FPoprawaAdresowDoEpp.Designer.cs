@@ -131,7 +131,7 @@ namespace FormMain.Tabs.Ksiegowanie
 			this.gc_KontrahentKraj.AppearanceCell.BackColor = System.Drawing.Color.LightCoral;
 			this.gc_KontrahentKraj.AppearanceCell.Options.UseBackColor = true;
 			this.gc_KontrahentKraj.Caption = "KontrahentKraj";
-			this.gc_KontrahentKraj.ColumnEdit = this.rte_Tekst;
+			this.gc_KontrahentKraj.ColumnEdit = this.rcb_Panstwo;
 			this.gc_KontrahentKraj.FieldName = "KontrahentKraj";
 			this.gc_KontrahentKraj.Name = "gc_KontrahentKraj";
 			this.gc_KontrahentKraj.Visible = true;
@@ -181,7 +181,7 @@ namespace FormMain.Tabs.Ksiegowanie
 			this.gc_KontrahentUlica.AppearanceCell.BackColor = System.Drawing.Color.LightCoral;
 			this.gc_KontrahentUlica.AppearanceCell.Options.UseBackColor = true;
 			this.gc_KontrahentUlica.Caption = "Ulica";
-			this.gc_KontrahentUlica.ColumnEdit = this.rcb_Panstwo;
+			this.gc_KontrahentUlica.ColumnEdit = this.rte_Tekst;
 			this.gc_KontrahentUlica.FieldName = "KontrahentUlica";
 			this.gc_KontrahentUlica.Name = "gc_KontrahentUlica";
 			this.gc_KontrahentUlica.Visible = true;
