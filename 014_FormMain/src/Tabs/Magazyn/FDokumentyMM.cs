@@ -205,6 +205,9 @@ namespace FormMain.Tabs.Magazyn
 
         private void PrintDocument()
         {
+            if (!CCommonSettings.CurrentUserProfile.HasAccessTo("{82099DFA-6F08-4C01-844D-31007ACA93E7}"))
+                return;
+
             if (this._navDokumenty.CurrentRowIndex < 0)
                 return;
 

@@ -319,7 +319,7 @@ namespace FormMain.Tabs.Magazyn
 
         private void PrintDokumentRW()
         {
-            if (tortazoNavigableDataGridControl1.CurrentRowIndex < 0)
+            if (tortazoNavigableDataGridControl1.CurrentRowIndex < 0 || !CCommonSettings.CurrentUserProfile.HasAccessTo(OperationGuidList.DOCUMENTSRW_WYDRUK))
             {
                 return;
             }
