@@ -332,6 +332,11 @@ using Dictionaries;
 
         private void PrintDoc()
         {
+            if (!CCommonSettings.CurrentUserProfile.HasAccessTo(UprGlowneIds.DRUKOWANIE_DOKUMENTOW))
+            {
+                return;
+            }
+
             if(dgDocuments.CurrentRowIndex < 0)
             {
                 return;
