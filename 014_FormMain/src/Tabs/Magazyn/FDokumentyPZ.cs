@@ -119,7 +119,7 @@ namespace FormMain.Tabs.Magazyn
 
             InitializeComponent();
 
-            Guid = new System.Guid("00000000-0000-0000-0000-000000000000");
+            Guid = new System.Guid("162f9d43-dd99-42be-a07e-073353fd4e3c");
 
             UtworzKolumny();
             Przypisane_UtworzKolumny();
