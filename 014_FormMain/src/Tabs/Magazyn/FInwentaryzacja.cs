@@ -95,6 +95,11 @@ namespace FormMain.Tabs.Magazyn
 						else
 						{
 							result = BaseClasses.Helpers.DH.ShowYesNoQuestion("Nie można usunąć inwentaryzacji, ponieważ wprowadzono dokument zmieniający stany magazynowe.\nCzy chcesz otworzyć inwentaryzację w celu zidentyfikowania w którym magazynie ją wprowadzono?");
+							if (result == DialogResult.Yes)
+							{
+								this.EdytujInwentaryzacje();
+							}
+							return;
 						}
 					}
 					else
