@@ -39,6 +39,7 @@ public class FRemanent : FBaseForm
     private BarCodeResolver barCodeResolver;
     private bool initialized;
     private int idMaterialu;
+    private int stockRequest;
     private IContainer components;
     private ObroRel cancelButton;
     private GroupControl stockGroup;
@@ -236,11 +237,17 @@ public class FRemanent : FBaseForm
     {
         // The stock query runs off the UI thread. The binding source and group caption may only be
         // touched inside Invoke.
+        int request = ++stockRequest;
         Task.Factory.StartNew(() =>
         {
             List<PozycjaStanuTowaru> stock = RemanentMagazynu.DajStanMagazynu(warehouseId, date);
             Invoke(new System.Action(() =>
             {
+                if (request != stockRequest)
+                {
+                    return;
+                }
+
                 stockBindingSource.DataSource = stock;
                 stockGroup.Text = string.Format("Stan magazynu na {0}", date.ToShortDateString());
             }));
@@ -265,9 +272,14 @@ public class FRemanent : FBaseForm
 
         // SingleOrDefault throws if more than one warehouse is flagged Domyslny.
         IMagazyn defaultWarehouse = warehouses.SingleOrDefault(m => m.Domyslny);
-        // With no default, the alphabetically first active warehouse is chosen. If there is no
-        // active warehouse at all, First throws.
-        warehouseCombo.EditValue = (defaultWarehouse == null ? warehouses.Where(m => m.Aktywny).OrderBy(m => m.Nazwa).First().ID : defaultWarehouse.ID);
+        if (defaultWarehouse != null && !CCommonSettings.CurrentUserProfile.HasAccessTo(defaultWarehouse.Guid.ToString().ToUpper()))
+        {
+            defaultWarehouse = null;
+        }
+
+        // With no accessible default, the alphabetically first active warehouse in the combo is
+        // chosen. If the combo is empty, the value stays empty.
+        warehouseCombo.EditValue = (defaultWarehouse == null ? (warehouseCombo.Properties.Items.Count > 0 ? warehouseCombo.Properties.Items[0].Value : null) : defaultWarehouse.ID);
     }
 
     private void InitializeComponent()
