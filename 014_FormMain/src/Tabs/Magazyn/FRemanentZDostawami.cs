@@ -76,7 +76,7 @@ namespace FormMain.Tabs.Magazyn
 
             // Replaces the designer's "n2" for the quantity column, so it has to run after
             // InitializeComponent.
-            colUdzialDostawy.DisplayFormat.FormatString = string.Format("{0}", CCommonSettings.MiejscPoPrzecinkuIlosc);
+            colUdzialDostawy.DisplayFormat.FormatString = string.Format("n{0}", CCommonSettings.MiejscPoPrzecinkuIlosc);
 
             // Only barcode types enabled in the settings are registered. Codes of other types
             // never reach OnBarcodeResolve.
@@ -252,7 +252,8 @@ namespace FormMain.Tabs.Magazyn
 
                         this.GroupControl1.Text = string.Format("Elementy na dzień {0}", data.ToShortDateString());
                     }));
-            });
+            }).ContinueWith(t => MessageBox.Show(t.Exception.GetBaseException().Message),
+                System.Threading.CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         /// <summary>
