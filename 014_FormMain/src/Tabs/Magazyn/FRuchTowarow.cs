@@ -45,6 +45,8 @@ namespace FormMain.Tabs.Magazyn
 
 		private int idMaterialuWyborczy;
 
+		private int numerLadowania;
+
 		#endregion
 
     #region designer
@@ -311,8 +313,9 @@ namespace FormMain.Tabs.Magazyn
 
     private void DoLadujDane(int idMagazynu, DateTime dataOd, DateTime dataDo)
     {
-	    // Every warehouse or date change starts a separate task with no cancellation, so whichever
-	    // task finishes last sets the grid data.
+	    // Every warehouse or date change starts a separate task with no cancellation; only the
+	    // task started last sets the grid data.
+	    var numer = ++numerLadowania;
 	    Task.Factory.StartNew(() =>
 	    {
 
@@ -368,7 +371,8 @@ namespace FormMain.Tabs.Magazyn
 		    // which waits until the assignment is done.
 		    gcRuchTowaru.Invoke((Action) (() =>
 		    {
-			    ruchTowarowBindingSource.DataSource = dane;
+			    if (numer == numerLadowania)
+				    ruchTowarowBindingSource.DataSource = dane;
 		    }));
 		    
 	    });
@@ -396,10 +400,12 @@ namespace FormMain.Tabs.Magazyn
 
       } // foreach
 
-      // SingleOrDefault throws when more than one warehouse is marked default. The fallback First
-      // throws when no warehouse is active.
+      // SingleOrDefault throws when more than one warehouse is marked default. Only warehouses the
+      // user profile grants access to are selected; with none, no warehouse is selected.
       var magazyndefault = magazyny.SingleOrDefault(p => p.Domyslny);
-      ddMagazyn.EditValue = magazyndefault == null ? magazyny.Where(p => p.Aktywny).OrderBy(o => o.Nazwa).First().ID : magazyndefault.ID;
+      if (magazyndefault != null && !CCommonSettings.CurrentUserProfile.HasAccessTo(magazyndefault.Guid.ToString().ToUpper()))
+        magazyndefault = null;
+      ddMagazyn.EditValue = magazyndefault == null ? magazyny.Where(p => p.Aktywny && CCommonSettings.CurrentUserProfile.HasAccessTo(p.Guid.ToString().ToUpper())).OrderBy(o => o.Nazwa).Select(p => (object)p.ID).FirstOrDefault() : (object)magazyndefault.ID;
 
     } // WypelnijMagazyny
     
