@@ -386,10 +386,9 @@ namespace FormMain.Tabs.Magazyn
                 // One timestamp is shared by all copied lines, so they carry the same creation
                 // time.
                 var t = DateTime.Now;
-                // Every order line must have a material here, because IdMaterialu.Value throws
-                // InvalidOperationException on null. The status calculation below filters such
-                // lines out instead.
-                foreach (var item in zamowienie.Pozycje)
+                // Order lines without a material are not copied; the status calculation below
+                // leaves such lines out as well.
+                foreach (var item in zamowienie.Pozycje.Where(x => x.IdMaterialu.HasValue))
                     dokument.Pozycje.Add(new PozycjaPZ
                     {
                         IdMaterialu = item.IdMaterialu.Value,
@@ -497,7 +496,7 @@ namespace FormMain.Tabs.Magazyn
                 dokument.Dokument.LiczOdCenBrutto = zamowienie.Dokument.LiczOdCenBrutto;
 
                 var t = DateTime.Now;
-                foreach (var item in zamowienie.Pozycje)
+                foreach (var item in zamowienie.Pozycje.Where(x => x.IdMaterialu.HasValue))
                     dokument.Pozycje.Add(new PozycjaWZ
                     {
                         IdMaterialu = item.IdMaterialu.Value,
