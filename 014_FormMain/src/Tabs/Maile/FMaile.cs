@@ -527,7 +527,7 @@ namespace FormMain.Tabs.Maile
             this.llData.Name = "llData";
             this.llData.Size = new System.Drawing.Size(170, 30);
             this.llData.TabIndex = 7;
-            this.llData.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llDeleteData_LinkClicked);
+            this.llData.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llNewMail_LinkClicked);
             // 
             // llNewMail
             // 
@@ -557,7 +557,7 @@ namespace FormMain.Tabs.Maile
             this.llDeleteData.Name = "llDeleteData";
             this.llDeleteData.Size = new System.Drawing.Size(170, 23);
             this.llDeleteData.TabIndex = 5;
-            this.llDeleteData.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llNewMail_LinkClicked);
+            this.llDeleteData.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llDeleteData_LinkClicked);
             // 
             // fplFiltry
             // 
