@@ -102,7 +102,7 @@ namespace FormMain.Tabs.SklepBL
             detailView.OptionsBehavior.AllowDeleteRows = DefaultBoolean.False;
             detailView.HorzScrollVisibility = ScrollVisibility.Never;
             // Hidden column read by DeleteBindings when the detail view is focused.
-            detailView.Columns.Add(new GridColumn() { Name = "IDBaseLinkerPowiazane", FieldName = "ID", Visible = false });
+            detailView.Columns.Add(new GridColumn() { Name = "IDBaseLinkerPowiazane", FieldName = nameof(PowiazanieTowaru.IDPowiazania), Visible = false });
             detailView.Columns.Add(new GridColumn() { Caption = "Sklep", Name = "colBLStorage", FieldName = nameof(PowiazanieTowaru.BLStorage), Visible = true, VisibleIndex = 0, Width = 200, OptionsColumn = { ReadOnly = true, AllowEdit = false } });
             detailView.Columns.Add(new GridColumn() { Caption = "Powiązanie", Name = "colPowiazanie", FieldName = nameof(PowiazanieTowaru.OpisPowiazania), Visible = true, VisibleIndex = 1, Width = 200, OptionsColumn = { ReadOnly = true, AllowEdit = false } });
 
@@ -373,6 +373,7 @@ namespace FormMain.Tabs.SklepBL
         /// </summary>
         private void DeleteBindings()
         {
+            if (!CCommonSettings.CurrentUserProfile.HasAccessTo(CommonObjectNames.ACCESS_IMPORT_FIRMY)) { return; }
             if (this.grid.CurrentRowIndex < 0) { return; }
             if (this.grid.Grid.FocusedView == this.grid.GridView)
             {
@@ -410,7 +411,7 @@ namespace FormMain.Tabs.SklepBL
                             foreach (var rowHandle in childView.GetSelectedRows())
                             {
                                 // The cast throws if the cell is empty or not an int.
-                                var linkedProductId = (int)childView.GetRowCellValue(rowHandle, "ID");
+                                var linkedProductId = (int)childView.GetRowCellValue(rowHandle, nameof(PowiazanieTowaru.IDPowiazania));
                                 this.bindingsSource.UsunPowiazanie(linkedProductId);
                             }
                             this.ReloadData();
