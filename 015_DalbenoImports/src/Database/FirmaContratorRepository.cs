@@ -45,8 +45,8 @@ namespace Dalbeno.Imports.Database
                 // Get id of added contractor
                 var getId = connection.CreateCommand();
                 // The new id is taken as the highest id with the same Nip, so the dictionary must
-                // contain a Nip key. A null Nip matches no row, and the cast then throws.
-                getId.CommandText = "select max(ID_Kontrahenta) from [dbo].[Kontrahenci] where Nip = @Nip";
+                // contain a Nip key. A null Nip matches the rows whose Nip is null.
+                getId.CommandText = "select max(ID_Kontrahenta) from [dbo].[Kontrahenci] where Nip = @Nip or (@Nip is null and Nip is null)";
 
                 getId.Parameters.AddWithValue("Nip", contractor["Nip"]);
                 return (int)getId.ExecuteScalar();
