@@ -36,9 +36,9 @@ namespace Dalbeno.Jpk.Common.Mapping.ModelToJpkDocument
                 jpkTable.AddNewRow();
             }
 
-            // The loop runs over the rows, not the list, so a table longer than the list makes
-            // list[i] go out of range.
-            for (int i = 0; i < rows.Count; i++)
+            // The loop runs over the list, not the rows, so rows beyond the list length are left
+            // untouched.
+            for (int i = 0; i < list.Count; i++)
             {
                 object modelElement = list[i];
                 modelToJpkDocumentMapper.MapModelToJpkDocument(new ModelToJpkDocumentMapperContext
