@@ -33,9 +33,9 @@ namespace Dalbeno.Jpk.Common.Mapping.SchemaToJpkDocument
                 jpkTable.AddNewRow();
             }
 
-            // The loop runs over all rows, so a table with more rows than the list indexes past
-            // the end of the list.
-            for (int i = 0; i < rows.Count; i++)
+            // The loop runs over the list's items, so rows beyond the list's length are left
+            // as they are.
+            for (int i = 0; i < list.Count; i++)
             {
                 object item = list[i];
                 schemaToJpkDocumentMapper.MapSchemaToJpkDocument(new SchemaToJpkDocumentMapperContext
