@@ -15,7 +15,7 @@ namespace Faktury.Tests
 		/// <summary>
 		/// The JPK tab's export of the revenue register (JPK_EWP): the document the editor saved as
 		/// JSON is read back and written as XML; header, subject, the rows numbered in order and
-		/// the control sums (row count, positive row totals) come out. (JPK_WB's document names its
+		/// the control sums (row count, sum of the row totals) come out. (JPK_WB's document names its
 		/// sections by hidden strings, so it is not run here.)
 		/// </summary>
 		[Fact]
@@ -61,7 +61,7 @@ namespace Faktury.Tests
 			Assert.Equal(new[] { "1", "2", "3" }, rows.Select(r => r.Element(Ns + "K_1").Value));
 			Assert.Equal("R/2/2026", rows[1].Element(Ns + "K_4").Value);
 			Assert.Equal("3", root.Element(Ns + "EWPCtrl").Element(Ns + "LiczbaWierszy").Value);
-			Assert.Equal(150m, decimal.Parse(root.Element(Ns + "EWPCtrl").Element(Ns + "SumaPrzychodow").Value, CultureInfo.InvariantCulture));
+			Assert.Equal(130m, decimal.Parse(root.Element(Ns + "EWPCtrl").Element(Ns + "SumaPrzychodow").Value, CultureInfo.InvariantCulture));
 		}
 	}
 }

@@ -309,16 +309,14 @@ namespace Dalbeno.Jpk.Ewp.DocumentModel {
             // here.
             var ewpWierszSection = (JpkTable)this[JpkEwpInformation.EwpWiersz];
 
-            // The count includes every row, including ones whose K_10 is excluded from the sum
-            // below.
+            // The count includes every row, and every row's K_10 enters the sum below.
             ewpCtrlSection[EwpCtrlFieldNames.LiczbaWierszy].Value
                 = ewpWierszSection.Rows.Count;
 
-            // Only positive K_10 values enter the revenue total; zero and negative row totals are
-            // dropped, so the sum never goes below zero. Rows 100, -20 and 50 give 150, not 130. A
-            // missing K_10 reads as 0 through GetValueOrDefault and is dropped as well.
+            // Every K_10 value enters the revenue total, negative correction rows included. Rows
+            // 100, -20 and 50 give 130. A missing K_10 reads as 0 through GetValueOrDefault.
             ewpCtrlSection[EwpCtrlFieldNames.SumaPrzychodow].Value
-                = ewpWierszSection.Rows.Select(r => r[EwpWierszColumnNames.K_10].GetValueOrDefault<Decimal>()).Where(v => v > 0).Sum();
+                = ewpWierszSection.Rows.Select(r => r[EwpWierszColumnNames.K_10].GetValueOrDefault<Decimal>()).Sum();
         }
 
         /// <summary>
