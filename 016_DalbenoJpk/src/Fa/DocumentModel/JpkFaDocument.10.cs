@@ -110,17 +110,16 @@ namespace Dalbeno.Jpk.Fa.DocumentModel {
         }
 
         /// <summary>
-        /// Reverse direction: each value read from the schema falls back to zero when it is absent.
+        /// Reverse direction: each amount read from the schema falls back to zero when it is absent.
         /// This covers only the five fields that have a model counterpart; P_16 to P_19 are not
         /// read back.
         /// </summary>
         public override void ConfigModelMapper(Expressions expressions) {
-            // OrZero is applied here to the exemption basis as well as to the amounts.
+            // OrZero is applied to the amounts only; the exemption basis stays empty when absent.
             Model.ForEach(jpk => jpk.Faktury)
                 .Property(faktura => faktura.PodstawaZwolnieniaA, Schema
                     .ForEach(jpk => jpk.Faktura)
-                    .Property(faktura => faktura.P_19A)
-                    .OrZero());
+                    .Property(faktura => faktura.P_19A));
 
             Model.ForEach(jpk => jpk.Faktury)
                 .Property(faktura => faktura.RazemBrutto, Schema
