@@ -33,10 +33,10 @@ namespace Dalbeno.Jpk.Fa.DocumentModel
             builder.AddField(x => x.NumerKontrahenta).Model(x => x.Mandatory()).Schema(x => x.Mandatory());
             builder.AddField(x => x.NazwaKontrahenta).Model(x => x.Mandatory()).Schema(x => x.Mandatory());
             builder.AddField(x => x.Adres).Model(x => x.Mandatory()).Schema(x => x.Mandatory());
-            // KodKraju is bound through the schema's KodKrajuSpecified flag rather than the value
-            // alone, so the country code is emitted only when that flag is set; making it
-            // mandatory ties the flag to the model value being present.
-            builder.AddField(x => x.KodKraju).Model(x => x.Mandatory()).Schema(x => x.Field(y => y.KodKrajuSpecified).Mandatory());
+            // KodKraju is bound through ValuesSpecified, so the country code is emitted together
+            // with its KodKrajuSpecified flag; making it mandatory ties the flag to the model
+            // value being present.
+            builder.AddField(x => x.KodKraju).Model(x => x.Mandatory()).Schema(x => x.ValuesSpecified().Mandatory());
             builder.AddField(x => x.DowodSprzedazy).Model(x => x.Mandatory()).Schema(x => x.Mandatory());
 
             builder.AddField(x => x.DataWystawienia).Model(x => x.Mandatory()).Schema(x => x.Mandatory());
