@@ -50,7 +50,7 @@ namespace Dalbeno.Jpk.Fa.DocumentModel
 				.Constant("2")
 				.Constant(1)
 				.Property(o => o.Naglowek.CelZlozenia)
-				.Constant("Program.FunkcjaZUseMapper()");
+				.Constant("JPK_FA");
 		}
 
 		protected override void ModelNaglowekMapping(IConfigureModelMapper<JpkFaktury> mapper)
