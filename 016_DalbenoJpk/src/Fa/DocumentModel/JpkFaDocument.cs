@@ -132,10 +132,9 @@ namespace Dalbeno.Jpk.Fa.DocumentModel
         public void CalculateFakturaWierszCtrl()
         {
             this.FakturaWierszCtrl[FAResources.LiczbaWierszyFaktur].Value = this.FakturaWiersz.Rows.Count;
-            // P_11A is declared optional, but this sum still unboxes every cell as decimal. Each
-            // line row must therefore hold a decimal in P_11A before checksums are calculated. For
+            // P_11A is declared optional, so an empty cell counts as 0 in this sum. For
             // example, lines of 50.00, 30.00 and 20.00 give a count of 3 and a value of 100.00.
-            this.FakturaWierszCtrl[FAResources.WartoscWierszyFaktur].Value = this.FakturaWiersz.Rows.Sum(row => (decimal)row[FAResources.P_11A]);
+            this.FakturaWierszCtrl[FAResources.WartoscWierszyFaktur].Value = this.FakturaWiersz.Rows.Sum(row => (row[FAResources.P_11A].Value as decimal?) ?? 0m);
         }
 
         public static JpkFaDocument FromJson(string json)
