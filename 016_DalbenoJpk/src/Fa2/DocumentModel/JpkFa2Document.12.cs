@@ -9,7 +9,7 @@ namespace Dalbeno.Jpk.Fa2.DocumentModel
     /// Maps the shared invoice model (JpkFaktury) onto the version 2 invoice schema root (JPK);
     /// each Map pairs a model path with a schema path per invoice.
     /// </summary>
-    public class JpkFa2Document : JpkDocument<JpkFaktury, JPK>
+    public partial class JpkFa2Document : JpkDocument<JpkFaktury, JPK>
     {
         protected override void ConfigureModelToSchemaMapping()
         {
