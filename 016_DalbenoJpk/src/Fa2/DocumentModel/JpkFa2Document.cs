@@ -138,10 +138,9 @@ namespace Dalbeno.Jpk.Fa2.DocumentModel
         public void CalculateFakturaWierszCtrl()
         {
             FakturaWierszCtrl["LiczbaWierszyFakturWiersz"].Value = FakturaWiersz.Rows.Count;
-            // The line checksum sums column P_11 as the control value, and the same cast rule
-            // applies. Every row needs a decimal P_11, even though the column is declared as not
-            // required.
-            FakturaWierszCtrl["WartoscFakturWiersz"].Value = FakturaWiersz.Rows.Sum(x => (decimal)x["P_11"]);
+            // The line checksum sums column P_11 as the control value; the column is declared as
+            // not required, so an empty cell counts as 0.
+            FakturaWierszCtrl["WartoscFakturWiersz"].Value = FakturaWiersz.Rows.Sum(x => (x["P_11"].Value as decimal?) ?? 0M);
         }
 
         /// <summary>
