@@ -793,6 +793,8 @@ namespace Dalbeno.Jpk.Fa.Schema {
         public TNaglowekKodFormularza() {
             this.kodSystemowyField = "JPK_FA (1)";
             this.wersjaSchemyField = "1-0E";
+            this.kodSystemowyFieldSpecified = true;
+            this.wersjaSchemyFieldSpecified = true;
         }
         
         /// <remarks/>

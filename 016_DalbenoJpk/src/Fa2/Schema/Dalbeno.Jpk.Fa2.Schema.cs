@@ -792,6 +792,8 @@ namespace Dalbeno.Jpk.Fa2.Schema {
         public TNaglowekKodFormularza() {
             this.kodSystemowyField = "JPK_FA (2)";
             this.wersjaSchemyField = "1-0";
+            this.kodSystemowyFieldSpecified = true;
+            this.wersjaSchemyFieldSpecified = true;
         }
         
         /// <remarks/>
