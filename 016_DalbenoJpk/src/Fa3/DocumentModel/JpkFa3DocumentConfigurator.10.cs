@@ -16,7 +16,7 @@ namespace Dalbeno.Jpk.Fa3.DocumentModel
 			{
 				settings.Name("Base 23%");
 				settings.Map(
-					m => m.ForEach(x => x.Faktury).Property(x => x.Stawka1.KwotaNetto),
+					m => m.ForEach(x => x.Faktury).Property(x => x.Stawka5.KwotaNetto),
 					s => s.ForEach(x => x.Faktura).Property(x => x.P_13_3));
 			});
 
