@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Dalbeno.Jpk.Common.DocumentModel.Configurators;
 using Dalbeno.Jpk.Fa3.DocumentModel.Converters;
 using Dalbeno.Jpk.Fa3.Model;
@@ -46,7 +47,7 @@ namespace Dalbeno.Jpk.Fa3.DocumentModel
             {
                 cfg.Caption("WartoscWierszyFaktur");
                 cfg.Map(
-                    m => m.Property(x => x.Zamowienia.Count),
+                    m => m.Property(x => x.SumaWartoscNetto),
                     s => s.Property(x => x.FakturaWierszCtrl.WartoscWierszyFaktur));
             });
         }
@@ -103,7 +104,7 @@ namespace Dalbeno.Jpk.Fa3.DocumentModel
                 {
                     cfg.Caption("WartoscZamowien");
                     cfg.Map(
-                        m => m.Property(x => x.Zamowienia.Count),
+                        m => m.Property(x => x.Zamowienia.Sum(z => z.WartoscBrutto)),
                         s => s.Property(x => x.ZamowienieCtrl.WartoscZamowien));
                 });
             });
