@@ -60,11 +60,11 @@ namespace Dalbeno.Jpk.Fa3.DocumentModel
                                sch => sch.ForEach(jpk => jpk.Faktura).Property(fa => fa.P_14_2W));
                 });
 
-            // Stawka5 maps to a _5 field, so suffix numbers are not assigned in call order.
+            // Stawka5 maps to the _3 fields.
             ConfigureDocument(col => {
-                  col.Title("P13_5");
+                  col.Title("P13_3");
                   col.Property(mod => mod.ForEach(jpkfa => jpkfa.Faktury).Property(fa => fa.Stawka5.KwotaNetto),
-                               sch => sch.ForEach(jpk => jpk.Faktura).Property(fa => fa.P_13_5));
+                               sch => sch.ForEach(jpk => jpk.Faktura).Property(fa => fa.P_13_3));
                 });
         }
     }
