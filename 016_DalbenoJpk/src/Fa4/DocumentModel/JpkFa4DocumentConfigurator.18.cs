@@ -35,10 +35,10 @@ namespace Dalbeno.Jpk.Fa4.DocumentModel
                 x.Field("wartosc_zamowien", typeof(decimal), y =>
                 {
                     y.Description("");
-                    // The model side here is also Zamowienia.Count, not a sum of values, and no
-                    // converter is applied to WartoscZamowien even though the field is declared
-                    // decimal.
-                    y.Mapping(a => a.Property(p => p.Zamowienia.Count),
+                    // The model side sums WartoscBrutto over Zamowienia, and no converter is
+                    // applied to WartoscZamowien, which is taken as decimal like WartoscZamowienia
+                    // on each order.
+                    y.Mapping(a => a.Property(p => p.Zamowienia.Sum(z => z.WartoscBrutto)),
                         a => a.Property(p => p.ZamowienieCtrl.WartoscZamowien));
                 });
             });
