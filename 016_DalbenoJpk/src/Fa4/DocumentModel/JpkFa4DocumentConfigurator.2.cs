@@ -6,7 +6,7 @@ namespace Dalbeno.Jpk.Fa4.DocumentModel
     using Dalbeno.Jpk.Fa4.Schema;
     using Newtonsoft.Json;
 
-    internal sealed partial class JpkFa4DocumentConfigurator : JpkModelConfigurator<JpkFa4, JPK, JpkFa4Document>
+    internal sealed partial class JpkFa4DocumentConfigurator
     {
         #region Naglowek
         /// <summary>
