@@ -13,6 +13,7 @@ using Dalbeno.Ksef.DocumentModel.Models.Fa2v10e;
 using Dalbeno.Web.Navigation.Model;
 using FormEditCommon;
 using FormEditCommon.Helpers.BankStatements;
+using FormEditCommon.Model.BankStatements;
 using FormEditCommon.Model.BankStatements.Csv;
 using Xunit;
 
@@ -121,6 +122,23 @@ namespace Faktury.Tests
 			// one header line too few: the header row becomes data and its date is no date
 			schema.SkipStartingLines = 0;
 			Assert.False(csv.IsValid(schema));
+		}
+
+		[Fact]
+		public void BankStatementLine_MatchesOnlyTheDocumentWhoseNumberItNames()
+		{
+			var matcher = new BankStatementDocumentMatcher();
+			// the documents the filter would load from the database
+			typeof(BankStatementDocumentMatcher).GetField("Documents", BindingFlags.Instance | BindingFlags.NonPublic)
+				.SetValue(matcher, new Lazy<List<DocumentReferenceModel>>(() => new List<DocumentReferenceModel>
+				{
+					new DocumentReferenceModel { Number = "FV 1.2024" },
+					new DocumentReferenceModel { Number = "FV 1/2024" }
+				}));
+
+			var found = matcher.FindMatchingDocuments(new BankStatementLineModel { Description = "Zaplata FV 1/2024" });
+
+			Assert.Equal(new[] { "FV 1/2024" }, found.Select(d => d.Number));
 		}
 
 		[Fact]
