@@ -89,6 +89,14 @@ namespace Faktury.Tests
 			Assert.Equal("ZW", zwolniony.Stawka(StawkiVAT.ZW).StawkaVatActualString);
 		}
 
+		[Fact]
+		public void COpisStawki_ForeignCurrency_ShowsNetInCurrencyAndInPln()
+		{
+			var opis = new COpisStawki(23, 100m, 123m);
+			opis.UstawKursWaluty("EUR", 4.30m, false);
+			Assert.Equal(100m.ToString("F2") + "EUR" + Environment.NewLine + 430m.ToString("F2"), opis.WartoscNettoWWalutach);
+		}
+
 		private class Faktura : IDokument, ISplitPayment
 		{
 			public Guid Guid { get; set; }
