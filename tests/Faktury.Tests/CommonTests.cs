@@ -25,6 +25,14 @@ namespace Faktury.Tests
 	[Collection("CCommonSettings")]
 	public class CommonTests
 	{
+		[Fact]
+		public void ConnectionParameters_PasswordWithSemicolon_StaysOneValue()
+		{
+			var parameters = new CommonClasses.ConnectionParameters { Workstation = "127.0.0.1,1433", DatabaseName = "Firma", AuthenticationMode = 1, UserName = "dalbeno", Password = "ab;cd", PacketSize = "8192" };
+			Assert.Equal("ab;cd", new System.Data.SqlClient.SqlConnectionStringBuilder(parameters.CreateConnectionString()).Password);
+			Assert.Equal("ab;cd", new System.Data.SqlClient.SqlConnectionStringBuilder(parameters.CreateMasterConnectionString()).Password);
+		}
+
 		private static CustomFieldsDefinition Definition(params IControlInfo[] controls)
 		{
 			var definition = new CustomFieldsDefinition();
