@@ -154,5 +154,23 @@ namespace Faktury.Tests
 			Assert.Equal(new[] { "FName", "Wylaczony" }, waluty.GetColumnsForEdit().Select(c => c.DataPropertyName).ToArray());
 			Assert.Equal("FName", waluty.SearchableColumn);
 		}
+
+		/// <summary>
+		/// Sending to "buyer or seller", an invoice with nothing left to pay is grouped by its
+		/// buyer, as a negative one is, so it is mailed too.
+		/// </summary>
+		[Fact]
+		public void SendingGroups_KeepAnInvoiceWithNothingToPay()
+		{
+			var table = new DataTable();
+			table.Columns.Add("ft_dozaplaty", typeof(decimal));
+			table.Columns.Add("kl_id", typeof(int));
+			table.Rows.Add(50m, 1);
+			table.Rows.Add(0m, 2);
+
+			var groups = Common.GrupujWedlugWysylki(table.Select(), BaseClasses.Enums.OdbiorcaWysylkiMaila.NabywcaLubSprzedawca);
+
+			Assert.Equal(new[] { "Sprz50", "Kup2" }, groups.Select(g => g.Key).ToArray());
+		}
 	}
 }
