@@ -1,4 +1,5 @@
 using DokumentyPEF;
+using DokumentyPEF.Extensions;
 using Xunit;
 using F = Dalbeno.Pef.Faktura_2_1;
 
@@ -19,6 +20,27 @@ namespace Faktury.Tests
 			Assert.StartsWith( "<?xml version=\"1.0\" encoding=\"utf-8\"?>", xml );
 			Assert.Contains( "xmlns:tns=\"http://crd.gov.pl/wzor/2025/06/25/13775/\"", xml );
 			Assert.Equal( "FV/1/2026", serializer.Deserialize<F.InvoiceType>( xml ).ID.Value );
+		}
+
+		[Fact]
+		public void Recipient_location_reads_the_city_and_takes_no_address()
+		{
+			var faktura = new F.InvoiceType();
+			faktura.OdbiorcaLokalizacja( "5250000000", "Odbiorca", "Długa 5\u00A0\r\n00-001\u00A0Gdańsk, \u00A0PL" );
+			Assert.Equal( "Gdańsk", faktura.Delivery[0].DeliveryLocation.Address.CityName.Value );
+
+			faktura.OdbiorcaLokalizacja( "5250000000", "Odbiorca", null );
+			Assert.Null( faktura.Delivery[0].DeliveryLocation.Address.CityName );
+		}
+
+		[Fact]
+		public void Square_and_cubic_metres_keep_their_unit()
+		{
+			var pozycja = new F.InvoiceLineType();
+			pozycja.Ilosc( 2m, "m²" );
+			Assert.Equal( "m²", pozycja.InvoicedQuantity.unitCode );
+			pozycja.Ilosc( 2m, "m³" );
+			Assert.Equal( "m³", pozycja.InvoicedQuantity.unitCode );
 		}
 	}
 }
