@@ -142,6 +142,14 @@ namespace Faktury.Tests
 		}
 
 		[Fact]
+		public void BankStatementCsv_AnImpossibleDateMakesTheLineInvalid()
+		{
+			var row = new BankStatementCsvRow { LineNumber = 1 };
+			row.Fields.AddRange(new[] { "20241301", "Zaplata", "Nabywca", "1,00" }.Select(v => new BankStatementCsvField { Value = v }));
+			Assert.False(row.IsValid(new BankStatementCsvImportSchema { DateColumnIndex = 0, DescriptionColumnIndex = 1, PayerColumnIndex = 2, AmountColumnIndex = 3 }));
+		}
+
+		[Fact]
 		public void KsefTabs_InvoiceDataTabLeavesTheRowsToTheirOwnTab()
 		{
 			var faktura = new Faktura { Fa = new FakturaFa { P_2 = "FV/1/2024" } };
