@@ -52,5 +52,18 @@ namespace Faktury.Tests
 			Assert.Equal("1", root.Element(ns + "FakturaCtrl").Element(ns + "LiczbaFaktur").Value);
 			Assert.Single(root.Elements(ns + "Faktura"));
 		}
+
+		/// <summary>
+		/// A line left without its optional gross value (P_11A) counts as 0 in the lines' control sum.
+		/// </summary>
+		[Fact]
+		public void LineControlSumCountsEmptyGrossValueAsZero()
+		{
+			var document = new JpkFaDocument();
+			document.FakturaWiersz.AddNewRow()["P_11A"].Value = 50m;
+			document.FakturaWiersz.AddNewRow();
+			document.CalculateChecksums();
+			Assert.Equal(50m, document.FakturaWierszCtrl["WartoscWierszyFaktur"].Value);
+		}
 	}
 }
