@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
@@ -120,6 +121,19 @@ namespace Faktury.Tests
 				Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM [dbo].[WierszKorekty]", c).ExecuteScalar()));
 				Assert.True(new FirmaCompanyRepository(firma).CompanyExists(1));
 			}
+		}
+
+		/// <summary>
+		/// A contractor without a NIP (a private person) is added to the Firma database and its new id returned.
+		/// </summary>
+		[Fact]
+		public void ContractorWithoutNipIsAddedWithItsNewId()
+		{
+			string firma = NewDatabase("ImportFirmaBezNip");
+			Run(firma, "CREATE TABLE [dbo].[Kontrahenci] ([ID_Kontrahenta] int IDENTITY(1,1) NOT NULL, [Nazwa_Firmy] nvarchar(200) NULL, [Nip] nvarchar(200) NULL, [DC_UserId] int NULL, [DM_UserId] int NULL)");
+			var contractors = new FirmaContratorRepository(firma);
+			Assert.Equal(1, contractors.AddContractor(new Dictionary<string, object> { { "Nazwa_Firmy", "Klient" }, { "Nip", "1234563218" } }));
+			Assert.Equal(2, contractors.AddContractor(new Dictionary<string, object> { { "Nazwa_Firmy", "Jan Kowalski" }, { "Nip", DBNull.Value } }));
 		}
 	}
 }
