@@ -208,6 +208,7 @@ namespace DokumentyKSeF
 
                     Towar.ZapiszTowar(towarModification);
                     towar = towarModification.Dokument;
+                    materialy.Add(towar);
                 }
 
                 // The item is created above, so a fresh item also gets its purchase price updated
@@ -365,8 +366,8 @@ namespace DokumentyKSeF
             dokumentPZ.Dokument.NazwaFirmy = fakturaZakupu.Dokument.SprzedawcaNazwa;
             dokumentPZ.Dokument.Tytul = string.Format("Przyjęcie towaru do faktury zakupu {0}", fakturaZakupu.Dokument.NrDokumentu);
 
-            // Every invoice line is copied, including those without a stock item.
-            foreach (PozycjaFakturyZakupu pozycja in fakturaZakupu.Pozycje)
+            // Only invoice lines linked to a stock item are copied.
+            foreach (PozycjaFakturyZakupu pozycja in fakturaZakupu.Pozycje.Where(x => x.CzyTowar))
             {
                 var pozycjaPZ = new PozycjaPZ();
 
@@ -384,7 +385,7 @@ namespace DokumentyKSeF
 
         /// <summary>
         /// Builds one SQL parameter per distinct line name, so names reach the filter as parameters
-        /// rather than as text. An invoice with no lines would give an empty IN list.
+        /// rather than as text. An invoice with no lines gives an empty list.
         /// </summary>
         private static IEnumerable<CMaterial> GetExistingMaterialsByName(Faktura fa)
         {
@@ -392,6 +393,9 @@ namespace DokumentyKSeF
             using (var materialy = new NavBDMaterialy(true, false) { PageSize = int.MaxValue })
             {
                 var names = fa.Fa.FaWiersze.FaWiersz.Select(x => x.P_7).Distinct().ToList();
+                if (names.Count == 0)
+                    return new List<CMaterial>();
+
                 for (var i = 0; i < names.Count; i++)
                 {
                     var name = names[i];

@@ -232,6 +232,7 @@ namespace DokumentyKSeF.V2
 
                     Towar.ZapiszTowar(towar);
                     material = towar.Dokument;
+                    materialy.Add(material);
                 }
 
                 if (material != null && imporSettings.AktualizujCeneZakupu)
@@ -383,8 +384,8 @@ namespace DokumentyKSeF.V2
 
                 dokumentPZ.Dokument.Tytul = String.Format("Przyjęcie towaru do faktury zakupu {0}", fakturaZakupu.Dokument.NrDokumentu);
 
-                // Every line is copied, including lines not linked to a material.
-                foreach (var pozycja in fakturaZakupu.Pozycje)
+                // Only lines linked to a material are copied.
+                foreach (var pozycja in fakturaZakupu.Pozycje.Where(x => x.CzyTowar))
                 {
                     var pozycjaPZ = new PozycjaPZ();
                     KonwerterPozycjiWycen.LoadFrom(pozycjaPZ, pozycja);
@@ -403,6 +404,9 @@ namespace DokumentyKSeF.V2
             using (var matManager = new NavBDMaterialy(excludeHidden: true) { PageSize = int.MaxValue })
             {
                 var nazwyTowarow = fa.Fa.FaWiersz.Select(x => x.P_7).Distinct().ToList();
+
+                if (nazwyTowarow.Count == 0)
+                    return new List<CMaterial>();
 
                 for (int i = 0; i < nazwyTowarow.Count; i++)
                 {

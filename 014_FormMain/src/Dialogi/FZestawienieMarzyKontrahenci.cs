@@ -24,6 +24,7 @@ namespace FormMain.Dialogi
         #region Własności
 
         private bool _filterOff = false;
+        private int _numerZapytania;
 
         #endregion
 
@@ -186,6 +187,7 @@ namespace FormMain.Dialogi
         {
             // The data is fetched and aggregated on a worker thread so the form stays responsive
             // while it loads.
+            int nr = ++_numerZapytania;
             Task.Factory.StartNew(() =>
             {
                 DatabaseLibraries.DatabaseObjectProvider.KontrahenciDictionaryProvider _kontrahentProvider = new KontrahenciDictionaryProvider();
@@ -229,14 +231,26 @@ namespace FormMain.Dialogi
 
                 // Grid and binding source members may only be touched on the UI thread, so the
                 // result is passed back through Invoke.
+                if (IsDisposed || !IsHandleCreated)
+                {
+                    return;
+                }
                 Invoke(new Action(() =>
                 {
+                    if (nr != _numerZapytania)
+                        return;
                     bindingSource1.DataSource = _sprzedazKontrahenta;
                     // Column widths are fitted only after the new data is bound, so they match the
                     // values shown.
                     bandedGridView1.BestFitColumns();
                 }));
-            });
+            }).ContinueWith(t =>
+            {
+                if (t.IsFaulted && !IsDisposed && IsHandleCreated)
+                {
+                    MessageBox.Show(this, t.Exception.GetBaseException().Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         private void UstawDateKonca()

@@ -30,6 +30,7 @@ namespace FormMain.Dialogi
     {
 
         private bool switchStated = false;
+        private int numerZapytania;
 
         public FZestawienieMarzyOpiekunowie()
         {
@@ -186,7 +187,8 @@ namespace FormMain.Dialogi
         private void FetchData(DateTime dateFrom, DateTime dateTo)
         {
             // The work runs off the UI thread so the window stays responsive. Several quick
-            // requests start several tasks, and the grid shows whichever finishes last.
+            // requests start several tasks, and the grid shows only the latest one's rows.
+            int nr = ++numerZapytania;
             Task.Factory.StartNew(() =>
             {
                 // W pamięci cache'uję kontrahentów
@@ -289,11 +291,17 @@ namespace FormMain.Dialogi
                 // the task until the grid is rebound.
                 Invoke(new Action(() =>
                 {
+                    if (nr != numerZapytania)
+                        return;
                     bindingSource1.DataSource = sprzedazOpiekunow;
 
                     BandedGridView.BestFitColumns();
                 }));
-            });
+            }).ContinueWith(t =>
+            {
+                if (t.IsFaulted && !IsDisposed)
+                    MessageBox.Show(this, t.Exception.GetBaseException().Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         private void SetLastMonth()
@@ -692,7 +700,7 @@ namespace FormMain.Dialogi
             this.linkLabelYesterday.TabIndex = 5;
             this.linkLabelYesterday.TabStop = true;
             this.linkLabelYesterday.Text = "Wczoraj";
-            this.linkLabelYesterday.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.buttonLastMonth);
+            this.linkLabelYesterday.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.buttonYesterday);
             // 
             // linkLabelThisYear
             // 
@@ -716,7 +724,7 @@ namespace FormMain.Dialogi
             this.linkLabelLastMonth.TabIndex = 3;
             this.linkLabelLastMonth.TabStop = true;
             this.linkLabelLastMonth.Text = "Poprzedni miesiąc";
-            this.linkLabelLastMonth.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.buttonCurrentMonthClicked);
+            this.linkLabelLastMonth.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.buttonLastMonth);
             // 
             // linkLabelToday
             // 
@@ -728,7 +736,7 @@ namespace FormMain.Dialogi
             this.linkLabelToday.TabIndex = 0;
             this.linkLabelToday.TabStop = true;
             this.linkLabelToday.Text = "Dziś";
-            this.linkLabelToday.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.buttonYesterday);
+            this.linkLabelToday.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.buttonToday);
             // 
             // linkLabelThisMonth
             // 
@@ -740,7 +748,7 @@ namespace FormMain.Dialogi
             this.linkLabelThisMonth.TabIndex = 1;
             this.linkLabelThisMonth.TabStop = true;
             this.linkLabelThisMonth.Text = "Bieżący";
-            this.linkLabelThisMonth.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.buttonToday);
+            this.linkLabelThisMonth.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.buttonCurrentMonthClicked);
             // 
             // linkLabelThisWeek
             // 
@@ -817,7 +825,7 @@ namespace FormMain.Dialogi
             this.buttonCancel.Size = new System.Drawing.Size(163, 25);
             this.buttonCancel.TabIndex = 43;
             this.buttonCancel.Text = "Odśwież";
-            this.buttonCancel.Click += new System.EventHandler(this.buttonSaveClicked);
+            this.buttonCancel.Click += new System.EventHandler(this.buttonCancelClicked);
             // 
             // obroRel2
             // 
@@ -827,7 +835,7 @@ namespace FormMain.Dialogi
             this.obroRel2.Size = new System.Drawing.Size(163, 25);
             this.obroRel2.TabIndex = 42;
             this.obroRel2.Text = "Eksportuj dane";
-            this.obroRel2.Click += new System.EventHandler(this.buttonCancelClicked);
+            this.obroRel2.Click += new System.EventHandler(this.buttonSaveClicked);
             // 
             // tortazoLabel1
             // 

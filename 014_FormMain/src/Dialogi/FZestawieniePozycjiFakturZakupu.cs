@@ -34,6 +34,7 @@ public class FZestawieniePozycjiFakturZakupu : FBaseForm
 /// loading. The constructor sets it so that setting up dates and filters does not trigger a query.
 /// </summary>
 private bool trwaInicjalizacja;
+private int numerZapytania;
 private System.ComponentModel.IContainer components;
 private ObroRel btOk;
 private TortazoHeader hdrNaglowek;
@@ -199,9 +200,7 @@ e.Value = (object)(!idMaterialu.HasValue || idMaterialu.Value < 0);
 if (e.Column != this.grdColWartoscBrutto)
 return;
 PozycjaZestawieniaDokumentow row = (PozycjaZestawieniaDokumentow)e.Row;
-if (row.Towar == null)
-return;
-e.Value = (object)(row.Ilosc * row.Towar.WagaKG);
+e.Value = (object)row.WartoscBrutto;
 }
 private void icbPodmiot_SelectedValueChanged(object sender, EventArgs e)
 {
@@ -440,6 +439,7 @@ private void WczytajDane(CFiltrDokumentowZakupu filtr)
 {
 if (this.trwaInicjalizacja)
 return;
+int numer = ++this.numerZapytania;
 // Queries and row building run on a worker thread to keep the form responsive. The contractor
 // provider is created on the first run and reused by later refreshes.
 Task.Factory.StartNew((Action) (() =>
@@ -452,10 +452,19 @@ List<PozycjaZestawieniaDokumentow> itemsList = this.PrzygotujPozycje(dokFaktZaku
 // with StartProgress in OdswiezDane.
 this.Invoke((Action) (() =>
 {
+if (numer != this.numerZapytania)
+return;
 this.grdDane.DataSource = (object)itemsList;
 this.hdrNaglowek.StopProgress();
 }));
-}));
+})).ContinueWith((Action<Task>) (t =>
+{
+Exception blad = t.Exception;
+if (blad == null || this.IsDisposed)
+return;
+this.hdrNaglowek.StopProgress();
+MessageBox.Show(blad.GetBaseException().Message);
+}), TaskScheduler.FromCurrentSynchronizationContext());
 }
 /// <summary>
 /// Invoice rows come first and correction rows after them. One material provider serves both lists,

@@ -89,7 +89,7 @@ namespace DokumentyPEF.Extensions
             invoice.Delivery[0].DeliveryLocation = new LocationType1();
             // The location ID takes the number as passed, before the cleaning SetParty applies.
             invoice.Delivery[0].DeliveryLocation.ID = new IDType() { Value = nip };
-            invoice.Delivery[0].DeliveryLocation.Address = ParsujAdresDruku(adresDoDruku);
+            invoice.Delivery[0].DeliveryLocation.Address = ParsujAdresDruku(adresDoDruku ?? string.Empty);
 
             invoice.Delivery[0].DeliveryParty = new PartyType()
             {
@@ -169,7 +169,7 @@ namespace DokumentyPEF.Extensions
                     if (adresLinia2.Length >= 2)
                     {
                         string kodPocztowy = adresLinia2[0];
-                        string miejscowosc = adresLinia2[1].Trim(new char[] { ',' });
+                        string miejscowosc = adresLinia2[1].Trim(new char[] { ',', ' ' });
 
                         party.KodPocztowy(kodPocztowy);
                         party.Miejscowosc(miejscowosc);
@@ -217,7 +217,7 @@ namespace DokumentyPEF.Extensions
                 if (adresLinia2.Length >= 2)
                 {
                     string kodPocztowy = adresLinia2[0];
-                    string miejscowosc = adresLinia2[1].Trim(new char[] { ',' });
+                    string miejscowosc = adresLinia2[1].Trim(new char[] { ',', ' ' });
 
                     adres.PostalZone = new PostalZoneType() { Value = kodPocztowy };
                     adres.CityName = new CityNameType() { Value = miejscowosc };
@@ -1109,7 +1109,7 @@ namespace DokumentyPEF.Extensions
 
             foreach (var pozycja in faktura.StawkiVAT())
             {
-                string currencyLines = oryginalnaFaktura.TaxTotal[0].TaxAmount.currencyID;
+                string currencyLines = currency;
                 pozycja.TaxableAmount.currencyID = currencyLines;
                 pozycja.TaxAmount.currencyID = currencyLines;
             }
