@@ -168,9 +168,9 @@ namespace Dalbeno.Jpk.Fa4.DocumentModel {
 			mapping.Column( "P_106E_3A", typeof(string), col => {
 			} );
 			mapping.Column( "RodzajFaktury", typeof(string), col => {
-				// Only the single value "VAT" is offered, so any other invoice kind entered in
+				// Only the values "VAT" and "KOREKTA" are offered, so any other invoice kind entered in
 				// this column falls outside the allowed values.
-				col.UseFixedValues( new List<object> { "VAT" } );
+				col.UseFixedValues( new List<object> { "VAT", "KOREKTA" } );
 			} );
 			mapping.Column( "PrzyczynaKorekty", typeof(string), col => {
 			} );
