@@ -125,7 +125,7 @@ namespace Dalbeno.Jpk.Fa4.DocumentModel
             o.Label("");
             o.Mandatory(true);
             o.ReadOnly(true);
-            o.SetDictionaryValues(Enum.GetValues(typeof (TKodKraju)).Cast<TKodKraju>().Select(x => (object) x).ToList());
+            o.SetDictionaryValues(Enum.GetValues(typeof (TNaglownekTyp)).Cast<TNaglownekTyp>().Select(x => (object) x).ToList());
             o.Map(NaglowekTyp_MapModel, NaglowekTyp_MapSchema);
             o.OnChange((document, field) =>
                 {
