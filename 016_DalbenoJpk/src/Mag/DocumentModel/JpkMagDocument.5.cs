@@ -23,7 +23,7 @@ namespace Dalbeno.Jpk.Mag.DocumentModel
                 .Property(s => s.Naglowek.KodFormularza.kodSystemowy)
                     .Constant("JPK_MAG (1)")
                 .Property(s => s.Naglowek.KodFormularza.wersjaSchemy)
-                    .Constant("1-1")
+                    .Constant("1-0")
                 .Property(s => s.Naglowek.WariantFormularza)
                     .Constant(1)
                     .ConvertUsing<Int32ToSByteConverter>()
