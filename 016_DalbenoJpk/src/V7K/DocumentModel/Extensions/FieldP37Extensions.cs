@@ -10,9 +10,9 @@ namespace Dalbeno.Jpk.V7K.DocumentModel.Extensions
         /// </summary>
         public static int? CalculateP37(this JpkSection deklaracja)
         {
-            // P_37 is itself one of the addends, so whatever it already holds is added again on
-            // every call.
-            int? result = deklaracja["P_25"].GetValueOrDefault<int>() + deklaracja["P_26"].GetValueOrDefault<int>() + deklaracja["P_27"].GetValueOrDefault<int>() + deklaracja["P_28"].GetValueOrDefault<int>() + deklaracja["P_29"].GetValueOrDefault<int>() + deklaracja["P_30"].GetValueOrDefault<int>() + deklaracja["P_33"].GetValueOrDefault<int>() + deklaracja["P_34"].GetValueOrDefault<int>() + deklaracja["P_35"].GetValueOrDefault<int>() + deklaracja["P_31"].GetValueOrDefault<int>() + deklaracja["P_32"].GetValueOrDefault<int>() + deklaracja["P_36"].GetValueOrDefault<int>() + deklaracja["P_37"].GetValueOrDefault<int>();
+            // P_37 is not one of the addends, so whatever it already holds does not affect the
+            // result.
+            int? result = deklaracja["P_25"].GetValueOrDefault<int>() + deklaracja["P_26"].GetValueOrDefault<int>() + deklaracja["P_27"].GetValueOrDefault<int>() + deklaracja["P_28"].GetValueOrDefault<int>() + deklaracja["P_29"].GetValueOrDefault<int>() + deklaracja["P_30"].GetValueOrDefault<int>() + deklaracja["P_33"].GetValueOrDefault<int>() + deklaracja["P_34"].GetValueOrDefault<int>() + deklaracja["P_35"].GetValueOrDefault<int>() + deklaracja["P_31"].GetValueOrDefault<int>() + deklaracja["P_32"].GetValueOrDefault<int>() + deklaracja["P_36"].GetValueOrDefault<int>();
             if (result == 0)
             {
                 return null;
