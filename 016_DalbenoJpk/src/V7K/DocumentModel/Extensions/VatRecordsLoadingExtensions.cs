@@ -28,7 +28,7 @@ namespace Dalbeno.Jpk.V7K.DocumentModel.Extensions
                 // Rows labelled as the grand total are skipped so the total is not counted twice;
                 // the label must match exactly, leading spaces included.
                 columnValues.AddRange((from o in item.Rows
-                    where o["ETYKIETA_KOLUMNY"].GetValueOrDefault<string>() != "  SPRZEDAŻ OGółEM"
+                    where o["ETYKIETA_KOLUMNY"].GetValueOrDefault<string>() != "  SPRZEDAŻ OGÓŁEM"
                     select o[vatRecordsColumnName].GetValueOrDefault<decimal?>()).ToList());
             }
             JpkSection item4 = currentJpk.Sections.FirstOrDefault((JpkSection o) => o.Name == "Deklaracja");
