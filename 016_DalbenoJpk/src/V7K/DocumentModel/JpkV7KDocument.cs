@@ -168,9 +168,8 @@ namespace Dalbeno.Jpk.V7K.DocumentModel
             finally
             {
                 _isLoadingDataFromVatRecords = false;
-                // This runs whatever the calculation mode is, so a reload overwrites the
-                // calculated fields even in Manual mode.
-                RecalculateFields();
+                // Respects the calculation mode, so Manual values are kept.
+                RefreshAutoCalculatedFields();
             }
         }
 
@@ -279,12 +278,10 @@ namespace Dalbeno.Jpk.V7K.DocumentModel
         {
             this.LoadFromVatSalesRecords(new[] { jpkForFirstMonthOfQuarter, jpkForSecondMonthOfQuarter }, ColumnNames.NrKontrahenta,
                 ColumnNames.NrKontrahenta);
-            // Source and target are crossed here: DataSprzedazy is paired with DataWystawienia,
-            // and the next call pairs them the other way round.
             this.LoadFromVatSalesRecords(new[] { jpkForFirstMonthOfQuarter, jpkForSecondMonthOfQuarter }, ColumnNames.DataSprzedazy,
-                ColumnNames.DataWystawienia);
-            this.LoadFromVatSalesRecords(new[] { jpkForFirstMonthOfQuarter, jpkForSecondMonthOfQuarter }, ColumnNames.DataWystawienia,
                 ColumnNames.DataSprzedazy);
+            this.LoadFromVatSalesRecords(new[] { jpkForFirstMonthOfQuarter, jpkForSecondMonthOfQuarter }, ColumnNames.DataWystawienia,
+                ColumnNames.DataWystawienia);
             this.LoadFromVatSalesRecords(new[] { jpkForFirstMonthOfQuarter, jpkForSecondMonthOfQuarter }, ColumnNames.NazwaKontrahenta,
                 ColumnNames.NazwaKontrahenta);
             this.LoadFromVatSalesRecords(new[] { jpkForFirstMonthOfQuarter, jpkForSecondMonthOfQuarter }, ColumnNames.TypDokumentu,
