@@ -160,7 +160,6 @@ namespace Dalbeno.Jpk.V7K.DocumentModel
                         {
                             section["P_56"].Value = false;
                             section["P_57"].Value = false;
-                            section["P_51"].Value = false;
 
                             // P_01 records which option was chosen last. It is not reset when the
                             // option is unchecked.
@@ -192,7 +191,6 @@ namespace Dalbeno.Jpk.V7K.DocumentModel
                         {
                             section["P_55"].Value = false;
                             section["P_57"].Value = false;
-                            section["P_51"].Value = false;
 
                             section["P_01"].Value = "P_56";
                         }
@@ -221,7 +219,6 @@ namespace Dalbeno.Jpk.V7K.DocumentModel
                         {
                             section["P_55"].Value = false;
                             section["P_56"].Value = false;
-                            section["P_51"].Value = false;
 
                             section["P_01"].Value = "P_57";
                         }
