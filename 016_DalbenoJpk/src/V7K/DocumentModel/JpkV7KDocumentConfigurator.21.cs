@@ -12,7 +12,7 @@ namespace Dalbeno.Jpk.V7K.DocumentModel
     /// Each ConfigureRowTypeColumn_SprzedazColumnN method declares one yes/no marker column of the
     /// sales rows, linking a row property to the schema element of the same name.
     /// </summary>
-    internal sealed class JpkV7KDocumentConfigurator : DocumentConfigurator<JpkV7K, Jpk, JpkV7KDocument>
+    internal sealed partial class JpkV7KDocumentConfigurator
     {
         /// <summary>
         /// Konfiguruje kolumnę znacznika I_63 wierszy sprzedaży.
