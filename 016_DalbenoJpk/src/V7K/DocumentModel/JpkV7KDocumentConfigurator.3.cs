@@ -33,7 +33,7 @@ namespace Dalbeno.Jpk.V7K.DocumentModel
             field.HasFormFieldCode(SchemaCode.WersjaSchemy);
             field.HasDictionaryName(Strings.Naglowek);
             field.HasMapper(x => x.NaglowekWersjaSchemy);
-            field.HasSchemaMapper(x => x.Naglowek.KodFormularza);
+            field.HasSchemaMapper(x => x.Naglowek.KodFormularza.wersjaSchemy);
             field.OnCreated(OnCreateField);
         }
 
