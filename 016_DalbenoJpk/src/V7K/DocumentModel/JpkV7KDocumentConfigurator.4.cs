@@ -76,7 +76,7 @@ namespace Dalbeno.Jpk.V7K.DocumentModel
 							field.Map(model => model.Constant(1), schema => schema.Property(jpk => jpk.Naglowek.WariantFormularza).ConvertUsing<Int32ToSByteConverter>());
 						});
 						section.Field("DataWytworzeniaJPK", typeof(DateTime), field => {
-							field.PreferredAttribute("kodKraju");
+							field.PreferredAttribute("DataWytworzeniaJPK");
 							field.Editable(true);
 							field.Map(model => model.Property(jpkModel => jpkModel.Naglowek.DataWytworzeniaJpk), schema => schema.Property(jpk => jpk.Naglowek.DataWytworzeniaJPK));
 						});
