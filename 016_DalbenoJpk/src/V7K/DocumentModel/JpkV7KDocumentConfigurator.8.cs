@@ -11,7 +11,7 @@ namespace Dalbeno.Jpk.V7K.DocumentModel
     /// of the XML schema. The generic arguments give the model, schema and document types in that
     /// order.
     /// </summary>
-    internal sealed class JpkV7KDocumentConfigurator :
+    internal sealed partial class JpkV7KDocumentConfigurator :
         DocumentConfigurator<JpkV7K, JPK, JpkV7KDocument>
     {
         /// <summary>
