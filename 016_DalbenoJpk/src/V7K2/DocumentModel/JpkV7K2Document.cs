@@ -207,7 +207,7 @@ namespace Dalbeno.Jpk.V7K2.DocumentModel
             finally
             {
                 this.isInsideReload = false;
-                this.CalculateDeklaracjaPozycjeSzczegolowe();
+                this.RefreshAutoCalculatedFields();
             }
         }
 
@@ -228,7 +228,7 @@ namespace Dalbeno.Jpk.V7K2.DocumentModel
             var sprzedazCtrl = this[SectionNames.Ewidencja_SprzedazCtrl];
 
             sprzedazCtrl[FieldNames.LiczbaWierszySprzedazy].Value = sprzedazWiersz.Rows.Count;
-            var notInvoiceCorrections = sprzedazWiersz.Rows.Where(o => o[ColumnNames.TypDokumentu].GetValueOrDefault<string>() != "KOREKTA").ToList();
+            var notInvoiceCorrections = sprzedazWiersz.Rows.Where(o => o[ColumnNames.TypDokumentu].GetValueOrDefault<string>() != "KOREKTA" && o[ColumnNames.TypDokumentu].GetValueOrDefault<string>() != "FP").ToList();
             sprzedazCtrl[FieldNames.PodatekNalezny].Value =
                 notInvoiceCorrections.Sum(o => o[ColumnNames.K_16].GetValueOrDefault<decimal>()) +
                 notInvoiceCorrections.Sum(o => o[ColumnNames.K_18].GetValueOrDefault<decimal>()) +
