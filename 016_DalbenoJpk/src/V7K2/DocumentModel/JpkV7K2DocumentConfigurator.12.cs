@@ -166,7 +166,7 @@ namespace Dalbeno.Jpk.V7K2.DocumentModel
 
                     // Only setting the option to true clears the others; setting it to false
                     // leaves them and WybranaPozycja unchanged.
-                    if ((bool)field.Value)
+                    if (field.Value is true)
                     {
                         section["PierwszyZatrudnionyPracownikW2017W1"].Value = false;
                         section["PierwszyZatrudnionyPracownikW2017W2"].Value = false;
@@ -194,7 +194,7 @@ namespace Dalbeno.Jpk.V7K2.DocumentModel
                 {
                     JpkSection section = document["Deklaracja"];
 
-                    if ((bool)field.Value)
+                    if (field.Value is true)
                     {
                         // Mirrors the P_540 handler: choosing W1 clears every other option in the
                         // group.
@@ -227,7 +227,7 @@ namespace Dalbeno.Jpk.V7K2.DocumentModel
                     }
 
                     // A true W2 switches off W1 only; W3 to W5 and P_540 are not touched here.
-                    if ((bool)o.Field.Value) if ((bool)field.Value) field.Value = false;
+                    if ((bool)o.Field.Value) if (field.Value is true) field.Value = false;
 
                     // ResetField is called after W1 may have been cleared, so it sees the updated
                     // state.
