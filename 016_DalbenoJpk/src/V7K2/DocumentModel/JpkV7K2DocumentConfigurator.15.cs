@@ -52,11 +52,10 @@ namespace Dalbeno.Jpk.V7K2.DocumentModel
                                                                                                     });
                                                                         }));
 
-                                                     // This maps Deklaracja.Pouczenia a second time, to
-                                                     // PozycjeSzczegolowe.P_68 rather than to
-                                                     // Deklaracja.Pouczenia as the section field does.
-                                                     f.Field(p => p.Deklaracja.Pouczenia)
-                                                         .HasMapping(m => m.Property(p => p.Deklaracja.Pouczenia),
+                                                     // This maps Deklaracja.P_68 to
+                                                     // PozycjeSzczegolowe.P_68.
+                                                     f.Field(p => p.Deklaracja.P_68)
+                                                         .HasMapping(m => m.Property(p => p.Deklaracja.P_68),
                                                                      m => m.Property(p => p.Deklaracja.PozycjeSzczegolowe.P_68).ConvertUsing<IntegerTextConverter>());
 
                                                      f.Field(p => p.Deklaracja.P_69)
