@@ -10,7 +10,7 @@ using Dalbeno.Jpk.V7K2.Schema;
 
 namespace Dalbeno.Jpk.V7K2.DocumentModel
 {
-    internal sealed partial class JpkV7K2DocumentConfigurator : Configurator<JpkV7K2, JPK, JpkV7K2Document>
+    internal sealed partial class JpkV7K2DocumentConfigurator
     {
         /// <summary>
         /// Registers one column for each sales-row marker; every column reads a bool from each
