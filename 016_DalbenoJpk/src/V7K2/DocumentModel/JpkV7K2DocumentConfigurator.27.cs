@@ -100,7 +100,7 @@ namespace Dalbeno.Jpk.V7K2.DocumentModel
         private static void ConfigureK32Column(ColumnConfigurator<JpkV7K2, JPK, JpkV7K2Document> column)
         {
             column.WithHeader("");
-            column.WithMapping(MapK32, MapK32);
+            column.WithMapping(MapK32, MapK32Schema);
         }
 
         /// <summary>
