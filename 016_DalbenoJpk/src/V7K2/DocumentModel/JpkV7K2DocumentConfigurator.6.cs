@@ -12,14 +12,13 @@ namespace Dalbeno.Jpk.V7K2.DocumentModel
     {
         protected override void ConfigureHeader(Header header)
         {
-            // The role is read from the model tax number and written to the schema role field, so
-            // the role is derived from the tax number rather than from a separate model value.
+            // The role is read from the model role value and written to the schema role field.
             header
                 .Property(m => m.Podmiot1.Rola)
                     .ReadOnly(false)
                     .MapTo(
                         model => model
-                            .Property(p => p.Podmiot1.NIP),
+                            .Property(p => p.Podmiot1.Rola),
                         schema => schema
                             .Property(p => p.Podmiot1.rola));
 
