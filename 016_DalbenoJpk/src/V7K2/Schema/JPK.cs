@@ -23,13 +23,13 @@ namespace Dalbeno.Jpk.V7K2.Schema {
         
         private JPKEwidencja ewidencjaField;
 
-        private bool naglowekFieldSpecified;
+        private bool naglowekFieldSpecified = true;
 
-        private bool podmiot1FieldSpecified;
+        private bool podmiot1FieldSpecified = true;
 
-        private bool deklaracjaFieldSpecified;
+        private bool deklaracjaFieldSpecified = true;
 
-        private bool ewidencjaFieldSpecified;
+        private bool ewidencjaFieldSpecified = true;
 
         public JPK() {
             this.ewidencjaField = new JPKEwidencja();
