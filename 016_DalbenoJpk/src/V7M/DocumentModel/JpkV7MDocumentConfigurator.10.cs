@@ -10,7 +10,7 @@ using Newtonsoft.Json;
 
 namespace Dalbeno.Jpk.V7M.DocumentModel
 {
-    internal sealed class JpkV7MDocumentConfigurator
+    internal sealed partial class JpkV7MDocumentConfigurator
     : IDocumentConfigurator<JpkV7M, JPK, JpkV7MDocument>
     {
         public void Configure(IConfigureDocumentModel<JpkV7M, JPK, JpkV7MDocument> cfg)
