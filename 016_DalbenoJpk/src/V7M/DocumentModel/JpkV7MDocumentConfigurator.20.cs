@@ -9,7 +9,7 @@ namespace Dalbeno.Jpk.V7M.DocumentModel
     /// the schema JPK type, so one column name ties a spreadsheet column, a model property and a
     /// schema field together.
     /// </summary>
-    internal sealed class JpkV7MDocumentConfigurator : IJpkDocumentConfigurator<JpkV7M, Schema.JPK, JpkV7MDocument>
+    internal sealed partial class JpkV7MDocumentConfigurator : IJpkDocumentConfigurator<JpkV7M, Schema.JPK, JpkV7MDocument>
     {
         public void ConfigureSheet(ColumnConfigurator<JpkV7M, JPK, JpkV7MDocument> configurator)
         {
