@@ -351,10 +351,10 @@ namespace Dalbeno.Jpk.V7M2.DocumentModel
             var sprzedazCtrl = this[SectionNames.Ewidencja_SprzedazCtrl];
 
             // Rows whose "ElementName" is "ewidencja_sprzedaz_podsumowanie__group" are left out of
-            // the tax total, but the row count on the next line still uses every row in the table,
-            // so the two control values can be based on different row sets.
+            // both the tax total and the row count on the next line, so the two control values are
+            // based on the same row set.
             var sprzedazRows = sprzedazTable.Rows.Where(r => r["ElementName"].GetValueOrDefault<string>() != "ewidencja_sprzedaz_podsumowanie__group").ToList();
-            sprzedazCtrl[FieldNames.LiczbaWierszySprzedazy].Value = sprzedazTable.Rows.Count;
+            sprzedazCtrl[FieldNames.LiczbaWierszySprzedazy].Value = sprzedazRows.Count;
             // The output tax control is K_16, K_18, K_20, K_24, K_26, K_28, K_30, K_32, K_33 and
             // K_34 added together, minus K_35 and K_36. Example: rows with K_16 = 230 and K_36 =
             // 30 give 200. Missing or empty cells count as 0 through GetValueOrDefault, and an
@@ -462,14 +462,13 @@ namespace Dalbeno.Jpk.V7M2.DocumentModel
             finally
             {
                 reloadDataFromVatRecordsInProgress = false;
-                ApplyAutoCalculatedFieldsCalculation();
+                RefreshAutoCalculatedFields();
             }
         }
 
         /// <summary>
         /// This overwrites P_37, P_38, P_48, P_51, P_53 and P_62 with their computed values. It
-        /// does not check CalculationMode, so the reload's finally block writes these fields even
-        /// in Manual mode. Callers that want the mode respected go through
+        /// does not check CalculationMode. Callers that want the mode respected go through
         /// RefreshAutoCalculatedFields.
         /// </summary>
         private void ApplyAutoCalculatedFieldsCalculation()
