@@ -6,7 +6,7 @@ using Dalbeno.Jpk.Common.DocumentModel;
 namespace Dalbeno.Jpk.V7M2.DocumentModel
 {
     internal sealed partial class JpkV7M2DocumentConfigurator
-        : GeneratedDocumentConfigurator<GeneratedModel.JpkV7M2, GeneratedSchema.JPK, JpkV7M2Document>
+        : JpkDocumentConfigurator<GeneratedModel.JpkV7M2, GeneratedSchema.JPK, JpkV7M2Document>
     {
         /// <summary>
         /// Each ConfigureField method here follows one pattern: the same two setup calls, one Map
