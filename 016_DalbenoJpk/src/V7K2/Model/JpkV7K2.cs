@@ -69,55 +69,55 @@ namespace Dalbeno.Jpk.V7K2.Model
         {
             get
             {
-                // Rows whose document code is "WEW" are left out of every term; a row with no
-                // document designation has a null code, which is not "WEW", so it is counted.
+                // Rows whose document code is "FP" are left out of every term; a row with no
+                // document designation has a null code, which is not "FP", so it is counted.
                 return
                     this.WierszeSprzedazy
-                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW")
+                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP")
                     .Sum(o => o.K_16 ?? 0m)
                     +
                     this.WierszeSprzedazy
-                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW")
+                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP")
                     .Sum(o => o.K_18 ?? 0m)
                     +
                     this.WierszeSprzedazy
-                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW")
+                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP")
                     .Sum(o => o.K_20 ?? 0m)
                     +
                     this.WierszeSprzedazy
-                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW")
+                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP")
                     .Sum(o => o.K_24 ?? 0m)
                     +
                     this.WierszeSprzedazy
-                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW")
+                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP")
                     .Sum(o => o.K_26 ?? 0m)
                     +
                     this.WierszeSprzedazy
-                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW")
+                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP")
                     .Sum(o => o.K_28 ?? 0m)
                     +
                     this.WierszeSprzedazy
-                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW")
+                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP")
                     .Sum(o => o.K_30 ?? 0m)
                     +
                     this.WierszeSprzedazy
-                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW")
+                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP")
                     .Sum(o => o.K_32 ?? 0m)
                     +
                     this.WierszeSprzedazy
-                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW")
+                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP")
                     .Sum(o => o.K_33 ?? 0m)
                     +
                     this.WierszeSprzedazy
-                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW")
+                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP")
                     .Sum(o => o.K_34 ?? 0m)
                     - 
                     this.WierszeSprzedazy
-                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW")
+                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP")
                     .Sum(o => o.K_35 ?? 0m)
                     -
                     this.WierszeSprzedazy
-                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW")
+                    .Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP")
                     .Sum(o => o.K_36 ?? 0m);
             }
         }

@@ -67,42 +67,42 @@ namespace Dalbeno.Jpk.V7M.Model
         {
             get
             {
-                // Rows whose document code is "WEW" are left out, and so is a row with no document
-                // marking, since a null Kod differs from "WEW". Missing amounts count as zero;
+                // Rows whose document code is "FP" are left out; a row with no document marking
+                // counts, since a null Kod differs from "FP". Missing amounts count as zero;
                 // K_35 and K_36 are subtracted, the rest added. Example: one row with K_16 = 100,
                 // K_35 = 10 gives 90.
                 return
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(
                         o => o.K_16 ?? Decimal.Zero)
-                    + WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(
+                    + WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(
                         o => o.K_18 ?? Decimal.Zero)
                     +
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(
                         o => o.K_20 ?? Decimal.Zero)
                     +
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(
                         o => o.K_24 ?? Decimal.Zero)
                     +
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(
                         o => o.K_26 ?? Decimal.Zero)
                     +
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(
                         o => o.K_28 ?? Decimal.Zero)
                     +
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(
                         o => o.K_30 ?? Decimal.Zero)
                     +
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(
                         o => o.K_32 ?? Decimal.Zero)
                     +
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(
                         o => o.K_33 ?? Decimal.Zero)
                     +
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(
                         o => o.K_34 ?? Decimal.Zero) -
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(
                         o => o.K_35 ?? Decimal.Zero) -
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(o => o.K_36 ?? Decimal.Zero);
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(o => o.K_36 ?? Decimal.Zero);
             }
         }
 

@@ -58,23 +58,23 @@ namespace Dalbeno.Jpk.V7M2.Model
             // costs twelve passes per access.
             get
             {
-                // Rows marked WEW are excluded; a row with no document marking counts, because the
-                // null-conditional yields null, which differs from WEW. Null fields count as zero.
+                // Rows marked FP are excluded; a row with no document marking counts, because the
+                // null-conditional yields null, which differs from FP. Null fields count as zero.
                 // K_35 and K_36 are subtracted: fields summing to 1000 with K_35 = 50 and K_36 =
                 // 30 give 920. An empty list gives 0.
                 return
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(o => o.K_16 ?? 0) +
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(o => o.K_18 ?? 0) +
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(o => o.K_20 ?? 0) +
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(o => o.K_24 ?? 0) +
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(o => o.K_26 ?? 0) +
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(o => o.K_28 ?? 0) +
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(o => o.K_30 ?? 0) +
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(o => o.K_32 ?? 0) +
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(o => o.K_33 ?? 0) +
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(o => o.K_34 ?? 0) -
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(o => o.K_35 ?? 0) -
-                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "WEW").Sum(o => o.K_36 ?? 0);
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(o => o.K_16 ?? 0) +
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(o => o.K_18 ?? 0) +
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(o => o.K_20 ?? 0) +
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(o => o.K_24 ?? 0) +
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(o => o.K_26 ?? 0) +
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(o => o.K_28 ?? 0) +
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(o => o.K_30 ?? 0) +
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(o => o.K_32 ?? 0) +
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(o => o.K_33 ?? 0) +
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(o => o.K_34 ?? 0) -
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(o => o.K_35 ?? 0) -
+                    WierszeSprzedazy.Where(o => o.OznaczenieDowoduSprzedazy?.Kod != "FP").Sum(o => o.K_36 ?? 0);
             }
         }
 
