@@ -52,6 +52,9 @@ namespace Dalbeno.Jpk.Vat2.DocumentModel
 		protected override void ConfigureModelMapper(IConfigureModelMapper<JpkVat> mapper)
 		{
 			mapper.ForEach(p => p.Sprzedaz)
+			      .Property(n => n.DataWystawieniaDowoduSprzedazy);
+
+			mapper.ForEach(p => p.Sprzedaz)
 		          .Property(n => n.DataSprzedazy);
 
 			mapper.ForEach(p => p.Sprzedaz)
