@@ -259,6 +259,7 @@ namespace Dalbeno.Jpk.Vat3.DocumentModel
                         dalbenoObj[new SectionName(SectionNames.ZakupWiersz), ZakupWierszColumnNames.LpZakupu] = jpkObj.LpZakupu;
                         dalbenoObj[new SectionName(SectionNames.ZakupWiersz), ZakupWierszColumnNames.NrDostawcy] = jpkObj.NrDostawcy;
                         dalbenoObj[new SectionName(SectionNames.ZakupWiersz), ZakupWierszColumnNames.NazwaDostawcy] = jpkObj.NazwaDostawcy;
+                        dalbenoObj[new SectionName(SectionNames.ZakupWiersz), ZakupWierszColumnNames.AdresDostawcy] = jpkObj.AdresDostawcy;
                         dalbenoObj[new SectionName(SectionNames.ZakupWiersz), ZakupWierszColumnNames.DowodZakupu] = jpkObj.DowodZakupu;
                         dalbenoObj[new SectionName(SectionNames.ZakupWiersz), ZakupWierszColumnNames.DataZakupu] = jpkObj.DataZakupu;
                         dalbenoObj[new SectionName(SectionNames.ZakupWiersz), ZakupWierszColumnNames.DataWplywu] = jpkObj.DataWplywu;
