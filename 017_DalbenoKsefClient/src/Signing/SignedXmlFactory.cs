@@ -29,7 +29,7 @@ namespace Dalbeno.Ksef.Client.Signing
             var xmlSerializer = new XmlSerializer(document.GetType());
 
             using (var stream = new MemoryStream())
-            using (var writer = new XmlTextWriter(stream, Encoding.UTF8))
+            using (var writer = new XmlTextWriter(stream, new System.Text.UTF8Encoding(false)))
             {
                 writer.Formatting = Formatting.None;
 
