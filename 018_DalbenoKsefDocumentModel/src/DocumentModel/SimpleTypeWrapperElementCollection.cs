@@ -190,23 +190,31 @@ namespace Dalbeno.Ksef.DocumentModel.DocumentModel
 				var wrapper = (ISimpleTypeWrapper)Activator.CreateInstance(ItemType);
 				wrapper.Value = element;
 				_wrappers.Add(wrapper);
+				wrapper.PropertyChanged += (sender, args) =>
+				{
+					if (args.PropertyName == "Value")
+					{
+						UnwrappedData[_wrappers.FindIndex(w => ReferenceEquals(w, wrapper))] = wrapper.Value;
+					}
+				};
 			}
 		}
 
 		public IElement AddNewItemElement()
 		{
 			var wrapper = (ISimpleTypeWrapper)Activator.CreateInstance(ItemType);
+			var itemElements = _itemElements.Value;
 			_wrappers.Add(wrapper);
 			// IList.Add returns the index of the new value, and that index links the wrapper to
 			// its slot in the parent's list.
 			var newIndex = UnwrappedData.Add(wrapper.Value);
-			// Copies every edit of the wrapper's Value back into the parent's list at the index
-			// taken on add.
+			// Copies every edit of the wrapper's Value back into the parent's list at the wrapper's
+			// current index.
 			wrapper.PropertyChanged += (sender, args) =>
 			{
 				if (args.PropertyName == "Value")
 				{
-					UnwrappedData[newIndex] = wrapper.Value;
+					UnwrappedData[_wrappers.FindIndex(w => ReferenceEquals(w, wrapper))] = wrapper.Value;
 				}
 			};
 			var element = new CollectionItemElement(this, newIndex);
