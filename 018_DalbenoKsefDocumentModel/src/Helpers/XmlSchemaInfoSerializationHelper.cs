@@ -15,6 +15,7 @@ namespace Dalbeno.Ksef.DocumentModel.Helpers
             Func<IXmlSchemaInfo, string> serialize;
             // Serializers are cached per concrete type. The namespaces and default namespace are
             // read from the first instance of that type and reused for all later instances.
+            lock (_serializers)
             if (!_serializers.TryGetValue(data.GetType(), out serialize))
             {
                 XmlSerializerNamespaces xmlNamespaces = new XmlSerializerNamespaces();
@@ -35,7 +36,7 @@ namespace Dalbeno.Ksef.DocumentModel.Helpers
                 {
                     using (MemoryStream stream = new MemoryStream())
                     {                        
-                        XmlTextWriter writer = new XmlTextWriter(stream, Encoding.UTF8);
+                        XmlTextWriter writer = new XmlTextWriter(stream, new UTF8Encoding(false));
                         writer.Formatting = Formatting.Indented;
                         serializer.Serialize(writer, info, xmlNamespaces);
                         writer.Flush();
@@ -43,8 +44,8 @@ namespace Dalbeno.Ksef.DocumentModel.Helpers
                         // The result is decoded from the whole buffer, so Position does not affect
                         // it.
                         stream.Position = 0;
-                        // XmlTextWriter with UTF8 writes a byte order mark, and GetString keeps it
-                        // as a leading character.
+                        // The writer's UTF8 encoding writes no byte order mark, so GetString
+                        // returns no leading marker character.
                         return Encoding.UTF8.GetString(stream.ToArray());
                     }
                 };
