@@ -462,6 +462,7 @@ namespace Dalbeno.Ksef.DocumentModel.Models.Fa1v10e
                 }
                 else if (value == TRolaPodmiotu3Ex.Inna)
                 {
+                    Rola = null;
                     RolaInna = TWybor1.Item1;
                 }
                 else
