@@ -57,7 +57,7 @@ namespace Dalbeno.Ksef.DocumentModel.Models.Fa1v10e
         }
 
         public TAdresPolski_2() {
-            this.KodKraju = default(TKodKraju);
+            this.KodKraju = TKodKraju.PL;
         }
 
         [System.ComponentModel.DescriptionAttribute("Kraj")]
