@@ -96,14 +96,14 @@ namespace Dalbeno.Ksef.DocumentModel.Models.Fa1v10e
                 if (_kodKraju.HasValue) {
                     return _kodKraju.Value;
                 }
-                if (AdresPol != null) {
-                    return AdresPol.KodKraju;
-                }
                 if (AdresZagr != null) {
                     TKodKraju result;
                     if (System.Enum.TryParse<TKodKraju>(AdresZagr.KodKraju, out result)) {
                         return result;
                     }
+                }
+                if (AdresPol != null) {
+                    return AdresPol.KodKraju;
                 }
                 return default(TKodKraju);
             }
@@ -111,6 +111,12 @@ namespace Dalbeno.Ksef.DocumentModel.Models.Fa1v10e
                 if (_kodKraju == value) {
                     return;
                 }
+                string ulica = this.Ulica;
+                string nrDomu = this.NrDomu;
+                string nrLokalu = this.NrLokalu;
+                string miejscowosc = this.Miejscowosc;
+                string kodPocztowy = this.KodPocztowy;
+                string gln = this.GLN;
                 _kodKraju = value;
                 if (this.IsPolish()) {
                     this.AdresZagr.GLN = null;
@@ -124,13 +130,13 @@ namespace Dalbeno.Ksef.DocumentModel.Models.Fa1v10e
                     this.AdresPol.Wojewodztwo = this.Wojewodztwo;
                     this.AdresPol.Powiat = this.Powiat;
                     this.AdresPol.Gmina = this.Gmina;
-                    this.AdresPol.Ulica = this.Ulica;
-                    this.AdresPol.NrDomu = this.NrDomu;
-                    this.AdresPol.NrLokalu = this.NrLokalu;
-                    this.AdresPol.Miejscowosc = this.Miejscowosc;
-                    this.AdresPol.KodPocztowy = this.KodPocztowy;
+                    this.AdresPol.Ulica = ulica;
+                    this.AdresPol.NrDomu = nrDomu;
+                    this.AdresPol.NrLokalu = nrLokalu;
+                    this.AdresPol.Miejscowosc = miejscowosc;
+                    this.AdresPol.KodPocztowy = kodPocztowy;
                     this.AdresPol.Poczta = this.Poczta;
-                    this.AdresPol.GLN = this.GLN;
+                    this.AdresPol.GLN = gln;
                 } else {
                     this.Wojewodztwo = null;
                     this.Powiat = null;
@@ -150,12 +156,12 @@ namespace Dalbeno.Ksef.DocumentModel.Models.Fa1v10e
                     this.AdresZagr.KodKraju = this.KodKraju != EnumValues.DefaultValue<TKodKraju>() 
                                 ? this.KodKraju.ToString() 
                                 : null;
-                    this.AdresZagr.Ulica = this.Ulica;
-                    this.AdresZagr.NrDomu = this.NrDomu;
-                    this.AdresZagr.NrLokalu = this.NrLokalu;
-                    this.AdresZagr.Miejscowosc = this.Miejscowosc;
-                    this.AdresZagr.KodPocztowy = this.KodPocztowy;
-                    this.AdresZagr.GLN = this.GLN;
+                    this.AdresZagr.Ulica = ulica;
+                    this.AdresZagr.NrDomu = nrDomu;
+                    this.AdresZagr.NrLokalu = nrLokalu;
+                    this.AdresZagr.Miejscowosc = miejscowosc;
+                    this.AdresZagr.KodPocztowy = kodPocztowy;
+                    this.AdresZagr.GLN = gln;
                 }
                 this.OnPropertyChanged("KodKraju");
             }
@@ -311,6 +317,14 @@ namespace Dalbeno.Ksef.DocumentModel.Models.Fa1v10e
                 }
                 this.OnPropertyChanged("GLN");
             }
+        }
+
+        public bool ShouldSerializeAdresPol() {
+            return IsPolish();
+        }
+
+        public bool ShouldSerializeAdresZagr() {
+            return !IsPolish();
         }
 
         private bool IsPolish() {
