@@ -450,10 +450,12 @@ namespace Dalbeno.Ksef.DocumentModel.Models.Fa2v10e
                     ZnacznikZaplatyCzesciowej = null;
                 } else if (_stanyZaplaty == Zaplata.Czesciowa) {
                     Zaplacono = null;
+                    DataZaplaty = null;
                     ZaplataCzesciowa = new Collection<FakturaFaPlatnoscZaplataCzesciowa>();
                     ZnacznikZaplatyCzesciowej = TWybor1.Item1;
                 } else {
                     Zaplacono = null;
+                    DataZaplaty = null;
                     ZaplataCzesciowa = new Collection<FakturaFaPlatnoscZaplataCzesciowa>();
                     ZnacznikZaplatyCzesciowej = null;
                 }
