@@ -426,6 +426,7 @@ namespace Dalbeno.Ksef.DocumentModel.Models.Fa2v10e {
                         }
                     case TRolaPodmiotu3Ex.Inna:
                         {
+                            Rola = null;
                             RolaInna = TWybor1.Item1;
                             break;
                         }
