@@ -99,7 +99,7 @@ namespace Mail
                     smtpClient.SslProtocols |= System.Security.Authentication.SslProtocols.Tls11 | System.Security.Authentication.SslProtocols.Tls12;
                     break;
                 case "Default":
-                    smtpClient.SslProtocols = System.Security.Authentication.SslProtocols.Default;
+                    smtpClient.SslProtocols = System.Security.Authentication.SslProtocols.None;
                     break;
             }
         }
