@@ -52,9 +52,9 @@ namespace Dalbeno.MT940
 
 		private List<string> SplitSubFieldsIntoLines(string line)
 		{
-			// The zero-width lookahead splits before each '~' or '<' and keeps the marker. For
+			// The zero-width lookahead splits before each '~', '<' or '^' and keeps the marker. For
 			// example, "a~20x~21y" becomes "a", "~20x" and "~21y".
-			var splitted = Regex.Split(line, @"(?=[~<])").ToList();
+			var splitted = Regex.Split(line, @"(?=[~<^])").ToList();
 			splitted.RemoveAll(string.IsNullOrWhiteSpace);
 			return splitted;
 		}
