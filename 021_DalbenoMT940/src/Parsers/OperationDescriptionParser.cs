@@ -16,10 +16,10 @@ namespace Dalbeno.MT940.Parsers
 	public class OperationDescriptionParser : IMt940Parser<OperationDescription>
 	{
 		/// <summary>
-		/// Groups: 1 is yyMMdd, 2 is MMdd, 3 is D or C, 4 is an optional letter, 5 is an amount
+		/// Groups: 1 is yyMMdd, 2 is an optional MMdd, 3 is D or C, 4 is an optional letter, 5 is an amount
 		/// with a comma and two decimals, and 6 is a three-character code after N or S.
 		/// </summary>
-		Regex _regex = new Regex(@":61:(\d{6})(\d{4})([DC])([a-zA-Z])?(\d{1,15},\d{2})[NS](\w{3}).*");
+		Regex _regex = new Regex(@":61:(\d{6})(\d{4})?([DC])([a-zA-Z])?(\d{1,15},\d{2})[NS](\w{3}).*");
 		
 		
 		public OperationDescription Parse(List<string> lines)
@@ -62,12 +62,25 @@ namespace Dalbeno.MT940.Parsers
 			if (!match.Success)
 				return;
 
-			// The entry date has no year, so the value date's year is used. Date parsing must run
+			// Without an entry date the value date stands for it.
+			if (!match.Groups[2].Success)
+			{
+				model.OperationDate = model.CurrencyDate;
+				return;
+			}
+
+			// The entry date has no year, so the value date's year is used, moved by one year when
+			// the dates would otherwise lie across a year boundary. Date parsing must run
 			// before this.
 			string year = model.CurrencyDate.Year.ToString();
 			string month_day = $"{match.Groups[2].Value}";
 			var date = $"{year}{month_day}";
-			model.OperationDate = DateTime.ParseExact(date, "yyyyMMdd", null);
+			var operationDate = DateTime.ParseExact(date, "yyyyMMdd", null);
+			if (operationDate > model.CurrencyDate.AddMonths(6))
+				operationDate = operationDate.AddYears(-1);
+			else if (operationDate < model.CurrencyDate.AddMonths(-6))
+				operationDate = operationDate.AddYears(1);
+			model.OperationDate = operationDate;
 		}
 
 		private void ParseAccountBalanceSign(OperationDescription model, string line)
