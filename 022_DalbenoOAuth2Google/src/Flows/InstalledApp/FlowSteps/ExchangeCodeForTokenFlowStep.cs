@@ -59,7 +59,7 @@ namespace Dalbeno.OAuth2.Google.Flows.InstalledApp.FlowSteps
                     Token token = new Token
                     {
                         AccessToken = tokenEndpointDecoded["access_token"],
-                        RefreshToken = tokenEndpointDecoded["refresh_token"],
+                        RefreshToken = tokenEndpointDecoded.ContainsKey("refresh_token") ? tokenEndpointDecoded["refresh_token"] : null,
                         TokenType = tokenEndpointDecoded["token_type"],
                         ExpiresIn = int.Parse(tokenEndpointDecoded["expires_in"]),
                         IssuedUtc = DateTime.UtcNow
