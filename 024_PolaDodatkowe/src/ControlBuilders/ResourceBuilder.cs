@@ -95,10 +95,13 @@ namespace PolaDodatkowe.ControlBuilders
             {
                 selectResourceButton.Click += (sender, args) =>
                 {
+                    if (m_Resource == null)
+                    {
+                        return;
+                    }
+
                     using (var form = new FZasoby())
                     {
-                        // Uses m_Resource, which stays null when the definition row is not found
-                        // in BuildEditorLookUp.
                         form.SelectResource(m_Resource.Guid);
                         // Any result other than Cancel reloads entries from the database, since
                         // they may have been edited in the window.
