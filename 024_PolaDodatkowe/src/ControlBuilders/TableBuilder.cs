@@ -37,6 +37,7 @@ namespace PolaDodatkowe.ControlBuilders
         /// </summary>
         private readonly RepositoryItemTextEdit m_IntegerEdit;
         private readonly RepositoryItemTextEdit m_DecimalEdit;
+        private readonly RepositoryItemTextEdit m_Decimal4Edit;
 
         public int MaxChildDescriptionLength { get; set; }
         public ControlPosition Position => ControlPosition.MiddlePanel;
@@ -58,13 +59,23 @@ namespace PolaDodatkowe.ControlBuilders
                 },
             };
 
-            // Two decimal places are used for every Decimal column, including columns typed
-            // NumberWith4Decimals, because both map to UnboundColumnType.Decimal.
+            // Two decimal places are used for Decimal columns, except columns typed
+            // Decimal4ScaleEditor, which get four.
             m_DecimalEdit = new RepositoryItemTextEdit
             {
                 Mask =
                 {
                     EditMask = "n2",
+                    MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric,
+                    UseMaskAsDisplayFormat = true,
+                    IgnoreMaskBlank = true
+                },
+            };
+            m_Decimal4Edit = new RepositoryItemTextEdit
+            {
+                Mask =
+                {
+                    EditMask = "n4",
                     MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric,
                     UseMaskAsDisplayFormat = true,
                     IgnoreMaskBlank = true
@@ -112,7 +123,8 @@ namespace PolaDodatkowe.ControlBuilders
                     MinWidth = 70,
                     Caption = columnInfo.Description,
                     Visible = true,
-                    UnboundType = GetUnboundType(columnInfo.EditorType)
+                    UnboundType = GetUnboundType(columnInfo.EditorType),
+                    Tag = columnInfo.EditorType
                 };
 
                 if (columnInfo.EditorType == EditorType.ListEditor)
@@ -157,7 +169,9 @@ namespace PolaDodatkowe.ControlBuilders
                 }
                 else if (e.Column.UnboundType == UnboundColumnType.Decimal)
                 {
-                    e.RepositoryItem = m_DecimalEdit;
+                    e.RepositoryItem = e.Column.Tag is EditorType editorType && editorType == EditorType.Decimal4ScaleEditor
+                        ? m_Decimal4Edit
+                        : m_DecimalEdit;
                 }
             };
 
@@ -181,9 +195,11 @@ namespace PolaDodatkowe.ControlBuilders
                 {
                     return;
                 }
-                // Any later change of Value is parsed again from its string form, so the grid then
-                // works on a fresh list rather than on the object that was assigned.
-                grid.DataSource = JsonConvert.DeserializeObject<List<Dictionary<string, object>>>(customField.Value.ToString());
+                // A list or null assigned later is used as it is; any other value is parsed again
+                // from its string form.
+                grid.DataSource = customField.Value == null || customField.Value is List<Dictionary<string, object>>
+                    ? customField.Value
+                    : JsonConvert.DeserializeObject<List<Dictionary<string, object>>>(customField.Value.ToString());
                 view.RefreshData();
             };
 
