@@ -132,6 +132,11 @@ namespace PolaDodatkowe
 
         private void butOk_Click(object sender, EventArgs e)
         {
+            // Values entered in the grids are read back into their definitions first.
+            foreach (ResourceModel definicja in m_Definicje.Where(x => m_ValuesDataSources.ContainsKey(x.Guid)))
+            {
+                m_ValuesDataSources[definicja.Guid].ReadCurrentResourceValues(definicja);
+            }
             // Runs for every definition before anything is saved, so each one has a current data
             // source, not just the one on screen.
             RefreshResourceValuesGrid();
@@ -179,13 +184,12 @@ namespace PolaDodatkowe
             {
                 HandlePropertiesDeletion(e.Resource, e.DeletedProperties);
                 HandlePropertiesTypeChange(e.Resource, e.TypeConflictProperties);
-                // Relies on the focused row handle being the index of the edited definition in
-                // m_Definicje.
-                m_Definicje[gridViewZasoby.FocusedRowHandle] = e.Resource;
+                // The edited definition is found in m_Definicje by its Guid.
+                m_Definicje[m_Definicje.FindIndex(x => x.Guid == e.Resource.Guid)] = e.Resource;
             }
             else
             {
-                m_Definicje[gridViewZasoby.FocusedRowHandle] = e.Resource;
+                m_Definicje[m_Definicje.FindIndex(x => x.Guid == e.Resource.Guid)] = e.Resource;
             }
 
             gridZasoby.RefreshDataSource();
