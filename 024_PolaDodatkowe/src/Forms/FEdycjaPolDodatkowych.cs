@@ -1075,6 +1075,7 @@ namespace PolaDodatkowe.Forms
 
         private void SaveToFile()
         {
+            UpdateDefinition();
             var customFieldsJson = CustomFieldsJsonFactory.Create(m_CustomFieldsDefinition);
 
             using (var dialog = new SaveJsonFileDialog())
