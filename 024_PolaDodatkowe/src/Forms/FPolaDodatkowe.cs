@@ -56,7 +56,7 @@ namespace PolaDodatkowe.Forms
             {
                 // The status is looked up by the row's document type, so the raw Zawartosc value
                 // is never displayed.
-                var row = view.GetRow(e.ListSourceRowIndex) as CPolaDodatkoweDefinicja;
+                var row = view.GetRow(view.GetRowHandle(e.ListSourceRowIndex)) as CPolaDodatkoweDefinicja;
                 // Empty when the cache marks this type's definition as default, "Zmodyfikowany"
                 // otherwise. The indexer needs an entry for every listed type.
                 e.DisplayText = DatabaseLibraries.DatabaseObjectProvider.Cache.CustomFieldsCache.Cache.IsDefinitionDefault[row.TypDokumentu] ?  string.Empty : "Zmodyfikowany";
