@@ -122,10 +122,13 @@ namespace PolaDodatkowe.Helpers
             foreach (var field in fields)
             {
                 var pole = dokument.PolaDodatkowe.FirstOrDefault(x => x.Nazwa == field.Key);
-                // A null entry with no existing field falls through and hits GetTypPola with null.
-                if (field.Value == null && pole != null)
+                // A null entry removes an existing field and is otherwise skipped.
+                if (field.Value == null)
                 {
-                    dokument.PolaDodatkowe.Remove(pole);
+                    if (pole != null)
+                    {
+                        dokument.PolaDodatkowe.Remove(pole);
+                    }
                     continue;
                 }
 
