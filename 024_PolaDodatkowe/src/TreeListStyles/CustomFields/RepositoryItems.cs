@@ -153,19 +153,20 @@ namespace PolaDodatkowe.TreeListStyles.CustomFields
 		}
 
 		/// <summary>
-		/// Caches one popup editor per properties type. The first node seen for a given type is
+		/// Caches one popup editor per properties type and document type. The first node seen for a given key is
 		/// captured in the close handler, so later nodes reuse that node's TreeList to close the
 		/// editor.
 		/// </summary>
 		private RepositoryItem EditProperties<TProperties>(TreeListNode node, Func<IPropertiesEditControl<TProperties>> createControl) where TProperties : class
 		{
 			// Rows whose record is not a CustomFieldNodeModel get no properties editor.
-			if (!(node.TreeList.GetDataRecordByNode(node) is CustomFieldNodeModel)) return null;
+			CustomFieldNodeModel nodeModel = node.TreeList.GetDataRecordByNode(node) as CustomFieldNodeModel;
+			if (nodeModel == null) return null;
 
 			RepositoryItemPopupContainerEdit edit;
-			Type type = typeof(TProperties);
-			// createControl runs only on a cache miss. The model argument baked into a Flag or
-			// print-template control therefore comes from the first node that created it.
+			Tuple<Type, object> type = Tuple.Create(typeof(TProperties), (object) nodeModel.DocumentType);
+			// createControl runs only on a cache miss. The cache key includes the document type, so
+			// a Flag or print-template control matches the document type of the rows using it.
 			if (!m_EditProperties.TryGetValue(type, out edit)) {
 				IPropertiesEditControl<TProperties> wlasciwosci = createControl();
 				edit = new RepositoryItemPopupContainerEdit { Name = "ritTProperties" };
@@ -190,10 +191,10 @@ namespace PolaDodatkowe.TreeListStyles.CustomFields
 				// If SaveChanges is false, args.Value is left unchanged and the cell keeps its
 				// previous value.
 				edit.QueryResultValue += (sender, args) => { if (wlasciwosci.SaveChanges) args.Value = wlasciwosci.Properties; };
-				// The cell shows no text. Computing display text is also the point where the
-				// shared control is loaded with the current row's properties, which happens before
-				// the popup opens.
-				edit.QueryDisplayText += (sender, args) => { args.DisplayText = string.Empty; wlasciwosci.LoadPropertiesFrom(args.EditValue as TProperties); };
+				// The cell shows no text. The shared control is loaded with the current row's
+				// properties just before the popup opens.
+				edit.QueryDisplayText += (sender, args) => { args.DisplayText = string.Empty; };
+				edit.QueryPopUp += (sender, args) => wlasciwosci.LoadPropertiesFrom(((BaseEdit) sender).EditValue as TProperties);
 				m_EditProperties[type] = edit;
 			}
 
@@ -332,7 +333,7 @@ namespace PolaDodatkowe.TreeListStyles.CustomFields
 		private readonly RepositoryItemImageComboBox m_EditColumnDataType;
 		private readonly RepositoryItemImageComboBox m_EditFieldDataType;
 		private readonly RepositoryItemTextEdit m_EditEmpty;
-		private readonly Dictionary<Type, RepositoryItemPopupContainerEdit> m_EditProperties = new Dictionary<Type, RepositoryItemPopupContainerEdit>();
+		private readonly Dictionary<Tuple<Type, object>, RepositoryItemPopupContainerEdit> m_EditProperties = new Dictionary<Tuple<Type, object>, RepositoryItemPopupContainerEdit>();
 		private readonly ImageCollection m_ColumnImages = new ImageCollection();
 	}
 }
