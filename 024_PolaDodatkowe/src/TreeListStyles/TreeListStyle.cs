@@ -40,7 +40,15 @@ namespace PolaDodatkowe.TreeListStyles
         /// </summary>
         private void EnsureEditValuePostedImmediately(TreeList treeList)
         {
-            treeList.ActiveEditor.EditValueChanged += (o, e) =>
+            var editor = treeList.ActiveEditor;
+            EventHandler onEditValueChanged = null;
+            EventHandler onHiddenEditor = null;
+            onHiddenEditor = (o, e) =>
+            {
+                editor.EditValueChanged -= onEditValueChanged;
+                treeList.HiddenEditor -= onHiddenEditor;
+            };
+            onEditValueChanged = (o, e) =>
             {
                 treeList.PostEditor();
 
@@ -52,6 +60,8 @@ namespace PolaDodatkowe.TreeListStyles
                 // Redraws the node so colours, warnings and icons reflect the posted value.
                 treeList.RefreshNode(treeList.FocusedNode);
             };
+            editor.EditValueChanged += onEditValueChanged;
+            treeList.HiddenEditor += onHiddenEditor;
         }
 
         private void OnShowingEditor(TreeList treeList, CancelEventArgs e)

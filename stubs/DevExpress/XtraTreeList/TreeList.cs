@@ -104,6 +104,7 @@ namespace DevExpress.XtraTreeList
         public event CellValueChangedEventHandler CellValueChanging;
         public event CancelEventHandler ShowingEditor;
         public event EventHandler ShownEditor;
+        public event EventHandler HiddenEditor;
         public event CustomRowFilterEventHandler CustomRowFilter;
 
         public void BeginInit() => initializing = true;
@@ -493,7 +494,7 @@ namespace DevExpress.XtraTreeList
             object old = GetNodeValue(node, column);
             editorHost = DevExpress.XtraGrid.EditorHost.Open(View, bounds, item, old is DBNull ? null : old,
                 value => { if (!Equals(value, old is DBNull ? null : old)) SetNodeValue(node, column, value); },
-                () => editorHost = null);
+                () => { editorHost = null; HiddenEditor?.Invoke(this, EventArgs.Empty); });
             ShownEditor?.Invoke(this, EventArgs.Empty);
         }
 
