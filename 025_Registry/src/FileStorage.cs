@@ -82,7 +82,15 @@ namespace Registry
                                                   "LocalFiscalPrinter.xml");
             }
             // Load runs last because it needs FilePath to be set.
-            Load();
+            try
+            {
+                Load();
+            }
+            catch
+            {
+                GC.SuppressFinalize(this);
+                throw;
+            }
         }
 
         /// <summary>
@@ -93,7 +101,15 @@ namespace Registry
             m_Values = new Dictionary<string, object>();
 
             this.FilePath = registryFile;
-            this.Load();
+            try
+            {
+                this.Load();
+            }
+            catch
+            {
+                GC.SuppressFinalize(this);
+                throw;
+            }
         }
 
         #endregion
@@ -157,8 +173,8 @@ namespace Registry
         /// </summary>
         ~FileStorage()
         {
-            // Dispose saves, and it does not suppress finalization. Every instance therefore
-            // writes its file again when it is finalized, even after an explicit Dispose.
+            // Dispose saves and suppresses finalization, so only instances that were never
+            // disposed write their file when they are finalized.
             Dispose();
         }
 
@@ -376,6 +392,7 @@ namespace Registry
         {
             // Every Dispose writes the whole file.
             Save();
+            GC.SuppressFinalize(this);
         }
 
         #endregion
