@@ -308,10 +308,11 @@ namespace Registry
         /// </summary>
         public static void SaveRegistry()
         {
-            // The fiscal printer store is not saved here. It is written only through its own
-            // finalizer.
+            // The fiscal printer store is saved here only if it has already been opened.
             LocalUserRegistry.Save();
             GlobalUserRegistry.Save();
+            if (m_LocalFiscalPrinter != null)
+                m_LocalFiscalPrinter.Save();
         }
 
         /// <summary>
