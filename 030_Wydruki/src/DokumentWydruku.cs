@@ -425,8 +425,8 @@ namespace Wydruki
 			public override void SaveToRow(DataRow row)
 			{
 				base.SaveToRow(row);
-				// A null id is assigned as a null value; the base columns are written first.
-				row["ID_PZ"] = this.IdPZ;
+				// A null id is written as a database null; the base columns are written first.
+				row["ID_PZ"] = this.IdPZ.HasValue ? (object)this.IdPZ.Value : DBNull.Value;
 			}
 		}
 
@@ -534,7 +534,7 @@ namespace Wydruki
 			public override void SaveToRow(DataRow row)
 			{
 				base.SaveToRow(row);
-				row["ID_WZ"] = this.IdWZ;
+				row["ID_WZ"] = this.IdWZ.HasValue ? (object)this.IdWZ.Value : DBNull.Value;
 			}
 		}
 
