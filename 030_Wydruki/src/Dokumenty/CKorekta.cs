@@ -165,7 +165,7 @@ namespace Wydruki.Dokumenty
                 }
                 
                 var rabat = DataGettingHelper.ToDecimal(CorrectionRows[i][ResourceStrings.a(1740409431)]);
-                var vat = DataGettingHelper.ToByte(CorrectionRows[i][ResourceStrings.a(1740409444)]);
+                var vat = DataGettingHelper.ToInt(CorrectionRows[i][ResourceStrings.a(1740409444)]);
                 LicznikKorekty.DodajWierszDoSumy(cenaNetto, cenaBrutto, vat, ilosc, rabat);
             }
             LicznikKorekty.Zaplacono = 0;
