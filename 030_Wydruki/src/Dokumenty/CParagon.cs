@@ -386,7 +386,7 @@ public class CParagon : CDokument
 				NazwaTowaru = DataGettingHelper.ToString(wierszeParagonu["towar"]),
 				KodPKWiU = DataGettingHelper.ToString(wierszeParagonu["pkwiu"]),
 				Jednostka = DataGettingHelper.ToString(wierszeParagonu["jednostka"]),
-				Ilosc = DataGettingHelper.ToDecimalRounded(wierszeParagonu["ilosc"], 0m, 2)
+				Ilosc = DataGettingHelper.ToDecimal(wierszeParagonu["ilosc"])
 			};
 			if (LiczOdCenBrutto)
 			{
