@@ -565,11 +565,11 @@ namespace Wydruki.Dokumenty {
             /// </summary>
             public int Compare(Projektowanie.Modele.PozycjaRejestruVATOSS a, Projektowanie.Modele.PozycjaRejestruVATOSS b) {
                 if (DataRejestru == DataRejestruVAT.DataSprzedazy) {
-                    if (a.Dane.DataWystawienia != b.Dane.DataWystawienia)
-                        return DateTime.Compare(a.Dane.DataWystawienia, b.Dane.DataWystawienia);
+                    if (a.Dane.DataSprzedazy != b.Dane.DataSprzedazy)
+                        return DateTime.Compare(a.Dane.DataSprzedazy, b.Dane.DataSprzedazy);
                 }
-                else if (DataRejestru == DataRejestruVAT.DataWystawienia && a.Dane.DataSprzedazy != b.Dane.DataSprzedazy) {
-                    return DateTime.Compare(a.Dane.DataSprzedazy, b.Dane.DataSprzedazy);
+                else if (DataRejestru == DataRejestruVAT.DataWystawienia && a.Dane.DataWystawienia != b.Dane.DataWystawienia) {
+                    return DateTime.Compare(a.Dane.DataWystawienia, b.Dane.DataWystawienia);
                 }
 
                 // For two entries of the same kind, the document numbers are compared using their
