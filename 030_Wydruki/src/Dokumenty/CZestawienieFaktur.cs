@@ -221,12 +221,12 @@ namespace Wydruki.Dokumenty
                 }
             }
 
-            // Days are whole days to the deadline from the current time, negative once overdue; a
+            // Days are whole calendar days to the deadline from today, negative once overdue; a
             // row with nothing due leaves the text null.
             if (wzfWiersz.DoZaplaty > 0)
             {
                 var data = (DateTime)wzfDRV["DataTerminu"];
-                wzfWiersz.DniDoZaplaty = data.Subtract(DateTime.Now).Days.ToString();
+                wzfWiersz.DniDoZaplaty = data.Date.Subtract(DateTime.Now.Date).Days.ToString();
             }
 
             return wzfWiersz;
