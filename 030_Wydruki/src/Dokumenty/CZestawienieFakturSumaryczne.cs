@@ -230,8 +230,7 @@ namespace Wydruki.Dokumenty
             wierszOpisu.FakturaPoKorekcie = DataGettingHelper.ToBool(wierszFaktury["FA_KOREK"]);
 
             // This sets RowFilter on the shared corrections view, changing it for every other
-            // reader; only the first matching correction is applied, and with no match indexing
-            // [0] throws.
+            // reader; every matching correction is applied, and with no match nothing is added.
             if (wierszOpisu.FakturaPoKorekcie)
             {
                 // Single quotes are doubled so the value stays one string literal in the filter
@@ -239,16 +238,19 @@ namespace Wydruki.Dokumenty
                 wierszeKorekt.RowFilter = string.Format("KORE_FAKTURA = '{0}'",
                     Convert.ToString(wierszFaktury["FA_FAKTURAKorekty"]).Replace("'", "''"));
 
-                var wartoscNettoKorekty = DataGettingHelper.ToDouble(wierszeKorekt[0]["FA_WARTN"]);
-                var wartoscBruttoKorekty = DataGettingHelper.ToDouble(wierszeKorekt[0]["FA_WARTB"]);
-                var doZaplatyKorekty = DataGettingHelper.ToDouble(wierszeKorekt[0]["FA_PZADWNAGLNowe"]);
+                foreach (DataRowView wierszKorekty in wierszeKorekt)
+                {
+                    var wartoscNettoKorekty = DataGettingHelper.ToDouble(wierszKorekty["FA_WARTN"]);
+                    var wartoscBruttoKorekty = DataGettingHelper.ToDouble(wierszKorekty["FA_WARTB"]);
+                    var doZaplatyKorekty = DataGettingHelper.ToDouble(wierszKorekty["FA_PZADWNAGLNowe"]);
 
-                wierszOpisu.WartoscNetto += wartoscNettoKorekty;
-                wierszOpisu.WartoscBrutto += wartoscBruttoKorekty;
-                // Correction VAT is rounded separately and added, e.g. 12.345 + 0.004 gives 12.34
-                // + 0.00 = 12.34.
-                wierszOpisu.Vat += Math.Round(wartoscBruttoKorekty - wartoscNettoKorekty, 2);
-                wierszOpisu.DoZaplaty += doZaplatyKorekty;
+                    wierszOpisu.WartoscNetto += wartoscNettoKorekty;
+                    wierszOpisu.WartoscBrutto += wartoscBruttoKorekty;
+                    // Correction VAT is rounded separately and added, e.g. 12.345 + 0.004 gives 12.34
+                    // + 0.00 = 12.34.
+                    wierszOpisu.Vat += Math.Round(wartoscBruttoKorekty - wartoscNettoKorekty, 2);
+                    wierszOpisu.DoZaplaty += doZaplatyKorekty;
+                }
             }
 
             // Days are only shown while something is due; a past deadline gives a negative count,
