@@ -718,7 +718,7 @@ namespace Wydruki
 
             var idSzablonu = notaKsiegowaMD.Dokument.SzablonID;
             //domyslny wzorzec wydruku
-            if (idSzablonu <= 0) idSzablonu = CCommonSettings.DomyslnySzablonNO;
+            if (idSzablonu <= 0) idSzablonu = CCommonSettings.DomyslnySzablonNK;
 
             if (idSzablonuWydruku >= 0) idSzablonu = idSzablonuWydruku;
 
