@@ -627,7 +627,7 @@ namespace Wydruki
                 // A NIP without the PL prefix, or a null one, is copied unchanged.
                 if (dokument.Dane.KontrahentNIP != null && dokument.Dane.KontrahentNIP.StartsWith("PL"))
                 {
-                    model.Dane.KontrahentNip = dokument.Dane.KontrahentNIP.Substring(3); //Usuwanie prefiksu PL
+                    model.Dane.KontrahentNip = dokument.Dane.KontrahentNIP.Substring(2); //Usuwanie prefiksu PL
                 }
                 else
                 {
