@@ -39,9 +39,8 @@ namespace Wydruki.PolaDodatkowe
         /// </summary>
         public object GetValue(IDodatkowePolaModel model, int? towarId)
         {
-            // The member delegate is called on every item before the null check, so an item with a
-            // null member fails here instead of being skipped.
-            var item = GetList((TModel)model).FirstOrDefault(a => GetMember()(a).ID == towarId);
+            // The member delegate is called on every item, and an item with a null member is skipped.
+            var item = GetList((TModel)model).FirstOrDefault(a => { var m = GetMember()(a); return m != null && m.ID == towarId; });
 
             if (item == null)
                 return null;
