@@ -75,11 +75,12 @@ namespace Wydruki.PolaDodatkowe
                 {
                     return null;
                 }
-                // The stream is disposed on return; the image is loaded from it first. A value
+                // The stream is disposed on return; the image is loaded from it and copied first. A value
                 // that is not a byte array throws InvalidCastException.
                 using (var mStream = new MemoryStream((byte[])value))
+                using (var image = Image.FromStream(mStream))
                 {
-                    return Image.FromStream(mStream);
+                    return new Bitmap(image);
                 }
             }
             // A new control info type must get its own branch here, or every row using it throws.
