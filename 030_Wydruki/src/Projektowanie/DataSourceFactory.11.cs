@@ -420,10 +420,10 @@ namespace Wydruki.Projektowanie
     {
       // In a custom .NET format the space is a literal character, not the group separator.
       string twyWartosci = "### ##0.00";
-      // The precision number is appended after "0." as literal text, e.g. precision 2 gives "###
-      // ##0.2", so the tail of the pattern is not a run of decimal-place zeros.
-      string twyCeny = string.Format("### ##0.{0}", licznik.DokladnoscObliczenCena);
-      string twyIlosci = string.Format("### ##0.{0}", CCommonSettings.MiejscPoPrzecinkuIlosc);
+      // One zero per decimal place is appended after "0.", e.g. precision 2 gives "###
+      // ##0.00".
+      string twyCeny = string.Format("### ##0.{0}", new string('0', Convert.ToInt32(licznik.DokladnoscObliczenCena)));
+      string twyIlosci = string.Format("### ##0.{0}", new string('0', Convert.ToInt32(CCommonSettings.MiejscPoPrzecinkuIlosc)));
 
       PozycjeFaktury result = new PozycjeFaktury();
       List<IWierszPrzeliczalny> listaPozycji = pozycje.ToList();
@@ -481,8 +481,8 @@ namespace Wydruki.Projektowanie
     private static PozycjeMM BuildMmItems(DatabaseLibraries.DatabaseObjectProvider.DokumentMM.DokumentMM dokument, MaterialsDictionaryProvider dictionary, Int32 precyzjaCeny, Int32 precyzjaIlosci, Boolean liczCenyOdNetto)
     {
       string twyWartosci = "### ##0.00";
-      string twyCeny = string.Format("### ##0.{0}", precyzjaCeny);
-      string twyIlosci = string.Format("### ##0.{0}", precyzjaIlosci);
+      string twyCeny = string.Format("### ##0.{0}", new string('0', precyzjaCeny));
+      string twyIlosci = string.Format("### ##0.{0}", new string('0', precyzjaIlosci));
 
       // Przelicz changes dokument.Pozycje in place before they are read below.
       LicznikCen.Przelicz(dokument.Pozycje, (liczCenyOdNetto) ? SposobLiczenia.PoCenachNetto : SposobLiczenia.PoCenachBrutto, precyzjaCeny, precyzjaIlosci, 1, BaseClasses.Helpers.Waluty.SYMBOL_WALUTY_PLN);
@@ -535,8 +535,8 @@ namespace Wydruki.Projektowanie
     private static PozycjeParagonu BuildReceiptItems(DatabaseLibraries.DatabaseObjectProvider.Paragony.Paragon dokument, MaterialsDictionaryProvider dictionary)
     {
       string formatWartosci = "### ##0.00";
-      string twyCeny = string.Format("### ##0.{0}", dokument.Licznik.DokladnoscObliczenCena);
-      string twyIlosci = string.Format("### ##0.{0}", CCommonSettings.MiejscPoPrzecinkuIlosc);
+      string twyCeny = string.Format("### ##0.{0}", new string('0', Convert.ToInt32(dokument.Licznik.DokladnoscObliczenCena)));
+      string twyIlosci = string.Format("### ##0.{0}", new string('0', Convert.ToInt32(CCommonSettings.MiejscPoPrzecinkuIlosc)));
 
       PozycjeParagonu result = new PozycjeParagonu();
       for (int i = 0; i < dokument.Pozycje.Count; i++)

@@ -44,8 +44,8 @@ namespace Wydruki.Projektowanie
             // One dictionary provider serves every line lookup in this document.
             MaterialsDictionaryProvider materialsDictionaryProvider = CDatabaseObjectProvider.GetMaterialsProvider();
             string formatKwoty = "0.00";
-            string formatIlosc = $"0.{miejscPoPrzecinku}";
-            string formatCeny = $"0.{miejscPoPrzecinkuCeny}";
+            string formatIlosc = $"0.{new string('0', miejscPoPrzecinku)}";
+            string formatCeny = $"0.{new string('0', miejscPoPrzecinkuCeny)}";
             PozycjeKorektyZamowienia pozycjeFaktury = new PozycjeKorektyZamowienia();
             for (int i = 0; i < kp.PozycjeZamowieniaRazem.Count; i++)
             {
@@ -257,7 +257,7 @@ namespace Wydruki.Projektowanie
             //formatowanie danych liczbowych w modelu
             string formatKwoty = "0.00";
             string formatCeny = "0.00";
-            string formatIlosc = $"0.{CCommonSettings.MiejscPoPrzecinkuIlosc}";
+            string formatIlosc = $"0.{new string('0', CCommonSettings.MiejscPoPrzecinkuIlosc)}";
 
             WycenaOferty wycena = new WycenaOferty();
             for (int i = 0; i < oferta.Pozycje.Count; i++)
@@ -336,7 +336,7 @@ namespace Wydruki.Projektowanie
             //formatowanie danych liczbowych w modelu
             string formatKwoty = "0.00";
             string formatCeny = "0.00";
-            string formatIlosc = $"0.{CCommonSettings.MiejscPoPrzecinkuIlosc}";
+            string formatIlosc = $"0.{new string('0', CCommonSettings.MiejscPoPrzecinkuIlosc)}";
 
             WycenaZlecenia wycena = new WycenaZlecenia();
             for (int i = 0; i < zlecenie.Pozycje.Count; i++)
@@ -410,7 +410,7 @@ namespace Wydruki.Projektowanie
             //formatowanie danych liczbowych w modelu
             string formatKwoty = "0.00";
             string formatCeny = "0.00";
-            string formatIlosc = $"0.{CCommonSettings.MiejscPoPrzecinkuIlosc}";
+            string formatIlosc = $"0.{new string('0', CCommonSettings.MiejscPoPrzecinkuIlosc)}";
 
             WycenaZlecenia wycena = new WycenaZlecenia();
             for (int i = 0; i < zamowienie.Pozycje.Count; i++)

@@ -60,8 +60,8 @@ namespace Wydruki.Projektowanie
         private static PozycjeZaliczki CreateAdvancePaymentItems(CFakturaZaliczkowa fa)
         {
             string lMiejsc = "#,0.00";
-            string cMiejsc = string.Format("#,0.{0}", fa.LiczbaMiejscPP);
-            string iMiejsc = string.Format("#,0.{0}", 2);
+            string cMiejsc = string.Format("#,0.{0}", new string('0', fa.LiczbaMiejscPP));
+            string iMiejsc = "#,0.00";
             PozycjeZaliczki res = new PozycjeZaliczki();
             for (int i = 0; i < fa.PozycjeFaktury.Count; i++)
             {
@@ -152,7 +152,7 @@ namespace Wydruki.Projektowanie
             string cMiejsc = "#,0.00";
             // The quantity precision comes from the global common settings, while money amounts
             // are always printed with 2 decimals.
-            string iMiejsc = string.Format("#,0.{0}", BaseClasses.CCommonSettings.MiejscPoPrzecinkuIlosc);
+            string iMiejsc = string.Format("#,0.{0}", new string('0', BaseClasses.CCommonSettings.MiejscPoPrzecinkuIlosc));
             PozycjeZamowienia res = new PozycjeZamowienia();
             for (int i = 0; i < wierszeZamowienia.Count; i++)
             {
