@@ -35,8 +35,8 @@ namespace Wydruki.Projektowanie
       // Values always use four decimal places, whatever precision the caller passes for prices and
       // quantities.
       const string format_liczby = "#,##0.0000";
-      string format_cen = string.Format("#,##0.{0}", miejscPoPrzecinkuCenyW);
-      string format_ilosci = string.Format("#,##0.{0}", miejscPoPrzecinkuIloscW);
+      string format_cen = string.Format("#,##0.{0}", new string('0', miejscPoPrzecinkuCenyW));
+      string format_ilosci = string.Format("#,##0.{0}", new string('0', miejscPoPrzecinkuIloscW));
 
       // Prices and values are recalculated before the loop, so the formatted fields below show the
       // net- or gross-based results. The chosen basis follows computationByNet.
@@ -106,8 +106,8 @@ namespace Wydruki.Projektowanie
     private static PozycjePZ CreatePzItemsFromPz(DatabaseLibraries.DatabaseObjectProvider.DokumentPZWZ.DokumentPZ wyceny, MaterialsDictionaryProvider mp, int miejscPoPrzecinkuCenyW, int miejscPoPrzecinkuIloscW, bool computationByNet)
     {
       const string format_liczby = "#,##0.0000";
-      string format_cen = string.Format("#,##0.{0}", miejscPoPrzecinkuCenyW);
-      string format_ilosci = string.Format("#,##0.{0}", miejscPoPrzecinkuIloscW);
+      string format_cen = string.Format("#,##0.{0}", new string('0', miejscPoPrzecinkuCenyW));
+      string format_ilosci = string.Format("#,##0.{0}", new string('0', miejscPoPrzecinkuIloscW));
 
       LicznikCen.Przelicz(wyceny.Pozycje, computationByNet ? SposobLiczenia.PoCenachNetto : SposobLiczenia.PoCenachBrutto,
         miejscPoPrzecinkuCenyW, miejscPoPrzecinkuIloscW, 1, "#,##0.0000");
@@ -168,8 +168,8 @@ namespace Wydruki.Projektowanie
     {
       // Receipt prices use the document's own number of decimal places, while quantities use the
       // global setting. Values always use four decimal places.
-      string format_liczby = $"#,##0.{rachunki.Dokument.LiczbaMiejscPP}";
-      string format_ilosci = $"#,##0.{CCommonSettings.MiejscPoPrzecinkuIlosc}";
+      string format_liczby = $"#,##0.{new string('0', rachunki.Dokument.LiczbaMiejscPP)}";
+      string format_ilosci = $"#,##0.{new string('0', CCommonSettings.MiejscPoPrzecinkuIlosc)}";
       PozycjeRachunku pozycje = new PozycjeRachunku();
       for (int i = 0; i < rachunki.Pozycje.Count; i++)
       {
@@ -220,8 +220,8 @@ namespace Wydruki.Projektowanie
     private static PozycjeWZ CreateWzItems(DokumentRW wyceny, MaterialsDictionaryProvider mp, int miejscPoPrzecinkuCenyW, int miejscPoPrzecinkuIloscW, bool computationByNet)
     {
       const string format_liczby = "#,##0.0000";
-      string format_cen = $"#,##0.{miejscPoPrzecinkuCenyW}";
-      string format_ilosci = $"#,##0.{miejscPoPrzecinkuIloscW}";
+      string format_cen = $"#,##0.{new string('0', miejscPoPrzecinkuCenyW)}";
+      string format_ilosci = $"#,##0.{new string('0', miejscPoPrzecinkuIloscW)}";
 
       LicznikCen.Przelicz(wyceny.Pozycje, computationByNet ? SposobLiczenia.PoCenachNetto : SposobLiczenia.PoCenachBrutto,
         miejscPoPrzecinkuCenyW, miejscPoPrzecinkuIloscW, 1, "#,##0.0000");
@@ -278,8 +278,8 @@ namespace Wydruki.Projektowanie
       // The material dictionary is fetched here instead of being passed in by the caller.
       MaterialsDictionaryProvider mp = CDatabaseObjectProvider.GetMaterialsProvider(false, false);
       const string format_liczby = "#,##0.0000";
-      string format_cen = $"#,##0.{miejscPoPrzecinkuCenyW}";
-      string format_ilosci = $"#,##0.{miejscPoPrzecinkuIloscW}";
+      string format_cen = $"#,##0.{new string('0', miejscPoPrzecinkuCenyW)}";
+      string format_ilosci = $"#,##0.{new string('0', miejscPoPrzecinkuIloscW)}";
 
 
       PozycjeKorekty pozycje = new PozycjeKorekty();
@@ -358,8 +358,8 @@ namespace Wydruki.Projektowanie
     {
       MaterialsDictionaryProvider mp = CDatabaseObjectProvider.GetMaterialsProvider(false, false);
       const string format_liczby = "#,##0.0000";
-      string format_cen = $"#,##0.{miejscPoPrzecinkuCenyW}";
-      string format_ilosci = $"#,##0.{miejscPoPrzecinkuIloscW}";
+      string format_cen = $"#,##0.{new string('0', miejscPoPrzecinkuCenyW)}";
+      string format_ilosci = $"#,##0.{new string('0', miejscPoPrzecinkuIloscW)}";
 
 
       PozycjeKorekty pozycje = new PozycjeKorekty();
