@@ -487,8 +487,10 @@ namespace Wydruki.Projektowanie
         {
             //formatowanie danych liczbowych w modelu
             string formatKwoty = "0.00";
-            string formatCeny = $"0.{miejscPoPrzecinku}";
-            string formatIlosc = $"0.{miejscPoPrzecinkuCena}";
+            // miejscPoPrzecinku carries the price places and miejscPoPrzecinkuCena the quantity
+            // places (the caller passes mpp, mpi; Przelicz below takes them in that order).
+            string formatCeny = $"0.{new string('0', miejscPoPrzecinku)}";
+            string formatIlosc = $"0.{new string('0', miejscPoPrzecinkuCena)}";
 
             // Prices and values on the release note lines are recalculated in place before any
             // line is read, so every figure printed below comes from this pass and not from what
