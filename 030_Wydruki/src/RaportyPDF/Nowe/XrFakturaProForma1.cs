@@ -271,6 +271,9 @@ namespace Wydruki.RaportyPDF.Nowe
 			Initialized = true;
 			this.TitlePrintCopy = true;
 			this.TitlePrintOriginal = true;
+			// The duplicate marker replaces the title text set by the flags above.
+			if (faktura.Duplikat)
+				this.lCelEnter.Text = ResourceStrings.a(1740385740);
 			if (data.ToBool(faktura.OpisFaktury[ResourceStrings.a(1740383116)], true))
 			{
 				xrGroupFooterUwagi.Visible = true;
@@ -508,8 +511,8 @@ namespace Wydruki.RaportyPDF.Nowe
 			{
 				this.labelBeforeWWW.Text = labelTextbeforeWWW;
 			}
-			// This text for a duplicate is overwritten by the SetPrintLabel call at the end of
-			// this method.
+			// SetPrintLabel at the end of this method overwrites this text; the constructor sets it
+			// again after the flags.
 			if (faktura.Duplikat)
 			{
 				this.lCelEnter.Text = ResourceStrings.a(1740385740);

@@ -104,6 +104,9 @@ namespace Wydruki.RaportyPDF.Nowe {
             this.Initialized = true;
             this.TitlePrintOriginal = faktura.DrukujOryginal;
             this.TitlePrintCopy = faktura.DrukujKopia;
+            // The duplicate marker replaces the title text set by the flags above.
+            if (faktura.Duplikat)
+                this.DuplikatLabel.Text = ResourceStrings.a(1740385740);
             // The QR flag defaults to true, so the QR code is attempted unless the invoice data
             // turns it off.
             if (DataGettingHelper.ToBool(faktura.OpisFaktury[ResourceStrings.a(1740383116)], true)) {
