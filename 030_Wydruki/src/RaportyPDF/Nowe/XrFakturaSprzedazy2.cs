@@ -514,7 +514,7 @@ namespace Wydruki.RaportyPDF.Nowe
 
             this.xrTableCell97.DataBindings.Add("Text", this.crossBandTable.DataSource, "JednostkaMiary");
             this.xrTableCell101.DataBindings.Add("Text", this.crossBandTable.DataSource, "Ilosc", formatIlosc);
-            this.xrTableCell184.DataBindings.Add("Text", this.crossBandTable.DataSource, "CenaNettoZRabatem", formatIlosc);
+            this.xrTableCell184.DataBindings.Add("Text", this.crossBandTable.DataSource, "CenaNettoZRabatem", formatCena);
             this.xrTableCell186.DataBindings.Add("Text", this.crossBandTable.DataSource, "RabatWartosc");
             this.xrTableCell423.DataBindings.Add("Text", this.crossBandTable.DataSource, "WartoscNetto", formatCena);
             this.xrTableCell99.DataBindings.Add("Text", this.crossBandTable.DataSource, "PodatekProcent");
