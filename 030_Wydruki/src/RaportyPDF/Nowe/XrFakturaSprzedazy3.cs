@@ -1926,15 +1926,15 @@ namespace Wydruki.RaportyPDF.Nowe
             xtb_PrawySrodkowyPanel.Text = rowFaktura["AdresFiry"].ToString();
             xrTableCell42.Text = rowFaktura["AdresKontrahenta"].ToString();
 
-            xl_Data11.Text = DataGettingHelper.ToDateTimeShortString(rowFaktura["TerminDoZaplaty"]);
+            xl_Data10.Text = DataGettingHelper.ToDateTimeShortString(rowFaktura["TerminDoZaplaty"]);
             string forma = rowFaktura["FormaZaplaty"].ToString();
-            // The payment form is appended to the due-date text, so xl_Data11 shows both when a
+            // The payment form is appended to the due-date text, so xl_Data10 shows both when a
             // form exists.
             if (forma.Length > 0)
             {
-                xl_Data11.Text += string.Format("          Forma zapłaty: {0}", forma);
+                xl_Data10.Text += string.Format("          Forma zapłaty: {0}", forma);
             }
-            xl_Data10.Text = DataGettingHelper.ToDateTimeShortString(rowFaktura["DataSprzedazy"]);
+            xl_Data11.Text = DataGettingHelper.ToDateTimeShortString(rowFaktura["DataSprzedazy"]);
             xl_Data12.Text = DataGettingHelper.ToDateTimeShortString(rowFaktura["DataNaDokumencie"]);
             xl_Data9.Text = DataGettingHelper.ToString(rowFaktura["OpisZaplaty"]);
             string skrot_statusu = DataGettingHelper.ToString(rowFaktura["DPTopis"]);
@@ -2124,10 +2124,10 @@ namespace Wydruki.RaportyPDF.Nowe
         {
 
             // The duplicate flag takes precedence over the original and copy flags. In that case
-            // the label reads "KOPIA" and today's print date is shown.
+            // the label reads "DUPLIKAT" and today's print date is shown.
             if (TitlePrintDuplicate)
             {
-                lbl_Duplikat.Text = "KOPIA";
+                lbl_Duplikat.Text = "DUPLIKAT";
                 ldataWydruku.Visible = true;
                 
                 ldataWydruku.Text = DataGettingHelper.ToDateTimeShortString(DateTime.Now.Date);
