@@ -79,9 +79,8 @@ namespace Wydruki.Projektowanie
           sBuilder.Append(match.Value);
           sBuilder.Append('|');
           // Amount in grosze: rounded to 2 places, times 100, zero-padded to 16 digits, e.g.
-          // 1234.56 becomes "0000000000123456". Convert.ToInt32 throws OverflowException once the
-          // amount in grosze exceeds Int32.MaxValue, about 21 474 836.47.
-          string kwota = (Convert.ToInt32((drukWZl ? LordaRel.DecimalRound(pDokument.Licznik.DoZaplatyPLN, 2) : LordaRel.DecimalRound(pDokument.Licznik.DoZaplaty, 2)) * 100)).ToString("D16");
+          // 1234.56 becomes "0000000000123456". A 64-bit integer holds the full 16-digit field.
+          string kwota = (Convert.ToInt64((drukWZl ? LordaRel.DecimalRound(pDokument.Licznik.DoZaplatyPLN, 2) : LordaRel.DecimalRound(pDokument.Licznik.DoZaplaty, 2)) * 100)).ToString("D16");
           sBuilder.Append(kwota);
           sBuilder.Append('|');
           string nazwaSprzedawcy = pDokument.Dokument.SprzedawcaNazwa;
@@ -133,7 +132,7 @@ namespace Wydruki.Projektowanie
           sBuilder.Append(";PL");
           sBuilder.Append(match.Value);
           sBuilder.Append('|');
-          string kwota = (Convert.ToInt32((drukWZl ? LordaRel.DecimalRound(pDokument.Licznik.DoZaplatyPLN, 2) : LordaRel.DecimalRound(pDokument.Licznik.DoZaplaty, 2)) * 100)).ToString("D16");
+          string kwota = (Convert.ToInt64((drukWZl ? LordaRel.DecimalRound(pDokument.Licznik.DoZaplatyPLN, 2) : LordaRel.DecimalRound(pDokument.Licznik.DoZaplaty, 2)) * 100)).ToString("D16");
           sBuilder.Append(kwota);
           sBuilder.Append('|');
           string nazwaSprzedawcy = pDokument.Dokument.SprzedawcaNazwa;
@@ -221,7 +220,7 @@ namespace Wydruki.Projektowanie
           sBuilder.Append(";PL");
           sBuilder.Append(match.Value);
           sBuilder.Append('|');
-          string kwota = (Convert.ToInt32((drukWZl ? LordaRel.DecimalRound(pDokument.Licznik.DoZaplatyPLN, 2) : LordaRel.DecimalRound(pDokument.Licznik.DoZaplaty, 2)) * 100)).ToString("D16");
+          string kwota = (Convert.ToInt64((drukWZl ? LordaRel.DecimalRound(pDokument.Licznik.DoZaplatyPLN, 2) : LordaRel.DecimalRound(pDokument.Licznik.DoZaplaty, 2)) * 100)).ToString("D16");
           sBuilder.Append(kwota);
           sBuilder.Append('|');
           string nazwaSprzedawcy = pDokument.Dokument.SprzedawcaNazwa;
@@ -391,7 +390,7 @@ namespace Wydruki.Projektowanie
         sBuilder.Append(";PL");
         sBuilder.Append(match.Value);
         sBuilder.Append('|');
-        string kwota = (Convert.ToInt32((drukWZl ? LordaRel.DecimalRound(pDokument.Licznik.DoZaplatyPLN, 2) : LordaRel.DecimalRound(pDokument.Licznik.DoZaplaty, 2)) * 100)).ToString("D16");
+        string kwota = (Convert.ToInt64((drukWZl ? LordaRel.DecimalRound(pDokument.Licznik.DoZaplatyPLN, 2) : LordaRel.DecimalRound(pDokument.Licznik.DoZaplaty, 2)) * 100)).ToString("D16");
         sBuilder.Append(kwota);
         sBuilder.Append('|');
         string nazwaSprzedawcy = pDokument.SprzedawcaNazwa;

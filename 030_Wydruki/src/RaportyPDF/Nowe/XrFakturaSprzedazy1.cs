@@ -140,9 +140,8 @@ namespace Wydruki.RaportyPDF.Nowe
                     sb.Append('|');
 
                     // The gross total is rounded to 2 places and sent as whole hundredths. For
-                    // example, 123.456 becomes 123.46, then 12346. Convert.ToInt32 throws once the
-                    // result passes int.MaxValue, which means a total above 21,474,836.47.
-                    var wartoscBruttoPoRabacie = Convert.ToInt32(LordaRel.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100).ToString("D");
+                    // example, 123.456 becomes 123.46, then 12346, held in a 64-bit integer.
+                    var wartoscBruttoPoRabacie = Convert.ToInt64(LordaRel.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100).ToString("D");
                     sb.Append(wartoscBruttoPoRabacie);
 
                     sb.Append('|');

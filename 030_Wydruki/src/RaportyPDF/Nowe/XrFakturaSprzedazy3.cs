@@ -282,9 +282,9 @@ namespace Wydruki.RaportyPDF.Nowe
                     qrCodeText.Append(paymentTitleRegex.Value);
                     qrCodeText.Append('|');
                     // Gross after discount, rounded to 2 places and expressed in hundredths,
-                    // left-padded to six digits: 123.45 gives "012345". Convert.ToInt32 throws for
-                    // totals of 21,474,836.48 and above, so very large invoices fail here.
-                    string kwotaBez = Convert.ToInt32((LordaRel.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100)).ToString("000000");
+                    // left-padded to six digits: 123.45 gives "012345". A 64-bit integer holds
+                    // large totals.
+                    string kwotaBez = Convert.ToInt64((LordaRel.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100)).ToString("000000");
                     qrCodeText.Append(kwotaBez);
                     qrCodeText.Append('|');
 

@@ -289,10 +289,10 @@ namespace Wydruki.RaportyPDF.Nowe
                     tekst.Append('|');
                     // The gross total after discount is written in grosze as 11 zero-padded
                     // digits, for example 1234.56 -> 123456 -> "00000123456". The amount is
-                    // rounded to 2 places first, so multiplying by 100 gives a whole number. Any
-                    // amount above Int32.MaxValue grosze (about 21.47 million) throws
-                    // OverflowException.
-                    string brutto = Convert.ToInt32(LordaRel.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100).ToString("00000000000");
+                    // rounded to 2 places first, so multiplying by 100 gives a whole number. The
+                    // amount is converted to a 64-bit integer, which holds the full 11-digit
+                    // field.
+                    string brutto = Convert.ToInt64(LordaRel.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100).ToString("00000000000");
                     tekst.Append(brutto);
                     tekst.Append('|');
                     string uwagi = faktura.OpisFaktury[Strings.NazwaFirmy].ToString();

@@ -339,8 +339,8 @@ namespace Wydruki.RaportyPDF.Nowe
 
 					// The gross total after discount is rounded to 2 places and written in minor
 					// units with no separator, e.g. 1234.565 rounds to 1234.57 and becomes
-					// "123457". Convert.ToInt32 throws above about 21.47 million.
-					var wyraz = Convert.ToInt32(LordaRel.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100).ToString("0");
+					// "123457", held in a 64-bit integer.
+					var wyraz = Convert.ToInt64(LordaRel.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100).ToString("0");
 					builder.Append(wyraz);
 					builder.Append("|");
 
