@@ -165,6 +165,7 @@ namespace DevExpress.XtraReports.UI
         public SizeF SizeF { get; set; }
         public float LeftF { get { return LocationFloat.X; } set { LocationFloat = new PointFloat(value, LocationFloat.Y); } }
         public float TopF { get { return LocationFloat.Y; } set { LocationFloat = new PointFloat(LocationFloat.X, value); } }
+        public float BottomF => TopF + HeightF;
         public virtual float WidthF { get { return SizeF.Width; } set { SizeF = new SizeF(value, SizeF.Height); } }
         public virtual float HeightF { get { return SizeF.Height; } set { SizeF = new SizeF(SizeF.Width, value); } }
         public Point Location { get { return new Point((int)LeftF, (int)TopF); } set { LocationFloat = new PointFloat(value.X, value.Y); } }

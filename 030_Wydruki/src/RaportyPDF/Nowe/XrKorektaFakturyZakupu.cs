@@ -238,7 +238,7 @@ namespace Wydruki.RaportyPDF.Nowe
         {
             detailReport.DataSource = new CKorektaDataSource(korekta);
 
-            string format = "0";
+            string format = "{0:" + cStale.FormatWartosci + "}";
 
             // This builds a binding format string such as "{0:0.00}" from the configured decimal
             // places. Prices and net values share it, and quantities get their own.
@@ -323,14 +323,16 @@ namespace Wydruki.RaportyPDF.Nowe
             xrLabelPowodKorekty.Text = DataGettingHelper.ToString(row["cnOpisKorekty_Powod"]);
             xrLabelSposobRozliczenia.Text = DataGettingHelper.ToString(row["cnOpisKorekty_SposobRozliczenia"]);
 
-            // When there is no settlement method, its caption and value are hidden and the Detail
-            // band is cut to 83. That height ends the band just past the top of that row, at
-            // 82.29.
+            // When there is no settlement method, its caption and value are hidden, the
+            // correction-reason row moves up into that row's place, and the Detail band is cut to
+            // end at the bottom of the reason row.
             if (String.IsNullOrEmpty(xrLabelSposobRozliczenia.Text))
             {
                 xrLabelSposobRozliczenia.Visible = false;
                 xrLabelOpisKorekty1.Visible = false;
-                Detail.Height = 83;
+                xrLabelPowodKorekty.TopF = xrLabelSposobRozliczenia.TopF;
+                xrLabelPowodKorektyOpis.TopF = xrLabelOpisKorekty1.TopF;
+                Detail.HeightF = xrLabelPowodKorekty.BottomF;
             }
 
 
