@@ -180,6 +180,7 @@ namespace Wydruki.RaportyPDF.Nowe
             {
                 DiscountFooter_Discount.Text = String.Format(Resources.Header_LabelSummaryDiscount, valueDiscount.ToString("F2"), rachunek.OpisRachunku["symbolwaluty"]);
                 DiscountFooter_Discount.Visible = true;
+                GroupFooter1.Visible = true;
             }
             else
             {
