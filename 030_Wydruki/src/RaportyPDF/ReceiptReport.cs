@@ -75,6 +75,7 @@ namespace Wydruki.RaportyPDF
         
         public ReceiptReport(CDokumentKW kw) : this()
         {
+            lblTitle.Text = "KW NR";
             lblTitleNumber.Text = $"KW NR {DataGettingHelper.ToString(kw.OpisKW[COpisKW.kKWLp])}";
 
             // When no paying-company id is stored, company 1 is used.
