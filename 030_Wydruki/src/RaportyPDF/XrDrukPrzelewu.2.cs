@@ -482,9 +482,14 @@ namespace Wydruki.RaportyPDF
 
         protected internal string DajFormatLiczby(int miejscPP)
         {
-            // The zeros are appended straight after "# ##0". For example, miejscPP = 2 returns "#
-            // ##000", and 0 or a negative value returns "# ##0".
+            // A decimal point and the zeros are appended after "# ##0". For example, miejscPP = 2
+            // returns "# ##0.00", and 0 or a negative value returns "# ##0".
             StringBuilder format = new StringBuilder("# ##0");
+
+            if (miejscPP > 0)
+            {
+                format.Append('.');
+            }
 
             for (int i = 0; i < miejscPP; i++)
             {
