@@ -492,7 +492,7 @@ namespace Wydruki.RaportyPDF
             // for twelve boxes. Any U+00A0 character is also removed so it never takes a box. An
             // amount of 10,000,000,000 or more gives more than ten integer digits, and only the
             // first twelve characters are placed. A negative amount puts '-' in the first box.
-            var amount = faktura.Dokument.WartoscBrutto.ToString("0000000000.00").Replace(".", string.Empty).Replace(((char)0xa0).ToString(), string.Empty);
+            var amount = faktura.Dokument.WartoscBrutto.ToString("0000000000.00", System.Globalization.CultureInfo.InvariantCulture).Replace(".", string.Empty).Replace(((char)0xa0).ToString(), string.Empty);
             // Each box checks the length first, so a string shorter than twelve characters leaves
             // the remaining boxes blank instead of throwing IndexOutOfRangeException. Box N takes
             // character N-1, from left to right. The fields are declared out of order, but the
