@@ -82,7 +82,7 @@ namespace Wydruki.RaportyPDF
             // each field name must match a CKontrahent property.
             ReportSzczegolowy.DataSource = kontrahenci;
             var report = ReportSzczegolowy.DataSource;
-            Nazwa.DataBindings.Add("Text", report, "kontrahent");
+            Nazwa.DataBindings.Add("Text", report, "Id");
             nazwaFirmy.DataBindings.Add("Text", report, "nazwa");
             xrTableCell19.DataBindings.Add("Text", report, "adres");
             xrTableCell18.DataBindings.Add("Text", report, "miejscowosc");
