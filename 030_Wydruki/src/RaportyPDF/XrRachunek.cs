@@ -172,11 +172,13 @@ namespace Wydruki.RaportyPDF
         {
           var qrCode = new StringBuilder();
 
-          // The payload is NIP, "PL" plus the account number, amount, title, full number, then the
+          // The payload is NIP, "PL", the account number, amount, title, full number, then the
           // two-digit entity id, a space and the currency symbol. Fields are separated by '|'.
           qrCode.Append(this.NIPFirmy);
+          qrCode.Append('|');
 
           qrCode.Append("PL");
+          qrCode.Append('|');
           qrCode.Append(m.Value);
           qrCode.Append('|');
 
@@ -327,7 +329,7 @@ namespace Wydruki.RaportyPDF
       // afterwards would leave them bound to the old object.
       this.raportDetailReport1.DataSource = new CRachunekDataSource(rachunek);
 
-      string cify = "Orzeczenie";
+      string cify = "{0:N2}";
       // Price and quantity formats use the decimal-place counts from the bill. Net value shares
       // the price format.
       string f_ceny = "{0:000,0." + this.DajFormatLiczby(rachunek.LiczbaMiejscPPCena) + "}";
@@ -340,7 +342,7 @@ namespace Wydruki.RaportyPDF
       this.raportL_Cena.DataBindings.Add("Text", this.raportDetailReport1.DataSource, "cena", f_ceny);
       this.raportL_Vat.DataBindings.Add("Text", this.raportDetailReport1.DataSource, "vat");
       this.raportL_Netto.DataBindings.Add("Text", this.raportDetailReport1.DataSource, "netto", f_ceny);
-      // The rabat column is bound with the fixed text "Orzeczenie" as its format string.
+      // The rabat column shows the discount amount with two decimal places.
       this.raportL_Rabat.DataBindings.Add("Text", this.raportDetailReport1.DataSource, "rabat", cify);
     }
 
