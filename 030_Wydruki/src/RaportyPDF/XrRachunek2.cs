@@ -192,8 +192,8 @@ namespace Wydruki.RaportyPDF
                 {
                     // Payload layout is NIP-ID=…|amount|trade name|Faktura number|counter online
                     // plus currency. For example: "1234567890-ID=AB1|000000004991|Shop|Faktura
-                    // R/5|007 onlinePLN". The QR symbol is fixed at version 5 in byte mode in the
-                    // designer, so the whole string must fit that capacity.
+                    // R/5|007 onlinePLN". The QR symbol uses byte mode in the designer, and its
+                    // version is chosen automatically to fit the whole string.
                     StringBuilder strUPO = new StringBuilder();
                     strUPO.Append(NIPFirmy);
                     strUPO.Append("-");
@@ -202,7 +202,7 @@ namespace Wydruki.RaportyPDF
                     // The amount goes into the QR payload as whole grosze, rounded to two places
                     // and zero-padded to twelve digits. For example, 49.905 rounds to 49.91,
                     // becomes 4991 and is written as "000000004991".
-                    var wartoscDoZaplatyRounded = Convert.ToInt32(LordaRel.DecimalRound(rachunek.LicznikRachunku.SumaBruttoPoRabacie, 2) * 100).ToString("000000000000");
+                    var wartoscDoZaplatyRounded = Convert.ToInt32(LordaRel.DecimalRound(rachunek.LicznikRachunku.DoZaplaty, 2) * 100).ToString("000000000000");
                     strUPO.Append(wartoscDoZaplatyRounded);  // wartość w rylu groszowym jako całkowita, zaokrąglij 
                     strUPO.Append('|');
                     var upoOdbiorcaTradeName = rachunek.OpisRachunku["UPOOdbiorcaTradeName"].ToString();
@@ -1388,7 +1388,7 @@ namespace Wydruki.RaportyPDF
             this.qrBarCode2.StylePriority.UseForeColor = false;
             this.qrBarCode2.StylePriority.UsePadding = false;
             qrCodeGenerator1.CompactionMode = DevExpress.XtraPrinting.BarCode.QRCodeCompactionMode.Byte;
-            qrCodeGenerator1.Version = DevExpress.XtraPrinting.BarCode.QRCodeVersion.Version5;
+            qrCodeGenerator1.Version = DevExpress.XtraPrinting.BarCode.QRCodeVersion.AutoVersion;
             this.qrBarCode2.Symbology = qrCodeGenerator1;
             this.qrBarCode2.Tag = "sectionInfo";
             this.qrBarCode2.Text = ".";
