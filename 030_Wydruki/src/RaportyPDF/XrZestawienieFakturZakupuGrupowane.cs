@@ -227,6 +227,7 @@ namespace Wydruki.RaportyPDF
 
             //Dodaj kolumny do tabeli Faktury
             dataSet.Tables["Faktury"].Columns.Add("LpKontrahent", typeof(int));
+            dataSet.Tables["Faktury"].Columns.Add("FakturaLp", typeof(int));
             dataSet.Tables["Faktury"].Columns.Add("FakturaNrASC", typeof(string));
             dataSet.Tables["Faktury"].Columns.Add("DataWystawienia", typeof(DateTime));
             dataSet.Tables["Faktury"].Columns.Add("TerminZaplaty", typeof(DateTime));
@@ -267,6 +268,7 @@ namespace Wydruki.RaportyPDF
                 // Wstaw nowy wiersz do naszej tabeli 
                 dataSet.Tables["Kontrahenci"].Rows.Add(ziKontrahent);
 
+                int lpFaktury = 0;
                 foreach (var wierszFaktury in kontrahent.Wiersze)
                 {
                     //tworzymy i uzupełniamy wiersze w tabeli Faktury
@@ -275,6 +277,7 @@ namespace Wydruki.RaportyPDF
                     // The child row takes the parent's current number, which links it to this
                     // supplier through the Kontrahenci_faktury relation.
                     ziFaktury["LpKontrahent"] = nrKontrahenta;
+                    ziFaktury["FakturaLp"] = ++lpFaktury;
                     ziFaktury["FakturaNrASC"] = wierszFaktury.FakturaPoKorekcieAsString;
                     ziFaktury["NrFaktury"] = wierszFaktury.NrFaktury;
                     ziFaktury["NrFakturySprzedawcy"] = wierszFaktury.NrFakturySprzedawcy;
