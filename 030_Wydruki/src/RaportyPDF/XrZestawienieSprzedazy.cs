@@ -1032,7 +1032,7 @@ namespace Wydruki.RaportyPDF {
             this.xrTableCell148.StylePriority.UseBorders = false;
             this.xrTableCell148.StylePriority.UseTextAlignment = false;
             this.xrTableCell148.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.xrTableCell148.Weight = 2.4267101748037403D;
+            this.xrTableCell148.Weight = 2.0508629985858347D;
             // 
             // xrTableCell163
             // 
@@ -1046,7 +1046,7 @@ namespace Wydruki.RaportyPDF {
             this.xrTableCell163.StylePriority.UseTextAlignment = false;
             this.xrTableCell163.Text = "xrTableCell163";
             this.xrTableCell163.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-            this.xrTableCell163.Weight = 0.3088894917002498D;
+            this.xrTableCell163.Weight = 0.37584719446366943D;
             // 
             // xrTableCell164
             // 
@@ -1091,7 +1091,7 @@ namespace Wydruki.RaportyPDF {
             this.xrTableCell166.StylePriority.UseTextAlignment = false;
             this.xrTableCell166.Text = "xrTableCell166";
             this.xrTableCell166.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-            this.xrTableCell166.Weight = 0.30888927108793984D;
+            this.xrTableCell166.Weight = 0.6177778160271058D;
             // 
             // xrTableCell167
             // 
