@@ -26,6 +26,11 @@ namespace Wydruki.RaportyPDF
     private bool pokazuj_date_wydruku;
 
     /// <summary>
+    /// Określa czy dokument pozwala drukować logotyp.
+    /// </summary>
+    private bool drukuj_logo = true;
+
+    /// <summary>
     /// Kontener komponentów.
     /// </summary>
     private System.ComponentModel.IContainer components;
@@ -200,7 +205,7 @@ namespace Wydruki.RaportyPDF
           logotypXRPictureBox.CanGrow = false;
           logotypXRPictureBox.Image = bmp;
           logotypXRPictureBox.Sizing = DevExpress.XtraPrinting.ImageSizeMode.Squeeze;
-          logotypXRPictureBox.Visible = true;
+          logotypXRPictureBox.Visible = drukuj_logo;
         }
         else
         {
@@ -234,6 +239,7 @@ namespace Wydruki.RaportyPDF
     protected void SetPageSizeAndMargins(CDokument dokument)
     {
       this.PrintDateTime = dokument.DatujWydruk;
+      this.drukuj_logo = dokument.DrukujLogo;
       // The logo shows only when the document asks for it and BeforePrint has already loaded an
       // image.
       this.BaseControlCompanyLogo.Visible = dokument.DrukujLogo && this.logotypXRPictureBox.Image != null;
