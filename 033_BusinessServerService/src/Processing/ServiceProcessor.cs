@@ -54,20 +54,20 @@ namespace BusinessServer.Service.Processing
 
         private async Task Process()
         {
+            // The flag is static, so it is shared by all instances; a tick that arrives while
+            // a pass is still running is skipped rather than queued.
+            lock (m_Lock)
+            {
+                if (m_IsProcessing)
+                {
+                    m_Log.Debug("Pomijam przetwarzanie - poprzednie nie zostało jeszcze ukończone.");
+                    return;
+                }
+                m_IsProcessing = true;
+            }
+
             try
             {
-                // The flag is static, so it is shared by all instances; a tick that arrives while
-                // a pass is still running is skipped rather than queued.
-                lock (m_Lock)
-                {
-                    if (m_IsProcessing)
-                    {
-                        m_Log.Debug("Pomijam przetwarzanie - poprzednie nie zostało jeszcze ukończone.");
-                        return;
-                    }
-                    m_IsProcessing = true;
-                }
-
                 var configurations = m_ServiceConnections.GetServiceConnectionParameters(false);
                 m_Log.Debug($"Lokalizacja pliku z konfiguracjami połączeń usługi: {ServiceConnectionsManager.SERVICE_CONFIGURATION_FILE}");
 
@@ -80,13 +80,12 @@ namespace BusinessServer.Service.Processing
 
                 m_Log.Debug($"Rozpoczynam przetwarzanie {compatible.Count} kompatybilnych konfiguracji z {configurations.Count} dostępnych.");
 
-                // With an async lambda, Parallel.ForEach returns once each body reaches its first
-                // await, so the flag can be cleared before the databases finish; errors inside
-                // ProcessDatabase are caught and logged there.
-                Parallel.ForEach(compatible, async (cfg) =>
+                // The databases are processed in parallel and all of them are awaited before the
+                // flag is cleared; errors inside ProcessDatabase are caught and logged there.
+                await Task.WhenAll(compatible.Select(cfg => Task.Run(async () =>
                 {
                     await ProcessDatabase(cfg);
-                });
+                })));
             }
             catch (Exception e)
             {
