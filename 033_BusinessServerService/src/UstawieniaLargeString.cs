@@ -75,6 +75,7 @@ namespace BusinessServer.Service
 
         public void SetLargeString(string id, string value)
         {
+            lock (m_ThisLock)
             if (m_ConnectionInitialized)
             {
                 var startTime = DateTime.Now;
