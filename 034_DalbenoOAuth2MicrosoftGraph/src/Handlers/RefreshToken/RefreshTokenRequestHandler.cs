@@ -53,7 +53,7 @@ namespace Dalbeno.OAuth2.MicrosoftGraph.Handlers.RefreshToken
 					var refreshedToken	= new Token
 					{
 						AccessToken			= decoded["access_token"],
-						RefreshToken		= request.ExpiredToken.RefreshToken,
+						RefreshToken		= decoded.ContainsKey("refresh_token") ? decoded["refresh_token"] : request.ExpiredToken.RefreshToken,
 						TokenType			= decoded["token_type"],
 						ExpiresIn			= int.Parse(decoded["expires_in"]),
 						IssuedUtc			= DateTime.UtcNow
