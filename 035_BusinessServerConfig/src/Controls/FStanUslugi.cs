@@ -589,22 +589,29 @@ namespace BusinessServerConfig.Controls
 
         private void EditSettings()
         {
-            StanUslugi stanUslugi;
-            if ((stanUslugi = gvStanUslug.GetRow(gvStanUslug.FocusedRowHandle) as StanUslugi) != null)
+            try
             {
-                using (var context = ConnectionContext.Create(stanUslugi.Parametry))
+                StanUslugi stanUslugi;
+                if ((stanUslugi = gvStanUslug.GetRow(gvStanUslug.FocusedRowHandle) as StanUslugi) != null)
                 {
-                    // The context is opened before the support check and the sign-in, because
-                    // LogIn validates against this connection.
-                    if (IsConfigurationSupported(stanUslugi) &&
-                        LogIn(stanUslugi, context, "06312115-836F-4695-AAC4-4D4FE373BE0F", "Brak uprawnień do edycji ustawień KSeF"))
+                    using (var context = ConnectionContext.Create(stanUslugi.Parametry))
                     {
-                        using (var fustawieniaksef = new DialogsMenu.FUstawieniaKSeF(context, stanUslugi.PodmiotId))
+                        // The context is opened before the support check and the sign-in, because
+                        // LogIn validates against this connection.
+                        if (IsConfigurationSupported(stanUslugi) &&
+                            LogIn(stanUslugi, context, "06312115-836F-4695-AAC4-4D4FE373BE0F", "Brak uprawnień do edycji ustawień KSeF"))
                         {
-                            fustawieniaksef.ShowDialog();
+                            using (var fustawieniaksef = new DialogsMenu.FUstawieniaKSeF(context, stanUslugi.PodmiotId))
+                            {
+                                fustawieniaksef.ShowDialog();
+                            }
                         }
                     }
                 }
+            }
+            catch (Exception exception)
+            {
+                ErrorHelper.SaveErrorInformation(exception);
             }
         }
 
