@@ -74,9 +74,9 @@ namespace FormEditInvoice
             UstawienieDomyslnejWaluty();
             // The lambda reads hk when called, so a later replacement of hk is still seen.
             gb.Inicjalizuj(() => hk.Dokument, new InicjalizatorKPDoPaneluWyceny(I, pa));
-            var liczOdBrutto = UstawieniaHelper.GetInt("EdycjaFakturyProformaLiczOdCenyBrutto", 0) == 0;
-            // A setting of 0, which is also the default, selects the gross-rate mode; any other
-            // value selects the net-rate mode.
+            var liczOdBrutto = UstawieniaHelper.GetInt("EdycjaFakturyProformaLiczOdCenyBrutto", 0) != 0;
+            // A setting of 0, which is also the default, selects the net-rate mode; any other
+            // value selects the gross-rate mode.
             I.SposobLiczenia = liczOdBrutto ? BaseClasses.PriceComputator.SposobLiczenia.PoCenachBrutto : BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;
             Aa.EditValue = CCommonSettings.DomyslnySzablonFP;
             Qa.EditValue = CCommonSettings.DomyslnySzablonListyEtykiet;
