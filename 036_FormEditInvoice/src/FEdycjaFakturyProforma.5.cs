@@ -77,9 +77,9 @@ namespace FormEditInvoice
             ((DokumentKupnaSprzedazyBase)hk.Dokument).WartoscZaplacona = zaplacono;
             hk.Dokument.PozostaloDoZaplaty = wartoscPozostala;
 
-            // This tests the paid flag the document already holds; the checkbox value is copied
-            // into it further down, after the payment state has been chosen.
-            if (((DokumentKupnaSprzedazyBase)hk.Dokument).DokumentZaplacony)
+            // This tests the paid checkbox as currently set; its value is copied into the
+            // document further down, after the payment state has been chosen.
+            if (H.Checked)
             {
                 hk.Dokument.StanZaplaty = 4; //zaplacono oznaczono
             }
