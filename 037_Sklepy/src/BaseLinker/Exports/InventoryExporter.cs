@@ -320,7 +320,7 @@ namespace Sklepy.BaseLinker.Exports
                 var imageBase64 = GetImageAsBase64String(material);
                 if (!string.IsNullOrEmpty(imageBase64))
                 {
-                    towarDoDodania.Images.Add("0", "data: " + imageBase64);
+                    towarDoDodania.Images.Add("0", "data:" + imageBase64);
                 }
             }
 
