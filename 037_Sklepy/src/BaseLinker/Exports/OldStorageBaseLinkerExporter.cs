@@ -483,7 +483,7 @@ namespace Sklepy.BaseLinker.Exports
 
             if (material.Obraz != null)
             {
-                addProductParameters.Images = new List<string>() { $"data: {GetImageAsBase64String(material)}" };
+                addProductParameters.Images = new List<string>() { $"data:{GetImageAsBase64String(material)}" };
             }
             
             try
