@@ -153,11 +153,11 @@ namespace Sklepy.BaseLinker.Helpers
             // Each index entry is overwritten, unlike the loaders, which keep the first match. The
             // indexes are forced to load first, so the entry survives until the next Reload.
             m_ProductsById.Value[product.Id] = product;
-            m_ProductsByName.Value[product.Nazwa] = product;
-            m_ProductsByEan.Value[product.KodEAN] = product;
-            m_ProductsByCode.Value[product.OznaczenieKodowe] = product;
+            if (product.Nazwa != null) m_ProductsByName.Value[product.Nazwa] = product;
+            if (product.KodEAN != null) m_ProductsByEan.Value[product.KodEAN] = product;
+            if (product.OznaczenieKodowe != null) m_ProductsByCode.Value[product.OznaczenieKodowe] = product;
             // The symbol index uses Format, matching LoadProductsBySymbol.
-            m_ProductsBySymbol.Value[product.Format] = product;
+            if (product.Format != null) m_ProductsBySymbol.Value[product.Format] = product;
         }
 
         /// <summary>
@@ -166,6 +166,7 @@ namespace Sklepy.BaseLinker.Helpers
         public static Towar GetProductById(int idMaterialu)
         {
             m_ProductsById.Value.TryGetValue(idMaterialu, out CMaterial product);
+            if (product == null) return null;
             return new Towar(product);
         }
 
@@ -204,6 +205,7 @@ namespace Sklepy.BaseLinker.Helpers
             // the next access to each index, not here.
             m_Categories = new Lazy<Dictionary<string, CKategoriaTowaru>>(LoadCategories);
             m_CustomerIdsByKey = new Lazy<Dictionary<int, int>>(LoadCustomerIdsByKey);
+            m_CustomerIdsByNip = new Lazy<Dictionary<string, int>>(LoadCustomerIdsByNip);
             m_ProductAssociations = new Lazy<List<CPowiazanyMaterial>>(LoadProductAssociations);
             // The derived indexes read the m_ProductAssociations field when they are evaluated.
             // After a Reload they are therefore rebuilt from the new list, not the old one.
@@ -299,7 +301,7 @@ namespace Sklepy.BaseLinker.Helpers
                 var result = new Dictionary<string, int>();
                 foreach (var kontrahent in kontrahenci)
                 {
-                    if (!result.ContainsKey(kontrahent.NipDigits))
+                    if (!string.IsNullOrEmpty(kontrahent.NipDigits) && !result.ContainsKey(kontrahent.NipDigits))
                     {
                         result.Add(kontrahent.NipDigits, kontrahent.IdKontrahenta);
                     }
