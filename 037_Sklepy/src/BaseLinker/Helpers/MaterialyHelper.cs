@@ -46,7 +46,7 @@ namespace Sklepy.BaseLinker.Helpers
 
         /// <summary>
         /// The row is saved, then read back by its new Guid, so the returned object carries the
-        /// database-assigned values; the cache gets the object built before saving.
+        /// database-assigned values; the cache gets that same object.
         /// </summary>
         public static CPowiazanyMaterial AddAssociation(CMaterial material, string baseLinkerStorageId, string baseLinkerProductId, string baseLinkerVariantId = null)
         {
@@ -71,9 +71,11 @@ namespace Sklepy.BaseLinker.Helpers
 
                 newEmptyRow = nav.DajPowiazanyMaterial(newGuid);
 
+                powiazanyMaterial = CPowiazanyMaterial.UtworzDokument(newEmptyRow);
+
                 BaseLinkerCache.SetProductAssociation(baseLinkerStorageId, baseLinkerProductId, baseLinkerVariantId, powiazanyMaterial);
 
-                return CPowiazanyMaterial.UtworzDokument(newEmptyRow);
+                return powiazanyMaterial;
             }
         }
 
@@ -106,9 +108,10 @@ namespace Sklepy.BaseLinker.Helpers
                 nav.UpdateData();
 
                 newEmptyRow = nav.DajPowiazanyMaterial(newGuid);
+                powiazanyMaterial = CPowiazanyMaterial.UtworzDokument(newEmptyRow);
                 BaseLinkerCache.SetProductAssociationFromInlineProduct(baseLinkerStorageId, powiazanyMaterial);
 
-                return CPowiazanyMaterial.UtworzDokument(newEmptyRow);
+                return powiazanyMaterial;
             }
         }
 
