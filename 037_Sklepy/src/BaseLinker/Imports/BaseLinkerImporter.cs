@@ -113,12 +113,13 @@ namespace Sklepy.BaseLinker.Imports
                 TaskHelper.StartAndContinueTaskWithErrorHandling(
                      () =>
                      {
-                         externalStorages = CreateExternalStorageImporter(logger).GetStorages();
+                         var storages = CreateExternalStorageImporter(logger).GetStorages();
                          // A null result is turned into an exception so that Union is never given
                          // null.
-                         if (externalStorages == null)
+                         if (storages == null)
                              throw new InvalidOperationException();
 
+                         externalStorages = storages;
                          return externalStorages;
                      }
                  )
