@@ -381,11 +381,14 @@ namespace Sklepy.BaseLinker.Imports
                     GetExternalStorageProductsListResponse productListResponse = m_ExternalStorages.GetExternalStorageProductsList(requestGetProducts);
                     logger.LogResponse(productListResponse);
 
-                    // A failed page response is only not logged in detail. Its Products list is
-                    // still read, so paging ends only when that list is empty.
+                    // A failed page response stops the import with an error.
                     if (!BaseLinkerResponseHelper.Failed(productListResponse))
                     {
                         logger.Log($"Liczba produktów na stronie: {productListResponse.Products.Count}");
+                    }
+                    else
+                    {
+                        throw new ApplicationException("Błąd pobierania listy towarów (magazyn zewnętrzny): " + productListResponse.ErrorCode + " - " + productListResponse.ErrorMessage);
                     }
 
                     // Paging stops at the first empty page. That page is requested and counted
@@ -429,6 +432,11 @@ namespace Sklepy.BaseLinker.Imports
                     });
 
                     logger.LogResponse(response);
+
+                    if (BaseLinkerResponseHelper.Failed(response))
+                    {
+                        throw new ApplicationException("Błąd pobierania towarów (magazyn zewnętrzny): " + response.ErrorCode + " - " + response.ErrorMessage);
+                    }
 
                     foreach (var product in response.Products.Values)
                     {
