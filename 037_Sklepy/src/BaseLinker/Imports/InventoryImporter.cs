@@ -456,9 +456,18 @@ namespace Sklepy.BaseLinker.Imports
                     {
                         l.Log($"Liczba produktów na stronie: {productsList.Products.Count}");
                     }
+                    else
+                    {
+                        l.Log("Błąd pobierania listy produktów: " + productsList.ErrorCode + " - " + productsList.ErrorMessage);
 
-                    // Paging stops at the first empty page. A failed response leaves Products
-                    // empty or null; null throws here, outside any catch.
+                        return new ImportResult
+                        {
+                            Exception = new ApplicationException("Błąd pobierania listy towarów: " + productsList.ErrorCode + " - " + productsList.ErrorMessage)
+                        };
+                    }
+
+                    // Paging stops at the first empty page. A failed response has already ended
+                    // the import above.
                     if (!importPaged || productsList.Products.Count == 0)
                     {
                         shouldBreak = false;
@@ -498,6 +507,29 @@ namespace Sklepy.BaseLinker.Imports
                     });
 
                     l.LogResponse(productDetails);
+
+                    if (productDetails.Failed())
+                    {
+                        var batchIds = batch.ToList();
+
+                        l.Log("Błąd pobierania danych produktów: " + productDetails.ErrorCode + " - " + productDetails.ErrorMessage);
+
+                        // Associations of products in a batch that could not be read are kept.
+                        foreach (var kept in associations.Where(x => batchIds.Contains(x.BaseLinkerProductId)).ToList())
+                        {
+                            associations.Remove(kept);
+                        }
+
+                        importResult.Add(new ItemImportResult
+                        {
+                            ImportedItemType = ImportedItemType.Towar,
+                            OperationType = ImportOperationType.Updated,
+                            BaseLinkerId = string.Join(",", batchIds),
+                            Exception = new ApplicationException("Błąd pobierania towarów: " + productDetails.ErrorCode + " - " + productDetails.ErrorMessage)
+                        });
+
+                        continue;
+                    }
 
                     foreach (var product in productDetails.Products)
                     {
@@ -1188,9 +1220,8 @@ namespace Sklepy.BaseLinker.Imports
                 IMagazyn magazyn = GetOrAddMagazyn(options.IdMagazynu, options.NazwaMagazynu, l);
 
                 var textFields = (Dictionary<string, object>)product.TextFields;
-                // Unlike ImportProduct, a missing "name" key here throws before the try block, so
-                // the exception escapes to the caller instead of becoming a per-item result.
-                var productName = textFields["name"].ToString();
+                // As in ImportProduct, a missing "name" key gives an empty product name.
+                var productName = textFields.ContainsKey("name") ? textFields["name"].ToString() : string.Empty;
 
                 l.Log($"Rozpoczęto import wariantu produktu: product_name=\"{productName}\", variant_name=\"{variant.Name}\"");
                 l.Log($"Dopasowanie nazw: {options.ProductMatchStrategy.GetType().Name}");
