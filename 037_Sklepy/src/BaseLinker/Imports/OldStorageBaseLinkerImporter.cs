@@ -210,6 +210,7 @@ namespace Sklepy.BaseLinker.Imports
 
                 var productList = m_Warehouse.GetProductsList(parameters);
                 m_Logger.LogResponse(productList);
+                if (productList.Failed()) { throw BaseLinkerExceptions.MethodCallFailed(productList, parameters); }
                 if (!productList.Failed())
                 {
                     m_Logger.Log($"Liczba produktów na stronie: {productList.Products.Count}");
@@ -247,6 +248,13 @@ namespace Sklepy.BaseLinker.Imports
                     Products = productIdSet.ToList()
                 });
                 m_Logger.LogResponse(productsDataResult);
+                if (productsDataResult.Failed())
+                {
+                    // Without the data of this batch it is unknown which links are stale, so none are deleted.
+                    result.Exception = BaseLinkerExceptions.MethodCallFailed(productsDataResult, null);
+                    association.Clear();
+                    continue;
+                }
                 foreach (var product in productsDataResult.Products.Values)
                 {
                     // A product with variants is imported as one local item per variant. The
