@@ -36,9 +36,9 @@ namespace Sklepy.PrestaShop.Imports
                     .In(ordersToInclude)
                     .ToList();
 
-                // An included order that also falls in the date range appears twice in Orders;
-                // only the id list below is de-duplicated.
-                orders.AddRange(includedOrders);
+                // An included order that also falls in the date range is already in Orders, so
+                // only orders not yet present are added.
+                orders.AddRange(includedOrders.Where(i => !orders.Any(o => (int)o.Id == (int)i.Id)).ToList());
             }
 
             // Distinct ids keep the detail query from asking for the same order twice when the two
