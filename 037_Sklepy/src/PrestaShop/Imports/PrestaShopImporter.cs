@@ -470,7 +470,11 @@ namespace Sklepy.PrestaShop.Imports
 
                 var product = combinationsContext.GetProduct(combination);
 
-                material.Nazwa = name;
+                // Existing materials keep their local name unless UpdateNames is set.
+                if (isNewMaterial || options.UpdateNames)
+                {
+                    material.Nazwa = name;
+                }
                 material.Jednostka = "szt.";
                 material.KodEAN = combination.Ean13;
                 material.OpisHTML = product.DescriptionShort.Language.Text;
