@@ -94,9 +94,9 @@ namespace DatabaseLibraries
             //Sprawdzanie zakresu dat
             if (filter.StatusDatyOdDo == Filtr.Status.Red)
             {
-                // The lower bound is strict, so a record stamped exactly at midnight of DataOd is
-                // left out.
-                filters += $" AND {TableName}.{GetColumnName(Columns.DataWystawienia)} > @DataOd";
+                // The lower bound is inclusive, so a record stamped exactly at midnight of DataOd is
+                // kept.
+                filters += $" AND {TableName}.{GetColumnName(Columns.DataWystawienia)} >= @DataOd";
                 filters += $" AND {TableName}.{GetColumnName(Columns.DataWystawienia)} < @DataDo";
 
                 SetUserParameter("@DataOd", filter.DataOd.Date);
