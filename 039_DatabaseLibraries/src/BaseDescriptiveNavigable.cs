@@ -62,7 +62,7 @@ namespace DatabaseLibraries
 			if (filter.StatusDatyOdDo == Status.Aktywny)
 			{
 				where += "(["+ this.TableName + "].[" + GetColumnName(Columns.DataWystawienia) + "] >= @DataOd) ";
-				where += "(["+ this.TableName + "].[" + GetColumnName(Columns.DataWystawienia) + "] <= @DataDo) ";
+				where += "(["+ this.TableName + "].[" + GetColumnName(Columns.DataWystawienia) + "] < @DataDo) ";
 
 				SetUserParameter("@DataOd", filter.DataOd.Date);
 				// The bound moves to the start of the next day so records issued at any time on
