@@ -384,7 +384,7 @@ namespace DatabaseLibraries
             var selectClause = this.ConstructSelectClause();
             var fromClause = this.ConstructFromClause();
 
-            var commandString = string.Format("SELECT TOP {0} " + selectClause + " FROM {1} ORDER BY {2}", this.PageSize, fromClause, orderBy);
+            var commandString = string.Format("SELECT TOP {0} " + selectClause + " FROM {1} WHERE 1 = 0 ORDER BY {2}", this.PageSize, fromClause, orderBy);
 
             this.m_Adapter.SelectCommand = new SqlCommand(commandString) { Connection = this.m_Connection };
             this.m_Adapter.SelectCommand.Parameters.Clear();
@@ -482,6 +482,7 @@ namespace DatabaseLibraries
             this.m_Adapter.SelectCommand = new SqlCommand(commandString) { Connection = this.m_Connection };
             this.m_Adapter.SelectCommand.Parameters.Clear();
             this.m_Adapter.SelectCommand.Parameters.AddWithValue("@rowValue", rowValue);
+            this.AddCurrentUserParameters(this.m_Adapter.SelectCommand.Parameters);
 
             try
             {
@@ -613,6 +614,7 @@ namespace DatabaseLibraries
             this.m_Adapter.SelectCommand = new SqlCommand(commandString) { Connection = this.m_Connection };
             this.m_Adapter.SelectCommand.Parameters.Clear();
             this.m_Adapter.SelectCommand.Parameters.AddWithValue("@rowValue", foreignKeyValue);
+            this.AddCurrentUserParameters(this.m_Adapter.SelectCommand.Parameters);
 
             try
             {
@@ -771,6 +773,19 @@ namespace DatabaseLibraries
         }
 
         /// <summary>
+        /// Обръща реда на редовете в таблицата
+        /// </summary>
+        private static void ReverseRows(DataTable dataTable)
+        {
+            var rows = dataTable.Rows.Cast<DataRow>().Select(row => row.ItemArray).ToList();
+            dataTable.Rows.Clear();
+            for (var i = rows.Count - 1; i >= 0; i--)
+            {
+                dataTable.LoadDataRow(rows[i], true);
+            }
+        }
+
+        /// <summary>
         /// Добавя потребителските параметри към подадената колекция
         /// </summary>
         private void AddCurrentUserParameters(SqlParameterCollection parameters)
@@ -826,6 +841,12 @@ namespace DatabaseLibraries
                     continue;
                 }
 
+                if (builder.Length > 0)
+                {
+                    builder.AppendLine(",");
+                    valuesBuilder.AppendLine(",");
+                }
+
                 if (string.IsNullOrEmpty(column.NameToUseInUpdateCommand))
                 {
                     builder.Append(column.ColumnName);
@@ -835,12 +856,6 @@ namespace DatabaseLibraries
                 {
                     builder.Append(column.NameToUseInUpdateCommand);
                     valuesBuilder.AppendFormat("@{0}", column.NameToUseInUpdateCommand);
-                }
-
-                if (i < columnsToUse.Count - 1)
-                {
-                    builder.AppendLine(",");
-                    valuesBuilder.AppendLine(",");
                 }
             }
 
@@ -884,12 +899,18 @@ namespace DatabaseLibraries
             commandString.AppendLine(string.Format("UPDATE [{0}] SET", this.tableName));
 
             var filteredColumns = this.columns.Where(this.ShouldIncludeColumnInUpdateQuery).ToList();
+            var setClauseStart = commandString.Length;
             for (var i = 0; i < filteredColumns.Count; i++)
             {
                 var column = filteredColumns[i];
                 if (column.ColumnName.ToUpperInvariant() == this.idColumnName.ToUpperInvariant())
                 {
                     continue;
+                }
+
+                if (commandString.Length > setClauseStart)
+                {
+                    commandString.AppendLine(",");
                 }
 
                 if (string.IsNullOrEmpty(column.NameToUseInUpdateCommand))
@@ -899,11 +920,6 @@ namespace DatabaseLibraries
                 else
                 {
                     commandString.AppendFormat("[{0}] = @{0}", column.NameToUseInUpdateCommand);
-                }
-
-                if (i < filteredColumns.Count - 1)
-                {
-                    commandString.AppendLine(",");
                 }
             }
 
@@ -1060,7 +1076,8 @@ namespace DatabaseLibraries
         /// <returns>ORDER BY израз</returns>
         private string ToOrderBy(string orderByColumn, SortingDirection direction)
         {
-            if (!this.columns.Select(c => c.ColumnName.ToUpperInvariant()).Contains(orderByColumn.ToUpperInvariant()))
+            if (!this.columns.Select(c => c.ColumnName.ToUpperInvariant()).Contains(orderByColumn.ToUpperInvariant())
+                && !this.columns.Any(c => c.ColumnName.ToUpperInvariant().EndsWith(string.Format(" AS {0}", orderByColumn.ToUpperInvariant()))))
             {
                 return this.tableName + "." + this.idColumnName + " " + ConstructOrderByDirection(direction);
             }
@@ -1131,7 +1148,7 @@ namespace DatabaseLibraries
             else if (string.IsNullOrEmpty(this.userFilter))
             {
                 // филтъра се накачва за да се спази логиката на SQL изразът
-                filter = " ";
+                filter = "1 = 1";
             }
             else
             {
@@ -1655,6 +1672,11 @@ namespace DatabaseLibraries
 
             this.FillDataSetWithChildTables();
             lastPage = this.m_DataSet.Tables[0];
+            if (direction == SortingDirection.Ascending && this.PageSize != int.MaxValue)
+            {
+                ReverseRows(lastPage);
+            }
+
             this.OnDataLoaded(lastPage, orderByColumn, this.idColumnName);
 
             this.SetPagesBoundaries(orderByColumn, direction);
@@ -1897,6 +1919,11 @@ namespace DatabaseLibraries
 
             this.FillDataSetWithChildTables();
             prevPage = this.m_DataSet.Tables[0];
+            if (direction == SortingDirection.Ascending && this.PageSize != int.MaxValue)
+            {
+                ReverseRows(prevPage);
+            }
+
             this.OnDataLoaded(prevPage, orderByColumn, this.idColumnName);
 
             this.SetPagesBoundaries(orderByColumn, direction);
