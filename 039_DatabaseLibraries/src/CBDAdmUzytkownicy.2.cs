@@ -17,14 +17,13 @@ namespace DatabaseLibraries
 		public const string KeyKlucz = "auzKlucz";
 
 		/// <summary>
-		/// These fields are static, so every instance shares the last connection, command, adapter
-		/// and data set; creating a new instance replaces them for all others.
+		/// Each instance holds its own connection, command, adapter and data set.
 		/// </summary>
-		private static SqlCommand m_Command;
-		private static SqlConnection m_Connection;
-		private static DataSet m_DataSet;
-		private static SqlDataAdapter m_objAdapter;
-		private static string m_SQL;
+		private SqlCommand m_Command;
+		private SqlConnection m_Connection;
+		private DataSet m_DataSet;
+		private SqlDataAdapter m_objAdapter;
+		private string m_SQL;
 		private DataRow m_NewRow;
 
 		/// <param name="connection">Obiekt połączenia z serwerem</param>
@@ -42,8 +41,7 @@ namespace DatabaseLibraries
 		}
 
 		/// <summary>
-		/// Disposing releases the shared data set and adapter, which other instances still
-		/// reference.
+		/// Disposing releases this instance's data set and adapter.
 		/// </summary>
 		public void Dispose()
 		{
