@@ -12,18 +12,17 @@ namespace DatabaseLibraries
     public class CBDAdmUzytkownicy : IDisposable
     {
         /// <summary>
-        /// These fields are static, so all instances share one connection, command, data set and
-        /// adapter. Each constructor replaces them.
+        /// Each instance holds its own connection, command, data set and adapter.
         /// </summary>
-        private static SqlCommand m_Command;
+        private SqlCommand m_Command;
 
-        private static SqlConnection m_Connection;
+        private SqlConnection m_Connection;
 
-        private static DataSet m_DataSet;
+        private DataSet m_DataSet;
 
-        private static SqlDataAdapter m_SDAdapter;
+        private SqlDataAdapter m_SDAdapter;
 
-        private static String m_Text;
+        private String m_Text;
 
         private DataRow m_NewRow;
 
@@ -43,8 +42,7 @@ namespace DatabaseLibraries
         }
 
         /// <summary>
-        /// Because the data set and adapter are static, this also disposes the ones that every
-        /// other instance uses.
+        /// Disposes this instance's data set and adapter.
         /// </summary>
         public void Dispose()
         {
