@@ -315,7 +315,7 @@ namespace DatabaseLibraries
 			}
 
 			// Sprawdź czy numeracja zaczyna się od początku każdego dnia
-			if (dokument.OdPoczatkuDzien && dzien > 0 && dzien < dzienAktualny)
+			if (dokument.OdPoczatkuDzien && dzien > 0 && dzien != dzienAktualny)
 			{
 				numer = dokument.RozpocznijOd - 1;
 			}
