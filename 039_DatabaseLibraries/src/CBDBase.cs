@@ -443,7 +443,7 @@ namespace DatabaseLibraries
                 result = record.RozpocznijOd - 1;
             if (record.OdPoczatkuRok && numerRok > 0 && numerRok < rok)
                 result = record.RozpocznijOd - 1;
-            if (record.OdPoczatkuDzien && numerDzien > 0 && numerDzien < dzien)
+            if (record.OdPoczatkuDzien && numerDzien > 0 && numerDzien != dzien)
                 result = record.RozpocznijOd - 1;
 
             // When there is no restart, a stored value of 41 becomes 42.
