@@ -13,10 +13,9 @@ namespace DatabaseLibraries
 	public class CBDDictionary
 	{
 		/// <summary>
-		/// m_SQL is static, so the latest constructed dictionary's select text is shared by all
-		/// instances; GetTableForEdit reads it.
+		/// m_SQL holds this dictionary's select text; GetTableForEdit reads it.
 		/// </summary>
-		private static string m_SQL;
+		private string m_SQL;
 		private string m_columns;
 		private readonly SqlCommand m_Command;
 		private readonly SqlConnection m_Connection;
@@ -99,7 +98,7 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-		        // Re-creating the select from the static text restores the editable query after
+		        // Re-creating the select from m_SQL restores the editable query after
 		        // GetTableForView changed it.
 		        m_objAdapter.SelectCommand = new SqlCommand(m_SQL, m_Connection);
 		        m_objAdapter.SelectCommand.CommandTimeout = m_Command.CommandTimeout;

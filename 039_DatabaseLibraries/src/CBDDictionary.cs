@@ -15,10 +15,9 @@ namespace DatabaseLibraries
     public class CBDDictionary
     {
         /// <summary>
-        /// This field is static, so it is shared by every dictionary instance and overwritten by
-        /// each constructor.
+        /// Holds this dictionary's select text; GetTableForEdit reads it.
         /// </summary>
-        private static String m_Text;
+        private String m_Text;
 
         private String m_Columns;
 
@@ -124,7 +123,7 @@ namespace DatabaseLibraries
         public DataTable GetTableForView()
         {
 
-            // This local variable hides the static field, so the edit query stays unchanged. The
+            // This local variable hides the field, so the edit query stays unchanged. The
             // _act filter is added only when the table has a visibility column.
             String m_Text = "SELECT " + m_Columns + " FROM " + m_TableName + " "
                            + (m_WithVisibility ? "WHERE _act = 1" : String.Empty) + " ORDER BY " + m_OrderBy;
