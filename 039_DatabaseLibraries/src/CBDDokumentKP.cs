@@ -250,6 +250,7 @@ namespace DatabaseLibraries
             // changes it.
             m_Adapter.InsertCommand.Parameters.Add("@Status", SqlDbType.Bit, 1, "KPDokMag_Zamkniety");
             m_Adapter.InsertCommand.Parameters.Add("@Anulowany", SqlDbType.Bit, 1, "KPDokMag_Anulowany");
+            m_Adapter.InsertCommand.Parameters.Add("@PaymentsCardsInformationId", SqlDbType.Int, 4, "PaymentsCardsInformationId");
             m_Adapter.InsertCommand.CommandTimeout = this.m_Command.CommandTimeout;
         }
 
