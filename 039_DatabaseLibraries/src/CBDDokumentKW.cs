@@ -31,7 +31,7 @@ namespace DatabaseLibraries
             // -- UPDATE -- 
             string updateCommand = @"UPDATE KWDokMag SET 
                              KWDokMag_NumerSeria = @seria 
-                            ,KWDokMag_DataWystawienia = @DataDokumentu 
+                            ,KWDokMag_DataDokumentu = @DataDokumentu 
                             ,KWDokMag_DataRozchodu = @DataRozchodu 
                             ,KWDokMag_Miesiac = @Miesiac 
                             ,KWDokMag_Rok = @Rok 
@@ -55,32 +55,35 @@ namespace DatabaseLibraries
                             WHERE KWDokMagId = @Id";
             // The SET list leaves out both number columns and the closed flag, so only the insert
             // assigns them. The date parameter @DataDokumentu is written to
-            // KWDokMag_DataWystawienia here, while the insert writes it to KWDokMag_DataDokumentu.
+            // KWDokMag_DataDokumentu here, as in the insert.
             m_Adapter.UpdateCommand = new SqlCommand(updateCommand, m_Connection);
             // Parameter names must match the @ names in the SQL text. The source column decides
             // which DataRow column feeds each value.
-            m_Adapter.UpdateCommand.Parameters.Add("@Id", SqlDbType.Int, 4, "KPDokMagId");
-            m_Adapter.UpdateCommand.Parameters.Add("@seria", SqlDbType.VarChar, 50, "KPDokMag_NumerSeria");
-            m_Adapter.UpdateCommand.Parameters.Add("@DataDokumentu", SqlDbType.DateTime, 8, "KPDokMag_DataDokumentu");
+            m_Adapter.UpdateCommand.Parameters.Add("@Id", SqlDbType.Int, 4, "KWDokMagId");
+            m_Adapter.UpdateCommand.Parameters.Add("@seria", SqlDbType.VarChar, 50, "KWDokMag_NumerSeria");
+            m_Adapter.UpdateCommand.Parameters.Add("@DataDokumentu", SqlDbType.DateTime, 8, "KWDokMag_DataDokumentu");
             m_Adapter.UpdateCommand.Parameters.Add("@DataRozchodu", SqlDbType.DateTime, 8, "KWDokMag_DataRozchodu");
-            m_Adapter.UpdateCommand.Parameters.Add("@Miesiac", SqlDbType.Int, 4, "KPDokMag_Miesiac");
-            m_Adapter.UpdateCommand.Parameters.Add("@Kasa", SqlDbType.Int, 4, "KPDokMag_Kasa");
-            m_Adapter.UpdateCommand.Parameters.Add("@KwotaWplaty", SqlDbType.Int, 4, "KPDokMag_KwotaWplaty");
-            m_Adapter.UpdateCommand.Parameters.Add("@Magazyn", SqlDbType.Int, 4, "KPDokMag_Magazyn");
-            m_Adapter.UpdateCommand.Parameters.Add("@Podmiot", SqlDbType.Int, 4, "KPDokMag_Podmiot");
-            m_Adapter.UpdateCommand.Parameters.Add("@Kelner", SqlDbType.Int, 4, "KPDokMag_Kelner");
-            m_Adapter.UpdateCommand.Parameters.Add("@WalutaOpis", SqlDbType.Int, 4, "KPDokMag_WalutaOpis");
-            m_Adapter.UpdateCommand.Parameters.Add("@WalutaKwota", SqlDbType.Int, 4, "KPDokMag_WalutaKwota");
-            m_Adapter.UpdateCommand.Parameters.Add("@WalutaKurs", SqlDbType.Int, 4, "KPDokMag_WalutaKurs");
-            m_Adapter.UpdateCommand.Parameters.Add("@WalutaKod", SqlDbType.VarChar, 50, "KPDokMag_WalutaKod");
+            m_Adapter.UpdateCommand.Parameters.Add("@Miesiac", SqlDbType.Int, 4, "KWDokMag_Miesiac");
+            m_Adapter.UpdateCommand.Parameters.Add("@Rok", SqlDbType.Int, 4, "KWDokMag_Rok");
+            m_Adapter.UpdateCommand.Parameters.Add("@Kasa", SqlDbType.Int, 4, "KWDokMag_Kasa");
+            m_Adapter.UpdateCommand.Parameters.Add("@KwotaWydania", SqlDbType.Int, 4, "KWDokMag_KwotaWyplaty");
+            m_Adapter.UpdateCommand.Parameters.Add("@Magazyn", SqlDbType.Int, 4, "KWDokMag_Magazyn");
+            m_Adapter.UpdateCommand.Parameters.Add("@Podmiot", SqlDbType.Int, 4, "KWDokMag_Podmiot");
+            m_Adapter.UpdateCommand.Parameters.Add("@Kelner", SqlDbType.Int, 4, "KWDokMag_Kelner");
+            m_Adapter.UpdateCommand.Parameters.Add("@Operator", SqlDbType.Int, 4, "KWDokMag_Operator");
+            m_Adapter.UpdateCommand.Parameters.Add("@WalutaOpis", SqlDbType.VarChar, 0, "KWDokMag_WalutaOpis");
+            m_Adapter.UpdateCommand.Parameters.Add("@WalutaKwota", SqlDbType.Float, 8, "KWDokMag_WalutaKwota");
+            m_Adapter.UpdateCommand.Parameters.Add("@WalutaKurs", SqlDbType.Float, 8, "KWDokMag_WalutaKurs");
+            m_Adapter.UpdateCommand.Parameters.Add("@WalutaKod", SqlDbType.VarChar, 50, "KWDokMag_WalutaKod");
+            m_Adapter.UpdateCommand.Parameters.Add("@UwagiOpis", SqlDbType.VarChar, 0, "KWDokMag_UwagiOpis");
             m_Adapter.UpdateCommand.Parameters.Add("@UwagiTyp", SqlDbType.Int, 4, "KWDokMag_UwagiTyp");
             m_Adapter.UpdateCommand.Parameters.Add("@DodatkoweInformacjeOpis", SqlDbType.VarChar, 50, "KWDokMag_DodatkoweInformacjeOpis");
-            m_Adapter.UpdateCommand.Parameters.Add("@RabatProc", SqlDbType.Float, 8, "KPDokMag_RabatProc");
-            m_Adapter.UpdateCommand.Parameters.Add("@RabatOnline", SqlDbType.VarChar, 4, "KPDokMag_RabatOnline");
+            m_Adapter.UpdateCommand.Parameters.Add("@RabatProc", SqlDbType.Float, 8, "KWDokMag_RabatProc");
+            m_Adapter.UpdateCommand.Parameters.Add("@RabatOnline", SqlDbType.VarChar, 4, "KWDokMag_RabatOnline");
             m_Adapter.UpdateCommand.Parameters.Add("@NaliczRabat", SqlDbType.VarChar, 200, "KWDokMag_NaliczRabat");
-            m_Adapter.UpdateCommand.Parameters.Add("@Numer", SqlDbType.Int, 4, "KPDokMag_NumerNumer");
-            m_Adapter.UpdateCommand.Parameters.Add("@Status", SqlDbType.Bit, 1, "KPDokMag_Zamkniety");
-            m_Adapter.UpdateCommand.Parameters.Add("@Anulowany", SqlDbType.Bit, 1, "KPDokMag_Anulowany");
+            m_Adapter.UpdateCommand.Parameters.Add("@Numer", SqlDbType.Int, 4, "KWDokMag_NumerNumer");
+            m_Adapter.UpdateCommand.Parameters.Add("@Status", SqlDbType.Bit, 1, "KWDokMag_Zamkniety");
+            m_Adapter.UpdateCommand.Parameters.Add("@Anulowany", SqlDbType.Bit, 1, "KWDokMag_Anulowany");
             m_Adapter.UpdateCommand.Parameters.Add("ParagonKW", SqlDbType.Int, 4, "ParagonKW");
             m_Adapter.UpdateCommand.CommandTimeout = this.m_Command.CommandTimeout;
 
@@ -215,29 +218,33 @@ namespace DatabaseLibraries
             // return the new row via SCOPE_IDENTITY(), and the adapter copies it back into the
             // inserted DataRow. This insert writes the closed flag but has no cancelled column.
             m_Adapter.InsertCommand = new SqlCommand(insertCommand, m_Connection);
-            m_Adapter.InsertCommand.Parameters.Add("@Id", SqlDbType.Int, 4, "KPDokMagId");
-            m_Adapter.InsertCommand.Parameters.Add("@seria", SqlDbType.VarChar, 50, "KPDokMag_NumerSeria");
-            m_Adapter.InsertCommand.Parameters.Add("@DataDokumentu", SqlDbType.DateTime, 8, "KPDokMag_DataDokumentu");
+            m_Adapter.InsertCommand.Parameters.Add("@Id", SqlDbType.Int, 4, "KWDokMagId");
+            m_Adapter.InsertCommand.Parameters.Add("@seria", SqlDbType.VarChar, 50, "KWDokMag_NumerSeria");
+            m_Adapter.InsertCommand.Parameters.Add("@DataDokumentu", SqlDbType.DateTime, 8, "KWDokMag_DataDokumentu");
             m_Adapter.InsertCommand.Parameters.Add("@DataRozchodu", SqlDbType.DateTime, 8, "KWDokMag_DataRozchodu");
-            m_Adapter.InsertCommand.Parameters.Add("@Miesiac", SqlDbType.Int, 4, "KPDokMag_Miesiac");
-            m_Adapter.InsertCommand.Parameters.Add("@Kasa", SqlDbType.Int, 4, "KPDokMag_Kasa");
-            m_Adapter.InsertCommand.Parameters.Add("@KwotaWplaty", SqlDbType.Int, 4, "KPDokMag_KwotaWplaty");
-            m_Adapter.InsertCommand.Parameters.Add("@Magazyn", SqlDbType.Int, 4, "KPDokMag_Magazyn");
-            m_Adapter.InsertCommand.Parameters.Add("@Podmiot", SqlDbType.Int, 4, "KPDokMag_Podmiot");
-            m_Adapter.InsertCommand.Parameters.Add("@Kelner", SqlDbType.Int, 4, "KPDokMag_Kelner");
-            m_Adapter.InsertCommand.Parameters.Add("@WalutaOpis", SqlDbType.Int, 4, "KPDokMag_WalutaOpis");
-            m_Adapter.InsertCommand.Parameters.Add("@WalutaKwota", SqlDbType.Int, 4, "KPDokMag_WalutaKwota");
-            m_Adapter.InsertCommand.Parameters.Add("@WalutaKurs", SqlDbType.Int, 4, "KPDokMag_WalutaKurs");
-            m_Adapter.InsertCommand.Parameters.Add("@WalutaKod", SqlDbType.VarChar, 50, "KPDokMag_WalutaKod");
+            m_Adapter.InsertCommand.Parameters.Add("@Miesiac", SqlDbType.Int, 4, "KWDokMag_Miesiac");
+            m_Adapter.InsertCommand.Parameters.Add("@Rok", SqlDbType.Int, 4, "KWDokMag_Rok");
+            m_Adapter.InsertCommand.Parameters.Add("@Kasa", SqlDbType.Int, 4, "KWDokMag_Kasa");
+            m_Adapter.InsertCommand.Parameters.Add("@KwotaWydania", SqlDbType.Int, 4, "KWDokMag_KwotaWyplaty");
+            m_Adapter.InsertCommand.Parameters.Add("@Operator", SqlDbType.Int, 4, "KWDokMag_Operator");
+            m_Adapter.InsertCommand.Parameters.Add("@UwagiOpis", SqlDbType.VarChar, 0, "KWDokMag_UwagiOpis");
+            m_Adapter.InsertCommand.Parameters.Add("@Magazyn", SqlDbType.Int, 4, "KWDokMag_Magazyn");
+            m_Adapter.InsertCommand.Parameters.Add("@Podmiot", SqlDbType.Int, 4, "KWDokMag_Podmiot");
+            m_Adapter.InsertCommand.Parameters.Add("@Kelner", SqlDbType.Int, 4, "KWDokMag_Kelner");
+            m_Adapter.InsertCommand.Parameters.Add("@WalutaOpis", SqlDbType.VarChar, 0, "KWDokMag_WalutaOpis");
+            m_Adapter.InsertCommand.Parameters.Add("@WalutaKwota", SqlDbType.Float, 8, "KWDokMag_WalutaKwota");
+            m_Adapter.InsertCommand.Parameters.Add("@WalutaKurs", SqlDbType.Float, 8, "KWDokMag_WalutaKurs");
+            m_Adapter.InsertCommand.Parameters.Add("@WalutaKod", SqlDbType.VarChar, 50, "KWDokMag_WalutaKod");
             m_Adapter.InsertCommand.Parameters.Add("@UwagiTyp", SqlDbType.Int, 4, "KWDokMag_UwagiTyp");
             m_Adapter.InsertCommand.Parameters.Add("@DodatkoweInformacjeOpis", SqlDbType.VarChar, 50, "KWDokMag_DodatkoweInformacjeOpis");
-            m_Adapter.InsertCommand.Parameters.Add("@RabatProc", SqlDbType.Float, 8, "KPDokMag_RabatProc");
-            m_Adapter.InsertCommand.Parameters.Add("@RabatOnline", SqlDbType.VarChar, 4, "KPDokMag_RabatOnline");
+            m_Adapter.InsertCommand.Parameters.Add("@RabatProc", SqlDbType.Float, 8, "KWDokMag_RabatProc");
+            m_Adapter.InsertCommand.Parameters.Add("@RabatOnline", SqlDbType.VarChar, 4, "KWDokMag_RabatOnline");
             m_Adapter.InsertCommand.Parameters.Add("@NaliczRabat", SqlDbType.VarChar, 200, "KWDokMag_NaliczRabat");
-            m_Adapter.InsertCommand.Parameters.Add("@Numer", SqlDbType.Int, 4, "KPDokMag_NumerNumer");
+            m_Adapter.InsertCommand.Parameters.Add("@Numer", SqlDbType.Int, 4, "KWDokMag_NumerNumer");
             // @Status feeds KWDokMag_Zamkniety in both insert branches.
-            m_Adapter.InsertCommand.Parameters.Add("@Status", SqlDbType.Bit, 1, "KPDokMag_Zamkniety");
-            m_Adapter.InsertCommand.Parameters.Add("@Anulowany", SqlDbType.Bit, 1, "KPDokMag_Anulowany");
+            m_Adapter.InsertCommand.Parameters.Add("@Status", SqlDbType.Bit, 1, "KWDokMag_Zamkniety");
+            m_Adapter.InsertCommand.Parameters.Add("@Anulowany", SqlDbType.Bit, 1, "KWDokMag_Anulowany");
+            m_Adapter.InsertCommand.Parameters.Add("@ParagonKW", SqlDbType.Int, 4, "ParagonKW");
             m_Adapter.InsertCommand.CommandTimeout = this.m_Command.CommandTimeout;
         }
 
