@@ -108,7 +108,7 @@ namespace DatabaseLibraries
                     Begin();
                     // Only the changed rows are sent. AcceptChanges then marks the whole DataSet
                     // unchanged, so the same edits are not sent again on the next save.
-                    m_Adapter.Update(m_DataSet.GetChanges(), m.a(-1177994032));
+                    m_Adapter.Update(m_DataSet, m.a(-1177994032));
                     m_DataSet.AcceptChanges();
                 }
             }
