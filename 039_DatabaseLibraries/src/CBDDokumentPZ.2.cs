@@ -24,9 +24,9 @@ namespace DatabaseLibraries
         public CBDDokumentPZ()
         {
             // Newest receipts come first: by date descending, then by number descending within the
-            // same date. The query filters on a date range through @param0 and @param1.
+            // same date.
             _selectCommand = "select dp.DP_ID, dp.DP_Numer, dp.DP_Data, dp.DP_WartoscNetto, dp.DP_WartoscVat, dp.DP_DokumentVatKorektyID, dp.DP_Wydrukowany, dp.DP_ZwiazaneId, dp.DP_DokumentFakturyZakupuId, dp.DP_KontrahentID, dp.DP_DokumentKorektyFakturyZakupuId " +
-					"from dbo.DokPZ dp where dp.DP_Data >= @param0 and dp.DP_Data <= @param1 " +
+					"from dbo.DokPZ dp " +
                     "order by dp.DP_Data desc, dp.DP_Numer desc";
 
             // The adapter's select command gets the same timeout as the shared command. Later
@@ -592,10 +592,6 @@ namespace DatabaseLibraries
                         // The shared command is enlisted in the transaction, just as in Usun.
                         m_Command.Transaction = transaction;
 
-                        // Usuń wszystkie powiązania dla danej faktury
-                        m_Command.CommandText = $"UPDATE dbo.DokPZ SET DP_DokumentFakturyZakupuId = NULL WHERE DP_DokumentFakturyZakupuId = {idFaktury}";
-                        m_Command.ExecuteNonQuery();
-
                         #region Przywracanie wydanej ilości
 
                         // Pobierz id materiałów wchodzących do dokumentu PZ oraz ich ilość, która została zaksięgowana w dokumencie PZ, żeby je odjąć od ilości magazynowej i wstawić do bazy danych po zakończeniu.
@@ -653,6 +649,10 @@ namespace DatabaseLibraries
 
                         // Usunięcie dokumentu PZ
                         m_Command.CommandText = $"DELETE FROM dbo.DokPZ WHERE DP_DokumentFakturyZakupuId = {idFaktury}";
+                        m_Command.ExecuteNonQuery();
+
+                        // Usuń wszystkie powiązania dla danej faktury
+                        m_Command.CommandText = $"UPDATE dbo.DokPZ SET DP_DokumentFakturyZakupuId = NULL WHERE DP_DokumentFakturyZakupuId = {idFaktury}";
                         m_Command.ExecuteNonQuery();
 
                         transaction.Commit();
