@@ -301,9 +301,9 @@ namespace DatabaseLibraries
             if (!m_DataSet.Tables.Contains(c_nazwaTabeli))
             {
                 m_DataSet.Clear();
-                // Fill opens and closes the connection itself when it is closed. It uses the
-                // adapter's current select command, which the filtered queries above may have
-                // replaced.
+                // Fill opens and closes the connection itself when it is closed. The full-table
+                // select is restored first, as the filtered queries above may have replaced it.
+                m_Adapter.SelectCommand = new SqlCommand(selectCommandText, m_Connection);
                 m_Adapter.Fill(m_DataSet, c_nazwaTabeli);
             }
             return m_DataSet.Tables[c_nazwaTabeli];
@@ -621,7 +621,7 @@ namespace DatabaseLibraries
 
                         // Najpierw pobieram informację o wierszach usuwanego dokumentu 
                         // i na podstawie tych informacji uaktualniam stany magazynowe
-                        m_Command.CommandText = $"select IdMaterialu, Ilosc from {CBDDokumentPZWiersz.c_nazwaTabeli} where DokumentPZId = {idKorekty}";
+                        m_Command.CommandText = $"select IdMaterialu, Ilosc from {CBDDokumentPZWiersz.c_nazwaTabeli} where DokumentPZId in (select Id from {c_nazwaTabeli} where DokumentKorektyFakturyZakupuId = {idKorekty})";
                         SqlDataReader reader = m_Command.ExecuteReader();
                         if (reader != null)
                         {
@@ -696,7 +696,7 @@ namespace DatabaseLibraries
 
                         m_Command.Transaction = trn;
 
-                        m_Command.CommandText = $"select IdMaterialu, Ilosc from {CBDDokumentPZWiersz.c_nazwaTabeli} where DokumentPZId = {idKorekty}";
+                        m_Command.CommandText = $"select IdMaterialu, Ilosc from {CBDDokumentPZWiersz.c_nazwaTabeli} where DokumentPZId in (select Id from {c_nazwaTabeli} where DokumentFakturyWystawionejId = {idKorekty})";
                         SqlDataReader reader = m_Command.ExecuteReader();
                         if (reader != null)
                         {
