@@ -23,8 +23,8 @@ namespace DatabaseLibraries
 
             m_Adapter.SelectCommand = new SqlCommand(_selectCommand, m_Connection) { CommandTimeout = m_Command.CommandTimeout };
 
-            // The parameter is declared once here. DajWiersze sets its value before each fill, and
-            // any other fill reuses the value that was set last.
+            // The parameter is declared once here. DajWiersze and DajWiersz set its value before
+            // their fills, and DajTabele reuses the value that was set last.
             m_Adapter.SelectCommand.Parameters.Add("@param0", SqlDbType.Int);
 
             // The builder derives the save statements from this line query when ZapiszZmiany runs.
@@ -90,9 +90,14 @@ namespace DatabaseLibraries
             try
             {
                 Polacz();
+                // The receipt of the requested line is looked up first and set on @param0, so the
+                // fill loads that receipt's lines.
+                m_Command.CommandText = $"SELECT WDP_DP_Id FROM {_nazwaTabeliWyposDokPZElementy} WHERE WDP_ID=@id";
+                m_Command.Parameters.Clear();
+                m_Command.Parameters.AddWithValue("@id", id);
+                object idPZ = m_Command.ExecuteScalar();
+                m_Adapter.SelectCommand.Parameters["@param0"].Value = idPZ ?? DBNull.Value;
                 m_DataSet.Clear();
-                // The fill uses the last receipt id set on @param0, so only lines of that receipt
-                // can be found here.
                 m_Adapter.Fill(m_DataSet, _nazwaTabeliWyposDokPZElementy);
 
                 DataRow[] rows = m_DataSet.Tables[_nazwaTabeliWyposDokPZElementy].Select($"WDP_ID={id}");
