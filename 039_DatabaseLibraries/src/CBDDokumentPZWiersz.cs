@@ -75,6 +75,15 @@ namespace DatabaseLibraries
             try
             {
                 Open(false);
+                m_Command.CommandText = $"select {c_dokumentPZIdColumnName} from {c_nazwaTabeli} where Id = @id";
+                m_Command.Parameters.Clear();
+                m_Command.Parameters.AddWithValue("@id", id);
+                object idPZ = m_Command.ExecuteScalar();
+
+                if (idPZ == null || idPZ == DBNull.Value)
+                    throw new EExRowNotFound("Brak wiersza w tabeli z kluczem głównym: " + id);
+
+                m_Adapter.SelectCommand.Parameters[c_dokumentPZIdColumnName].Value = idPZ;
                 m_DataSet.Clear();
                 m_Adapter.Fill(m_DataSet, c_nazwaTabeli);
                 var wynik = m_DataSet.Tables[c_nazwaTabeli].Select(Tools.c_KluczGlownyNazwa + "=" + id);
