@@ -50,7 +50,7 @@ namespace DatabaseLibraries
 
                 //Obliczenie wartości brutto.
                 m_Command.CommandText =
-                    $"select sum((case when isnull(vat,0) = 0 then 0 else ilosc * cena_netto_zakupu + cast(ilosc * cena_netto_zakupu * (vat/100.0) as decimal(15,2)) end)) as wartosc_brutto from ewz_WZ_wiersze where id_WZ = {id}";
+                    $"select sum((case when isnull(vat,0) = 0 then ilosc * cena_netto_zakupu else ilosc * cena_netto_zakupu + cast(ilosc * cena_netto_zakupu * (vat/100.0) as decimal(15,2)) end)) as wartosc_brutto from ewz_WZ_wiersze where id_WZ = {id}";
                 double wartoscBrutto = DataGettingHelper.ToDoubleRounded(m_Command.ExecuteScalar(), 0.0, 2);
 
                 // The totals go in as parameters, but the id is put into the text, so only int
@@ -245,12 +245,22 @@ namespace DatabaseLibraries
         /// <returns>Tabela danych tabeli ewz_WZ.</returns>
         public DataTable DajTabele()
         {
-            if (m_DataSet.Tables.Contains("ewz_WZ") == false)
+            try
             {
-                m_DataSet.Clear();
-                m_Adapter.Fill(m_DataSet, "ewz_WZ");
+                Zablokuj();
+                if (m_DataSet.Tables.Contains("ewz_WZ") == false)
+                {
+                    m_Adapter.SelectCommand = new SqlCommand(m_SqlSelectCommand, m_Connection)
+                        {CommandTimeout = m_Command.CommandTimeout};
+                    m_DataSet.Clear();
+                    m_Adapter.Fill(m_DataSet, "ewz_WZ");
+                }
+                return m_DataSet.Tables["ewz_WZ"];
             }
-            return m_DataSet.Tables["ewz_WZ"];
+            finally
+            {
+                Odblokuj();
+            }
         }
         
         /// <summary>
@@ -600,9 +610,6 @@ namespace DatabaseLibraries
                         //Usunięcie powiązań.
                         m_Command.CommandText = $"delete from edok_Dokumenty where (IdDokumentuDocelowego = {idFaktury} and IdTypuDocelowego = (select ID from edok_Typy where Symbol = 'FZ')) and (IdTypuZrodlowego = (select ID from edok_Typy where Symbol = 'WZbezMarzy'))";
                         m_Command.ExecuteNonQuery();
-                        //Usunięcie powiązań dokumentów.
-                        m_Command.CommandText = $"delete from edok_Dokumenty_relacje where id_dokumentu = {idFaktury} and typ IN ('WZ', 'WZbezMarzy')";
-                        m_Command.ExecuteNonQuery();
                         m_Command.CommandText = $"select id_magazynu, ilosc from ewz_WZ_wiersze where id_WZ in (select id from ewz_WZ where nie_powiazaj_z_fakturami = 0 and id in (select id_elementu from edok_Dokumenty_relacje where typ in ('WZ', 'WZbezMarzy') and id_dokumentu = {idFaktury}))";
                         SqlDataReader tempReader = m_Command.ExecuteReader();
                         if (tempReader != null)
@@ -641,6 +648,9 @@ namespace DatabaseLibraries
                         m_Command.CommandText = $@"delete from ewz_WZ_wiersze where id_WZ in (select id from ewz_WZ where nie_powiazaj_z_fakturami = 0 and id in (select id_elementu from edok_Dokumenty_relacje where typ in ('WZ', 'WZbezMarzy') and id_dokumentu = {idFaktury}))
 						delete from ewz_WZ where nie_powiazaj_z_fakturami = 0 and id in (select id_elementu from edok_Dokumenty_relacje where typ in ('WZ', 'WZbezMarzy') and id_dokumentu = {idFaktury})";
                         m_Command.ExecuteNonQuery();
+                        //Usunięcie powiązań dokumentów.
+                        m_Command.CommandText = $"delete from edok_Dokumenty_relacje where id_dokumentu = {idFaktury} and typ IN ('WZ', 'WZbezMarzy')";
+                        m_Command.ExecuteNonQuery();
                         trans.Commit();
                     }
                     catch (Exception e)
@@ -674,12 +684,11 @@ namespace DatabaseLibraries
                         //Świeże powiązanie nowe oraz nie otrzymujące ID.
                         m_Command.CommandText =
                             $@"select id_magazynu, ilosc from ewz_WZ_wiersze where id_WZ = (select MAX(id) from ewz_WZ 
-						where nie_powiazaj_z_fakturami = 0) and (((select top 1 Id from edok_Dokumenty where IdDokumentuZrodlowego = (select MAX(id) from ewz_WZ where nie_powiazaj_z_fakturami = 0) and IdTypuZrodlowego = (select ID from edok_Typy where Symbol = 'WZ')) <> {idKorekty})
-						or ((select COUNT(ID) from edok_Dokumenty where IdDokumentuZrodlowego = (select MAX(id) from ewz_WZ where nie_powiazaj_z_fakturami = 0) and IdTypuZrodlowego = (select ID from edok_Typy where Symbol = 'WZ')) = 0))
+						where nie_powiazaj_z_fakturami = 0 and do_korekty_faktury_sprzedazy_id = {idKorekty}) and (((select top 1 Id from edok_Dokumenty where IdDokumentuZrodlowego = (select MAX(id) from ewz_WZ where nie_powiazaj_z_fakturami = 0 and do_korekty_faktury_sprzedazy_id = {idKorekty}) and IdTypuZrodlowego = (select ID from edok_Typy where Symbol = 'WZ')) <> {idKorekty})
+						or ((select COUNT(ID) from edok_Dokumenty where IdDokumentuZrodlowego = (select MAX(id) from ewz_WZ where nie_powiazaj_z_fakturami = 0 and do_korekty_faktury_sprzedazy_id = {idKorekty}) and IdTypuZrodlowego = (select ID from edok_Typy where Symbol = 'WZ')) = 0))
 						union all
 						select id_magazynu, ilosc from ewz_WZ_wiersze where id_WZ in (select IdDokumentuZrodlowego from edok_Dokumenty where IdDokumentuDocelowego = {idKorekty} and IdTypuZrodlowego = (select ID from edok_Typy where Symbol = 'WZ'))
-				        union
-				        select id_magazynu, ilosc from ewz_WZ_wiersze where id_WZ in (select id_elementu from edok_Dokumenty_relacje where typ IN ('WZ_kor', 'WZbezMarzy_kor') and id_dokumentu = {idKorekty})";
+				        or id_WZ in (select id_elementu from edok_Dokumenty_relacje where typ IN ('WZ_kor', 'WZbezMarzy_kor') and id_dokumentu = {idKorekty})";
                         SqlDataReader tempReader = m_Command.ExecuteReader();
                         if (tempReader != null)
                         {
@@ -715,16 +724,16 @@ namespace DatabaseLibraries
                         }
                         //Usunięcie wierszy, dokumentów i powiązań.
                         m_Command.CommandText = $@"delete from ewz_WZ_wiersze where id_WZ = (select MAX(id) from ewz_WZ 
-						where nie_powiazaj_z_fakturami = 0) and (((select top 1 Id from edok_Dokumenty where IdDokumentuZrodlowego = (select MAX(id) from ewz_WZ where nie_powiazaj_z_fakturami = 0) and IdTypuZrodlowego = (select ID from edok_Typy where Symbol = 'WZ')) <> {idKorekty})
-						or ((select COUNT(ID) from edok_Dokumenty where IdDokumentuZrodlowego = (select MAX(id) from ewz_WZ where nie_powiazaj_z_fakturami = 0) and IdTypuZrodlowego = (select ID from edok_Typy where Symbol = 'WZ')) = 0))
+						where nie_powiazaj_z_fakturami = 0 and do_korekty_faktury_sprzedazy_id = {idKorekty}) and (((select top 1 Id from edok_Dokumenty where IdDokumentuZrodlowego = (select MAX(id) from ewz_WZ where nie_powiazaj_z_fakturami = 0 and do_korekty_faktury_sprzedazy_id = {idKorekty}) and IdTypuZrodlowego = (select ID from edok_Typy where Symbol = 'WZ')) <> {idKorekty})
+						or ((select COUNT(ID) from edok_Dokumenty where IdDokumentuZrodlowego = (select MAX(id) from ewz_WZ where nie_powiazaj_z_fakturami = 0 and do_korekty_faktury_sprzedazy_id = {idKorekty}) and IdTypuZrodlowego = (select ID from edok_Typy where Symbol = 'WZ')) = 0))
 						delete from ewz_WZ_wiersze where id_WZ in (select IdDokumentuZrodlowego from edok_Dokumenty where IdDokumentuDocelowego = {idKorekty} and IdTypuZrodlowego = (select ID from edok_Typy where Symbol = 'WZ'))
 				        delete from ewz_WZ_wiersze where id_WZ in (select id_elementu from edok_Dokumenty_relacje where typ IN ('WZ_kor', 'WZbezMarzy_kor') and id_dokumentu = {idKorekty})
 						delete from ewz_WZ 
-						where nie_powiazaj_z_fakturami = 0 and id = (select MAX(id) from ewz_WZ where nie_powiazaj_z_fakturami = 0) and (((select top 1 Id from edok_Dokumenty where IdDokumentuZrodlowego = (select MAX(id) from ewz_WZ where nie_powiazaj_z_fakturami = 0) and IdTypuZrodlowego = (select ID from edok_Typy where Symbol = 'WZ')) <> {idKorekty})
-						or ((select COUNT(ID) from edok_Dokumenty where IdDokumentuZrodlowego = (select MAX(id) from ewz_WZ where nie_powiazaj_z_fakturami = 0) and IdTypuZrodlowego = (select ID from edok_Typy where Symbol = 'WZ')) = 0))
+						where nie_powiazaj_z_fakturami = 0 and id = (select MAX(id) from ewz_WZ where nie_powiazaj_z_fakturami = 0 and do_korekty_faktury_sprzedazy_id = {idKorekty}) and (((select top 1 Id from edok_Dokumenty where IdDokumentuZrodlowego = (select MAX(id) from ewz_WZ where nie_powiazaj_z_fakturami = 0 and do_korekty_faktury_sprzedazy_id = {idKorekty}) and IdTypuZrodlowego = (select ID from edok_Typy where Symbol = 'WZ')) <> {idKorekty})
+						or ((select COUNT(ID) from edok_Dokumenty where IdDokumentuZrodlowego = (select MAX(id) from ewz_WZ where nie_powiazaj_z_fakturami = 0 and do_korekty_faktury_sprzedazy_id = {idKorekty}) and IdTypuZrodlowego = (select ID from edok_Typy where Symbol = 'WZ')) = 0))
 				        delete from ewz_WZ where id in (select IdDokumentuZrodlowego from edok_Dokumenty where IdDokumentuDocelowego = {idKorekty} and IdTypuZrodlowego = (select ID from edok_Typy where Symbol = 'WZ'))
 				        delete from ewz_WZ where id in (select id_elementu from edok_Dokumenty_relacje where typ IN ('WZ_kor', 'WZbezMarzy_kor') and id_dokumentu = {idKorekty})
-						delete from edok_Dokumenty where IdDokumentuZrodlowego = (select MAX(id) from ewz_WZ where nie_powiazaj_z_fakturami = 0) and IdTypuZrodlowego = (select ID from edok_Typy
+						delete from edok_Dokumenty where IdDokumentuZrodlowego = (select MAX(id) from ewz_WZ where nie_powiazaj_z_fakturami = 0 and do_korekty_faktury_sprzedazy_id = {idKorekty}) and IdTypuZrodlowego = (select ID from edok_Typy
 						where Symbol = 'WZ')
 						delete from edok_Dokumenty where IdDokumentuDocelowego = {idKorekty} and IdTypuDocelowego = (select ID from edok_Typy where Symbol = 'KFS') and IdTypuZrodlowego = (select ID from edok_Typy where Symbol = 'WZ')
 						delete from edok_Dokumenty where IdDokumentuDocelowego = {idKorekty} and IdTypuDocelowego = (select ID from edok_Typy where Symbol = 'KFZ') and IdTypuZrodlowego = (select ID from edok_Typy where Symbol = 'WZbezMarzy')
@@ -763,8 +772,7 @@ namespace DatabaseLibraries
                         //Świeże powiązanie nowe oraz nie otrzymujące ID.
                         m_Command.CommandText =
                             $@"select id_magazynu, ilosc from ewz_WZ_wiersze where id_WZ = (select MAX(id) from ewz_WZ where do_korekty_faktury_zakupu_id = {idKorekty}) and ((select top 1 Id from edok_Dokumenty where IdDokumentuZrodlowego = (select MAX(id) from ewz_WZ where do_korekty_faktury_zakupu_id = {idKorekty}) and IdTypuZrodlowego = (select ID from edok_Typy where Symbol = 'WZ')) is null)
-						union
-						select id_magazynu, ilosc from ewz_WZ_wiersze where id_WZ in (select id_elementu from edok_Dokumenty_relacje where typ = 'WZ_kor' and id_dokumentu = {idKorekty})";
+						or id_WZ in (select id_elementu from edok_Dokumenty_relacje where typ = 'WZ_kor' and id_dokumentu = {idKorekty})";
                         SqlDataReader tempReader = m_Command.ExecuteReader();
                         if (tempReader != null)
                         {
@@ -803,7 +811,7 @@ namespace DatabaseLibraries
 						delete from ewz_WZ_wiersze where id_WZ in (select id_elementu from edok_Dokumenty_relacje where typ = 'WZ_kor' and id_dokumentu = {idKorekty})
 						delete from ewz_WZ where id = (select MAX(id) from ewz_WZ where do_korekty_faktury_zakupu_id = {idKorekty}) and ((select top 1 Id from edok_Dokumenty where IdDokumentuZrodlowego = (select MAX(id) from ewz_WZ where do_korekty_faktury_zakupu_id = {idKorekty}) and IdTypuZrodlowego = (select ID from edok_Typy where Symbol = 'WZ')) is null)
 						delete from ewz_WZ where id in (select id_elementu from edok_Dokumenty_relacje where typ = 'WZ_kor' and id_dokumentu = {idKorekty})
-						delete from edok_Dokumenty where IdDokumentuZrodlowego = (select MAX(id) from ewz_WZ where nie_powiazaj_z_fakturami = 0) and IdTypuZrodlowego = (select ID from edok_Typy
+						delete from edok_Dokumenty where IdDokumentuZrodlowego = (select MAX(id) from ewz_WZ where do_korekty_faktury_zakupu_id = {idKorekty}) and IdTypuZrodlowego = (select ID from edok_Typy
 						where Symbol = 'WZ')
 						delete from edok_Dokumenty_relacje where id_dokumentu = {idKorekty} and typ IN ('WZ_kor')";
                         m_Command.ExecuteNonQuery();
@@ -843,9 +851,6 @@ namespace DatabaseLibraries
                         //Usunięcie powiązań.
                         m_Command.CommandText = $"delete from edok_Dokumenty where (IdDokumentuDocelowego = {idParagonu} and IdTypuDocelowego = (select ID from edok_Typy where Symbol = '{CStale.SymbolDokumentuParagon}')) and (IdTypuZrodlowego = (select ID from edok_Typy where Symbol = 'WZbezMarzy'))";
                         m_Command.ExecuteNonQuery();
-                        //Usunięcie powiązań dokumentów.
-                        m_Command.CommandText = $"delete from edok_Dokumenty_relacje where id_dokumentu = {idParagonu} and typ IN ('PF_WZ_wz', 'paragon_WZ_wz')";
-                        m_Command.ExecuteNonQuery();
                         m_Command.CommandText = $"select id_magazynu, ilosc from ewz_WZ_wiersze where id_WZ in (select id from ewz_WZ where nie_powiazaj_z_fakturami = 0 and id in (select id_elementu from edok_Dokumenty_relacje where typ in ('PF_WZ_wz', 'paragon_WZ_wz') and id_dokumentu = {idParagonu}))";
                         SqlDataReader tempReader = m_Command.ExecuteReader();
                         if (tempReader != null)
@@ -884,6 +889,9 @@ namespace DatabaseLibraries
                         m_Command.CommandText = $@"delete from ewz_WZ_wiersze where id_WZ in (select id from ewz_WZ where nie_powiazaj_z_fakturami = 0 and id in (select id_elementu from edok_Dokumenty_relacje where typ in ('PF_WZ_wz', 'paragon_WZ_wz') and id_dokumentu = {idParagonu}))
 						delete from ewz_WZ where nie_powiazaj_z_fakturami = 0 and id in (select id_elementu from edok_Dokumenty_relacje where typ in ('PF_WZ_wz', 'paragon_WZ_wz') and id_dokumentu = {idParagonu})";
                         m_Command.ExecuteNonQuery();
+                        //Usunięcie powiązań dokumentów.
+                        m_Command.CommandText = $"delete from edok_Dokumenty_relacje where id_dokumentu = {idParagonu} and typ IN ('PF_WZ_wz', 'paragon_WZ_wz')";
+                        m_Command.ExecuteNonQuery();
                         trans.Commit();
                     }
                     catch (Exception e)
@@ -920,9 +928,6 @@ namespace DatabaseLibraries
                         //Usunięcie powiązań.
                         m_Command.CommandText = $"delete from edok_Dokumenty where (IdDokumentuDocelowego = {idFaktury} and IdTypuDocelowego = (select ID from edok_Typy where Symbol = 'FZ')) and (IdTypuZrodlowego = (select ID from edok_Typy where Symbol = 'WZMarzaZak'))";
                         m_Command.ExecuteNonQuery();
-                        //Usunięcie powiązań dokumentów.
-                        m_Command.CommandText = $"delete from edok_Dokumenty_relacje where id_dokumentu = {idFaktury} and typ = 'WZMarza-Zak'";
-                        m_Command.ExecuteNonQuery();
                         m_Command.CommandText = $"select id_magazynu, ilosc from ewz_WZ_wiersze where id_WZ in (select id from ewz_WZ where nie_powiazaj_z_fakturami = 0 and id in (select id_elementu from edok_Dokumenty_relacje where typ = 'WZMarza-Zak' and id_dokumentu = {idFaktury}))";
                         SqlDataReader tempReader = m_Command.ExecuteReader();
                         if (tempReader != null)
@@ -958,8 +963,11 @@ namespace DatabaseLibraries
                             }
                         }
                         //Usunięcie wierszy i dokumentów.
-                        m_Command.CommandText = $@"delete from ewz_WZ_wiersze where id_WZ in (select id from ewz_WZ where nie_powiazaj_z_fakturami = 0 and id in (select id_elementu from edok_Dokumenty_relacje where typ in ('WZ', 'WZbezMarzy') and id_dokumentu = {idFaktury}))
-						delete from ewz_WZ where nie_powiazaj_z_fakturami = 0 and id in (select id_elementu from edok_Dokumenty_relacje where typ in ('WZ', 'WZbezMarzy') and id_dokumentu = {idFaktury})";
+                        m_Command.CommandText = $@"delete from ewz_WZ_wiersze where id_WZ in (select id from ewz_WZ where nie_powiazaj_z_fakturami = 0 and id in (select id_elementu from edok_Dokumenty_relacje where typ = 'WZMarza-Zak' and id_dokumentu = {idFaktury}))
+						delete from ewz_WZ where nie_powiazaj_z_fakturami = 0 and id in (select id_elementu from edok_Dokumenty_relacje where typ = 'WZMarza-Zak' and id_dokumentu = {idFaktury})";
+                        m_Command.ExecuteNonQuery();
+                        //Usunięcie powiązań dokumentów.
+                        m_Command.CommandText = $"delete from edok_Dokumenty_relacje where id_dokumentu = {idFaktury} and typ = 'WZMarza-Zak'";
                         m_Command.ExecuteNonQuery();
                         trans.Commit();
                     }
