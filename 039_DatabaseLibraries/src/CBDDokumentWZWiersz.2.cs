@@ -86,6 +86,8 @@ namespace DatabaseLibraries
             try
             {
                 Zablokuj();
+                m_Adapter.SelectCommand.CommandText = "select * from ewz_WZ_wiersze where id = @id_WZ";
+                m_Adapter.SelectCommand.Parameters["@id_WZ"].Value = id;
                 m_DataSet.Clear();
                 m_Adapter.Fill(m_DataSet, CNazwyTabel.DokumentWZWiersze);
                 DataRow[] wynik = m_DataSet.Tables[CNazwyTabel.DokumentWZWiersze].Select("id=" + id);
@@ -100,6 +102,7 @@ namespace DatabaseLibraries
             }
             finally
             {
+                m_Adapter.SelectCommand.CommandText = m_SqlSelectCommand;
                 Odblokuj();
             }
         }
