@@ -37,7 +37,7 @@ namespace DatabaseLibraries
                 string sqlSelectBezPoczatku = string.Empty;
                 if (filtr.DataOd != null)
                 {
-                    sqlSelectPoczatki += " where (ek_DokumentyKasowe.Typ = 'SLP')";
+                    sqlSelectPoczatki += " and (ek_DokumentyKasowe.Typ = 'SLP')";
                     sqlSelectBezPoczatku += " where (m_Kasa.Dzialalnosc = '')";
                     m_Command.Parameters.Clear();
                     // The parameter collection is cleared, then @DataOd is added here and again at
@@ -56,7 +56,7 @@ namespace DatabaseLibraries
 
                     // The opening balance is the sum of cash-in minus cash-out before DataOd.
                     // Every row passes the same inner-join key to the outer join. Rows for the
-                    // same activity overwrite each other in the loop, so the last one read wins.
+                    // same activity are added together in the loop.
                     m_Command.CommandText = $"select m_Kasa.Dzialalnosc, isnull(kp, 0.0)-isnull(kw, 0.0) as saldo from m_Kasa {sqlSelectBezPoczatku} union all select m_Kasa.Dzialalnosc, isnull(kp, 0.0) - isnull(kw, 0.0) as saldo from m_Kasa left join (select Dzialalnosc, SUM(wartosc_netto) as kw, NULL as kp from ek_DokumentyKasowe inner join m_Kasa on ek_DokumentyKasowe.id_kasy = m_Kasa.id where data_wystawienia < @DataOd and ({CStale.SqlDokumentKasowyKW}) {sqlSelectPoczatki} group by Dzialalnosc union all select Dzialalnosc, NULL as kw, SUM(wartosc_netto) as kp from ek_DokumentyKasowe inner join m_Kasa on ek_DokumentyKasowe.id_kasy = m_Kasa.id where data_wystawienia < @DataOd and ({CStale.SqlDokumentKasowyKP}) {sqlSelectPoczatki} group by Dzialalnosc) as x on Dzialalnosc = Dzialalnosc where m_ID_P = (select ISNULL(m_ID_P, 0) from m_Konfig where (PoleID = 'MAA' or PoleID = 'MAW'))";
                     SqlDataReader tempReader = m_Command.ExecuteReader();
                     if (tempReader != null)
@@ -68,7 +68,10 @@ namespace DatabaseLibraries
                             // Rounded to 2 places. Example: cash-in 1200.456 and cash-out 200.1
                             // give 1000.356, stored as 1000.36.
                             double saldo = DataGettingHelper.ToDoubleRounded(tempReader["saldo"], 2);
-                            saldaPoczatkoweKasy[nazwaDzialalnosci] = saldo;
+                            saldaPoczatkoweKasy[nazwaDzialalnosci] =
+                                saldaPoczatkoweKasy.ContainsKey(nazwaDzialalnosci)
+                                    ? Math.Round(saldaPoczatkoweKasy[nazwaDzialalnosci] + saldo, 2)
+                                    : saldo;
                         }
                         tempReader.Close();
                     }
@@ -78,13 +81,13 @@ namespace DatabaseLibraries
 
                 #region Dokumenty główne
 
-                sqlSelectPoczatki = string.Empty;
+                sqlSelectPoczatki = " where (1 = 1)";
                 sqlSelectBezPoczatku = string.Empty;
 
                 if (filtr.DataOd != null)
                 {
-                    sqlSelectPoczatki += " where (ek_DokumentyKasowe.Typ = 'SLP')";
-                    sqlSelectBezPoczatku += " and (m_Kasa.Dzialalnosc <> '')";
+                    sqlSelectPoczatki += " and (ek_DokumentyKasowe.Typ = 'SLP') and (ek_DokumentyKasowe.data_wystawienia >= @DataOd)";
+                    sqlSelectBezPoczatku += " and (m_Kasa.Dzialalnosc <> '') and (ek_DokumentyKasowe.data_wystawienia >= @DataOd)";
                     m_Command.Parameters.AddWithValue("@DataOd", filtr.DataOd.Value.Date);
                 }
                 if (filtr.DataDo != null)
@@ -220,12 +223,12 @@ namespace DatabaseLibraries
             }
 
             DataTable tabela = UtworzTabele(nazwaDzialalnosciDuze);
-            if (saldaPoczatkoweKasy.ContainsKey(nazwaDzialalnosci) == true)
+            if (saldaPoczatkoweKasy.ContainsKey(nazwaDzialalnosciDuze) == true)
             {
                 // The opening row has only Saldo set, with empty date and amounts; it is always
                 // the first row of its table.
                 DataRow row = tabela.NewRow();
-                row["Saldo"] = saldaPoczatkoweKasy[nazwaDzialalnosci];
+                row["Saldo"] = saldaPoczatkoweKasy[nazwaDzialalnosciDuze];
                 tabela.Rows.Add(row);
             }
 
