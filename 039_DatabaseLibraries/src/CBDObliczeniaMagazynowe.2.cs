@@ -150,10 +150,9 @@ namespace DatabaseLibraries
 
 					string operacja = var["OperacjaMagazynowa"].ToString();
 
-                    // Only PW and PM add to stock here. The query never produces WWM, so that
-                    // branch matches nothing. PMH rows match no branch at all, so their Stan stays
-                    // DBNull.
-                    if (operacja == "PW" || operacja == "PM" || (idMagazynu.HasValue && operacja == "WWM"))
+                    // PW, PM and PMH add to stock here, and WW and PMW take from it. Without a
+                    // warehouse filter a transfer appears as both PM and PMW, so it nets to zero.
+                    if (operacja == "PW" || operacja == "PM" || operacja == "PMH" || (idMagazynu.HasValue && operacja == "WWM"))
                     {
                         Decimal iloscPrzyjeta = Convert.ToDecimal(var["Ilosc"]);
                         // Rounding to 6 places at each step keeps decimal drift out of long
@@ -161,7 +160,7 @@ namespace DatabaseLibraries
                         iloscDotychczasowa = Math.Round(iloscDotychczasowa + iloscPrzyjeta, 6);
                         var["Stan"] = iloscDotychczasowa;
                     }
-                    else if (operacja == "WW" || operacja == "WM" || (idMagazynu.HasValue && operacja == "PWM"))
+                    else if (operacja == "WW" || operacja == "WM" || operacja == "PMW" || (idMagazynu.HasValue && operacja == "PWM"))
                     {
                         Decimal iloscWydana = Convert.ToDecimal(var["Ilosc"]);
 
@@ -312,16 +311,16 @@ namespace DatabaseLibraries
 
 					string operacja = var["OperacjaMagazynowa"].ToString();
 
-                    // Rows that match no branch, such as PMH and PMW, keep DBNull in Operacja. The
-                    // cast in DajHistorieTowarow would then throw on those rows.
-                    if (operacja == "PW" || operacja == "PM" || (idMagazynu.HasValue && operacja == "WWM"))
+                    // Every label the query emits matches one of the first two branches, so
+                    // Operacja is set on each row.
+                    if (operacja == "PW" || operacja == "PM" || operacja == "PMH" || (idMagazynu.HasValue && operacja == "WWM"))
                     {
                         Decimal iloscPrzyjeta = Convert.ToDecimal(var["Ilosc"]);
                         iloscDotychczasowa = Math.Round(iloscDotychczasowa + iloscPrzyjeta, 6);
                         var["Stan"] = iloscDotychczasowa;
 						var["Operacja"] = OperacjaMagazynowa.Przyjecie;
                     }
-                    else if (operacja == "WW" || operacja == "WM" || (idMagazynu.HasValue && operacja == "PWM"))
+                    else if (operacja == "WW" || operacja == "WM" || operacja == "PMW" || (idMagazynu.HasValue && operacja == "PWM"))
                     {
                         Decimal iloscWydana = Convert.ToDecimal(var["Ilosc"]);
 
