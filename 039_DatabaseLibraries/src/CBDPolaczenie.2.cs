@@ -262,7 +262,8 @@ namespace DatabaseLibraries
                 else
                 {
                     // When nothing has been stored yet, a one-row default configuration is built
-                    // from individual registry values, with the DEF_ paths used as fallbacks.
+                    // from individual registry values, with the values stored under the DEF_ paths
+                    // used as fallbacks.
                     connectionParameters = new DataSet(@"Parametry połączeń");
                     connectionParameters.Tables.Add(@"Parametry połączeń");
 
@@ -283,14 +284,14 @@ namespace DatabaseLibraries
 
                     var initConParam = new ConnectionParameters
                     {
-                        Workstation = vr.GetString(@"Workstation", DEF_SERVER_NAME),
-                        InstanceName = vr.GetString(@"InstanceName", DEF_DATASOURCE),
-                        DatabaseName = vr.GetString(@"DatabaseName", DEF_DATABASE),
-                        UserName = vr.GetString(@"UserName", DEF_USERNAME),
-                        Password = vr.GetString(@"Password", DEF_PASSWORD),
-                        PacketSize = vr.GetString(@"PacketSize", DEF_PACKET_SIZE),
-                        Timeout = vr.GetString(@"Timeout", DEF_TIMEOUT),
-                        AuthenticationMode = DataGettingHelper.ToBool(vr.GetString(@"WindowsAuthentication", DEF_WINAUTH)) ? 1 : 0,
+                        Workstation = vr.GetString(@"Workstation", vr.GetString(DEF_SERVER_NAME, string.Empty)),
+                        InstanceName = vr.GetString(@"InstanceName", vr.GetString(DEF_DATASOURCE, string.Empty)),
+                        DatabaseName = vr.GetString(@"DatabaseName", vr.GetString(DEF_DATABASE, string.Empty)),
+                        UserName = vr.GetString(@"UserName", vr.GetString(DEF_USERNAME, string.Empty)),
+                        Password = vr.GetString(@"Password", vr.GetString(DEF_PASSWORD, string.Empty)),
+                        PacketSize = vr.GetString(@"PacketSize", vr.GetString(DEF_PACKET_SIZE, string.Empty)),
+                        Timeout = vr.GetString(@"Timeout", vr.GetString(DEF_TIMEOUT, string.Empty)),
+                        AuthenticationMode = DataGettingHelper.ToBool(vr.GetString(@"WindowsAuthentication", vr.GetString(DEF_WINAUTH, string.Empty))) ? 1 : 0,
                         EncryptConnection = false
                     };
 
