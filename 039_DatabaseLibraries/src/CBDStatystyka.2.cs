@@ -171,7 +171,7 @@ namespace DatabaseLibraries
 			                            F.Wartosc
 		                            WHEN FRodzajPlatnosci = 'przelew' THEN 
 			                            (SELECT ISNULL(SUM(Rozliczono), 0) Rozliczono FROM (SELECT Rozliczono, FWystawioneDnia FROM Platnosci WHERE WystawcaId = 3 AND FKolejkaId =  30 UNION SELECT Rozliczono, FWystawioneDnia FROM Platnoscis WHERE WystawcaId = 3 AND FKolejkaId =  30) t)
-	                            END) Wartosc
+	                            END) Wartosc,
                              n.Id AS NarzedziaId
                             FROM NarzedziaSprzedaz AS F
                             INNER JOIN Podmiot P ON P.Id = F.PodmiotId
@@ -286,7 +286,7 @@ namespace DatabaseLibraries
 	                            END) AS Wartosc
                     FROM Narzedzia AS N
                     INNER JOIN FakturaDodatkowo AS Fd ON Fd.NarzedziaId = N.Id
-                    INNER JOIN NarzedziaZakup AS F ON F.Narzedzia_Id = N.Id
+                    INNER JOIN NarzedziaSprzedaz AS F ON F.Narzedzia_Id = N.Id
                     INNER JOIN Podmiot P ON P.Id = F.PodmiotId
                     WHERE F.FDataWystawienia >= @DataPoczatek AND F.FDataWystawienia < @DataKoniec AND F.FUsuwacDnia = 0 {0} {1}
                     ORDER BY Wartosc DESC;", pName, fName);
@@ -332,15 +332,13 @@ namespace DatabaseLibraries
                             DECLARE @DataDo INT;");
                 querySql.AppendLine();
                 querySql.AppendLine(@"
-                            SET @DataOd = {0};
-                            SET @DataDo = {1};
-                            SET @PodmiotId = {2};
-                            SET @Flaga = {3};");
+                            DECLARE @PodmiotId NVARCHAR(MAX);
+                            DECLARE @Flaga NVARCHAR(MAX);");
                 querySql.AppendFormat(@"
                             SET @DataOd = {0};
                             SET @DataDo = {1};
-                            SET @PodmiotId = {2};
-                            SET @Flaga = {3};",
+                            SET @PodmiotId = '{2}';
+                            SET @Flaga = '{3}';",
                             DateTimeHelper.ToInt(filtr.DataPoczatek),
                             DateTimeHelper.ToInt(filtr.DataKoniec),
                             pName,
@@ -365,12 +363,12 @@ namespace DatabaseLibraries
                                 NarzedziaZakup_Id,
                              VatNaprzeciwko + NormalnyN + NormalnyP + ObnizonyN + ObnizonyP + SuperObnizonyN + SuperObnizonyP + PonizejProgu + Najwyzszyn + Najwyzszyp + Rozny + WartoscNPZakupu + Ryczalt - KorektaNettoVAT- KorektaVAT+KorektaNetto Kwota
                                 FROM NarzedziaZakupTowary
-                            ) P 
-                            INNER JOIN Narzedzia AS N ON P.Narzedzia_Id = N.Id
-                            INNER JOIN NarzedziaZakup AS Nz ON P.NarzedziaZakup_Id = Nz.Id
-                            INNER JOIN Podmiot P ON P.Id = Nz.PodmiotId
-                            INNER JOIN FakturaDodatkowo AS Fd ON Fd.NarzedziaId = Nz.Narzedzia_Id
-                            WHERE FNMC BETWEEN @DataOd AND @DataDo AND F.FUsuwacDnia = 0 {0} {1}
+                            ) E
+                            INNER JOIN Narzedzia AS N ON E.Narzedzia_Id = N.Id
+                            INNER JOIN NarzedziaZakup AS F ON E.NarzedziaZakup_Id = F.Id
+                            INNER JOIN Podmiot P ON P.Id = F.PodmiotId
+                            INNER JOIN FakturaDodatkowo AS Fd ON Fd.NarzedziaId = F.Narzedzia_Id
+                            WHERE FNMC BETWEEN @DataOd AND @DataDo AND F.FUsuwacDnia = 0 " + pName + " " + fName + @"
                             GROUP BY Fd.FDDataPrzyjecia, Fd.FDVat, 
                                 Fd.ImieNazwisko,
                                 Fd.[Adres],
@@ -394,12 +392,12 @@ namespace DatabaseLibraries
                                 NarzedziaZakup_Id,
                              VatNaprzeciwko + NormalnyN + NormalnyP + ObnizonyN + ObnizonyP + SuperObnizonyN + SuperObnizonyP + PonizejProgu + Najwyzszyn + Najwyzszyp + Rozny + WartoscNPZakupu + Ryczalt - KorektaNettoVAT- KorektaVAT+KorektaNetto Kwota
                                 FROM NarzedziaZakupTowary
-                            ) P 
-                            INNER JOIN Narzedzia AS N ON P.Narzedzia_Id = N.Id
-                            INNER JOIN NarzedziaZakup AS Nz ON P.NarzedziaZakup_Id = Nz.Id
-                            INNER JOIN Podmiot P ON P.Id = Nz.PodmiotId
-                            INNER JOIN FakturaDodatkowo AS Fd ON Fd.NarzedziaId = Nz.Narzedzia_Id
-                            WHERE FNMC BETWEEN @DataOd AND @DataDo AND F.FUsuwacDnia = 1 {0} {1}
+                            ) E
+                            INNER JOIN Narzedzia AS N ON E.Narzedzia_Id = N.Id
+                            INNER JOIN NarzedziaZakup AS F ON E.NarzedziaZakup_Id = F.Id
+                            INNER JOIN Podmiot P ON P.Id = F.PodmiotId
+                            INNER JOIN FakturaDodatkowo AS Fd ON Fd.NarzedziaId = F.Narzedzia_Id
+                            WHERE FNMC BETWEEN @DataOd AND @DataDo AND F.FUsuwacDnia = 1 " + pName + " " + fName + @"
                             GROUP BY Fd.FDDataPrzyjecia, Fd.FDVat, 
                                 Fd.ImieNazwisko,
                                 Fd.[Adres],
@@ -445,8 +443,9 @@ namespace DatabaseLibraries
                             -- SPRZEDAŻ
                             DECLARE @DataOd DATETIME;
                             DECLARE @DataDo DATETIME;
+                            " + (filtr.StatusDatyOdDo == Status.WybraneDane ? "SET @DataOd = @DataPoczatek; SET @DataDo = @DataKoniec;" : string.Empty) + @"
 
-                            DECLARE @Flaga int = 1;
+                            DECLARE @Flaga int = " + (filtr.Flaga != null ? filtr.Flaga.ToString() : "NULL") + @";
                             DECLARE @PodmiotId int = 4;
                             DECLARE @IdKontrahent int = 4;
                             DECLARE @RozliczonePelnie bit = 0;
@@ -477,12 +476,13 @@ namespace DatabaseLibraries
                                     END) Rozliczono
                             FROM V_IndividualPayments AS P
                             INNER JOIN Podmiot I ON I.Id = P.PodmiotId
-                            WHERE (CASE 
-                                        WHEN @Flaga = 0 THEN P.FlagaP = 0
-                                        WHEN @Flaga = 1 THEN P.FlagaP = 1
-                                        WHEN @Flaga = 2 THEN P.FlagaP = 2
-                                        WHEN @Flaga = 3 THEN P.FlagaP = 3
-                                        WHEN @Flaga = 4 THEN P.FlagaP = 4
+                            WHERE 1 = (CASE 
+                                        WHEN @Flaga IS NULL THEN 1
+                                        WHEN @Flaga = 0 AND P.FlagaP = 0 THEN 1
+                                        WHEN @Flaga = 1 AND P.FlagaP = 1 THEN 1
+                                        WHEN @Flaga = 2 AND P.FlagaP = 2 THEN 1
+                                        WHEN @Flaga = 3 AND P.FlagaP = 3 THEN 1
+                                        WHEN @Flaga = 4 AND P.FlagaP = 4 THEN 1
                                       END) " + kName + " " + pName + " " + fName + " " + (filtr.StatusDatyOdDo == Status.WybraneDane ? "AND P.FDataRozliczenia >= @DataOd AND P.FDataRozliczenia < @DataDo" : string.Empty) + @" --AND (P.Rozliczono <> 0.00 OR P.Rozliczono IS NOT NULL) 
                                       AND (CASE 
                                             WHEN @RozliczonePelnie = 0 AND @DataOdDo = 1 THEN (SELECT SUM(Wartosc) FROM (SELECT Rozliczono AS Wartosc, FWystawioneDnia, Id FROM Platnosci WHERE FWystawioneDnia BETWEEN @DataOd AND @DataDo AND WystawcaId = P.WystawcaId AND FKolejkaId =  P.FKolejkaId UNION SELECT Rozliczono AS Wartosc, FWystawioneDnia, Id FROM Platnoscis WHERE FWystawioneDnia BETWEEN @DataOd AND @DataDo AND WystawcaId = P.WystawcaId AND FKolejkaId =  P.FKolejkaId) d) >= 0.01 
@@ -541,6 +541,7 @@ namespace DatabaseLibraries
 
                             DECLARE @DataOd DATETIME;
                             DECLARE @DataDo DATETIME;
+                            " + (filtr.StatusDatyOdDo == Status.WybraneDane ? "SET @DataOd = @DataPoczatek; SET @DataDo = @DataKoniec;" : string.Empty) + @"
 
                             DECLARE @Flaga int = 1;
                             DECLARE @PodmiotId int = 4;
@@ -654,10 +655,11 @@ namespace DatabaseLibraries
                             SELECT Narzedzia_Id, NormalnyN, NormalnyP, ObnizonyN, ObnizonyP, SuperObnizonyN, SuperObnizonyP, PonizejProgu, Najwyzszyn, Najwyzszyp, Rozny, KorektaNettoVAT, KorektaVAT, WartoscNPZakupu, Ryczalt, KorektaNetto, VatNaprzeciwko, NarzedziaZakup_Id
                             FROM NarzedziaZakupTowary
                             ) F
-                            INNER JOIN Podmiot P ON P.Id = F.NarzedziaZakup_Id
-                            WHERE F.NarzedziaZakup_Id >= @DataPoczatek AND F.NarzedziaZakup_Id < @DataKoniec AND F.FUsuwacDnia = 0 {0} {1}
+                            INNER JOIN NarzedziaZakup AS Z ON Z.Id = F.NarzedziaZakup_Id
+                            INNER JOIN Podmiot P ON P.Id = Z.PodmiotId
+                            WHERE Z.FDataWystawienia >= @DataPoczatek AND Z.FDataWystawienia < @DataKoniec AND Z.FUsuwacDnia = 0 {0} {1}
                             GROUP BY FRodzajPlatnosci",
-                    pName, fName);
+                    pName.Replace("F.Podmiot_Id", "Z.Podmiot_Id"), fName);
 
                 m_Adapter.SelectCommand = new SqlCommand(txtSQLQueryZ, m_Connection);
                 m_Adapter.SelectCommand.CommandTimeout = m_Command.CommandTimeout;
@@ -701,7 +703,7 @@ namespace DatabaseLibraries
             {
                 string fName = filtr.Flaga != null ? "AND Flaga = " + filtr.Flaga : string.Empty;
                 string pName = filtr.PodmiotId != null ? "AND F.Podmiot_Id = " + filtr.PodmiotId : string.Empty;
-                string kName = filtr.StatusKontrahent == Status.WybraneDane ? "AND F.Id = " + filtr.IdKontrahenta : string.Empty;
+                string kName = filtr.StatusKontrahent == Status.WybraneDane ? "AND P.Id = " + filtr.IdKontrahenta : string.Empty;
                 string txtSQLQuery = string.Format(@"
                             -- SPRZEDAŻ
                              SELECT P.Id as PodmiotId,
@@ -1119,7 +1121,7 @@ namespace DatabaseLibraries
             {
                 string fName = filtr.Flaga != null ? "AND Flaga = " + filtr.Flaga : string.Empty;
                 string pName = filtr.PodmiotId != null ? "AND F.Podmiot_Id = " + filtr.PodmiotId : string.Empty;
-                string kName = filtr.StatusKontrahent == Status.WybraneDane ? "AND F.Id = " + filtr.IdKontrahenta : string.Empty;
+                string kName = filtr.StatusKontrahent == Status.WybraneDane ? "AND P.Id = " + filtr.IdKontrahenta : string.Empty;
                 string txtSQLQuery = string.Format(
                     @"-- ZAKUP
                              SELECT P.Id as PodmiotId,
