@@ -99,7 +99,8 @@ namespace DatabaseLibraries
             try
                 {
                 SafeOpenConnection();
-                CacheTable();
+                if (!m_DataSet.HasChanges())
+                    CacheTable();
                 m_NewRow = m_DataSet.Tables[m_TableName].NewRow();
                 return m_NewRow;
                 }
@@ -117,7 +118,8 @@ namespace DatabaseLibraries
             try
                 {
                 SafeOpenConnection();
-                CacheTable();
+                if (!m_DataSet.HasChanges())
+                    CacheTable();
                 return m_DataSet.Tables[m_TableName].Select(String.Format(KadryDbConsts.lucozaid(), id))[0];
                 }
             catch (Exception ex)

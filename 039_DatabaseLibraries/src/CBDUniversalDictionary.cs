@@ -350,7 +350,7 @@ namespace DatabaseLibraries
         /// <returns>Wzorzec dla wiersza tabeli</returns>
         public DataRow GetNew()
         {
-            // Reloading here clears m_DataSet, so unsaved edits are lost. The detached row is kept
+            // The table is reloaded only when it holds no unsaved edits. The detached row is kept
             // in m_Wiersz and joins the table only in SaveChanges. A second call replaces the
             // pending row.
             try
@@ -359,7 +359,10 @@ namespace DatabaseLibraries
                 SafeOpenConnection();
 
                 //Pobieranie wszystkich danych
-                PobierzZawartoscTabeli();
+                if (!m_DataSet.HasChanges())
+                {
+                    PobierzZawartoscTabeli();
+                }
 
                 //Tworzenie nowego wiersza
                 m_Wiersz = m_DataSet.Tables[m_NazwaTabeli].NewRow();
@@ -388,7 +391,10 @@ namespace DatabaseLibraries
                 SafeOpenConnection();
 
                 //Pobieranie wszystkich danych
-                PobierzZawartoscTabeli();
+                if (!m_DataSet.HasChanges())
+                {
+                    PobierzZawartoscTabeli();
+                }
 
                 // Select returns an empty array when nothing matches, so [0] throws and the catch
                 // turns that into EExBase. Only rows loaded by the current select are searched.
