@@ -166,11 +166,17 @@ namespace DatabaseLibraries
                 commandString = String.Format(KadryDbConsts.joseDeMello(), m_Kolumny, m_TableName, m_VisibilityCondition, m_OrderByColumn);
             else
                 commandString = String.Format(KadryDbConsts.sidJames(), m_Kolumny, m_TableName, m_VisibilityCondition, m_OrderByColumn);
-            // This command is left with the default timeout, and the connection opened here is not
-            // closed by this method.
+            // This command is left with the default timeout.
             m_SqlDataAdapter.SelectCommand = new SqlCommand(commandString, m_Connection); 
-            SafeOpenConnection();
-            CacheTable();
+            try
+                {
+                SafeOpenConnection();
+                CacheTable();
+                }
+            finally
+                {
+                SafeCloseConnection();
+                }
             return m_DataSet.Tables[m_TableName];
             }
 

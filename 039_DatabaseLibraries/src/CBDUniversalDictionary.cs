@@ -466,11 +466,19 @@ namespace DatabaseLibraries
             //Przypisywanie Adaptera
             m_Adapter.SelectCommand = new SqlCommand(zapytanieSql, m_Connection);
 
-            //Otwieranie połączenia bazodanowego
-            SafeOpenConnection();
+            try
+            {
+                //Otwieranie połączenia bazodanowego
+                SafeOpenConnection();
 
-            //Pobieranie zawartości tabeli
-            PobierzZawartoscTabeli();
+                //Pobieranie zawartości tabeli
+                PobierzZawartoscTabeli();
+            }
+            finally
+            {
+                //Zamknięcie połączenia bazodanowego
+                SafeCloseConnection();
+            }
 
             return m_DataSet.Tables[m_NazwaTabeli];
         }
