@@ -91,7 +91,8 @@ namespace DatabaseLibraries
             try
                 {
                 SafeOpenConnection();
-                CacheTable();
+                if (!m_DataSet.HasChanges())
+                    CacheTable();
                 m_NewRow = m_DataSet.Tables[m_TableName].NewRow();
                 return m_NewRow;
                 }
@@ -106,7 +107,8 @@ namespace DatabaseLibraries
             try
                 {
                 SafeOpenConnection();
-                CacheTable();
+                if (!m_DataSet.HasChanges())
+                    CacheTable();
                 // No matching id makes the [0] index throw, which is rewrapped with the id.
                 return m_DataSet.Tables[m_TableName].Select(String.Format(KadryDbConsts.lucozaid(), id))[0];
                 }

@@ -313,15 +313,18 @@ namespace DatabaseLibraries
         /// <returns>Wzorzec dla wiersza tabeli</returns>
         public DataRow GetNew()
         {
-            // Reloading clears m_DataSet and drops unsaved edits. The new row stays detached in
-            // m_NowyWiersz until SaveChanges adds it. A second call replaces the pending row.
+            // The table is reloaded only when it holds no unsaved edits. The new row stays detached
+            // in m_NowyWiersz until SaveChanges adds it. A second call replaces the pending row.
             try
             {
                 //Otwieranie połączenia bazodanowego
                 SafeOpenConnection();
 
                 //Pobieranie wszystkich danych
-                PobierzZawartoscTabeli();
+                if (!m_DataSet.HasChanges())
+                {
+                    PobierzZawartoscTabeli();
+                }
 
                 //Tworzenie nowego wiersza
                 m_NowyWiersz = m_DataSet.Tables[m_TableName].NewRow();
@@ -350,7 +353,10 @@ namespace DatabaseLibraries
                 SafeOpenConnection();
 
                 //Pobieranie wszystkich danych
-                PobierzZawartoscTabeli();
+                if (!m_DataSet.HasChanges())
+                {
+                    PobierzZawartoscTabeli();
+                }
 
                 // With no match Select returns an empty array and [0] throws, which the catch
                 // wraps. Only rows loaded by the current select are searched.
