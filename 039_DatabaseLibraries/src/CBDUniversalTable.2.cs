@@ -168,12 +168,18 @@ namespace DatabaseLibraries
         /// </summary>
         public DataTable GetTableForView()
             {
-            // Same text as the edit select but without the timeout and without closing the
-            // connection.
+            // Same text as the edit select but without the timeout.
             string commandString = String.Format(KadryDbConsts.rootNoir(), m_Kolumny, m_TableName, m_OrderByColumn);
             m_SqlDataAdapter.SelectCommand = new SqlCommand(commandString, m_Connection);
-            SafeOpenConnection();
-            CacheTable();
+            try
+                {
+                SafeOpenConnection();
+                CacheTable();
+                }
+            finally
+                {
+                SafeCloseConnection();
+                }
             return m_DataSet.Tables[m_TableName];
             }
 

@@ -453,11 +453,19 @@ namespace DatabaseLibraries
             //Przypisywanie Adaptera
             m_Adapter.SelectCommand = new SqlCommand(zapytanieSql, m_Connection);
 
-            //Otwieranie połączenia bazodanowego
-            SafeOpenConnection();
+            try
+            {
+                //Otwieranie połączenia bazodanowego
+                SafeOpenConnection();
 
-            //Pobieranie zawartości tabeli
-            PobierzZawartoscTabeli();
+                //Pobieranie zawartości tabeli
+                PobierzZawartoscTabeli();
+            }
+            finally
+            {
+                //Zamknięcie połączenia bazodanowego
+                SafeCloseConnection();
+            }
 
             // The select used for this load carries no CommandTimeout, so it runs with the
             // SqlCommand default of 30 seconds. It also stays on the adapter for later reloads.
