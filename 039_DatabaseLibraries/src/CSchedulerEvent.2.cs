@@ -244,6 +244,8 @@
             hashedString.AppendFormat("{0}|", ev.ID_Proformy);
             hashedString.AppendFormat("{0}|", ev.ID_Wezwania);
             hashedString.AppendFormat("{0}|", ev.ID_NotyOdsetkowej);
+            hashedString.AppendFormat("{0}|", ev.ID_NotyKsiegowej);
+            hashedString.AppendFormat("{0}|", ev.ID_ZamowieniaZaliczki);
             hashedString.AppendFormat("{0}|", ev.ID_Zaliczki);
             hashedString.AppendFormat("{0}|", ev.ID_FakturyKoncowej);
             hashedString.AppendFormat("{0}|", ev.ID_ZamowieniaTowarow);
