@@ -607,6 +607,8 @@ public class CSchedulerEvent {
         builder.AppendFormat(m.EVENT_FORMAT, ev.ID_Proformy);
         builder.AppendFormat(m.EVENT_FORMAT, ev.ID_Wezwania);
         builder.AppendFormat(m.EVENT_FORMAT, ev.ID_NotyOdsetkowej);
+        builder.AppendFormat(m.EVENT_FORMAT, ev.ID_NotyKsiegowej);
+        builder.AppendFormat(m.EVENT_FORMAT, ev.ID_ZamowieniaZaliczki);
         builder.AppendFormat(m.EVENT_FORMAT, ev.ID_Zaliczki);
         builder.AppendFormat(m.EVENT_FORMAT, ev.ID_FakturyKoncowej);
         builder.AppendFormat(m.EVENT_FORMAT, ev.ID_ZamowieniaTowarow);
