@@ -109,8 +109,7 @@ namespace DatabaseLibraries
     {
         /// <summary>
         /// This field is static, so the last query built here is shared by every instance. The
-        /// filtered GetTableForEdit overwrites it, and the parameterless overload then reuses that
-        /// filter until a new instance is constructed.
+        /// filtered GetTableForEdit builds its own query and leaves this one unchanged.
         /// </summary>
         private static string sqlCommandString;
         private readonly string tableName;
@@ -231,8 +230,7 @@ namespace DatabaseLibraries
         {
             try
             {
-                // The select is rebuilt from the static sqlCommandString, which may still hold a
-                // filter set by the other overload.
+                // The select is rebuilt from the static sqlCommandString.
                 m_Adapter.SelectCommand = new SqlCommand(sqlCommandString, m_Connection);
                 m_Adapter.SelectCommand.CommandTimeout = m_Command.CommandTimeout;
                 OpenConnection();
@@ -251,8 +249,8 @@ namespace DatabaseLibraries
             {
                 // whereCondition is placed verbatim after "where" and must be a complete SQL
                 // condition.
-                sqlCommandString = string.Format("select * from {0} where {1}", tableName, whereCondition);
-                m_Adapter.SelectCommand = new SqlCommand(sqlCommandString, m_Connection);
+                string filteredCommandString = string.Format("select * from {0} where {1}", tableName, whereCondition);
+                m_Adapter.SelectCommand = new SqlCommand(filteredCommandString, m_Connection);
                 var adapter = m_Adapter.SelectCommand;
                 adapter.CommandTimeout = m_Command.CommandTimeout;
 

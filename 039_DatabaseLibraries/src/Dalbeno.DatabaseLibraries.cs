@@ -185,8 +185,8 @@ namespace DatabaseLibraries
 		{
 			try
 			{
-				zapytanieSelect = string.Format(m.a(-601888810), nazwaTabeli, whereCondition);
-				m_Adapter.SelectCommand = new SqlCommand(zapytanieSelect, m_Connection);
+				string zapytanie = string.Format(m.a(-601888810), nazwaTabeli, whereCondition);
+				m_Adapter.SelectCommand = new SqlCommand(zapytanie, m_Connection);
 				m_Adapter.SelectCommand.CommandTimeout = m_Command.CommandTimeout;
 				Open();
 				Wypelnij();
