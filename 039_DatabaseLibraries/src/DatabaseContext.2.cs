@@ -171,11 +171,11 @@ ELSE
 
         /// <summary>
         /// Runs the action in one transaction, committing on success and rolling back on any
-        /// exception; the connection is always closed afterwards, so later helpers need it
-        /// reopened.
+        /// exception; a connection that was open beforehand is left open for later helpers.
         /// </summary>
         public void ExecuteInTransaction(Action action)
         {
+            bool wasClosed = Connection?.State == ConnectionState.Closed;
             try
             {
                 OpenConnection();
@@ -213,7 +213,8 @@ ELSE
             }
             finally
             {
-                CloseConnection();
+                if (wasClosed)
+                    CloseConnection();
             }
         }
 
