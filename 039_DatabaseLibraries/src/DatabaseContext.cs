@@ -120,8 +120,7 @@ namespace DatabaseLibraries
             // This applies to every command on this context; the ADO.NET default is 30 seconds.
             command.CommandTimeout = 120;
 
-            // The connection opens here and stays open until Dispose or the end of
-            // ExecuteInTransaction.
+            // The connection opens here and stays open until Dispose.
             if (connection.State == ConnectionState.Closed)
             {
                 connection.Open();
@@ -153,6 +152,7 @@ namespace DatabaseLibraries
 
         public void ExecuteInTransaction(Action action)
         {
+            var wasOpen = Connection != null && Connection.State == ConnectionState.Open;
             try
             {
                 EnsureConnectionIsOpen();
@@ -187,9 +187,10 @@ namespace DatabaseLibraries
             }
             finally
             {
-                // The connection closes on both commit and rollback. Only ExecuteInTransaction
-                // reopens it; the Execute methods expect it open.
-                EnsureConnectionIsClosed();
+                // The connection closes on both commit and rollback only if this method opened it;
+                // the Execute methods expect it open.
+                if (!wasOpen)
+                    EnsureConnectionIsClosed();
             }
         }
 
