@@ -154,6 +154,10 @@ namespace DatabaseLibraries
 			// Cancelled documents are always excluded, whatever the filter holds.
 			text = text + " AND " + base.TableName + ".Anulowany=0";
 			text = text.Trim().Replace("WHERE\n (\n AND ", " WHERE");
+			if (text.StartsWith("AND "))
+			{
+				text = text.Substring(4);
+			}
 			if (text.StartsWith("WHERE"))
 			{
 				text = text.Substring(4);
