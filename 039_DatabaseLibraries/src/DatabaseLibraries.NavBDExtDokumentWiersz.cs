@@ -103,9 +103,9 @@ namespace DatabaseLibraries
 			StringBuilder stringBuilder = new StringBuilder();
 			foreach (int arg in identyfikatory)
 			{
-				stringBuilder.AppendFormat("{0} OR ", arg);
+				stringBuilder.AppendFormat("[ID] = {0} OR ", arg);
 			}
-			string text = stringBuilder.ToString(0, stringBuilder.Length - 1);
+			string text = stringBuilder.ToString(0, stringBuilder.Length - 4);
 			base.PageSize = int.MaxValue;
 			base.SetFilter(string.Format("{0}", text));
 			return base.FirstPage().Rows.OfType<DataRow>().ToList<DataRow>();
