@@ -118,8 +118,8 @@ namespace DatabaseLibraries
 					str += " AND _x.ProceduraOSS=0";
 				}
 			}
-			str += " )";
-			str = str.Trim().Replace("WHERE\n (\n AND ", " WHERE");
+			str = (str.Length > 0) ? "(" + str + " )" : str;
+			str = str.Trim().Replace("( AND ", "(");
 			if (str.StartsWith("WHERE"))
 			{
 				str = str.Substring(4);
