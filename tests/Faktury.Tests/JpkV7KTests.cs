@@ -3,6 +3,7 @@ using System.Linq;
 using System.Xml.Linq;
 using Dalbeno.Jpk.Common.DocumentModel;
 using Dalbeno.Jpk.V7K.DocumentModel;
+using Dalbeno.Jpk.V7K.DocumentModel.Extensions;
 using Xunit;
 
 namespace Faktury.Tests
@@ -62,6 +63,23 @@ namespace Faktury.Tests
 			Assert.Equal("FV 1/2021", sprzedaz.Element(Tns + "DowodSprzedazy").Value);
 			Assert.Equal(100m, decimal.Parse(sprzedaz.Element(Tns + "K_19").Value, System.Globalization.CultureInfo.InvariantCulture));
 			Assert.Equal("1", ewidencja.Element(Tns + "SprzedazCtrl").Element(Tns + "LiczbaWierszySprzedazy").Value);
+		}
+
+		/// <summary>
+		/// Recalculating P_37 on a declaration whose P_37 already holds the total gives the sum of
+		/// its addends again, not that sum plus the old total. (Manual mode keeps the fields' own
+		/// recalculation out of the way.)
+		/// </summary>
+		[Fact]
+		public void RecalculatedP37DoesNotAddItsOldTotal()
+		{
+			var document = new JpkV7KDocument { CalculationMode = JPKV7KCalculationMode.Manual };
+			var pozycje = document[JpkV7KDocument.SectionNames.Deklaracja_PozycjeSzczegolowe];
+			pozycje[JpkV7KDocument.FieldNames.P_26].Value = 10;
+			pozycje[JpkV7KDocument.FieldNames.P_28].Value = 20;
+			pozycje[JpkV7KDocument.FieldNames.P_37].Value = 30;
+
+			Assert.Equal(30, pozycje.CalculateP37());
 		}
 	}
 }
