@@ -42,5 +42,23 @@ namespace Faktury.Tests
 			Assert.Equal(1000, Convert.ToInt32(restored[Sections.Deklaracja_PozycjeSzczegolowe][Names.P_19].Value));
 			Assert.Equal(230m, Convert.ToDecimal(restored[Sections.Ewidencja_SprzedazCtrl][Names.PodatekNalezny].Value));
 		}
+
+		/// <summary>
+		/// The output tax control total leaves out the rows of FP documents (invoices to a
+		/// receipt), as JPK_V7(2) asks.
+		/// </summary>
+		[Fact]
+		public void OutputTaxControlTotal_LeavesOutFpRows()
+		{
+			var model = new JpkV7K2 { Kwartal = 2 };
+			model.WierszeSprzedazy.Add(new JpkV7K2SprzedazWiersz { Lp = 1, K_20 = 230m, OznaczenieDowoduSprzedazy = new OznaczenieDowoduSprzedazy { Kod = "9" } });
+			model.WierszeSprzedazy.Add(new JpkV7K2SprzedazWiersz { Lp = 2, K_20 = 46m, OznaczenieDowoduSprzedazy = new OznaczenieDowoduSprzedazy { Kod = "FP" } });
+
+			var document = new JpkV7K2Document();
+			document.LoadModel(model);
+			document.CalculateChecksums();
+
+			Assert.Equal(230m, document[Sections.Ewidencja_SprzedazCtrl][Names.PodatekNalezny].Value);
+		}
 	}
 }
