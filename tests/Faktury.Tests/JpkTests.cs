@@ -14,6 +14,7 @@ using Dalbeno.Jpk.Parsers.Common;
 using Fa1 = Dalbeno.Jpk.Fa;
 using Fa2 = Dalbeno.Jpk.Fa2;
 using Fa3 = Dalbeno.Jpk.Fa3;
+using V7M2 = Dalbeno.Jpk.V7M2.Model;
 using Dalbeno.Jpk.V7M.Model;
 using Dalbeno.Jpk.V7M.Schema;
 using Xunit;
@@ -152,6 +153,20 @@ namespace Faktury.Tests
 			Assert.Equal(11.5m, imported.Sprzedaz["K_20[1]"].Value);
 			Assert.Null(imported.Sprzedaz["K_20[0]"].Value);
 			Assert.Equal("FP", imported.Sprzedaz["TypDokumentu[1]"].Value);
+		}
+
+		[Fact]
+		public void SalesTaxControl_LeavesOutInvoicesToReceipts_AndCountsInternalDocuments()
+		{
+			var model = new JpkV7M();
+			model.WierszeSprzedazy.Add(new JpkV7MSprzedazWiersz { OznaczenieDowoduSprzedazy = new OznaczenieDowoduSprzedazy { Kod = "WEW" }, K_20 = 23m });
+			model.WierszeSprzedazy.Add(new JpkV7MSprzedazWiersz { OznaczenieDowoduSprzedazy = new OznaczenieDowoduSprzedazy { Kod = "FP" }, K_20 = 46m });
+			Assert.Equal(23m, model.PodatekNalezny);
+
+			var model2 = new V7M2.JpkV7M2();
+			model2.WierszeSprzedazy.Add(new V7M2.JpkV7M2SprzedazWiersz { OznaczenieDowoduSprzedazy = new V7M2.OznaczenieDowoduSprzedazy { Kod = "WEW" }, K_20 = 23m });
+			model2.WierszeSprzedazy.Add(new V7M2.JpkV7M2SprzedazWiersz { OznaczenieDowoduSprzedazy = new V7M2.OznaczenieDowoduSprzedazy { Kod = "FP" }, K_20 = 46m });
+			Assert.Equal(23m, model2.PodatekNalezny);
 		}
 
 		[Fact]

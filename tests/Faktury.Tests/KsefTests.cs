@@ -93,6 +93,14 @@ namespace Faktury.Tests
 			platnosc.StanyZaplaty = Zaplata.Calkowita;
 			Assert.Equal(TWybor1.Item1, platnosc.Zaplacono);
 			Assert.Null(platnosc.ZnacznikZaplatyCzesciowej);
+			platnosc.DataZaplaty = new DateTime(2024, 1, 5);
+			platnosc.StanyZaplaty = Zaplata.Brak;
+			Assert.Null(platnosc.DataZaplaty);
+
+			var podmiot3 = new FakturaPodmiot3 { RolaEx = TRolaPodmiotu3Ex.Item2 };
+			podmiot3.RolaEx = TRolaPodmiotu3Ex.Inna;
+			Assert.Null(podmiot3.Rola);
+			Assert.Equal(TWybor1.Item1, podmiot3.RolaInna);
 
 			platnosc.Forma = TFormaPlatnosciEx.Inna;
 			Assert.Equal(TWybor1.Item1, platnosc.PlatnoscInna);
