@@ -38,5 +38,22 @@ namespace Faktury.Tests
 			Assert.Equal(OperationSign.Debit, statement.Operations[1].Description.Sign);
 			Assert.NotEqual(credit.Md5, statement.Operations[1].Md5);
 		}
+
+		[Fact]
+		public void ReadsOperationsWithoutEntryDate_AcrossTheYearEnd_AndWithColonsInTheTitle()
+		{
+			var text = Statement
+				.Replace(":61:2301150115C123,45", ":61:230102C123,45")
+				.Replace("~32JAN", "~22godz. 12:30:45~32JAN")
+				.Replace(":61:2301160116D", ":61:2301021231D");
+			var statement = BankStatementReaderFactory.Create().Read(new MemoryStream(Encoding.ASCII.GetBytes(text)), Encoding.ASCII);
+
+			Assert.Equal(2, statement.Operations.Count);
+			var credit = statement.Operations[0];
+			Assert.Equal(123.45m, credit.Description.Value);
+			Assert.Equal(new System.DateTime(2023, 1, 2), credit.Description.OperationDate);
+			Assert.Contains("JAN KOWALSKI", credit.Properties.ContractorName);
+			Assert.Equal(new System.DateTime(2022, 12, 31), statement.Operations[1].Description.OperationDate);
+		}
 	}
 }
