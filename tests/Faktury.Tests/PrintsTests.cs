@@ -1,10 +1,16 @@
+using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Text;
+using BaseClasses.Database;
+using BaseClasses.PriceComputator;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.UserDesigner;
 using Wydruki;
 using Wydruki.Dokumenty;
 using Wydruki.Helpers;
+using Wydruki.Projektowanie;
+using Wydruki.Projektowanie.Modele;
 using Wydruki.ReportConverter;
 using Xunit;
 
@@ -86,6 +92,18 @@ namespace Faktury.Tests
 			Assert.Equal(23, roznica.Vat);
 			Assert.Equal(-40m, roznica.WartoscNetto);
 			Assert.Equal(-26.2m, roznica.WartoscBrutto);
+		}
+
+		[Fact]
+		public void InvoiceLinePricesPrintWithTheCounterDecimalPlaces()
+		{
+			var pozycja = new PozycjaMagazynowaBase { Ilosc = 1m, CenaNetto = 12.5m };
+			var build = typeof(DataSourceFactory).GetMethod("BuildInvoiceItems", BindingFlags.NonPublic | BindingFlags.Static);
+
+			var pozycje = (PozycjeFaktury)build.Invoke(null, new object[] { new[] { pozycja }, new LicznikCen(2, 3), null });
+
+			var przecinek = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+			Assert.Equal("12" + przecinek + "50", pozycje[0].CenaNetto.Trim());
 		}
 	}
 }
