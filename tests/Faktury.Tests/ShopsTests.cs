@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
+using BaseClasses.Database;
 using CommonClasses;
 using Dalbeno.BaseLinker.Client;
 using Dalbeno.PrestaShop.Client.ApiClient;
+using DatabaseLibraries;
 using Sklepy.BaseLinker.Helpers;
 using Sklepy.BaseLinker.Imports;
 using Sklepy.BaseLinker.Throttling;
@@ -74,6 +77,30 @@ namespace Faktury.Tests
 				Assert.True(BaseLinkerTokenState.IsLocked);
 				BaseLinkerTokenState.Reset();
 			}
+		}
+
+		[Fact]
+		public void BaseLinkerCacheTakesAProductWithoutEanCodeOrSymbolAndFindsNoProductForAnUnknownId()
+		{
+			DatabaseTests.StartStandIn();
+			CBDPolaczenie.CurrentConnectionParameters = new ConnectionParameters
+			{
+				ConfigName = "TEST", Workstation = "127.0.0.1,1433", InstanceName = string.Empty, DatabaseName = "FakturyShopsTests",
+				UserName = "dalbeno", Password = "x", PacketSize = "8192", Timeout = "30", AuthenticationMode = 1
+			};
+			CBDPolaczenie.CancelConnection();
+			using (var master = new SqlConnection(CBDPolaczenie.MasterDatabaseConnectionString))
+			{
+				master.Open();
+				new SqlCommand("IF DB_ID('FakturyShopsTests') IS NOT NULL DROP DATABASE [FakturyShopsTests]", master).ExecuteNonQuery();
+			}
+			CBDInit.CreateDatabase();
+			BaseLinkerCache.Reload();
+
+			BaseLinkerCache.SetMaterial(new CMaterial { Id = 7, Nazwa = "Śruba M8" });
+
+			Assert.Equal("Śruba M8", BaseLinkerCache.GetProductById(7).Dokument.Nazwa);
+			Assert.Null(BaseLinkerCache.GetProductById(8));
 		}
 
 		[Fact]
