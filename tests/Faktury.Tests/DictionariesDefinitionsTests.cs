@@ -16,7 +16,8 @@ namespace Faktury.Tests
 	[Collection("CCommonSettings")]
 	public class DictionariesDefinitionsTests
 	{
-		/// <summary>A bank added in the edit table and saved is listed, by name, in the dictionary's view.</summary>
+		/// <summary>A bank added in the edit table and saved is listed, by name, in the dictionary's view,
+		/// also when another dictionary was opened after the banks' one.</summary>
 		[Fact]
 		public void Banks_RowAddedAndSaved_IsListedByName()
 		{
@@ -44,6 +45,8 @@ namespace Faktury.Tests
 			CBDPolaczenie.Connection.Initialize();
 
 			var banki = new DBanki();
+			banki.GetDataForView();
+			new CBDDictionary("Waluty", new[] { "ID", "Kod", "Nazwa" }, "Kod", false);
 			DataTable edit = banki.GetDataForEdit();
 			DataRow row = edit.NewRow();
 			row["NazwaBanku"] = "Bank Pekao";
