@@ -99,7 +99,8 @@ namespace DatabaseLibraries
             try
                 {
                 SafeOpenConnection();
-                CacheTable();
+                if (!m_DataSet.HasChanges())
+                    CacheTable();
                 m_NewRow = m_DataSet.Tables[m_TableName].NewRow();
                 return m_NewRow;
                 }
@@ -117,7 +118,8 @@ namespace DatabaseLibraries
             try
                 {
                 SafeOpenConnection();
-                CacheTable();
+                if (!m_DataSet.HasChanges())
+                    CacheTable();
                 return m_DataSet.Tables[m_TableName].Select(String.Format(KadryDbConsts.lucozaid(), id))[0];
                 }
             catch (Exception ex)
@@ -164,11 +166,17 @@ namespace DatabaseLibraries
                 commandString = String.Format(KadryDbConsts.joseDeMello(), m_Kolumny, m_TableName, m_VisibilityCondition, m_OrderByColumn);
             else
                 commandString = String.Format(KadryDbConsts.sidJames(), m_Kolumny, m_TableName, m_VisibilityCondition, m_OrderByColumn);
-            // This command is left with the default timeout, and the connection opened here is not
-            // closed by this method.
+            // This command is left with the default timeout.
             m_SqlDataAdapter.SelectCommand = new SqlCommand(commandString, m_Connection); 
-            SafeOpenConnection();
-            CacheTable();
+            try
+                {
+                SafeOpenConnection();
+                CacheTable();
+                }
+            finally
+                {
+                SafeCloseConnection();
+                }
             return m_DataSet.Tables[m_TableName];
             }
 

@@ -91,7 +91,8 @@ namespace DatabaseLibraries
             try
                 {
                 SafeOpenConnection();
-                CacheTable();
+                if (!m_DataSet.HasChanges())
+                    CacheTable();
                 m_NewRow = m_DataSet.Tables[m_TableName].NewRow();
                 return m_NewRow;
                 }
@@ -106,7 +107,8 @@ namespace DatabaseLibraries
             try
                 {
                 SafeOpenConnection();
-                CacheTable();
+                if (!m_DataSet.HasChanges())
+                    CacheTable();
                 // No matching id makes the [0] index throw, which is rewrapped with the id.
                 return m_DataSet.Tables[m_TableName].Select(String.Format(KadryDbConsts.lucozaid(), id))[0];
                 }
@@ -166,12 +168,18 @@ namespace DatabaseLibraries
         /// </summary>
         public DataTable GetTableForView()
             {
-            // Same text as the edit select but without the timeout and without closing the
-            // connection.
+            // Same text as the edit select but without the timeout.
             string commandString = String.Format(KadryDbConsts.rootNoir(), m_Kolumny, m_TableName, m_OrderByColumn);
             m_SqlDataAdapter.SelectCommand = new SqlCommand(commandString, m_Connection);
-            SafeOpenConnection();
-            CacheTable();
+            try
+                {
+                SafeOpenConnection();
+                CacheTable();
+                }
+            finally
+                {
+                SafeCloseConnection();
+                }
             return m_DataSet.Tables[m_TableName];
             }
 

@@ -313,15 +313,18 @@ namespace DatabaseLibraries
         /// <returns>Wzorzec dla wiersza tabeli</returns>
         public DataRow GetNew()
         {
-            // Reloading clears m_DataSet and drops unsaved edits. The new row stays detached in
-            // m_NowyWiersz until SaveChanges adds it. A second call replaces the pending row.
+            // The table is reloaded only when it holds no unsaved edits. The new row stays detached
+            // in m_NowyWiersz until SaveChanges adds it. A second call replaces the pending row.
             try
             {
                 //Otwieranie połączenia bazodanowego
                 SafeOpenConnection();
 
                 //Pobieranie wszystkich danych
-                PobierzZawartoscTabeli();
+                if (!m_DataSet.HasChanges())
+                {
+                    PobierzZawartoscTabeli();
+                }
 
                 //Tworzenie nowego wiersza
                 m_NowyWiersz = m_DataSet.Tables[m_TableName].NewRow();
@@ -350,7 +353,10 @@ namespace DatabaseLibraries
                 SafeOpenConnection();
 
                 //Pobieranie wszystkich danych
-                PobierzZawartoscTabeli();
+                if (!m_DataSet.HasChanges())
+                {
+                    PobierzZawartoscTabeli();
+                }
 
                 // With no match Select returns an empty array and [0] throws, which the catch
                 // wraps. Only rows loaded by the current select are searched.
@@ -447,11 +453,19 @@ namespace DatabaseLibraries
             //Przypisywanie Adaptera
             m_Adapter.SelectCommand = new SqlCommand(zapytanieSql, m_Connection);
 
-            //Otwieranie połączenia bazodanowego
-            SafeOpenConnection();
+            try
+            {
+                //Otwieranie połączenia bazodanowego
+                SafeOpenConnection();
 
-            //Pobieranie zawartości tabeli
-            PobierzZawartoscTabeli();
+                //Pobieranie zawartości tabeli
+                PobierzZawartoscTabeli();
+            }
+            finally
+            {
+                //Zamknięcie połączenia bazodanowego
+                SafeCloseConnection();
+            }
 
             // The select used for this load carries no CommandTimeout, so it runs with the
             // SqlCommand default of 30 seconds. It also stays on the adapter for later reloads.
