@@ -218,7 +218,7 @@ namespace Dalbeno.Ksef.DocumentModel.DocumentModel
 				}
 			};
 			var element = new CollectionItemElement(this, newIndex);
-			_itemElements.Value.Add(element);
+			itemElements.Add(element);
 
 			// Ponieważ Lazy<T> cachuje wartość, jeśli Elements nie zostaną na nowo stworzone, wtedy zmiana nie będzie odwzorowana w
 			// modelu podrzędnym (nie będzie błędu ani komunikatu o konieczności uzupełnienia zawartości pustej kolekcji)
