@@ -424,6 +424,7 @@ namespace DatabaseLibraries
 					// match.
 					this.m_Command.Transaction.Rollback(m.a(-602012039));
 				}
+				throw;
 			}
 			finally
 			{
@@ -500,6 +501,7 @@ namespace DatabaseLibraries
 					// together.
 					num = global::BaseClasses.Helpers.DataGettingHelper.ToInt(this.m_Command.ExecuteScalar(), 0) + 1;
 					this.m_Command.CommandText = m.a(-601961211);
+					this.m_Command.Parameters.Clear();
 					this.m_Command.Parameters.Add(m.a(-602202495), global::System.Data.SqlDbType.Int).Value = num;
 					this.m_Command.Parameters.Add(m.a(-602199652), global::System.Data.SqlDbType.Int).Value = idKontrahenta;
 					this.m_Command.Parameters.Add(m.a(-602182863), global::System.Data.SqlDbType.Int).Value = idPodmiotu;

@@ -528,6 +528,7 @@ namespace DatabaseLibraries
                 {
                     m_Command.Transaction.Rollback("Ustaw do zaplaty");
                 }
+                throw;
             }
             finally
             {

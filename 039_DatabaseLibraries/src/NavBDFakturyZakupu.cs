@@ -335,6 +335,7 @@ namespace DatabaseLibraries
                 {
                     this.m_Command.Transaction.Rollback("UstawDoZaplat");
                 }
+                throw;
             }
             finally
             {

@@ -417,10 +417,10 @@ namespace DatabaseLibraries
             }
             catch (Exception)
             {
-                // Any failure is rolled back here and not rethrown, so the caller gets no
-                // exception and cannot tell whether the row was updated.
+                // Any failure is rolled back here and passed on to the caller.
                 if(Command.Transaction != null)
                     Command.Transaction.Rollback();
+                throw;
             }
             finally
             {

@@ -307,6 +307,7 @@ namespace DatabaseLibraries
                 {
                     Command.Transaction.Rollback();
                 }
+                throw;
             }
             finally
             {

@@ -9353,11 +9353,11 @@ CREATE TABLE [Korekty_faktur_pozycje_zakupu] (
 );
 CREATE TABLE [KSH] (
   [kasahandlowa_id] int NULL,
-  [kierunek] nvarchar(max) NULL
+  [kierunek] int NULL
 );
 CREATE TABLE [KasaBankowa] (
   [korekta] nvarchar(max) NULL,
-  [kierunek] nvarchar(max) NULL
+  [kierunek] int NULL
 );
 CREATE TABLE [Korekty_faktur_platnosci_info] (
   [dokument_id] int NULL
@@ -9976,7 +9976,7 @@ CREATE TABLE [ROZLICZENIA] (
   [ID_rozliczanego] int NULL,
   [PLATNOSC] nvarchar(max) NULL,
   [WartoscRozliczenia] decimal(19,4) NULL,
-  [ZaokraglenieKwotyRozliczenia] nvarchar(max) NULL,
+  [ZaokraglenieKwotyRozliczenia] decimal(19,4) NULL,
   [IDFakturaDo] int NULL,
   [IDFakturaZ] int NULL
 );
