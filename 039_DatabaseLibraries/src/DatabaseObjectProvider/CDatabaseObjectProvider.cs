@@ -285,6 +285,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider
                         {
                             row["ZM_Plik"] = plikZip;
                         }
+
+                        row["ZM_Usuniety"] = mailZalacznik.Usuniety;
                     }
                 }
 
