@@ -236,10 +236,6 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Cache
 			}
 		}
 
-		/// <summary>
-		/// Reload does not reset this list, so it keeps the first loaded contents for the lifetime
-		/// of the instance.
-		/// </summary>
 		public List<IOpisBanku> OpisyBankow
 		{
 			get
@@ -530,6 +526,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Cache
 			_flagi = null;
 			_kasy = null;
 			_konta = null;
+			_allBankInformation = null;
 			_magazyny = null;
 			_podmioty = null;
 			_szablonyWydrukow = null;

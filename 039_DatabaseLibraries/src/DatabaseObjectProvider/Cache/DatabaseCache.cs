@@ -691,6 +691,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Cache
             _flagi = null;
             _kasy = null;
             _konta = null;
+            opisyBankow = null;
             _magazyny = null;
             _podmioty = null;
             _szablonyWydrukow = null;
