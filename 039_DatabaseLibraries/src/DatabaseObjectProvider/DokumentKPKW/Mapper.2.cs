@@ -230,6 +230,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentKPKW
             row["Data"] = dokument.DataUtworzenia;
             row["DataWyplaty"] = dokument.DataWyplaty;
             row["Typ"] = dokument.Typ;
+            row["IDParagonu"] = dokument.DoParagonu.HasValue ? dokument.DoParagonu.Value : (object)DBNull.Value;
             row["IDFaktury"] = dokument.DoFaktury.HasValue ? dokument.DoFaktury.Value : (object)DBNull.Value;
             row["IdDokumentuZakupu"] = dokument.DoFakturyRR.HasValue ? dokument.DoFakturyRR.Value : (object)DBNull.Value;
             row["IDKorekty"] = dokument.DoKorekty.HasValue ? dokument.DoKorekty.Value : (object)DBNull.Value;
