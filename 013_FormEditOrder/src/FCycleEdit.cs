@@ -688,8 +688,8 @@ namespace FormEditOrder {
 
 				} else {
 
-					// cykl.First() throws if DajDatyCyklu returns an empty list.
-					this.document.Dokument.CyklNastepneWystapienie = cykl.First();
+					// The next occurrence stays empty if DajDatyCyklu returns an empty list.
+					this.document.Dokument.CyklNastepneWystapienie = cykl.Cast<DateTime?>().FirstOrDefault();
 
 				}
 

@@ -320,9 +320,9 @@ namespace FormMain.Tabs.Fakturowanie
 
             var dokumentCykliczny = DokumentCykliczny.WczytajDokument(gridControlMain.CurrentRowId);
 
-            // Takes the first of up to 10 cycle dates as the next occurrence. First() throws
-            // InvalidOperationException if no dates come back.
-            dokumentCykliczny.Dokument.CyklNastepneWystapienie = dokumentCykliczny.DajDatyCyklu(10).ToList().First();
+            // Takes the first of up to 10 cycle dates as the next occurrence, or leaves it empty
+            // if no dates come back.
+            dokumentCykliczny.Dokument.CyklNastepneWystapienie = dokumentCykliczny.DajDatyCyklu(10).Cast<DateTime?>().FirstOrDefault();
 
             DokumentCykliczny.ZapiszDokument(dokumentCykliczny);
 

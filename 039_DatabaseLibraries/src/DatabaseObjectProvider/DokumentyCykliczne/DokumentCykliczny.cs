@@ -106,10 +106,10 @@ public class DokumentCykliczny : IAuditableDocument {
 	public static DokumentCykliczny ZapiszDokument(DokumentCykliczny dokument) {
 		dokument.Przelicz();
 		if (dokument.Dokument.Aktywny) {
-			// First() throws when DajDatyCyklu returns nothing. That happens when CyklDataOd is
-			// null or is not before CyklDataDo.
+			// The next occurrence stays empty when DajDatyCyklu returns nothing. That happens when
+			// CyklDataOd is not before CyklDataDo.
 			if (dokument.Dokument.CyklNastepneWystapienie == null) {
-				dokument.Dokument.CyklNastepneWystapienie = dokument.DajDatyCyklu(10).First();
+				dokument.Dokument.CyklNastepneWystapienie = dokument.DajDatyCyklu(10).Cast<DateTime?>().FirstOrDefault();
 			}
 		}
 
