@@ -133,7 +133,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne
         {
             // Price mode comes from the header flag, not from each item. Prices use 2 decimals and
             // quantities use the configured precision.
-            Licznik = LicznikCen.Przelicz(Pozycje, Dokument.LiczOdCenBrutto ? SposobLiczenia.CenyBrutto : SposobLiczenia.CenyNetto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc, Dokument.WalutaKurs, nameof(Licznik));
+            Licznik = LicznikCen.Przelicz(Pozycje, Dokument.LiczOdCenBrutto ? SposobLiczenia.CenyBrutto : SposobLiczenia.CenyNetto, 2, CCommonSettings.MiejscPoPrzecinkuIlosc, Dokument.WalutaKurs, Dokument.WalutaSymbol);
             Licznik.UstawKursWaluty(Dokument.WalutaKurs, Dokument.WalutaSymbol);
             // Payment is all or nothing: a paid document counts the full gross after discount,
             // otherwise 0.
