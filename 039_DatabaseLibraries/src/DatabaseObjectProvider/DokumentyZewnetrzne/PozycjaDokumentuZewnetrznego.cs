@@ -75,7 +75,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne
             // Quantity keeps up to 6 decimal places.
             Ilosc = DataGettingHelper.ToDecimalRounded(row[CBDExtDokumentyWiersz.WIlosc], 0m, 6);           //WIlosc                //Poz_Ext
             // 23 is the fallback VAT rate when the column gives no value.
-            VAT = DataGettingHelper.ToInt(row[CBDExtDokumentyWiersz.WVat], 23);                             //WVat                  //Poz_Ext
+            VAT = DataGettingHelper.ToInt(row[CBDExtDokumentyWiersz.WStawkaVat], 23);                       //WStawkaVat            //Poz_Ext
             // Discount keeps 4 decimal places.
             Rabat = DataGettingHelper.ToDecimal(row[CBDExtDokumentyWiersz.WRabat], 0m, 4);                  //WRabat                //Poz_Ext
             LiczOdCenBrutto = DataGettingHelper.ToBool(row[CBDExtDokumentyWiersz.WCenaBrutto], false);         //WCenaBrutto           //Poz_Ext
