@@ -127,9 +127,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyRR
                     // last number are stored on the document.
                     KompletNumerowDokumentu ofertaNumery = CBDBase.DajNowyKompletNumerow(faktura.Dokument);
                     DataRow dokument = bdSprzedaz.UtworzNowaFakture(faktura.Dokument.IDKontrahenta, faktura.Dokument.IDPodmiotu);
-                    // The new header's key comes from the IDNabywcy column and is needed before
+                    // The new header's key is read from the created row and is needed before
                     // any line item can reference it.
-                    faktura.Dokument.ID = DataGettingHelper.ToInt(dokument["IDNabywcy"]);
+                    faktura.Dokument.ID = DataGettingHelper.ToInt(dokument[FakturyTableDescription.ID]);
                     faktura.Dokument.FormatNumeru = ofertaNumery.Format;
                     faktura.Dokument.NrOstatniGMR = ofertaNumery.OstatniGMR;
                     // A number typed by the user is kept; the generated formatted number is used
