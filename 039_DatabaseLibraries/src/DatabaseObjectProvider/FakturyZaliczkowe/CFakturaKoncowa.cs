@@ -695,7 +695,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
 			{
 				CPlatnoscZaliczkowa platnosc = new CPlatnoscZaliczkowa();
 				PlatnosciZaliczkoweHelper.LoadDataFrom(platnosc, platnoscZaliczkowa2, zaliczka);
-				platnosc.GuidFakturyKoncowej = zaliczka.Guid;
+				platnosc.GuidFakturyKoncowej = Guid;
 				platnosc.NumerKolejny = lp++;
 				PlatnosciZaliczkowe.Add(platnosc);
 			}
