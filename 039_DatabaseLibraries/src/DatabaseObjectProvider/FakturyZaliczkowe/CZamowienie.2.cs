@@ -265,6 +265,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
             row[CRM.zk_IDOdbiorcy] = DataGettingHelper.ToNullableDatabase(z.IDOdbiorcy);
             row[CRM.zk_IDKasy] = z.IDKasy;
             row[CRM.zk_IDFlagi] = z.IDFlagi.HasValue ? (object)z.IDFlagi.Value : DBNull.Value;
+            row[CRM.zk_IDZlecenia] = DataGettingHelper.ToNullableDatabase(z.IDZlecenia);
 
             row[CRM.zk_Data] = z.DataWystawienia;
             row[CRM.zk_TerminZaplaty] = z.TerminZaplaty;
