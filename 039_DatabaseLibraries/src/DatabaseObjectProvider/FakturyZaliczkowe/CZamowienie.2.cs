@@ -348,6 +348,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
                 var pozycja = CZamowieniePozycja.ReadRow(row);
                 this.Pozycje.Add(pozycja);
             }
+            // The loop walks every item, not only the new ones, so the sums are cleared first.
+            this.Licznik.Wyzeruj();
             foreach (var pozycja in this.Pozycje)
             {
                 // Net and gross price are both taken from the retail price. The counter then

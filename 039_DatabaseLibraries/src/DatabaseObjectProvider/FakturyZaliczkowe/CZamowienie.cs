@@ -969,6 +969,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
       row[CZamowienie.CDBColumns.WARTOSC_ZAPLACONA] = (object) z.WartoscZaplacona;
       row[CZamowienie.CDBColumns.POZOSTALO_DO_ZAPLATY] = (object) z.PozostaloDoZaplaty;
       row[CZamowienie.CDBColumns.ID_AUTO_KP] = z.IDAutoKP.HasValue ? (object) z.IDAutoKP.Value : (object) DBNull.Value;
+      row[CZamowienie.CDBColumns.ID_ZLECENIE] = DataGettingHelper.ToNullableDatabase(z.IDZlecenia);
       row[CZamowienie.CDBColumns.ZAMOWIENIE_WYSTAWIL] = (object) z.ZamowienieWystawil;
       row[CZamowienie.CDBColumns.ZAMOWIENIE_ODEBRAL] = (object) z.ZamowienieOdebral;
       // Stored as the integer 1 or 0, matching ReadRow, where only 1 reads back as true and a NULL
@@ -1027,7 +1028,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
         this.Pozycje.Add(zamowieniePozycja);
       }
       // This loop walks the whole Pozycje list, not only the rows just added. Items already
-      // present before the call are passed to PrzeliczPozycjeIDodajDoSumy again on each call.
+      // present before the call are passed to PrzeliczPozycjeIDodajDoSumy again on each call, so
+      // the counter's sums are cleared first.
+      this.Licznik.Wyzeruj();
       foreach (CZamowieniePozycja pozycja in this.Pozycje)
       {
         // Both prices start from the retail price. The counter's mode, chosen from
