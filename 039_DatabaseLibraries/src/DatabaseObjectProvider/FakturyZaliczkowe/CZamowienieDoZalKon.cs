@@ -77,10 +77,11 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
 
         public void DodajPozycje(IEnumerable<CZamowieniePozycja> pozycje)
         {
-            // The loop runs over the whole list, not just the new items, so calling this twice
-            // adds the earlier lines to the running totals a second time.
-            Pozycje.AddRange(pozycje);
-            foreach (var wiersz in Pozycje)
+            // The loop runs over the new items only, so earlier lines are not added to the
+            // running totals again.
+            var nowe = pozycje.ToList();
+            Pozycje.AddRange(nowe);
+            foreach (var wiersz in nowe)
             {
                 // The stored price is used as both net and gross; which one it really is depends
                 // on the calculator's mode.
