@@ -63,10 +63,10 @@ namespace DatabaseLibraries.DatabaseObjectProvider.GrupyKontrahentow
             DataTable grupy;
             using (DatabaseLibraries.BDObjectProvider.NavBDGrupyKontrahentow nawProwizje = new DatabaseLibraries.BDObjectProvider.NavBDGrupyKontrahentow())
             {
-                // By default only groups with AKTYWNY = 1 are read. The flag itself is read back
+                // By default only groups with AKTYWNA = 1 are read. The flag itself is read back
                 // from the AKTYWNA column.
                 if (!wczytajNieaktywne)
-                    nawProwizje.SetFilter("AKTYWNY = 1");
+                    nawProwizje.SetFilter("AKTYWNA = 1");
                 // Only the first page is loaded, under the filter set above.
                 grupy = nawProwizje.FirstPage();
             }
