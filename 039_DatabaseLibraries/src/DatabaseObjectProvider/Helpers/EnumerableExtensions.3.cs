@@ -20,17 +20,17 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
         public static IEnumerable<T> SkipLast<T>(this IEnumerable<T> enumerable, int n = 1)
         {
             // The queue holds n items, so each item is yielded only after n newer items have been
-            // seen. Example: 1,2,3,4 with n=2 gives 1,2. With n=0 nothing is yielded, and a
+            // seen. Example: 1,2,3,4 with n=2 gives 1,2. With n=0 every item is yielded, and a
             // sequence of n items or fewer gives nothing.
             using (var enumerator = enumerable.GetEnumerator())
             {
                 var queue = new Queue<T>();
                 while (enumerator.MoveNext())
                 {
-                    if (queue.Count == n)
-                        yield return queue.Dequeue();
-
                     queue.Enqueue(enumerator.Current);
+
+                    if (queue.Count > n)
+                        yield return queue.Dequeue();
                 }
             }
         }
