@@ -123,7 +123,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
                     {
                         // idKontrahenta is written only when a row matches; otherwise the caller's
                         // value stays as it was.
-                        idKontrahenta = DataGettingHelper.ToInt(tb.Rows[0]["Kon_KnTyp"]);
+                        idKontrahenta = DataGettingHelper.ToInt(tb.Rows[0]["IdKontrahenta"]);
                         return true;
                     }
                 }
