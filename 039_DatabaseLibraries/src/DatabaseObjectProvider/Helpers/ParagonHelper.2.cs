@@ -46,12 +46,12 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
                         @"SELECT 
 MAX(Par_ParGIDNumer)
 FROM CDN.Paragony 
-INNER JOIN CDN.POZPlatnosci ON Par_PozId=POZ_GIDNumer
-INNER JOIN CDN.POZPlatnosci ON POZ_GIDNumerSchodka=POZ2.POZ_GIDNumer 
-INNER JOIN CDN.POZPlatnosci ON POZ2.POZ_GIDNumer=POZ3.POZ_GIDNumerSchodka
-INNER JOIN CDN.Platnosci ON POZ4.POZ_PlaId=PLT_PltId
+INNER JOIN CDN.POZPlatnosci POZ1 ON Par_PozId=POZ1.POZ_GIDNumer
+INNER JOIN CDN.POZPlatnosci POZ2 ON POZ1.POZ_GIDNumerSchodka=POZ2.POZ_GIDNumer 
+INNER JOIN CDN.POZPlatnosci POZ3 ON POZ2.POZ_GIDNumer=POZ3.POZ_GIDNumerSchodka
+INNER JOIN CDN.Platnosci ON POZ3.POZ_PlaId=PLT_PltId
 INNER JOIN CDN.ZamSalda ON PLT_ZamId=ZaS_DoSaldaPltId
-INNER JOIN CDN.Zamowienia ON ZaS_ZamId=ZaS_ZamId
+INNER JOIN CDN.Zamowienia ON ZaS_ZamId=ZAM_ZamId
 WHERE ZAM_ZamId={0}", idZlecenia)));
             }
         }
