@@ -449,8 +449,8 @@ public class CKorektaSprzedazy : IdentifiableEntity, IDokumentNumerowany, IDokum
         // The issue date is written both as a date and in the integer form produced by
         // DateTimeHelper.ToInt.
         row[Ktm.Fk_Korekta_DataWystawienia_Int] = DateTimeHelper.ToInt(korekta.DataWystawienia);
-        row[Ktm.Fk_Korekta_DataSprzedazy_Int] = DateTimeHelper.ToInt(korekta.DataTerminZaplaty);
-        row[Ktm.Fk_Korekta_DataTerminuZaplaty_Int] = 0;
+        row[Ktm.Fk_Korekta_DataSprzedazy_Int] = DateTimeHelper.ToInt(korekta.DataSprzedazy);
+        row[Ktm.Fk_Korekta_DataTerminuZaplaty_Int] = DateTimeHelper.ToInt(korekta.DataTerminZaplaty);
         row[Ktm.Fk_Korekta_SposobZaplaty] = korekta.SposobZaplaty;
         row[Ktm.Fk_Korekta_Informacje] = korekta.Informacje;
         row[Ktm.Fk_Korekta_NumerKonta] = korekta.NumerKonta;
