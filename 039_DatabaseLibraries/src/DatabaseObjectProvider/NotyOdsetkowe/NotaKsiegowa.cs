@@ -165,7 +165,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
                     for (int i = 0; i < nota.Pozycje.Count; i++)
                     {
                         var p = nota.Pozycje[i];
-                        p.ID = nota.Dokument.ID;
+                        p.GuidNoty = nota.Dokument.Guid;
                         p.SaveToRow(table.Rows[i]);
                     }
                     db.UpdateData();
