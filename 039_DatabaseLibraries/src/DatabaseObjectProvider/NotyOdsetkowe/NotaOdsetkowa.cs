@@ -329,7 +329,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
                     for (int i = 0; i < nota.Pozycje.Count; i++)
                     {
                         PozycjaNotyOdsetkowej pozycja = nota.Pozycje[i];
-                        pozycja.ID = nota.Dokument.ID;
+                        pozycja.GuidNoty = nota.Dokument.Guid;
                         pozycja.SaveToRow(table.Rows[i]);
                     }
 
