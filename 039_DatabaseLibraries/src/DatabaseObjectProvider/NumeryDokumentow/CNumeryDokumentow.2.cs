@@ -83,9 +83,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NumeryDokumentow
         /// </summary>
         public static string CreateFormattedNumber(string formatNumeru, int mainNumber, OpcjeNumeracji opcje)
         {
-            formatNumeru = formatNumeru.Replace("%", mainNumber.ToString("d0"));
             formatNumeru = formatNumeru.Replace("$", mainNumber.ToString("00"));
-            formatNumeru = formatNumeru.Replace("#", mainNumber.ToString("d0"));
             formatNumeru = formatNumeru.Replace("@", mainNumber.ToString("00"));
             formatNumeru = formatNumeru.Replace("DDDD.", mainNumber.ToString());
             formatNumeru = formatNumeru.Replace("DDDD", mainNumber.ToString());
@@ -98,6 +96,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NumeryDokumentow
             formatNumeru = formatNumeru.Replace("!##D", DateTime.Today.DayOfYear.ToString("00"));
             formatNumeru = formatNumeru.Replace("!###D", DateTime.Today.DayOfYear.ToString());
             formatNumeru = formatNumeru.Replace("!%D", DateTime.Today.DayOfYear.ToString("d0"));
+            formatNumeru = formatNumeru.Replace("%", mainNumber.ToString("d0"));
+            formatNumeru = string.Join("###SUM###", formatNumeru.Split(new[] { "###SUM###" }, StringSplitOptions.None)
+                .Select(x => x.Replace("#", mainNumber.ToString("d0"))));
             formatNumeru = formatNumeru.Replace("&&", opcje.ZnacznikLiniiNumeracji);
             if (opcje.IDKasy.HasValue)
             {
@@ -254,7 +255,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NumeryDokumentow
                 obiekt.IdPodmiotu = iNumerDokumentu["IDPodmiotu"].ToInt();
                 obiekt.GuidLiniiNumeracji = iNumerDokumentu["GUIDLiniiNumeracji"].ToGuid(null);
                 obiekt.Dokument = (string)iNumerDokumentu["NRDOKUMENTU"];
-                obiekt.Format = (string)iNumerDokumentu["FORMATDOKUMENTU"];
+                obiekt.Format = DataGettingHelper.ToString(iNumerDokumentu["FORMATDOKUMENTU"]);
                 obiekt.NrGlowny = iNumerDokumentu["NR_1"].ToInt(0);
                 obiekt.NrMiesiac = iNumerDokumentu["NR_2"].ToInt(0);
                 obiekt.NrRok = iNumerDokumentu["NR_3"].ToInt(0);
@@ -301,7 +302,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NumeryDokumentow
         /// </summary>
         private static void SetValue(DataRow row, string key, object value)
         {
-            if (row[key].ToString() != value.ToString())
+            if (row[key].ToString() != Convert.ToString(value))
             {
                 row[key] = value;
             }

@@ -181,9 +181,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NumeryDokumentow {
 
                 document.IdPodmiotu = DataGettingHelper.ToInt(row["IdPodmiotu"]);
                 document.GuidLiniiNumeracji = DataGettingHelper.ToGuid(row["GuidLiniiNumeracji"]);
-                // A DBNull in dokument or format throws InvalidCastException.
+                // A DBNull in dokument throws InvalidCastException.
                 document.Dokument = (string)row["dokument"];
-                document.Format = (string)row["format"];
+                document.Format = DataGettingHelper.ToString(row["format"]);
                 document.NrGlowny = DataGettingHelper.ToInt(row["nr_glowny"], 0);
                 document.NrMiesiac = DataGettingHelper.ToInt(row["nr_miesiac"], 0);
                 document.NrRok = DataGettingHelper.ToInt(row["nr_rok"], 0);
@@ -246,7 +246,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NumeryDokumentow {
         /// Writes only when the text form differs, so unchanged rows are not marked modified.
         /// </summary>
         static void SetColumn(DataRow r, string name, object value) {
-            if (r[name].ToString() != value.ToString()) {
+            if (r[name].ToString() != Convert.ToString(value)) {
                 r[name] = value;
             }
         }
