@@ -60,15 +60,15 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NumeryDokumentow {
         }
 
         public static string CreateFormattedNumber(string formatNumeru, int mainNumber, OpcjeNumeracji opcje) {
-            formatNumeru = formatNumeru.Replace("DD", mainNumber.ToString(@"00"));
-            formatNumeru = formatNumeru.Replace("DDD", mainNumber.ToString(@"000"));
-            formatNumeru = formatNumeru.Replace("DDDD", mainNumber.ToString(@"0000"));
             formatNumeru = formatNumeru.Replace("DDDDD", mainNumber.ToString(@"00000"));
+            formatNumeru = formatNumeru.Replace("DDDD", mainNumber.ToString(@"0000"));
+            formatNumeru = formatNumeru.Replace("DDD", mainNumber.ToString(@"000"));
+            formatNumeru = formatNumeru.Replace("DD", mainNumber.ToString(@"00"));
             formatNumeru = formatNumeru.Replace("D", mainNumber.ToString());
             formatNumeru = formatNumeru.Replace("d", mainNumber.ToString());
             formatNumeru = formatNumeru.Replace("MM", DateTime.Today.Month.ToString("00"));
             formatNumeru = formatNumeru.Replace("RRRR", DateTime.Today.Year.ToString());
-            formatNumeru = formatNumeru.Replace("RR", DateTime.Today.Day.ToString("00"));
+            formatNumeru = formatNumeru.Replace("RR", (DateTime.Today.Year % 100).ToString("00"));
             formatNumeru = formatNumeru.Replace("R", DateTime.Today.Day.ToString());
             formatNumeru = formatNumeru.Replace("r", DateTime.Today.Day.ToString());
             formatNumeru = formatNumeru.Replace("oo", DateTime.Today.DayOfYear.ToString("000"));
