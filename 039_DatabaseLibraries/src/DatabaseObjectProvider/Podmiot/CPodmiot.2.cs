@@ -417,7 +417,10 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Podmiot
 		row["PODM_NIP"] = podmiot.Nip;
 		row["PODM_NIP_KRAJ"] = podmiot.NipKraj;
 		row["PODM_NIP_ZAGRANICZNY"] = podmiot.NipZagraniczny;
-		row["PODM_REGON"] = podmiot.Regon;
+		// The REGON is split at the first space back into the two columns joined by LoadFromRow.
+		int spacjaRegon = podmiot.Regon == null ? -1 : podmiot.Regon.IndexOf(' ');
+		row["PODM_REGON"] = spacjaRegon < 0 ? podmiot.Regon : podmiot.Regon.Substring(0, spacjaRegon);
+		row["PODM_REGON2"] = spacjaRegon < 0 ? string.Empty : podmiot.Regon.Substring(spacjaRegon + 1);
 		row["PODM_NAZWA_FIRMY"] = podmiot.NazwaFirmy;
 		row["PODM_NAZWA_FIRMY_PELNA"] = podmiot.NazwaFirmyPelna;
 		// The flag is stored as 1 or 0, not as a boolean.
@@ -450,8 +453,6 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Podmiot
 		row["PODM_STRONA_WWW"] = podmiot.StronaWWW;
 		row["PODM_TELEFON"] = podmiot.Telefon;
 		row["PODM_LICENCJE"] = podmiot.Licencje;
-		// Only PODM_REGON is written, while loading joins PODM_REGON and PODM_REGON2. Saving
-		// therefore puts the combined text into PODM_REGON.
 		row["PODM_USUNIETY"] = podmiot.Usuniety;
 		// A missing logo is stored as DBNull, which LoadFromRow reads back as null.
 		if (podmiot.LogoExists) {
