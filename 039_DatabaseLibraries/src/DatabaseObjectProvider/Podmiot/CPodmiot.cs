@@ -836,7 +836,10 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Podmiot
             row["Nip"] = podmiot.Nip;
             row["NipKraj"] = podmiot.NipKraj;
             row["NipZagraniczny"] = podmiot.NipZagraniczny;
-            row["Regon"] = podmiot.Regon;
+            // The REGON is split at the first space back into the two columns joined by LoadFromRow.
+            int spacjaRegon = podmiot.Regon == null ? -1 : podmiot.Regon.IndexOf(' ');
+            row["Regon"] = spacjaRegon < 0 ? podmiot.Regon : podmiot.Regon.Substring(0, spacjaRegon);
+            row["Regon2"] = spacjaRegon < 0 ? String.Empty : podmiot.Regon.Substring(spacjaRegon + 1);
             row["Nazwa"] = podmiot.NazwaFirmy;
             row["NazwaPelna"] = podmiot.NazwaFirmyPelna;
             // The flag is stored as the integer 1 or 0, not as a boolean.
