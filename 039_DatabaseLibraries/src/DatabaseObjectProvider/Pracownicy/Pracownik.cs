@@ -115,13 +115,11 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Pracownicy
 
             // The new row is read back by the Guid set in SaveToRow, because the database-assigned
             // Id is not known at this point.
+            // The caller's extra fields are saved first, keyed by the Guid, so the reloaded object
+            // carries them.
+            PolaDodatkoweHelper.ZapiszPolaDodatkowe(pracownik.PolaDodatkowe, pracownik.Dokument.Guid);
+
             zmienionyPracownik = WczytajPracownika(pracownik.Dokument.Guid);
-
-            
-
-            // This saves the extra fields of the reloaded object, not pracownik.PolaDodatkowe, so
-            // any fields the caller set on the new employee are not written here.
-            PolaDodatkoweHelper.ZapiszPolaDodatkowe(zmienionyPracownik.PolaDodatkowe, zmienionyPracownik.Dokument.Guid);
             
             // Wyślij do Auditora historię zapisu
             AuditorHolder.Auditor.SaveHistory(zmienionyPracownik, HistoryOfChangesOperation.Create);
