@@ -154,10 +154,10 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Produkcja
 				var ktorejPrzydzielono = podzialSkladnikowPierwszegoPoziomu[skladnik.Material.Id];
 				var zapotrzebowania = ilosc * skladnik.Ilosc;
 				var stan = stanTowaruPojedynczyTowar.Sum(t => t.Ilosc) - ktorejPrzydzielono;
-				// Demand is booked against a component even when stock covers it, so a later
+				// The part of the demand that stock covers is booked against a component, so a later
 				// branch of the tree sees less free stock. Example: stock 5, first need 3, second
 				// need 4; the second sees 2 free and is short by 2.
-				podzialSkladnikowPierwszegoPoziomu[skladnik.Material.Id] += zapotrzebowania;
+				podzialSkladnikowPierwszegoPoziomu[skladnik.Material.Id] += Math.Min(zapotrzebowania, Math.Max(stan, 0));
 				if (stan < zapotrzebowania)
 				{
 					if (skladnik.Material.Composed)
