@@ -855,7 +855,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Projekty
             row[CProjektyKolumny.DMUserID] = projekt.DMUserID;
             row[CProjektyKolumny.DMUserName] = projekt.DMUserName;
             row[CProjektyKolumny.DMDate] = projekt.DMDate;
-            row[CProjektyKolumny.Usuniety] = projekt.Usuniety;
+            row[CProjektyKolumny.Kierownik] = projekt.Kierownik;
             row[CProjektyKolumny.DodatkowePola] = projekt.DodatkowePola;
             row[CProjektyKolumny.GuidLiniiNumeracji] = projekt.GuidLiniiNumeracji;
         }
