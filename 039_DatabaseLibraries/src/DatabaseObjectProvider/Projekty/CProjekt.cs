@@ -320,7 +320,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Projekty
             row[NazwyPol.prj_projekt_DMUserID] = projekt.DMUserID;
             row[NazwyPol.prj_projekt_DMUserName] = projekt.DMUserName;
             row[NazwyPol.prj_projekt_DMDate] = projekt.DMDate;
-            row[NazwyPol.prj_projekt_usuniety] = projekt.Usuniety;
+            row["Kierownik"] = projekt.Kierownik;
             row[NazwyPol.prj_projekt_DodatkowePola] = projekt.DodatkowePola;
             // This is saved because DajOpcjeNumeracji passes it on when building numbering options
             // for the project.
