@@ -315,10 +315,10 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rachunki
                     RachunekSWIFT = DataGettingHelper.ToString(row["RAB_ODBIORCASWIFT"]),
                 };
 
-                // The account number read from RAB_ODBIORCANUMERKONTA in the initializer is
-                // replaced here by the value from RAZ_NUMEROKONTABANK, so after loading both
-                // properties hold the same number.
-                rachunek.RachunekNumerKonta = rachunek.NumerKonta;
+                // RachunekNumerKonta's own column is kept; only when that column is empty does a
+                // loaded bill take RachunekNumerKonta from NumerKonta.
+                if (string.IsNullOrEmpty(rachunek.RachunekNumerKonta))
+                    rachunek.RachunekNumerKonta = rachunek.NumerKonta;
 
                 return rachunek;
             }
@@ -459,8 +459,6 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rachunki
             // The RAB_ columns hold the recipient's bank details; the table the row belongs to
             // must contain them, or the assignment throws.
             row["RAB_ODBIORCABANKNAZWA"] = rachunek.RachunekNazwaBanku;
-            // This writes back the value copied from NumerKonta during loading, unless the
-            // property was changed after that.
             row["RAB_ODBIORCANUMERKONTA"] = rachunek.RachunekNumerKonta;
             row["RAB_ODBIORCANUMERKONTAVAT"] = rachunek.RachunekNumerKontaVAT;
             row["RAB_ODBIORCASWIFT"] = rachunek.RachunekSWIFT;

@@ -183,10 +183,11 @@ public class CRachunek
 					RachunekSWIFT                          = DataGettingHelper.ToString(row[m.a(1087712772)])
 				};
 			// This runs after the initializer on purpose. Whatever was read from
-			// RachunekNumerKonta's own column is discarded, so a loaded bill always has
-			// RachunekNumerKonta equal to NumerKonta. Moving this line into the initializer would
-			// make the result depend on assignment order.
-			rachunek.RachunekNumerKonta = rachunek.NumerKonta;
+			// RachunekNumerKonta's own column is kept; only when that column is empty does a
+			// loaded bill take RachunekNumerKonta from NumerKonta. Moving this line into the
+			// initializer would make the result depend on assignment order.
+			if (string.IsNullOrEmpty(rachunek.RachunekNumerKonta))
+				rachunek.RachunekNumerKonta = rachunek.NumerKonta;
 			
 			return rachunek;
 		}
