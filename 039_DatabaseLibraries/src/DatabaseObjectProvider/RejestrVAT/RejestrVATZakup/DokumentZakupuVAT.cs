@@ -349,7 +349,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATZakup
             wynik.ID = DataGettingHelper.ToNullableInt(dr["ID"]);
             wynik.GUID = DataGettingHelper.ToGuid(dr["RV_GUID"]);
             wynik.PodmiotID = DataGettingHelper.ToInt(dr["PodmiotID"]);
-            wynik.DokumentId = DataGettingHelper.ToNullableInt(dr["PodmiotID"]);
+            wynik.DokumentId = DataGettingHelper.ToNullableInt(dr["DokumentID"]);
             wynik.DokumentGuid = DataGettingHelper.ToNullableGuid(dr["PodmiotGUID"]);
             wynik.DokumentTyp = DataGettingHelper.ToString(dr["DokumentTyp"]);
             wynik.DokumentNumer = DataGettingHelper.ToString(dr["DokumentNumer"]);
@@ -413,7 +413,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.RejestrVAT.RejestrVATZakup
             // match the GUID stamped on each line.
             dr["RV_GUID"] = GUID;
             dr["PodmiotID"] = PodmiotID;
-            dr["PodmiotID"] = DataGettingHelper.ToNullableDatabase(DokumentId);
+            dr["DokumentID"] = DataGettingHelper.ToNullableDatabase(DokumentId);
             dr["PodmiotGUID"] = DataGettingHelper.ToNullableDatabase(DokumentGuid);
             dr["DokumentTyp"] = DokumentTyp;
             dr["DokumentNumer"] = DokumentNumer;
