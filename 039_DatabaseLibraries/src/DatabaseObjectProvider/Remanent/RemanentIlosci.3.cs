@@ -59,7 +59,6 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Remanent
                 {
 	                var pozycja = new PozycjaRemanentu
 	                {
-		                ID = (row[DBRemanentInfo.Cols.MaterialId]).ToInt(),
 		                Magazyn = magazyn,
 		                Nazwa = (row[DBRemanentInfo.Cols.NazwaTowaru]).ToString(),
 		                CenaNetto = (row[DBRemanentInfo.Cols.CenaNetto]).ToDecimal(),
