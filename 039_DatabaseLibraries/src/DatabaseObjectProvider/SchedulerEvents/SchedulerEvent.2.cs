@@ -11,6 +11,7 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using System.Linq;
+using System.Security;
 
 namespace DatabaseLibraries.DatabaseObjectProvider.SchedulerEvents
 {
@@ -356,8 +357,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.SchedulerEvents
 		/// <returns>Audytowalny dokument w postaci stringa w tagach XML.</returns>
 		public string ToAuditableXml()
 		{
-			// Values are inserted as text without XML escaping.
-			return $"<Event StartTime=\"{Dokument.StartTime}\" EndTime=\"{Dokument.EndTime}\" Nazwa=\"{Dokument.Subject}\" />";
+			// Dates are inserted as text; the subject is XML-escaped.
+			return $"<Event StartTime=\"{Dokument.StartTime}\" EndTime=\"{Dokument.EndTime}\" Nazwa=\"{SecurityElement.Escape( Dokument.Subject )}\" />";
 		}
 		/// <summary>
 		/// Metoda konwertująca audytowalny dokument do postaci XML.
