@@ -19,6 +19,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Towary
     {
         #region Fields
         private CKontrahent kontrahent;
+        private bool skladnikiWczytane;
         #endregion
 
         #region Constructors
@@ -94,6 +95,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Towary
         {
             // Composed must follow the component list, because WczytajSkladniki reads components
             // only for composed products.
+            if (towar.Dokument.Composed && towar.Dokument.Skladniki.Count == 0 && !towar.skladnikiWczytane)
+                towar.WczytajSkladniki();
             towar.Dokument.Composed = towar.Dokument.Skladniki.Count > 0;
 
             if (towar.Dokument.Id > 0)
@@ -187,6 +190,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Towary
             if (pathToRoot == null)
             {
                 Dokument.Skladniki.Clear();
+                skladnikiWczytane = true;
                 pathToRoot = new List<Guid>();
             }
             pathToRoot.Add(Guid.Parse(Dokument.Guid));
