@@ -280,7 +280,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Wezwania
                     for (int i = 0; i < wezwanie.Pozycje.Count; i++)
                     {
                         PozycjaWezwania pozycja = wezwanie.Pozycje[i];
-                        pozycja.ID = wezwanie.Dokument.ID;
+                        pozycja.GuidWezwania = wezwanie.Dokument.Guid;
 
                         pozycja.SaveToRow(dtzapisz.Rows[i]);
                     }
