@@ -111,7 +111,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.WyciagiBankowe
             {
                 Id = DataGettingHelper.ToNullableInt(row["ID"]),
                 PozycjaId = DataGettingHelper.ToInt(row["IDPozycjiWycBank"]),
-                DokumentKPId = DataGettingHelper.ToInt(row["IDRozliczanegoDokumentu"]),
+                DokumentKPId = DataGettingHelper.ToNullableInt(row["IDRozliczanegoDokumentu"]),
                 DokumentTyp = DataGettingHelper.ToString(row["TypDokumentu"]),
                 DokumentGuid = DataGettingHelper.ToGuid(row["GUIDRozliczanegoDokumentu"])
             };
