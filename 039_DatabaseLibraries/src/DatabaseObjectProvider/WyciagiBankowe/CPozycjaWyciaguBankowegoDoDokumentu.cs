@@ -37,7 +37,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.WyciagiBankowe
 			{
 				Id            = DataGettingHelper.ToNullableInt(row [ "WYGLco_ID" ]),
 				PozycjaId     = DataGettingHelper.ToInt(row [ "WYGLco_WYGLId" ]),
-				DokumentKPId  = DataGettingHelper.ToInt(row [ "WYGLco_DokumentKPid" ]),
+				DokumentKPId  = DataGettingHelper.ToNullableInt(row [ "WYGLco_DokumentKPid" ]),
 				DokumentTyp   = DataGettingHelper.ToString(row [ "WYGLco_DokumentTyp" ]),
 				DokumentGuid  = DataGettingHelper.ToGuid(row [ "WYGLco_DokumentGUID" ])
 			};
