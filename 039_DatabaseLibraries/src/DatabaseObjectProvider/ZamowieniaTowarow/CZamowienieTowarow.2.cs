@@ -96,7 +96,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow
         {
             try
             {
-                // Columns read with an explicit fallback (IDKontrahenta, IDPracownika,
+                // Columns read with an explicit fallback (IDKontrahenta,
                 // SzablonEtykietID as 0, WyslanyPoczta as false, WalutaSymbol as "PLN", WalutaKurs
                 // as 1) tolerate empty values in the row; the others rely on the helper's default
                 // handling, so a change of fallback here changes what older rows load as.
@@ -106,7 +106,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow
                     IDPodmiotu = row[DatabaseConstants.CZamowienieTowarow_IDPodmiotu].ToInt(),
                     IDKontrahenta = row[DatabaseConstants.CZamowienieTowarow_IDKontrahenta].ToInt(0),
                     IDOdbiorcy = row[DatabaseConstants.CZamowienieTowarow_IDOdbiorcy].ToNullableInt(),
-                    IDPracownika = row[DatabaseConstants.CZamowienieTowarow_IDPracownika].ToInt(0),
+                    IDPracownika = row[DatabaseConstants.CZamowienieTowarow_IDPracownika].ToNullableInt(),
                     IDFlagi = row[DatabaseConstants.CZamowienieTowarow_IDFlagi].ToNullableInt(),
                     IDMagazynu = row[DatabaseConstants.CZamowienieTowarow_IDMagazynu].ToInt(),
                     Guid = row[DatabaseConstants.CZamowienieTowarow_Guid].ToGuid(),
