@@ -539,7 +539,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow
                     IDPodmiotu = DataGettingHelper.ToInt(row["idp"]),
                     IDKontrahenta = DataGettingHelper.ToInt(row["idk"], 0),
                     IDOdbiorcy = DataGettingHelper.ToNullableInt(row["IDK"]),
-                    IDPracownika = DataGettingHelper.ToInt(row["idprac"], 0),
+                    IDPracownika = DataGettingHelper.ToNullableInt(row["idprac"]),
                     IDFlagi = DataGettingHelper.ToNullableInt(row["idflagi"]),
                     IDMagazynu = DataGettingHelper.ToInt(row["magazyn"]),
                     Guid = DataGettingHelper.ToGuid(row["guid"], null),
