@@ -65,8 +65,7 @@ namespace DatabaseLibraries
 				return;
 			}
 
-			// Adding entries is locked, but AnyEntryExists and SaveLogToFile read the list without
-			// the lock.
+			// Adding entries is locked, but AnyEntryExists reads the count without the lock.
 			lock (_Log)
 			{
 				var stack = new StackTrace();
@@ -79,7 +78,11 @@ namespace DatabaseLibraries
 		{
 			// Entries are sorted by time, and each one is written as a timestamp line followed by
 			// the query.
-			var entries = _Log.OrderBy(a => a.Date.Ticks).Select(a => a.Date.ToString("yyyy-MM-dd HH:mm:ss.fff") + Environment.NewLine + a.Query + Environment.NewLine);
+			List<string> entries;
+			lock (_Log)
+			{
+				entries = _Log.OrderBy(a => a.Date.Ticks).Select(a => a.Date.ToString("yyyy-MM-dd HH:mm:ss.fff") + Environment.NewLine + a.Query + Environment.NewLine).ToList();
+			}
 			File.WriteAllLines(fileName, entries);
 		}
 
