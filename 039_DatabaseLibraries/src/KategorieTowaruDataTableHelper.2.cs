@@ -62,12 +62,6 @@ namespace DatabaseLibraries
 
             string parentPath = BuildCategoryPath(parentRow, categoryLookup);
 
-            // When the parent path contains "2/2", the row's path is only its own name.
-            if (System.Text.RegularExpressions.Regex.IsMatch(parentPath, "2/2"))
-            {
-                return DataGettingHelper.ToString(row["Nazwa"]);
-            }
-
             return parentPath + "/" + DataGettingHelper.ToString(row["Nazwa"]);
         }
         /// <summary>
