@@ -45,22 +45,28 @@ namespace DatabaseLibraries
 
         }
 
-        /// <summary>
-        /// Walks up through the parents, joining names with "/". A missing parent, or a parent
-        /// equal to the row itself, makes the row a root.
-        /// </summary>
         private static string BuildCategoryPath(DataRow row, Dictionary<System.Guid, DataRow> categoryLookup)
         {
+            return BuildCategoryPath(row, categoryLookup, new HashSet<System.Guid>());
+        }
+
+        /// <summary>
+        /// Walks up through the parents, joining names with "/". A missing parent, a parent
+        /// equal to the row itself or one already on the chain makes the row a root.
+        /// </summary>
+        private static string BuildCategoryPath(DataRow row, Dictionary<System.Guid, DataRow> categoryLookup, HashSet<System.Guid> visited)
+        {
             System.Guid parentId = DataGettingHelper.ToGuid(row["IdKategoriiRodzica"]);
+            visited.Add(DataGettingHelper.ToGuid(row["IdKategorii"]));
 
             // Jeśli rodzic nie istnieje lub wskazuje sam na siebie - to korzeń
             if (!categoryLookup.TryGetValue(parentId, out DataRow parentRow) ||
-                parentId == DataGettingHelper.ToGuid(row["IdKategorii"]))
+                parentId == DataGettingHelper.ToGuid(row["IdKategorii"]) || visited.Contains(parentId))
             {
                 return DataGettingHelper.ToString(row["Nazwa"]);
             }
 
-            string parentPath = BuildCategoryPath(parentRow, categoryLookup);
+            string parentPath = BuildCategoryPath(parentRow, categoryLookup, visited);
 
             return parentPath + "/" + DataGettingHelper.ToString(row["Nazwa"]);
         }

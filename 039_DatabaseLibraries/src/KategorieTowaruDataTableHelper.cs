@@ -44,16 +44,22 @@ namespace DatabaseLibraries
 
         private static string GetCategoryPath(DataRow row, Dictionary<Guid, DataRow> dictionary)
         {
+            return GetCategoryPath(row, dictionary, new HashSet<Guid>());
+        }
+
+        private static string GetCategoryPath(DataRow row, Dictionary<Guid, DataRow> dictionary, HashSet<Guid> visited)
+        {
             Guid parentId = row["ProdId"].ToGuid();
-            // The chain ends at a row whose parent is missing or is the row itself, giving just
-            // its name.
-            if (!dictionary.TryGetValue(parentId, out DataRow parentRow) || parentId == row["Id"].ToGuid())
+            visited.Add(row["Id"].ToGuid());
+            // The chain ends at a row whose parent is missing, is the row itself or is already on
+            // the chain, giving just its name.
+            if (!dictionary.TryGetValue(parentId, out DataRow parentRow) || parentId == row["Id"].ToGuid() || visited.Contains(parentId))
             {
                 return DataGettingHelper.ToString(row["Nazwa"]);
             }
             else
             {
-                var parentPath = GetCategoryPath(parentRow, dictionary);
+                var parentPath = GetCategoryPath(parentRow, dictionary, visited);
                 // A parent path made only of slashes, such as "/", is dropped: the child yields
                 // "A", not "//A".
                 if (Regex.IsMatch(parentPath, @"^/+$"))
