@@ -62,7 +62,7 @@ namespace DatabaseLibraries
             // The document type is bound as a parameter instead of being concatenated into the
             // filter text.
             this.SetUserParameter("@DocumentType", RodzajDokumentuHelper.RodzajToString(rodzajDokumentu));
-            this.SetFilter("BD_ADM_DODATKOWE_POLA_POZYCJA.Guid IS NULL AND BD_ADM_DODATKOWE_POLA_DOKUMENT.RodzajDokumentu = @DocumentType");
+            this.SetFilter("BD_ADM_DODATKOWE_POLA_DOKUMENT.RodzajDokumentu = @DocumentType");
 
             // Runs the filter set above. Because PageSize is int.MaxValue, the first page is the
             // whole result.
