@@ -88,7 +88,8 @@ namespace DatabaseLibraries
 
         /// <summary>
         /// Rewrites identifying values in place. The table must have TypO, ZawOpis, Komputer,
-        /// ProgramSkrot and OS columns, which only a view built with includeSession supplies.
+        /// ProgramSkrot, OS, Uzytkownik, UzytkownikSesje and LokalnyIP columns, which only a view
+        /// built with includeSession supplies.
         /// </summary>
         private void PrzestawKodyNaLitery(DataTable table)
         {
@@ -174,6 +175,15 @@ namespace DatabaseLibraries
 
                 var OS = DataGettingHelper.ToString(dr["OS"]);
                 dr["OS"] = GlobalHelper.CalculateMD5(OS);
+
+                var Uzytkownik = DataGettingHelper.ToString(dr["Uzytkownik"]);
+                dr["Uzytkownik"] = GlobalHelper.CalculateMD5(Uzytkownik);
+
+                var UzytkownikSesje = DataGettingHelper.ToString(dr["UzytkownikSesje"]);
+                dr["UzytkownikSesje"] = GlobalHelper.CalculateMD5(UzytkownikSesje);
+
+                var LokalnyIP = DataGettingHelper.ToString(dr["LokalnyIP"]);
+                dr["LokalnyIP"] = GlobalHelper.CalculateMD5(LokalnyIP);
             }
         }
     }
