@@ -129,8 +129,8 @@ namespace DatabaseLibraries
 
             where += " AND [" + TableName + "].[Status] = '6' ";
 
-            where = where.Trim().Replace("AND", string.Empty);
-            if (where.StartsWith(" "))
+            where = where.Trim();
+            if (where.StartsWith("AND "))
             {
                 where = where.Substring(4);
             }
