@@ -78,7 +78,7 @@ namespace DatabaseLibraries
             AddColumn("ROW_ID_ZFZ", "ROW_ID_OZNACZENIA", SqlDbType.Int, false, null, null, false);
             // Join conditions are kept in the same order as the joined columns above;
             // tblOpiekaKupFirmaOpisy is reached only through tblOpiekaKupNazwa.
-            AddJoinCondition("t.ROW_ID = tblMagazyn.ROW_ID", false);
+            AddJoinCondition("t.ROW_ID_MAGAZYN = tblMagazyn.ROW_ID", false);
             AddJoinCondition("t.ROW_ID_ZFZ = tblOpiekaKupNazwa.ROW_ID", false);
             AddJoinCondition("tblOpiekaKupNazwa.ROW_ID_FIRMAOPISKUP = tblOpiekaKupFirmaOpisy.ROW_ID", false);
         }
@@ -337,17 +337,17 @@ namespace DatabaseLibraries
                 {
                     // "Unassigned" requires every link column to be empty: RR, FZP, both
                     // corrections, order, PNP and PNW.
-                    query += " where " + this.TableName + ".ROW_ID_DOK_RR Is NULL and " + this.TableName + ".ROW_ID_DOK_FZP is null and " + this.TableName + ".ROW_ID_DOK_KR_FSP is NULL and " + this.TableName + ".ROW_ID_DOK_KR_FZP Is NULL and " + this.TableName + ".ROW_ID_DOK_ZAMAWIANIE IS NULL and " + this.TableName + ".ROW_ID_DOK_PNP IS NULL and " + this.TableName + ".ROW_ID_DOK_PNW IS NULL";
+                    query += " where " + this.TableName + ".ROW_ID_DOK_RR Is NULL and " + this.TableName + ".ROW_ID_DOK_FZP is null and " + this.TableName + ".ROW_ID_DOK_KR_FSP is NULL and " + this.TableName + ".ROW_ID_DOK_KR_FZP Is NULL and " + this.TableName + ".ROW_ID_DOK_ZAMAWIANIE IS NULL and " + this.TableName + ".ROW_ID_DOK_PNP IS NULL and " + this.TableName + ".ROW_ID_DOK_PNW IS NULL and ";
                 }
                 else if (filtr.Przypisanie == Filtr.StatusPrzypisania.Przypisane)
                 {
-                    query += " where " + this.TableName + ".ROW_ID_DOK_RR Is not NULL and " + this.TableName + ".ROW_ID_DOK_ZAMAWIANIE IS Not NULL or " + this.TableName + ".ROW_ID_DOK_KR_FSP IS not NULL and " + this.TableName + ".ROW_ID_DOK_KR_FZP Is not NULL or " + this.TableName + ".ROW_ID_DOK_FZP Is Not NULL or " + this.TableName + ".ROW_ID_DOK_PNP IS NOT NULL or " + this.TableName + ".ROW_ID_DOK_PNW IS NOT NULL";
+                    query += " where (" + this.TableName + ".ROW_ID_DOK_RR Is not NULL and " + this.TableName + ".ROW_ID_DOK_ZAMAWIANIE IS Not NULL or " + this.TableName + ".ROW_ID_DOK_KR_FSP IS not NULL and " + this.TableName + ".ROW_ID_DOK_KR_FZP Is not NULL or " + this.TableName + ".ROW_ID_DOK_FZP Is Not NULL or " + this.TableName + ".ROW_ID_DOK_PNP IS NOT NULL or " + this.TableName + ".ROW_ID_DOK_PNW IS NOT NULL) and ";
                 }
             }
 
             if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
             {
-                query = query + "where " + this.TableName + ".ROW_ID_UZYTKOWNIK = " + filtr.IdUzytkownika;
+                query = query + "where " + this.TableName + ".ROW_ID_UZYTKOWNIK = " + filtr.IdUzytkownika + " and ";
             }
 
             // The deleted-row condition is always appended last, so soft-deleted documents never
@@ -359,7 +359,7 @@ namespace DatabaseLibraries
             query = query.Trim().Replace("and where", "and");
             if (query.StartsWith("where"))
             {
-                        query = query.Substring(4);
+                        query = query.Substring(5);
             }
 
             this.SetFilter(query);
