@@ -74,12 +74,17 @@ namespace DatabaseLibraries
             if ( idPZ.Any() )
             {
                 // Each receipt contributes at most five line ids.
-                const string cPozycjePZQueryFormatBazowyV2 = " (SELECT TOP(5) p2.PZWIERSZE FROM PZWierszDane_parametrPZ({0},-1,null,null,0,null,null,null,1) as p2 WHERE p1.PZWIERSZE IS NOT NULL) ";
+                const string cPozycjePZQueryFormatBazowyV2 = " SELECT TOP(5) p2.PZWIERSZE FROM PZWierszDane_parametrPZ({0},-1,null,null,0,null,null,null,1) as p2 WHERE p2.PZWIERSZE IS NOT NULL ";
 
                 StringBuilder builder = new StringBuilder();
 
                 foreach ( int id in idPZ )
                 {
+                    if ( builder.Length > 0 )
+                    {
+                        builder.Append( " UNION " );
+                    }
+
                     builder.AppendFormat( cPozycjePZQueryFormatBazowyV2, id );
                 }
 
@@ -87,7 +92,7 @@ namespace DatabaseLibraries
 
                 // The last character of the built text, a trailing space, is dropped before it is
                 // wrapped in FROM.
-                SetFilter( string.Format( " FROM {0} as p1 ", unions.Substring( 0, unions.Length - 1 ) ) );
+                SetFilter( string.Format( " FROM ({0}) as p1 ", unions.Substring( 0, unions.Length - 1 ) ) );
 
                 return FirstPage().Rows.OfType<DataRow>().Select( PozycjaPZ.UtworzDokument ).ToList();
             }
@@ -102,7 +107,7 @@ namespace DatabaseLibraries
         public DataTable DajTabelePozycji(int idPZ)
         {
             PageSize = int.MaxValue;
-            return GetRows("PZWIERSZE", idPZ).Tables[TableName];
+            return GetRows("PZ", idPZ).Tables[TableName];
         }
     }
 }
