@@ -46,8 +46,8 @@ namespace DatabaseLibraries
             AddColumn("KSeFReferenceNumber", SqlDbType.UniqueIdentifier);
             AddColumn("NrMagazynu", "NrMagazynu", SqlDbType.VarChar, false, null, null, false);
             AddColumn("NazwaPodmiotu", "NazwaPodmiotu", SqlDbType.NVarChar, false, null, null, false);
-            AddColumn("NazwaPodmiotu", "NazwaMagazynu", SqlDbType.NVarChar, false, null, null, false);
-            AddColumn("NazwaPodmiotu", "IdKlasyfikacjiDokumentu", SqlDbType.Int, false, null, null, false);
+            AddColumn("NazwaMagazynu", "NazwaMagazynu", SqlDbType.NVarChar, false, null, null, false);
+            AddColumn("IdKlasyfikacjiDokumentu", "IdKlasyfikacjiDokumentu", SqlDbType.Int, false, null, null, false);
             AddJoinCondition("NrMagazynu, NazwaMagazynu, NazwaPodmiotu, IdKlasyfikacjiDokumentu", false);
             AddJoinCondition(" inner join NavBDMagazyny on NavBDMagazyny.Id = d.IdMagazynu ", false);
         }
