@@ -143,7 +143,7 @@ namespace DatabaseLibraries
             // filter is never empty.
             filter += $" AND [{TableName}].IDDokumentStorno is null";
             filter = filter.Trim().Replace(@"WHERE  AND", "WHERE");
-            if (filter.StartsWith(" AND")) filter = filter.Substring(4);
+            if (filter.StartsWith("AND ")) filter = filter.Substring(4);
             base.SetFilter(filter);
         }
 
