@@ -72,7 +72,7 @@ namespace DatabaseLibraries
             DateTime dzien2 = dzien1.AddMonths(3);
             // Half-open range: quarter 3 covers 1 July up to but not including 1 October, so a
             // file from the first instant of the next quarter is not counted twice.
-            SetFilter($"(JPK_DataInsert >= '{dzien1}' AND JPK_DataInsert < '{dzien2}') AND JPK_Nazwa = 'JPK_VAT_7K'");
+            SetFilter($"(JPK_DataInsert >= '{dzien1:yyyyMMdd}' AND JPK_DataInsert < '{dzien2:yyyyMMdd}') AND JPK_Nazwa = 'JPK_VAT_7K'");
 
             return AllDataRows();
         }
@@ -83,19 +83,19 @@ namespace DatabaseLibraries
         {
             DateTime dzien1 = new DateTime(rok, 1 + (kwartal - 1) * 3, 1);
             DateTime dzien2 = dzien1.AddMonths(3);
-            SetFilter($"(JPK_DataInsert >= '{dzien1}' AND JPK_DataInsert < '{dzien2}') AND JPK_Nazwa = 'JPK_VAT_7K2'");
+            SetFilter($"(JPK_DataInsert >= '{dzien1:yyyyMMdd}' AND JPK_DataInsert < '{dzien2:yyyyMMdd}') AND JPK_Nazwa = 'JPK_VAT_7K2'");
 
             return AllDataRows();
         }
 
         public void DokumentOdblokuj(int id)
         {
-            ExecuteQuery(string.Format(@"UPDATE ""{0}"" SET ""DOC_Zablokowany""=0 WHERE ""{1}""={2}", TableName, IdColumn, id));
+            ExecuteQuery(string.Format(@"UPDATE ""{0}"" SET ""JPK_Zablokowany""=0 WHERE ""{1}""={2}", TableName, IdColumn, id));
         }
 
         public void DokumentZablokuj(int id)
         {
-            ExecuteQuery(string.Format(@"UPDATE ""{0}"" SET ""DOC_Zablokowany""=1 WHERE ""{1}""={2}", TableName, IdColumn, id));
+            ExecuteQuery(string.Format(@"UPDATE ""{0}"" SET ""JPK_Zablokowany""=1 WHERE ""{1}""={2}", TableName, IdColumn, id));
         }
 
         public void UsunDokument(int id)
