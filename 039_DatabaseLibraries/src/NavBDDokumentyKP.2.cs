@@ -132,8 +132,8 @@ namespace DatabaseLibraries
             catch (Exception)
             {
                 // The transaction is only still attached if the failure happened before the line
-                // that clears it, so only then is a rollback attempted.
-                if (m_Command.Transaction != null)
+                // that clears it, and a rollback is attempted only while it is still usable.
+                if (m_Command.Transaction != null && m_Command.Transaction.Connection != null)
                     m_Command.Transaction.Rollback(m.a(-602002081));
 
                 throw;
@@ -312,6 +312,9 @@ namespace DatabaseLibraries
                     break;
                 case Enums.RodzajDokumentu.FakturaKosztowa:
                     polePowiazania = m.a(-602183045);
+                    break;
+                case Enums.RodzajDokumentu.KorektaKosztow:
+                    polePowiazania = m.a(-602151910);
                     break;
                 case Enums.RodzajDokumentu.KorektaPrzychodow:
                     polePowiazania = m.a(-602183173);

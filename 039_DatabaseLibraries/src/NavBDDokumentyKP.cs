@@ -175,7 +175,7 @@ namespace DatabaseLibraries
             }
             catch (Exception)
             {
-                if (m_Command.Transaction != null)
+                if (m_Command.Transaction != null && m_Command.Transaction.Connection != null)
                 {
                     m_Command.Transaction.Rollback(COMMIT_TRANSACTION);
                 }
@@ -389,7 +389,7 @@ namespace DatabaseLibraries
 
         /// <summary>
         /// Unlike UsunKPDoDokumentu, this updates the Dokumenty table and selects rows by
-        /// DokumentyKP_ID. DokumentMMPW is not listed here, so it ends in the ArgumentException.
+        /// DokumentyKP_ID.
         /// </summary>
         public void UsunPowiazanieKPZDokumentem(int idDokumentu, RodzajDokumentu rodzajDokumentu)
         {
@@ -414,6 +414,11 @@ namespace DatabaseLibraries
                 case RodzajDokumentu.DokumentMMRW:
                     {
                         columnName = TableNames.TABELA_DOKUMENTY_KP_MMRW_NUMER;
+                        break;
+                    }
+                case RodzajDokumentu.DokumentMMPW:
+                    {
+                        columnName = TableNames.TABELA_DOKUMENTY_KP_MMPW_ID;
                         break;
                     }
                 case RodzajDokumentu.DokumentPZ:

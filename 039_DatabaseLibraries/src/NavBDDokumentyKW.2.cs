@@ -280,8 +280,8 @@ namespace DatabaseLibraries
             catch (Exception)
             {
                 // Rollback happens only if the failure came before the transaction was detached
-                // after commit.
-                if (m_Command.Transaction != null)
+                // after commit, and only while the transaction is still usable.
+                if (m_Command.Transaction != null && m_Command.Transaction.Connection != null)
                     m_Command.Transaction.Rollback(m.a(-602003734));
 
                 throw;

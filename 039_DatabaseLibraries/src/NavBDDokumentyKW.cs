@@ -400,7 +400,7 @@ namespace DatabaseLibraries
             }
             catch (Exception)
             {
-                if (m_Command.Transaction != null)
+                if (m_Command.Transaction != null && m_Command.Transaction.Connection != null)
                 {
                     m_Command.Transaction.Rollback(COMMIT_TRANSACTION);
                 }
