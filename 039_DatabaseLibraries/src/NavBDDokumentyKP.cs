@@ -148,7 +148,7 @@ namespace DatabaseLibraries
                     // transaction assigned, or SqlClient refuses to execute it.
                     m_Command.Transaction = transaction;
 
-                    m_Command.CommandText = "SELECT MAX(DokumentyKP_ID) FROM DokumentyKP";
+                    m_Command.CommandText = "SELECT MAX(DokumentyKP_ID) FROM DokumentyKP WITH (UPDLOCK, HOLDLOCK)";
                     Object wynik = m_Command.ExecuteScalar();
 
                     // On an empty table MAX returns NULL, which arrives as DBNull.Value, so the
@@ -221,7 +221,7 @@ namespace DatabaseLibraries
 
             if (filtr.DataDo.HasValue)
             {
-                filter += @" AND (dokumenty_kp.DokumentyKP_DataWystawienia <= dbo.DodajSkladnikiDatyIGodziny(@dataDo, dokumenty_kp.DokumentyKP_Godzina))";
+                filter += @" AND (dokumenty_kp.DokumentyKP_DataWystawienia < dbo.DodajSkladnikiDatyIGodziny(@dataDo, dokumenty_kp.DokumentyKP_Godzina))";
                 // The upper bound is the day after DataDo, so the whole of DataDo is included. For
                 // example, a DataDo on the 5th becomes midnight of the 6th, and both bounds are
                 // combined with the row's own Godzina column.

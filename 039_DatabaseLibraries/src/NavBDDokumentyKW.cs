@@ -135,7 +135,7 @@ namespace DatabaseLibraries
 
             if (filtr.DataDo.HasValue)
             {
-                filter += @" AND (dokumenty_kw.DokumentyKW_DataWystawienia <= dbo.DodajSkladnikiDatyIGodziny(@dataDo, dokumenty_kw.DokumentyKW_Godzina))";
+                filter += @" AND (dokumenty_kw.DokumentyKW_DataWystawienia < dbo.DodajSkladnikiDatyIGodziny(@dataDo, dokumenty_kw.DokumentyKW_Godzina))";
                 // Moving DataDo one day forward includes the whole of DataDo. For example, the 5th
                 // becomes midnight of the 6th.
                 SetUserParameter("@dataDo", filtr.DataDo.Value.Date.AddDays(1));
@@ -377,7 +377,7 @@ namespace DatabaseLibraries
                 {
                     m_Command.Transaction = transaction;
 
-                    m_Command.CommandText = "SELECT MAX(DOKUMENTYKW_ID) FROM DokumentyKW";
+                    m_Command.CommandText = "SELECT MAX(DOKUMENTYKW_ID) FROM DokumentyKW WITH (UPDLOCK, HOLDLOCK)";
                     Object wynik = m_Command.ExecuteScalar();
                     // An empty table yields DBNull.Value from MAX, so the first ID is 1. Otherwise
                     // 41 becomes 42.

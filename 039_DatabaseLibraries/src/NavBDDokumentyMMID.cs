@@ -30,7 +30,7 @@ namespace DatabaseLibraries
             if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 filter += @" AND (Dokumenty_MM.DokumentyMM_DataWystawienia >= dbo.DodajSkladnikiDatyIGodziny(@dataOd, Dokumenty_MM.DokumentyMM_Godzina)) AND ";
-                filter += "(Dokumenty_MM.DokumentyMM_DataWystawienia <= dbo.DodajSkladnikiDatyIGodziny(@dataDo, Dokumenty_MM.DokumentyMM_Godzina))";
+                filter += "(Dokumenty_MM.DokumentyMM_DataWystawienia < dbo.DodajSkladnikiDatyIGodziny(@dataDo, Dokumenty_MM.DokumentyMM_Godzina))";
 
                 SetUserParameter("@dataOd", filtr.DataOd.Date);
                 SetUserParameter("@dataDo", filtr.DataDo.Date.AddDays(1));
