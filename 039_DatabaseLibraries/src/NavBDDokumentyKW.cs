@@ -225,17 +225,17 @@ namespace DatabaseLibraries
                     }
                 case RodzajDokumentu.DokumentMMPW:
                     {
-                        columnName = TableNames.TABELA_DOKUMENTY_KP_MMPW_ID;
+                        columnName = TableNames.TABELA_DOKUMENTY_KW_MMPW_ID;
                         break;
                     }
                 case RodzajDokumentu.DokumentPHPZ:
                     {
-                        columnName = TableNames.TABELA_DOKUMENTY_KP_PHPZ_ID;
+                        columnName = TableNames.TABELA_DOKUMENTY_KW_PHPZ_ID;
                         break;
                     }
                 case RodzajDokumentu.DokumentPWPZ:
                     {
-                        columnName = TableNames.TABELA_DOKUMENTY_KP_PWPZ_ID;
+                        columnName = TableNames.TABELA_DOKUMENTY_KW_PWPZ_ID;
                         break;
                     }
                 case RodzajDokumentu.DokumentPAKP:
@@ -295,17 +295,17 @@ namespace DatabaseLibraries
                     }
                 case RodzajDokumentu.DokumentMMPW:
                     {
-                        columnName = TableNames.TABELA_DOKUMENTY_KP_MMPW_ID;
+                        columnName = TableNames.TABELA_DOKUMENTY_KW_MMPW_ID;
                         break;
                     }
                 case RodzajDokumentu.DokumentPHPZ:
                     {
-                        columnName = TableNames.TABELA_DOKUMENTY_KP_PHPZ_ID;
+                        columnName = TableNames.TABELA_DOKUMENTY_KW_PHPZ_ID;
                         break;
                     }
                 case RodzajDokumentu.DokumentPWPZ:
                     {
-                        columnName = TableNames.TABELA_DOKUMENTY_KP_PWPZ_ID;
+                        columnName = TableNames.TABELA_DOKUMENTY_KW_PWPZ_ID;
                         break;
                     }
                 case RodzajDokumentu.DokumentPAKP:

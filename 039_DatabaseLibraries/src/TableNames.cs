@@ -86,10 +86,13 @@ namespace DatabaseLibraries
         public const string TABELA_DOKUMENTY_KW_KTOWYPLACIL_ID = "DokumentyKW_KtoWyplacilID";
         public const string TABELA_DOKUMENTY_KW_MMMM_ID = "DokumentyKW_IDMMMM";
         public const string TABELA_DOKUMENTY_KW_MMPZ_ID = "DokumentyKW_IDMMPZ";
+        public const string TABELA_DOKUMENTY_KW_MMPW_ID = "DokumentyKW_IDMMPW";
         public const string TABELA_DOKUMENTY_KW_MMRW_NUMER = "DokumentyKW_MMRWNumer";
         public const string TABELA_DOKUMENTY_KW_MMWM_ID = "DokumentyKW_IDMMWM";
         public const string TABELA_DOKUMENTY_KW_NUMER = "DokumentyKW_Numer";
+        public const string TABELA_DOKUMENTY_KW_PHPZ_ID = "DokumentyKW_IDPHPZ";
         public const string TABELA_DOKUMENTY_KW_PODATEKVAT = "DokumentyKW_PodatekVat";
+        public const string TABELA_DOKUMENTY_KW_PWPZ_ID = "DokumentyKW_IDPWPZ";
         public const string TABELA_DOKUMENTY_KW_PZ_ID = "DokumentyKW_IDPZ";
         public const string TABELA_DOKUMENTY_KW_RAZEMKWOTA = "DokumentyKW_RazemKwota";
         public const string TABELA_DOKUMENTY_KW_VATUE = "DokumentyKW_VatUE";

@@ -10170,9 +10170,9 @@ CREATE TABLE [DokumentyKW] (
   [DokumentyKW_IDMMWM] int NULL,
   [DokumentyKW_IDPZ] int NULL,
   [DokumentyKW_IDMMPZ] int NULL,
-  [DokumentyKP_IDMMPW] int NULL,
-  [DokumentyKP_IDPHPZ] int NULL,
-  [DokumentyKP_IDPWPZ] int NULL,
+  [DokumentyKW_IDMMPW] int NULL,
+  [DokumentyKW_IDPHPZ] int NULL,
+  [DokumentyKW_IDPWPZ] int NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
