@@ -64,20 +64,20 @@ namespace DatabaseLibraries
             }
             if (filtr.StatusPodmiot == Status.Aktywny)
             {
-                filterString += "PodmiotId = " + filtr.IdPodmiotu;
+                filterString += " AND PodmiotId = " + filtr.IdPodmiotu;
             }
             if (filtr.StatusKontrahent == Status.Aktywny)
             {
-                filterString += ";Kontr = " + filtr.IdKontrahenta;
+                filterString += " AND Kontr = " + filtr.IdKontrahenta;
             }
             if (!string.IsNullOrEmpty(filtr.WalutaSymbol))
             {
                 this.SetUserParameter("@Waluta", filtr.WalutaSymbol);
-                filterString += ";WaSym = @Waluta";
+                filterString += " AND WaSym = @Waluta";
             }
-            if (filterString.StartsWith(";"))
+            if (filterString.StartsWith(" AND "))
             {
-                filterString = filterString.Substring(4);
+                filterString = filterString.Substring(5);
             }
             this.SetFilter(filterString);
         }
