@@ -45,7 +45,7 @@ namespace DatabaseLibraries
         public void DokumentOdblokuj(int id)
         {
             // Aktualny = 1 marks the row as unlocked. Only the row with this ID changes.
-            string sql = string.Format("UPDATE {0} SET {0}.Aktualny = 1 WHERE {0}.{1}={2}", this.TableName, this.IdColumn, id);
+            string sql = string.Format("UPDATE Zewnetrzny.DokumentyPEF SET Aktualny = 1 WHERE {0}={1}", this.IdColumn, id);
             this.ExecuteQuery(sql);
         }
 
@@ -55,7 +55,7 @@ namespace DatabaseLibraries
         public void DokumentZablokuj(int id)
         {
             // Aktualny = 0 marks the row as locked. The row stays in the table.
-            string sql = string.Format("UPDATE {0} SET {0}.Aktualny = 0 WHERE {0}.{1}={2}", this.TableName, this.IdColumn, id);
+            string sql = string.Format("UPDATE Zewnetrzny.DokumentyPEF SET Aktualny = 0 WHERE {0}={1}", this.IdColumn, id);
             this.ExecuteQuery(sql);
         }
 
@@ -65,7 +65,7 @@ namespace DatabaseLibraries
         public void UsunDokument(int id)
         {
             // Removes the row for good. Other versions of the same document are left as they are.
-            string sql = string.Format("DELETE FROM {0} WHERE {0}.{1}={2}", this.TableName, this.IdColumn, id);
+            string sql = string.Format("DELETE FROM Zewnetrzny.DokumentyPEF WHERE {0}={1}", this.IdColumn, id);
             this.ExecuteQuery(sql);
         }
 
@@ -127,7 +127,7 @@ namespace DatabaseLibraries
             // Quotes in the number are doubled so the number stays inside the SQL string literal.
             // A null number is treated as empty.
             string sqlNrPEF = string.Format(@"SELECT Max(IDW)
-						              FROM {0}
+						              FROM sys.Podmioty CROSS JOIN sys.Kontrahenci
 						              INNER JOIN Zewnetrzny.DokumentyPEF d ON sys.Podmioty.ID = d.IDP AND sys.Kontrahenci.ID = d.IDK
 						              WHERE d.IDP = {1} AND d.IDK = {2} AND d.NumerDokumentu = '{3}'"
                                                 , TableName, idPodmiotu, idKontrahenta, (dokumentNumer ?? string.Empty).Replace("'", "''"));
@@ -153,9 +153,9 @@ namespace DatabaseLibraries
         /// </summary>
         public void ZablokujOstatni(int idPodmiotu, int idKontrahenta, string dokumentNumer)
         {
-            // Locks the rows whose NrPEFWersja equals the highest for this entity, contractor and
-            // number. NrPEFWersja is text, so MAX compares it as text.
-            string sqlCommand = string.Format(@"UPDATE Zewnetrzny.DokumentyPEF SET Aktualny = 0 WHERE     (NrPEFWersja = (SELECT Max(NrPEFWersja) FROM Zewnetrzny.DokumentyPEF AS PEF WHERE(PEF.IDP = {0}) AND (PEF.IDK = {1}) AND (NumerDokumentu = '{2}')))", idPodmiotu, idKontrahenta, (dokumentNumer ?? string.Empty).Replace("'", "''"));
+            // Locks the rows of this entity, contractor and number whose NrPEFWersja equals the
+            // highest among them. NrPEFWersja is text, so MAX compares it as text.
+            string sqlCommand = string.Format(@"UPDATE Zewnetrzny.DokumentyPEF SET Aktualny = 0 WHERE (IDP = {0}) AND (IDK = {1}) AND (NumerDokumentu = '{2}') AND    (NrPEFWersja = (SELECT Max(NrPEFWersja) FROM Zewnetrzny.DokumentyPEF AS PEF WHERE(PEF.IDP = {0}) AND (PEF.IDK = {1}) AND (PEF.NumerDokumentu = '{2}')))", idPodmiotu, idKontrahenta, (dokumentNumer ?? string.Empty).Replace("'", "''"));
             ExecuteQuery(sqlCommand);
         }
     }
