@@ -174,10 +174,14 @@ namespace DatabaseLibraries
 
                                            UPDATE [DokumentyPEF] 
                                            SET [DokumentyPEF].Zablokowany = 1
-                                           WHERE ([DokumentyPEF].IdPodmiotu, [DokumentyPEF].IdRodzajuDokumentu, [DokumentyPEF].IdKontrahenta, [DokumentyPEF].Numer, [DokumentyPEF].Wersja)
-                                               IN (SELECT [DokumentyPEF].IdPodmiotu, [DokumentyPEF].IdRodzajuDokumentu, [DokumentyPEF].IdKontrahenta, [DokumentyPEF].Numer, [DokumentyPEF].Wersja 
-                                                   FROM [DokumentyPEF]
-                                                   WHERE [DokumentyPEF].IdDokumentu = '{0}')
+                                           WHERE EXISTS (SELECT 1
+                                                   FROM [DokumentyPEF] AS Seria
+                                                   WHERE Seria.IdPodmiotu = [DokumentyPEF].IdPodmiotu
+                                                       AND Seria.IdRodzajuDokumentu = [DokumentyPEF].IdRodzajuDokumentu
+                                                       AND Seria.IdKontrahenta = [DokumentyPEF].IdKontrahenta
+                                                       AND Seria.Numer = [DokumentyPEF].Numer
+                                                       AND Seria.Wersja = [DokumentyPEF].Wersja
+                                                       AND Seria.IdDokumentu = '{0}')
 
                                            
 
@@ -211,12 +215,16 @@ namespace DatabaseLibraries
 
                                            UPDATE [DokumentyPEF] 
                                            SET [DokumentyPEF].Zablokowany = 1
-                                           WHERE ([DokumentyPEF].IdPodmiotu, [DokumentyPEF].IdRodzajuDokumentu, [DokumentyPEF].IdKontrahenta, [DokumentyPEF].Numer, [DokumentyPEF].Wersja)
-                                               IN (SELECT [DokumentyPEF].IdPodmiotu, [DokumentyPEF].IdRodzajuDokumentu, [DokumentyPEF].IdKontrahenta, [DokumentyPEF].Numer, [DokumentyPEF].Wersja 
-                                                   FROM [DokumentyPEF]
-                                                   WHERE [DokumentyPEF].IdPodmiotu = {0}
-		                                               AND [DokumentyPEF].IdKontrahenta  = {1}
-		                                               AND [DokumentyPEF].Numer = '{2}')
+                                           WHERE EXISTS (SELECT 1
+                                                   FROM [DokumentyPEF] AS Seria
+                                                   WHERE Seria.IdPodmiotu = [DokumentyPEF].IdPodmiotu
+                                                       AND Seria.IdRodzajuDokumentu = [DokumentyPEF].IdRodzajuDokumentu
+                                                       AND Seria.IdKontrahenta = [DokumentyPEF].IdKontrahenta
+                                                       AND Seria.Numer = [DokumentyPEF].Numer
+                                                       AND Seria.Wersja = [DokumentyPEF].Wersja
+                                                       AND Seria.IdPodmiotu = {0}
+		                                               AND Seria.IdKontrahenta  = {1}
+		                                               AND Seria.Numer = '{2}')
 
 
                                             UPDATE DokumentyPEF 
