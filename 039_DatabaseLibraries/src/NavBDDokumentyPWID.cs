@@ -27,7 +27,7 @@ namespace DatabaseLibraries
             if (filtr.StatusDatyOdDo == Status.Aktywny)
             {
                 filterString += ";MagzSysDataDokumentu >= @DataOd";
-                filterString += ";MagzSysDataDokumentu <= @DataDo";
+                filterString += ";MagzSysDataDokumentu < @DataDo";
                 this.SetUserParameter("@DataOd", filtr.DataOd.Date);
                 // DataDo is cut to midnight, then moved one day on. An end date of the 10th at
                 // 15:30 becomes midnight on the 11th, so the whole end day is included.
@@ -46,12 +46,11 @@ namespace DatabaseLibraries
             }
             if (filtr.StatusWaluta == Status.Aktywny)
             {
-                // An active currency filter here excludes the given currency rather than matching
-                // it.
-                filterString += ";MagzSysWaluta_Symbol != @Waluta";
+                // An active currency filter here matches the given currency.
+                filterString += ";MagzSysWaluta_Symbol = @Waluta";
                 this.SetUserParameter("@Waluta", filtr.SymbolWaluty);
             }
-            filterString += ";MagzSysDokumentRodzaj_Typ = \"WZ\"";          
+            filterString += ";MagzSysDokumentRodzaj_Typ = \"PW\"";          
             filterString = filterString.Trim().Replace(";;", ";");
             if (filterString.StartsWith(";"))
                 filterString = filterString.Substring(4);

@@ -45,9 +45,8 @@ namespace DatabaseLibraries
             }
             if (filtr.StatusWaluta == Status.Aktywny)
             {
-                // Unlike the overload below, an active currency filter here excludes the given
-                // currency.
-                filterString += ";MagzSysWaluta_Symbol != @Waluta";
+                // An active currency filter here matches the given currency.
+                filterString += ";MagzSysWaluta_Symbol = @Waluta";
                 this.SetUserParameter("@Waluta", filtr.SymbolWaluty);
             }
             filterString += ";MagzSysDokumentRodzaj_Typ = \"PZ\"";          
@@ -91,7 +90,6 @@ namespace DatabaseLibraries
             }
             if (filtr.StatusWaluta == Status.Aktywny)
             {
-                // Here the currency must match, whereas the CFiltrMagazynu overload excludes it.
                 filterString = filterString + ";" + this.TableName + ".MagzSysWaluta_Symbol = @Waluta";
                 this.SetUserParameter("@Waluta", filtr.SymbolWaluty);
             }

@@ -45,8 +45,7 @@ namespace DatabaseLibraries
             }
             if (filtr.StatusWaluta == Status.Aktywny)
             {
-                // Unlike the PW and PZ warehouse filters, the currency here must match the given
-                // symbol.
+                // The currency here must match the given symbol.
                 filterString += ";MagzSysWaluta_Symbol = @Waluta";
                 this.SetUserParameter("@Waluta", filtr.SymbolWaluty);
             }
