@@ -137,7 +137,7 @@ namespace DatabaseLibraries
             {
                 // This condition matches either the given document itself or documents other than
                 // FV that are linked to it through ZwiazanyZDokumentem.
-                sql += " AND " + this.TableName + ".IDF IN (@IDRodzajuDokumentu3, select distinct F.ID FROM sys.Dokumenty AS F WHERE (F.Rodzaj <> 'FV' AND F.ZwiazanyZDokumentem = @IDRodzajuDokumentu3))";
+                sql += " AND (" + this.TableName + ".IDF = @IDRodzajuDokumentu3 OR " + this.TableName + ".IDF IN (select distinct F.ID FROM sys.Dokumenty AS F WHERE (F.Rodzaj <> 'FV' AND F.ZwiazanyZDokumentem = @IDRodzajuDokumentu3)))";
                 this.SetUserParameter("@IDRodzajuDokumentu3", filtr.DoFaktury);
             }
 
