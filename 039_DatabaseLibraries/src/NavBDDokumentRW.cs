@@ -132,7 +132,7 @@ namespace DatabaseLibraries
                 // records from 23:59 that day.
                 var dateTo = filtr.DataDo.Date.AddDays(1);
                 filter += $" AND [{TableName}].KiedyDodany>=@dateFrom";
-                filter += $" AND [{TableName}].KiedyDodany<=@dateTo";
+                filter += $" AND [{TableName}].KiedyDodany<@dateTo";
                 SetUserParameter("dateFrom", dateFrom);
                 SetUserParameter("dateTo", dateTo);
             }

@@ -26,7 +26,7 @@ namespace DatabaseLibraries
             if (filtr.StatusDatyOdDo == Status.Aktywny)
             {
                 filterString += ";MagzSysDataDokumentu >= @DataOd";
-                filterString += ";MagzSysDataDokumentu <= @DataDo";
+                filterString += ";MagzSysDataDokumentu < @DataDo";
                 this.SetUserParameter("@DataOd", filtr.DataOd.Date);
                 // The end date is cut to midnight and moved one day on. The 10th at any time
                 // becomes midnight on the 11th, so the whole end day is included.
@@ -72,7 +72,7 @@ namespace DatabaseLibraries
             if (filtr.StatusDatyOdDo == Status.Aktywny)
             {
                 filterString = filterString + ";" + this.TableName + ".MagzSysDataDokumentu >= @DataOd";
-                filterString = filterString + ";" + this.TableName + ".MagzSysDataDokumentu <= @DataDo";
+                filterString = filterString + ";" + this.TableName + ".MagzSysDataDokumentu < @DataDo";
                 this.SetUserParameter("@DataOd", filtr.DataOd.Date);
                 this.SetUserParameter("@DataDo", filtr.DataDo.Date.AddDays(1));
 
@@ -162,7 +162,7 @@ namespace DatabaseLibraries
             filterString = filterString + ";" + this.TableName + ".MagzSysDokumentRozchodowy = 0";
             filterString = filterString.Trim().Replace(";;", ";");
             if (filterString.StartsWith(";"))
-                filterString = filterString.Substring(4);
+                filterString = filterString.Substring(1);
             this.SetFilter(filterString);
         }
 
