@@ -95,9 +95,9 @@ namespace DatabaseLibraries
             {
                 this.SetUserParameter("DataOd", filtr.DataOd);
                 // The end bound is moved one day forward and compared with <, so documents from
-                // the whole last day are included. DataDo on the 10th gives < the 11th. Any time
-                // part of DataDo is kept.
-                this.SetUserParameter("DataDo", filtr.DataDo.AddDays(1));
+                // the whole last day are included. DataDo on the 10th gives < the 11th. DataDo is
+                // truncated to its date first.
+                this.SetUserParameter("DataDo", filtr.DataDo.Date.AddDays(1));
                 sql += @" AND ( 
                             (sys.Dokumenty.DataWystawienia>=@DataOd) AND 
                                 (sys.Dokumenty.DataWystawienia<@DataDo)

@@ -111,11 +111,10 @@ namespace DatabaseLibraries
                 this.SetUserParameter("@DataOd", filtr.DataOd);
                 // The upper bound is moved one day on to take in documents timed later on the end
                 // day. A DataDo at midnight on the 10th gives a bound of midnight on the 11th.
-                // DataDo is not truncated here, so any time of day it carries moves the bound as
-                // well.
-                this.SetUserParameter("@DataDo", filtr.DataDo.AddDays(1));
+                // DataDo is truncated to its date first, and the bound itself is excluded.
+                this.SetUserParameter("@DataDo", filtr.DataDo.Date.AddDays(1));
                 filterString += ";MagzSysDataDokumentu >= @DataOd";
-                filterString += ";MagzSysDataDokumentu <= @DataDo";
+                filterString += ";MagzSysDataDokumentu < @DataDo";
 
             }
 
@@ -131,7 +130,7 @@ namespace DatabaseLibraries
             filterString = filterString.Trim().Replace(";;", ";");
             
             if (filterString.StartsWith(";"))
-                filterString = filterString.Substring(4);
+                filterString = filterString.Substring(1);
             this.SetFilter(filterString);
 
         }
