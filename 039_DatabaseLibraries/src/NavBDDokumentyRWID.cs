@@ -26,7 +26,7 @@ namespace DatabaseLibraries
             if (filtr.StatusDatyOdDo == Status.Aktywny)
             {
                 filterString += ";MagzSysDataDokumentu >= @DataOd";
-                filterString += ";MagzSysDataDokumentu <= @DataDo";
+                filterString += ";MagzSysDataDokumentu < @DataDo";
                 this.SetUserParameter("@DataOd", filtr.DataOd.Date);
                 // The end date is cut to midnight and moved one day on, so every document from the
                 // end day is included. The 10th becomes midnight on the 11th.
