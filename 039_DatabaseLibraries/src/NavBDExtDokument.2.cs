@@ -63,7 +63,7 @@ namespace DatabaseLibraries
 
         /// <summary>
         /// Resets every NumerTemporary to null, reads up to 100 unmarked rows, then marks the ones
-        /// that have a DormitorGuiId. Returns the C.DokumentWartosciId value of every row read.
+        /// that have a DormitorGuiId. Returns the C.IdGuid value of every row read.
         /// </summary>
         public List<Guid> DajDokumentyDoPrzetworzenia()
         {
@@ -87,7 +87,7 @@ namespace DatabaseLibraries
                 this.ExecuteQuery("Update " + this.TableName + " Set NumerTemporary=1 Where Id in (" + wyraznie_szukania + ") And DormitorGuiId<>''");
             }
 
-            return dokumenty.Select(x => DataGettingHelper.ToGuid(x[C.DokumentWartosciId], null)).ToList();
+            return dokumenty.Select(x => DataGettingHelper.ToGuid(x[C.IdGuid], null)).ToList();
         }
 
         /// <summary>
