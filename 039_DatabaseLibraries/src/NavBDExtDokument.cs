@@ -123,7 +123,10 @@ namespace DatabaseLibraries
             try
             {
                 OpenConnection();
-                m_Command.CommandText = string.Format("Exec SP_DOKUMENT_USUN @TABLE_NAME,@ID,0", TableName, idDokumentu);
+                m_Command.CommandText = "Exec SP_DOKUMENT_USUN @TABLE_NAME,@ID,0";
+                m_Command.Parameters.Clear();
+                m_Command.Parameters.AddWithValue("@TABLE_NAME", TableName);
+                m_Command.Parameters.AddWithValue("@ID", idDokumentu);
                 m_Command.ExecuteNonQuery();
             }
             finally
