@@ -230,9 +230,9 @@ namespace DatabaseLibraries
         /// </summary>
         public DataRow DajFakture(Guid guid)
         {
-            // The GUID is upper-cased before the Numer lookup, and this throws when no row
+            // The GUID is upper-cased before the ID lookup, and this throws when no row
             // matches.
-            return GetRow("Numer", guid.ToString().ToUpper()).Tables[TableName].Rows[0];
+            return GetRow("ID", guid.ToString().ToUpper()).Tables[TableName].Rows[0];
         }
 
         /// <summary>
@@ -410,7 +410,7 @@ namespace DatabaseLibraries
 
             if (filtr.GrupaKontrahenta > 0)
             {
-                waFilter += String.Format(" AND GrupyKontrahentow.Kod = {0} OR GrupyKontrahentow.Alias = '{1}'", filtr.GrupaKontrahenta, filtr.GrupaKontrahenta);
+                waFilter += String.Format(" AND (GrupyKontrahentow.Kod = {0} OR GrupyKontrahentow.Alias = '{1}')", filtr.GrupaKontrahenta, filtr.GrupaKontrahenta);
             }
 
             // This condition is always appended, so the filter is never empty and OSS final
@@ -721,9 +721,9 @@ namespace DatabaseLibraries
 
                 var idKolejnejFaktury = m_Command.ExecuteScalar();
 
-                // ExecuteScalar gives null, not DBNull, when there are no rows. This check
-                // therefore separates a NULL column from a matching row.
-                if (idKolejnejFaktury != DBNull.Value)
+                // ExecuteScalar gives null, not DBNull, when there are no rows; both go to the
+                // else branch.
+                if (idKolejnejFaktury != null && idKolejnejFaktury != DBNull.Value)
                 {
                     // The unboxing casts require the ID to be int and OstatniGMR to be bigint in
                     // the database. Any other type throws InvalidCastException.
@@ -732,7 +732,7 @@ namespace DatabaseLibraries
                     m_Command.CommandText = String.Format("SELECT TOP 1 OstatniGMR FROM {0} WHERE {1} > {2} ORDER BY OstatniGMR ASC", TableName, IdColumn, idFkat);
                     var flagaKolejnejFaktury = m_Command.ExecuteScalar();
 
-                    if (flagaKolejnejFaktury != DBNull.Value)
+                    if (flagaKolejnejFaktury != null && flagaKolejnejFaktury != DBNull.Value)
                     {
                         //jak by³o przejœcie flagi to przekazuje tê flagê i ustawia wcze¿niejsz¹
                         Int64 flagaNastepnej = (Int64)flagaKolejnejFaktury;
