@@ -431,7 +431,7 @@ namespace DatabaseLibraries
                 this.SetUserParameter("Dzisiaj", DateTime.Today);
                 if (filtr.Terminowosc == Filtr.Terminowosc.Przeterminowane)
                 {
-                    Warunki += $" AND DataWystawienia BETWEEN @Dzisiaj AND @Dzisiaj";
+                    Warunki += $" AND DATEADD(day, TerminPlatnosci, DataWystawienia) < @Dzisiaj";
                 }
                 if (filtr.Terminowosc == Filtr.Terminowosc.Terminowe)
                 {
@@ -472,7 +472,7 @@ namespace DatabaseLibraries
             {
                 string status = filtr.StatusZaksiegowania == Filtr.StatusZaksiegowania.Zaksiegowane ? $"{(int)Switch.Flaga.ZaksiegowanoFaktureKoncowa}" : $"{(int)Switch.Flaga.WyksiegowanoFakture}";
 
-                Warunki = $"{Warunki} & {status}";
+                Warunki = $"{Warunki} AND ISNULL(Przetworzony, 0) = {status}";
             }
             if (filtr.StatusProceduraOSS == Filtr.Status.Aktywny)
             {
