@@ -45,7 +45,7 @@ namespace DatabaseLibraries
             ClearUserParameters();
             SetUserParameter("@GuidDokumentu", guidDokumentu);
 
-            SetFilter($"[{MainIdColumn}] = @GuidDokumentu");
+            SetFilter("[BD_FakZalFakturaKoncowaGuid] = @GuidDokumentu");
 
             // Rows come back ordered by Lp ascending; when nothing matches, the table is empty
             // rather than null.
@@ -68,7 +68,7 @@ namespace DatabaseLibraries
 
             // The column is converted to VARCHAR and compared as text, so a match depends on both
             // sides using the same textual form.
-            return DataGettingHelper.ToInt(ExecuteScalar("SELECT " + MainIdColumn + " FROM " + TableName + " WHERE CONVERT(VARCHAR(50), " + MainIdColumn + ") = @GuidDokumentu", parameters));
+            return DataGettingHelper.ToInt(ExecuteScalar("SELECT " + MainIdColumn + " FROM " + TableName + " WHERE CONVERT(VARCHAR(50), GuidDokumentu) = @GuidDokumentu", parameters));
         }
     }
 }
