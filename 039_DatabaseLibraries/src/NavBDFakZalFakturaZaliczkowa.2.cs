@@ -305,9 +305,8 @@ namespace DatabaseLibraries
             }
             // Rows marked deleted are always hidden, and a NULL flag counts as not deleted.
             str += " AND ((FakturaZaliczkowa.Usunieta = 0) OR (FakturaZaliczkowa.Usunieta is NULL))";
-            // The clauses are turned into a WHERE condition here. The leading "AND" left after
-            // Trim is cut off below.
-            str = str.Trim().Replace(" AND ", " WHERE ");
+            // The leading "AND" left after Trim is cut off below; the clauses stay joined by AND.
+            str = str.Trim();
             if (str.StartsWith("AND"))
             {
                 str = str.Substring(4);
@@ -518,18 +517,18 @@ namespace DatabaseLibraries
                 }
                 base.m_Command.CommandText = $"DELETE FROM {base.TableName} WHERE {base.IdColumn} = {idFaktury}";
                 base.m_Command.ExecuteNonQuery();
-                // The child tables are keyed by the invoice Guid, not by its ID.
+                // The child tables are keyed by the invoice ID.
                 base.m_Command.CommandText = "DELETE FROM FakturaZaliczkowaPod WHERE IDFaktury = @IDZaliczki";
                 base.m_Command.Parameters.Clear();
-                base.m_Command.Parameters.Add(new SqlParameter("@IDZaliczki", guid));
+                base.m_Command.Parameters.Add(new SqlParameter("@IDZaliczki", SqlDbType.Int) { Value = idFaktury });
                 base.m_Command.ExecuteNonQuery();
                 base.m_Command.CommandText = "DELETE FROM FakturaZaliczkowaCoo WHERE IDFaktury = @IDZaliczki";
                 base.m_Command.Parameters.Clear();
-                base.m_Command.Parameters.Add(new SqlParameter("@IDZaliczki", guid));
+                base.m_Command.Parameters.Add(new SqlParameter("@IDZaliczki", SqlDbType.Int) { Value = idFaktury });
                 base.m_Command.ExecuteNonQuery();
                 base.m_Command.CommandText = "DELETE FROM FakturaZaliczkowaZal WHERE IDFaktury = @IDZaliczki";
                 base.m_Command.Parameters.Clear();
-                base.m_Command.Parameters.Add(new SqlParameter("@IDZaliczki", guid));
+                base.m_Command.Parameters.Add(new SqlParameter("@IDZaliczki", SqlDbType.Int) { Value = idFaktury });
                 base.m_Command.ExecuteNonQuery();
                 base.m_Command.Parameters.Clear();
                 // This runs after the delete so the highest remaining invoice on the same entity
