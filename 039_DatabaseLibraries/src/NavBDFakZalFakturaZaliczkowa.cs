@@ -228,7 +228,7 @@ namespace DatabaseLibraries
             // split the rows into disjoint sets, so no row is counted twice. SQL Server raises an
             // error if the FPZ subquery returns more than one row. Example: 123.00 + 50.00 +
             // (-20.00) = 153.00.
-            return ExecuteScalar(String.Format(@"DECLARE @BrutFak as Decimal = ISNULL((SELECT fpz.Ilosc * fpz.Netto * (1.0 + fpz.Procent / 100.0) AS Brto
+            return ExecuteScalar(String.Format(@"DECLARE @BrutFak as Numeric(28, 2) = ISNULL((SELECT fpz.Ilosc * fpz.Netto * (1.0 + fpz.Procent / 100.0) AS Brto
 										FROM FPZ AS fpz WHERE fpz.IDFakturyZaliczkowej = {0}), 0);
 										DECLARE @BrutKP as Numeric(28, 2)=ISNULL((SELECT SUM(KSeKPSKT.Kwota) AS KwotaKP
 											FROM dbo.KSE AS ks 
@@ -323,7 +323,7 @@ namespace DatabaseLibraries
 
             if (filtr.GrupaKontrahenta > 0)
             {
-                where += String.Format(@" AND EXISTS(select TOP 1 ID From PaczkiKontrahenta WHERE PaczkiKontrahenta.IDKontrahenta = {0} AND PaczkiKontrahenta.IDPaczki = {1})", filtr.GrupaKontrahenta, filtr.GrupaKontrahenta);
+                where += String.Format(@" AND EXISTS(select TOP 1 ID From PaczkiKontrahenta WHERE PaczkiKontrahenta.IDKontrahenta = vwFakZalFakturyZaliczkowe.IDKontrahenta AND PaczkiKontrahenta.IDPaczki = {0})", filtr.GrupaKontrahenta);
             }
 
             where += " AND CzyKorygujaca IN (0,2) ";
@@ -599,6 +599,7 @@ namespace DatabaseLibraries
 
                 // Recomputes the numbering counter from the invoices left in this owner's
                 // numbering line.
+                m_Connection.Close();
                 UstawNrOstatniGMRDoBazy(new KluczNumeracji(idPodmiotu, guidLiniiNumeracji));
             }
             finally
