@@ -339,19 +339,19 @@ AND (FZP_Likwidacja IS NULL OR FZP_Likwidacja=0) AND FZP_AnulujacaPlatnosc = '00
 
 				m_Command.CommandText = $@"SELECT {IdColumn} FROM {TableName} WHERE ZAM_GMRGlownyNumer = {klucz.IDPodmiotu} AND ZAM_ID_SPKS = '{klucz.GuidLiniiNumeracji}'";
 				var id = m_Command.ExecuteScalar();
-				// No matching row makes ExecuteScalar return null, not DBNull, so the check passes
-				// and the (int) cast then throws; DBNull is returned only for a NULL id value.
-				if (id != DBNull.Value)
+				// No matching row makes ExecuteScalar return null, not DBNull; DBNull is returned
+				// only for a NULL id value. Both are handled by the else branch.
+				if (id != null && id != DBNull.Value)
 				{
 					m_Command.CommandText =
 						$@"SELECT MIN(ZAM_GMRGlownyNumer) FROM {TableName} WHERE {IdColumn} > {(int)id} GROUP BY ZAM_GMRGlownyNumer ORDER BY ZAM_GMRGlownyNumer";
 					var obj = m_Command.ExecuteScalar();
-					if (obj != DBNull.Value)
+					if (obj != null && obj != DBNull.Value)
 						PrzesunLinieNumeracjiWLewo((long)obj, klucz);
 				}
 				else
 				{
-					// 0 is passed when the id value is NULL.
+					// 0 is passed when no row is found or the id value is NULL.
 					PrzesunLinieNumeracjiWLewo(0L, klucz);
 				}
 			}
