@@ -637,7 +637,7 @@ namespace DatabaseLibraries
                     object findPodmiotResult = m_Command.ExecuteScalar();
                     if (findPodmiotResult != null && findPodmiotResult != DBNull.Value)
                     {
-                        this.UstawNumerGMR("FakturyMarza", (long)findPodmiotResult, kluczNumeracji);
+                        this.UstawNumerGMR("FakturyMarza", Convert.ToInt64(findPodmiotResult), kluczNumeracji);
                     }
                     // Returning here skips the reset to 0 even when no lower row exists.
                     return;
