@@ -359,9 +359,8 @@ namespace DatabaseLibraries
                         FROM DokMarzaZaplaty 
                         WHERE IdDoc={0}", idFaktury);
 					decimal sumaZaplat = DataGettingHelper.ToDecimalRounded(this.m_Command.ExecuteScalar(), Decimal.Zero, 2);
-					// Adding the payments back gives the value again, 100 in the example, apart
-					// from the difference between two- and four-decimal rounding.
-					decimal num3 = num2 + sumaZaplat;
+					// The status is judged on the remaining amount, 70 in the example.
+					decimal num3 = num2;
 					this.m_Command.Parameters.Clear();
 					this.m_Command.CommandText = string.Format(@"
                         SELECT SUM(ISNULL(KwotaPrzedplaty, 0)) 
@@ -371,10 +370,10 @@ namespace DatabaseLibraries
 					// The ceiling for a part payment is the value plus any prepayment: value 100
 					// with prepayment 20 gives 120.
 					decimal num4 = num + przedplata;
-					// The status is 5 when the sum is negative and 4 when it is zero. It is 2 when
-					// the sum is positive, below value plus prepayment, and something has been
-					// paid. Otherwise it is 0. With value 100, payments 30 and no prepayment, 100
-					// is not below 100, so the status is 0; a prepayment of 20 makes it 2.
+					// The status is 5 when the remaining amount is negative and 4 when it is zero.
+					// It is 2 when the remaining amount is positive, below value plus prepayment,
+					// and something has been paid. Otherwise it is 0. With value 100, payments 30
+					// and no prepayment, 70 is below 100, so the status is 2.
 					int num5 = 0;
 					if (num3 < Decimal.Zero)
 					{
@@ -656,9 +655,9 @@ namespace DatabaseLibraries
  and (NrDokumentu NOT LIKE '%[^0-9]%')
 ORDER BY NrDokumentu DESC;", TableName, klucz.IDPodmiotu, klucz.GuidLiniiNumeracji);
                 object obj = this.m_Command.ExecuteScalar();
-                if (obj != DBNull.Value)
+                if (obj != null && obj != DBNull.Value)
                 {
-                    int num = (int)obj;
+                    var num = klucz.IDPodmiotu;
                     // Only all-digit numbers pass the NOT LIKE test, so the BIGINT cast inside MAX
                     // cannot fail, and MAX over BIGINT comes back as long.
                     this.m_Command.CommandText = string.Format(@"select MAX(CAST(ISNULL(NrDokumentu,'') AS BIGINT)) from {0} WHERE NrDokumentu NOT LIKE '%[^0-9]%' and IdPodmiotu = {1} and DataDok >= CONVERT(VARCHAR(20),YEAR(GETDATE()))+'0101' and DataDok <= CONVERT(VARCHAR(20),YEAR(GETDATE()))+'1231';", TableName, num);
