@@ -155,7 +155,7 @@ namespace DatabaseLibraries
 				}
 			};
 			// TOP(1) picks an arbitrary match if the GUID appears more than once.
-			return DataGettingHelper.ToInt(ExecuteScalar("SELECT TOP(1) ID FROM " + TableName + " WHERE GuidIDInfoOnline = @Identyfikator", paramList));
+			return DataGettingHelper.ToInt(ExecuteScalar("SELECT TOP(1) ID FROM " + TableName + " WHERE GuidInfoOnline = @Identyfikator", paramList));
 		}
 		public int? DajIdProformyDoParagonu(int idParagonuDoProformy)
 		{
@@ -417,6 +417,7 @@ namespace DatabaseLibraries
 					// 41 the new ID is 42.
 					num = DataGettingHelper.ToInt(m_Command.ExecuteScalar()) + 1;
 					m_Command.CommandText = "INSERT INTO [dbo].[BDFakturyProformaAudit] (\r\n\t\t\t\t\tID, \r\n\t\t\t\t\tIDKontrahenta, \r\n\t\t\t\t\tIDSubPodmiotu,\r\n\t\t\t\t\tGuidLiniiNumeracji\r\n\t\t\t\t\t) VALUES (@ID, @IDKontrahenta, @IDSubPodmiotu, @GuidLiniiNumeracji)";
+					m_Command.Parameters.Clear();
 					m_Command.Parameters.Add("@ID", SqlDbType.Int).Value = num;
 					m_Command.Parameters.Add("@IDKontrahenta", SqlDbType.Int).Value = idKontrahenta;
 					m_Command.Parameters.Add("@IDSubPodmiotu", SqlDbType.Int).Value = idPodmiotu;
