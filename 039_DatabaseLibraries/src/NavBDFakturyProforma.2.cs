@@ -281,8 +281,7 @@ namespace DatabaseLibraries
 		}
 		/// <summary>
 		/// Recomputes the amount still due (DoZaplaty) and the status from the audit row, inside
-		/// one transaction. Any error is caught, the transaction is rolled back and nothing is
-		/// rethrown, so callers get no signal of failure.
+		/// one transaction. On an error the transaction is rolled back and the error is rethrown.
 		/// </summary>
 		public void UstawDoZaplaty(int idProformy)
 		{
@@ -336,7 +335,9 @@ namespace DatabaseLibraries
 			}
 			catch
 			{
-				m_Command.Transaction?.Rollback("DoZaplaty");
+				// The using block has already rolled the transaction back; the error is passed on.
+				m_Command.Transaction = null;
+				throw;
 			}
 			finally
 			{

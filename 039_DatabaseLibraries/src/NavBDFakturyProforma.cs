@@ -162,7 +162,7 @@ namespace DatabaseLibraries
 
 		public int? DajIdProformyDoParagonu(int idParagonuDoProformy)
 		{
-			return DataGettingHelper.ToNullableInt(ExecuteScalar("@idParagonu", "SELECT IDFakturyDoProformy FROM BDFakturyProformy WHERE IDParagonuDoProformy = @idParagonu", SqlDbType.Int, idParagonuDoProformy));
+			return DataGettingHelper.ToNullableInt(ExecuteScalar("@idParagonu", "SELECT ID FROM BDFakturyProformy WHERE IDParagonuDoProformy = @idParagonu", SqlDbType.Int, idParagonuDoProformy));
 		}
 
 		/// <summary>
@@ -359,12 +359,10 @@ namespace DatabaseLibraries
 			}
 			catch
 			{
-				// On failure the command still holds the transaction, which is rolled back here.
-				// The exception is not passed on to the caller.
-				if (m_Command.Transaction != null)
-				{
-					m_Command.Transaction.Rollback("UstawDoZaplaty");
-				}
+				// The using block has already rolled the transaction back on failure, so the
+				// command is only detached from it and the exception is passed on to the caller.
+				m_Command.Transaction = null;
+				throw;
 			}
 			finally
 			{
