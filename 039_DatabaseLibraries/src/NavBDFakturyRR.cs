@@ -150,7 +150,7 @@ namespace DatabaseLibraries
                 }
                 catch
                 {
-                    wynik = 0m;
+                    throw;
                 }
                 return wynik;
             }
@@ -294,12 +294,13 @@ namespace DatabaseLibraries
             }
             catch
             {        
-                // The error is not rethrown, so callers cannot tell whether DoZaplaty and Status
+                // The error is rethrown, so callers can tell whether DoZaplaty and Status
                 // were updated.
                 if (m_Command.Transaction != null)
                 {
                     m_Command.Transaction.Rollback("UstawDoZaplaty");
                 }
+                throw;
             }
             finally
             {
@@ -429,16 +430,15 @@ namespace DatabaseLibraries
 				var ostNrDzienny = m_Command.ExecuteScalar();
 				if (ostNrDzienny != null && ostNrDzienny != DBNull.Value)
 				{
-					// This is an unboxing cast, so the scalar must come back as an int exactly, or
-					// an InvalidCastException is thrown. The (long) cast below needs a bigint in
-					// the same way.
-					var nrDzienny = (int) ostNrDzienny;
+					// The scalar is converted, so a numeric string is accepted as well as an int.
+					// The value below is converted to long in the same way.
+					var nrDzienny = Convert.ToInt32(ostNrDzienny);
 					m_Command.CommandText = $"SELECT TOP(1) {NazwyTabel.Faktury.RR.TABELA}.{NazwyTabel.Faktury.RR.NUMER} FROM {NazwyTabel.Faktury.RR.TABELA} WHERE {NazwyTabel.Faktury.RR.TABELA}.{NazwyTabel.Faktury.RR.ID}<"
 						+ $" {nrDzienny} AND YEAR({NazwyTabel.Faktury.RR.TABELA}.{NazwyTabel.Faktury.RR.DATA_SPRZEDANIA})=YEAR(GETDATE()) ORDER BY {NazwyTabel.Faktury.RR.TABELA}.{NazwyTabel.Faktury.RR.ID} DESC";
 					var ostatniNr = m_Command.ExecuteScalar();
 					// When the second lookup finds nothing, no numbering change is made.
 					if (ostatniNr != null && ostatniNr != DBNull.Value)
-						UstawNumerGMR(NazwyTabel.Faktury.RR.LP, (long) ostatniNr, wynik);
+						UstawNumerGMR(NazwyTabel.Faktury.RR.LP, Convert.ToInt64(ostatniNr), wynik);
 				}
 				else UstawNumerGMR(NazwyTabel.Faktury.RR.LP, 0, wynik);
 			}
