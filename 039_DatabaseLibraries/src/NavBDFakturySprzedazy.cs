@@ -308,7 +308,7 @@ namespace DatabaseLibraries
 
             if (filter.StartsWith("&& ("))
             {
-                filter = filter.Substring(4);
+                filter = filter.Substring(3);
             }
 
             base.SetFilter(filter);
@@ -471,7 +471,7 @@ namespace DatabaseLibraries
 
         public void UsunPowiazanieDoParagonu(int idParagonu)
         {
-            ExecuteQuery(string.Format(@"UPDATE dbo.LOP_Dane_XLInt SET IdParagonu = NULL, CzyPowiazanyParagon = 0 WHERE id_LOP = {0}", idParagonu));
+            ExecuteQuery(string.Format(@"UPDATE dbo.LOP_Dane_XLInt SET IdParagonu = NULL, CzyPowiazanyParagon = 0 WHERE IdParagonu = {0}", idParagonu));
         }
 
         /// <summary>
@@ -499,6 +499,7 @@ namespace DatabaseLibraries
                     m_Command.ExecuteNonQuery();
 
                     m_Command.CommandText = @"INSERT INTO dbo.LOP_Dane_XLInt ( id_LOP, id_Kontrahenta, id_Podmiotu, GM_ID ) VALUES ( @id, @id_Kontrahenta, @id_Podmiotu, @GM_ID )";
+                    m_Command.Parameters.Clear();
                     m_Command.Parameters.Add("@id", SqlDbType.Int).Value = idNowejFaktury;
                     m_Command.Parameters.Add("@id_Kontrahenta", SqlDbType.Int).Value = idKontrahenta;
                     m_Command.Parameters.Add("@id_Podmiotu", SqlDbType.Int).Value = idPodmiotu;
@@ -619,7 +620,7 @@ namespace DatabaseLibraries
                 var res = m_Command.ExecuteScalar();
                 if (res != DBNull.Value)
                 {
-                    int maxId = (int)res;
+                    int maxId = Convert.ToInt32(res);
                     // ISNULL(...)+1 gives 1 when no matching rows exist, since an aggregate always
                     // returns one row.
                     m_Command.CommandText = string.Format(
