@@ -318,7 +318,7 @@ namespace DatabaseLibraries
                     // The state replaces the whole Flagi value, and PrzekroczonoLimit is reset to
                     // 0 in the same statement.
                     this.m_Command.Parameters.AddWithValue("@Flagi", stan);
-                    this.m_Command.CommandText = string.Format("UPDATE [" + Tables.BDFakturySprzedazy + "] SET " + Columns.PrzekroczonoLimit + "=0," + Columns.DoZaplaty + "=@doZaplaty," + Columns.Flagi + " = @Flagi WHERE " + Columns.ID + "={0}", idFaktury);
+                    this.m_Command.CommandText = string.Format("UPDATE [" + Tables.BDFakturyZakupu + "] SET " + Columns.PrzekroczonoLimit + "=0," + Columns.DoZaplaty + "=@doZaplaty," + Columns.Flagi + " = @Flagi WHERE " + Columns.ID + "={0}", idFaktury);
                     this.m_Command.ExecuteNonQuery();
                     cbTran.Commit();
                     this.m_Command.Parameters.Clear();
@@ -345,7 +345,7 @@ namespace DatabaseLibraries
         /// <summary>
         /// Ustawia dla faktury wartość w danym polu bitowym.
         /// </summary>
-        /// <param name="idFaktury">Id faktury sprzedaży.</param>
+        /// <param name="idFaktury">Id faktury zakupu.</param>
         /// <param name="nazwaPola">Nazwa pola w bazie.</param>
         /// <param name="wartosc">Wartość.</param>
         public void UstawPoleBitowe(int idFaktury, string nazwaPola, bool wartosc)
@@ -354,11 +354,11 @@ namespace DatabaseLibraries
             // of the table.
             if (wartosc)
             {
-                ExecuteQuery(string.Format("UPDATE " + Tables.BDFakturySprzedazy + " SET {0}=1 WHERE " + Columns.ID + "={1}", nazwaPola, idFaktury));
+                ExecuteQuery(string.Format("UPDATE " + Tables.BDFakturyZakupu + " SET {0}=1 WHERE " + Columns.ID + "={1}", nazwaPola, idFaktury));
             }
             else
             {
-                ExecuteQuery(string.Format("UPDATE " + Tables.BDFakturySprzedazy + " SET {0}=0 WHERE " + Columns.ID + "={1}", nazwaPola, idFaktury));
+                ExecuteQuery(string.Format("UPDATE " + Tables.BDFakturyZakupu + " SET {0}=0 WHERE " + Columns.ID + "={1}", nazwaPola, idFaktury));
             }
         }
 
@@ -376,13 +376,13 @@ namespace DatabaseLibraries
                     if (R.Read())
                     {
                         IDPodmiotu = DataGettingHelper.ToInt(R[Columns.IDPodmiotu], -1);
-                        Guid = DataGettingHelper.ToGuid(R[Columns.GuidFiskalnejFZ], null);
+                        Guid = DataGettingHelper.ToGuid(R["IDLiniinumeracji"], null);
                     }
                 }
                 // Subject rows referring to the invoice are removed before the invoice row itself.
                 this.m_Command.CommandText = string.Format("DELETE FROM " + Tables.BDSubiektyFaktur + " WHERE IDFakturaSprzedazy={0}", idFaktury);
                 this.m_Command.ExecuteNonQuery();
-                this.m_Command.CommandText = string.Format("DELETE FROM " + Tables.BDFakturySprzedazy + " WHERE " + Columns.ID + "={0}", idFaktury);
+                this.m_Command.CommandText = string.Format("DELETE FROM " + Tables.BDFakturyZakupu + " WHERE " + Columns.ID + "={0}", idFaktury);
                 this.m_Command.ExecuteNonQuery();
                 // Numbering is adjusted only after both deletes have run.
                 this.UsunGMR(new KluczNumeracji(IDPodmiotu, Guid));
@@ -412,6 +412,7 @@ namespace DatabaseLibraries
 
                     this.m_Command.CommandText = "INSERT INTO " + Tables.BDFakturyZakupu + "(ID,IDKontrahenta,IDPodmiotu,IDLiniinumeracji) " +
                                           "VALUES (@idFaktury, @idKontrahenta,@idPodmiotu,@idLnGlowna)";
+                    this.m_Command.Parameters.Clear();
                     this.m_Command.Parameters.Add("@idFaktury", SqlDbType.Int).Value = nowyID;
                     this.m_Command.Parameters.Add("@idKontrahenta", SqlDbType.Int).Value = idKontrahenta;
                     this.m_Command.Parameters.Add("@idPodmiotu", SqlDbType.Int).Value = idPodmiotu;
@@ -452,6 +453,10 @@ namespace DatabaseLibraries
                 this.m_Command.CommandText = string.Format("SELECT Wartosc FROM " + Tables.BDWersjeNumeracji + " WHERE IDPodmiotu={0} AND GuidLiniiNumeracji='{1}'", kluczBazy.IDPodmiotu, kluczBazy.GuidLiniiNumeracji);
 
                 object idWersjiNumeracji = this.m_Command.ExecuteScalar();
+                if (idWersjiNumeracji == null)
+                {
+                    return;
+                }
 
                 // A NULL number version resets the number to 0 in the else branch.
                 if (idWersjiNumeracji != DBNull.Value)
@@ -480,7 +485,7 @@ namespace DatabaseLibraries
         #region Flagi
         static public int? PobierzFlage(int id)
         {
-            return CBDBaseConnection.GetNullableIntScalar(string.Format("SELECT Flagi FROM [" + Tables.BDFakturySprzedazy + "] WHERE ID={0}", id));
+            return CBDBaseConnection.GetNullableIntScalar(string.Format("SELECT Flagi FROM [" + Tables.BDFakturyZakupu + "] WHERE ID={0}", id));
         }
         #endregion
 

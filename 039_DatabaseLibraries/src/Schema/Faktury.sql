@@ -10303,6 +10303,8 @@ CREATE TABLE [BDFakturyZakupu] (
   [RozliczonoKarta] float NULL,
   [RozliczonoPrzelew] float NULL,
   [IDLiniinumeracji] uniqueidentifier NULL,
+  [PrzekroczonoLimit] bit NULL DEFAULT 0,
+  [DoZaplaty] float NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
