@@ -26,7 +26,7 @@ namespace DatabaseLibraries
 			{
 				if (filtr.WyborWedlugDaty == DataRejestruVAT.DataWystawienia)
 				{
-					text += "    {{table}}.stan <> -1 AND{{table}}.x_edit {{>=}} {{data_od}} AND{{table}}.x_edit {{<}} {{data_do}}\r\n";
+					text += "    {{table}}.stan <> -1 AND {{table}}.x_edit {{>=}} {{data_od}} AND {{table}}.x_edit {{<}} {{data_do}}\r\n";
 					string name = "data_od";
 					DateTime date = filtr.DataOd;
 					this.SetUserParameter(name, date.Date);
@@ -53,13 +53,13 @@ namespace DatabaseLibraries
 			{
 				if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Rozliczone)
 				{
-					text += "    {{table}}.kwota_faktury = {{table}}.kwota_zaplata\r\n";
+					text += "    AND {{table}}.kwota_faktury = {{table}}.kwota_zaplata\r\n";
 				}
 				if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Nierozliczone)
 				{
 					// Unsettled means the invoice amount exceeds the amount paid. A row paid
 					// beyond its amount matches neither choice.
-					text += "     {{table}}.kwota_faktury > {{table}}.kwota_zaplata\r\n";
+					text += "    AND {{table}}.kwota_faktury > {{table}}.kwota_zaplata\r\n";
 				}
 			}
 			if (filtr.StatusTerminZaplaty == Filtr.Status.Aktywny)
@@ -79,18 +79,19 @@ namespace DatabaseLibraries
 					text += string.Format("    AND {{{{table}}}}.termin_zaplaty {{{{<}}}} {{{{data_do_termin_zaplaty}}}}\r\n", Array.Empty<object>());
 					string name6 = "data_do_termin_zaplaty";
 					DateTime date = filtr.TerminZaplatyDo;
-					this.SetUserParameter(name6, date.Date);
+					this.SetUserParameter(name6, date.Date.AddDays(1.0));
 				}
 			}
 			if (filtr.StatusIdFaktury == Filtr.Status.Aktywny)
 			{
 				// The leading 0 keeps the IN list non-empty when IdFakturyList has no items.
-				StringBuilder stringBuilder = new StringBuilder("({{table}}.id_faktury_zakupu = 0");
+				StringBuilder stringBuilder = new StringBuilder("(0");
 				foreach (int id in filtr.IdFakturyList)
 				{
 					stringBuilder.Append(',');
 					stringBuilder.Append(id);
 				}
+				stringBuilder.Append(')');
 				text += string.Format("    AND {{{{table}}}}.id_faktury_zakupu IN {0}\r\n", stringBuilder.ToString());
 			}
 			if (filtr.StatusTerminowosc == Filtr.Status.Aktywny)
