@@ -51,6 +51,7 @@ namespace DatabaseLibraries
                 // is added only when the date range is enabled.
                 sql += "f.Typ_dokumentu";
                 sql += ">=2 AND f.Typ_dokumentu<7 and f.Flaga >0 ";
+                sql += "AND h.Data_wystawienia >= @Data_od AND h.Data_wystawienia < @Data_do ";
                 SetUserParameter("Data_od", filtr.DataOd.Date);
                 // The upper bound is the day after DataDo, so the whole last day is included; for
                 // example DataDo 10.05 14:30 becomes 11.05 00:00.

@@ -50,6 +50,7 @@ namespace DatabaseLibraries
                 // types that the sales history excludes.
                 sql += "f.Typ_dokumentu<";
                 sql += "2 and f.Flaga >0 ";
+                sql += "AND h.Data_wystawienia >= @Data_od AND h.Data_wystawienia < @Data_do ";
                 SetUserParameter("Data_od", filtr.DataOd.Date);
                 // Adding one day to DataDo makes the range include every time on the last day, for
                 // example DataDo 10.05 gives a limit of 11.05 00:00.
