@@ -40,8 +40,8 @@ namespace DatabaseLibraries
 
             if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
-                whereCondition += " AND (BDNR_DataWystawienia >= @BDNR_DataWystawieniaOd";
-                whereCondition += " AND BDNR_DataWystawienia <= @BDNR_DataWystawieniaDo)";
+                whereCondition += " AND (BDHCS_Data >= @BDNR_DataWystawieniaOd";
+                whereCondition += " AND BDHCS_Data < @BDNR_DataWystawieniaDo)";
 
                 this.SetUserParameter("@BDNR_DataWystawieniaOd", filtr.DataOd.Date);
                 // The upper bound is midnight of the day after DataDo, so the whole end day is
@@ -52,7 +52,7 @@ namespace DatabaseLibraries
 
             if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
-                whereCondition += " AND BDNR_IDKontrahenta = " + filtr.IdKontrahenta;
+                whereCondition += " AND BDHCS_IdKontrahenta = " + filtr.IdKontrahenta;
             }
 
             if (filtr.StatusPodmiot == Filtr.Status.Aktywny)

@@ -40,8 +40,8 @@ namespace DatabaseLibraries
 
             if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
-                whereCondition += " AND (BDNZ_DataWystawienia >= @BDNZ_DataWystawieniaOd";
-                whereCondition += " AND BDNZ_DataWystawienia <= @BDNZ_DataWystawieniaDo)";
+                whereCondition += " AND (BDHCZ_Data >= @BDNZ_DataWystawieniaOd";
+                whereCondition += " AND BDHCZ_Data <= @BDNZ_DataWystawieniaDo)";
 
                 this.SetUserParameter("@BDNZ_DataWystawieniaOd", filtr.DataOd.Date);
                 // The upper bound is midnight of the day after DataDo, so the whole end day is
@@ -52,7 +52,7 @@ namespace DatabaseLibraries
 
             if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
-                whereCondition += " AND BDNZ_IDKontrahenta = " + filtr.IdKontrahenta;
+                whereCondition += " AND BDHCZ_IdKontrahenta = " + filtr.IdKontrahenta;
             }
 
             if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
