@@ -41,7 +41,7 @@ namespace DatabaseLibraries
             if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
             {
                 whereCondition += " AND (BDHCZ_Data >= @BDNZ_DataWystawieniaOd";
-                whereCondition += " AND BDHCZ_Data <= @BDNZ_DataWystawieniaDo)";
+                whereCondition += " AND BDHCZ_Data < @BDNZ_DataWystawieniaDo)";
 
                 this.SetUserParameter("@BDNZ_DataWystawieniaOd", filtr.DataOd.Date);
                 // The upper bound is midnight of the day after DataDo, so the whole end day is
