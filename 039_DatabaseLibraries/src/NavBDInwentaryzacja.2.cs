@@ -51,9 +51,9 @@ namespace DatabaseLibraries
         public int DajId(string guid)
         {
             object o1 = ExecuteScalar(string.Format("select ID_Inwentaryzacji from obi_Inwentaryzacje where ARU = '{0}'", guid?.Replace("'", "''")));
-            // A missing row may come back as null rather than DBNull, and only DBNull reaches this
+            // A missing row may come back as null rather than DBNull, and either one reaches this
             // exception.
-            if (o1 == DBNull.Value)
+            if (o1 == null || o1 == DBNull.Value)
             {
                 throw new ApplicationException("ZNALEZIONO INWENTARYZACJE O TYM GUID-ZIE.NIE JEST DODAWANIE JESZCZE GDZIEKOLWIEK DO BAZY.");
             }
