@@ -36,7 +36,7 @@ namespace DatabaseLibraries
             // which are reached through the two join conditions below.
             this.AddColumn("BDIN_KodMagazynu", "BDMG_Kod", SqlDbType.VarChar, false, null, null, false);
             this.AddColumn("BDIN_NazwaMagazynu", "BDMG_Nazwa", SqlDbType.VarChar, false, null, null, false);
-            this.AddJoinCondition("LEFT(BDIN_ID, 6) = BDMG_ID", false);
+            this.AddJoinCondition("BDIN_IDMagazynu = BDMG_ID", false);
             this.AddJoinCondition("BDMG_IDPodmiotu = BDIN_IDPodmiotu", false);
             this.AddColumn("BDIN_Pracownik", "COMPanstwa_NazwaPanstwa", SqlDbType.VarChar, false, null, null, false);
             this.AddJoinCondition("BDIN_IDPracownika = COMPanstwa_IdPanstwa", false);
