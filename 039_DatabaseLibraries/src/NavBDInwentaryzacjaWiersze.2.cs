@@ -41,7 +41,7 @@ namespace DatabaseLibraries
         {
             PageSize = int.MaxValue;
             // The filter is permanent, so it stays in force for later reads made by this instance.
-            SetPermanentUserFilter("Zatwierdzony = 0");
+            SetPermanentUserFilter("Zatwierdzony = 0 AND ID_Inwentaryzacji = @ID_Inwentaryzacji");
             SetUserParameter("ID_Inwentaryzacji", idInwentaryzacji);
 
             return FirstPage();
