@@ -50,9 +50,9 @@ namespace DatabaseLibraries
 
             SetUserParameter("IdentyfikatorBdkPodatnika", idPodmiotu);
             
-            // The filter text puts the table name and an ORDER BY into the filter, and FirstPage
+            // The filter restricts rows to the given taxpayer, and FirstPage
             // applies its own sort on DataStartuAplikacji.
-            SetFilter(TableName + " ORDER BY DataStartuAplikacji, Id DESC ");
+            SetFilter("IdentyfikatorBdkPodatnika = @IdentyfikatorBdkPodatnika");
 
             // Returns null when no rows match, and the row at the top of the descending start date
             // order otherwise.
