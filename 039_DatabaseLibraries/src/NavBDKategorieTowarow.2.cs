@@ -38,8 +38,8 @@ namespace DatabaseLibraries
         public int DajId(Guid guid)
         {
             object o1 = ExecuteScalar("SELECT ID_Kategorie FROM " + TableName + " WHERE ID_ARU = {0}", "ID_ARU", SqlDbType.UniqueIdentifier, guid);
-            // Only a DBNull result leads to the exception below; a null result goes on to ToInt.
-            if (o1 == DBNull.Value)
+            // A null or DBNull result leads to the exception below.
+            if (o1 == null || o1 == DBNull.Value)
             {
                 throw new ApplicationException(String.Format("Znaleziono kategorie towarów o następującym guid-zie {0}.Nie jest dodawane jeszcze gdziekolwiek do bazy.", guid));
             }
