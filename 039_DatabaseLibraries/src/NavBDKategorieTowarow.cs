@@ -37,7 +37,7 @@ namespace DatabaseLibraries
                 SqlDbType.UniqueIdentifier,
                 guid);
 
-            if (wynik == DBNull.Value)
+            if (wynik == null || wynik == DBNull.Value)
             {
                 throw new ApplicationException(string.Format("Nie znaleziono kategorii o wskazanm identyfikatorze Guid = {0}", guid));
             }
