@@ -259,7 +259,7 @@ namespace DatabaseLibraries
                     newRow["EmailTekst"] = StringHelper.TakeAtMost(kontrahentImportowany.Email, 1000);
                     newRow["RabatProcent"] = kontrahentImportowany.RabatProcent;
                     newRow["DrukujPelnaNazwe"] = kontrahentImportowany.DrukujPelnaNazwe ? 1 : 0;
-                    newRow["Aktywny"] = 0;
+                    newRow["Aktywny"] = 1;
                     newRow["EmailPrywatny"] = 0;
                     newRow["WyslanoSmsPodziekowanieSzablon2"] = false;
                     newRow["Synchronizuj"] = false;
