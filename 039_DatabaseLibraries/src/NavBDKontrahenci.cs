@@ -264,7 +264,7 @@ namespace DatabaseLibraries
 					sqlContractorsCondition += " and ";
 				}
 
-				sqlContractorsCondition += $" {DatabaseConstants.OPERATOR} = {filtrKontrahentow.IdPracownika} ";
+				sqlContractorsCondition += $" {DatabaseConstants.IDPRACOWNIKA} = {filtrKontrahentow.IdPracownika} ";
 			}
 
 			if (sqlContractorsCondition.Trim().Length > 0)
@@ -339,7 +339,9 @@ namespace DatabaseLibraries
 			drKontrahentDoAnonimizacji[DatabaseConstants.ODBIORCANIPKRAJ] = DBNull.Value;
 			drKontrahentDoAnonimizacji[DatabaseConstants.ODBIORCAMIASTOFORMAT] = DBNull.Value;
 			drKontrahentDoAnonimizacji[DatabaseConstants.ODBIORCAWOJEWODZTWO] = DBNull.Value;
-			drKontrahentDoAnonimizacji[DatabaseConstants.ODBIORCAWOJEWODZTWO] = DBNull.Value;
+			drKontrahentDoAnonimizacji[DatabaseConstants.ODBIORCANIP] = DBNull.Value;
+			drKontrahentDoAnonimizacji[DatabaseConstants.ODBIORCAADRES] = DBNull.Value;
+			drKontrahentDoAnonimizacji[DatabaseConstants.ODBIORCAREGON] = DBNull.Value;
 			this.UpdateData(drKontrahentDoAnonimizacji.Table.DataSet);
 		}
 
