@@ -22,7 +22,7 @@ namespace DatabaseLibraries
 
         public DataTable DajCeny()
         {
-            SetPermanentUserFilter("SELECT * FROM TowaryCeny WHERE RodzajCenyId = 0");
+            SetPermanentUserFilter("RodzajCenyId = 0");
             return FirstPage();
         }
 
