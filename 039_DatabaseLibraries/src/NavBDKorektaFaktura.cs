@@ -68,7 +68,7 @@ namespace DatabaseLibraries
 
 		public static bool IstniejeKorektaDoFaktury(int idFaktury)
 		{
-			using (var nav = new NavBDKorektaFakturaSprzedazy())
+			using (var nav = new NavBDKorektaFakturaMarza())
 			{
 				return nav.DajTabeleKorektyDoFaktury(idFaktury).Rows.Count > 0;
 			}

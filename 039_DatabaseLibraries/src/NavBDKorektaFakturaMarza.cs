@@ -17,7 +17,7 @@ namespace DatabaseLibraries
 
         public static bool IstniejeKorektaDoFaktury(int idFaktury)
         {
-            using (var nbk = new NavBDKorektaFakturaSprzedazy())
+            using (var nbk = new NavBDKorektaFakturaMarza())
             {
                 return nbk.DajTabeleKorektyDoFaktury(idFaktury).Rows.Count > 0;
             }
