@@ -163,7 +163,7 @@ namespace DatabaseLibraries
     {
       List<SqlParameter> parameters = new List<SqlParameter> { new SqlParameter("@idPodmiotu", SqlDbType.Int) { Value = idPodmiotu },
                                                                new SqlParameter("@numerKorekty", SqlDbType.VarChar) { Value = numerKorekty } };
-      return DataGettingHelper.ToInt(this.ExecuteScalar(@"SELECT IdFaktura FROM " + this.TableName + @" WITH(NOLOCK) WHERE IdPodmiotu=@idPodmiotu AND NumerKorekty=@numerKorekty", parameters), 0);
+      return DataGettingHelper.ToInt(this.ExecuteScalar(@"SELECT Id FROM " + this.TableName + @" WITH(NOLOCK) WHERE IdPodmiotu=@idPodmiotu AND NumerKorekty=@numerKorekty", parameters), 0);
     }
 
     /// <summary>
@@ -221,7 +221,7 @@ namespace DatabaseLibraries
       {
         if (filtr.WyborWedlugDaty == DataRejestruVAT.DataFaktury)
         {
-          filter += " (Faktura.DataWystawienia >= @DataOd AND Faktura.DataWystawienia <= @DataDo)";
+          filter += " (Faktura.DataWystawienia >= @DataOd AND Faktura.DataWystawienia < @DataDo)";
           filter += " AND";
           SetUserParameter("@DataOd", filtr.DataOd.Date);
           // The end date is moved to midnight of the next day so rows timed later on the last
@@ -230,7 +230,7 @@ namespace DatabaseLibraries
         }
         else if (filtr.WyborWedlugDaty == DataRejestruVAT.DataOperacji)
         {
-          filter += " (Faktura.DataSprzedazy >= @DataOd AND Faktura.DataSprzedazy <= @DataDo)";
+          filter += " (Faktura.DataSprzedazy >= @DataOd AND Faktura.DataSprzedazy < @DataDo)";
           filter += " AND";
           SetUserParameter("@DataOd", filtr.DataOd.Date);
           // Same whole-day widening as for the issue date, applied to the sale date.
@@ -253,12 +253,12 @@ namespace DatabaseLibraries
 
       if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
       {
-        filter += " Faktura.IdPodmiotu = " + filtr.IdPodmiotu;
+        filter += " Faktura.IdPodmiotu = " + filtr.IdPodmiotu + " AND";
       }
 
       if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
       {
-        filter += " Faktura.IdKontrahenta = " + filtr.IdKontrahenta;
+        filter += " Faktura.IdKontrahenta = " + filtr.IdKontrahenta + " AND";
       }
 
       if (filtr.StatusKontrahentPanstwo == Filtr.Status.Aktywny)
@@ -576,7 +576,7 @@ namespace DatabaseLibraries
                                               + "      FROM " + DataBaseTables.KorektyFakturSprzedazyPowiazanie + " WHERE IdKorektyPodstawowej = {0}", idKorekty) +
                                               @"         AND NOT EXISTS (SELECT * 
                                                         FROM " + DataBaseTables.KorektyFakturSprzedazyPowiazanie + " PowiazanylID WHERE PowiazanylID.IdKorektyDodatkowej = IdKorektyDodatkowej " +
-                                                                              "AND PowiazanylID.IdKorektyPodstawowej <> " + idKorekty + " ";
+                                                                              "AND PowiazanylID.IdKorektyPodstawowej <> " + idKorekty + " )) ";
         Command.ExecuteNonQuery();
 
         // For additional corrections still linked to another base correction, the term and
@@ -588,7 +588,7 @@ namespace DatabaseLibraries
                                               + "      FROM " + DataBaseTables.KorektyFakturSprzedazyPowiazanie + " WHERE IdKorektyPodstawowej = {0}", idKorekty) +
                                               @"         AND EXISTS (SELECT * 
                                                         FROM " + DataBaseTables.KorektyFakturSprzedazyPowiazanie + " PowiazanylID WHERE PowiazanylID.IdKorektyDodatkowej = IdKorektyDodatkowej " +
-                                                                             "AND PowiazanylID.IdKorektyPodstawowej <> " + idKorekty + " ";
+                                                                             "AND PowiazanylID.IdKorektyPodstawowej <> " + idKorekty + " )) ";
         Command.ExecuteNonQuery();
 
         // Removes every link row for the additional corrections of this one, including their links
