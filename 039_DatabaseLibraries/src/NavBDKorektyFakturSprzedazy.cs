@@ -690,7 +690,7 @@ namespace DatabaseLibraries
                     // linked invoice.
                     m_Command.Parameters.Add(ID_FAKTURY, SqlDbType.Int).Value = (idFaktury != null ? (object)idFaktury : DBNull.Value);
                     m_Command.Parameters.Add(ID_KONTRAHENTA, SqlDbType.Int).Value = idKontrahenta;
-                    m_Command.Parameters.Add("KOREKTA_GUID", SqlDbType.UniqueIdentifier).Value = Numeracja.LINIA_GLOWNA;
+                    m_Command.Parameters.Add("KOREKTA_GUID", SqlDbType.UniqueIdentifier).Value = Guid.NewGuid();
 
                     m_Command.ExecuteNonQuery();
 
