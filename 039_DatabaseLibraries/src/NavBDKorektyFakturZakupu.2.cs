@@ -65,7 +65,7 @@ namespace DatabaseLibraries
             AddColumn(ColumnNameWartoscVAT, SqlDbType.Float, false, null, null);
             AddColumn(ColumnNameWartoscBrutto, SqlDbType.Float, false, null, null);
 
-            AddColumn(ColumnNameZaplataWartoscPozostala, SqlDbType.Int, false, null, null);
+            AddColumn(ColumnNameZaplataWartoscPozostala, SqlDbType.Float, false, null, null);
             AddColumn(ColumnNameWlasnaZnacznikZaplaty, SqlDbType.Int, false, null, null);
             AddColumn(ColumnNamePozostalePrawoObnizenia, SqlDbType.Float, false, null, null);
 
@@ -122,7 +122,7 @@ namespace DatabaseLibraries
 
             // This column comes from the employee logins view, not from the correction table. It
             // is matched through the login columns joined below.
-            AddColumn(ColumnNameTworcaLoginNazwaView, NamedTablesViewNameLoginyPracownikow, SqlDbType.Bit, true, null, ColumnNameLoginPracownika, false);
+            AddColumn(ColumnNameTworcaLoginNazwaView, NamedTablesViewNameLoginyPracownikow, SqlDbType.NVarChar, true, null, ColumnNameLoginPracownika, false);
 
             // Both the creator login and the registering login are joined to the same view on the
             // login name.
@@ -229,7 +229,7 @@ namespace DatabaseLibraries
             {
                 // This condition refers to the contractors view by name, so that view must be part
                 // of the query the base class builds. The country code is passed as a parameter.
-                filter += " AND ([NamedTablesViewNameKontrahenci].[ParametrKontrahenta_KodOpcjonalny] = @ParametrKontrahenta_KodOpcjonalny) " ;
+                filter += " AND ([" + NamedTablesViewNameKontrahenci + "].[ParametrKontrahenta_KodOpcjonalny] = @ParametrKontrahenta_KodOpcjonalny) " ;
                 SetUserParameter("@ParametrKontrahenta_KodOpcjonalny", filtr.KontrahentPanstwo);
             }
 
