@@ -39,10 +39,9 @@ namespace DatabaseLibraries
                     // Issue dates are compared as integers produced by DateTimeHelper.ToInt, so
                     // the column must hold the same integer form.
                     Int32 dataOdInt = DateTimeHelper.ToInt(filtr.DataOd);
-                    Int32 dataDoInt = DateTimeHelper.ToInt(filtr.DataDo);
+                    Int32 dataDoInt = DateTimeHelper.ToInt(filtr.DataDo.Date.AddDays(1));
                     filter += " WHERE [" + TableName + "].[" + ColumnNameDataWystawieniaKorekty + "] >= " + dataOdInt;
-                    // DataDo is an exclusive upper bound here, so rows dated exactly on DataDo are
-                    // not included.
+                    // DataDo is moved forward one day so the last selected day is included.
                     filter += " AND [" + TableName + "].[" + ColumnNameDataWystawieniaKorekty + "] < " + dataDoInt;
                 }
                 else if (filtr.WyborWedlugDaty == DataRejestruVAT.DataSprzedazy)
@@ -83,9 +82,9 @@ namespace DatabaseLibraries
             filter += ";" ;
             filter = filter.Trim().Replace(" WHERE  AND ", " WHERE  ");
 
-            if (filter.StartsWith(" AND"))
+            if (filter.StartsWith("AND"))
             {
-                filter = filter.Substring(4);
+                filter = filter.Substring(3);
             }
 
             base.SetFilter(filter);
