@@ -38,7 +38,7 @@ namespace DatabaseLibraries
                 else if (filtr.WyborWedlugDaty == DataRejestruVAT.DataSprzedazy)
                 {
                     wyrazenie += "((sprzedaz_dostawa_data >= @data_od";
-                    wyrazenie += " AND sprzedaz_dostawa_data <= @data_do)";
+                    wyrazenie += " AND sprzedaz_dostawa_data < @data_do)";
 
                     SetUserParameter("@data_od", filtr.DataOd.Date);
                     // Midnight after DataDo, so the whole last day is included.
@@ -53,7 +53,7 @@ namespace DatabaseLibraries
 
             if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
             {
-                wyrazenie += " AND Korekty = " + filtr.IdPodmiotu;
+                wyrazenie += " AND Id_podmiotu = " + filtr.IdPodmiotu;
             }
 
             if (filtr.StatusProceduraOSS == Filtr.Status.Aktywny)
@@ -69,7 +69,10 @@ namespace DatabaseLibraries
                 }
             }
 
-            wyrazenie += @")";
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
+            {
+                wyrazenie += @")";
+            }
 
             // Removes an AND before ")" and a leading "AND " in the same way as the purchase
             // correction list.
