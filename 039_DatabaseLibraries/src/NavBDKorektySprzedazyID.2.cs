@@ -40,7 +40,7 @@ namespace DatabaseLibraries
                     // the column must hold the same integer form.
                     Int32 dataOdInt = DateTimeHelper.ToInt(filtr.DataOd);
                     Int32 dataDoInt = DateTimeHelper.ToInt(filtr.DataDo.Date.AddDays(1));
-                    filter += " WHERE [" + TableName + "].[" + ColumnNameDataWystawieniaKorekty + "] >= " + dataOdInt;
+                    filter += " AND [" + TableName + "].[" + ColumnNameDataWystawieniaKorekty + "] >= " + dataOdInt;
                     // DataDo is moved forward one day so the last selected day is included.
                     filter += " AND [" + TableName + "].[" + ColumnNameDataWystawieniaKorekty + "] < " + dataDoInt;
                 }

@@ -39,9 +39,9 @@ namespace DatabaseLibraries
                     // Issue dates are compared as integers from DateTimeHelper.ToInt, so the
                     // column must hold that integer form.
                     Int32 dataOdInt = DateTimeHelper.ToInt(filtr.DataOd);
-                    Int32 dataDoInt = DateTimeHelper.ToInt(filtr.DataDo);
-                    filter += " WHERE [" + KorektaFZ.TableName + "].[" + NavBDKorektyFakturZakupu.ColumnNameDataWystawieniaKorekty + "] >= " + dataOdInt;
-                    // DataDo is exclusive here, so rows dated exactly on DataDo are not included.
+                    Int32 dataDoInt = DateTimeHelper.ToInt(filtr.DataDo.Date.AddDays(1));
+                    filter += " AND [" + KorektaFZ.TableName + "].[" + NavBDKorektyFakturZakupu.ColumnNameDataWystawieniaKorekty + "] >= " + dataOdInt;
+                    // The end bound is the day after DataDo, so the whole last selected day is included.
                     filter += " AND [" + KorektaFZ.TableName + "].[" + NavBDKorektyFakturZakupu.ColumnNameDataWystawieniaKorekty + "] < " + dataDoInt;
                 }
                 else if (filtr.WyborWedlugDaty == DataRejestruVAT.DataSprzedazy)
@@ -70,9 +70,9 @@ namespace DatabaseLibraries
             filter += ";";
             filter = filter.Trim().Replace(" WHERE  AND ", " WHERE  ");
 
-            if (filter.StartsWith(" AND"))
+            if (filter.StartsWith("AND"))
             {
-                filter = filter.Substring(4);
+                filter = filter.Substring(3);
             }
 
             base.SetFilter(filter);
