@@ -38,7 +38,7 @@ namespace DatabaseLibraries
                 else if (filtr.WyborWedlugDaty == DataRejestruVAT.DataSprzedazy)
                 {
                     wyrazenie += "((data_dostawy >= @data_od";
-                    wyrazenie += " AND data_dostawy <= @data_do)";
+                    wyrazenie += " AND data_dostawy < @data_do)";
 
                     SetUserParameter("@data_od", filtr.DataOd.Date);
                     // Midnight after DataDo, so the whole last day is included.
@@ -56,7 +56,10 @@ namespace DatabaseLibraries
                 wyrazenie += " AND Id_zakupywanego_podmiotu = " + filtr.IdPodmiotu;
             }
 
-            wyrazenie += @")";
+            if (wyrazenie.Contains("("))
+            {
+                wyrazenie += @")";
+            }
 
             // Removes an AND before ")" and then a leading "AND ".
             wyrazenie = wyrazenie.Trim().Replace("AND )", ")");
