@@ -168,10 +168,10 @@ namespace DatabaseLibraries
 			var jmParam = new SqlParameter("@Jednostka", SqlDbType.VarChar) { Value = jednostka };
 			var kodParam = new SqlParameter("@Kod", SqlDbType.VarChar) { Value = kod };
 
-			// With ignoreHidden true only hidden products are counted, and otherwise only visible
-			// ones, never both.
+			// With ignoreHidden true both hidden and visible products are counted, and otherwise
+			// only visible ones.
 			var zapytanie = ignoreHidden
-				? "SELECT COUNT(*) FROM Materialy WHERE Nazwa = @Nazwa AND Jednostka = @Jednostka AND Kod = @Kod AND Materialy.Utracony = 1"
+				? "SELECT COUNT(*) FROM Materialy WHERE Nazwa = @Nazwa AND Jednostka = @Jednostka AND Kod = @Kod"
 				: "SELECT COUNT(*) FROM Materialy WHERE Nazwa = @Nazwa AND Jednostka = @Jednostka AND Kod = @Kod AND Materialy.Utracony = 0";
 
 			return
