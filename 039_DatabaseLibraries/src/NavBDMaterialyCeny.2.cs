@@ -29,9 +29,9 @@ namespace DatabaseLibraries
             AddColumn("Towary_RodzajeCen", "Nazwa", SqlDbType.NVarChar, false, null, null, false);
             AddColumn("Towary_RodzajeCen", "Aktywny", SqlDbType.Bit, false, null, null, false);
 
-            // Joins each price row to its price type by the type's ID, so the price type columns
+            // Joins each price row to its price type by the type's GUID, so the price type columns
             // above come back with every row.
-            AddJoinCondition("Towary_RodzajeCen.ID=Towary_Ceny.RodzajCeny", false);
+            AddJoinCondition("Towary_RodzajeCen.GUID=Towary_Ceny.RodzajCeny", false);
         }
 
         /// <summary>
