@@ -112,7 +112,7 @@ namespace DatabaseLibraries
                 // throws on an empty string.
                 listaTowarow.AppendFormat(",{0}", towar);
             }
-            string warunki = TableName + ".IdRodzajuCeny = @Guid and " +
+            string warunki = TableName + ".IdRodzajuCeny = (select top 1 IdRodzaju from RodzajeCen where Guid = @Guid) and " +
                     TableName + ".IdTowaru in (" + listaTowarow.ToString().Substring(1) + ") and CzyPozycja = 0 ";
             ClearUserParameters();
             SetUserParameter("Guid", rodzajCeny.Guid);
