@@ -41,10 +41,10 @@ namespace DatabaseLibraries
             StringBuilder warunki = new StringBuilder();
             for (int i = 0; i < rodzajCeny.Length; i++)
             {
-                warunki.Append(string.Format(" or {0}.IdRodzajuCeny = @Guid{1}", TableName, i));
+                warunki.Append(string.Format(" or {0}.IdRodzajuCeny = (select RodzajeCen.IdRodzaju from RodzajeCen where RodzajeCen.Guid = @Guid{1})", TableName, i));
             }
-            // Strips the leading " or", so two types give "T.IdRodzajuCeny = @Guid0 or
-            // T.IdRodzajuCeny = @Guid1". An empty array makes Remove(0, 3) throw, so at least one
+            // Strips the leading " or", so two types give "T.IdRodzajuCeny = (... @Guid0) or
+            // T.IdRodzajuCeny = (... @Guid1)". An empty array makes Remove(0, 3) throw, so at least one
             // type is needed.
             warunki.Remove(0, 3);
 
@@ -82,7 +82,7 @@ namespace DatabaseLibraries
                 // Same list building as above, so the list must hold at least one id.
                 listaTowarow.AppendFormat(",{0}", towar);
             }
-            string warunki = TableName + ".IdRodzajuCeny = @Guid and " +
+            string warunki = TableName + ".IdRodzajuCeny = (select RodzajeCen.IdRodzaju from RodzajeCen where RodzajeCen.Guid = @Guid) and " +
                 TableName + ".IdTowaru in (" + listaTowarow.ToString().Substring(1) + ")";
             ClearUserParameters();
             SetUserParameter("Guid", rodzajCeny.Guid);
