@@ -137,7 +137,7 @@ namespace DatabaseLibraries
                 escapedText
             ));
             filter.AppendLine(String.Format(
-                " or TowarCecha_KodKreskowy like  '%{0} %'",
+                " or TowarCecha_KodKreskowy like  '%{0}%'",
                 escapedText
             ));
             filter.AppendLine(String.Format(
