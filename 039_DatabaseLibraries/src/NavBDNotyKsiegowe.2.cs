@@ -151,10 +151,10 @@ namespace DatabaseLibraries
 
             where += "AND (" + TableName + ".IdKategoriiDok = " + (int)RodzajDokumentu.NotaKsiegowa + ")";
 
-            where = where.Trim().Replace("AND", "WHERE");
+            where = "WHERE" + where.Trim().Substring(3);
 
             if (where.StartsWith("WHERE"))
-                where = where.Substring(4);
+                where = where.Substring(5);
 
             // The conditions are joined with AND, and the first one is given to the base filter as
             // the start of the clause.
@@ -322,11 +322,12 @@ namespace DatabaseLibraries
                 {
                     // Finds the highest note id that carries the highest remaining number, and
                     // passes it to UstawNumerGMR as the reference.
-                    m_Command.CommandText = string.Format("SELECT MAX(IdNoty) from {0} WHERE Numer={1}", TableName, (int)mMaxnumer);
+                    m_Command.CommandText = string.Format("SELECT MAX(IdNoty) from {0} WHERE Numer={1} AND IdKontrahenta={2} AND GuidLiniiNumeracji='{3}'",
+                                                    TableName, (int)mMaxnumer, klucz.IDPodmiotu, klucz.GuidLiniiNumeracji);
                     var idKontrolny = m_Command.ExecuteScalar();
                     if (idKontrolny != DBNull.Value)
                     {
-                        UstawNumerGMR("Nota", (long)idKontrolny, klucz);
+                        UstawNumerGMR("Nota", Convert.ToInt64(idKontrolny), klucz);
                     }
                 }
                 else
