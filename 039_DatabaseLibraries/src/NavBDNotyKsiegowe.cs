@@ -179,8 +179,8 @@ namespace DatabaseLibraries
 		/// <param name="idNoty">id noty ksiegowej</param>
 		public void UsunNote(int idNoty)
 		{
-			// A failure is rolled back and not rethrown, so the method returns normally either
-			// way.
+			// A failure before the commit is rolled back, and every failure is rethrown to the
+			// caller.
 			try
 			{
 				Open();
@@ -230,7 +230,9 @@ namespace DatabaseLibraries
 			}
 			catch (Exception)
 			{
-				m_Command.Transaction.Rollback();
+				if (m_Command.Transaction != null && m_Command.Transaction.Connection != null)
+					m_Command.Transaction.Rollback();
+				throw;
 			}
 			finally
 			{
