@@ -154,9 +154,9 @@ namespace DatabaseLibraries
 
             where += "AND (NotyOdsetkowe.IdFaktury IS NOT NULL)";
 
-            where = where.Trim().Replace("AND", "WHERE");
+            where = where.Trim();
 
-            if (where.StartsWith("WHERE"))
+            if (where.StartsWith("AND "))
                 where = where.Substring(4);
 
             base.SetFilter(where);
