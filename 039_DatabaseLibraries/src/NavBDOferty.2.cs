@@ -120,8 +120,8 @@ namespace DatabaseLibraries
                 // included; for example, 2024-03-05 14:00 becomes 2024-03-06 00:00.
                 DateTime dataDo = filtr.DataDo.Date.AddDays(1);
                 // An offer matches if either its bo_Data or its issue date falls in the range.
-                filtrStr += " AND((bo_Data >= @WarDataOd" + " AND bo_Data <= @WarDataDo)" +
-                          " OR  (bo_data_wystawienia >= @WarDataOd" + " AND bo_data_wystawienia <= @WarDataDo))";
+                filtrStr += " AND((bo_Data >= @WarDataOd" + " AND bo_Data < @WarDataDo)" +
+                          " OR  (bo_data_wystawienia >= @WarDataOd" + " AND bo_data_wystawienia < @WarDataDo))";
                 // Old parameters are cleared only in this branch, so with the date filter off,
                 // parameters from an earlier call stay set.
                 ClearUserParameters();
@@ -136,11 +136,11 @@ namespace DatabaseLibraries
             }
             if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
             {
-                filtrStr += " AND ((bo_id_uzytkownika = " + filtr.IdUzytkownika;
+                filtrStr += " AND (bo_id_uzytkownika = " + filtr.IdUzytkownika + ")";
             }
-            // The closing bracket is always appended, even when no condition was added.
-            filtrStr += ")";
-            filtrStr = filtrStr.Trim().Replace("(  OR", "( OR");
+            // The closing bracket is appended only when the customer condition opened one.
+            if (filtr.StatusKontrahent == Filtr.Status.Wlaczony) filtrStr += ")";
+            filtrStr = filtrStr.TrimEnd().Replace("(  OR", "( OR");
             if (filtrStr.StartsWith(" AND"))
             {
                 filtrStr = filtrStr.Substring(4);
