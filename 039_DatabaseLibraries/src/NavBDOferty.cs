@@ -134,8 +134,8 @@ namespace DatabaseLibraries
                 // (exclusive), so every time on the 7th is included.
                 DateTime dataOd = filtr.DataOd.Date;
                 DateTime dataDo = filtr.DataDo.Date.AddDays(1);
-                filterCondition += " AND (v_OFERTYWSZE.DATA_OFERTY>= :DataOd";
-                filterCondition += " AND v_OFERTYWSZE.DATA_OFERTY < :DataDo)";
+                filterCondition += " AND (v_OFERTYWSZE.DATA_OFERTY>= @DataOd";
+                filterCondition += " AND v_OFERTYWSZE.DATA_OFERTY < @DataDo)";
                 this.ClearUserParameters();
                 this.SetUserParameter("@DataOd", dataOd);
                 this.SetUserParameter("@DataDo", dataDo);
