@@ -32,8 +32,8 @@ namespace DatabaseLibraries
                 // day from the given time, not from midnight.
                 SetUserParameter("WarDataOd", filtr.DataOd);
                 SetUserParameter("WarDataDo", filtr.DataDo.AddDays(1));
-                filtrStr += " AND ((bo_Data >= @WarDataOd" + " AND bo_Data <= @WarDataDo)" +
-                    " OR  (bo_data_wystawienia >= @WarDataOd" + " AND bo_data_wystawienia <= @WarDataDo))";
+                filtrStr += " AND ((bo_Data >= @WarDataOd" + " AND bo_Data < @WarDataDo)" +
+                    " OR  (bo_data_wystawienia >= @WarDataOd" + " AND bo_data_wystawienia < @WarDataDo))";
             }
             if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
@@ -47,10 +47,10 @@ namespace DatabaseLibraries
             }
             if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
             {
-                filtrStr += " AND ((bo_id_uzytkownika = " + filtr.IdUzytkownika;
+                filtrStr += " AND (bo_id_uzytkownika = " + filtr.IdUzytkownika + ")";
             }
-            filtrStr += ")";
-            filtrStr = filtrStr.Trim().Replace("(  OR", "( OR");
+            if (filtr.StatusKontrahent == Filtr.Status.Wlaczony) filtrStr += ")";
+            filtrStr = filtrStr.TrimEnd().Replace("(  OR", "( OR");
             if (filtrStr.StartsWith(" AND")) filtrStr = filtrStr.Substring(4);
             SetFilter(filtrStr);
         }
