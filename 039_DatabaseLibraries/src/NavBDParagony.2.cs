@@ -164,9 +164,9 @@ namespace DatabaseLibraries
 				whereClause += " Paragony.dDataSprzedazy >= @parDateFrom";
 				whereClause += " AND Paragony.dDataSprzedazy < @parDateTo";
 				SetUserParameter(FiltrPodstawowy.PARAM_DATAOD, filtr.DataOd.Date);
-				// The upper bound is the start of DataDo's day with a strict less-than, so sales
-				// on DataDo itself are excluded. The ID variant adds one day instead.
-				SetUserParameter(FiltrPodstawowy.PARAM_DATADO, filtr.DataDo.Date);
+				// The upper bound is the start of the day after DataDo with a strict less-than, so
+				// sales on DataDo itself are included, as in the ID variant.
+				SetUserParameter(FiltrPodstawowy.PARAM_DATADO, filtr.DataDo.Date.AddDays(1));
 			}
 			if (filtr.StatusUzytkownik == Status.Aktywny)
 			{
@@ -222,9 +222,9 @@ namespace DatabaseLibraries
 					decimal kwotaLacznieZaplacona = m_Command.ExecuteScalar().ToDecimalRounded(2);
 					m_Command.Parameters.Clear();
 					this.m_Command.Parameters.AddWithValue("@paramIdParagonu", idParagonu);
-					// The total due is the summed gross value plus the summed VAT from the VAT
-					// lines of this receipt.
-					m_Command.CommandText = "SELECT SUM(nWartoscBrutto) + SUM(nKwotaVAT) FROM TabelaPolRVAT WHERE nIDRejestru = @paramIdParagonu";
+					// The total due is the summed gross value, which already includes VAT, from
+					// the VAT lines of this receipt.
+					m_Command.CommandText = "SELECT SUM(nWartoscBrutto) FROM TabelaPolRVAT WHERE nIDRejestru = @paramIdParagonu";
 					decimal wartoscDlaTabeliPolRVAT = m_Command.ExecuteScalar().ToDecimalRounded(2);
 					// Example: lines total 123.00 and payments 100.00 give roznica 23.00; payments
 					// of 130.00 give -7.00.
@@ -391,17 +391,17 @@ namespace DatabaseLibraries
 				// MAX over no matching rows gives DBNull, so the counter is reset to 0.
 				if (scalar != DBNull.Value)
 				{
-					// The cast needs nNumerGMR to come back as int; a bigint value would throw
-					// InvalidCastException here.
-					int value = (int)scalar;
+					// The value is converted to long, whatever integer type nNumerGMR comes back
+					// as.
+					long value = Convert.ToInt64(scalar);
 					// This takes the number of the newest receipt that has a smaller number,
-					// across every partner and line, not only this key.
-					this.m_Command.CommandText = $"SELECT {"nNumerGMR"} FROM {this.TableName} WHERE {"nIDParagonu"} = (SELECT MAX({"nIDParagonu"}) FROM {this.TableName} WHERE {"nNumerGMR"}<{value})";
+					// within this partner and numbering line only.
+					this.m_Command.CommandText = $"SELECT {"nNumerGMR"} FROM {this.TableName} WHERE {"nIDParagonu"} = (SELECT MAX({"nIDParagonu"}) FROM {this.TableName} WHERE {"nNumerGMR"}<{value} AND nIDPodmiotu = {kluczNumeracji.IDPodmiotu} AND uGuidLiniiNumeracji = '{kluczNumeracji.GuidLiniiNumeracji}')";
 					object obj = this.m_Command.ExecuteScalar();
-					if (obj != DBNull.Value)
+					if (obj != null && obj != DBNull.Value)
 					{
 						// When no smaller number exists, the counter is left unchanged.
-						this.UstawNumerGMR(this.TableName, (long)obj, kluczNumeracji);
+						this.UstawNumerGMR(this.TableName, Convert.ToInt64(obj), kluczNumeracji);
 					}
 				}
 				else
