@@ -259,9 +259,10 @@ namespace DatabaseLibraries
 			}
 			catch
 			{
-				// The error is swallowed after rollback; callers get no exception and the receipt
-				// keeps its old values.
+				// The error is rethrown after rollback, so callers learn that the receipt keeps its
+				// old values.
 				this.m_Command.Transaction?.Rollback("Ustaw do zapłaty");
+				throw;
 			}
 			finally
 			{

@@ -274,13 +274,15 @@ namespace DatabaseLibraries
             }
             catch
             {
-                // On any failure the transaction is rolled back and the exception is not rethrown.
+                // On any failure the transaction is rolled back and the exception is rethrown.
                 // The finally block still releases the connection.
                 if ( m_Command.Transaction != null )
                 {
                     m_Command.Transaction.Rollback( CommandTransactions.ExecuteNonQueryTransaction );
                     
                 }
+
+                throw;
             }
             finally
             {
