@@ -40,8 +40,8 @@ namespace DatabaseLibraries
 			this.AddColumn("dDataZrodlowegoDok", SqlDbType.DateTime, false, null, null);
 			this.AddColumn("dTerminPlatnosci", SqlDbType.DateTime, false, null, null);
 			this.AddColumn("nKwotaWalutaZaplacona", SqlDbType.Decimal, false, null, null);
-			this.AddColumn("nKwotaZaplaconaWWalucie", SqlDbType.VarChar, false, null, null);
-			this.AddColumn("cWalutaNazwa", SqlDbType.Int, false, null, null);
+			this.AddColumn("nKwotaZaplaconaWWalucie", SqlDbType.Decimal, false, null, null);
+			this.AddColumn("cWalutaNazwa", SqlDbType.VarChar, false, null, null);
 		}
 
 		#endregion
