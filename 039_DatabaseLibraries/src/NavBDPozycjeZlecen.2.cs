@@ -100,7 +100,6 @@ namespace DatabaseLibraries
                 // An item matches if either its due date or its completion date falls within the
                 // range.
                 z += " AND ((PrZalNag.DTermin >= @DataOd AND PrZalNag.DTermin <= @DataDo) OR (PrZalNag.DZrealizowania >= @DataOd AND PrZalNag.DZrealizowania <= @DataDo))";
-                z += ")";
             }
 
             if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
@@ -120,7 +119,8 @@ namespace DatabaseLibraries
                 z += " AND PrZalNag.IDPracownika = " + filtr.IdUzytkownika;
             }
 
-            z += ")";
+            if (filtr.StatusPodmiot == Filtr.Status.Tak)
+                z += ")";
 
             // Square brackets are turned into round ones before the fragment is used.
             z = z.Trim().Replace("[", "(");
