@@ -239,7 +239,7 @@ namespace DatabaseLibraries {
                 warunki += " AND BD.PozycjeZlecen.Uzytkownik = " + filtr.IdUzytkownika;
             }
             // This part is always appended. With no filter active it is the whole condition.
-            warunki += @"AND DeleteFlag IS NULL";
+            warunki += @" AND DeleteFlag IS NULL";
 
             // Trim exposes a leading "AND" for the check below. Any " WHERE " inside the text is
             // removed, so only a bare condition list is passed on.

@@ -225,7 +225,7 @@ namespace DatabaseLibraries {
             {
                 warunki += " AND Projekty.Uzytkownik = " + filtr.IdUzytkownika;
             }
-            warunki += @"AND DeleteFlag IS NULL";
+            warunki += @" AND DeleteFlag IS NULL";
 
             warunki = warunki.Trim().Replace(@" WHERE ", @" ");
 
