@@ -223,12 +223,12 @@ namespace DatabaseLibraries
                 // numbering line.
                 if (wynik != DBNull.Value)
                 {
-                    int numerWewnetrzny = (int)wynik;
+                    long numerWewnetrzny = (long)wynik;
                     m_Command.CommandText = string.Format(@"SELECT IDProjektuGuid FROM {0} WHERE NumerWewnetrzny = {1}", TableName, numerWewnetrzny);
                     object wynik2 = m_Command.ExecuteScalar();
                     if (wynik2 != DBNull.Value)
                     {
-                        this.UstawNumerGMR("@OUT_NextNR", (long)wynik2, klucz);
+                        this.UstawNumerGMR("@OUT_NextNR", numerWewnetrzny, klucz);
                     }
                 }
                 else
