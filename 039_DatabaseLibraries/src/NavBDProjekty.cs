@@ -219,11 +219,11 @@ namespace DatabaseLibraries {
             }
             if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
-                warunki += " AND NazwyPodmiotow.IDPodmiotu = " + filtr.IdKontrahenta;
+                warunki += " AND BD.Projekty.IDPodmiotu = " + filtr.IdKontrahenta;
             }
             if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
-                warunki += " AND Projekty.Uzytkownik = " + filtr.IdUzytkownika;
+                warunki += " AND Projekty.IDUzytkownika = " + filtr.IdUzytkownika;
             }
             warunki += @" AND DeleteFlag IS NULL";
 
@@ -327,7 +327,7 @@ namespace DatabaseLibraries {
 
 
         /// <summary>
-        /// Finds the project with the highest Id for this IDPodmiotu and numbering line, and sets
+        /// Finds the unflagged project with the highest Id for this IDPodmiotu and numbering line, and sets
         /// the "NumeracjeProjektow" counter to that project's NrProjektu. The choice goes by
         /// highest Id, not by highest number. For example, Ids 10 (Nr 5) and 12 (Nr 7) give 7. With
         /// no matching project the counter is set to 0. When the chosen row has no NrProjektu,
@@ -344,7 +344,7 @@ namespace DatabaseLibraries {
                 // The Guid is written as quoted text, which SQL Server converts for the comparison
                 // with GuidLiniiNumeracji.
                 m_Command.CommandText = string.Format(
-                                                      @"SELECT MAX(Id) FROM {0} WHERE IDPodmiotu = {1} AND GuidLiniiNumeracji='{2}'",
+                                                      @"SELECT MAX(Id) FROM {0} WHERE IDPodmiotu = {1} AND GuidLiniiNumeracji='{2}' AND ISNULL(DeleteFlag, 0) = 0",
                                                       TableName,
                                                       klucz.IDPodmiotu,
                                                       klucz.GuidLiniiNumeracji);
