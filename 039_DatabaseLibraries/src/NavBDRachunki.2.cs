@@ -348,7 +348,10 @@ namespace DatabaseLibraries
             {
                 where += string.Format(" AND\r\n            Exists(Select * From [View_RachunkiPozycje] LEFT JOIN [Towary] ON [View_RachunkiPozycje].[IDTowaru] = [Towary].[IDTowaru]\r\n            WHERE IDRachunku = R.[IDRachunku] AND [View_RachunkiPozycje].IDKontrahenta = {0}  AND [Towary].[GrupaKontrahenta] = {1})  ", filtr.GrupaKontrahenta, filtr.GrupaKontrahenta);
             }
-            where += ") ";
+            if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
+            {
+                where += ") ";
+            }
             where = where.Trim().Replace("AND (  ) AND", "AND");
             // Drops a leading AND when the date filter was off, so the clause does not start with
             // an operator.
@@ -384,9 +387,9 @@ namespace DatabaseLibraries
                     // reused for every query in this transaction.
                     m_Command.Parameters.Clear();
                     // Adds compensation from payments whose IDDokumentu is another document; the
-                    // LEFT JOIN keeps every such Wplaty row, so the sum does not depend on a
-                    // matching link row.
-                    m_Command.CommandText = $@"SELECT ISNULL(SUM(w.Rekompensata), 0) FROM Wplaty w LEFT JOIN WplatyPowiazania wp ON wp.IDRaportuKasowego = -1 AND wp.TransakcjePowiazane = 0 AND wp.IDDokumentuPowiazanego = {idRachunku} AND w.GuidWplaty = wp.GuidWplaty WHERE w.IDDokumentu <> {idRachunku}";
+                    // INNER JOIN keeps only Wplaty rows that have a matching link row to this
+                    // bill.
+                    m_Command.CommandText = $@"SELECT ISNULL(SUM(w.Rekompensata), 0) FROM Wplaty w INNER JOIN WplatyPowiazania wp ON wp.IDRaportuKasowego = -1 AND wp.TransakcjePowiazane = 0 AND wp.IDDokumentuPowiazanego = {idRachunku} AND w.GuidWplaty = wp.GuidWplaty WHERE w.IDDokumentu <> {idRachunku}";
                     decimal suma = DataGettingHelper.ToDecimalRounded(m_Command.ExecuteScalar(), decimal.Zero, 2);
                     decimal wArti = roznica + suma;
                     m_Command.Parameters.Clear();
