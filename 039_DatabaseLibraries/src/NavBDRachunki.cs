@@ -143,7 +143,7 @@ namespace DatabaseLibraries
                 $" AND {Objekty.TABLE_RACHUNKI}.{Objekty.ID_RODZAJU} = {Objekty.BT_ELEMENTY_FAKTURY}.{Objekty.ID_TYP}) ", false);
             // Items linked by GUID are kept out of this id-based join. An item matched by the GUID
             // join below is therefore not matched here as well.
-            this.AddJoinCondition($"( {Objekty.TABLE_RACHUNKI}.{Objekty.ID_RODZAJU} = {Objekty.TABLE_ELEMENTY_FAKTURY}.{Objekty.ID_FAKTURY}" +
+            this.AddJoinCondition($"( {Objekty.TABLE_RACHUNKI}.{Objekty.PRIMARY_KEY} = {Objekty.TABLE_ELEMENTY_FAKTURY}.{Objekty.ID_FAKTURY}" +
                  $" AND {Objekty.TABLE_ELEMENTY_FAKTURY}.{Objekty.BT_USLUGI_FAKTURY_GUID} IS NULL) ", false);
             // Links each BT item row to the item it was taken from, through its source id.
             this.AddJoinCondition($"( {Objekty.TABLE_RACHUNKI}.{Objekty.ID_RODZAJU} = {Objekty.BT_ELEMENTY_FAKTURY}.{Objekty.ID_RODZAJU}" +
@@ -230,6 +230,7 @@ namespace DatabaseLibraries
             DataSet ds = this.GetEmptyDataSet();
             DataRow row = ds.Tables[0].NewRow();
             row[Objekty.GUID] = rachunekGuid;
+            row[Objekty.ID_PODMIOTU] = idPodmiotu;
             row[Objekty.GUID_LINII_NUMERACJI] = Numeracja.LINIA_GLOWNA;
             row[Objekty.DOKUMENTS_TYP] = (int)TypeOfDocument.DocumentType.Standardowy;
             row[Objekty.CZY_UMOWA_O_ROBOTE_BUDOWLANE] = false;
@@ -298,9 +299,9 @@ namespace DatabaseLibraries
             if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 tString += $" AND ({Objekty.DATA_WYSTAWIENIA} >= @data_OD)";
-                tString += $" AND ({Objekty.DATA_WYSTAWIENIA} <= @data_DO)";
+                tString += $" AND ({Objekty.DATA_WYSTAWIENIA} < @data_DO)";
                 this.SetUserParameter("data_OD", filtr.DataOd.Date);
-                this.SetUserParameter("data_DO", filtr.DataDo.Date);
+                this.SetUserParameter("data_DO", filtr.DataDo.Date.AddDays(1));
             }
 
             if (filtr.StatusRozliczenie == BaseClasses.Enums.Filtr.Status.Aktywny)
@@ -494,7 +495,9 @@ namespace DatabaseLibraries
             }
             catch
             {
-                m_Command.Transaction?.Rollback("UstawDoZaplaty");
+                // An uncommitted transaction is rolled back when its using block disposes it.
+                m_Command.Transaction = null;
+                throw;
             }
             finally
             {
@@ -566,6 +569,8 @@ namespace DatabaseLibraries
                 // Only payments tagged as receivable-invoice records are removed. Other kinds
                 // sharing the same label id stay.
                 m_Command.CommandText = $"DELETE FROM [{Objekty.TABLE_PLATNOSCI}] WHERE [{Objekty.ID_RODZAJU}] =  {(int)Baza.Rodzaj.FAKTURA_NALEZNOSC} AND [{Objekty.ID_ETYKIETY}] = {idRachunku}";
+                m_Command.ExecuteNonQuery();
+                m_Command.CommandText = $"DELETE FROM [{this.TableName}] WHERE [{Objekty.PRIMARY_KEY}] = {idRachunku}";
                 m_Command.ExecuteNonQuery();
                 SetWolnyNumerNadrzedny(new KluczNumeracji(idFaktury, guidLiniiNumeracji));
 
