@@ -65,10 +65,10 @@ namespace DatabaseLibraries
 
       where = where.Trim().Replace("WHERE AND", "WHERE");
 
-      // After Trim the text can no longer start with a space, so this test matches only if it
-      // keeps a leading space.
-      if (where.StartsWith(" AND "))
-        where = where.Substring(4);
+      // After Trim the text can no longer start with a space, so a leading AND is replaced
+      // with WHERE.
+      if (where.StartsWith("AND "))
+        where = "WHERE " + where.Substring(4);
 
       // The text passed on also holds the ORDER BY clause, not just the conditions.
       SetFilter(where);
