@@ -173,7 +173,7 @@ namespace DatabaseLibraries
             // bound of 00:00 on the day after.
             SetUserParameter("@DataDo", dataDo.Date.AddDays(1));
             SetUserParameter("@PlatnikID", platnikID);
-            SetFilter(@"(DataDokumentu>=@DataOd and DataDokumentu<@DataDo)");
+            SetFilter(@"(DataDokumentu>=@DataOd and DataDokumentu<@DataDo) and PodmiotID=@PlatnikID");
             return AllDataRows();
         }
     }
