@@ -24,7 +24,7 @@ namespace DatabaseLibraries
       AddColumn("cLacznaZwolnione", SqlDbType.Money, false);
       AddColumn("cLacznaNp", SqlDbType.Money, false);
       AddColumn("cLacznaBNnp", SqlDbType.Money, false);
-      AddColumn("dataDodania", SqlDbType.Bit, false);
+      AddColumn("dataDodania", SqlDbType.DateTime, false);
       AddColumn("GuidWiersza", SqlDbType.NVarChar, false);
       AddColumn("GUIDRejestruSprzedazyPozycja", SqlDbType.UniqueIdentifier, false);
     }
