@@ -106,7 +106,7 @@ namespace DatabaseLibraries
 
     /// <summary>
     /// Deletes the document, its line items and its VAT register rows by IDZdarzenia in one
-    /// transaction; any exception is rolled back and not rethrown.
+    /// transaction; on any exception the transaction is rolled back and the exception rethrown.
     /// </summary>
     public void UsunDokument(Guid guid)
     {
@@ -136,6 +136,7 @@ namespace DatabaseLibraries
       catch
       {
         this.m_Command.Transaction.Rollback();
+        throw;
       }
       finally
       {
