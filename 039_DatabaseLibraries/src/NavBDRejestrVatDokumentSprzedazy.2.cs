@@ -114,7 +114,7 @@ namespace DatabaseLibraries
 
     /// <summary>
     /// Deletes line items, the document and its VAT register rows by their shared IDZdarzenia in
-    /// one transaction; failures are rolled back and swallowed.
+    /// one transaction; failures are rolled back and rethrown.
     /// </summary>
     public void UsunDokument(Guid guid)
     {
@@ -139,7 +139,9 @@ namespace DatabaseLibraries
       }
       catch
       {
-        this.m_Command.Transaction.Rollback();
+        if (this.m_Command.Transaction != null && this.m_Command.Transaction.Connection != null)
+          this.m_Command.Transaction.Rollback();
+        throw;
       }
       finally
       {

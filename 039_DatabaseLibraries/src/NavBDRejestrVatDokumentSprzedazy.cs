@@ -142,8 +142,10 @@ namespace DatabaseLibraries
             }
             catch
             {
-                // Any failure rolls back all three deletes. The exception is not rethrown.
-                m_Command.Transaction.Rollback();
+                // Any failure rolls back all three deletes. The exception is rethrown.
+                if (m_Command?.Transaction != null && m_Command.Transaction.Connection != null)
+                    m_Command.Transaction.Rollback();
+                throw;
             }
             finally
             {

@@ -135,7 +135,8 @@ namespace DatabaseLibraries
       }
       catch
       {
-        this.m_Command.Transaction.Rollback();
+        if (this.m_Command.Transaction != null && this.m_Command.Transaction.Connection != null)
+          this.m_Command.Transaction.Rollback();
         throw;
       }
       finally

@@ -147,8 +147,10 @@ namespace DatabaseLibraries
             }
             catch
             {
-                // Any failure rolls back all three deletes. The exception is not rethrown.
-                m_Command.Transaction.Rollback();
+                // Any failure rolls back all three deletes. The exception is rethrown.
+                if (m_Command?.Transaction != null && m_Command.Transaction.Connection != null)
+                    m_Command.Transaction.Rollback();
+                throw;
             }
             finally
             {
@@ -178,7 +180,7 @@ namespace DatabaseLibraries
             // bound of 00:00 on the day after.
             SetUserParameter("@DataDo", dataDo.Date.AddDays(1));
             SetUserParameter("@PlatnikID", platnikID);
-            SetFilter(@"(DataDokumentu>=@DataOd and DataDokumentu<@DataDo)");
+            SetFilter(@"(DataDokumentu>=@DataOd and DataDokumentu<@DataDo and PodmiotID=@PlatnikID)");
             return AllDataRows();
         }
     }
