@@ -38,7 +38,7 @@ namespace DatabaseLibraries
             // query.
             ClearUserParameters();
             SetUserParameter("@gNavVAT_GID", guidDokumentu);
-            SetFilter(TableName + ".nRejestrVatID = @gNavVAT_GID");
+            SetFilter(TableName + ".NavVAT_GID = @gNavVAT_GID");
             return AllDataTable();
         }
     }
