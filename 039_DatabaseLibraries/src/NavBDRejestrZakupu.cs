@@ -76,7 +76,7 @@ namespace DatabaseLibraries
                 m_Command.Transaction = m_Connection.BeginTransaction();
                 // The guid is read first because the child tables are keyed by the register guid,
                 // not by nId.
-                m_Command.CommandText = string.Format("select cGuid from NavBDRejestrVat where nId = {0}", id);
+                m_Command.CommandText = string.Format("select cGuid from {0} where nId = {1}", TableName, id);
                 Guid guid = BaseClasses.Helpers.DataGettingHelper.ToGuid(m_Command.ExecuteScalar(), null);
                 // The shared command is emptied before each statement so it carries exactly one
                 // @cGuid.
@@ -93,7 +93,7 @@ namespace DatabaseLibraries
                 m_Command.CommandText = "delete from NavBDRejestrVatDokumentSprzedazy where nVAT_GID = @cGuid";
                 m_Command.ExecuteNonQuery();
                 m_Command.Parameters.Clear();
-                m_Command.CommandText = string.Format("delete from NavBDRejestrVat where nId = {0}", id);
+                m_Command.CommandText = string.Format("delete from {0} where nId = {1}", TableName, id);
                 m_Command.ExecuteNonQuery();
                 // Reached only when all four deletes have succeeded.
                 m_Command.Transaction.Commit();
@@ -136,7 +136,7 @@ namespace DatabaseLibraries
         {
             using (CBDBase BD = new CBDBase())
             {
-                return BaseClasses.Helpers.DataGettingHelper.ToInt(BD.ExecuteScalar(string.Format("select nId from NavBDRejestrVat where year(dDataDokumentuSprzedazy) = {0} and month(dDataDokumentuSprzedazy) = {1} and nIdPodmiotu = {2} and bUsunieta != 1", nRok, nMiesiac, nPodmiotId)), -1);
+                return BaseClasses.Helpers.DataGettingHelper.ToInt(BD.ExecuteScalar(string.Format("select nId from NavBDRejestrZakupu where year(dDataDokumentuSprzedazy) = {0} and month(dDataDokumentuSprzedazy) = {1} and nIdPodmiotu = {2} and bUsunieta != 1", nRok, nMiesiac, nPodmiotId)), -1);
             }
         }
 
@@ -149,7 +149,7 @@ namespace DatabaseLibraries
             using (CBDBase BD = new CBDBase())
             {
                 SqlParameter[] parametry = new SqlParameter[] { new SqlParameter("@guidRejestruVAT", guidRejestruVAT) };
-                return BaseClasses.Helpers.DataGettingHelper.ToInt(BD.ExecuteScalar("select top 1 nId from NavBDRejestrVat where cGuid = @guidRejestruVAT", parametry), -1);
+                return BaseClasses.Helpers.DataGettingHelper.ToInt(BD.ExecuteScalar("select top 1 nId from NavBDRejestrZakupu where cGuid = @guidRejestruVAT", parametry), -1);
             }
         }
     }
