@@ -83,19 +83,18 @@ namespace DatabaseLibraries
         }
 
         /// <summary>
-        /// Clears the processing flag. The guid stays on the row, and the row is again counted as
-        /// waiting.
+        /// Removes the processed entry from the queue, so it is no longer counted as waiting.
         /// </summary>
         public void CommitEntry(Guid processingId)
         {
-            string query = "update top(1) " + TableName + " set CzyPrzypisywac = 0 where IdentyfikatorProcesuPrzetwarzania=@processingId";
+            string query = "delete top(1) from " + TableName + " where CzyPrzypisywac = 1 and IdentyfikatorProcesuPrzetwarzania=@processingId";
             SqlParameter processingIdParam = new SqlParameter("@processingId", System.Data.SqlDbType.UniqueIdentifier);
             processingIdParam.Value = processingId;
             ExecuteQuery(query, new SqlParameter[] { processingIdParam });
         }
 
         /// <summary>
-        /// Counts rows with CzyPrzypisywac=0, which includes entries already committed.
+        /// Counts rows with CzyPrzypisywac=0, the entries still waiting.
         /// </summary>
         public int GetNumberOfItemsToProcess()
         {
