@@ -73,7 +73,7 @@ namespace DatabaseLibraries
         /// </summary>
         public System.Data.DataRow GetEntryForProcessing(Guid processingId)
         {
-            DataSet dataToReturn = GetRow("gIdTowaru", processingId);
+            DataSet dataToReturn = GetRow("gIdProcessing", processingId);
             if (dataToReturn.Tables[TableName].Rows.Count > 0)
             {
                 return dataToReturn.Tables[TableName].Rows[0];
