@@ -27,6 +27,7 @@ namespace DatabaseLibraries
             AddColumn("cWartoscNowa", System.Data.SqlDbType.NVarChar);
             AddColumn("cWartosaPoprzednia", System.Data.SqlDbType.NVarChar);
             AddColumn("cNumerDokumentu", System.Data.SqlDbType.NVarChar);
+            AddColumn("nIdContext", System.Data.SqlDbType.Int);
             AddColumn("RodoNazwaPola", "cNazwaPolaRodo", System.Data.SqlDbType.NVarChar);
             // Field name, item name and field type come from the left join below and are null when
             // no description matches.

@@ -2115,7 +2115,8 @@ CREATE TABLE [NavBDRodoDaneDoUsuniecia] (
   [nIdTypAsortymentu] int NULL,
   [cWartoscNowa] nvarchar(max) NULL,
   [cWartosaPoprzednia] nvarchar(max) NULL,
-  [cNumerDokumentu] nvarchar(max) NULL
+  [cNumerDokumentu] nvarchar(max) NULL,
+  [nIdContext] int NULL
 );
 CREATE TABLE [RodoNazwaPola] (
   [cNazwaPolaRodo] nvarchar(max) NULL,
