@@ -50,7 +50,7 @@ namespace DatabaseLibraries
             DataRow row = data.Tables[0].NewRow();
             row["cGuid"] = newId;
             row["gIdNumer"] = Numeracja.LINIA_GLOWNA;
-            row["nIdNumeracja"] = idPodmiotu;
+            row["nIdZrodlaDanych"] = idPodmiotu;
             data.Tables[0].Rows.Add(row);
             UpdateData();
             return GetItem(newId);
@@ -64,7 +64,7 @@ namespace DatabaseLibraries
         {
             // The guid must be read while the row still exists, since the attachments are looked
             // up by it.
-            NavBDZalaczniki.UsunZalacznikiDoDokumentu(BaseClasses.Helpers.DataGettingHelper.ToGuid(ExecuteScalar(string.Format("select gIdRodoIncydent from {0} where nId = {1}", TableName, id)), null));
+            NavBDZalaczniki.UsunZalacznikiDoDokumentu(BaseClasses.Helpers.DataGettingHelper.ToGuid(ExecuteScalar(string.Format("select cGuid from {0} where nId = {1}", TableName, id)), null));
             try
             {
                 OpenConnection();
