@@ -43,8 +43,8 @@ namespace DatabaseLibraries
 
             // Both joins are inner joins, so a row whose linked Podmioty or ListaKontrahentow
             // record is absent drops out of the results.
-            AddJoinCondition("JOIN Podmioty ON PodmiotJednoosobowy.IdPodmiotu = Podmioty.IdPodmiotu", false);
-            AddJoinCondition("JOIN ListaKontrahentow ON ListaKontrahentow.IdKontrahenta = PodmiotJednoosobowy.IdKontrahenta", false);
+            AddJoinCondition("JOIN Podmioty AS NowyPodmiot ON RodoEwidencjaZadan.IdPodmiotu = NowyPodmiot.IdPodmiotu", false);
+            AddJoinCondition("JOIN ListaKontrahentow AS NowyKontrahent ON NowyKontrahent.IdKontrahenta = RodoEwidencjaZadan.IdKontrahenta", false);
 
         }
 
