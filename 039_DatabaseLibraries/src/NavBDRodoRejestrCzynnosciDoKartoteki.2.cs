@@ -42,9 +42,9 @@ namespace DatabaseLibraries
             AddColumn("RodoRejestrCzynnosciDoKartoteki", "IdKontrahenta", System.Data.SqlDbType.Int);
             AddColumn("RodoRejestrCzynnosciDoKartoteki", "DataWypelnienia", System.Data.SqlDbType.DateTime);
             AddColumn("RodoRejestrCzynnosciDoKartoteki", "ImieNazwiskoWypelniajacego", System.Data.SqlDbType.NVarChar);
-            AddColumn("RodoRejestrCzynnosciDoKartoteki", "OsobaOdpowiedzialnaZaOchroneDanychDane", System.Data.SqlDbType.Int);
-            AddColumn("RodoRejestrCzynnosciDoKartoteki", "OsobaOdpowiedzialnaZaOchroneDanychDataPowierzenia", System.Data.SqlDbType.NVarChar);
-            AddColumn("RodoRejestrCzynnosciDoKartoteki", "OsobaOdpowiedzialnaZaOchroneDanychMiejscePowierzenia", System.Data.SqlDbType.DateTime);
+            AddColumn("RodoRejestrCzynnosciDoKartoteki", "OsobaOdpowiedzialnaZaOchroneDanychDane", System.Data.SqlDbType.NVarChar);
+            AddColumn("RodoRejestrCzynnosciDoKartoteki", "OsobaOdpowiedzialnaZaOchroneDanychDataPowierzenia", System.Data.SqlDbType.DateTime);
+            AddColumn("RodoRejestrCzynnosciDoKartoteki", "OsobaOdpowiedzialnaZaOchroneDanychMiejscePowierzenia", System.Data.SqlDbType.NVarChar);
 
             // With a LEFT JOIN a register that has no link rows still appears once with null link
             // columns, and a register with several links appears once per link.
