@@ -88,12 +88,12 @@ namespace DatabaseLibraries
                 // The time of day is dropped, so the range begins at midnight of DataOd.
                 var dataOd = filtr.DataOd.Date;
                 // Adding one day takes in all of DataDo. For example, DataDo 2024-03-05 14:00
-                // gives 2024-03-06 00:00, and the bound below is inclusive, so an event that
-                // starts exactly at that midnight also matches.
+                // gives 2024-03-06 00:00, and the bound below is exclusive, so an event that
+                // starts exactly at that midnight does not match.
                 var dataDo = filtr.DataDo.Date.AddDays(1);
 
                 filter += " and " + TableName + ".StartDate >= @FilterDateFrom";
-                filter += " and " + TableName + ".StartDate <= @FilterDateTo";
+                filter += " and " + TableName + ".StartDate < @FilterDateTo";
 
                 // Parameters are cleared only when the date range is active; otherwise any earlier
                 // user parameters remain set.
@@ -110,10 +110,10 @@ namespace DatabaseLibraries
                 filter += " and " + TableName + ".IdKontrahenta = " + filtr.IdKontrahenta;
 
             // The fragments are joined with lowercase " and ", which this case-sensitive Replace
-            // does not touch. Trim removes the leading space, so the StartsWith check below does
-            // not fire.
+            // does not touch. Trim removes the leading space, so the StartsWith check below strips
+            // the leading "and ".
             filter = filter.Trim().Replace(" AND", "");
-            if (filter.StartsWith(" "))
+            if (filter.StartsWith("and "))
                 filter = filter.Substring(4);
 
             base.SetFilter(filter);
