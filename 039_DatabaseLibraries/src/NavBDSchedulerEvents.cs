@@ -89,10 +89,10 @@ namespace DatabaseLibraries
             {
                 filter += " AND " + TableName + ".IDKontrahenta=" + filtr.IdKontrahenta;
             }
-            filter = filter.Trim().Replace("AND", "WHERE");
-            if (filter.StartsWith("WHERE"))
+            filter = filter.Trim();
+            if (filter.StartsWith("AND"))
             {
-                filter = filter.Substring(4);
+                filter = "WHERE" + filter.Substring(3);
             }
             base.SetFilter(filter);
         }
