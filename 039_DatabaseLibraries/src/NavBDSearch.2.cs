@@ -81,12 +81,12 @@ namespace DatabaseLibraries
             if (filter.StartsWith("%") && decimal.TryParse(filter.Substring(1).Trim(), out decimal dec))
             {
                 SetUserParameter("@FilterString", dec);
-                query = "@KontrahentWartoscDokumentu < @FilterString or @KontrahentWartoscDokumentuZaplacono < @FilterString";
+                query = "KontrahentWartoscDokumentu < @FilterString or KontrahentWartoscDokumentuZaplacono < @FilterString";
             }
             else if (filter.StartsWith("#") && decimal.TryParse(filter.Substring(1).Trim(), out dec))
             {
                 SetUserParameter("@FilterString", dec);
-                query = "@KontrahentWartoscDokumentu > @FilterString or @KontrahentWartoscDokumentuZaplacono > @FilterString";
+                query = "KontrahentWartoscDokumentu > @FilterString or KontrahentWartoscDokumentuZaplacono > @FilterString";
             }
             else if (filter.StartsWith("%") && DateTime.TryParse(filter.Substring(1).Trim(), out DateTime date2))
             {
