@@ -67,29 +67,29 @@ namespace DatabaseLibraries
             if (filter.StartsWith("!") && decimal.TryParse(filter.Substring(1).Trim(), out decimal value))
             {
                 this.SetUserParameter("pWartoscNetto", value);
-                where = @"pWartoscNetto=BDDokumenty.wartosc_netto";
+                where = @"@pWartoscNetto=BDDokumenty.wartosc_netto";
             }
             else if (filter.StartsWith("?") && decimal.TryParse(filter.Substring(1).Trim(), out value))
             {
                 this.SetUserParameter("pWartoscNetto", value);
-                where = @"pWartoscNetto=BDDokumenty.wartosc_brutto";
+                where = @"@pWartoscNetto=BDDokumenty.wartosc_brutto";
             }
             else if (filter.StartsWith("!") && DateTime.TryParse(filter.Substring(1).Trim(), out DateTime date))
             {
                 this.SetUserParameter("date", date);
-                where = @"date=BDDokumenty.data_wystawienia";
+                where = @"@date=BDDokumenty.data_wystawienia";
             }
             else if (filter.StartsWith("?") && DateTime.TryParse(filter.Substring(1).Trim(), out date))
             {
                 this.SetUserParameter("date", date);
-                where = @"date=BDDokumenty.data_sprzedazy";
+                where = @"@date=BDDokumenty.data_sprzedazy";
             }
             else if (DateTime.TryParse(filter, out date))
             {
                 this.SetUserParameter("date", date);
-                where = @"date=BDDokumenty.data_sprzedazy OR date=BDDokumenty.data_termin_platnosci OR date=BDDokumenty.data_zaplaty
-OR date=BDDokumenty.data_wystawienia OR date=BDDokumenty.data_ostatniej_zmiany OR date=BDKontrahenci.data_rejestracji
-OR date=BDKontrahenci.data_pierwszego_kontaktu OR date=BDKontrahenci.data_nastepnego_kontaktu";
+                where = @"@date=BDDokumenty.data_sprzedazy OR @date=BDDokumenty.data_termin_platnosci OR @date=BDDokumenty.data_zaplaty
+OR @date=BDDokumenty.data_wystawienia OR @date=BDDokumenty.data_ostatniej_zmiany OR @date=BDKontrahenci.data_rejestracji
+OR @date=BDKontrahenci.data_pierwszego_kontaktu OR @date=BDKontrahenci.data_nastepnego_kontaktu";
             }
             else
             {
