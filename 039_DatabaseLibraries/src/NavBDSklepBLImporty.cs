@@ -20,11 +20,18 @@ namespace DatabaseLibraries
         public int? DajIdOstatniegoImportu(int typImportu)
         {
             this.OpenConnection();
-            this.m_Command.CommandText = string.Format(@"SELECT MAX(id) FROM BDSklepBLImporty U WHERE U.TypImportu = {0}", typImportu);
-            object obj = this.m_Command.ExecuteScalar();
-            if (obj == System.DBNull.Value)
-                return null;
-            return (int?)((int)obj);
+            try
+            {
+                this.m_Command.CommandText = string.Format(@"SELECT MAX(id) FROM BDSklepBLImporty U WHERE U.TypImportu = {0}", typImportu);
+                object obj = this.m_Command.ExecuteScalar();
+                if (obj == System.DBNull.Value)
+                    return null;
+                return (int?)((int)obj);
+            }
+            finally
+            {
+                this.m_Command.Connection.Close();
+            }
         }
 
         public System.Data.DataRow DajImport(int id)
