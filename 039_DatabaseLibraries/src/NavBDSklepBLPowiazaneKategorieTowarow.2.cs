@@ -57,8 +57,7 @@ namespace DatabaseLibraries
         public List<DataRow> DajPowiazaniaSpozaListy(List<string> baseLinkerCategoryIds,
             string baseLinkerStorageId)
         {
-            // With an empty id list no new filter is set, so FirstPage runs with whatever filter
-            // was set last.
+            // With an empty id list the filter keeps every real category link for the storage.
             if (baseLinkerCategoryIds.Any())
             {
                 // Each id has its quotes doubled and is wrapped in quotes. Example: ids 12 and 3'4
@@ -68,6 +67,10 @@ namespace DatabaseLibraries
                 // Links with a null or zero category id are left out, so only real BaseLinker
                 // categories that are missing from the given list are returned.
                 SetFilter($"(BaseLinker_CategoryId Is Not Null) And (BaseLinker_CategoryId <> 0) And (BaseLinker_StorageId = '{baseLinkerStorageId?.Replace("'", "''")}') And (BaseLinker_CategoryId NOT IN ({baseLinkerCategoryIdsStringJoin}))");
+            }
+            else
+            {
+                SetFilter($"(BaseLinker_CategoryId Is Not Null) And (BaseLinker_CategoryId <> 0) And (BaseLinker_StorageId = '{baseLinkerStorageId?.Replace("'", "''")}')");
             }
 
             DataTable table = FirstPage();
