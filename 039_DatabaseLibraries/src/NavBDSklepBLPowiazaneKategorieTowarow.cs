@@ -39,8 +39,7 @@ where ParentId is not null)";
 
         public List<DataRow> DajPowiazaniaSpozaListy(List<string> baseLinkerCategoryIds, string baseLinkerStorageId)
         {
-            // Without ids no new filter is set, so the query runs with whatever filter this object
-            // already holds.
+            // Without ids every link of the given storage lies outside the list.
             if (baseLinkerCategoryIds?.Any() == true)
             {
                 // Single quotes are doubled to keep each id inside its SQL literal, e.g. ids 12
@@ -48,6 +47,10 @@ where ParentId is not null)";
                 string joined = string.Join(", ", baseLinkerCategoryIds.Select(a => $"'{a?.Replace("'", "''")}'"));
 
                 SetFilter($"BaseLinkerStorageId = '{baseLinkerStorageId?.Replace("'", "''")}' and BaseLinkerCategoryId not in ({joined})");
+            }
+            else
+            {
+                SetFilter($"BaseLinkerStorageId = '{baseLinkerStorageId?.Replace("'", "''")}'");
             }
 
             return FirstPage().Rows.Cast<DataRow>().ToList();
