@@ -90,11 +90,11 @@ namespace DatabaseLibraries
         }
 
         /// <summary>
-        /// Looks up by material Guid only. Whatever filter was set last is neither reset nor
-        /// replaced here.
+        /// Looks up by material Guid only. Any filter set earlier is cleared first.
         /// </summary>
         public DataRow DajPowiazanyMaterial(System.Guid guid)
         {
+            SetFilter(string.Empty);
             return GetRow("Public_ID_Materialu", guid).Tables[0]
                 .Rows.Cast<DataRow>().FirstOrDefault();
         }
