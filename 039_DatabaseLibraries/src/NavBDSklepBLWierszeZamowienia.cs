@@ -61,7 +61,7 @@ namespace DatabaseLibraries
             this.PageSize = int.MaxValue;
             // The column carries its table name so that it means the line-item column and not a
             // column of the joined order.
-            this.SetFilter(string.Format("[BDSklepBLWierszeZamowienia].[IdZamowienia] = {0} ", idZamowienia));
+            this.SetFilter(string.Format("[{0}].[IdZamowienia] = {1} ", this.TableName, idZamowienia));
             var dataSet = this.FirstPage();
             return dataSet.DataSet;
         }
