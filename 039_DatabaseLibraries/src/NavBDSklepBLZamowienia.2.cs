@@ -201,9 +201,9 @@ namespace DatabaseLibraries
             // Results are always ordered by order date, whatever parts are active.
             queryString += " ORDER BY orders.date";
             queryString = queryString.Trim().Replace("  AND", "   AND");
-            if (queryString.StartsWith("   AND"))
+            if (queryString.StartsWith("AND"))
             {
-                queryString = queryString.Substring(4);
+                queryString = "WHERE" + queryString.Substring(3);
             }
 
             base.SetFilter(queryString);
