@@ -10,10 +10,10 @@ namespace DatabaseLibraries
     public class NavBDSklepPSImporty : BaseNavigable
     {
         public NavBDSklepPSImporty()
-            : base("PS_Imports", "OrderID", string.Empty)
+            : base("PS_Imports", "PS_ImportsID", string.Empty)
         {
             PageSize = int.MaxValue;
-            AddColumn("OrderID", SqlDbType.Int, false, null, null);
+            AddColumn("PS_ImportsID", SqlDbType.Int, false, null, null);
             AddColumn("PS_ImportsPID", SqlDbType.Int, false, null, null);
             AddColumn("Start_Date", SqlDbType.DateTime, false, null, null);
             AddColumn("End_Date", SqlDbType.DateTime, false, null, null);
