@@ -1,5 +1,6 @@
 using BaseClasses;
 using BaseClasses.PriceComputator;
+using DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe;
 using Xunit;
 
 namespace Faktury.Tests
@@ -21,6 +22,18 @@ namespace Faktury.Tests
 
 			Assert.Equal(13.59m, cenaPo.CenaNetto);
 			Assert.Equal(16.72m, cenaPo.CenaBrutto);
+		}
+
+		[Fact]
+		public void AdvanceInvoiceOverADocument_AddsItsLinesOneByOne_AndCountsEachLineOnce()
+		{
+			// FEdycjaFakturyZaliczkowej.ZaliczkaDo adds the source document's lines one call at a time.
+			var zamowienie = new CZamowienieDoZalKon { LiczOdCenBrutto = true };
+			zamowienie.DodajPozycje(new[] { new CZamowieniePozycja { CenaDetaliczna = 123m, VAT = 23, Ilosc = 1m } });
+			zamowienie.DodajPozycje(new[] { new CZamowieniePozycja { CenaDetaliczna = 61.50m, VAT = 23, Ilosc = 1m } });
+
+			Assert.Equal(184.50m, zamowienie.WartoscBrutto);
+			Assert.Equal(150.00m, zamowienie.WartoscNetto);
 		}
 	}
 }
