@@ -114,5 +114,22 @@ namespace Faktury.Tests
 			Assert.Equal("5:bl_7", warehouse.CreateStorageIdOrWarehouseId(NewStorageMode.VirtualWarehouse));
 			Assert.Equal("0", inline.CreateStorageIdOrWarehouseId(NewStorageMode.VirtualWarehouse));
 		}
+
+		[Fact]
+		public void CategoryPathsOfTwoCategoriesNamingEachOtherAsParentEndAtTheChainsStart()
+		{
+			var table = new System.Data.DataTable();
+			table.Columns.Add("Id", typeof(Guid));
+			table.Columns.Add("ProdId", typeof(Guid));
+			table.Columns.Add("Nazwa", typeof(string));
+			Guid a = Guid.NewGuid(), b = Guid.NewGuid();
+			table.Rows.Add(a, b, "Narzędzia");
+			table.Rows.Add(b, a, "Wkrętarki");
+
+			KategorieTowaruDataTableHelper.SetCategoryPaths(table);
+
+			Assert.Equal("Wkrętarki/Narzędzia", table.Rows[0]["PeˆnaSciezka"]);
+			Assert.Equal("Narzędzia/Wkrętarki", table.Rows[1]["PeˆnaSciezka"]);
+		}
 	}
 }
