@@ -178,5 +178,50 @@ namespace Faktury.Tests
 			Assert.Equal(2, CBDLimits.LiczbaFakturSprzedazy(2026, 3));
 			Assert.Equal(0, CBDLimits.LiczbaFakturSprzedazy(2026, 4));
 		}
+
+		[Fact]
+		public void NavigablesOfReceiptLinesAndJpkFiles_ReadTheReceiptsLines_AndLockAFile()
+		{
+			StartStandIn();
+			CBDPolaczenie.CurrentConnectionParameters = new ConnectionParameters
+			{
+				ConfigName = "TEST", Workstation = "127.0.0.1,1433", InstanceName = string.Empty, DatabaseName = "FakturyNavigablesTests",
+				UserName = "dalbeno", Password = "x", PacketSize = "8192", Timeout = "30", AuthenticationMode = 1
+			};
+			CBDPolaczenie.CancelConnection();
+			using (var master = new SqlConnection(CBDPolaczenie.MasterDatabaseConnectionString))
+			{
+				master.Open();
+				new SqlCommand("IF DB_ID('FakturyNavigablesTests') IS NOT NULL DROP DATABASE [FakturyNavigablesTests]", master).ExecuteNonQuery();
+			}
+			CBDInit.CreateDatabase();
+			using (var connection = CBDPolaczenie.GetNewConnection())
+			{
+				connection.Open();
+				// Receipt 1 has line 2, receipt 2 has line 1.
+				new SqlCommand("INSERT INTO [PZWierszDane_parametrPZ] (PZWIERSZE, NAZWA) VALUES (2, 'Śruba'); INSERT INTO [PZWierszDane_parametrPZ] (PZWIERSZE, NAZWA) VALUES (1, 'Nakrętka')", connection).ExecuteNonQuery();
+				new SqlCommand("INSERT INTO [v_DokumentyJPK] (JPK_Nazwa, JPK_Zablokowany) VALUES ('JPK_VAT_7K', 0)", connection).ExecuteNonQuery();
+			}
+
+			using (var nav = new NavBDDokumentPZWiersz())
+			{
+				DataRow line = Assert.Single(nav.DajPozycje(1));
+				Assert.Equal("Śruba", line["NAZWA"]);
+			}
+
+			int idJpk;
+			using (var connection = CBDPolaczenie.GetNewConnection())
+			{
+				connection.Open();
+				idJpk = (int)new SqlCommand("SELECT MAX(JPK_Id) FROM [v_DokumentyJPK]", connection).ExecuteScalar();
+			}
+			using (var nav = new NavBDDokumentyJPK())
+				nav.DokumentZablokuj(idJpk);
+			using (var connection = CBDPolaczenie.GetNewConnection())
+			{
+				connection.Open();
+				Assert.True((bool)new SqlCommand("SELECT JPK_Zablokowany FROM [v_DokumentyJPK] WHERE JPK_Id = " + idJpk, connection).ExecuteScalar());
+			}
+		}
 	}
 }
