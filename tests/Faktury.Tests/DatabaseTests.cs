@@ -179,29 +179,39 @@ namespace Faktury.Tests
 			Assert.Equal(0, CBDLimits.LiczbaFakturSprzedazy(2026, 4));
 		}
 
-		[Fact]
-		public void NavigablesOfReceiptLinesAndJpkFiles_ReadTheReceiptsLines_AndLockAFile()
+		private static void CreateDatabase(string name)
 		{
 			StartStandIn();
 			CBDPolaczenie.CurrentConnectionParameters = new ConnectionParameters
 			{
-				ConfigName = "TEST", Workstation = "127.0.0.1,1433", InstanceName = string.Empty, DatabaseName = "FakturyNavigablesTests",
+				ConfigName = "TEST", Workstation = "127.0.0.1,1433", InstanceName = string.Empty, DatabaseName = name,
 				UserName = "dalbeno", Password = "x", PacketSize = "8192", Timeout = "30", AuthenticationMode = 1
 			};
 			CBDPolaczenie.CancelConnection();
 			using (var master = new SqlConnection(CBDPolaczenie.MasterDatabaseConnectionString))
 			{
 				master.Open();
-				new SqlCommand("IF DB_ID('FakturyNavigablesTests') IS NOT NULL DROP DATABASE [FakturyNavigablesTests]", master).ExecuteNonQuery();
+				new SqlCommand("IF DB_ID('" + name + "') IS NOT NULL DROP DATABASE [" + name + "]", master).ExecuteNonQuery();
 			}
 			CBDInit.CreateDatabase();
-			using (var connection = CBDPolaczenie.GetNewConnection())
+		}
+
+		private static object Scalar(string sql)
+		{
+			using (var c = CBDPolaczenie.GetNewConnection())
 			{
-				connection.Open();
-				// Receipt 1 has line 2, receipt 2 has line 1.
-				new SqlCommand("INSERT INTO [PZWierszDane_parametrPZ] (PZWIERSZE, NAZWA) VALUES (2, 'Śruba'); INSERT INTO [PZWierszDane_parametrPZ] (PZWIERSZE, NAZWA) VALUES (1, 'Nakrętka')", connection).ExecuteNonQuery();
-				new SqlCommand("INSERT INTO [v_DokumentyJPK] (JPK_Nazwa, JPK_Zablokowany) VALUES ('JPK_VAT_7K', 0)", connection).ExecuteNonQuery();
+				c.Open();
+				return new SqlCommand(sql, c).ExecuteScalar();
 			}
+		}
+
+		[Fact]
+		public void NavigablesOfReceiptLinesAndJpkFiles_ReadTheReceiptsLines_AndLockAFile()
+		{
+			CreateDatabase("FakturyNavigablesTests");
+			// Receipt 1 has line 2, receipt 2 has line 1.
+			Scalar("INSERT INTO [PZWierszDane_parametrPZ] (PZWIERSZE, NAZWA) VALUES (2, 'Śruba'); INSERT INTO [PZWierszDane_parametrPZ] (PZWIERSZE, NAZWA) VALUES (1, 'Nakrętka');"
+				+ "INSERT INTO [v_DokumentyJPK] (JPK_Nazwa, JPK_Zablokowany) VALUES ('JPK_VAT_7K', 0)");
 
 			using (var nav = new NavBDDokumentPZWiersz())
 			{
@@ -209,19 +219,32 @@ namespace Faktury.Tests
 				Assert.Equal("Śruba", line["NAZWA"]);
 			}
 
-			int idJpk;
-			using (var connection = CBDPolaczenie.GetNewConnection())
-			{
-				connection.Open();
-				idJpk = (int)new SqlCommand("SELECT MAX(JPK_Id) FROM [v_DokumentyJPK]", connection).ExecuteScalar();
-			}
+			int idJpk = (int)Scalar("SELECT MAX(JPK_Id) FROM [v_DokumentyJPK]");
 			using (var nav = new NavBDDokumentyJPK())
 				nav.DokumentZablokuj(idJpk);
-			using (var connection = CBDPolaczenie.GetNewConnection())
-			{
-				connection.Open();
-				Assert.True((bool)new SqlCommand("SELECT JPK_Zablokowany FROM [v_DokumentyJPK] WHERE JPK_Id = " + idJpk, connection).ExecuteScalar());
-			}
+			Assert.True((bool)Scalar("SELECT JPK_Zablokowany FROM [v_DokumentyJPK] WHERE JPK_Id = " + idJpk));
+		}
+
+		[Fact]
+		public void NavBDFakturyZakupu_SettlesAndDeletesThePurchaseInvoice_NotTheSalesInvoiceOfThatId()
+		{
+			CreateDatabase("FakturyZakupuTests");
+			Scalar("INSERT INTO BDFakturyZakupu (ID, IDPodmiotu, IDLiniinumeracji) VALUES (1, 1, '00000000-0000-0000-0000-000000000000'); INSERT INTO BDFakturySprzedazy (DoZaplaty, Flagi) VALUES (500, 0);"
+				+ "INSERT INTO KsiegaHandlowa (IDFakturyZakupu, Wartosc, RozliczonoGotowkaSprzedacz, RozliczonoKarta, RozliczonoPrzelew, RodzajOperacji) VALUES (1, 100, 0, 0, 0, 0);"
+				+ "INSERT INTO VFakturyZakupuWartoscCalkowita (id, WartoscCalkowitaMagazynowa) VALUES (1, 60)");
+
+			using (var nav = new NavBDFakturyZakupu())
+				nav.UstawDoZaplaty(1);
+
+			// Book 100 less warehouse value 60 leaves 40 due, a part payment (flag 2).
+			Assert.Equal(40.0, Convert.ToDouble(Scalar("SELECT DoZaplaty FROM BDFakturyZakupu WHERE ID = 1")));
+			Assert.Equal(2, NavBDFakturyZakupu.PobierzFlage(1));
+			Assert.Equal(500.0, Convert.ToDouble(Scalar("SELECT DoZaplaty FROM BDFakturySprzedazy WHERE ID = 1")));
+
+			using (var nav = new NavBDFakturyZakupu())
+				nav.UsunFakture(1);
+			Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM BDFakturyZakupu")));
+			Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM BDFakturySprzedazy")));
 		}
 	}
 }
