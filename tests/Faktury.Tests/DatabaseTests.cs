@@ -246,5 +246,20 @@ namespace Faktury.Tests
 			Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM BDFakturyZakupu")));
 			Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM BDFakturySprzedazy")));
 		}
+
+		[Fact]
+		public void Receipt_PaidItsGrossValue_OwesNothingAndIsPaid()
+		{
+			CreateDatabase("FakturyParagonyTests");
+			// Gross 123.00 holds 23.00 of VAT; 123.00 is paid.
+			Scalar("INSERT INTO Paragony (nWartoscBrutto) VALUES (123); INSERT INTO TabelaPolRVAT (nIDRejestru, nWartoscBrutto, nKwotaVAT) VALUES (1, 123, 23);"
+				+ "INSERT INTO TabelaPlatnosci (nTZ_IDParagonu, nKwota) VALUES (1, 123)");
+
+			using (var paragony = new NavBDParagony())
+				paragony.UstawDoZaplaty(1);
+
+			Assert.Equal(0m, Scalar("SELECT nKwotadoZaplaty FROM Paragony WHERE nIDParagonu = 1"));
+			Assert.Equal("4", Scalar("SELECT nStatus FROM Paragony WHERE nIDParagonu = 1"));
+		}
 	}
 }
