@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using CommonClasses;
 using CommonClasses.Enums;
@@ -137,6 +138,40 @@ namespace Faktury.Tests
 			finally
 			{
 				connection.Close();
+			}
+		}
+
+		private static void CreateDatabase(string name)
+		{
+			StartStandIn();
+			CBDPolaczenie.CurrentConnectionParameters = new ConnectionParameters
+			{
+				ConfigName = "TEST", Workstation = "127.0.0.1,1433", InstanceName = string.Empty, DatabaseName = name,
+				UserName = "dalbeno", Password = "x", PacketSize = "8192", Timeout = "30", AuthenticationMode = 1
+			};
+			CBDPolaczenie.CancelConnection();
+			using (var master = new SqlConnection(CBDPolaczenie.MasterDatabaseConnectionString))
+			{
+				master.Open();
+				new SqlCommand("IF DB_ID('" + name + "') IS NOT NULL DROP DATABASE [" + name + "]", master).ExecuteNonQuery();
+			}
+			CBDInit.CreateDatabase();
+		}
+
+		[Fact]
+		public void CalendarEvents_FilteredByUser_ListOnlyThatUsersEvents()
+		{
+			CreateDatabase("FakturyCalendarTests");
+			using (var connection = CBDPolaczenie.GetNewConnection())
+			{
+				connection.Open();
+				new SqlCommand("INSERT INTO BDSchedulerEvents (Temat, IdUzytkownika) VALUES ('Spotkanie', 7), ('Inne', 8)", connection).ExecuteNonQuery();
+			}
+			using (var events = new NavBDSchedulerEvents())
+			{
+				events.SetFilter(new BaseClasses.Filters.CFiltrEventow { IdUzytkownika = 7, StatusUzytkownik = BaseClasses.Enums.Filtr.Status.Aktywny });
+				DataTable rows = events.FirstPage();
+				Assert.Equal("Spotkanie", Assert.Single(rows.Rows.Cast<DataRow>())["Temat"]);
 			}
 		}
 
