@@ -162,16 +162,37 @@ namespace Faktury.Tests
 		public void CalendarEvents_FilteredByUser_ListOnlyThatUsersEvents()
 		{
 			CreateDatabase("FakturyCalendarTests");
-			using (var connection = CBDPolaczenie.GetNewConnection())
-			{
-				connection.Open();
-				new SqlCommand("INSERT INTO BDSchedulerEvents (Temat, IdUzytkownika) VALUES ('Spotkanie', 7), ('Inne', 8)", connection).ExecuteNonQuery();
-			}
+			Scalar("INSERT INTO BDSchedulerEvents (Temat, IdUzytkownika) VALUES ('Spotkanie', 7), ('Inne', 8)");
 			using (var events = new NavBDSchedulerEvents())
 			{
 				events.SetFilter(new BaseClasses.Filters.CFiltrEventow { IdUzytkownika = 7, StatusUzytkownik = BaseClasses.Enums.Filtr.Status.Aktywny });
 				DataTable rows = events.FirstPage();
 				Assert.Equal("Spotkanie", Assert.Single(rows.Rows.Cast<DataRow>())["Temat"]);
+			}
+		}
+
+		[Fact]
+		public void RodoIncident_Deleted_TakesItsAttachmentsAlong()
+		{
+			CreateDatabase("FakturyRodoTests");
+			Guid guid = Guid.NewGuid();
+			int id;
+			using (var connection = CBDPolaczenie.GetNewConnection())
+			{
+				connection.Open();
+				var insert = new SqlCommand("INSERT INTO NavBDRodoEwidencjaIncydentow (cGuid) VALUES (@g); INSERT INTO NavBDZalaczniki (GuidDokumentu, Nazwa) VALUES (@g, 'zgloszenie.pdf'); SELECT nId FROM NavBDRodoEwidencjaIncydentow WHERE cGuid = @g", connection);
+				insert.Parameters.AddWithValue("@g", guid);
+				id = Convert.ToInt32(insert.ExecuteScalar());
+			}
+
+			new NavBDRodoEwidencjaIncydentow().DeleteItem(id);
+
+			using (var connection = CBDPolaczenie.GetNewConnection())
+			{
+				connection.Open();
+				var count = new SqlCommand("SELECT COUNT(*) FROM NavBDZalaczniki WHERE GuidDokumentu = @g", connection);
+				count.Parameters.AddWithValue("@g", guid);
+				Assert.Equal(0, Convert.ToInt32(count.ExecuteScalar()));
 			}
 		}
 
@@ -212,23 +233,6 @@ namespace Faktury.Tests
 
 			Assert.Equal(2, CBDLimits.LiczbaFakturSprzedazy(2026, 3));
 			Assert.Equal(0, CBDLimits.LiczbaFakturSprzedazy(2026, 4));
-		}
-
-		private static void CreateDatabase(string name)
-		{
-			StartStandIn();
-			CBDPolaczenie.CurrentConnectionParameters = new ConnectionParameters
-			{
-				ConfigName = "TEST", Workstation = "127.0.0.1,1433", InstanceName = string.Empty, DatabaseName = name,
-				UserName = "dalbeno", Password = "x", PacketSize = "8192", Timeout = "30", AuthenticationMode = 1
-			};
-			CBDPolaczenie.CancelConnection();
-			using (var master = new SqlConnection(CBDPolaczenie.MasterDatabaseConnectionString))
-			{
-				master.Open();
-				new SqlCommand("IF DB_ID('" + name + "') IS NOT NULL DROP DATABASE [" + name + "]", master).ExecuteNonQuery();
-			}
-			CBDInit.CreateDatabase();
 		}
 
 		private static object Scalar(string sql)
