@@ -42,5 +42,31 @@ namespace Faktury.Tests
 			Assert.Equal(2, druga.NumerGlowny);
 			Assert.Equal("02", druga.NumerSformatowany);
 		}
+
+		[Fact]
+		public void NewSalesCorrections_GetGuidsOfTheirOwn()
+		{
+			DatabaseTests.StartStandIn();
+			CBDPolaczenie.CurrentConnectionParameters = new ConnectionParameters
+			{
+				ConfigName = "TEST", Workstation = "127.0.0.1,1433", InstanceName = string.Empty, DatabaseName = "FakturyCorrectionSaveTests",
+				UserName = "dalbeno", Password = "x", PacketSize = "8192", Timeout = "30", AuthenticationMode = 1
+			};
+			CBDPolaczenie.CancelConnection();
+			using (var master = new SqlConnection(CBDPolaczenie.MasterDatabaseConnectionString))
+			{
+				master.Open();
+				new SqlCommand("IF DB_ID('FakturyCorrectionSaveTests') IS NOT NULL DROP DATABASE [FakturyCorrectionSaveTests]", master).ExecuteNonQuery();
+			}
+			CBDInit.CreateDatabase();
+
+			// KorektaSprzedazy's save makes each new correction's row so, then finds it by its Guid.
+			using (var korekty = new NavBDKorektyFakturSprzedazy())
+			{
+				var pierwsza = korekty.UtworzNowaKorekte(1, null, 1)["KOREKTA_GUID"];
+				var druga = korekty.UtworzNowaKorekte(1, null, 1)["KOREKTA_GUID"];
+				Assert.NotEqual(pierwsza, druga);
+			}
+		}
 	}
 }
