@@ -300,5 +300,20 @@ namespace Faktury.Tests
 			Assert.Equal(0m, Scalar("SELECT nKwotadoZaplaty FROM Paragony WHERE nIDParagonu = 1"));
 			Assert.Equal("4", Scalar("SELECT nStatus FROM Paragony WHERE nIDParagonu = 1"));
 		}
+
+		[Fact]
+		public void SalesCorrectionsIdList_FilteredByCompanyOnly_LoadsThatCompanysRows()
+		{
+			CreateDatabase("FakturyCorrectionsIdTests");
+			Scalar("INSERT INTO Korekty_sprzedazy (Id_podmiotu) VALUES (1), (2)");
+
+			// The contractor statement and the JPK_FA export collect the corrections' ids so, with no date range.
+			using (var korekty = new NavBDKorektySprzedazyID())
+			{
+				korekty.SetFilter(new BaseClasses.Filters.CFiltrFaktur { StatusPodmiot = BaseClasses.Enums.Filtr.Status.Aktywny, IdPodmiotu = 1 });
+				korekty.PageSize = int.MaxValue;
+				Assert.Single(korekty.FirstPage().Rows);
+			}
+		}
 	}
 }
