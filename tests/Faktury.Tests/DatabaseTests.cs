@@ -8,6 +8,8 @@ using System.Net.Sockets;
 using CommonClasses;
 using CommonClasses.Enums;
 using DatabaseLibraries;
+using DatabaseLibraries.DatabaseObjectProvider.NumeryDokumentow;
+using BaseClasses.Models;
 using Xunit;
 
 namespace Faktury.Tests
@@ -314,6 +316,17 @@ namespace Faktury.Tests
 				korekty.PageSize = int.MaxValue;
 				Assert.Single(korekty.FirstPage().Rows);
 			}
+		}
+
+		[Fact]
+		public void CreateFormattedNumber_ResolvesTheDayOfYearAndChecksumTokens()
+		{
+			var opcje = OpcjeNumeracji.UtworzPrzykladowe(1, Guid.Empty, string.Empty, null, null);
+			string dzien = DateTime.Today.DayOfYear.ToString();
+
+			Assert.Equal("FV/7/" + dzien, CNumeryDokumentow.CreateFormattedNumber("FV/%/!%D", 7, opcje));
+			Assert.Equal("FV/7/" + dzien + "/" + CNumeryDokumentow.WyznaczSumeKontrolna("FV/7/" + dzien + "/"),
+				CNumeryDokumentow.CreateFormattedNumber("FV/#/!#D/###SUM###", 7, opcje));
 		}
 	}
 }
