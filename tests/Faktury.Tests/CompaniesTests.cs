@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using CommonClasses;
 using DatabaseLibraries;
 using DatabaseLibraries.DatabaseObjectProvider.Cache;
+using DatabaseLibraries.DatabaseObjectProvider.Podmiot;
 using DevExpress.XtraEditors;
 using DialogsMenu;
 using Xunit;
@@ -67,6 +68,41 @@ namespace Faktury.Tests
 			Assert.Equal("Drukarnia Łódź", firma.NazwaFirmy);
 			Assert.Equal("5250000000", firma.Nip);
 			Assert.Equal("Łódź", firma.Miejscowosc);
+		}
+
+		[Fact]
+		public void CompanyWithATwoPartRegon_SavedAgain_KeepsItsRegon()
+		{
+			DatabaseTests.StartStandIn();
+			CBDPolaczenie.CurrentConnectionParameters = new ConnectionParameters
+			{
+				ConfigName = "TEST", Workstation = "127.0.0.1,1433", InstanceName = string.Empty, DatabaseName = "FakturyRegonTests",
+				UserName = "dalbeno", Password = "x", PacketSize = "8192", Timeout = "30", AuthenticationMode = 1
+			};
+			CBDPolaczenie.CancelConnection();
+			using (var master = new SqlConnection(CBDPolaczenie.MasterDatabaseConnectionString))
+			{
+				master.Open();
+				new SqlCommand("IF DB_ID('FakturyRegonTests') IS NOT NULL DROP DATABASE [FakturyRegonTests]", master).ExecuteNonQuery();
+			}
+			CBDInit.CreateDatabase();
+
+			var podmiot = new Podmiot();
+			podmiot.Dokument.NazwaFirmy = "Drukarnia Łódź";
+			podmiot = Podmiot.ZapiszPodmiot(podmiot);
+			// A local unit's REGON: the company's nine digits in Regon, the unit's suffix in Regon2.
+			using (var connection = CBDPolaczenie.GetNewConnection())
+			{
+				connection.Open();
+				var update = new SqlCommand("UPDATE Podmioty SET Regon = '123456785', Regon2 = '00012' WHERE ID = @ID", connection);
+				update.Parameters.AddWithValue("@ID", podmiot.Dokument.ID);
+				update.ExecuteNonQuery();
+			}
+			podmiot = Podmiot.WczytajPodmiot(podmiot.Dokument.ID);
+			Assert.Equal("123456785 00012", podmiot.Dokument.Regon);
+
+			podmiot = Podmiot.ZapiszPodmiot(podmiot);
+			Assert.Equal("123456785 00012", podmiot.Dokument.Regon);
 		}
 	}
 }
