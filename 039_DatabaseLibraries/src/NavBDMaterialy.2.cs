@@ -118,7 +118,7 @@ namespace DatabaseLibraries
 
 		public CMaterial DajMaterialWedlugEAN(string eanCode)
 		{
-			var data = GetRow("Materialy.KodPaskowy", eanCode);
+			var data = GetRow("KodPaskowy", eanCode);
 			if (data.Tables[0].Rows.Count > 0)
 				return CMaterial.UtworzDokument(data.Tables[0].Rows[0]);
 
@@ -136,7 +136,7 @@ namespace DatabaseLibraries
 
 		public DataTable DajMaterialyWedlugEAN(string eanCode)
 		{
-			return GetRow("Materialy.KodPaskowy", eanCode).Tables[0];
+			return GetRow("KodPaskowy", eanCode).Tables[0];
 		}
 
 		public DataTable DajMaterialy(IEnumerable<int> idTowarow)
@@ -159,7 +159,7 @@ namespace DatabaseLibraries
 		{
 			// The Guid is upper-cased before comparing, because the Guid column is read as
 			// VarChar.
-			return GetRow("Materialy.Guid", guidTowaru.ToString().ToUpper()).Tables[0].Rows[0];
+			return GetRow("Guid", guidTowaru.ToString().ToUpper()).Tables[0].Rows[0];
 		}
 
 		public bool Exists(string nazwa, string jednostka, string kod, bool ignoreHidden = false)
