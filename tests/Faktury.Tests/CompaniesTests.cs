@@ -73,19 +73,7 @@ namespace Faktury.Tests
 		[Fact]
 		public void CompanyWithATwoPartRegon_SavedAgain_KeepsItsRegon()
 		{
-			DatabaseTests.StartStandIn();
-			CBDPolaczenie.CurrentConnectionParameters = new ConnectionParameters
-			{
-				ConfigName = "TEST", Workstation = "127.0.0.1,1433", InstanceName = string.Empty, DatabaseName = "FakturyRegonTests",
-				UserName = "dalbeno", Password = "x", PacketSize = "8192", Timeout = "30", AuthenticationMode = 1
-			};
-			CBDPolaczenie.CancelConnection();
-			using (var master = new SqlConnection(CBDPolaczenie.MasterDatabaseConnectionString))
-			{
-				master.Open();
-				new SqlCommand("IF DB_ID('FakturyRegonTests') IS NOT NULL DROP DATABASE [FakturyRegonTests]", master).ExecuteNonQuery();
-			}
-			CBDInit.CreateDatabase();
+			DatabaseTests.CreateDatabase("FakturyRegonTests");
 
 			var podmiot = new Podmiot();
 			podmiot.Dokument.NazwaFirmy = "Drukarnia Łódź";

@@ -143,7 +143,7 @@ namespace Faktury.Tests
 			}
 		}
 
-		private static void CreateDatabase(string name)
+		internal static void CreateDatabase(string name)
 		{
 			StartStandIn();
 			CBDPolaczenie.CurrentConnectionParameters = new ConnectionParameters
@@ -237,7 +237,7 @@ namespace Faktury.Tests
 			Assert.Equal(0, CBDLimits.LiczbaFakturSprzedazy(2026, 4));
 		}
 
-		private static object Scalar(string sql)
+		internal static object Scalar(string sql)
 		{
 			using (var c = CBDPolaczenie.GetNewConnection())
 			{

@@ -106,27 +106,10 @@ namespace Faktury.Tests
 		[Fact]
 		public void PricesOfOnePriceType_AreReadForTheGoods()
 		{
-			DatabaseTests.StartStandIn();
-			CBDPolaczenie.CurrentConnectionParameters = new ConnectionParameters
-			{
-				ConfigName = "TEST", Workstation = "127.0.0.1,1433", InstanceName = string.Empty, DatabaseName = "FakturyGoodsPricesTests",
-				UserName = "dalbeno", Password = "x", PacketSize = "8192", Timeout = "30", AuthenticationMode = 1
-			};
-			CBDPolaczenie.CancelConnection();
-			using (var master = new SqlConnection(CBDPolaczenie.MasterDatabaseConnectionString))
-			{
-				master.Open();
-				new SqlCommand("IF DB_ID('FakturyGoodsPricesTests') IS NOT NULL DROP DATABASE [FakturyGoodsPricesTests]", master).ExecuteNonQuery();
-			}
-			CBDInit.CreateDatabase();
+			DatabaseTests.CreateDatabase("FakturyGoodsPricesTests");
 			var zakup = Guid.NewGuid();
-			using (var c = CBDPolaczenie.GetNewConnection())
-			{
-				c.Open();
-				new SqlCommand("INSERT INTO RodzajeCen (Guid, Nazwa, Aktywny) VALUES ('" + Guid.NewGuid() + "', N'Detaliczna', 1)", c).ExecuteNonQuery();
-				new SqlCommand("INSERT INTO RodzajeCen (Guid, Nazwa, Aktywny) VALUES ('" + zakup + "', N'Zakupu', 1)", c).ExecuteNonQuery();
-				new SqlCommand("INSERT INTO Ceny (IdTowaru, IdRodzajuCeny, CenaNetto, CzyPozycja) SELECT 7, IdRodzaju, 100, 0 FROM RodzajeCen", c).ExecuteNonQuery();
-			}
+			DatabaseTests.Scalar("INSERT INTO RodzajeCen (Guid, Nazwa, Aktywny) VALUES ('" + Guid.NewGuid() + "', N'Detaliczna', 1); INSERT INTO RodzajeCen (Guid, Nazwa, Aktywny) VALUES ('" + zakup + "', N'Zakupu', 1);"
+				+ "INSERT INTO Ceny (IdTowaru, IdRodzajuCeny, CenaNetto, CzyPozycja) SELECT 7, IdRodzaju, 100, 0 FROM RodzajeCen");
 
 			// MagazynHelper reads the goods' prices of one price type through these.
 			var rodzaj = new BaseClasses.Database.RodzajCeny { Guid = zakup };

@@ -46,19 +46,7 @@ namespace Faktury.Tests
 		[Fact]
 		public void NewSalesCorrections_GetGuidsOfTheirOwn()
 		{
-			DatabaseTests.StartStandIn();
-			CBDPolaczenie.CurrentConnectionParameters = new ConnectionParameters
-			{
-				ConfigName = "TEST", Workstation = "127.0.0.1,1433", InstanceName = string.Empty, DatabaseName = "FakturyCorrectionSaveTests",
-				UserName = "dalbeno", Password = "x", PacketSize = "8192", Timeout = "30", AuthenticationMode = 1
-			};
-			CBDPolaczenie.CancelConnection();
-			using (var master = new SqlConnection(CBDPolaczenie.MasterDatabaseConnectionString))
-			{
-				master.Open();
-				new SqlCommand("IF DB_ID('FakturyCorrectionSaveTests') IS NOT NULL DROP DATABASE [FakturyCorrectionSaveTests]", master).ExecuteNonQuery();
-			}
-			CBDInit.CreateDatabase();
+			DatabaseTests.CreateDatabase("FakturyCorrectionSaveTests");
 
 			// KorektaSprzedazy's save makes each new correction's row so, then finds it by its Guid.
 			using (var korekty = new NavBDKorektyFakturSprzedazy())
