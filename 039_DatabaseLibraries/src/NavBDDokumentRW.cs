@@ -132,7 +132,7 @@ namespace DatabaseLibraries
                 // records from 23:59 that day.
                 var dateTo = filtr.DataDo.Date.AddDays(1);
                 filter += $" AND [{TableName}].KiedyDodany>=@dateFrom";
-                filter += $" AND [{TableName}].KiedyDodany<=@dateTo";
+                filter += $" AND [{TableName}].KiedyDodany<@dateTo";
                 SetUserParameter("dateFrom", dateFrom);
                 SetUserParameter("dateTo", dateTo);
             }
@@ -143,7 +143,7 @@ namespace DatabaseLibraries
             // filter is never empty.
             filter += $" AND [{TableName}].IDDokumentStorno is null";
             filter = filter.Trim().Replace(@"WHERE  AND", "WHERE");
-            if (filter.StartsWith(" AND")) filter = filter.Substring(4);
+            if (filter.StartsWith("AND ")) filter = filter.Substring(4);
             base.SetFilter(filter);
         }
 

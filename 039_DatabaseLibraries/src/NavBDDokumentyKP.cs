@@ -148,7 +148,7 @@ namespace DatabaseLibraries
                     // transaction assigned, or SqlClient refuses to execute it.
                     m_Command.Transaction = transaction;
 
-                    m_Command.CommandText = "SELECT MAX(DokumentyKP_ID) FROM DokumentyKP";
+                    m_Command.CommandText = "SELECT MAX(DokumentyKP_ID) FROM DokumentyKP WITH (UPDLOCK, HOLDLOCK)";
                     Object wynik = m_Command.ExecuteScalar();
 
                     // On an empty table MAX returns NULL, which arrives as DBNull.Value, so the
@@ -175,7 +175,7 @@ namespace DatabaseLibraries
             }
             catch (Exception)
             {
-                if (m_Command.Transaction != null)
+                if (m_Command.Transaction != null && m_Command.Transaction.Connection != null)
                 {
                     m_Command.Transaction.Rollback(COMMIT_TRANSACTION);
                 }
@@ -221,7 +221,7 @@ namespace DatabaseLibraries
 
             if (filtr.DataDo.HasValue)
             {
-                filter += @" AND (dokumenty_kp.DokumentyKP_DataWystawienia <= dbo.DodajSkladnikiDatyIGodziny(@dataDo, dokumenty_kp.DokumentyKP_Godzina))";
+                filter += @" AND (dokumenty_kp.DokumentyKP_DataWystawienia < dbo.DodajSkladnikiDatyIGodziny(@dataDo, dokumenty_kp.DokumentyKP_Godzina))";
                 // The upper bound is the day after DataDo, so the whole of DataDo is included. For
                 // example, a DataDo on the 5th becomes midnight of the 6th, and both bounds are
                 // combined with the row's own Godzina column.
@@ -389,7 +389,7 @@ namespace DatabaseLibraries
 
         /// <summary>
         /// Unlike UsunKPDoDokumentu, this updates the Dokumenty table and selects rows by
-        /// DokumentyKP_ID. DokumentMMPW is not listed here, so it ends in the ArgumentException.
+        /// DokumentyKP_ID.
         /// </summary>
         public void UsunPowiazanieKPZDokumentem(int idDokumentu, RodzajDokumentu rodzajDokumentu)
         {
@@ -414,6 +414,11 @@ namespace DatabaseLibraries
                 case RodzajDokumentu.DokumentMMRW:
                     {
                         columnName = TableNames.TABELA_DOKUMENTY_KP_MMRW_NUMER;
+                        break;
+                    }
+                case RodzajDokumentu.DokumentMMPW:
+                    {
+                        columnName = TableNames.TABELA_DOKUMENTY_KP_MMPW_ID;
                         break;
                     }
                 case RodzajDokumentu.DokumentPZ:

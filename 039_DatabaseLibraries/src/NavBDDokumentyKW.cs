@@ -135,7 +135,7 @@ namespace DatabaseLibraries
 
             if (filtr.DataDo.HasValue)
             {
-                filter += @" AND (dokumenty_kw.DokumentyKW_DataWystawienia <= dbo.DodajSkladnikiDatyIGodziny(@dataDo, dokumenty_kw.DokumentyKW_Godzina))";
+                filter += @" AND (dokumenty_kw.DokumentyKW_DataWystawienia < dbo.DodajSkladnikiDatyIGodziny(@dataDo, dokumenty_kw.DokumentyKW_Godzina))";
                 // Moving DataDo one day forward includes the whole of DataDo. For example, the 5th
                 // becomes midnight of the 6th.
                 SetUserParameter("@dataDo", filtr.DataDo.Value.Date.AddDays(1));
@@ -225,17 +225,17 @@ namespace DatabaseLibraries
                     }
                 case RodzajDokumentu.DokumentMMPW:
                     {
-                        columnName = TableNames.TABELA_DOKUMENTY_KP_MMPW_ID;
+                        columnName = TableNames.TABELA_DOKUMENTY_KW_MMPW_ID;
                         break;
                     }
                 case RodzajDokumentu.DokumentPHPZ:
                     {
-                        columnName = TableNames.TABELA_DOKUMENTY_KP_PHPZ_ID;
+                        columnName = TableNames.TABELA_DOKUMENTY_KW_PHPZ_ID;
                         break;
                     }
                 case RodzajDokumentu.DokumentPWPZ:
                     {
-                        columnName = TableNames.TABELA_DOKUMENTY_KP_PWPZ_ID;
+                        columnName = TableNames.TABELA_DOKUMENTY_KW_PWPZ_ID;
                         break;
                     }
                 case RodzajDokumentu.DokumentPAKP:
@@ -295,17 +295,17 @@ namespace DatabaseLibraries
                     }
                 case RodzajDokumentu.DokumentMMPW:
                     {
-                        columnName = TableNames.TABELA_DOKUMENTY_KP_MMPW_ID;
+                        columnName = TableNames.TABELA_DOKUMENTY_KW_MMPW_ID;
                         break;
                     }
                 case RodzajDokumentu.DokumentPHPZ:
                     {
-                        columnName = TableNames.TABELA_DOKUMENTY_KP_PHPZ_ID;
+                        columnName = TableNames.TABELA_DOKUMENTY_KW_PHPZ_ID;
                         break;
                     }
                 case RodzajDokumentu.DokumentPWPZ:
                     {
-                        columnName = TableNames.TABELA_DOKUMENTY_KP_PWPZ_ID;
+                        columnName = TableNames.TABELA_DOKUMENTY_KW_PWPZ_ID;
                         break;
                     }
                 case RodzajDokumentu.DokumentPAKP:
@@ -377,7 +377,7 @@ namespace DatabaseLibraries
                 {
                     m_Command.Transaction = transaction;
 
-                    m_Command.CommandText = "SELECT MAX(DOKUMENTYKW_ID) FROM DokumentyKW";
+                    m_Command.CommandText = "SELECT MAX(DOKUMENTYKW_ID) FROM DokumentyKW WITH (UPDLOCK, HOLDLOCK)";
                     Object wynik = m_Command.ExecuteScalar();
                     // An empty table yields DBNull.Value from MAX, so the first ID is 1. Otherwise
                     // 41 becomes 42.
@@ -400,7 +400,7 @@ namespace DatabaseLibraries
             }
             catch (Exception)
             {
-                if (m_Command.Transaction != null)
+                if (m_Command.Transaction != null && m_Command.Transaction.Connection != null)
                 {
                     m_Command.Transaction.Rollback(COMMIT_TRANSACTION);
                 }

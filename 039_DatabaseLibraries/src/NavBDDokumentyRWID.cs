@@ -26,7 +26,7 @@ namespace DatabaseLibraries
             if (filtr.StatusDatyOdDo == Status.Aktywny)
             {
                 filterString += ";MagzSysDataDokumentu >= @DataOd";
-                filterString += ";MagzSysDataDokumentu <= @DataDo";
+                filterString += ";MagzSysDataDokumentu < @DataDo";
                 this.SetUserParameter("@DataOd", filtr.DataOd.Date);
                 // The end date is cut to midnight and moved one day on, so every document from the
                 // end day is included. The 10th becomes midnight on the 11th.
@@ -45,8 +45,7 @@ namespace DatabaseLibraries
             }
             if (filtr.StatusWaluta == Status.Aktywny)
             {
-                // Unlike the PW and PZ warehouse filters, the currency here must match the given
-                // symbol.
+                // The currency here must match the given symbol.
                 filterString += ";MagzSysWaluta_Symbol = @Waluta";
                 this.SetUserParameter("@Waluta", filtr.SymbolWaluty);
             }

@@ -417,10 +417,10 @@ namespace DatabaseLibraries
             }
             catch (Exception)
             {
-                // Any failure is rolled back here and not rethrown, so the caller gets no
-                // exception and cannot tell whether the row was updated.
+                // Any failure is rolled back here and passed on to the caller.
                 if(Command.Transaction != null)
                     Command.Transaction.Rollback();
+                throw;
             }
             finally
             {
@@ -690,7 +690,7 @@ namespace DatabaseLibraries
                     // linked invoice.
                     m_Command.Parameters.Add(ID_FAKTURY, SqlDbType.Int).Value = (idFaktury != null ? (object)idFaktury : DBNull.Value);
                     m_Command.Parameters.Add(ID_KONTRAHENTA, SqlDbType.Int).Value = idKontrahenta;
-                    m_Command.Parameters.Add("KOREKTA_GUID", SqlDbType.UniqueIdentifier).Value = Numeracja.LINIA_GLOWNA;
+                    m_Command.Parameters.Add("KOREKTA_GUID", SqlDbType.UniqueIdentifier).Value = Guid.NewGuid();
 
                     m_Command.ExecuteNonQuery();
 

@@ -118,7 +118,7 @@ namespace DatabaseLibraries
 
 		public CMaterial DajMaterialWedlugEAN(string eanCode)
 		{
-			var data = GetRow("Materialy.KodPaskowy", eanCode);
+			var data = GetRow("KodPaskowy", eanCode);
 			if (data.Tables[0].Rows.Count > 0)
 				return CMaterial.UtworzDokument(data.Tables[0].Rows[0]);
 
@@ -136,7 +136,7 @@ namespace DatabaseLibraries
 
 		public DataTable DajMaterialyWedlugEAN(string eanCode)
 		{
-			return GetRow("Materialy.KodPaskowy", eanCode).Tables[0];
+			return GetRow("KodPaskowy", eanCode).Tables[0];
 		}
 
 		public DataTable DajMaterialy(IEnumerable<int> idTowarow)
@@ -159,7 +159,7 @@ namespace DatabaseLibraries
 		{
 			// The Guid is upper-cased before comparing, because the Guid column is read as
 			// VarChar.
-			return GetRow("Materialy.Guid", guidTowaru.ToString().ToUpper()).Tables[0].Rows[0];
+			return GetRow("Guid", guidTowaru.ToString().ToUpper()).Tables[0].Rows[0];
 		}
 
 		public bool Exists(string nazwa, string jednostka, string kod, bool ignoreHidden = false)
@@ -168,10 +168,10 @@ namespace DatabaseLibraries
 			var jmParam = new SqlParameter("@Jednostka", SqlDbType.VarChar) { Value = jednostka };
 			var kodParam = new SqlParameter("@Kod", SqlDbType.VarChar) { Value = kod };
 
-			// With ignoreHidden true only hidden products are counted, and otherwise only visible
-			// ones, never both.
+			// With ignoreHidden true both hidden and visible products are counted, and otherwise
+			// only visible ones.
 			var zapytanie = ignoreHidden
-				? "SELECT COUNT(*) FROM Materialy WHERE Nazwa = @Nazwa AND Jednostka = @Jednostka AND Kod = @Kod AND Materialy.Utracony = 1"
+				? "SELECT COUNT(*) FROM Materialy WHERE Nazwa = @Nazwa AND Jednostka = @Jednostka AND Kod = @Kod"
 				: "SELECT COUNT(*) FROM Materialy WHERE Nazwa = @Nazwa AND Jednostka = @Jednostka AND Kod = @Kod AND Materialy.Utracony = 0";
 
 			return

@@ -3,10 +3,13 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using CommonClasses;
 using CommonClasses.Enums;
 using DatabaseLibraries;
+using DatabaseLibraries.DatabaseObjectProvider.NumeryDokumentow;
+using BaseClasses.Models;
 using Xunit;
 
 namespace Faktury.Tests
@@ -140,6 +143,61 @@ namespace Faktury.Tests
 			}
 		}
 
+		internal static void CreateDatabase(string name)
+		{
+			StartStandIn();
+			CBDPolaczenie.CurrentConnectionParameters = new ConnectionParameters
+			{
+				ConfigName = "TEST", Workstation = "127.0.0.1,1433", InstanceName = string.Empty, DatabaseName = name,
+				UserName = "dalbeno", Password = "x", PacketSize = "8192", Timeout = "30", AuthenticationMode = 1
+			};
+			CBDPolaczenie.CancelConnection();
+			using (var master = new SqlConnection(CBDPolaczenie.MasterDatabaseConnectionString))
+			{
+				master.Open();
+				new SqlCommand("IF DB_ID('" + name + "') IS NOT NULL DROP DATABASE [" + name + "]", master).ExecuteNonQuery();
+			}
+			CBDInit.CreateDatabase();
+		}
+
+		[Fact]
+		public void CalendarEvents_FilteredByUser_ListOnlyThatUsersEvents()
+		{
+			CreateDatabase("FakturyCalendarTests");
+			Scalar("INSERT INTO BDSchedulerEvents (Temat, IdUzytkownika) VALUES ('Spotkanie', 7), ('Inne', 8)");
+			using (var events = new NavBDSchedulerEvents())
+			{
+				events.SetFilter(new BaseClasses.Filters.CFiltrEventow { IdUzytkownika = 7, StatusUzytkownik = BaseClasses.Enums.Filtr.Status.Aktywny });
+				DataTable rows = events.FirstPage();
+				Assert.Equal("Spotkanie", Assert.Single(rows.Rows.Cast<DataRow>())["Temat"]);
+			}
+		}
+
+		[Fact]
+		public void RodoIncident_Deleted_TakesItsAttachmentsAlong()
+		{
+			CreateDatabase("FakturyRodoTests");
+			Guid guid = Guid.NewGuid();
+			int id;
+			using (var connection = CBDPolaczenie.GetNewConnection())
+			{
+				connection.Open();
+				var insert = new SqlCommand("INSERT INTO NavBDRodoEwidencjaIncydentow (cGuid) VALUES (@g); INSERT INTO NavBDZalaczniki (GuidDokumentu, Nazwa) VALUES (@g, 'zgloszenie.pdf'); SELECT nId FROM NavBDRodoEwidencjaIncydentow WHERE cGuid = @g", connection);
+				insert.Parameters.AddWithValue("@g", guid);
+				id = Convert.ToInt32(insert.ExecuteScalar());
+			}
+
+			new NavBDRodoEwidencjaIncydentow().DeleteItem(id);
+
+			using (var connection = CBDPolaczenie.GetNewConnection())
+			{
+				connection.Open();
+				var count = new SqlCommand("SELECT COUNT(*) FROM NavBDZalaczniki WHERE GuidDokumentu = @g", connection);
+				count.Parameters.AddWithValue("@g", guid);
+				Assert.Equal(0, Convert.ToInt32(count.ExecuteScalar()));
+			}
+		}
+
 		[Fact]
 		public void CBDLimits_CountsTheSalesInvoicesOfThatMonthOnly()
 		{
@@ -177,6 +235,98 @@ namespace Faktury.Tests
 
 			Assert.Equal(2, CBDLimits.LiczbaFakturSprzedazy(2026, 3));
 			Assert.Equal(0, CBDLimits.LiczbaFakturSprzedazy(2026, 4));
+		}
+
+		internal static object Scalar(string sql)
+		{
+			using (var c = CBDPolaczenie.GetNewConnection())
+			{
+				c.Open();
+				return new SqlCommand(sql, c).ExecuteScalar();
+			}
+		}
+
+		[Fact]
+		public void NavigablesOfReceiptLinesAndJpkFiles_ReadTheReceiptsLines_AndLockAFile()
+		{
+			CreateDatabase("FakturyNavigablesTests");
+			// Receipt 1 has line 2, receipt 2 has line 1.
+			Scalar("INSERT INTO [PZWierszDane_parametrPZ] (PZWIERSZE, NAZWA) VALUES (2, 'Śruba'); INSERT INTO [PZWierszDane_parametrPZ] (PZWIERSZE, NAZWA) VALUES (1, 'Nakrętka');"
+				+ "INSERT INTO [v_DokumentyJPK] (JPK_Nazwa, JPK_Zablokowany) VALUES ('JPK_VAT_7K', 0)");
+
+			using (var nav = new NavBDDokumentPZWiersz())
+			{
+				DataRow line = Assert.Single(nav.DajPozycje(1));
+				Assert.Equal("Śruba", line["NAZWA"]);
+			}
+
+			int idJpk = (int)Scalar("SELECT MAX(JPK_Id) FROM [v_DokumentyJPK]");
+			using (var nav = new NavBDDokumentyJPK())
+				nav.DokumentZablokuj(idJpk);
+			Assert.True((bool)Scalar("SELECT JPK_Zablokowany FROM [v_DokumentyJPK] WHERE JPK_Id = " + idJpk));
+		}
+
+		[Fact]
+		public void NavBDFakturyZakupu_SettlesAndDeletesThePurchaseInvoice_NotTheSalesInvoiceOfThatId()
+		{
+			CreateDatabase("FakturyZakupuTests");
+			Scalar("INSERT INTO BDFakturyZakupu (ID, IDPodmiotu, IDLiniinumeracji) VALUES (1, 1, '00000000-0000-0000-0000-000000000000'); INSERT INTO BDFakturySprzedazy (DoZaplaty, Flagi) VALUES (500, 0);"
+				+ "INSERT INTO KsiegaHandlowa (IDFakturyZakupu, Wartosc, RozliczonoGotowkaSprzedacz, RozliczonoKarta, RozliczonoPrzelew, RodzajOperacji) VALUES (1, 100, 0, 0, 0, 0);"
+				+ "INSERT INTO VFakturyZakupuWartoscCalkowita (id, WartoscCalkowitaMagazynowa) VALUES (1, 60)");
+
+			using (var nav = new NavBDFakturyZakupu())
+				nav.UstawDoZaplaty(1);
+
+			// Book 100 less warehouse value 60 leaves 40 due, a part payment (flag 2).
+			Assert.Equal(40.0, Convert.ToDouble(Scalar("SELECT DoZaplaty FROM BDFakturyZakupu WHERE ID = 1")));
+			Assert.Equal(2, NavBDFakturyZakupu.PobierzFlage(1));
+			Assert.Equal(500.0, Convert.ToDouble(Scalar("SELECT DoZaplaty FROM BDFakturySprzedazy WHERE ID = 1")));
+
+			using (var nav = new NavBDFakturyZakupu())
+				nav.UsunFakture(1);
+			Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM BDFakturyZakupu")));
+			Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM BDFakturySprzedazy")));
+		}
+
+		[Fact]
+		public void Receipt_PaidItsGrossValue_OwesNothingAndIsPaid()
+		{
+			CreateDatabase("FakturyParagonyTests");
+			// Gross 123.00 holds 23.00 of VAT; 123.00 is paid.
+			Scalar("INSERT INTO Paragony (nWartoscBrutto) VALUES (123); INSERT INTO TabelaPolRVAT (nIDRejestru, nWartoscBrutto, nKwotaVAT) VALUES (1, 123, 23);"
+				+ "INSERT INTO TabelaPlatnosci (nTZ_IDParagonu, nKwota) VALUES (1, 123)");
+
+			using (var paragony = new NavBDParagony())
+				paragony.UstawDoZaplaty(1);
+
+			Assert.Equal(0m, Scalar("SELECT nKwotadoZaplaty FROM Paragony WHERE nIDParagonu = 1"));
+			Assert.Equal("4", Scalar("SELECT nStatus FROM Paragony WHERE nIDParagonu = 1"));
+		}
+
+		[Fact]
+		public void SalesCorrectionsIdList_FilteredByCompanyOnly_LoadsThatCompanysRows()
+		{
+			CreateDatabase("FakturyCorrectionsIdTests");
+			Scalar("INSERT INTO Korekty_sprzedazy (Id_podmiotu) VALUES (1), (2)");
+
+			// The contractor statement and the JPK_FA export collect the corrections' ids so, with no date range.
+			using (var korekty = new NavBDKorektySprzedazyID())
+			{
+				korekty.SetFilter(new BaseClasses.Filters.CFiltrFaktur { StatusPodmiot = BaseClasses.Enums.Filtr.Status.Aktywny, IdPodmiotu = 1 });
+				korekty.PageSize = int.MaxValue;
+				Assert.Single(korekty.FirstPage().Rows);
+			}
+		}
+
+		[Fact]
+		public void CreateFormattedNumber_ResolvesTheDayOfYearAndChecksumTokens()
+		{
+			var opcje = OpcjeNumeracji.UtworzPrzykladowe(1, Guid.Empty, string.Empty, null, null);
+			string dzien = DateTime.Today.DayOfYear.ToString();
+
+			Assert.Equal("FV/7/" + dzien, CNumeryDokumentow.CreateFormattedNumber("FV/%/!%D", 7, opcje));
+			Assert.Equal("FV/7/" + dzien + "/" + CNumeryDokumentow.WyznaczSumeKontrolna("FV/7/" + dzien + "/"),
+				CNumeryDokumentow.CreateFormattedNumber("FV/#/!#D/###SUM###", 7, opcje));
 		}
 	}
 }

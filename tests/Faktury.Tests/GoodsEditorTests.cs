@@ -102,5 +102,21 @@ namespace Faktury.Tests
 				Assert.Equal(108m, cena.Brutto);
 			}
 		}
+
+		[Fact]
+		public void PricesOfOnePriceType_AreReadForTheGoods()
+		{
+			DatabaseTests.CreateDatabase("FakturyGoodsPricesTests");
+			var zakup = Guid.NewGuid();
+			DatabaseTests.Scalar("INSERT INTO RodzajeCen (Guid, Nazwa, Aktywny) VALUES ('" + Guid.NewGuid() + "', N'Detaliczna', 1); INSERT INTO RodzajeCen (Guid, Nazwa, Aktywny) VALUES ('" + zakup + "', N'Zakupu', 1);"
+				+ "INSERT INTO Ceny (IdTowaru, IdRodzajuCeny, CenaNetto, CzyPozycja) SELECT 7, IdRodzaju, 100, 0 FROM RodzajeCen");
+
+			// MagazynHelper reads the goods' prices of one price type through these.
+			var rodzaj = new BaseClasses.Database.RodzajCeny { Guid = zakup };
+			using (var ceny = new NavBDMaterialyCenyBezRodzaju())
+				Assert.Single(ceny.DajCenyDoTowarow(new List<int> { 7 }, rodzaj).Rows);
+			using (var ceny = new NavBDMaterialyCeny())
+				Assert.Single(ceny.DajCenyDoTowarow(new List<int> { 7 }, rodzaj).Rows);
+		}
 	}
 }

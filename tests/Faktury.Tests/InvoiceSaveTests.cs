@@ -42,5 +42,19 @@ namespace Faktury.Tests
 			Assert.Equal(2, druga.NumerGlowny);
 			Assert.Equal("02", druga.NumerSformatowany);
 		}
+
+		[Fact]
+		public void NewSalesCorrections_GetGuidsOfTheirOwn()
+		{
+			DatabaseTests.CreateDatabase("FakturyCorrectionSaveTests");
+
+			// KorektaSprzedazy's save makes each new correction's row so, then finds it by its Guid.
+			using (var korekty = new NavBDKorektyFakturSprzedazy())
+			{
+				var pierwsza = korekty.UtworzNowaKorekte(1, null, 1)["KOREKTA_GUID"];
+				var druga = korekty.UtworzNowaKorekte(1, null, 1)["KOREKTA_GUID"];
+				Assert.NotEqual(pierwsza, druga);
+			}
+		}
 	}
 }

@@ -2115,7 +2115,8 @@ CREATE TABLE [NavBDRodoDaneDoUsuniecia] (
   [nIdTypAsortymentu] int NULL,
   [cWartoscNowa] nvarchar(max) NULL,
   [cWartosaPoprzednia] nvarchar(max) NULL,
-  [cNumerDokumentu] nvarchar(max) NULL
+  [cNumerDokumentu] nvarchar(max) NULL,
+  [nIdContext] int NULL
 );
 CREATE TABLE [RodoNazwaPola] (
   [cNazwaPolaRodo] nvarchar(max) NULL,
@@ -9353,11 +9354,11 @@ CREATE TABLE [Korekty_faktur_pozycje_zakupu] (
 );
 CREATE TABLE [KSH] (
   [kasahandlowa_id] int NULL,
-  [kierunek] nvarchar(max) NULL
+  [kierunek] int NULL
 );
 CREATE TABLE [KasaBankowa] (
   [korekta] nvarchar(max) NULL,
-  [kierunek] nvarchar(max) NULL
+  [kierunek] int NULL
 );
 CREATE TABLE [Korekty_faktur_platnosci_info] (
   [dokument_id] int NULL
@@ -9976,7 +9977,7 @@ CREATE TABLE [ROZLICZENIA] (
   [ID_rozliczanego] int NULL,
   [PLATNOSC] nvarchar(max) NULL,
   [WartoscRozliczenia] decimal(19,4) NULL,
-  [ZaokraglenieKwotyRozliczenia] nvarchar(max) NULL,
+  [ZaokraglenieKwotyRozliczenia] decimal(19,4) NULL,
   [IDFakturaDo] int NULL,
   [IDFakturaZ] int NULL
 );
@@ -10170,9 +10171,9 @@ CREATE TABLE [DokumentyKW] (
   [DokumentyKW_IDMMWM] int NULL,
   [DokumentyKW_IDPZ] int NULL,
   [DokumentyKW_IDMMPZ] int NULL,
-  [DokumentyKP_IDMMPW] int NULL,
-  [DokumentyKP_IDPHPZ] int NULL,
-  [DokumentyKP_IDPWPZ] int NULL,
+  [DokumentyKW_IDMMPW] int NULL,
+  [DokumentyKW_IDPHPZ] int NULL,
+  [DokumentyKW_IDPWPZ] int NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );
@@ -10303,6 +10304,8 @@ CREATE TABLE [BDFakturyZakupu] (
   [RozliczonoKarta] float NULL,
   [RozliczonoPrzelew] float NULL,
   [IDLiniinumeracji] uniqueidentifier NULL,
+  [PrzekroczonoLimit] bit NULL DEFAULT 0,
+  [DoZaplaty] float NULL,
   [IsDeleted] bit NULL DEFAULT 0,
   [DELETED] bit NULL DEFAULT 0
 );

@@ -265,6 +265,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
             row[CRM.zk_IDOdbiorcy] = DataGettingHelper.ToNullableDatabase(z.IDOdbiorcy);
             row[CRM.zk_IDKasy] = z.IDKasy;
             row[CRM.zk_IDFlagi] = z.IDFlagi.HasValue ? (object)z.IDFlagi.Value : DBNull.Value;
+            row[CRM.zk_IDZlecenia] = DataGettingHelper.ToNullableDatabase(z.IDZlecenia);
 
             row[CRM.zk_Data] = z.DataWystawienia;
             row[CRM.zk_TerminZaplaty] = z.TerminZaplaty;
@@ -347,6 +348,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
                 var pozycja = CZamowieniePozycja.ReadRow(row);
                 this.Pozycje.Add(pozycja);
             }
+            // The loop walks every item, not only the new ones, so the sums are cleared first.
+            this.Licznik.Wyzeruj();
             foreach (var pozycja in this.Pozycje)
             {
                 // Net and gross price are both taken from the retail price. The counter then
