@@ -233,8 +233,7 @@ namespace DatabaseLibraries
 
         /// <summary>
         /// Computes the amount due and the payment status in one transaction, then stores both and
-        /// sets zablokuj_job = 1. Any exception is rolled back and not rethrown, so the caller gets
-        /// no error.
+        /// sets zablokuj_job = 1. Any exception is rolled back and passed on to the caller.
         /// </summary>
         public void UstawDoZaplaty(int idKorekty)
         {
