@@ -27,19 +27,7 @@ namespace Faktury.Tests
 		[Fact]
 		public void CompanyFinishedInTheCompanyDataWindow_IsListedByTheCache()
 		{
-			DatabaseTests.StartStandIn();
-			CBDPolaczenie.CurrentConnectionParameters = new ConnectionParameters
-			{
-				ConfigName = "TEST", Workstation = "127.0.0.1,1433", InstanceName = string.Empty, DatabaseName = "FakturyCompaniesTests",
-				UserName = "dalbeno", Password = "x", PacketSize = "8192", Timeout = "30", AuthenticationMode = 1
-			};
-			CBDPolaczenie.CancelConnection();
-			using (var master = new SqlConnection(CBDPolaczenie.MasterDatabaseConnectionString))
-			{
-				master.Open();
-				new SqlCommand("IF DB_ID('FakturyCompaniesTests') IS NOT NULL DROP DATABASE [FakturyCompaniesTests]", master).ExecuteNonQuery();
-			}
-			CBDInit.CreateDatabase();
+			DatabaseTests.CreateDatabase("FakturyCompaniesTests");
 
 			TestContainer.Register();
 			using (var form = new FNowaFirma())

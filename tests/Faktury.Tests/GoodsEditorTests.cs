@@ -36,19 +36,7 @@ namespace Faktury.Tests
 		[Fact]
 		public void NewProduct_SavedWithOk_IsReadBackByDocumentEdit()
 		{
-			DatabaseTests.StartStandIn();
-			CBDPolaczenie.CurrentConnectionParameters = new ConnectionParameters
-			{
-				ConfigName = "TEST", Workstation = "127.0.0.1,1433", InstanceName = string.Empty, DatabaseName = "FakturyGoodsEditorTests",
-				UserName = "dalbeno", Password = "x", PacketSize = "8192", Timeout = "30", AuthenticationMode = 1
-			};
-			CBDPolaczenie.CancelConnection();
-			using (var master = new SqlConnection(CBDPolaczenie.MasterDatabaseConnectionString))
-			{
-				master.Open();
-				new SqlCommand("IF DB_ID('FakturyGoodsEditorTests') IS NOT NULL DROP DATABASE [FakturyGoodsEditorTests]", master).ExecuteNonQuery();
-			}
-			CBDInit.CreateDatabase();
+			DatabaseTests.CreateDatabase("FakturyGoodsEditorTests");
 			var zakup = Guid.NewGuid();
 			var polaczenie = new CBDPolaczenie();
 			polaczenie.Initialize();

@@ -18,19 +18,7 @@ namespace Faktury.Tests
 		[Fact]
 		public void NewSalesInvoices_AreNumberedOneAfterAnotherOnTheMainNumberingLine()
 		{
-			DatabaseTests.StartStandIn();
-			CBDPolaczenie.CurrentConnectionParameters = new ConnectionParameters
-			{
-				ConfigName = "TEST", Workstation = "127.0.0.1,1433", InstanceName = string.Empty, DatabaseName = "FakturyInvoiceSaveTests",
-				UserName = "dalbeno", Password = "x", PacketSize = "8192", Timeout = "30", AuthenticationMode = 1
-			};
-			CBDPolaczenie.CancelConnection();
-			using (var master = new SqlConnection(CBDPolaczenie.MasterDatabaseConnectionString))
-			{
-				master.Open();
-				new SqlCommand("IF DB_ID('FakturyInvoiceSaveTests') IS NOT NULL DROP DATABASE [FakturyInvoiceSaveTests]", master).ExecuteNonQuery();
-			}
-			CBDInit.CreateDatabase();
+			DatabaseTests.CreateDatabase("FakturyInvoiceSaveTests");
 			CCommonSettings.CurrentUserProfile = new UserProfile { Id = 1, Nazwa = "admin", Admin = true };
 			TestContainer.Register();
 			DatabaseLibraries.DatabaseObjectProvider.NumeryDokumentow.LinieNumeracjiCache.Cache.Refresh();

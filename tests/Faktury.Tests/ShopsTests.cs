@@ -82,19 +82,7 @@ namespace Faktury.Tests
 		[Fact]
 		public void BaseLinkerCacheTakesAProductWithoutEanCodeOrSymbolAndFindsNoProductForAnUnknownId()
 		{
-			DatabaseTests.StartStandIn();
-			CBDPolaczenie.CurrentConnectionParameters = new ConnectionParameters
-			{
-				ConfigName = "TEST", Workstation = "127.0.0.1,1433", InstanceName = string.Empty, DatabaseName = "FakturyShopsTests",
-				UserName = "dalbeno", Password = "x", PacketSize = "8192", Timeout = "30", AuthenticationMode = 1
-			};
-			CBDPolaczenie.CancelConnection();
-			using (var master = new SqlConnection(CBDPolaczenie.MasterDatabaseConnectionString))
-			{
-				master.Open();
-				new SqlCommand("IF DB_ID('FakturyShopsTests') IS NOT NULL DROP DATABASE [FakturyShopsTests]", master).ExecuteNonQuery();
-			}
-			CBDInit.CreateDatabase();
+			DatabaseTests.CreateDatabase("FakturyShopsTests");
 			BaseLinkerCache.Reload();
 
 			BaseLinkerCache.SetMaterial(new CMaterial { Id = 7, Nazwa = "Śruba M8" });
