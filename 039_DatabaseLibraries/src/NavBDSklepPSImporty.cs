@@ -10,7 +10,7 @@ namespace DatabaseLibraries
     public class NavBDSklepPSImporty : BaseNavigable
     {
         public NavBDSklepPSImporty()
-            : base("NavBDSklepPSImporty", "IdImportu", string.Empty)
+            : base("BDSklepPSImporty", "IdImportu", string.Empty)
         {
             PageSize = int.MaxValue;
             AddColumn("IdImportu", SqlDbType.Int);

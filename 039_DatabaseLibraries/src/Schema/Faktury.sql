@@ -1298,7 +1298,7 @@ CREATE TABLE [Pl].[DokumentyZaplacone] (
   [PozostaloDoRozliczenia] money NULL,
   [InicjalWaluty] nvarchar(max) NULL
 );
-CREATE TABLE [NavBDSklepPSImporty] (
+CREATE TABLE [BDSklepPSImporty] (
   [IdImportu] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
   [IdTypuImportu] int NULL,
   [DataOd] datetime NULL,
@@ -9083,10 +9083,6 @@ CREATE TABLE [Zewnetrzny].[DokumentyPEF] (
   [DM_Date] datetime NULL,
   [Wersja] int NULL,
   [Xml] nvarchar(max) NULL
-);
-CREATE TABLE [BDSklepPSImporty] (
-  [IdImportu] int NULL,
-  [IdTypuImportu] int NULL
 );
 CREATE TABLE [NavBDZalaczniki] (
   [IdZalacznika] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
