@@ -70,9 +70,12 @@ namespace DatabaseLibraries
             SetFilter(string.Format("ZamowieniaTowary.IdMaterialu = {0} and ZamowieniaTowary.Usuniete = 0", idTowaru));
 
             List<PozycjaHistoriiZamowienia> pozycje = new List<PozycjaHistoriiZamowienia>();
+            HashSet<int> dodaneId = new HashSet<int>();
 
             foreach (DataRow pozycjaRow in FirstPage().Rows)
             {
+                if (!dodaneId.Add(pozycjaRow["Id"].ToInt()))
+                    continue;
                 PozycjaHistoriiZamowienia pozycjaHistoriiZamowienia = new PozycjaHistoriiZamowienia();
                 pozycjaHistoriiZamowienia.ID = pozycjaRow["Id"].ToInt();
                 pozycjaHistoriiZamowienia.Guid = pozycjaRow["Guid"].ToGuid();
