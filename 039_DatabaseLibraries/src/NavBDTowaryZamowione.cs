@@ -77,7 +77,7 @@ namespace DatabaseLibraries
         pozycja.Jednostka = DataGettingHelper.ToString(row["JednostkaMiary"]);
         pozycja.Ilosc = DataGettingHelper.ToDecimal(row["Ilosc"]);
         pozycja.IloscDostarczona = DataGettingHelper.ToDecimal(row["IloscZrealizowanaZamowienie"]);
-        pozycja.LiczOdCenBrutto = DataGettingHelper.ToBool(row["Guid"]);
+        pozycja.LiczOdCenBrutto = DataGettingHelper.ToBool(row["LiczOdCenBrutto"]);
         pozycja.VAT = DataGettingHelper.ToInt(row["VAT"]);
         pozycja.Rabat = DataGettingHelper.ToDecimal(row["Rabat"]);
 
