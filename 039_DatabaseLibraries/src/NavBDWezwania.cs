@@ -130,7 +130,7 @@ namespace DatabaseLibraries
       // Sorted by short contractor name, then issue date. ID comes last so that summonses sharing
       // both keep a fixed order.
       string filter1 = (filter + "\r\nORDER BY Kontrahenci.NazwaSkrocona" + "\r\n       , Wezwania.DataWystawienia" + "\r\n       , Wezwania.ID").Trim().Replace("\r\n", " ");
-      if (filter1.StartsWith(" AND"))
+      if (filter1.StartsWith("AND "))
         filter1 = filter1.Substring(4);
       this.SetFilter(filter1);
     }
