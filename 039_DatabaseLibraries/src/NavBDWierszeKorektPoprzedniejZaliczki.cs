@@ -29,8 +29,8 @@ namespace DatabaseLibraries
             AddColumn(Naz(Pola.SpzKfzZalNumerPelny), SqlDbType.NVarChar, false, null, null);
             AddColumn(Naz(Pola.SpzKfzZalDataWys), SqlDbType.DateTime, false, null, null);
             AddColumn(Naz(Pola.SpzKfzZalDataOpl), SqlDbType.DateTime, false, null, null);
-            AddColumn(Naz(Pola.SpzKfzZalKwotaDo), SqlDbType.Int, false, null, null);
-            AddColumn(Naz(Pola.SpzKfzZalKwotaBrDo), SqlDbType.Int, false, null, null);
+            AddColumn(Naz(Pola.SpzKfzZalKwotaDo), SqlDbType.Money, false, null, null);
+            AddColumn(Naz(Pola.SpzKfzZalKwotaBrDo), SqlDbType.Money, false, null, null);
             AddColumn(Naz(Pola.SpzKfzZalKwotaVatDo), SqlDbType.Money, false, null, null);
             AddColumn(Naz(Pola.SpzKfzZalKwotaNaDo), SqlDbType.Money, false, null, null);
             AddColumn(Naz(Pola.SpzKfzZalUwagi), SqlDbType.NVarChar, false, null, null);
