@@ -86,7 +86,7 @@ SELECT
 SELECT
 	ISNULL([WEZWANIA_WIERSZE].[Id], -1) AS [Id]
 	FROM [WEZWANIA_WIERSZE]
-	WHERE [WEZWANIA_WIERSZE].[FakturaId] = @IdFaktury
+	WHERE [WEZWANIA_WIERSZE].[ProformaId] = @IdFaktury
 ", parameters), -1);
         }
 
