@@ -37,7 +37,7 @@ namespace DatabaseLibraries
       this.AddColumn("WierszZleceniaTowarGrupaId", SqlDbType.Int);
       this.AddColumn("WierszZleceniaKasowe", SqlDbType.Bit);
       this.AddColumn("OperacjaMagazynowaId", "WierszZleceniaTowarId", SqlDbType.Int, false);
-      // The join uses ZlecenieId, the same column DajTabelePozycji filters on.
+      // The join uses ZlecenieId.
       this.AddJoinCondition("ZlecenieId", false);
     }
 
@@ -62,7 +62,7 @@ namespace DatabaseLibraries
       // work order must come back on one page.
       this.PageSize = int.MaxValue;
       // Rows come back ordered by WierszZleceniaId.
-      return this.GetRowsOrdered("ZlecenieId", idZlecenia, this.IdColumn).Tables[this.TableName];
+      return this.GetRowsOrdered("WierszZleceniaZlecenieId", idZlecenia, this.IdColumn).Tables[this.TableName];
     }
   }
 }
