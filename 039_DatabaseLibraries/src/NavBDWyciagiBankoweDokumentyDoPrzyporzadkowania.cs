@@ -24,7 +24,7 @@ namespace DatabaseLibraries
       this.AddColumn("WyciagiBankoweDokumentSprzedazyBrutto", SqlDbType.Decimal);
       this.AddColumn("WyciagiBankoweKontrhntSklepWirtualnyNazwa", SqlDbType.NVarChar);
       this.AddColumn("WyciagiBankoweAnulowanieSkrot", SqlDbType.Int);
-      this.AddColumn("WyciagiBankowePlatnoscKwota", SqlDbType.Int);
+      this.AddColumn("WyciagiBankowePlatnoscKwota", SqlDbType.Decimal);
       this.HasDeleteFlagColumn = false;
     }
 
