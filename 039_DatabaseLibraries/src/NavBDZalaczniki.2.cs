@@ -139,7 +139,7 @@ namespace DatabaseLibraries
 				// Attachment rows are deleted first and the stored file contents for the same ids
 				// after; the two queries share no transaction here.
 				ExecuteQuery(GlobalLanguageDatabase.ZalacznikiFinanseJednostkiDelete + inRemove + GlobalLanguageDatabase.CloseComment);
-				ExecuteQuery(GlobalLanguageDatabase.ZalacznikiFinanseJednostkiPlikiDeleteList + inRemove + GlobalLanguageDatabase.GetArhiveQuery);
+				ExecuteQuery(GlobalLanguageDatabase.ZalacznikiFinanseJednostkiPlikiDeleteList + inRemove + GlobalLanguageDatabase.CloseComment);
 			}
 		}
 
