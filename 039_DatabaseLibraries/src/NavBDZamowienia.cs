@@ -135,7 +135,7 @@ namespace DatabaseLibraries
 			Guid guid = Guid.NewGuid();
 			DataSet dsNew = this.GetEmptyDataSet();
 			DataRow row = dsNew.Tables[0].NewRow();
-			row[GlobalLanguageDatabase.Column_ZamowieniaIdSposobuPlatnosci] = idPodmiotu;
+			row[GlobalLanguageDatabase.Column_ZamowieniaIdJednostki] = idPodmiotu;
 			row[GlobalLanguageDatabase.Column_ZamowieniaGuid] = guid;
 			row[GlobalLanguageDatabase.Column_ZamowieniaGuidNumerator] = Numeracja.LINIA_GLOWNA;
 			row[GlobalLanguageDatabase.Column_ZamowieniaFlag1] = false;
