@@ -23,9 +23,9 @@ namespace DatabaseLibraries
 			AddColumn(GlobalLanguageDatabase.Column_PlatnosciIdDokumentu, SqlDbType.Int);
 			AddColumn(GlobalLanguageDatabase.Column_PlatnosciKwota, SqlDbType.Decimal);
 			AddColumn(GlobalLanguageDatabase.Column_PlatnosciWaluta, SqlDbType.VarChar);
-			// This column and the one below are both typed as DateTime.
+			// This column is typed as DateTime.
 			AddColumn(GlobalLanguageDatabase.Column_PlatnosciIdDokumentuSubStr4, SqlDbType.DateTime);
-			AddColumn(GlobalLanguageDatabase.Column_PlatnosciWartoscNaPodanyDzien, SqlDbType.DateTime);
+			AddColumn(GlobalLanguageDatabase.Column_PlatnosciWartoscNaPodanyDzien, SqlDbType.Decimal);
 			AddColumn(GlobalLanguageDatabase.Column_PlatnosciWartoscOryginalna, SqlDbType.Decimal);
 			AddColumn(GlobalLanguageDatabase.Column_PlatnosciOznaczenie, SqlDbType.Int);
 		}
