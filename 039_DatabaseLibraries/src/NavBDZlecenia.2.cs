@@ -122,6 +122,7 @@ namespace DatabaseLibraries
          AddJoinCondition("zlecenia.[ID_Kontrahenta] = bestKSymbol.[ID]", false);
          AddJoinCondition("zlecenia.[ID_Podmiotu] = bestPKSymbol.[ID]", false);
          AddJoinCondition("zlecenia.[ID_Magazynu] = magazynSymbol.[ID]", false);
+         AddJoinCondition("zlecenia.[ID_MagazynuPrzyjecia] = magazynPrzyjeciaSymbol.[ID]", false);
 
          #endregion
       }
@@ -256,12 +257,12 @@ namespace DatabaseLibraries
          {
             // The ids are integers appended straight into the SQL text rather than passed as
             // parameters.
-            userFilter += "AND Kontrahent.ID = " + filtr.IdKontrahenta;
+            userFilter += " AND Kontrahent.ID = " + filtr.IdKontrahenta;
          }
 
          if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
          {
-            userFilter += "AND Podmiot.ID = " + filtr.IdPodmiotu;
+            userFilter += " AND Podmiot.ID = " + filtr.IdPodmiotu;
          }
 
          if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
@@ -272,9 +273,11 @@ namespace DatabaseLibraries
          // The deleted-flag condition is always appended, so the finished filter is never empty.
          userFilter += "   AND Zlecenia.Usuniety = 0";
 
-         // Every "AND " becomes a space, so the conditions are joined by spaces only; the text is
+         // Only the leading "AND " is removed, so the conditions stay joined by AND; the text is
          // handed to the base class in that form.
-         userFilter = userFilter.Trim().Replace("AND ", " ");
+         userFilter = userFilter.Trim();
+         if (userFilter.StartsWith("AND "))
+            userFilter = userFilter.Substring(4);
          if (userFilter.StartsWith(" OR"))
             userFilter = userFilter.Substring(4);
 
