@@ -159,7 +159,7 @@ namespace DatabaseLibraries
         }
 
         /// <summary>
-        /// Returns orders whose IDKonta equals the given id. UstawNumerZamowieniaTowaru writes that
+        /// Returns orders whose IDDokumentu equals the given id. UstawNumerFaktury writes that
         /// same column.
         /// </summary>
         public DataTable DajZleceniaDoFaktury(int idFaktury)
@@ -167,7 +167,7 @@ namespace DatabaseLibraries
             // Every match comes back in one page. The changed PageSize stays in effect for later
             // queries on this instance.
             PageSize = Int32.MaxValue;
-            return GetRowsWithWhereConditionApplied("IDKonta", idFaktury).Tables[TableName];
+            return GetRowsWithWhereConditionApplied("IDDokumentu", idFaktury).Tables[TableName];
         }
 
         public List<CZlecenie> DajZleceniaPrzypisaneDoFaktury(int idFaktury)
