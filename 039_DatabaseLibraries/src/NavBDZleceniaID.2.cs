@@ -57,12 +57,12 @@ namespace DatabaseLibraries
 
          if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
          {
-            userFilter += "AND Kontrahent.ID = " + filtr.IdKontrahenta;
+            userFilter += " AND Kontrahent.ID = " + filtr.IdKontrahenta;
          }
 
          if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
          {
-            userFilter += "AND Podmiot.ID = " + filtr.IdPodmiotu;
+            userFilter += " AND Podmiot.ID = " + filtr.IdPodmiotu;
          }
 
          if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
@@ -73,10 +73,10 @@ namespace DatabaseLibraries
          // Deleted orders are always excluded, so the filter is never empty.
          userFilter += "   AND Zlecenia.Usuniety = 0";
 
-         // Every "AND " is turned into a space before the filter reaches the base class, leaving
-         // the conditions joined by spaces.
-         userFilter = userFilter.Trim().Replace("AND ", " ");
-         if (userFilter.StartsWith(" OR"))
+         // The leading "AND " is removed before the filter reaches the base class, leaving
+         // the conditions joined by AND.
+         userFilter = userFilter.Trim();
+         if (userFilter.StartsWith("AND "))
             userFilter = userFilter.Substring(4);
 
          base.SetFilter(userFilter);
