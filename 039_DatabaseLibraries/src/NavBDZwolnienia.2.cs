@@ -63,7 +63,7 @@ namespace DatabaseLibraries
          {
             // Unlike the order filters, this text starts with its own WHERE keyword and compares
             // against a parameter value.
-            userFilter = "WHERE FormyZwolnienia.Usuniety = @Usuniety";
+            userFilter = "WHERE FormyZwolnienia.Usuniety <> @Usuniety";
             SetUserParameter("Usuniety", filtr.Widoczny);
          }
 
