@@ -40,7 +40,7 @@ namespace DatabaseLibraries
             AddColumn("EEE", "EEE_E0001", SqlDbType.NVarChar, false, null, null, Enums.Columns.Undefined);
             AddColumn("EEE", "EEE_E0024", SqlDbType.Int, false, null, null, Enums.Columns.Undefined);
             // One row per ITT_NR and ITT_GUID pair, the one with the highest ITT_ID.
-            AddJoinCondition("ITT_ID = (SELECT MAX(ITT1.ITT_ID) FROM _ITT0 ITT1 WHERE ITT1.ITT_NR = _ITT0.ITT_NR G AND ITT1.ITT_GUID = _ITT0.ITT_GUID G)", false);
+            AddJoinCondition("ITT_ID = (SELECT MAX(ITT1.ITT_ID) FROM _ITT0 ITT1 WHERE ITT1.ITT_NR = _ITT0.ITT_NR AND ITT1.ITT_GUID = _ITT0.ITT_GUID)", false);
         }
 
         /// <summary>
