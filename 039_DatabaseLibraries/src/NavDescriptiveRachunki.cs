@@ -43,10 +43,10 @@ namespace DatabaseLibraries
 			// source.
 			AddColumn("podmiot_nazwa", SqlDbType.VarChar, false, null, null, Enums.Columns.SprzedawcaNazwa);
 			AddColumn("podmiot_miejscowosc", SqlDbType.VarChar, false, null, null, Enums.Columns.SprzedawcaAdres);
-			AddColumn("kontrahent_nip", SqlDbType.VarChar, false, null, null, Enums.Columns.SprzedawcaNIP);
+			AddColumn("kontrahent_nip", SqlDbType.VarChar, false, null, null, Enums.Columns.NabywcaNIP);
 			AddColumn("kontrahent_nazwa", SqlDbType.VarChar, false, null, null, Enums.Columns.KontrahentNazwa);
 			AddColumn("kontrahent_miejscowosc", SqlDbType.VarChar, false, null, null, Enums.Columns.NabywcaAdres);
-			AddColumn("kontrahent_ulica", SqlDbType.VarChar, false, null, null, Enums.Columns.NabywcaNIP);
+			AddColumn("kontrahent_ulica", SqlDbType.VarChar, false, null, null, Enums.Columns.Undefined);
 			AddColumn("kontrahent_numerBudynku", SqlDbType.VarChar, false, null, null, Enums.Columns.Undefined);
 			AddColumn("kontrahent_numerLokalu", SqlDbType.VarChar, false, null, null, Enums.Columns.Undefined);
 			AddColumn("kontrahent_kodPocztowy", SqlDbType.VarChar, false, null, null, Enums.Columns.Undefined);
