@@ -3,12 +3,12 @@ using System.Data;
 namespace DatabaseLibraries;
 
 /// <summary>
-/// Describes the browsable columns of "zlecenia". Note that the second base argument is "Zlecenia"
-/// rather than the key column name "id" used by the other descriptors.
+/// Describes the browsable columns of "zlecenia". Note that the second base argument is the
+/// key column name "id", as used by the other descriptors.
 /// </summary>
 public class NavDescriptiveZlecenia : BaseDescriptiveNavigable
 {
-    public NavDescriptiveZlecenia() : base("zlecenia", "Zlecenia", string.Empty) 
+    public NavDescriptiveZlecenia() : base("zlecenia", "id", string.Empty) 
     {
         // Set explicitly to match the "usuniety" column registered at the end with the Usuniety
         // role.
