@@ -135,11 +135,11 @@ namespace DatabaseLibraries
         private static void CashDeskSettings(Resolvable<IUstawienia> setting)
         {
             CCommonSettings.DomyslnaKasa = setting.Instance.GetInt("domyslna.kasa", 1);
-            // All is true on an empty list as well, so a stored id with no matching cash desk and
-            // an empty Kasy both lead into the fallback.
-            if (DatabaseCache.Cache.Kasy.All((cashDesk) => cashDesk.Id != CCommonSettings.DomyslnaKasa))
+            // A stored id with no matching cash desk leads into the fallback; an empty Kasy keeps
+            // the stored id.
+            if (DatabaseCache.Cache.Kasy.Any() && DatabaseCache.Cache.Kasy.All((cashDesk) => cashDesk.Id != CCommonSettings.DomyslnaKasa))
             {
-                // Min throws InvalidOperationException when Kasy is empty. Otherwise the lowest id
+                // Kasy is not empty here, so the lowest id
                 // is used: with desks 3 and 5 and a stored 1, the result is 3.
                 CCommonSettings.DomyslnaKasa = DatabaseCache.Cache.Kasy.Min((cashDesk) => cashDesk.Id);
                 // The corrected id is saved, so the next start finds a valid desk without the
