@@ -384,29 +384,32 @@ namespace DatabaseLibraries
         }
 
         /// <summary>
-        /// Takes no lock and only updates TEXT on an existing row. A missing key is not inserted,
+        /// Only updates TEXT on an existing row. A missing key is not inserted,
         /// and FLAG and INTEGER are left as they are.
         /// </summary>
         public void SetLargeString(string id, string value)
         {
-            if (useSqlCommand)
+            lock (_lockObject)
             {
-                DateTime time = DateTime.Now;
-                try
+                if (useSqlCommand)
                 {
-                    cmdSQL.CommandText = "UPDATE Ustawienia SET TEXT = @v WHERE ID = @id";
-                    cmdSQL.Parameters.Clear();
-                    cmdSQL.Parameters.Add("id", SqlDbType.VarChar).Value = id;
-                    cmdSQL.Parameters.Add("v", SqlDbType.Text).Value = value;
+                    DateTime time = DateTime.Now;
+                    try
+                    {
+                        cmdSQL.CommandText = "UPDATE Ustawienia SET TEXT = @v WHERE ID = @id";
+                        cmdSQL.Parameters.Clear();
+                        cmdSQL.Parameters.Add("id", SqlDbType.VarChar).Value = id;
+                        cmdSQL.Parameters.Add("v", SqlDbType.Text).Value = value;
 
-                    ConnectionOpen();
-                    cmdSQL.ExecuteNonQuery();
-                    cmdSQL.Parameters.Clear();
-                }
-                finally
-                {
-                    ConnectionClose();
-                    DatabaseOperationLogger.Logger.LogQuery($"UPDATE Ustawienia SET TEXT = '...' WHERE ID = '{id}' - #{(DateTime.Now - time).TotalSeconds.ToString("0.0000")}");
+                        ConnectionOpen();
+                        cmdSQL.ExecuteNonQuery();
+                        cmdSQL.Parameters.Clear();
+                    }
+                    finally
+                    {
+                        ConnectionClose();
+                        DatabaseOperationLogger.Logger.LogQuery($"UPDATE Ustawienia SET TEXT = '...' WHERE ID = '{id}' - #{(DateTime.Now - time).TotalSeconds.ToString("0.0000")}");
+                    }
                 }
             }
         }
