@@ -446,9 +446,9 @@ namespace DatabaseLibraries
                 // lost to a reload.
                 if (!isCached)
                 {
-                    isCached = true;
                     f = new NavBDUstawienia();
                     data = f.FirstPage().DataSet;
+                    isCached = true;
                 }
             }
         }
@@ -548,23 +548,26 @@ namespace DatabaseLibraries
         {
 			// Writes straight to the database in both modes and bypasses the cache. BigText is
 			// sent as SqlDbType.Text.
-			if (dataInitialized)
+            lock (syncObject)
             {
-                DateTime time = DateTime.Now;
-                try
+                if (dataInitialized)
                 {
-                    command.CommandText = UstawieniaMethods.CreateSetLargeString();
-                    command.Parameters.Clear();
-                    command.Parameters.Add(UstawieniaMethods.ParamRegionalSett, SqlDbType.VarChar).Value = id;
-                    command.Parameters.Add(UstawieniaMethods.ParamBigText, SqlDbType.Text).Value = value;
-                    open();
-                    command.ExecuteNonQuery();
-                    command.Parameters.Clear();
-                }
-                finally
-                {
-                    close();
-                    DatabaseOperationLogger.Logger.LogQuery(string.Format("Save: '{0}', czas: '{1}' s", id, (DateTime.Now - time).TotalSeconds.ToString("0.00000")));
+                    DateTime time = DateTime.Now;
+                    try
+                    {
+                        command.CommandText = UstawieniaMethods.CreateSetLargeString();
+                        command.Parameters.Clear();
+                        command.Parameters.Add(UstawieniaMethods.ParamRegionalSett, SqlDbType.VarChar).Value = id;
+                        command.Parameters.Add(UstawieniaMethods.ParamBigText, SqlDbType.Text).Value = value;
+                        open();
+                        command.ExecuteNonQuery();
+                        command.Parameters.Clear();
+                    }
+                    finally
+                    {
+                        close();
+                        DatabaseOperationLogger.Logger.LogQuery(string.Format("Save: '{0}', czas: '{1}' s", id, (DateTime.Now - time).TotalSeconds.ToString("0.00000")));
+                    }
                 }
             }
         }
