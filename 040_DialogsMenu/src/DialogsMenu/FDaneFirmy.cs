@@ -668,6 +668,7 @@ namespace DialogsMenu
 			catch (Exception ex)
 			{
 				ErrorHandling.HandleException(ex);
+				return false;
 			}
 			return true;
 		}
@@ -697,6 +698,11 @@ namespace DialogsMenu
 		{
 			// Binding with OnPropertyChanged writes each keystroke straight into the row.
 			// formattingEnabled is false, so values pass through unformatted.
+			Binding istniejace = komponent.DataBindings[wlasciwosc];
+			if (istniejace != null)
+			{
+				komponent.DataBindings.Remove(istniejace);
+			}
 			komponent.DataBindings.Add(wlasciwosc, zrodlo, pole, false, DataSourceUpdateMode.OnPropertyChanged);
 		}
 
@@ -787,14 +793,16 @@ namespace DialogsMenu
 			byte[] dane = wiersz[h.a(75224269)] as byte[];
 			if (dane != null)
 			{
-				// The stream is disposed after FromStream returns, while the Image may still use
-				// it. For some formats GDI+ requires the stream to stay open for the image's
-				// lifetime.
+				// The image is copied into a bitmap before the stream is disposed. For some
+				// formats GDI+ requires the stream to stay open for the image's lifetime.
 				using (System.IO.MemoryStream strumien = new System.IO.MemoryStream(dane))
 				{
 					try
 					{
-						picLogo.Image = System.Drawing.Image.FromStream(strumien);
+						using (System.Drawing.Image obraz = System.Drawing.Image.FromStream(strumien))
+						{
+							picLogo.Image = new System.Drawing.Bitmap(obraz);
+						}
 					}
 					catch (Exception ex)
 					{
