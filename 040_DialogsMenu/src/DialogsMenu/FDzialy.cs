@@ -191,11 +191,16 @@ namespace DialogsMenu
 
 		private void obroRel1_Click(object sender, EventArgs e)
 		{
+			if (this.aDaneDzialy == null)
+			{
+				base.Close();
+				return;
+			}
 			int num = 29;
 			for (int i = 0; i <= num; i = checked(i + 1))
 			{
 				// Writes every row back regardless of edits; this depends on the load having
-				// filled the view, since a null view fails here.
+				// filled the view, so without a view the form only closes.
 				this.aDaneDzialy[i][DalbenoBazaDanychDefinicja.NazwaDzialu] = this.aNazwa[i].Text;
 				this.aDaneDzialy[i]["Działy"] = this.aDzial[i].Checked;
 			}
