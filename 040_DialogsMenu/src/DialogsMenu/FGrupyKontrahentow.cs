@@ -151,6 +151,11 @@ namespace DialogsMenu
         /// </summary>
         private void kbBtOK_Click(object sender, EventArgs e)
         {
+            if (dttGrupa == null)
+            {
+                Close();
+                return;
+            }
             for (int i = 0; i < 30; i++)
             {
                 dttGrupa.Rows[i]["Nazwa"] = TextEdits[i].Text;
@@ -174,8 +179,8 @@ namespace DialogsMenu
             base.OnLoad(e);
             try
             {
-                // When no table is returned, all thirty rows stay blank and visible, but OK would
-                // then fail because there is no table to write into.
+                // When no table is returned, all thirty rows stay blank and visible, and OK then
+                // closes without saving because there is no table to write into.
                 dttGrupa = BDGrup.FirstPage();
                 if (dttGrupa != null)
                 {
