@@ -69,6 +69,8 @@ namespace DialogsMenu
         {
             // Only rows not marked deleted must have a symbol. A single empty symbol blocks the
             // whole save, and the dialog stays open.
+            gridView.CloseEditor();
+            gridView.UpdateCurrentRow();
             if (table.Tables[0].Rows.OfType<DataRow>().Where(row => !DataGettingHelper.ToBool(row[ColumnNames.Deleted])).Any(row => string.IsNullOrEmpty(DataGettingHelper.ToString(row[ColumnNames.Symbol]))))
             {
                 lblInfo.Text = Locale.ValidatedIsRequired;
@@ -222,7 +224,12 @@ namespace DialogsMenu
                     // A saved register is only flagged deleted, so the save keeps its row and the
                     // filter hides it. A row that was never saved is removed outright.
                     if (DataGettingHelper.HasValue(row[ColumnNames.KasaID]))
+                    {
+                        // Deleting the active register makes register 1 active again.
+                        if (DataGettingHelper.ToInt(row[ColumnNames.KasaID]) == activeKasa)
+                            activeKasa = 1;
                         row[ColumnNames.Deleted] = 1;
+                    }
                     else
                         gridView.DeleteRow(gridView.FocusedRowHandle);
 
