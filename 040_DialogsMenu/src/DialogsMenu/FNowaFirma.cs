@@ -43,8 +43,8 @@ namespace DialogsMenu
             var profileListProvider = ProfileListProviderFactory.Create();
             profiles = profileListProvider.Profiles;
 
-            // This must run before AddProfilesToUi, because that method takes the first entry of
-            // the reordered list as the default.
+            // This must run before AddProfilesToUi, because that method takes the first visible
+            // entry of the reordered list as the default.
             PrepareProfiles();
             AddProfilesToUi();
 
@@ -353,6 +353,10 @@ namespace DialogsMenu
         }
         private void SaveProfile()
         {
+            if (profile is null)
+            {
+                return;
+            }
             var profileLoader = ProfileLoaderFactory.Create(profile.FileName);
             profileLoader.Load();
         }
@@ -446,8 +450,12 @@ namespace DialogsMenu
                 cbxPROFILE.Properties.Items.Add(profile.DisplayName, profile, -1);
             }
 
-            var defaultProfile = profiles.First().DisplayName;
-            cbxPROFILE.SelectItemByDescription(defaultProfile);
+            var defaultProfile = visibleProfiles.FirstOrDefault();
+            if (defaultProfile is null)
+            {
+                return;
+            }
+            cbxPROFILE.SelectItemByDescription(defaultProfile.DisplayName);
         }
 
         private void PrepareProfiles()
