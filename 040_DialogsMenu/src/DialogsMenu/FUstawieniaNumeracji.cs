@@ -101,13 +101,14 @@ namespace DialogsMenu
             WypelnijPodmioty();
             if (_wspolnaNumeracjaPodmiotow)
             {
-                // Value 0 selects the shared-numbering item. Otherwise the first item is selected.
+                // Value 0 selects the shared-numbering item. Otherwise the first company is selected.
                 imageComboBoxEdit4.EditValue = 0;
             }
             else
             {
-                // Selecting the first item, shared numbering, fires the company handler.
-                imageComboBoxEdit4.SelectedIndex = 0;
+                // Selecting the first company item, after the shared-numbering item, fires the
+                // company handler.
+                imageComboBoxEdit4.SelectedIndex = 1;
             }
             if (_wspolnaNumeracjaKas)
             {
@@ -424,6 +425,7 @@ namespace DialogsMenu
             // Sample numbers include the line's Znacznik, so they are rebuilt when it is edited.
             if (e.Column == gridColZnacznik)
             {
+                ZapamietajNumeracje(AktualnyKlucz());
                 PokazNumeracje(AktualnyKlucz());
             }
         }
@@ -752,6 +754,7 @@ namespace DialogsMenu
                 Dokument = numer.Dokument,
                 Format = numer.Format,
                 IdPodmiotu = numer.IdPodmiotu,
+                GuidLiniiNumeracji = numer.GuidLiniiNumeracji,
                 NrGlowny = numer.NrGlowny,
                 NrMiesiac = numer.NrMiesiac,
                 NrRok = numer.NrRok,
