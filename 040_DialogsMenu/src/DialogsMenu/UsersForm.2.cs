@@ -144,12 +144,14 @@ namespace DialogsMenu {
     }
 
     private void cboDziedziczacGrupy_EditValueChanged(object sender, EventArgs e) {
+      ABORTED = true;
       // Values from the combo are 0 and 1, and only 1 turns on recursive checking.
       treeList1.OptionsBehavior.AllowRecursiveNodeChecking = cboDziedziczacGrupy.EditValue.ToInt() == 1;
       fAllowRecursiveNodeChecking = treeList1.OptionsBehavior.AllowRecursiveNodeChecking;
       // The check states are redrawn so parents show the indeterminate state that matches the new
       // mode.
       OdswiezWartoscCheckPol(treeList1.Nodes);
+      ABORTED = false;
     }
 
     /// <summary>
@@ -208,6 +210,9 @@ namespace DialogsMenu {
     /// Obsługuje stan zaznaczenia dla pól typu checkBox.
     /// </summary>
     private void treeList1_NodeChanged(object sender, NodeChangedEventArgs e) {
+      if (ABORTED) {
+        return;
+      }
       // With recursive checking, a change to a child also changes its parents. A parent that is
       // checked or only partly checked is stored as FullAccess.
       if (treeList1.OptionsBehavior.AllowRecursiveNodeChecking) {
