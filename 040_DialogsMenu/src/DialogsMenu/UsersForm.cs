@@ -37,8 +37,8 @@ namespace DialogsMenu
    {
       private CBDAdmUzytkownicy usersData;
       /// <summary>
-      /// True while tree checks are being filled from stored rights, so OnRightsAfterCheckNode does
-      /// not write those checks back as user choices.
+      /// True while tree checks are being filled from stored rights, so OnRightsAfterCheckNode and
+      /// OnRightsNodeChanged do not write those checks back as user choices.
       /// </summary>
       private bool loadingRights;
       /// <summary>
@@ -198,7 +198,9 @@ namespace DialogsMenu
          this.advancedMode = this.rightsTree.OptionsBehavior.AllowRecursiveNodeChecking;
          // Refreshes the parents because the indeterminate overlay applies only in advanced mode.
          // Leaving the mode resets each parent to its own stored level.
+         this.loadingRights = true;
          this.UpdateParentNodeStates(this.rightsTree.Nodes);
+         this.loadingRights = false;
       }
 
       private void OnExpandAllClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -249,6 +251,11 @@ namespace DialogsMenu
       /// </summary>
       private void OnRightsNodeChanged(object sender, NodeChangedEventArgs e)
       {
+         if (this.loadingRights)
+         {
+            return;
+         }
+
          if (this.rightsTree.OptionsBehavior.AllowRecursiveNodeChecking)
          {
             if (e.Node[0] is TreeNode node)
@@ -313,6 +320,13 @@ namespace DialogsMenu
             }
 
             this.saving = false;
+         }
+
+         if (!this.saveOnClose)
+         {
+            // Nothing was saved (Cancel or closing the window), so the unsaved edits are dropped
+            // from the shared rights map.
+            UsersForm.LoadAccessRights();
          }
 
          // Always runs, whichever way the form was closed.
@@ -1402,6 +1416,7 @@ namespace DialogsMenu
          {
             this.userProfiles.Remove(num);
             this.usersView.Table.Rows.Find(num).Delete();
+            RightsManager.UserPluginAccessLevel.InternalDictionary.Remove(num);
          }
          else
          {
