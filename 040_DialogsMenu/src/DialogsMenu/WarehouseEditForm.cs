@@ -195,7 +195,7 @@ namespace DialogsMenu
             this.buttonOK.Size = new System.Drawing.Size(75, 25);
             this.buttonOK.TabIndex = 1;
             this.buttonOK.Text = "OK";
-            this.buttonOK.Click += new System.EventHandler(this.buttonClose_Click);
+            this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
             // 
             // buttonClose
             // 
@@ -205,7 +205,7 @@ namespace DialogsMenu
             this.buttonClose.Size = new System.Drawing.Size(75, 25);
             this.buttonClose.TabIndex = 0;
             this.buttonClose.Text = "Anuluj";
-            this.buttonClose.Click += new System.EventHandler(this.buttonOK_Click);
+            this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
             // 
             // cMagazynBS
             // 
