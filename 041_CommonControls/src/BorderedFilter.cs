@@ -186,8 +186,8 @@ namespace CommonControls
         }
 
         /// <summary>
-        /// At run time, all inner inputs start hidden after designer initialisation, whatever the
-        /// checkbox state is.
+        /// At run time, inner inputs are shown after designer initialisation only when the
+        /// checkbox is checked.
         /// </summary>
         public override void EndInit()
         {
@@ -198,7 +198,7 @@ namespace CommonControls
                 {
                     if (!(c == FilterCheckBox))
                     {
-                        c.Visible = false;
+                        c.Visible = FilterOn;
                     }
                 }
             }
