@@ -412,8 +412,10 @@ namespace CommonControls
             // the same size and does not grow without end.
             if (mAutoSize && (imageList != null))
             {
-                Width = imageList.ImageSize.Width;
-                Height = imageList.ImageSize.Height;
+                if (!mDopasowujDoPrzyklejonego || (whoToStickTo == null) || ((mAnchor != AnchorStyles.Top) && (mAnchor != AnchorStyles.Bottom)))
+                    Width = imageList.ImageSize.Width;
+                if (!mDopasowujDoPrzyklejonego || (whoToStickTo == null) || ((mAnchor != AnchorStyles.Left) && (mAnchor != AnchorStyles.Right)))
+                    Height = imageList.ImageSize.Height;
             }
             if (imageList != null)
             {
