@@ -181,7 +181,7 @@ namespace CommonControls {
             linkLabelBiezacyMiesiac.TabIndex = 1;
             linkLabelBiezacyMiesiac.TabStop = true;
             linkLabelBiezacyMiesiac.Text = "W tym miesiącu";
-            linkLabelBiezacyMiesiac.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LinkLabelDzisiaj_LinkClicked);
+            linkLabelBiezacyMiesiac.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LinkLabelPoprzedniMiesiac_LinkClicked);
             // 
             // linkLabelPoprzedniMiesiac
             // 
@@ -193,7 +193,7 @@ namespace CommonControls {
             linkLabelPoprzedniMiesiac.TabIndex = 0;
             linkLabelPoprzedniMiesiac.TabStop = true;
             linkLabelPoprzedniMiesiac.Text = "W poprzednim miesiącu";
-            linkLabelPoprzedniMiesiac.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LinkLabelInnyPoprzedniDzien_LinkClicked);
+            linkLabelPoprzedniMiesiac.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LinkLabelBiezacyMiesiac_LinkClicked);
             // 
             // linkLabelTenTydzien
             // 
@@ -217,7 +217,7 @@ namespace CommonControls {
             linkLabelTenRok.TabIndex = 3;
             linkLabelTenRok.TabStop = true;
             linkLabelTenRok.Text = "W tym roku";
-            linkLabelTenRok.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LinkLabelPoprzedniMiesiac_LinkClicked);
+            linkLabelTenRok.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LinkLabelTenRok_LinkClicked);
             // 
             // linkLabelDzisiaj
             // 
@@ -229,7 +229,7 @@ namespace CommonControls {
             linkLabelDzisiaj.TabIndex = 5;
             linkLabelDzisiaj.TabStop = true;
             linkLabelDzisiaj.Text = "Dzisiaj";
-            linkLabelDzisiaj.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LinkLabelBiezacyMiesiac_LinkClicked);
+            linkLabelDzisiaj.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LinkLabelDzisiaj_LinkClicked);
             // 
             // linkLabelInnyPoprzedniDzien
             // 
@@ -241,7 +241,7 @@ namespace CommonControls {
             linkLabelInnyPoprzedniDzien.TabIndex = 4;
             linkLabelInnyPoprzedniDzien.TabStop = true;
             linkLabelInnyPoprzedniDzien.Text = "Inny wczorajszy dzień";
-            linkLabelInnyPoprzedniDzien.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LinkLabelTenRok_LinkClicked);
+            linkLabelInnyPoprzedniDzien.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LinkLabelInnyPoprzedniDzien_LinkClicked);
         }
         /// <summary>
         /// The public Set* methods only change the dates, with QuietMode on. They never call
