@@ -13,12 +13,16 @@ namespace CommonControls
         {
             // Tests the key code, not the typed character, so letter keys and top-row digit keys
             // match. Any modifier, Shift included, skips this branch.
-            if (char.IsLetterOrDigit((char)e.KeyValue) && !e.Alt && !e.Control && !e.Shift)
+            if (((e.KeyCode >= Keys.A && e.KeyCode <= Keys.Z) || (e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9)) && !e.Alt && !e.Control && !e.Shift)
             {
                 e.SuppressKeyPress = true;
                 KeysConverter keysConverter = new KeysConverter();
                 // Digit keys convert to names like "D5", and removing "D" leaves "5".
-                string keyString = keysConverter.ConvertToString(e.KeyCode).Replace("D", string.Empty);
+                string keyString = keysConverter.ConvertToString(e.KeyCode);
+                if (e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9)
+                {
+                    keyString = keyString.Replace("D", string.Empty);
+                }
                 selectAction.Invoke(keyString);
             }
             else if (e.Control && e.KeyCode == Keys.V && Clipboard.ContainsText())
