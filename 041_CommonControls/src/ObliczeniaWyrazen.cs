@@ -323,15 +323,15 @@ internal sealed class Tokenizer
 							default:
 								throw new EBladObliczenia(EBladObliczenia.eWrongId);
 						}
+				// The check runs before the write, so the write itself always fits; the 51st token
+				// throws.
+				if (this.tokenCount >= 50)
+					throw new EBladObliczenia(EBladObliczenia.eTooMuchToks);
 				this.tabtoken[this.tokenCount].SetKind(this.currentKind);
 				this.tabtoken[this.tokenCount].SetInputPriority(this.currentInputPriority);
 				this.tabtoken[this.tokenCount].SetStackPriority(this.currentStackPriority);
 				this.tabtoken[this.tokenCount].SetValue(this.currentValue);
 				this.tokenCount++;
-				// The check runs after the write, so the write itself always fits; the 51st token
-				// throws.
-				if (this.tokenCount > 50)
-					throw new EBladObliczenia(EBladObliczenia.eTooMuchToks);
 			} while (this.currentKind != ETipTokenu.eKoniec);
 		this.tokenized = true;
 	}
