@@ -784,7 +784,7 @@ namespace CommonControls
                     CollectGroupRows(grid, childRowHandle, list);
                     continue;
                 }
-                object obj = grid.GetDataRow(childRowHandle);
+                object obj = grid.GetRow(childRowHandle);
                 // The cast yields null for entities that are not IdentifiableEntity; one such null
                 // is kept because Contains filters later duplicates only.
                 IdentifiableEntity wiersz = ((dynamic)obj).Entity as IdentifiableEntity;
@@ -876,18 +876,18 @@ namespace CommonControls
                     {
                         sortBy = sortBy.Replace(idcolumnîkey, string.Empty).Trim();
                     }
-                    // sortBy is already upper case here, so these lower-case suffix checks do not
-                    // match and the direction ends up ascending.
-                    if (sortBy.EndsWith("asc"))
+                    // The direction suffixes are already stripped from sortBy, so the direction is
+                    // read from the first term of LastSort.
+                    if (LastSort.ToUpperInvariant().Split(',')[0].Trim().EndsWith("ASC"))
                     {
                         sortBy = sortBy.Replace("asc", string.Empty).Trim();
-                        sortDirection = SortingDirection.Descending;
+                        sortDirection = SortingDirection.Ascending;
                         return;
                     }
-                    else if (sortBy.EndsWith("desc"))
+                    else if (LastSort.ToUpperInvariant().Split(',')[0].Trim().EndsWith("DESC"))
                     {
                         sortBy = sortBy.Replace("desc", string.Empty).Trim();
-                        sortDirection = SortingDirection.Ascending;
+                        sortDirection = SortingDirection.Descending;
                         return;
                     }
                     else
@@ -957,10 +957,29 @@ namespace CommonControls
             List<IdentifiableEntity> wiersze = new List<IdentifiableEntity>();
             GridView grid = GridView;
             int rowHandle = grid.FocusedRowHandle;
-            // A focused group row returns all entities beneath it; a focused data row returns just
-            // that entity; no focus returns an empty list. Multi-selection beyond the focused row
-            // is not collected.
-            if (grid.IsGroupRow(rowHandle))
+            // With several rows selected, every selected row's entity (or all entities beneath a
+            // selected group row) is returned. Otherwise a focused group row returns all entities
+            // beneath it; a focused data row returns just that entity; no focus returns an empty
+            // list.
+            if (grid.SelectedRowsCount > 1)
+            {
+                foreach (int selectedHandle in grid.GetSelectedRows())
+                {
+                    if (grid.IsGroupRow(selectedHandle))
+                    {
+                        CollectGroupRows(grid, selectedHandle, wiersze);
+                    }
+                    else
+                    {
+                        IdentifiableEntity entity = ((dynamic)grid.GetRow(selectedHandle)).Entity as IdentifiableEntity;
+                        if (!wiersze.Contains(entity))
+                        {
+                            wiersze.Add(entity);
+                        }
+                    }
+                }
+            }
+            else if (grid.IsGroupRow(rowHandle))
             {
                 CollectGroupRows(grid, rowHandle, wiersze);
             }
@@ -1227,7 +1246,9 @@ namespace CommonControls
             // Ctrl+C copies only the focused cell's display text, not whole rows.
             if (e.Control && e.KeyCode == Keys.C)
             {
-                Clipboard.SetText(GridView.GetFocusedDisplayText());
+                string focusedText = GridView.GetFocusedDisplayText();
+                if (!string.IsNullOrEmpty(focusedText))
+                    Clipboard.SetText(focusedText);
                 e.Handled = true;
             }
             else if (e.Control && e.KeyCode == Keys.N)
@@ -1433,7 +1454,7 @@ namespace CommonControls
 
             // A pin or unpin item is added to the column header menu depending on whether the
             // column is fixed now; pinning always fixes it on the left.
-            if (e.MenuType == GridMenuType.Group && e.HitInfo.Column != null)
+            if (e.MenuType == GridMenuType.Column && e.HitInfo.Column != null)
             {
                 if (e.HitInfo.Column.Fixed != FixedStyle.None)
                 {
