@@ -110,10 +110,19 @@ namespace CommonControls
 			set
 			{
 				decimal arg = this.wartosc;
-				// Order matters: the rounded value is stored before Text is assigned, so the Text
-				// setter's recalculation starts from the new value.
+				// The rounded value is stored before Text is assigned; the in-progress flag keeps the
+				// Text setter from recalculating it from the formatted text.
 				this.wartosc = Math.Round(value, PamietajCyfr);
-				Text = this.wartosc.ToString(this.formatWyswietlania);
+				bool wTrakcie = _calculationInProgress;
+				_calculationInProgress = true;
+				try
+				{
+					Text = this.wartosc.ToString(this.formatWyswietlania);
+				}
+				finally
+				{
+					_calculationInProgress = wTrakcie;
+				}
 				this.ebbLiczniczek.Appearance.ForeColor = this.kolorOgolny;
 				this.bladObliczenia = false;
 				// The change event compares rounded values, so a change below PamietajCyfr
