@@ -484,11 +484,11 @@ namespace CommonControls
                         Menu();
                     }
 
-                    // The Opening handler is subscribed only while _menuDodane is false, which
-                    // stays false until the first Opening runs, so right-clicks made before the
-                    // menu first opens can each add another subscription.
+                    // The Opening handler is subscribed only while _menuDodane is false; it is
+                    // removed before being added, so the menu never holds more than one subscription.
                     if (!_menuDodane && ContextMenuStrip != null)
                     {
+                        ContextMenuStrip.Opening -= ContextMenuStripOpening;
                         ContextMenuStrip.Opening += ContextMenuStripOpening;
                     }
                 }
@@ -525,11 +525,11 @@ namespace CommonControls
                         {
                             var actualSort = $@"{columnToSortBy.DataPropertyName} ASC";
 
-                            // A second click on the same column flips to descending. The DESC text
-                            // is appended to "X ASC", so the sort string becomes "X ASC DESC".
+                            // A second click on the same column flips to descending, so the sort
+                            // string becomes "X DESC".
                             if (LastSort.Equals(actualSort, StringComparison.InvariantCultureIgnoreCase))
                             {
-                                tmpDataView.Sort = $@"{actualSort} DESC";
+                                tmpDataView.Sort = $@"{columnToSortBy.DataPropertyName} DESC";
                             }
                             else
                             {
@@ -543,7 +543,7 @@ namespace CommonControls
 
                         if (LastSort.Equals(actualSort, StringComparison.InvariantCultureIgnoreCase))
                         {
-                            tmpDataView.Sort = $@"{actualSort} DESC";
+                            tmpDataView.Sort = $@"{Columns[e.ColumnIndex].DataPropertyName} DESC";
                         }
                         else
                         {
