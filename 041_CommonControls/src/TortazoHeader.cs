@@ -37,7 +37,7 @@ namespace CommonControls
 			// HeaderFont1 at 14 pt.
 			if (GlobalHelper.FontExists(BaseGlobals.HeaderFont0))
 			{
-				df = new Font(BaseGlobals.HeaderFont, 16F, FontStyle.Regular);
+				df = new Font(BaseGlobals.HeaderFont0, 16F, FontStyle.Regular);
 			}
 			else if (GlobalHelper.FontExists(BaseGlobals.HeaderFont))
 			{
