@@ -192,9 +192,9 @@ namespace CommonControls
 				if (value < 0) 
 					return;
 				iconMargin = value;
-				// Moves only the icon. The link's position is computed from the icon width and
-				// LinkMargin alone.
+				// Moves the icon and keeps the link LinkMargin pixels to its right.
 				pictureBox1.Left = iconMargin;
+				linkLabel1.Left = pictureBox1.Right + linkMargin;
 			}
 		}
 
@@ -273,7 +273,7 @@ namespace CommonControls
 					return;
 				linkMargin = value;
 				// For example, a 24 px icon and a margin of 6 put the link at 30.
-				linkLabel1.Left = pictureBox1.Width + linkMargin;
+				linkLabel1.Left = pictureBox1.Right + linkMargin;
 			}
 		}
 
@@ -417,7 +417,7 @@ namespace CommonControls
 		{
 			// Keeps the link LinkMargin pixels to the right of the icon whenever the icon's size
 			// changes.
-			linkLabel1.Left = pictureBox1.Width + linkMargin;
+			linkLabel1.Left = pictureBox1.Right + linkMargin;
 		}
 
 		/// <summary>
