@@ -1574,9 +1574,12 @@ namespace CommonControls
           Grid.ResumeLayout();
           // Sorting always restarts at the first page, because the page position is meaningless
           // under a new order.
-          Grid.DataSource = NavigableSource.FirstPage(mSortBy, mSortingDirection);
+          System.Data.DataTable firstPage = NavigableSource.FirstPage(mSortBy, mSortingDirection);
+          this.ConvertColumnNamesToUppercase(firstPage);
+          Grid.DataSource = firstPage;
           this.NavigationPanelReset();
           info.Column.SortOrder = (mSortingDirection == SortingDirection.Ascending ? DevExpress.Data.ColumnSortOrder.Ascending : DevExpress.Data.ColumnSortOrder.Descending);
+          this.OnDataPortionChanged();
         }
       }
     }
@@ -2133,7 +2136,7 @@ namespace CommonControls
         // LastSort is reduced to a bare column name. For example, "ORDER BY NAME DESC" becomes
         // "NAME DESC", the " DESC" branch below then gives NAME with Descending. The ID column
         // name is removed from the text as well.
-        mSortBy = LastSort.ToUpperInvariant().Replace("ORDERBY", string.Empty).Replace("ORDER BY", string.Empty).Replace("ASC", string.Empty).Trim();
+        mSortBy = LastSort.ToUpperInvariant().Replace("ORDERBY", string.Empty).Replace("ORDER BY", string.Empty).Trim();
         if (!string.IsNullOrWhiteSpace(mSortBy) && !string.IsNullOrWhiteSpace(idName))
           mSortBy = mSortBy.Replace(idName, string.Empty).Trim();
         
