@@ -156,6 +156,7 @@ namespace CommonControls
                 _documentNumberingSelectionModel.SelectNumberingLine(guidValue);
                 // A newly chosen series replaces any number typed by hand.
                 _documentNumberingSelectionModel.ClearCustomNumbers();
+                editButton().Caption = _documentNumberingSelectionModel.SelectedNumberingLine?.NumberingLineName;
                 choosingNumberingLineModeSwitch();
             }
         }
