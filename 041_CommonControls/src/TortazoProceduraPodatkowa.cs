@@ -71,7 +71,9 @@ namespace CommonControls
                 {
                     if(!EditValue.Contains("ODIMPL"))
                     {
-                        EditValue = "ODIMPL" + EditValue;
+                        EditValue = String.IsNullOrWhiteSpace(EditValue)
+                            ? "ODIMPL"
+                            : "ODIMPL" + checkedComboBoxEdit.Properties.SeparatorChar + " " + EditValue;
                     }
                 }
                 else
