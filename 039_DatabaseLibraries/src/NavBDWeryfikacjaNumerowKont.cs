@@ -52,8 +52,8 @@ namespace DatabaseLibraries
       }
 
       filter = filter.Trim().Replace("\r\n", " ");
-      if (filter.StartsWith(" AND"))
-        filter = filter.Substring(4);
+      if (filter.StartsWith("AND"))
+        filter = filter.Substring(3);
 
       SetFilter(filter);
     }
