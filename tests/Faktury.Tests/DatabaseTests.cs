@@ -319,6 +319,18 @@ namespace Faktury.Tests
 		}
 
 		[Fact]
+		public void NewOrder_KeepsItsCompanyId_NotAsThePaymentMethod()
+		{
+			CreateDatabase("FakturyOrderCompanyTests");
+			using (var zamowienia = new NavBDZamowienia())
+			{
+				DataRow zamowienie = zamowienia.DajNoweZamowienie(7);
+				Assert.Equal(7, zamowienie["IdJednostki"]);
+				Assert.Equal(DBNull.Value, zamowienie["IdSposobuPlatnosci"]);
+			}
+		}
+
+		[Fact]
 		public void CreateFormattedNumber_ResolvesTheDayOfYearAndChecksumTokens()
 		{
 			var opcje = OpcjeNumeracji.UtworzPrzykladowe(1, Guid.Empty, string.Empty, null, null);
