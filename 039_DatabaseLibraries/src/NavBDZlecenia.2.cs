@@ -199,8 +199,8 @@ namespace DatabaseLibraries
          // stays that way for later calls on this instance.
          PageSize = int.MaxValue;
 
-         // This matches on ID_Rachunku, not ID_Faktury, despite the method and parameter names.
-         return GetRowsWithWhereConditionApplied("ID_Rachunku", idFaktury).Tables[TableName];
+         // This matches on ID_Faktury, the column UstawNumerFaktury writes.
+         return GetRowsWithWhereConditionApplied("ID_Faktury", idFaktury).Tables[TableName];
       }
 
       public List<DatabaseLibraries.DatabaseObjectProvider.Zlecenia.CZlecenie> DajZleceniaPrzypisaneDoFaktury(int idFaktury)
