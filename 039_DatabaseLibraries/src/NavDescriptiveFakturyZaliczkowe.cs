@@ -57,7 +57,7 @@ namespace DatabaseLibraries
             // Keeps only the row with the highest ITT_ID among rows that share ITT_NR and
             // ITT_GUID. If one number and GUID have rows with ITT_ID 5, 9 and 12, only 12 is
             // returned, so each document appears once, in its latest version.
-            AddJoinCondition("ITT_ID = (SELECT MAX(ITT1.ITT_ID) FROM _ITT0 ITT1 WHERE ITT1.ITT_NR = _ITT0.ITT_NR G AND ITT1.ITT_GUID = _ITT0.ITT_GUID G)", false);
+            AddJoinCondition("ITT_ID = (SELECT MAX(ITT1.ITT_ID) FROM _ITT0 ITT1 WHERE ITT1.ITT_NR = _ITT0.ITT_NR AND ITT1.ITT_GUID = _ITT0.ITT_GUID)", false);
         }
     }
     /// <summary>
@@ -102,7 +102,7 @@ namespace DatabaseLibraries
             AddColumn("EEE", "EEE_E0024", SqlDbType.Int, false, null, null, Enums.Columns.Undefined);
             // This is the same latest-version filter: one row per ITT_NR and ITT_GUID pair, the
             // one with the highest ITT_ID.
-            AddJoinCondition("ITT_ID = (SELECT MAX(ITT1.ITT_ID) FROM _ITT0 ITT1 WHERE ITT1.ITT_NR = _ITT0.ITT_NR G AND ITT1.ITT_GUID = _ITT0.ITT_GUID G)", false);
+            AddJoinCondition("ITT_ID = (SELECT MAX(ITT1.ITT_ID) FROM _ITT0 ITT1 WHERE ITT1.ITT_NR = _ITT0.ITT_NR AND ITT1.ITT_GUID = _ITT0.ITT_GUID)", false);
         }
     }
 
@@ -145,7 +145,7 @@ namespace DatabaseLibraries
             AddColumn("EEE", "EEE_E0001", SqlDbType.NVarChar, false, null, null, Enums.Columns.Undefined);
             AddColumn("EEE", "EEE_E0024", SqlDbType.Int, false, null, null, Enums.Columns.Undefined);
             // Keeps one row per ITT_NR and ITT_GUID pair, the one with the highest ITT_ID.
-            AddJoinCondition("ITT_ID = (SELECT MAX(ITT1.ITT_ID) FROM _ITT0 ITT1 WHERE ITT1.ITT_NR = _ITT0.ITT_NR G AND ITT1.ITT_GUID = _ITT0.ITT_GUID G)", false);
+            AddJoinCondition("ITT_ID = (SELECT MAX(ITT1.ITT_ID) FROM _ITT0 ITT1 WHERE ITT1.ITT_NR = _ITT0.ITT_NR AND ITT1.ITT_GUID = _ITT0.ITT_GUID)", false);
         }
     }
 }
