@@ -40,7 +40,7 @@ namespace DatabaseLibraries
             AddColumn("EEE", "EEE_E0024", SqlDbType.Int, false, null, null, Enums.Columns.Undefined);
             // Keeps only the row with the highest ITT_ID for each ITT_NR and ITT_GUID pair, so
             // each offer is listed once, in its latest version.
-            AddJoinCondition("ITT_ID = (SELECT MAX(ITT1.ITT_ID) FROM _ITT0 ITT1 WHERE ITT1.ITT_NR = _ITT0.ITT_NR G AND ITT1.ITT_GUID = _ITT0.ITT_GUID G)", false);
+            AddJoinCondition("ITT_ID = (SELECT MAX(ITT1.ITT_ID) FROM _ITT0 ITT1 WHERE ITT1.ITT_NR = _ITT0.ITT_NR AND ITT1.ITT_GUID = _ITT0.ITT_GUID)", false);
         }
     }
 }
