@@ -37,7 +37,7 @@ namespace DatabaseLibraries
             base.AddColumn("AdrNazwa", SqlDbType.VarChar, false, (string)null, (string)null, Columns.SprzedawcaAdres);
             base.AddColumn("Nip", SqlDbType.VarChar, false, (string)null, (string)null, Columns.SprzedawcaNIP);
             base.AddColumn("Akronim", SqlDbType.VarChar, false, (string)null, (string)null, Columns.KontrahentNazwa);
-            base.AddColumn("Nazwa", SqlDbType.VarChar, false, (string)null, (string)null, Columns.NabywcaAdres);
+            base.AddColumn("AdrNazwa", SqlDbType.VarChar, false, (string)null, (string)null, Columns.NabywcaAdres);
             base.AddColumn("Nip", SqlDbType.VarChar, false, (string)null, (string)null, Columns.NabywcaNIP);
             base.AddColumn("Symbol", SqlDbType.VarChar, false, (string)null, (string)null, Columns.Undefined);
             base.AddColumn("Nazwa", SqlDbType.VarChar, false, (string)null, (string)null, Columns.Undefined);
