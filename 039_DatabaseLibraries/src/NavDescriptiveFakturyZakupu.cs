@@ -38,7 +38,7 @@ namespace DatabaseLibraries
             base.AddColumn("AdrNazwa", SqlDbType.VarChar, false, (string)null, (string)null, Columns.SprzedawcaAdres);
             base.AddColumn("Nip", SqlDbType.VarChar, false, (string)null, (string)null, Columns.SprzedawcaNIP);
             base.AddColumn("Akronim", SqlDbType.VarChar, false, (string)null, (string)null, Columns.Undefined);
-            base.AddColumn("Nazwa", SqlDbType.VarChar, false, (string)null, (string)null, Columns.NabywcaAdres);
+            base.AddColumn("AdrNazwa", SqlDbType.VarChar, false, (string)null, (string)null, Columns.NabywcaAdres);
             base.AddColumn("Nip", SqlDbType.VarChar, false, (string)null, (string)null, Columns.NabywcaNIP);
             base.AddColumn("Usuniety", SqlDbType.Bit, false, (string)null, (string)null, Columns.Usuniety);
             base.AddColumn("Kontrahenci", "Nazwa", SqlDbType.NVarChar, false, (string)null, (string)null, Columns.Undefined);
