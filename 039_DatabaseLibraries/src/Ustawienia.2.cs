@@ -63,9 +63,9 @@ namespace DatabaseLibraries
             {
                 if (!IsDataCached)
                 {
-                    IsDataCached = true;
                     dbUstawienia = new NavBDUstawienia();
                     DataSet = dbUstawienia.FirstPage().DataSet;
+                    IsDataCached = true;
                 }
             }
         }
