@@ -156,9 +156,9 @@ namespace DatabaseLibraries
         {
             CCommonSettings.DomyslnaKasa = resolvable.Instance.GetInt("Drukarka.DomyslnaKasa", 1);
 
-            // All returns true on an empty Kasy collection, so with no registers the Min below
-            // throws InvalidOperationException instead of picking a fallback.
-            if (DatabaseCache.Cache.Kasy.All(e => e.Id != CCommonSettings.DomyslnaKasa))
+            // A stored id with no matching register leads into the fallback; with no registers
+            // the stored id is kept.
+            if (DatabaseCache.Cache.Kasy.Any() && DatabaseCache.Cache.Kasy.All(e => e.Id != CCommonSettings.DomyslnaKasa))
             {
                 CCommonSettings.DomyslnaKasa = DatabaseCache.Cache.Kasy.Min(e => e.Id);
                 // The corrected register id is written back to the store, so the next load finds a
