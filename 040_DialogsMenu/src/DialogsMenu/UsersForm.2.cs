@@ -277,6 +277,11 @@ namespace DialogsMenu {
         #endregion Zapisywanie
         RunRowCheck = false;
       }
+      // Nothing was saved (Cancel or closing the window), so the unsaved edits are dropped from
+      // the shared rights map.
+      if (!Successed) {
+        LoadAccessRights();
+      }
       base.OnClosed(e);
     }
 
@@ -1175,6 +1180,7 @@ namespace DialogsMenu {
         if (id < 0) {
           profile.Remove(id);
           TABELA.Table.Rows.Find(id).Delete();
+          RightsManager.UserPluginAccessLevel.InternalDictionary.Remove(id);
         } else {
           profile[id].DoUsuniecia = true;
           profile[id].GenerujKlucz();
