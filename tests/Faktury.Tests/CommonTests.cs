@@ -169,6 +169,31 @@ namespace Faktury.Tests
 		}
 
 		[Fact]
+		public void DateFilter_PresetLinks_SetTheRangeTheyName()
+		{
+			using (var filter = new DateBorderedFilter())
+			{
+				Action<string> click = name =>
+				{
+					var link = (LinkLabel)typeof(DateBorderedFilter).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(filter);
+					typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+						.Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+				};
+				DateTime today = DateTime.Today, month = new DateTime(today.Year, today.Month, 1);
+				click("linkLabelBiezacyMiesiac");
+				Assert.Equal(new[] { month, month.AddMonths(1).AddDays(-1) }, new[] { filter.DateFrom, filter.DateTo });
+				click("linkLabelPoprzedniMiesiac");
+				Assert.Equal(new[] { month.AddMonths(-1), month.AddDays(-1) }, new[] { filter.DateFrom, filter.DateTo });
+				click("linkLabelTenRok");
+				Assert.Equal(new[] { new DateTime(today.Year, 1, 1), new DateTime(today.Year, 12, 31) }, new[] { filter.DateFrom, filter.DateTo });
+				click("linkLabelDzisiaj");
+				Assert.Equal(new[] { today, today }, new[] { filter.DateFrom, filter.DateTo });
+				click("linkLabelInnyPoprzedniDzien");
+				Assert.Equal(new[] { today.AddDays(-1), today.AddDays(-1) }, new[] { filter.DateFrom, filter.DateTo });
+			}
+		}
+
+		[Fact]
 		public void VatEdit_ListsAnUnknownRateItIsGiven()
 		{
 			using (var edit = new TortazoVATEdit())
