@@ -194,6 +194,17 @@ namespace Faktury.Tests
 		}
 
 		[Fact]
+		public void KeysHandler_HandsOnLetterAndDigitKeys_AndLeavesFunctionKeys()
+		{
+			var typed = new List<string>();
+			var f1 = new KeyEventArgs(Keys.F1);
+			foreach (var e in new[] { new KeyEventArgs(Keys.D), new KeyEventArgs(Keys.D5), f1 })
+				KeysHandlerHelper.HandleKey(e, typed.Add);
+			Assert.Equal(new[] { "D", "5" }, typed);
+			Assert.False(f1.SuppressKeyPress);
+		}
+
+		[Fact]
 		public void VatEdit_ListsAnUnknownRateItIsGiven()
 		{
 			using (var edit = new TortazoVATEdit())
