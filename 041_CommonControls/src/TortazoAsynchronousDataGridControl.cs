@@ -862,12 +862,11 @@ namespace CommonControls
                     {
                         idcolumnîkey = idColumn.FieldName.ToUpperInvariant();
                     }
-                    // LastSort is parsed by upper-casing and stripping "ASC", "DESC" and commas.
-                    // Example: "NAME DESC, ID ASC" with ID field "ID" gives "NAME". Stripping is
-                    // textual, so a field name containing those letters is changed too.
+                    // LastSort is parsed by upper-casing and stripping " ASC", " DESC" and commas.
+                    // Example: "NAME DESC, ID ASC" with ID field "ID" gives "NAME".
                     sortBy = LastSort.ToUpperInvariant()
-                                .Replace("ASC", string.Empty)
-                                .Replace("DESC", string.Empty)
+                                .Replace(" ASC", string.Empty)
+                                .Replace(" DESC", string.Empty)
                                 .Replace(",", string.Empty)
                                 .Trim();
 
