@@ -33,10 +33,10 @@ namespace CommonControls
 
             BackColor = Color.White;
 
-            // When Verdana is found, Segoe UI at 16 is still chosen; Arial at 14 is used only when
+            // Verdana at 16 when found, else Segoe UI at 16; Arial at 14 is used only when
             // neither font is found.
             if (GlobalHelper.FontExists("Verdana"))
-                _captionFont = new Font("Segoe UI", 16, FontStyle.Regular);
+                _captionFont = new Font("Verdana", 16, FontStyle.Regular);
             else if (GlobalHelper.FontExists("Segoe UI"))
                 _captionFont = new Font("Segoe UI", 16, FontStyle.Regular);
             else
