@@ -165,6 +165,10 @@ namespace Faktury.Tests
 				Assert.Equal(0m, edit.Wartosc);
 				edit.WyzerujGdyBlad = false;
 				Assert.Throws<EBladObliczenia>(() => edit.Wartosc);
+				edit.Wartosc = 1m / 3;
+				Assert.Equal(0.3333m, edit.Wartosc);
+				edit.Text = string.Join("+", Enumerable.Repeat("1", 26));
+				Assert.True(edit.BladObliczenia);
 			}
 		}
 
