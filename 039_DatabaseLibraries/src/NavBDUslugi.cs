@@ -80,8 +80,8 @@ namespace DatabaseLibraries
       // Line breaks become spaces. ORDER BY Nazwa is always appended, so results are sorted even
       // when no condition is set.
       string filter = (str + "\r\n        ORDER BY " + this.TableName + ".Nazwa").Trim().Replace("\r\n", " ");
-      if (filter.StartsWith(" AND"))
-        filter = filter.Substring(4);
+      if (filter.StartsWith("AND"))
+        filter = filter.Substring(3);
       this.SetFilter(filter);
     }
   }
