@@ -135,6 +135,23 @@ namespace Faktury.Tests
 		}
 
 		/// <summary>
+		/// The contractor and goods pickers and the warehouse editor, whose images and image lists
+		/// did not come with the first commit, construct on a database.
+		/// </summary>
+		[Fact]
+		public void PickersAndWarehouseEditor_Construct()
+		{
+			DatabaseTests.CreateDatabase("FakturyFormResourcesTests");
+			foreach (Form form in new Form[] { new DialogsCommon.FWyborKontrahenta(), new DialogsCommon.FWyborTowarow(), new DialogsMenu.WarehouseEditForm() })
+			{
+				using (form)
+				{
+					Assert.NotEmpty(form.Controls);
+				}
+			}
+		}
+
+		/// <summary>
 		/// A currency added in the dictionary's grid starts switched off, as AddNewRow adds it; the
 		/// edit grid shows the name before the switch, in the order the dictionary's table keeps.
 		/// </summary>
