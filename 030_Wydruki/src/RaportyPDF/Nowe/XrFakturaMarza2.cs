@@ -312,29 +312,29 @@ namespace Wydruki.RaportyPDF.Nowe
 		{
 			// Falls back to entity 1 when the value cannot be converted. The same id selects the
 			// footer and bottom-margin settings in FillNotes and the company in GetCompany.
-			IdPodmiotu = DataGettingHelper.ToInt(faktura.OpisFaktury[Sq128freJUnqI5pkc.hollbXE9hFDmk], 1);
+			IdPodmiotu = DataGettingHelper.ToInt(faktura.OpisFaktury[FakturaMarzaStale.hollbXE9hFDmk], 1);
 			// Keeps digits only, so separators in the stored tax id do not reach the QR payload or
 			// the company lookup.
-			NIPFirmy = ValidationHelper.ExtractDigits(faktura.OpisFaktury[Sq128freJUnqI5pkc.jd4lbUTwwRrG4].ToString());
+			NIPFirmy = ValidationHelper.ExtractDigits(faktura.OpisFaktury[FakturaMarzaStale.jd4lbUTwwRrG4].ToString());
 			SetPageSizeAndMargins(faktura);
 			FillHeader(faktura);
 			BindItems(faktura);
 			FillTotals(faktura);
 			FillCurrencyExchange(faktura);
 			FillNotes(faktura);
-			string text = faktura.OpisFaktury[Sq128freJUnqI5pkc.dStubenpjJBl9].ToString();
-			string text2 = faktura.OpisFaktury[Sq128freJUnqI5pkc.gkoFgYcv5KdFx].ToString();
+			string text = faktura.OpisFaktury[FakturaMarzaStale.dStubenpjJBl9].ToString();
+			string text2 = faktura.OpisFaktury[FakturaMarzaStale.gkoFgYcv5KdFx].ToString();
 			leftSignatureNameLabel.Text = text;
 			rightSignatureNameLabel.Text = text2;
 			// The caption is replaced only if at least one space-separated word of the name is
 			// recognised as a person's name. An empty name keeps the designer caption.
-			if (!string.IsNullOrEmpty(text) && text.Split(new string[1] { Sq128freJUnqI5pkc.wrPBdiexN77Xa }, StringSplitOptions.RemoveEmptyEntries).Any((string word) => GlobalHelper.RozpoznajImie(word) == GlobalHelper.TypImienia.Osoba))
+			if (!string.IsNullOrEmpty(text) && text.Split(new string[1] { FakturaMarzaStale.wrPBdiexN77Xa }, StringSplitOptions.RemoveEmptyEntries).Any((string word) => GlobalHelper.RozpoznajImie(word) == GlobalHelper.TypImienia.Osoba))
 			{
-				leftSignatureCaptionLabel.Text = Sq128freJUnqI5pkc.ihoSoCHxYuqKh;
+				leftSignatureCaptionLabel.Text = FakturaMarzaStale.ihoSoCHxYuqKh;
 			}
-			if (!string.IsNullOrEmpty(text2) && text2.Split(new string[1] { Sq128freJUnqI5pkc.wrPBdiexN77Xa }, StringSplitOptions.RemoveEmptyEntries).Any((string word) => GlobalHelper.RozpoznajImie(word) == GlobalHelper.TypImienia.Osoba))
+			if (!string.IsNullOrEmpty(text2) && text2.Split(new string[1] { FakturaMarzaStale.wrPBdiexN77Xa }, StringSplitOptions.RemoveEmptyEntries).Any((string word) => GlobalHelper.RozpoznajImie(word) == GlobalHelper.TypImienia.Osoba))
 			{
-				rightSignatureCaptionLabel.Text = Sq128freJUnqI5pkc.gIlo05C4LPCr2;
+				rightSignatureCaptionLabel.Text = FakturaMarzaStale.gIlo05C4LPCr2;
 			}
 			decimal discount = faktura.ObliczWartoscRabatuBrutto();
 			// A positive discount makes the payment footer band visible even when online payment
@@ -342,7 +342,7 @@ namespace Wydruki.RaportyPDF.Nowe
 			if (discount > decimal.Zero)
 			{
 				paymentFooterBand.Visible = true;
-				discountLabel.Text = string.Format(Sq128freJUnqI5pkc.UmFlqbOWpCE0Mm, discount.ToString(Sq128freJUnqI5pkc.dgXlbteqNh0Va), faktura.OpisFaktury[Sq128freJUnqI5pkc.MFAXbzSWylbUE]);
+				discountLabel.Text = string.Format(FakturaMarzaStale.UmFlqbOWpCE0Mm, discount.ToString(FakturaMarzaStale.dgXlbteqNh0Va), faktura.OpisFaktury[FakturaMarzaStale.MFAXbzSWylbUE]);
 				discountLabel.Visible = true;
 			}
 			else
@@ -359,22 +359,22 @@ namespace Wydruki.RaportyPDF.Nowe
 			{
 				notesFooterBand.Visible = true;
 			}
-			if (DataGettingHelper.ToBool(faktura.OpisFaktury[Sq128freJUnqI5pkc.qQtg1KbJRgbht], false))
+			if (DataGettingHelper.ToBool(faktura.OpisFaktury[FakturaMarzaStale.qQtg1KbJRgbht], false))
 			{
 				saleDateValueLabel.Visible = false;
 				saleDateCaptionLabel.Visible = false;
 			}
-			if (DataGettingHelper.ToBool(faktura.OpisFaktury[Sq128freJUnqI5pkc.SEiEM5bXRJARc], false))
+			if (DataGettingHelper.ToBool(faktura.OpisFaktury[FakturaMarzaStale.SEiEM5bXRJARc], false))
 			{
 				paymentMethodValueLabel.Visible = false;
 				paymentMethodCaptionLabel.Visible = false;
 			}
-			if (DataGettingHelper.ToBool(faktura.OpisFaktury[Sq128freJUnqI5pkc.s9VrxKblYgZHw], false))
+			if (DataGettingHelper.ToBool(faktura.OpisFaktury[FakturaMarzaStale.s9VrxKblYgZHw], false))
 			{
 				dueDateValueLabel.Visible = false;
 				dueDateCaptionLabel.Visible = false;
 			}
-			if (DataGettingHelper.ToBool(faktura.OpisFaktury[Sq128freJUnqI5pkc.W6mYubidxOZdV], false))
+			if (DataGettingHelper.ToBool(faktura.OpisFaktury[FakturaMarzaStale.W6mYubidxOZdV], false))
 			{
 				reportFooterBand.Visible = false;
 			}
@@ -386,7 +386,7 @@ namespace Wydruki.RaportyPDF.Nowe
 			{
 				paymentFooterBand.Visible = true;
 				payOnlineLabel.Visible = true;
-				payOnlineLabel.NavigateUrl = Payments.GetLinkForPayment(DataGettingHelper.ToDecimalRounded(faktura.LicznikFaktury.DoZaplaty, 2), string.Format(Sq128freJUnqI5pkc.BJ04bHaqpYqWm3oH44I, DataGettingHelper.ToInt(faktura.OpisFaktury[Sq128freJUnqI5pkc.MbtEcqbKWW3T8]).ToString(Sq128freJUnqI5pkc.S9mwbMxoJb746)), string.Format(Sq128freJUnqI5pkc.vnA3p10osOcLk, faktura.OpisFaktury[Sq128freJUnqI5pkc.GswPpVslvBTqV]), faktura.DaneKontrahenta.NazwaFirmy, faktura.DaneKontrahenta.Email1);
+				payOnlineLabel.NavigateUrl = Payments.GetLinkForPayment(DataGettingHelper.ToDecimalRounded(faktura.LicznikFaktury.DoZaplaty, 2), string.Format(FakturaMarzaStale.BJ04bHaqpYqWm3oH44I, DataGettingHelper.ToInt(faktura.OpisFaktury[FakturaMarzaStale.MbtEcqbKWW3T8]).ToString(FakturaMarzaStale.S9mwbMxoJb746)), string.Format(FakturaMarzaStale.vnA3p10osOcLk, faktura.OpisFaktury[FakturaMarzaStale.GswPpVslvBTqV]), faktura.DaneKontrahenta.NazwaFirmy, faktura.DaneKontrahenta.Email1);
 			}
 			// This must be set before the three title assignments below, otherwise they would not
 			// refresh the label. These assignments also override the TitlePrintDuplicate value
@@ -397,26 +397,26 @@ namespace Wydruki.RaportyPDF.Nowe
 			TitlePrintDuplicate = faktura.DrukujDuplikat;
 			// A missing or unconvertible setting counts as true, so the QR code is attempted by
 			// default.
-			if (DataGettingHelper.ToBool(faktura.OpisFaktury[Sq128freJUnqI5pkc.LTVGbwkFpB6ah], true))
+			if (DataGettingHelper.ToBool(faktura.OpisFaktury[FakturaMarzaStale.LTVGbwkFpB6ah], true))
 			{
 				notesFooterBand.Visible = true;
 				// The account text has the two separators removed before matching. Only the
 				// matched part goes into the payload, and no match hides the code.
-				Match match = Regex.Match(DataGettingHelper.ToString(faktura.OpisFaktury[Sq128freJUnqI5pkc.XxXEbD0Xhj1wU]).Replace(Sq128freJUnqI5pkc.wrPBdiexN77Xa, string.Empty).Replace(Sq128freJUnqI5pkc.hnKtbR43LT1tK, string.Empty), Sq128freJUnqI5pkc.Z4vUajo4YWSiA);
+				Match match = Regex.Match(DataGettingHelper.ToString(faktura.OpisFaktury[FakturaMarzaStale.XxXEbD0Xhj1wU]).Replace(FakturaMarzaStale.wrPBdiexN77Xa, string.Empty).Replace(FakturaMarzaStale.hnKtbR43LT1tK, string.Empty), FakturaMarzaStale.Z4vUajo4YWSiA);
 				if (match.Success)
 				{
 					StringBuilder stringBuilder = new StringBuilder();
 					stringBuilder.Append(NIPFirmy);
-					stringBuilder.Append(Sq128freJUnqI5pkc.mIHh7en756l2A);
+					stringBuilder.Append(FakturaMarzaStale.mIHh7en756l2A);
 					stringBuilder.Append(match.Value);
 					stringBuilder.Append('|');
 					// The amount is written in minor units: 1234.567 rounds to 1234.57, then times
 					// 100 gives 123457. Amounts above int.MaxValue / 100 (about 21.47 million)
 					// make Convert.ToInt32 throw.
-					string value = Convert.ToInt32(BaseClasses.PriceComputator.LordaRel.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100m).ToString(Sq128freJUnqI5pkc.rYKgbSmBkrW5h);
+					string value = Convert.ToInt32(BaseClasses.PriceComputator.LordaRel.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100m).ToString(FakturaMarzaStale.rYKgbSmBkrW5h);
 					stringBuilder.Append(value);
 					stringBuilder.Append('|');
-					string text3 = faktura.OpisFaktury[Sq128freJUnqI5pkc.xKkXpg7DYO2bv].ToString();
+					string text3 = faktura.OpisFaktury[FakturaMarzaStale.xKkXpg7DYO2bv].ToString();
 					// Only the first line of the seller name is used. A name that starts with a
 					// line break (index 0) is kept whole, because the check requires index > 0.
 					int num = text3.IndexOf(Environment.NewLine);
@@ -426,10 +426,10 @@ namespace Wydruki.RaportyPDF.Nowe
 					}
 					stringBuilder.Append(text3);
 					stringBuilder.Append('|');
-					stringBuilder.AppendFormat(Sq128freJUnqI5pkc.Ls2xsENLCc1Jn, faktura.OpisFaktury[Sq128freJUnqI5pkc.GswPpVslvBTqV]);
+					stringBuilder.AppendFormat(FakturaMarzaStale.Ls2xsENLCc1Jn, faktura.OpisFaktury[FakturaMarzaStale.GswPpVslvBTqV]);
 					stringBuilder.Append('|');
-					stringBuilder.AppendFormat(Sq128freJUnqI5pkc.FEMMnnv8nUXEg, DataGettingHelper.ToInt(faktura.OpisFaktury[Sq128freJUnqI5pkc.MbtEcqbKWW3T8]).ToString(Sq128freJUnqI5pkc.S9mwbMxoJb746));
-					stringBuilder.Append(Sq128freJUnqI5pkc.hctlLBoPwbjuR);
+					stringBuilder.AppendFormat(FakturaMarzaStale.FEMMnnv8nUXEg, DataGettingHelper.ToInt(faktura.OpisFaktury[FakturaMarzaStale.MbtEcqbKWW3T8]).ToString(FakturaMarzaStale.S9mwbMxoJb746));
+					stringBuilder.Append(FakturaMarzaStale.hctlLBoPwbjuR);
 					stringBuilder.Append(faktura.SymbolWaluty);
 					qrCodeBarCode.Text = stringBuilder.ToString();
 					qrCodeBarCode.Visible = true;
@@ -467,7 +467,7 @@ namespace Wydruki.RaportyPDF.Nowe
 				decimal d2 = Convert.ToDecimal(faktura.KursWaluty);
 				exchangeCaptionLabel.Visible = true;
 				exchangeValueLabel.Visible = true;
-				exchangeValueLabel.Text = string.Format(Sq128freJUnqI5pkc.LIcObcG0eLz6e, faktura.OpisFaktury[Sq128freJUnqI5pkc.rKFkbj7KNG7cz], Environment.NewLine, Math.Round(d * d2, 2).ToString(Sq128freJUnqI5pkc.dgXlbteqNh0Va));
+				exchangeValueLabel.Text = string.Format(FakturaMarzaStale.LIcObcG0eLz6e, faktura.OpisFaktury[FakturaMarzaStale.rKFkbj7KNG7cz], Environment.NewLine, Math.Round(d * d2, 2).ToString(FakturaMarzaStale.dgXlbteqNh0Va));
 			}
 			else
 			{
@@ -482,21 +482,21 @@ namespace Wydruki.RaportyPDF.Nowe
 			// Every cell binds to this same source object. Rebinding after this call would add a
 			// second binding to each cell.
 			itemsReport.DataSource = new CFakturaMarzaDataSource(faktura);
-			string text = Sq128freJUnqI5pkc.akYgbEOSpxrXo;
+			string text = FakturaMarzaStale.akYgbEOSpxrXo;
 			// The quantity format is built from the invoice's configured number of decimal places
 			// for quantity, so quantities are not cut to the price format.
-			string format = Sq128freJUnqI5pkc.UhqIbGEBA8uZY + DajFormatLiczby(faktura.LiczbaMiejscPPIlosc) + Sq128freJUnqI5pkc.UEmrbfKRbalrN;
-			numberCell.DataBindings.Add(Sq128freJUnqI5pkc.SCEr4bc9E4mqd, itemsReport.DataSource, Sq128freJUnqI5pkc.CEDefacfyaLJ);
-			nameCell.DataBindings.Add(Sq128freJUnqI5pkc.SCEr4bc9E4mqd, itemsReport.DataSource, Sq128freJUnqI5pkc.YeubambK6uynu);
-			unitCell.DataBindings.Add(Sq128freJUnqI5pkc.SCEr4bc9E4mqd, itemsReport.DataSource, Sq128freJUnqI5pkc.m5nLbBfJk3fTU);
-			quantityCell.DataBindings.Add(Sq128freJUnqI5pkc.SCEr4bc9E4mqd, itemsReport.DataSource, Sq128freJUnqI5pkc.eEvYbgXySPKgv, format);
-			priceCell.DataBindings.Add(Sq128freJUnqI5pkc.SCEr4bc9E4mqd, itemsReport.DataSource, Sq128freJUnqI5pkc.ltO0b5R6QNwUb, text);
-			valueCell.DataBindings.Add(Sq128freJUnqI5pkc.SCEr4bc9E4mqd, itemsReport.DataSource, Sq128freJUnqI5pkc.kbgiVDFDeEJpn, text);
+			string format = FakturaMarzaStale.UhqIbGEBA8uZY + DajFormatLiczby(faktura.LiczbaMiejscPPIlosc) + FakturaMarzaStale.UEmrbfKRbalrN;
+			numberCell.DataBindings.Add(FakturaMarzaStale.SCEr4bc9E4mqd, itemsReport.DataSource, FakturaMarzaStale.CEDefacfyaLJ);
+			nameCell.DataBindings.Add(FakturaMarzaStale.SCEr4bc9E4mqd, itemsReport.DataSource, FakturaMarzaStale.YeubambK6uynu);
+			unitCell.DataBindings.Add(FakturaMarzaStale.SCEr4bc9E4mqd, itemsReport.DataSource, FakturaMarzaStale.m5nLbBfJk3fTU);
+			quantityCell.DataBindings.Add(FakturaMarzaStale.SCEr4bc9E4mqd, itemsReport.DataSource, FakturaMarzaStale.eEvYbgXySPKgv, format);
+			priceCell.DataBindings.Add(FakturaMarzaStale.SCEr4bc9E4mqd, itemsReport.DataSource, FakturaMarzaStale.ltO0b5R6QNwUb, text);
+			valueCell.DataBindings.Add(FakturaMarzaStale.SCEr4bc9E4mqd, itemsReport.DataSource, FakturaMarzaStale.kbgiVDFDeEJpn, text);
 		}
 
 		private void FillNotes(CFakturaMarza faktura)
 		{
-			string text = DataGettingHelper.ToString(faktura.OpisFaktury[Sq128freJUnqI5pkc.VaOZbI1N4j6nD]);
+			string text = DataGettingHelper.ToString(faktura.OpisFaktury[FakturaMarzaStale.VaOZbI1N4j6nD]);
 			if (!string.IsNullOrEmpty(text))
 			{
 				notesRichText.Text = text;
@@ -508,7 +508,7 @@ namespace Wydruki.RaportyPDF.Nowe
 			}
 			// The setting key is suffixed with the entity id, so each company keeps its own footer
 			// RTF. An empty value hides the control.
-			string largeStringValue = UstawieniaHelper.GetLargeStringValue(Sq128freJUnqI5pkc.ICINb6O3LXT9c + IdPodmiotu);
+			string largeStringValue = UstawieniaHelper.GetLargeStringValue(FakturaMarzaStale.ICINb6O3LXT9c + IdPodmiotu);
 			if (!string.IsNullOrEmpty(largeStringValue))
 			{
 				footerRichText.Rtf = largeStringValue;
@@ -519,42 +519,42 @@ namespace Wydruki.RaportyPDF.Nowe
 				footerRichText.Visible = false;
 			}
 			// The bottom-margin RTF is also read per entity. It is passed on even when empty.
-			SetBottomMarginLineRtf(UstawieniaHelper.GetLargeStringValue(string.Format(Sq128freJUnqI5pkc.om7XbcN8d72wh, IdPodmiotu)));
+			SetBottomMarginLineRtf(UstawieniaHelper.GetLargeStringValue(string.Format(FakturaMarzaStale.om7XbcN8d72wh, IdPodmiotu)));
 		}
 
 		private void FillHeader(CFakturaMarza faktura)
 		{
 			DataRow opisFaktury = faktura.OpisFaktury;
-			invoiceNumberLabel.Text = string.Format(Sq128freJUnqI5pkc.Vj71biNIpXhdO, opisFaktury[Sq128freJUnqI5pkc.GswPpVslvBTqV]);
+			invoiceNumberLabel.Text = string.Format(FakturaMarzaStale.Vj71biNIpXhdO, opisFaktury[FakturaMarzaStale.GswPpVslvBTqV]);
 			// A note made only of whitespace counts as empty and hides the label.
-			if (string.IsNullOrEmpty(opisFaktury[Sq128freJUnqI5pkc.RItllFdhk5Xu4].ToString().Trim()))
+			if (string.IsNullOrEmpty(opisFaktury[FakturaMarzaStale.RItllFdhk5Xu4].ToString().Trim()))
 			{
 				headerNoteLabel.Visible = false;
 			}
 			else
 			{
 				headerNoteLabel.Visible = true;
-				headerNoteLabel.Text = DataGettingHelper.ToString(opisFaktury[Sq128freJUnqI5pkc.RItllFdhk5Xu4]);
+				headerNoteLabel.Text = DataGettingHelper.ToString(opisFaktury[FakturaMarzaStale.RItllFdhk5Xu4]);
 			}
-			dueDateCaptionLabel.Text = DataGettingHelper.ToString(opisFaktury[Sq128freJUnqI5pkc.ISDXbojxBxSns]);
-			sellerNameLabel.Text = DataGettingHelper.ToString(opisFaktury[Sq128freJUnqI5pkc.xKkXpg7DYO2bv]);
-			sellerAddressLabel.Text = DataGettingHelper.ToString(opisFaktury[Sq128freJUnqI5pkc.L89pEDq8wfFYJ]);
-			sellerNipLabel.Text = string.Format(Sq128freJUnqI5pkc.fCD81pIHJTSiN, DataGettingHelper.ToString(opisFaktury[Sq128freJUnqI5pkc.jd4lbUTwwRrG4]));
-			buyerNameLabel.Text = DataGettingHelper.ToString(opisFaktury[Sq128freJUnqI5pkc.NM5Z39D6wQEuM]);
-			buyerAddressLabel.Text = DataGettingHelper.ToString(opisFaktury[Sq128freJUnqI5pkc.mDc0NSMBBhkHi]);
-			buyerNipLabel.Text = string.Format(Sq128freJUnqI5pkc.fCD81pIHJTSiN, DataGettingHelper.ToString(opisFaktury[Sq128freJUnqI5pkc.o3roZqEBBW9NI]));
-			issueDateValueLabel.Text = DataGettingHelper.ToDateTimeShortString(opisFaktury[Sq128freJUnqI5pkc.VttLC1rKVijli]);
-			string text = opisFaktury[Sq128freJUnqI5pkc.uFIECWoJ5t8ha].ToString();
+			dueDateCaptionLabel.Text = DataGettingHelper.ToString(opisFaktury[FakturaMarzaStale.ISDXbojxBxSns]);
+			sellerNameLabel.Text = DataGettingHelper.ToString(opisFaktury[FakturaMarzaStale.xKkXpg7DYO2bv]);
+			sellerAddressLabel.Text = DataGettingHelper.ToString(opisFaktury[FakturaMarzaStale.L89pEDq8wfFYJ]);
+			sellerNipLabel.Text = string.Format(FakturaMarzaStale.fCD81pIHJTSiN, DataGettingHelper.ToString(opisFaktury[FakturaMarzaStale.jd4lbUTwwRrG4]));
+			buyerNameLabel.Text = DataGettingHelper.ToString(opisFaktury[FakturaMarzaStale.NM5Z39D6wQEuM]);
+			buyerAddressLabel.Text = DataGettingHelper.ToString(opisFaktury[FakturaMarzaStale.mDc0NSMBBhkHi]);
+			buyerNipLabel.Text = string.Format(FakturaMarzaStale.fCD81pIHJTSiN, DataGettingHelper.ToString(opisFaktury[FakturaMarzaStale.o3roZqEBBW9NI]));
+			issueDateValueLabel.Text = DataGettingHelper.ToDateTimeShortString(opisFaktury[FakturaMarzaStale.VttLC1rKVijli]);
+			string text = opisFaktury[FakturaMarzaStale.uFIECWoJ5t8ha].ToString();
 			// The issue-place suffix is appended only when the field is non-empty, so the label
 			// holds just the date otherwise.
 			if (text.Length > 0)
 			{
-				issueDateValueLabel.Text += string.Format(Sq128freJUnqI5pkc.ndiOkdRgGM4rA, text);
+				issueDateValueLabel.Text += string.Format(FakturaMarzaStale.ndiOkdRgGM4rA, text);
 			}
-			saleDateValueLabel.Text = DataGettingHelper.ToDateTimeShortString(opisFaktury[Sq128freJUnqI5pkc.e2P319bmRENp9]);
-			dueDateValueLabel.Text = DataGettingHelper.ToDateTimeShortString(opisFaktury[Sq128freJUnqI5pkc.ZkXte3ZOhg2WT]);
-			paymentMethodValueLabel.Text = DataGettingHelper.ToString(opisFaktury[Sq128freJUnqI5pkc.S2aYHf4hC2ybD]);
-			string text2 = DataGettingHelper.ToString(opisFaktury[Sq128freJUnqI5pkc.XxXEbD0Xhj1wU]);
+			saleDateValueLabel.Text = DataGettingHelper.ToDateTimeShortString(opisFaktury[FakturaMarzaStale.e2P319bmRENp9]);
+			dueDateValueLabel.Text = DataGettingHelper.ToDateTimeShortString(opisFaktury[FakturaMarzaStale.ZkXte3ZOhg2WT]);
+			paymentMethodValueLabel.Text = DataGettingHelper.ToString(opisFaktury[FakturaMarzaStale.S2aYHf4hC2ybD]);
+			string text2 = DataGettingHelper.ToString(opisFaktury[FakturaMarzaStale.XxXEbD0Xhj1wU]);
 			// Without an account, both the caption and the value hide. The QR step later finds no
 			// account to match in this case.
 			if (string.IsNullOrEmpty(text2))
@@ -568,18 +568,18 @@ namespace Wydruki.RaportyPDF.Nowe
 			}
 			// The second argument is the fallback text used when the field is null, so the label
 			// never shows empty.
-			headerLeftLabel.Text = DataGettingHelper.ToString(opisFaktury[Sq128freJUnqI5pkc.HvOkdCDFrk6Km], Sq128freJUnqI5pkc.SPJobTrNkDrOa);
-			if (DataGettingHelper.ToBool(opisFaktury[Sq128freJUnqI5pkc.qQtg1KbJRgbht], false))
+			headerLeftLabel.Text = DataGettingHelper.ToString(opisFaktury[FakturaMarzaStale.HvOkdCDFrk6Km], FakturaMarzaStale.SPJobTrNkDrOa);
+			if (DataGettingHelper.ToBool(opisFaktury[FakturaMarzaStale.qQtg1KbJRgbht], false))
 			{
 				saleDateValueLabel.Visible = false;
 				saleDateCaptionLabel.Visible = false;
 			}
-			if (DataGettingHelper.ToBool(opisFaktury[Sq128freJUnqI5pkc.SEiEM5bXRJARc], false))
+			if (DataGettingHelper.ToBool(opisFaktury[FakturaMarzaStale.SEiEM5bXRJARc], false))
 			{
 				paymentMethodValueLabel.Visible = false;
 				paymentMethodCaptionLabel.Visible = false;
 			}
-			if (DataGettingHelper.ToBool(opisFaktury[Sq128freJUnqI5pkc.s9VrxKblYgZHw], false))
+			if (DataGettingHelper.ToBool(opisFaktury[FakturaMarzaStale.s9VrxKblYgZHw], false))
 			{
 				dueDateValueLabel.Visible = false;
 				dueDateCaptionLabel.Visible = false;
@@ -594,16 +594,16 @@ namespace Wydruki.RaportyPDF.Nowe
 			decimal brutto = faktura.LicznikFaktury.SumaBruttoPoRabacie;
 			decimal paid = faktura.LicznikFaktury.Zaplacono;
 			decimal toPay = faktura.LicznikFaktury.DoZaplaty;
-			string text = faktura.OpisFaktury[Sq128freJUnqI5pkc.MFAXbzSWylbUE].ToString();
+			string text = faktura.OpisFaktury[FakturaMarzaStale.MFAXbzSWylbUE].ToString();
 			currencyLabel.Text = text;
-			totalCaptionCell.Text = string.Format(Sq128freJUnqI5pkc.bhSIB48OEoX0h, text);
-			totalValueCell.Text = brutto.ToString(Sq128freJUnqI5pkc.dgXlbteqNh0Va);
+			totalCaptionCell.Text = string.Format(FakturaMarzaStale.bhSIB48OEoX0h, text);
+			totalValueCell.Text = brutto.ToString(FakturaMarzaStale.dgXlbteqNh0Va);
 			// The amount in words is built from the same gross after discount as the total cell,
 			// so the two always agree.
-			string text2 = string.Format(Sq128freJUnqI5pkc.zdwOV788Gq9vN, Liczby.Slownie(brutto), text);
+			string text2 = string.Format(FakturaMarzaStale.zdwOV788Gq9vN, Liczby.Slownie(brutto), text);
 			amountInWordsCell.Text = text2;
-			paidValueLabel.Text = paid.ToString(Sq128freJUnqI5pkc.dgXlbteqNh0Va);
-			dueValueLabel.Text = toPay.ToString(Sq128freJUnqI5pkc.dgXlbteqNh0Va);
+			paidValueLabel.Text = paid.ToString(FakturaMarzaStale.dgXlbteqNh0Va);
+			dueValueLabel.Text = toPay.ToString(FakturaMarzaStale.dgXlbteqNh0Va);
 		}
 
 		/// <summary>
@@ -614,7 +614,7 @@ namespace Wydruki.RaportyPDF.Nowe
 		{
 			if (TitlePrintDuplicate)
 			{
-				titleLabel.Text = Sq128freJUnqI5pkc.XzsLbhldnqTLj;
+				titleLabel.Text = FakturaMarzaStale.XzsLbhldnqTLj;
 				duplicateDateValueLabel.Visible = true;
 				duplicateDateValueLabel.Text = DataGettingHelper.ToDateTimeShortString(DateTime.Now.Date);
 				duplicateDateCaptionLabel.Visible = true;
@@ -624,15 +624,15 @@ namespace Wydruki.RaportyPDF.Nowe
 			duplicateDateCaptionLabel.Visible = false;
 			if (TitlePrintOriginal && TitlePrintCopy)
 			{
-				titleLabel.Text = Sq128freJUnqI5pkc.oAnxbB3wzQztc;
+				titleLabel.Text = FakturaMarzaStale.oAnxbB3wzQztc;
 			}
 			else if (TitlePrintOriginal)
 			{
-				titleLabel.Text = Sq128freJUnqI5pkc.OLQ5b3fnJaVpG;
+				titleLabel.Text = FakturaMarzaStale.OLQ5b3fnJaVpG;
 			}
 			else if (TitlePrintCopy)
 			{
-				titleLabel.Text = Sq128freJUnqI5pkc.GiCwbxrhXYvE1;
+				titleLabel.Text = FakturaMarzaStale.GiCwbxrhXYvE1;
 			}
 			else
 			{
@@ -744,291 +744,291 @@ namespace Wydruki.RaportyPDF.Nowe
 			((ISupportInitialize)notesRichText).BeginInit();
 			((ISupportInitialize)this).BeginInit();
 			detailBand.Controls.AddRange(new XRControl[6] { headerNoteLabel, headerLeftLabel, titleLabel, invoiceNumberLabel, headerTopLine, headerBottomLine });
-			detailBand.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 9f, FontStyle.Regular, GraphicsUnit.Point, 238);
+			detailBand.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 9f, FontStyle.Regular, GraphicsUnit.Point, 238);
 			detailBand.HeightF = 60f;
-			detailBand.Name = Sq128freJUnqI5pkc.wXTdbgt8HklrY;
+			detailBand.Name = FakturaMarzaStale.wXTdbgt8HklrY;
 			detailBand.StylePriority.UseFont = false;
-			headerNoteLabel.Font = new Font(Sq128freJUnqI5pkc.ImIhWt1UPZtLjuRj5V, 9f, FontStyle.Bold);
+			headerNoteLabel.Font = new Font(FakturaMarzaStale.ImIhWt1UPZtLjuRj5V, 9f, FontStyle.Bold);
 			headerNoteLabel.LocationFloat = new DevExpress.Utils.PointFloat(0f, 49f);
 			headerNoteLabel.Multiline = true;
-			headerNoteLabel.Name = Sq128freJUnqI5pkc.YMR4bFZ40Nt3N;
+			headerNoteLabel.Name = FakturaMarzaStale.YMR4bFZ40Nt3N;
 			headerNoteLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			headerNoteLabel.SizeF = new SizeF(726.5828f, 4.999989f);
 			headerNoteLabel.StylePriority.UseFont = false;
 			headerNoteLabel.StylePriority.UseTextAlignment = false;
-			headerNoteLabel.Tag = Sq128freJUnqI5pkc.qohWMekUQhPcO;
+			headerNoteLabel.Tag = FakturaMarzaStale.qohWMekUQhPcO;
 			headerNoteLabel.TextAlignment = TextAlignment.MiddleLeft;
-			headerLeftLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 12f, FontStyle.Bold, GraphicsUnit.Point, 238);
+			headerLeftLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 12f, FontStyle.Bold, GraphicsUnit.Point, 238);
 			headerLeftLabel.LocationFloat = new DevExpress.Utils.PointFloat(0f, 13.00001f);
-			headerLeftLabel.Name = Sq128freJUnqI5pkc.itHjbAdrWDOQv;
+			headerLeftLabel.Name = FakturaMarzaStale.itHjbAdrWDOQv;
 			headerLeftLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			headerLeftLabel.SizeF = new SizeF(258.5417f, 25f);
 			headerLeftLabel.StylePriority.UseFont = false;
 			headerLeftLabel.StylePriority.UseTextAlignment = false;
-			headerLeftLabel.Text = Sq128freJUnqI5pkc.SPJobTrNkDrOa;
+			headerLeftLabel.Text = FakturaMarzaStale.SPJobTrNkDrOa;
 			headerLeftLabel.TextAlignment = TextAlignment.MiddleLeft;
-			titleLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 12f);
+			titleLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 12f);
 			titleLabel.LocationFloat = new DevExpress.Utils.PointFloat(275f, 12.5f);
-			titleLabel.Name = Sq128freJUnqI5pkc.Zg3Db9pEgReiy;
+			titleLabel.Name = FakturaMarzaStale.Zg3Db9pEgReiy;
 			titleLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			titleLabel.SizeF = new SizeF(175.4167f, 25f);
 			titleLabel.StylePriority.UseFont = false;
 			titleLabel.StylePriority.UseTextAlignment = false;
-			titleLabel.Tag = Sq128freJUnqI5pkc.XzsLbhldnqTLj;
-			titleLabel.Text = Sq128freJUnqI5pkc.oAnxbB3wzQztc;
+			titleLabel.Tag = FakturaMarzaStale.XzsLbhldnqTLj;
+			titleLabel.Text = FakturaMarzaStale.oAnxbB3wzQztc;
 			titleLabel.TextAlignment = TextAlignment.MiddleCenter;
-			invoiceNumberLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 12f, FontStyle.Bold);
+			invoiceNumberLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 12f, FontStyle.Bold);
 			invoiceNumberLabel.LocationFloat = new DevExpress.Utils.PointFloat(487f, 13.00001f);
-			invoiceNumberLabel.Name = Sq128freJUnqI5pkc.qQcDbN65nnBk5;
+			invoiceNumberLabel.Name = FakturaMarzaStale.qQcDbN65nnBk5;
 			invoiceNumberLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			invoiceNumberLabel.SizeF = new SizeF(240f, 25f);
 			invoiceNumberLabel.StylePriority.UseFont = false;
 			invoiceNumberLabel.StylePriority.UseTextAlignment = false;
-			invoiceNumberLabel.Tag = Sq128freJUnqI5pkc.FSpDtTZo2it4T;
-			invoiceNumberLabel.Text = Sq128freJUnqI5pkc.J5HkjZY5S2alq;
+			invoiceNumberLabel.Tag = FakturaMarzaStale.FSpDtTZo2it4T;
+			invoiceNumberLabel.Text = FakturaMarzaStale.J5HkjZY5S2alq;
 			invoiceNumberLabel.TextAlignment = TextAlignment.MiddleRight;
 			headerTopLine.ForeColor = Color.DimGray;
 			headerTopLine.LocationFloat = new DevExpress.Utils.PointFloat(0f, 2f);
-			headerTopLine.Name = Sq128freJUnqI5pkc.UY6Tb4LhcQoPo;
+			headerTopLine.Name = FakturaMarzaStale.UY6Tb4LhcQoPo;
 			headerTopLine.SizeF = new SizeF(727f, 6f);
 			headerTopLine.StylePriority.UseForeColor = false;
-			headerTopLine.Tag = Sq128freJUnqI5pkc.qohWMekUQhPcO;
+			headerTopLine.Tag = FakturaMarzaStale.qohWMekUQhPcO;
 			headerBottomLine.ForeColor = Color.DimGray;
 			headerBottomLine.LocationFloat = new DevExpress.Utils.PointFloat(0f, 43f);
-			headerBottomLine.Name = Sq128freJUnqI5pkc.SyLmbO024fYhU;
+			headerBottomLine.Name = FakturaMarzaStale.SyLmbO024fYhU;
 			headerBottomLine.SizeF = new SizeF(727f, 6f);
 			headerBottomLine.StylePriority.UseForeColor = false;
-			headerBottomLine.Tag = Sq128freJUnqI5pkc.qohWMekUQhPcO;
-			dueDateValueLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 9f, FontStyle.Bold);
+			headerBottomLine.Tag = FakturaMarzaStale.qohWMekUQhPcO;
+			dueDateValueLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 9f, FontStyle.Bold);
 			dueDateValueLabel.LocationFloat = new DevExpress.Utils.PointFloat(641.5828f, 9.999974f);
-			dueDateValueLabel.Name = Sq128freJUnqI5pkc.d9TObVxcvPi8m;
+			dueDateValueLabel.Name = FakturaMarzaStale.d9TObVxcvPi8m;
 			dueDateValueLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			dueDateValueLabel.SizeF = new SizeF(85f, 25f);
 			dueDateValueLabel.StylePriority.UseFont = false;
 			dueDateValueLabel.StylePriority.UseTextAlignment = false;
-			dueDateValueLabel.Tag = Sq128freJUnqI5pkc.FSpDtTZo2it4T;
-			dueDateValueLabel.Text = Sq128freJUnqI5pkc.d9TObVxcvPi8m;
+			dueDateValueLabel.Tag = FakturaMarzaStale.FSpDtTZo2it4T;
+			dueDateValueLabel.Text = FakturaMarzaStale.d9TObVxcvPi8m;
 			dueDateValueLabel.TextAlignment = TextAlignment.MiddleRight;
-			issueDateValueLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 9f, FontStyle.Bold);
+			issueDateValueLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 9f, FontStyle.Bold);
 			issueDateValueLabel.LocationFloat = new DevExpress.Utils.PointFloat(120f, 9.999974f);
-			issueDateValueLabel.Name = Sq128freJUnqI5pkc.CBpxgJqXJgjJQ;
+			issueDateValueLabel.Name = FakturaMarzaStale.CBpxgJqXJgjJQ;
 			issueDateValueLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			issueDateValueLabel.SizeF = new SizeF(224.9999f, 25.00001f);
 			issueDateValueLabel.StylePriority.UseFont = false;
 			issueDateValueLabel.StylePriority.UseTextAlignment = false;
-			issueDateValueLabel.Text = Sq128freJUnqI5pkc.CBpxgJqXJgjJQ;
+			issueDateValueLabel.Text = FakturaMarzaStale.CBpxgJqXJgjJQ;
 			issueDateValueLabel.TextAlignment = TextAlignment.MiddleLeft;
-			saleDateValueLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 9f, FontStyle.Bold);
+			saleDateValueLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 9f, FontStyle.Bold);
 			saleDateValueLabel.LocationFloat = new DevExpress.Utils.PointFloat(120f, 34.99997f);
-			saleDateValueLabel.Name = Sq128freJUnqI5pkc.Oh8tbh9QgZhFd;
+			saleDateValueLabel.Name = FakturaMarzaStale.Oh8tbh9QgZhFd;
 			saleDateValueLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			saleDateValueLabel.SizeF = new SizeF(224.9999f, 25f);
 			saleDateValueLabel.StylePriority.UseFont = false;
 			saleDateValueLabel.StylePriority.UseTextAlignment = false;
-			saleDateValueLabel.Text = Sq128freJUnqI5pkc.Oh8tbh9QgZhFd;
+			saleDateValueLabel.Text = FakturaMarzaStale.Oh8tbh9QgZhFd;
 			saleDateValueLabel.TextAlignment = TextAlignment.MiddleLeft;
-			paymentMethodValueLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 9f, FontStyle.Bold);
+			paymentMethodValueLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 9f, FontStyle.Bold);
 			paymentMethodValueLabel.LocationFloat = new DevExpress.Utils.PointFloat(120f, 59.99997f);
-			paymentMethodValueLabel.Name = Sq128freJUnqI5pkc.caEZbBLbcThA5;
+			paymentMethodValueLabel.Name = FakturaMarzaStale.caEZbBLbcThA5;
 			paymentMethodValueLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			paymentMethodValueLabel.SizeF = new SizeF(224.9999f, 25f);
 			paymentMethodValueLabel.StylePriority.UseFont = false;
 			paymentMethodValueLabel.StylePriority.UseTextAlignment = false;
-			paymentMethodValueLabel.Text = Sq128freJUnqI5pkc.caEZbBLbcThA5;
+			paymentMethodValueLabel.Text = FakturaMarzaStale.caEZbBLbcThA5;
 			paymentMethodValueLabel.TextAlignment = TextAlignment.MiddleLeft;
 			issueDateCaptionLabel.LocationFloat = new DevExpress.Utils.PointFloat(0f, 9.999974f);
-			issueDateCaptionLabel.Name = Sq128freJUnqI5pkc.ETQfbPQTaEIHv;
+			issueDateCaptionLabel.Name = FakturaMarzaStale.ETQfbPQTaEIHv;
 			issueDateCaptionLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			issueDateCaptionLabel.SizeF = new SizeF(120f, 25.00001f);
 			issueDateCaptionLabel.StylePriority.UseTextAlignment = false;
-			issueDateCaptionLabel.Text = Sq128freJUnqI5pkc.NNHsbDOk3uhaE;
+			issueDateCaptionLabel.Text = FakturaMarzaStale.NNHsbDOk3uhaE;
 			issueDateCaptionLabel.TextAlignment = TextAlignment.MiddleLeft;
 			saleDateCaptionLabel.LocationFloat = new DevExpress.Utils.PointFloat(0f, 34.99997f);
-			saleDateCaptionLabel.Name = Sq128freJUnqI5pkc.E0KHb7OSFYw6F;
+			saleDateCaptionLabel.Name = FakturaMarzaStale.E0KHb7OSFYw6F;
 			saleDateCaptionLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			saleDateCaptionLabel.SizeF = new SizeF(120f, 25f);
 			saleDateCaptionLabel.StylePriority.UseTextAlignment = false;
-			saleDateCaptionLabel.Text = Sq128freJUnqI5pkc.sDKAbVsJwsAfp;
+			saleDateCaptionLabel.Text = FakturaMarzaStale.sDKAbVsJwsAfp;
 			saleDateCaptionLabel.TextAlignment = TextAlignment.MiddleLeft;
 			paymentMethodCaptionLabel.LocationFloat = new DevExpress.Utils.PointFloat(0f, 59.99997f);
-			paymentMethodCaptionLabel.Name = Sq128freJUnqI5pkc.RoibbR1sUdQw7;
+			paymentMethodCaptionLabel.Name = FakturaMarzaStale.RoibbR1sUdQw7;
 			paymentMethodCaptionLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			paymentMethodCaptionLabel.SizeF = new SizeF(120f, 25f);
 			paymentMethodCaptionLabel.StylePriority.UseTextAlignment = false;
-			paymentMethodCaptionLabel.Text = Sq128freJUnqI5pkc.ecMHtJilsQA2S;
+			paymentMethodCaptionLabel.Text = FakturaMarzaStale.ecMHtJilsQA2S;
 			paymentMethodCaptionLabel.TextAlignment = TextAlignment.MiddleLeft;
 			dueDateCaptionLabel.LocationFloat = new DevExpress.Utils.PointFloat(361.25f, 9.999974f);
-			dueDateCaptionLabel.Name = Sq128freJUnqI5pkc.B7GMU8zBn85au;
+			dueDateCaptionLabel.Name = FakturaMarzaStale.B7GMU8zBn85au;
 			dueDateCaptionLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			dueDateCaptionLabel.SizeF = new SizeF(280.3327f, 25f);
 			dueDateCaptionLabel.StylePriority.UseTextAlignment = false;
-			dueDateCaptionLabel.Tag = Sq128freJUnqI5pkc.FSpDtTZo2it4T;
-			dueDateCaptionLabel.Text = Sq128freJUnqI5pkc.mvwHNc39woQsv;
+			dueDateCaptionLabel.Tag = FakturaMarzaStale.FSpDtTZo2it4T;
+			dueDateCaptionLabel.Text = FakturaMarzaStale.mvwHNc39woQsv;
 			dueDateCaptionLabel.TextAlignment = TextAlignment.MiddleRight;
 			itemsReport.Bands.AddRange(new DevExpress.XtraReports.UI.Band[4] { itemsDetailBand, itemsHeaderBand, itemsFooterBand, paymentFooterBand });
 			itemsReport.Level = 1;
-			itemsReport.Name = Sq128freJUnqI5pkc.PSJ9UaXolclZE;
+			itemsReport.Name = FakturaMarzaStale.PSJ9UaXolclZE;
 			itemsDetailBand.Controls.AddRange(new XRControl[1] { itemsTable });
-			itemsDetailBand.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 8f, FontStyle.Regular, GraphicsUnit.Point, 238);
+			itemsDetailBand.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 8f, FontStyle.Regular, GraphicsUnit.Point, 238);
 			itemsDetailBand.HeightF = 25f;
-			itemsDetailBand.Name = Sq128freJUnqI5pkc.cYziC394CL8uD;
+			itemsDetailBand.Name = FakturaMarzaStale.cYziC394CL8uD;
 			itemsDetailBand.StylePriority.UseFont = false;
 			itemsTable.BorderColor = Color.DarkGray;
 			itemsTable.BorderDashStyle = BorderDashStyle.Dot;
 			itemsTable.Borders = BorderSide.None;
 			itemsTable.LocationFloat = new DevExpress.Utils.PointFloat(0f, 0f);
-			itemsTable.Name = Sq128freJUnqI5pkc.pCV2Uqf4QXCCl;
+			itemsTable.Name = FakturaMarzaStale.pCV2Uqf4QXCCl;
 			itemsTable.Rows.AddRange(new XRTableRow[1] { itemsRow });
 			itemsTable.SizeF = new SizeF(727f, 25f);
 			itemsTable.StylePriority.UseBorderDashStyle = false;
-			itemsTable.Tag = Sq128freJUnqI5pkc.qohWMekUQhPcO;
+			itemsTable.Tag = FakturaMarzaStale.qohWMekUQhPcO;
 			itemsTable.TextAlignment = TextAlignment.MiddleLeft;
 			itemsRow.Cells.AddRange(new XRTableCell[6] { numberCell, nameCell, unitCell, quantityCell, priceCell, valueCell });
-			itemsRow.Name = Sq128freJUnqI5pkc.Nf7lbtsGoDBRk;
+			itemsRow.Name = FakturaMarzaStale.Nf7lbtsGoDBRk;
 			itemsRow.Weight = 1.0;
 			numberCell.Borders = BorderSide.Left | BorderSide.Bottom;
 			numberCell.Multiline = true;
-			numberCell.Name = Sq128freJUnqI5pkc.HwDSMEXBfeE91;
+			numberCell.Name = FakturaMarzaStale.HwDSMEXBfeE91;
 			numberCell.TextAlignment = TextAlignment.MiddleCenter;
 			numberCell.Weight = 0.11244395410637992;
 			nameCell.Borders = BorderSide.Left | BorderSide.Bottom;
 			nameCell.Multiline = true;
-			nameCell.Name = Sq128freJUnqI5pkc.lzqTY40QZV4Pn;
+			nameCell.Name = FakturaMarzaStale.lzqTY40QZV4Pn;
 			nameCell.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			nameCell.TextAlignment = TextAlignment.MiddleLeft;
 			nameCell.Weight = 1.7265948260748782;
 			unitCell.Borders = BorderSide.Left | BorderSide.Bottom;
 			unitCell.Multiline = true;
-			unitCell.Name = Sq128freJUnqI5pkc.gXharRNBsWVHj;
+			unitCell.Name = FakturaMarzaStale.gXharRNBsWVHj;
 			unitCell.TextAlignment = TextAlignment.MiddleCenter;
 			unitCell.Weight = 0.27153590258219734;
 			quantityCell.Borders = BorderSide.Left | BorderSide.Bottom;
 			quantityCell.Multiline = true;
-			quantityCell.Name = Sq128freJUnqI5pkc.XCe9bBC2jl42S;
+			quantityCell.Name = FakturaMarzaStale.XCe9bBC2jl42S;
 			quantityCell.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			quantityCell.TextAlignment = TextAlignment.MiddleRight;
 			quantityCell.Weight = 0.26279328739577795;
 			priceCell.Borders = BorderSide.Left | BorderSide.Bottom;
 			priceCell.Multiline = true;
-			priceCell.Name = Sq128freJUnqI5pkc.v3TAbcrPqJGOh;
+			priceCell.Name = FakturaMarzaStale.v3TAbcrPqJGOh;
 			priceCell.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			priceCell.TextAlignment = TextAlignment.MiddleRight;
 			priceCell.Weight = 0.3085638054399222;
 			valueCell.Borders = BorderSide.Left | BorderSide.Right | BorderSide.Bottom;
 			valueCell.Multiline = true;
-			valueCell.Name = Sq128freJUnqI5pkc.vYfmskdQe93Mh;
+			valueCell.Name = FakturaMarzaStale.vYfmskdQe93Mh;
 			valueCell.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			valueCell.TextAlignment = TextAlignment.MiddleRight;
 			valueCell.Weight = 0.30907746438797257;
 			itemsHeaderBand.Controls.AddRange(new XRControl[1] { itemsHeaderTable });
-			itemsHeaderBand.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 8f, FontStyle.Regular, GraphicsUnit.Point, 238);
+			itemsHeaderBand.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 8f, FontStyle.Regular, GraphicsUnit.Point, 238);
 			itemsHeaderBand.HeightF = 30f;
-			itemsHeaderBand.Name = Sq128freJUnqI5pkc.GaVerjYONrrQ2;
+			itemsHeaderBand.Name = FakturaMarzaStale.GaVerjYONrrQ2;
 			itemsHeaderBand.RepeatEveryPage = true;
 			itemsHeaderBand.StylePriority.UseFont = false;
 			itemsHeaderTable.BackColor = Color.LightGray;
 			itemsHeaderTable.BorderColor = Color.DarkGray;
 			itemsHeaderTable.BorderDashStyle = BorderDashStyle.Dot;
 			itemsHeaderTable.LocationFloat = new DevExpress.Utils.PointFloat(0f, 0f);
-			itemsHeaderTable.Name = Sq128freJUnqI5pkc.FQn2e2YoZNeA0;
+			itemsHeaderTable.Name = FakturaMarzaStale.FQn2e2YoZNeA0;
 			itemsHeaderTable.Rows.AddRange(new XRTableRow[1] { itemsHeaderRow });
 			itemsHeaderTable.SizeF = new SizeF(727f, 29.99999f);
 			itemsHeaderTable.StylePriority.UseBackColor = false;
 			itemsHeaderTable.StylePriority.UseBorderDashStyle = false;
-			itemsHeaderTable.Tag = Sq128freJUnqI5pkc.qohWMekUQhPcO;
+			itemsHeaderTable.Tag = FakturaMarzaStale.qohWMekUQhPcO;
 			itemsHeaderTable.TextAlignment = TextAlignment.MiddleLeft;
 			itemsHeaderRow.Cells.AddRange(new XRTableCell[6] { headerNumberCell, headerNameCell, headerUnitCell, headerQuantityCell, headerPriceCell, headerValueCell });
-			itemsHeaderRow.Name = Sq128freJUnqI5pkc.DjDRb1W4NiKJq;
+			itemsHeaderRow.Name = FakturaMarzaStale.DjDRb1W4NiKJq;
 			itemsHeaderRow.Weight = 1.0;
 			headerNumberCell.Borders = BorderSide.Left | BorderSide.Top | BorderSide.Bottom;
-			headerNumberCell.Name = Sq128freJUnqI5pkc.aUrUMZqks0lWn;
+			headerNumberCell.Name = FakturaMarzaStale.aUrUMZqks0lWn;
 			headerNumberCell.StylePriority.UseBorders = false;
 			headerNumberCell.StylePriority.UseTextAlignment = false;
-			headerNumberCell.Text = Sq128freJUnqI5pkc.HEnJbC1ddrEsE;
+			headerNumberCell.Text = FakturaMarzaStale.HEnJbC1ddrEsE;
 			headerNumberCell.TextAlignment = TextAlignment.MiddleCenter;
 			headerNumberCell.Weight = 0.11244395410637992;
 			headerNameCell.Borders = BorderSide.Left | BorderSide.Top | BorderSide.Bottom;
 			headerNameCell.Multiline = true;
-			headerNameCell.Name = Sq128freJUnqI5pkc.pamAEb5SEU7tR;
+			headerNameCell.Name = FakturaMarzaStale.pamAEb5SEU7tR;
 			headerNameCell.StylePriority.UseBorders = false;
 			headerNameCell.StylePriority.UseTextAlignment = false;
-			headerNameCell.Text = Sq128freJUnqI5pkc.Y0e4K2bufSAj1;
+			headerNameCell.Text = FakturaMarzaStale.Y0e4K2bufSAj1;
 			headerNameCell.TextAlignment = TextAlignment.MiddleCenter;
 			headerNameCell.Weight = 1.7265952969054734;
 			headerUnitCell.Borders = BorderSide.Left | BorderSide.Top | BorderSide.Bottom;
-			headerUnitCell.Name = Sq128freJUnqI5pkc.QEebzUhaJwBXU;
+			headerUnitCell.Name = FakturaMarzaStale.QEebzUhaJwBXU;
 			headerUnitCell.StylePriority.UseBorders = false;
 			headerUnitCell.StylePriority.UseTextAlignment = false;
-			headerUnitCell.Text = Sq128freJUnqI5pkc.m5nLbBfJk3fTU;
+			headerUnitCell.Text = FakturaMarzaStale.m5nLbBfJk3fTU;
 			headerUnitCell.TextAlignment = TextAlignment.MiddleCenter;
 			headerUnitCell.Weight = 0.2715359025821975;
 			headerQuantityCell.Borders = BorderSide.Left | BorderSide.Top | BorderSide.Bottom;
-			headerQuantityCell.Name = Sq128freJUnqI5pkc.NxSQbMvl13RGa;
+			headerQuantityCell.Name = FakturaMarzaStale.NxSQbMvl13RGa;
 			headerQuantityCell.StylePriority.UseBorders = false;
 			headerQuantityCell.StylePriority.UseTextAlignment = false;
-			headerQuantityCell.Text = Sq128freJUnqI5pkc.SmjRbzND35tKw;
+			headerQuantityCell.Text = FakturaMarzaStale.SmjRbzND35tKw;
 			headerQuantityCell.TextAlignment = TextAlignment.MiddleCenter;
 			headerQuantityCell.Weight = 0.2627931932296589;
 			headerPriceCell.Borders = BorderSide.Left | BorderSide.Top | BorderSide.Bottom;
 			headerPriceCell.Multiline = true;
-			headerPriceCell.Name = Sq128freJUnqI5pkc.MvkERbXlkfXxW;
+			headerPriceCell.Name = FakturaMarzaStale.MvkERbXlkfXxW;
 			headerPriceCell.StylePriority.UseBorders = false;
 			headerPriceCell.StylePriority.UseTextAlignment = false;
-			headerPriceCell.Text = Sq128freJUnqI5pkc.yNM0bZT2tnlgB;
+			headerPriceCell.Text = FakturaMarzaStale.yNM0bZT2tnlgB;
 			headerPriceCell.TextAlignment = TextAlignment.MiddleCenter;
 			headerPriceCell.Weight = 0.30856355433027105;
 			headerValueCell.Borders = BorderSide.Left | BorderSide.Top | BorderSide.Right | BorderSide.Bottom;
 			headerValueCell.Multiline = true;
-			headerValueCell.Name = Sq128freJUnqI5pkc.VAUuiqbjkkfvC;
+			headerValueCell.Name = FakturaMarzaStale.VAUuiqbjkkfvC;
 			headerValueCell.StylePriority.UseBorders = false;
 			headerValueCell.StylePriority.UseTextAlignment = false;
-			headerValueCell.Text = Sq128freJUnqI5pkc.d93Lh3XaihmCn;
+			headerValueCell.Text = FakturaMarzaStale.d93Lh3XaihmCn;
 			headerValueCell.TextAlignment = TextAlignment.MiddleCenter;
 			headerValueCell.Weight = 0.309077338833147;
 			itemsFooterBand.Controls.AddRange(new XRControl[7] { totalsTable, currencyCaptionLabel, dueCaptionLabel, paidCaptionLabel, paidValueLabel, currencyLabel, dueValueLabel });
-			itemsFooterBand.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 8f, FontStyle.Regular, GraphicsUnit.Point, 238);
+			itemsFooterBand.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 8f, FontStyle.Regular, GraphicsUnit.Point, 238);
 			itemsFooterBand.HeightF = 104.8959f;
-			itemsFooterBand.Name = Sq128freJUnqI5pkc.u6RZbHiusDG9v;
+			itemsFooterBand.Name = FakturaMarzaStale.u6RZbHiusDG9v;
 			itemsFooterBand.StylePriority.UseFont = false;
 			totalsTable.BorderColor = Color.DarkGray;
 			totalsTable.BorderDashStyle = BorderDashStyle.Dot;
 			totalsTable.Borders = BorderSide.None;
 			totalsTable.LocationFloat = new DevExpress.Utils.PointFloat(0f, 0f);
-			totalsTable.Name = Sq128freJUnqI5pkc.anxmbqVV8IMZQ;
+			totalsTable.Name = FakturaMarzaStale.anxmbqVV8IMZQ;
 			totalsTable.Rows.AddRange(new XRTableRow[1] { totalsRow });
 			totalsTable.SizeF = new SizeF(727f, 25f);
 			totalsTable.StylePriority.UseBorderDashStyle = false;
 			totalsTable.StylePriority.UseFont = false;
-			totalsTable.Tag = Sq128freJUnqI5pkc.qohWMekUQhPcO;
+			totalsTable.Tag = FakturaMarzaStale.qohWMekUQhPcO;
 			totalsTable.TextAlignment = TextAlignment.MiddleLeft;
 			totalsRow.Cells.AddRange(new XRTableCell[3] { amountInWordsCell, totalCaptionCell, totalValueCell });
-			totalsRow.Name = Sq128freJUnqI5pkc.mafm7YFE7GI5S;
+			totalsRow.Name = FakturaMarzaStale.mafm7YFE7GI5S;
 			totalsRow.Weight = 1.0;
 			amountInWordsCell.Borders = BorderSide.Left | BorderSide.Bottom;
-			amountInWordsCell.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 8f, FontStyle.Bold);
+			amountInWordsCell.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 8f, FontStyle.Bold);
 			amountInWordsCell.Multiline = true;
-			amountInWordsCell.Name = Sq128freJUnqI5pkc.g7sLbVgL3krgf;
+			amountInWordsCell.Name = FakturaMarzaStale.g7sLbVgL3krgf;
 			amountInWordsCell.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			amountInWordsCell.StylePriority.UseBorders = false;
 			amountInWordsCell.StylePriority.UseFont = false;
 			amountInWordsCell.StylePriority.UsePadding = false;
-			amountInWordsCell.Text = Sq128freJUnqI5pkc.g7sLbVgL3krgf;
+			amountInWordsCell.Text = FakturaMarzaStale.g7sLbVgL3krgf;
 			amountInWordsCell.Weight = 2.110575091139063;
 			totalCaptionCell.Borders = BorderSide.Left;
-			totalCaptionCell.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 8f, FontStyle.Bold);
+			totalCaptionCell.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 8f, FontStyle.Bold);
 			totalCaptionCell.Multiline = true;
-			totalCaptionCell.Name = Sq128freJUnqI5pkc.IDnwbgTSC8YM4;
+			totalCaptionCell.Name = FakturaMarzaStale.IDnwbgTSC8YM4;
 			totalCaptionCell.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			totalCaptionCell.StylePriority.UseBorders = false;
 			totalCaptionCell.StylePriority.UseFont = false;
 			totalCaptionCell.StylePriority.UseTextAlignment = false;
-			totalCaptionCell.Text = Sq128freJUnqI5pkc.bhSIB48OEoX0h;
+			totalCaptionCell.Text = FakturaMarzaStale.bhSIB48OEoX0h;
 			totalCaptionCell.TextAlignment = TextAlignment.MiddleRight;
 			totalCaptionCell.Weight = 0.5713568008727392;
 			totalValueCell.Borders = BorderSide.Left | BorderSide.Right | BorderSide.Bottom;
-			totalValueCell.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 8f, FontStyle.Bold);
+			totalValueCell.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 8f, FontStyle.Bold);
 			totalValueCell.Multiline = true;
-			totalValueCell.Name = Sq128freJUnqI5pkc.cmkAnn3TTcVeY;
+			totalValueCell.Name = FakturaMarzaStale.cmkAnn3TTcVeY;
 			totalValueCell.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			totalValueCell.StylePriority.UseBorders = false;
 			totalValueCell.StylePriority.UseFont = false;
@@ -1038,9 +1038,9 @@ namespace Wydruki.RaportyPDF.Nowe
 			currencyCaptionLabel.BorderColor = Color.DarkGray;
 			currencyCaptionLabel.BorderDashStyle = BorderDashStyle.Dot;
 			currencyCaptionLabel.Borders = BorderSide.Top | BorderSide.Right;
-			currencyCaptionLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 8f, FontStyle.Bold);
+			currencyCaptionLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 8f, FontStyle.Bold);
 			currencyCaptionLabel.LocationFloat = new DevExpress.Utils.PointFloat(661.0001f, 39.99998f);
-			currencyCaptionLabel.Name = Sq128freJUnqI5pkc.yMA9bXvNFcsyZ;
+			currencyCaptionLabel.Name = FakturaMarzaStale.yMA9bXvNFcsyZ;
 			currencyCaptionLabel.SizeF = new SizeF(65.99988f, 30f);
 			currencyCaptionLabel.StylePriority.UseBackColor = false;
 			currencyCaptionLabel.StylePriority.UseBorderColor = false;
@@ -1049,16 +1049,16 @@ namespace Wydruki.RaportyPDF.Nowe
 			currencyCaptionLabel.StylePriority.UseFont = false;
 			currencyCaptionLabel.StylePriority.UsePadding = false;
 			currencyCaptionLabel.StylePriority.UseTextAlignment = false;
-			currencyCaptionLabel.Tag = Sq128freJUnqI5pkc.FSpDtTZo2it4T;
-			currencyCaptionLabel.Text = Sq128freJUnqI5pkc.LsZ8bvQPPnUIh;
+			currencyCaptionLabel.Tag = FakturaMarzaStale.FSpDtTZo2it4T;
+			currencyCaptionLabel.Text = FakturaMarzaStale.LsZ8bvQPPnUIh;
 			currencyCaptionLabel.TextAlignment = TextAlignment.MiddleCenter;
 			dueCaptionLabel.BackColor = Color.LightGray;
 			dueCaptionLabel.BorderColor = Color.DarkGray;
 			dueCaptionLabel.BorderDashStyle = BorderDashStyle.Dot;
 			dueCaptionLabel.Borders = BorderSide.Top | BorderSide.Right;
-			dueCaptionLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 8f, FontStyle.Bold);
+			dueCaptionLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 8f, FontStyle.Bold);
 			dueCaptionLabel.LocationFloat = new DevExpress.Utils.PointFloat(526f, 40f);
-			dueCaptionLabel.Name = Sq128freJUnqI5pkc.JZklbQH0KnZWI;
+			dueCaptionLabel.Name = FakturaMarzaStale.JZklbQH0KnZWI;
 			dueCaptionLabel.SizeF = new SizeF(135f, 30f);
 			dueCaptionLabel.StylePriority.UseBackColor = false;
 			dueCaptionLabel.StylePriority.UseBorderColor = false;
@@ -1067,16 +1067,16 @@ namespace Wydruki.RaportyPDF.Nowe
 			dueCaptionLabel.StylePriority.UseFont = false;
 			dueCaptionLabel.StylePriority.UsePadding = false;
 			dueCaptionLabel.StylePriority.UseTextAlignment = false;
-			dueCaptionLabel.Tag = Sq128freJUnqI5pkc.FSpDtTZo2it4T;
-			dueCaptionLabel.Text = Sq128freJUnqI5pkc.Q6Mxbbrgbyt1J;
+			dueCaptionLabel.Tag = FakturaMarzaStale.FSpDtTZo2it4T;
+			dueCaptionLabel.Text = FakturaMarzaStale.Q6Mxbbrgbyt1J;
 			dueCaptionLabel.TextAlignment = TextAlignment.MiddleCenter;
 			paidCaptionLabel.BackColor = Color.LightGray;
 			paidCaptionLabel.BorderColor = Color.DarkGray;
 			paidCaptionLabel.BorderDashStyle = BorderDashStyle.Dot;
 			paidCaptionLabel.Borders = BorderSide.Left | BorderSide.Top | BorderSide.Right;
-			paidCaptionLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 8f, FontStyle.Bold);
+			paidCaptionLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 8f, FontStyle.Bold);
 			paidCaptionLabel.LocationFloat = new DevExpress.Utils.PointFloat(379f, 40f);
-			paidCaptionLabel.Name = Sq128freJUnqI5pkc.ulGIbHK2LcpRF;
+			paidCaptionLabel.Name = FakturaMarzaStale.ulGIbHK2LcpRF;
 			paidCaptionLabel.SizeF = new SizeF(147f, 30f);
 			paidCaptionLabel.StylePriority.UseBackColor = false;
 			paidCaptionLabel.StylePriority.UseBorderColor = false;
@@ -1086,16 +1086,16 @@ namespace Wydruki.RaportyPDF.Nowe
 			paidCaptionLabel.StylePriority.UseForeColor = false;
 			paidCaptionLabel.StylePriority.UsePadding = false;
 			paidCaptionLabel.StylePriority.UseTextAlignment = false;
-			paidCaptionLabel.Tag = Sq128freJUnqI5pkc.qohWMekUQhPcO;
-			paidCaptionLabel.Text = Sq128freJUnqI5pkc.b2yXbPFQBW8zB;
+			paidCaptionLabel.Tag = FakturaMarzaStale.qohWMekUQhPcO;
+			paidCaptionLabel.Text = FakturaMarzaStale.b2yXbPFQBW8zB;
 			paidCaptionLabel.TextAlignment = TextAlignment.MiddleCenter;
 			paidValueLabel.BorderColor = Color.DarkGray;
 			paidValueLabel.BorderDashStyle = BorderDashStyle.Dot;
 			paidValueLabel.Borders = BorderSide.Left | BorderSide.Top | BorderSide.Right | BorderSide.Bottom;
-			paidValueLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 12f, FontStyle.Bold);
+			paidValueLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 12f, FontStyle.Bold);
 			paidValueLabel.ForeColor = Color.DimGray;
 			paidValueLabel.LocationFloat = new DevExpress.Utils.PointFloat(379f, 70f);
-			paidValueLabel.Name = Sq128freJUnqI5pkc.UIGibrXrS9kCC;
+			paidValueLabel.Name = FakturaMarzaStale.UIGibrXrS9kCC;
 			paidValueLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			paidValueLabel.SizeF = new SizeF(147f, 30f);
 			paidValueLabel.StylePriority.UseBorderColor = false;
@@ -1104,15 +1104,15 @@ namespace Wydruki.RaportyPDF.Nowe
 			paidValueLabel.StylePriority.UseFont = false;
 			paidValueLabel.StylePriority.UseForeColor = false;
 			paidValueLabel.StylePriority.UseTextAlignment = false;
-			paidValueLabel.Tag = Sq128freJUnqI5pkc.qohWMekUQhPcO;
-			paidValueLabel.Text = Sq128freJUnqI5pkc.UIGibrXrS9kCC;
+			paidValueLabel.Tag = FakturaMarzaStale.qohWMekUQhPcO;
+			paidValueLabel.Text = FakturaMarzaStale.UIGibrXrS9kCC;
 			paidValueLabel.TextAlignment = TextAlignment.MiddleCenter;
 			currencyLabel.BorderColor = Color.DarkGray;
 			currencyLabel.BorderDashStyle = BorderDashStyle.Dot;
 			currencyLabel.Borders = BorderSide.Top | BorderSide.Right | BorderSide.Bottom;
-			currencyLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 12f, FontStyle.Bold);
+			currencyLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 12f, FontStyle.Bold);
 			currencyLabel.LocationFloat = new DevExpress.Utils.PointFloat(661f, 70f);
-			currencyLabel.Name = Sq128freJUnqI5pkc.klvQbkxjTcWmp;
+			currencyLabel.Name = FakturaMarzaStale.klvQbkxjTcWmp;
 			currencyLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			currencyLabel.SizeF = new SizeF(66f, 30f);
 			currencyLabel.StylePriority.UseBorderColor = false;
@@ -1121,15 +1121,15 @@ namespace Wydruki.RaportyPDF.Nowe
 			currencyLabel.StylePriority.UseFont = false;
 			currencyLabel.StylePriority.UseForeColor = false;
 			currencyLabel.StylePriority.UseTextAlignment = false;
-			currencyLabel.Tag = Sq128freJUnqI5pkc.FSpDtTZo2it4T;
-			currencyLabel.Text = Sq128freJUnqI5pkc.MuFQP826817zn;
+			currencyLabel.Tag = FakturaMarzaStale.FSpDtTZo2it4T;
+			currencyLabel.Text = FakturaMarzaStale.MuFQP826817zn;
 			currencyLabel.TextAlignment = TextAlignment.MiddleCenter;
 			dueValueLabel.BorderColor = Color.DarkGray;
 			dueValueLabel.BorderDashStyle = BorderDashStyle.Dot;
 			dueValueLabel.Borders = BorderSide.Top | BorderSide.Right | BorderSide.Bottom;
-			dueValueLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 12f, FontStyle.Bold);
+			dueValueLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 12f, FontStyle.Bold);
 			dueValueLabel.LocationFloat = new DevExpress.Utils.PointFloat(526f, 70f);
-			dueValueLabel.Name = Sq128freJUnqI5pkc.gRr98YoNJ4WRT;
+			dueValueLabel.Name = FakturaMarzaStale.gRr98YoNJ4WRT;
 			dueValueLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			dueValueLabel.SizeF = new SizeF(135f, 30f);
 			dueValueLabel.StylePriority.UseBackColor = false;
@@ -1139,24 +1139,24 @@ namespace Wydruki.RaportyPDF.Nowe
 			dueValueLabel.StylePriority.UseFont = false;
 			dueValueLabel.StylePriority.UseForeColor = false;
 			dueValueLabel.StylePriority.UseTextAlignment = false;
-			dueValueLabel.Tag = Sq128freJUnqI5pkc.FSpDtTZo2it4T;
-			dueValueLabel.Text = Sq128freJUnqI5pkc.gRr98YoNJ4WRT;
+			dueValueLabel.Tag = FakturaMarzaStale.FSpDtTZo2it4T;
+			dueValueLabel.Text = FakturaMarzaStale.gRr98YoNJ4WRT;
 			dueValueLabel.TextAlignment = TextAlignment.MiddleCenter;
 			paymentFooterBand.Controls.AddRange(new XRControl[2] { payOnlineLabel, discountLabel });
 			paymentFooterBand.HeightF = 46f;
 			paymentFooterBand.Level = 1;
-			paymentFooterBand.Name = Sq128freJUnqI5pkc.th6nbk7CNQCsV;
+			paymentFooterBand.Name = FakturaMarzaStale.th6nbk7CNQCsV;
 			paymentFooterBand.Visible = false;
 			payOnlineLabel.BackColor = Color.WhiteSmoke;
 			payOnlineLabel.BorderColor = Color.RoyalBlue;
 			payOnlineLabel.BorderDashStyle = BorderDashStyle.Solid;
 			payOnlineLabel.Borders = BorderSide.Left | BorderSide.Top | BorderSide.Right | BorderSide.Bottom;
 			payOnlineLabel.BorderWidth = 1f;
-			payOnlineLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 9f, FontStyle.Bold);
+			payOnlineLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 9f, FontStyle.Bold);
 			payOnlineLabel.ForeColor = Color.RoyalBlue;
 			payOnlineLabel.LocationFloat = new DevExpress.Utils.PointFloat(379f, 1.999982f);
 			payOnlineLabel.Multiline = true;
-			payOnlineLabel.Name = Sq128freJUnqI5pkc.Z1cibtOfbmNvG;
+			payOnlineLabel.Name = FakturaMarzaStale.Z1cibtOfbmNvG;
 			payOnlineLabel.SizeF = new SizeF(348.0001f, 42f);
 			payOnlineLabel.StylePriority.UseBackColor = false;
 			payOnlineLabel.StylePriority.UseBorderColor = false;
@@ -1167,13 +1167,13 @@ namespace Wydruki.RaportyPDF.Nowe
 			payOnlineLabel.StylePriority.UseForeColor = false;
 			payOnlineLabel.StylePriority.UsePadding = false;
 			payOnlineLabel.StylePriority.UseTextAlignment = false;
-			payOnlineLabel.Tag = Sq128freJUnqI5pkc.FSpDtTZo2it4T;
-			payOnlineLabel.Text = Sq128freJUnqI5pkc.yS969j3pw7f40;
+			payOnlineLabel.Tag = FakturaMarzaStale.FSpDtTZo2it4T;
+			payOnlineLabel.Text = FakturaMarzaStale.yS969j3pw7f40;
 			payOnlineLabel.TextAlignment = TextAlignment.MiddleCenter;
 			payOnlineLabel.Visible = false;
-			discountLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 8f);
+			discountLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 8f);
 			discountLabel.LocationFloat = new DevExpress.Utils.PointFloat(0f, 2f);
-			discountLabel.Name = Sq128freJUnqI5pkc.dZT0MIlw8Tzsw;
+			discountLabel.Name = FakturaMarzaStale.dZT0MIlw8Tzsw;
 			discountLabel.Padding = new PaddingInfo(2, 2, 2, 2, 100f);
 			discountLabel.SizeF = new SizeF(326.7248f, 25f);
 			discountLabel.StylePriority.UseBorderColor = false;
@@ -1181,77 +1181,77 @@ namespace Wydruki.RaportyPDF.Nowe
 			discountLabel.StylePriority.UseFont = false;
 			discountLabel.StylePriority.UsePadding = false;
 			discountLabel.StylePriority.UseTextAlignment = false;
-			discountLabel.Tag = Sq128freJUnqI5pkc.FSpDtTZo2it4T;
-			discountLabel.Text = Sq128freJUnqI5pkc.Pqv3bLTIgE1fg;
+			discountLabel.Tag = FakturaMarzaStale.FSpDtTZo2it4T;
+			discountLabel.Text = FakturaMarzaStale.Pqv3bLTIgE1fg;
 			discountLabel.TextAlignment = TextAlignment.MiddleLeft;
 			leftSignatureCaptionLabel.AnchorVertical = VerticalAnchorStyles.Bottom;
 			leftSignatureCaptionLabel.CanGrow = false;
 			leftSignatureCaptionLabel.LocationFloat = new DevExpress.Utils.PointFloat(0f, 37.1624f);
-			leftSignatureCaptionLabel.Name = Sq128freJUnqI5pkc.yTS84Cg0Hqk1M;
+			leftSignatureCaptionLabel.Name = FakturaMarzaStale.yTS84Cg0Hqk1M;
 			leftSignatureCaptionLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			leftSignatureCaptionLabel.SizeF = new SizeF(280f, 23.00003f);
 			leftSignatureCaptionLabel.StylePriority.UseTextAlignment = false;
-			leftSignatureCaptionLabel.Text = Sq128freJUnqI5pkc.cQR6ntWXThyyj;
+			leftSignatureCaptionLabel.Text = FakturaMarzaStale.cQR6ntWXThyyj;
 			leftSignatureCaptionLabel.TextAlignment = TextAlignment.TopCenter;
 			leftSignatureLine.AnchorVertical = VerticalAnchorStyles.Bottom;
 			leftSignatureLine.LineStyle = DashStyle.Dash;
 			leftSignatureLine.LocationFloat = new DevExpress.Utils.PointFloat(0f, 23.00008f);
-			leftSignatureLine.Name = Sq128freJUnqI5pkc.P4OXbStuJrCTp;
+			leftSignatureLine.Name = FakturaMarzaStale.P4OXbStuJrCTp;
 			leftSignatureLine.SizeF = new SizeF(280f, 14.16236f);
 			leftSignatureLine.StylePriority.UseBorderDashStyle = false;
 			reportFooterBand.Controls.AddRange(new XRControl[6] { rightSignatureNameLabel, leftSignatureNameLabel, rightSignatureLine, rightSignatureCaptionLabel, leftSignatureLine, leftSignatureCaptionLabel });
 			reportFooterBand.HeightF = 70.00002f;
 			reportFooterBand.KeepTogether = true;
-			reportFooterBand.Name = Sq128freJUnqI5pkc.RpBjZD89X4xgM;
+			reportFooterBand.Name = FakturaMarzaStale.RpBjZD89X4xgM;
 			reportFooterBand.PrintAtBottom = true;
 			rightSignatureNameLabel.AnchorVertical = VerticalAnchorStyles.Bottom;
 			rightSignatureNameLabel.CanGrow = false;
 			rightSignatureNameLabel.LocationFloat = new DevExpress.Utils.PointFloat(447f, 0f);
-			rightSignatureNameLabel.Name = Sq128freJUnqI5pkc.khFxbcPxcCf1H;
+			rightSignatureNameLabel.Name = FakturaMarzaStale.khFxbcPxcCf1H;
 			rightSignatureNameLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			rightSignatureNameLabel.SizeF = new SizeF(280f, 23f);
 			rightSignatureNameLabel.StylePriority.UseTextAlignment = false;
-			rightSignatureNameLabel.Tag = Sq128freJUnqI5pkc.FSpDtTZo2it4T;
-			rightSignatureNameLabel.Text = Sq128freJUnqI5pkc.H44IbLnynKFiE;
+			rightSignatureNameLabel.Tag = FakturaMarzaStale.FSpDtTZo2it4T;
+			rightSignatureNameLabel.Text = FakturaMarzaStale.H44IbLnynKFiE;
 			rightSignatureNameLabel.TextAlignment = TextAlignment.BottomCenter;
 			leftSignatureNameLabel.AnchorVertical = VerticalAnchorStyles.Bottom;
 			leftSignatureNameLabel.CanGrow = false;
 			leftSignatureNameLabel.LocationFloat = new DevExpress.Utils.PointFloat(0f, 6.357829E-05f);
-			leftSignatureNameLabel.Name = Sq128freJUnqI5pkc.HiTUbRiop9bbe;
+			leftSignatureNameLabel.Name = FakturaMarzaStale.HiTUbRiop9bbe;
 			leftSignatureNameLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			leftSignatureNameLabel.SizeF = new SizeF(280f, 23f);
 			leftSignatureNameLabel.StylePriority.UseTextAlignment = false;
-			leftSignatureNameLabel.Text = Sq128freJUnqI5pkc.H44IbLnynKFiE;
+			leftSignatureNameLabel.Text = FakturaMarzaStale.H44IbLnynKFiE;
 			leftSignatureNameLabel.TextAlignment = TextAlignment.BottomCenter;
 			rightSignatureLine.AnchorVertical = VerticalAnchorStyles.Bottom;
 			rightSignatureLine.LineStyle = DashStyle.Dash;
 			rightSignatureLine.LocationFloat = new DevExpress.Utils.PointFloat(447f, 23.00008f);
-			rightSignatureLine.Name = Sq128freJUnqI5pkc.OgvsbM8FgEhj2;
+			rightSignatureLine.Name = FakturaMarzaStale.OgvsbM8FgEhj2;
 			rightSignatureLine.SizeF = new SizeF(280f, 14.16236f);
 			rightSignatureLine.StylePriority.UseBorderDashStyle = false;
-			rightSignatureLine.Tag = Sq128freJUnqI5pkc.FSpDtTZo2it4T;
+			rightSignatureLine.Tag = FakturaMarzaStale.FSpDtTZo2it4T;
 			rightSignatureCaptionLabel.AnchorVertical = VerticalAnchorStyles.Bottom;
 			rightSignatureCaptionLabel.CanGrow = false;
 			rightSignatureCaptionLabel.LocationFloat = new DevExpress.Utils.PointFloat(447.0001f, 37.1624f);
-			rightSignatureCaptionLabel.Name = Sq128freJUnqI5pkc.OENnbABmoRSvF;
+			rightSignatureCaptionLabel.Name = FakturaMarzaStale.OENnbABmoRSvF;
 			rightSignatureCaptionLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			rightSignatureCaptionLabel.SizeF = new SizeF(279.5828f, 23.00003f);
 			rightSignatureCaptionLabel.StylePriority.UseTextAlignment = false;
-			rightSignatureCaptionLabel.Tag = Sq128freJUnqI5pkc.FSpDtTZo2it4T;
-			rightSignatureCaptionLabel.Text = Sq128freJUnqI5pkc.fooaldOap84h;
+			rightSignatureCaptionLabel.Tag = FakturaMarzaStale.FSpDtTZo2it4T;
+			rightSignatureCaptionLabel.Text = FakturaMarzaStale.fooaldOap84h;
 			rightSignatureCaptionLabel.TextAlignment = TextAlignment.TopCenter;
 			currencyReport.Bands.AddRange(new DevExpress.XtraReports.UI.Band[1] { currencyDetailBand });
 			currencyReport.Level = 2;
-			currencyReport.Name = Sq128freJUnqI5pkc.CMHU9oYRN8VCc;
+			currencyReport.Name = FakturaMarzaStale.CMHU9oYRN8VCc;
 			currencyDetailBand.Controls.AddRange(new XRControl[4] { exchangeCaptionLabel, bankAccountCaptionLabel, exchangeValueLabel, bankAccountValueLabel });
 			currencyDetailBand.HeightF = 92.00008f;
-			currencyDetailBand.Name = Sq128freJUnqI5pkc.hKPpgj8ekBmB3;
+			currencyDetailBand.Name = FakturaMarzaStale.hKPpgj8ekBmB3;
 			exchangeCaptionLabel.BorderColor = Color.DarkGray;
 			exchangeCaptionLabel.BorderDashStyle = BorderDashStyle.Dot;
 			exchangeCaptionLabel.Borders = BorderSide.Left | BorderSide.Top | BorderSide.Right | BorderSide.Bottom;
-			exchangeCaptionLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 8f);
+			exchangeCaptionLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 8f);
 			exchangeCaptionLabel.LocationFloat = new DevExpress.Utils.PointFloat(0f, 0f);
-			exchangeCaptionLabel.Name = Sq128freJUnqI5pkc.SP2kgI0fDECXP;
+			exchangeCaptionLabel.Name = FakturaMarzaStale.SP2kgI0fDECXP;
 			exchangeCaptionLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			exchangeCaptionLabel.SizeF = new SizeF(347f, 20.00001f);
 			exchangeCaptionLabel.StylePriority.UseBorderColor = false;
@@ -1259,15 +1259,15 @@ namespace Wydruki.RaportyPDF.Nowe
 			exchangeCaptionLabel.StylePriority.UseBorders = false;
 			exchangeCaptionLabel.StylePriority.UseFont = false;
 			exchangeCaptionLabel.StylePriority.UseTextAlignment = false;
-			exchangeCaptionLabel.Tag = Sq128freJUnqI5pkc.qohWMekUQhPcO;
-			exchangeCaptionLabel.Text = Sq128freJUnqI5pkc.f5FWbaSLeXZIY;
+			exchangeCaptionLabel.Tag = FakturaMarzaStale.qohWMekUQhPcO;
+			exchangeCaptionLabel.Text = FakturaMarzaStale.f5FWbaSLeXZIY;
 			exchangeCaptionLabel.TextAlignment = TextAlignment.MiddleCenter;
 			bankAccountCaptionLabel.BorderColor = Color.DarkGray;
 			bankAccountCaptionLabel.BorderDashStyle = BorderDashStyle.Dot;
 			bankAccountCaptionLabel.Borders = BorderSide.Left | BorderSide.Top | BorderSide.Right | BorderSide.Bottom;
-			bankAccountCaptionLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 8f);
+			bankAccountCaptionLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 8f);
 			bankAccountCaptionLabel.LocationFloat = new DevExpress.Utils.PointFloat(379.5829f, 0f);
-			bankAccountCaptionLabel.Name = Sq128freJUnqI5pkc.AZcpbCkcfOHHs;
+			bankAccountCaptionLabel.Name = FakturaMarzaStale.AZcpbCkcfOHHs;
 			bankAccountCaptionLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			bankAccountCaptionLabel.SizeF = new SizeF(347f, 20.00001f);
 			bankAccountCaptionLabel.StylePriority.UseBorderColor = false;
@@ -1275,16 +1275,16 @@ namespace Wydruki.RaportyPDF.Nowe
 			bankAccountCaptionLabel.StylePriority.UseBorders = false;
 			bankAccountCaptionLabel.StylePriority.UseFont = false;
 			bankAccountCaptionLabel.StylePriority.UseTextAlignment = false;
-			bankAccountCaptionLabel.Tag = Sq128freJUnqI5pkc.qohWMekUQhPcO;
-			bankAccountCaptionLabel.Text = Sq128freJUnqI5pkc.f5FWbaSLeXZIY;
+			bankAccountCaptionLabel.Tag = FakturaMarzaStale.qohWMekUQhPcO;
+			bankAccountCaptionLabel.Text = FakturaMarzaStale.f5FWbaSLeXZIY;
 			bankAccountCaptionLabel.TextAlignment = TextAlignment.MiddleCenter;
 			exchangeValueLabel.BorderColor = Color.DarkGray;
 			exchangeValueLabel.BorderDashStyle = BorderDashStyle.Dot;
 			exchangeValueLabel.Borders = BorderSide.Left | BorderSide.Right | BorderSide.Bottom;
-			exchangeValueLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 9f);
+			exchangeValueLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 9f);
 			exchangeValueLabel.LocationFloat = new DevExpress.Utils.PointFloat(0f, 19.99995f);
 			exchangeValueLabel.Multiline = true;
-			exchangeValueLabel.Name = Sq128freJUnqI5pkc.tEH7bapbmyKT7;
+			exchangeValueLabel.Name = FakturaMarzaStale.tEH7bapbmyKT7;
 			exchangeValueLabel.Padding = new PaddingInfo(2, 2, 2, 2, 100f);
 			exchangeValueLabel.SizeF = new SizeF(347f, 72.00014f);
 			exchangeValueLabel.StylePriority.UseBorderColor = false;
@@ -1292,15 +1292,15 @@ namespace Wydruki.RaportyPDF.Nowe
 			exchangeValueLabel.StylePriority.UseBorders = false;
 			exchangeValueLabel.StylePriority.UseFont = false;
 			exchangeValueLabel.StylePriority.UsePadding = false;
-			exchangeValueLabel.Tag = Sq128freJUnqI5pkc.qohWMekUQhPcO;
-			exchangeValueLabel.Text = Sq128freJUnqI5pkc.OpkvbEwrZwiM9;
+			exchangeValueLabel.Tag = FakturaMarzaStale.qohWMekUQhPcO;
+			exchangeValueLabel.Text = FakturaMarzaStale.OpkvbEwrZwiM9;
 			bankAccountValueLabel.BorderColor = Color.DarkGray;
 			bankAccountValueLabel.BorderDashStyle = BorderDashStyle.Dot;
 			bankAccountValueLabel.Borders = BorderSide.Left | BorderSide.Right | BorderSide.Bottom;
-			bankAccountValueLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 9f, FontStyle.Bold);
+			bankAccountValueLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 9f, FontStyle.Bold);
 			bankAccountValueLabel.LocationFloat = new DevExpress.Utils.PointFloat(379.5829f, 19.99995f);
 			bankAccountValueLabel.Multiline = true;
-			bankAccountValueLabel.Name = Sq128freJUnqI5pkc.nFBKbRn36eLYZ;
+			bankAccountValueLabel.Name = FakturaMarzaStale.nFBKbRn36eLYZ;
 			bankAccountValueLabel.Padding = new PaddingInfo(2, 2, 2, 2, 100f);
 			bankAccountValueLabel.SizeF = new SizeF(347f, 72.00003f);
 			bankAccountValueLabel.StylePriority.UseBorderColor = false;
@@ -1309,22 +1309,22 @@ namespace Wydruki.RaportyPDF.Nowe
 			bankAccountValueLabel.StylePriority.UseFont = false;
 			bankAccountValueLabel.StylePriority.UsePadding = false;
 			bankAccountValueLabel.StylePriority.UseTextAlignment = false;
-			bankAccountValueLabel.Tag = Sq128freJUnqI5pkc.qohWMekUQhPcO;
-			bankAccountValueLabel.Text = Sq128freJUnqI5pkc.nFBKbRn36eLYZ;
-			controlStyle1.Name = Sq128freJUnqI5pkc.OnMrxDZfPBeYS;
+			bankAccountValueLabel.Tag = FakturaMarzaStale.qohWMekUQhPcO;
+			bankAccountValueLabel.Text = FakturaMarzaStale.nFBKbRn36eLYZ;
+			controlStyle1.Name = FakturaMarzaStale.OnMrxDZfPBeYS;
 			controlStyle1.Padding = new PaddingInfo(0, 0, 0, 0, 100f);
-			controlStyle2.Name = Sq128freJUnqI5pkc.xswgjA1WUBDqI;
+			controlStyle2.Name = FakturaMarzaStale.xswgjA1WUBDqI;
 			controlStyle2.Padding = new PaddingInfo(0, 0, 0, 0, 100f);
 			notesFooterBand.Controls.AddRange(new XRControl[3] { qrCodeBarCode, footerRichText, notesRichText });
 			notesFooterBand.HeightF = 110f;
-			notesFooterBand.Name = Sq128freJUnqI5pkc.QQCTbvxiNWPI2;
+			notesFooterBand.Name = FakturaMarzaStale.QQCTbvxiNWPI2;
 			notesFooterBand.StylePriority.UseFont = false;
 			qrCodeBarCode.Alignment = TextAlignment.TopRight;
 			qrCodeBarCode.AutoModule = true;
 			qrCodeBarCode.ForeColor = Color.FromArgb(40, 40, 40);
 			qrCodeBarCode.LocationFloat = new DevExpress.Utils.PointFloat(616.9999f, 0f);
 			qrCodeBarCode.Module = 3f;
-			qrCodeBarCode.Name = Sq128freJUnqI5pkc.d5M4bY51NvZcu;
+			qrCodeBarCode.Name = FakturaMarzaStale.d5M4bY51NvZcu;
 			qrCodeBarCode.ShowText = false;
 			qrCodeBarCode.SizeF = new SizeF(110f, 110f);
 			qrCodeBarCode.StylePriority.UseForeColor = false;
@@ -1332,94 +1332,94 @@ namespace Wydruki.RaportyPDF.Nowe
 			qrCodeGenerator.CompactionMode = QRCodeCompactionMode.Byte;
 			qrCodeGenerator.Version = QRCodeVersion.Version5;
 			qrCodeBarCode.Symbology = qrCodeGenerator;
-			qrCodeBarCode.Tag = Sq128freJUnqI5pkc.FSpDtTZo2it4T;
-			qrCodeBarCode.Text = Sq128freJUnqI5pkc.AF3dbLJspmYqz;
+			qrCodeBarCode.Tag = FakturaMarzaStale.FSpDtTZo2it4T;
+			qrCodeBarCode.Text = FakturaMarzaStale.AF3dbLJspmYqz;
 			footerRichText.LocationFloat = new DevExpress.Utils.PointFloat(0f, 29.16667f);
-			footerRichText.Name = Sq128freJUnqI5pkc.Iui6bbBGJHfXx;
+			footerRichText.Name = FakturaMarzaStale.Iui6bbBGJHfXx;
 			footerRichText.Padding = new PaddingInfo(2, 2, 2, 2, 100f);
-			footerRichText.SerializableRtfString = resources.GetString(Sq128freJUnqI5pkc.xSi2bLDLzL91K);
+			footerRichText.SerializableRtfString = resources.GetString(FakturaMarzaStale.xSi2bLDLzL91K);
 			footerRichText.SizeF = new SizeF(607f, 28.125f);
 			footerRichText.StylePriority.UseBorderColor = false;
 			footerRichText.StylePriority.UseBorders = false;
 			footerRichText.StylePriority.UseFont = false;
 			footerRichText.StylePriority.UsePadding = false;
-			footerRichText.Tag = Sq128freJUnqI5pkc.qohWMekUQhPcO;
-			notesRichText.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 9f);
+			footerRichText.Tag = FakturaMarzaStale.qohWMekUQhPcO;
+			notesRichText.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 9f);
 			notesRichText.LocationFloat = new DevExpress.Utils.PointFloat(0f, 0f);
-			notesRichText.Name = Sq128freJUnqI5pkc.WCapbs6r9gbfr;
+			notesRichText.Name = FakturaMarzaStale.WCapbs6r9gbfr;
 			notesRichText.Padding = new PaddingInfo(2, 2, 2, 2, 100f);
-			notesRichText.SerializableRtfString = resources.GetString(Sq128freJUnqI5pkc.HojSbi3u95CzC);
+			notesRichText.SerializableRtfString = resources.GetString(FakturaMarzaStale.HojSbi3u95CzC);
 			notesRichText.SizeF = new SizeF(607f, 29.16666f);
 			notesRichText.StylePriority.UseBorderColor = false;
 			notesRichText.StylePriority.UseBorders = false;
 			notesRichText.StylePriority.UseFont = false;
 			notesRichText.StylePriority.UsePadding = false;
-			notesRichText.Tag = Sq128freJUnqI5pkc.qohWMekUQhPcO;
+			notesRichText.Tag = FakturaMarzaStale.qohWMekUQhPcO;
 			partiesReport.Bands.AddRange(new DevExpress.XtraReports.UI.Band[3] { partiesDetailBand, partiesHeaderBand, partiesFooterBand });
 			partiesReport.Level = 0;
-			partiesReport.Name = Sq128freJUnqI5pkc.IGsfbJNVXYvp2;
+			partiesReport.Name = FakturaMarzaStale.IGsfbJNVXYvp2;
 			partiesDetailBand.Controls.AddRange(new XRControl[6] { buyerNipLabel, sellerNipLabel, buyerAddressLabel, sellerAddressLabel, buyerNameLabel, sellerNameLabel });
 			partiesDetailBand.HeightF = 61.75024f;
-			partiesDetailBand.Name = Sq128freJUnqI5pkc.jKE3bLZwGgAU7;
-			buyerNipLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 9f, FontStyle.Bold);
+			partiesDetailBand.Name = FakturaMarzaStale.jKE3bLZwGgAU7;
+			buyerNipLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 9f, FontStyle.Bold);
 			buyerNipLabel.LocationFloat = new DevExpress.Utils.PointFloat(382f, 40f);
 			buyerNipLabel.Multiline = true;
-			buyerNipLabel.Name = Sq128freJUnqI5pkc.Dv1Abv3piWr1c;
+			buyerNipLabel.Name = FakturaMarzaStale.Dv1Abv3piWr1c;
 			buyerNipLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			buyerNipLabel.SizeF = new SizeF(343f, 20f);
 			buyerNipLabel.StylePriority.UseFont = false;
-			buyerNipLabel.Text = Sq128freJUnqI5pkc.Dv1Abv3piWr1c;
-			sellerNipLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 9f, FontStyle.Bold);
+			buyerNipLabel.Text = FakturaMarzaStale.Dv1Abv3piWr1c;
+			sellerNipLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 9f, FontStyle.Bold);
 			sellerNipLabel.LocationFloat = new DevExpress.Utils.PointFloat(2.000013f, 40f);
 			sellerNipLabel.Multiline = true;
-			sellerNipLabel.Name = Sq128freJUnqI5pkc.tcp9QG9HrbwfF;
+			sellerNipLabel.Name = FakturaMarzaStale.tcp9QG9HrbwfF;
 			sellerNipLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			sellerNipLabel.SizeF = new SizeF(343f, 20f);
 			sellerNipLabel.StylePriority.UseFont = false;
-			sellerNipLabel.Text = Sq128freJUnqI5pkc.tcp9QG9HrbwfF;
-			buyerAddressLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 9f, FontStyle.Bold);
+			sellerNipLabel.Text = FakturaMarzaStale.tcp9QG9HrbwfF;
+			buyerAddressLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 9f, FontStyle.Bold);
 			buyerAddressLabel.LocationFloat = new DevExpress.Utils.PointFloat(382f, 20f);
 			buyerAddressLabel.Multiline = true;
-			buyerAddressLabel.Name = Sq128freJUnqI5pkc.QQKTQtKmlKWFQ;
+			buyerAddressLabel.Name = FakturaMarzaStale.QQKTQtKmlKWFQ;
 			buyerAddressLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			buyerAddressLabel.SizeF = new SizeF(343f, 20f);
 			buyerAddressLabel.StylePriority.UseFont = false;
-			buyerAddressLabel.Text = Sq128freJUnqI5pkc.QQKTQtKmlKWFQ;
-			sellerAddressLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 9f, FontStyle.Bold);
+			buyerAddressLabel.Text = FakturaMarzaStale.QQKTQtKmlKWFQ;
+			sellerAddressLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 9f, FontStyle.Bold);
 			sellerAddressLabel.LocationFloat = new DevExpress.Utils.PointFloat(2.000013f, 20f);
 			sellerAddressLabel.Multiline = true;
-			sellerAddressLabel.Name = Sq128freJUnqI5pkc.qocrbY3VVX4vw;
+			sellerAddressLabel.Name = FakturaMarzaStale.qocrbY3VVX4vw;
 			sellerAddressLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			sellerAddressLabel.SizeF = new SizeF(343f, 20f);
 			sellerAddressLabel.StylePriority.UseFont = false;
-			sellerAddressLabel.Text = Sq128freJUnqI5pkc.qocrbY3VVX4vw;
-			buyerNameLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 9f, FontStyle.Bold);
+			sellerAddressLabel.Text = FakturaMarzaStale.qocrbY3VVX4vw;
+			buyerNameLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 9f, FontStyle.Bold);
 			buyerNameLabel.LocationFloat = new DevExpress.Utils.PointFloat(382f, 0f);
 			buyerNameLabel.Multiline = true;
-			buyerNameLabel.Name = Sq128freJUnqI5pkc.YTS8bsqLalWar;
+			buyerNameLabel.Name = FakturaMarzaStale.YTS8bsqLalWar;
 			buyerNameLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			buyerNameLabel.SizeF = new SizeF(343f, 20f);
 			buyerNameLabel.StylePriority.UseFont = false;
-			buyerNameLabel.Text = Sq128freJUnqI5pkc.YTS8bsqLalWar;
-			sellerNameLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 9f, FontStyle.Bold);
+			buyerNameLabel.Text = FakturaMarzaStale.YTS8bsqLalWar;
+			sellerNameLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 9f, FontStyle.Bold);
 			sellerNameLabel.LocationFloat = new DevExpress.Utils.PointFloat(2.000013f, 0f);
 			sellerNameLabel.Multiline = true;
-			sellerNameLabel.Name = Sq128freJUnqI5pkc.hkt5bzXgN7xZT;
+			sellerNameLabel.Name = FakturaMarzaStale.hkt5bzXgN7xZT;
 			sellerNameLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			sellerNameLabel.SizeF = new SizeF(343f, 20f);
 			sellerNameLabel.StylePriority.UseFont = false;
-			sellerNameLabel.Text = Sq128freJUnqI5pkc.hkt5bzXgN7xZT;
+			sellerNameLabel.Text = FakturaMarzaStale.hkt5bzXgN7xZT;
 			partiesHeaderBand.Controls.AddRange(new XRControl[2] { buyerCaptionLabel, sellerCaptionLabel });
 			partiesHeaderBand.HeightF = 26.80554f;
-			partiesHeaderBand.Name = Sq128freJUnqI5pkc.iCWZ4b3sVSoi2;
+			partiesHeaderBand.Name = FakturaMarzaStale.iCWZ4b3sVSoi2;
 			buyerCaptionLabel.BackColor = Color.LightGray;
 			buyerCaptionLabel.BorderColor = Color.DimGray;
 			buyerCaptionLabel.BorderDashStyle = BorderDashStyle.Dot;
 			buyerCaptionLabel.Borders = BorderSide.Left | BorderSide.Top | BorderSide.Right | BorderSide.Bottom;
-			buyerCaptionLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 8f, FontStyle.Bold);
+			buyerCaptionLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 8f, FontStyle.Bold);
 			buyerCaptionLabel.ForeColor = Color.Black;
 			buyerCaptionLabel.LocationFloat = new DevExpress.Utils.PointFloat(380f, 0f);
-			buyerCaptionLabel.Name = Sq128freJUnqI5pkc.x7oPbJJDPVZuN;
+			buyerCaptionLabel.Name = FakturaMarzaStale.x7oPbJJDPVZuN;
 			buyerCaptionLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			buyerCaptionLabel.SizeF = new SizeF(347f, 23f);
 			buyerCaptionLabel.StylePriority.UseBackColor = false;
@@ -1429,17 +1429,17 @@ namespace Wydruki.RaportyPDF.Nowe
 			buyerCaptionLabel.StylePriority.UseFont = false;
 			buyerCaptionLabel.StylePriority.UseForeColor = false;
 			buyerCaptionLabel.StylePriority.UseTextAlignment = false;
-			buyerCaptionLabel.Tag = Sq128freJUnqI5pkc.qohWMekUQhPcO;
-			buyerCaptionLabel.Text = Sq128freJUnqI5pkc.ZeqibJmxIKxIo;
+			buyerCaptionLabel.Tag = FakturaMarzaStale.qohWMekUQhPcO;
+			buyerCaptionLabel.Text = FakturaMarzaStale.ZeqibJmxIKxIo;
 			buyerCaptionLabel.TextAlignment = TextAlignment.MiddleCenter;
 			sellerCaptionLabel.BackColor = Color.LightGray;
 			sellerCaptionLabel.BorderColor = Color.DimGray;
 			sellerCaptionLabel.BorderDashStyle = BorderDashStyle.Dot;
 			sellerCaptionLabel.Borders = BorderSide.Left | BorderSide.Top | BorderSide.Right | BorderSide.Bottom;
-			sellerCaptionLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 8f, FontStyle.Bold);
+			sellerCaptionLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 8f, FontStyle.Bold);
 			sellerCaptionLabel.ForeColor = Color.Black;
 			sellerCaptionLabel.LocationFloat = new DevExpress.Utils.PointFloat(0f, 0f);
-			sellerCaptionLabel.Name = Sq128freJUnqI5pkc.SHyCbWpuGJGwv;
+			sellerCaptionLabel.Name = FakturaMarzaStale.SHyCbWpuGJGwv;
 			sellerCaptionLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			sellerCaptionLabel.SizeF = new SizeF(347f, 23f);
 			sellerCaptionLabel.StylePriority.UseBackColor = false;
@@ -1449,29 +1449,29 @@ namespace Wydruki.RaportyPDF.Nowe
 			sellerCaptionLabel.StylePriority.UseFont = false;
 			sellerCaptionLabel.StylePriority.UseForeColor = false;
 			sellerCaptionLabel.StylePriority.UseTextAlignment = false;
-			sellerCaptionLabel.Tag = Sq128freJUnqI5pkc.qohWMekUQhPcO;
-			sellerCaptionLabel.Text = Sq128freJUnqI5pkc.yIunbdtLRX765;
+			sellerCaptionLabel.Tag = FakturaMarzaStale.qohWMekUQhPcO;
+			sellerCaptionLabel.Text = FakturaMarzaStale.yIunbdtLRX765;
 			sellerCaptionLabel.TextAlignment = TextAlignment.MiddleCenter;
 			partiesFooterBand.Controls.AddRange(new XRControl[10] { duplicateDateCaptionLabel, duplicateDateValueLabel, issueDateCaptionLabel, paymentMethodCaptionLabel, saleDateCaptionLabel, dueDateCaptionLabel, paymentMethodValueLabel, saleDateValueLabel, issueDateValueLabel, dueDateValueLabel });
 			partiesFooterBand.HeightF = 84.99997f;
-			partiesFooterBand.Name = Sq128freJUnqI5pkc.qCTH6OInCvlCN;
+			partiesFooterBand.Name = FakturaMarzaStale.qCTH6OInCvlCN;
 			duplicateDateCaptionLabel.LocationFloat = new DevExpress.Utils.PointFloat(380f, 59.99997f);
-			duplicateDateCaptionLabel.Name = Sq128freJUnqI5pkc.YL0sKNPQjtBmD;
+			duplicateDateCaptionLabel.Name = FakturaMarzaStale.YL0sKNPQjtBmD;
 			duplicateDateCaptionLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			duplicateDateCaptionLabel.SizeF = new SizeF(261.5828f, 25f);
 			duplicateDateCaptionLabel.StylePriority.UseTextAlignment = false;
-			duplicateDateCaptionLabel.Tag = Sq128freJUnqI5pkc.FSpDtTZo2it4T;
-			duplicateDateCaptionLabel.Text = Sq128freJUnqI5pkc.cC98bsG67GqnO;
+			duplicateDateCaptionLabel.Tag = FakturaMarzaStale.FSpDtTZo2it4T;
+			duplicateDateCaptionLabel.Text = FakturaMarzaStale.cC98bsG67GqnO;
 			duplicateDateCaptionLabel.TextAlignment = TextAlignment.MiddleRight;
-			duplicateDateValueLabel.Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 9f, FontStyle.Bold);
+			duplicateDateValueLabel.Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 9f, FontStyle.Bold);
 			duplicateDateValueLabel.LocationFloat = new DevExpress.Utils.PointFloat(641.5828f, 59.99997f);
-			duplicateDateValueLabel.Name = Sq128freJUnqI5pkc.a7L0bMi5DwOlO;
+			duplicateDateValueLabel.Name = FakturaMarzaStale.a7L0bMi5DwOlO;
 			duplicateDateValueLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 			duplicateDateValueLabel.SizeF = new SizeF(85.41693f, 25f);
 			duplicateDateValueLabel.StylePriority.UseFont = false;
 			duplicateDateValueLabel.StylePriority.UseTextAlignment = false;
-			duplicateDateValueLabel.Tag = Sq128freJUnqI5pkc.FSpDtTZo2it4T;
-			duplicateDateValueLabel.Text = Sq128freJUnqI5pkc.a7L0bMi5DwOlO;
+			duplicateDateValueLabel.Tag = FakturaMarzaStale.FSpDtTZo2it4T;
+			duplicateDateValueLabel.Text = FakturaMarzaStale.a7L0bMi5DwOlO;
 			duplicateDateValueLabel.TextAlignment = TextAlignment.MiddleRight;
 			sellerBox.AnchorVertical = VerticalAnchorStyles.None;
 			sellerBox.BorderColor = Color.DimGray;
@@ -1481,10 +1481,10 @@ namespace Wydruki.RaportyPDF.Nowe
 			sellerBox.EndBand = partiesFooterBand;
 			sellerBox.EndPointFloat = new DevExpress.Utils.PointFloat(0f, 2f);
 			sellerBox.LocationFloat = new DevExpress.Utils.PointFloat(0f, 23f);
-			sellerBox.Name = Sq128freJUnqI5pkc.VIpNbDJe49gsw;
+			sellerBox.Name = FakturaMarzaStale.VIpNbDJe49gsw;
 			sellerBox.StartBand = partiesHeaderBand;
 			sellerBox.StartPointFloat = new DevExpress.Utils.PointFloat(0f, 23f);
-			sellerBox.Tag = Sq128freJUnqI5pkc.qohWMekUQhPcO;
+			sellerBox.Tag = FakturaMarzaStale.qohWMekUQhPcO;
 			sellerBox.WidthF = 347f;
 			buyerBox.AnchorVertical = VerticalAnchorStyles.None;
 			buyerBox.BorderColor = Color.DimGray;
@@ -1494,16 +1494,16 @@ namespace Wydruki.RaportyPDF.Nowe
 			buyerBox.EndBand = partiesFooterBand;
 			buyerBox.EndPointFloat = new DevExpress.Utils.PointFloat(380f, 2f);
 			buyerBox.LocationFloat = new DevExpress.Utils.PointFloat(380f, 23f);
-			buyerBox.Name = Sq128freJUnqI5pkc.Ik2QbKC6oFDM6;
+			buyerBox.Name = FakturaMarzaStale.Ik2QbKC6oFDM6;
 			buyerBox.StartBand = partiesHeaderBand;
 			buyerBox.StartPointFloat = new DevExpress.Utils.PointFloat(380f, 23f);
-			buyerBox.Tag = Sq128freJUnqI5pkc.qohWMekUQhPcO;
+			buyerBox.Tag = FakturaMarzaStale.qohWMekUQhPcO;
 			buyerBox.WidthF = 347f;
 			base.Bands.AddRange(new DevExpress.XtraReports.UI.Band[6] { itemsReport, reportFooterBand, detailBand, currencyReport, notesFooterBand, partiesReport });
 			base.CrossBandControls.AddRange(new XRCrossBandControl[2] { buyerBox, sellerBox });
-			Font = new Font(Sq128freJUnqI5pkc.DTKWmjpnBECj2, 9f, FontStyle.Regular, GraphicsUnit.Point, 238);
+			Font = new Font(FakturaMarzaStale.DTKWmjpnBECj2, 9f, FontStyle.Regular, GraphicsUnit.Point, 238);
 			base.StyleSheet.AddRange(new XRControlStyle[2] { controlStyle1, controlStyle2 });
-			base.Version = Sq128freJUnqI5pkc.QbW6guTWAQws3;
+			base.Version = FakturaMarzaStale.QbW6guTWAQws3;
 			Controls.SetChildIndex(partiesReport, 0);
 			Controls.SetChildIndex(notesFooterBand, 0);
 			Controls.SetChildIndex(currencyReport, 0);

@@ -2,11 +2,11 @@ namespace Wydruki.RaportyPDF.Nowe
 {
     /// <summary>
     /// Stand-in for the class of constants XrFakturaMarza2 reads (column names, formats, captions and
-    /// settings keys). The class and its values are not in the first commit and its names are
-    /// obfuscated, so no value can be known: each constant holds only its own name. The margin
+    /// settings keys). The class and its values are not in the first commit and its constants' names
+    /// are obfuscated, so no value can be known: each constant holds only its own name. The margin
     /// invoice print compiles, but finds none of its columns until the real values are had.
     /// </summary>
-    internal static class Sq128freJUnqI5pkc
+    internal static class FakturaMarzaStale
     {
         internal const string AF3dbLJspmYqz = nameof(AF3dbLJspmYqz);
         internal const string AZcpbCkcfOHHs = nameof(AZcpbCkcfOHHs);
