@@ -58,8 +58,8 @@ namespace BaseClasses
 				// In gross mode gross is converted directly and net derived from it; in net mode
 				// the reverse, so the two getters never call each other in a loop.
 				return this.LiczOdCenBrutto ?
-					LordaRel.DecimalRound(this.WartoscBrutto * this.KursWaluty, 2)
-					: LordaRel.DecimalRound(this.KwotaNettoPLN + this.KwotaVATPLN, 2);
+					Zaokraglanie.DecimalRound(this.WartoscBrutto * this.KursWaluty, 2)
+					: Zaokraglanie.DecimalRound(this.KwotaNettoPLN + this.KwotaVATPLN, 2);
 			}
 		}
 
@@ -73,8 +73,8 @@ namespace BaseClasses
 				// Net is gross minus VAT in the home currency, so the three amounts add up exactly
 				// after rounding.
 				return this.LiczOdCenBrutto ?
-					LordaRel.DecimalRound(this.KwotaBruttoPLN - this.KwotaVATPLN, 2)
-					: LordaRel.DecimalRound(this.WartoscNetto * this.KursWaluty, 2);
+					Zaokraglanie.DecimalRound(this.KwotaBruttoPLN - this.KwotaVATPLN, 2)
+					: Zaokraglanie.DecimalRound(this.WartoscNetto * this.KursWaluty, 2);
 			}
 		}
 
@@ -83,7 +83,7 @@ namespace BaseClasses
 		/// </summary>
 		public decimal KwotaVat
 		{
-			get { return LordaRel.DecimalRound(this.WartoscBrutto - this.WartoscNetto, 2); }
+			get { return Zaokraglanie.DecimalRound(this.WartoscBrutto - this.WartoscNetto, 2); }
 		}
 
 		/// <summary>
@@ -99,7 +99,7 @@ namespace BaseClasses
 				{
 					case BaseClasses.Enums.SposobPrzeliczeniaNaPLN.PrzeliczeniePodatku:
 						// Converts document-currency VAT directly: 23.00 at rate 4.30 gives 98.90.
-						return LordaRel.DecimalRound(this.KwotaVat * this.KursWaluty, 2);
+						return Zaokraglanie.DecimalRound(this.KwotaVat * this.KursWaluty, 2);
 					case BaseClasses.Enums.SposobPrzeliczeniaNaPLN.PrzeliczeniePodatkuPoRabacie:
 						int stawka = this.StawkaVat;
 						if (this.LiczOdCenBrutto)
@@ -107,15 +107,15 @@ namespace BaseClasses
 							decimal brutto = this.KwotaBruttoPLN;
 							// VAT is taken from the converted gross: 123.00 gross at 23% gives net
 							// 100.00 and VAT 23.00.
-							decimal netto = LordaRel.DecimalRound(brutto / MnoznikStawki(stawka), 2);
-							return LordaRel.DecimalRound(brutto - netto, 2);
+							decimal netto = Zaokraglanie.DecimalRound(brutto / MnoznikStawki(stawka), 2);
+							return Zaokraglanie.DecimalRound(brutto - netto, 2);
 						}
 						else
 						{
 							decimal netto = this.KwotaNettoPLN;
 							// VAT is taken from converted net times the multiplier: net 100.00 at
 							// 23% gives 123.00 minus 100.00, so 23.00.
-							return LordaRel.DecimalRound(LordaRel.DecimalRound(netto * MnoznikStawki(stawka), 2) - netto, 2);
+							return Zaokraglanie.DecimalRound(Zaokraglanie.DecimalRound(netto * MnoznikStawki(stawka), 2) - netto, 2);
 						}
 					default:
 						throw new ArgumentException("niezdefiniowany sposób przeliczania na PLN");
@@ -202,7 +202,7 @@ namespace BaseClasses
 		{
 			// Rates 251 to 255 carry no tax, giving a multiplier of 1; otherwise 8 gives 1.08.
 			decimal procent = (stawka == 255 || stawka == 254 || stawka == 253 || stawka == 252 || stawka == 251) ? decimal.Zero : (decimal)stawka;
-			return LordaRel.DecimalRound(decimal.One + procent / 100m, 2);
+			return Zaokraglanie.DecimalRound(decimal.One + procent / 100m, 2);
 		}
 
 		#endregion

@@ -1028,7 +1028,7 @@ namespace CommonPanels
                     row.KwotaBrutto = current.Brutto;
                     // VAT is always gross minus net, rounded to 2 places, so net + VAT = gross
                     // holds exactly in the currency band.
-                    row.KwotaVat = BaseClasses.PriceComputator.LordaRel.DecimalRound(row.KwotaBrutto - row.KwotaNetto, 2);
+                    row.KwotaVat = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(row.KwotaBrutto - row.KwotaNetto, 2);
 
                     // With the PrzeliczeniePodatkuPoRabacie setting, net and gross are converted at the rate and then
                     // recalculated with the VAT rate. PLN VAT is again the difference, so it may
@@ -1044,7 +1044,7 @@ namespace CommonPanels
 
                         row.KwotaNettoPLN = currentPLN.Netto;
                         row.KwotaBruttoPLN = currentPLN.Brutto;
-                        row.KwotaVatPLN = BaseClasses.PriceComputator.LordaRel.DecimalRound(row.KwotaBruttoPLN - row.KwotaNettoPLN, 2);
+                        row.KwotaVatPLN = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(row.KwotaBruttoPLN - row.KwotaNettoPLN, 2);
                     }
                     else
                     {
@@ -1062,13 +1062,13 @@ namespace CommonPanels
                         {
                             row.KwotaBruttoPLN = bruttoPLN;
                             row.KwotaVatPLN = vatPLN;
-                            row.KwotaNettoPLN = BaseClasses.PriceComputator.LordaRel.DecimalRound(bruttoPLN - vatPLN, 2);
+                            row.KwotaNettoPLN = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(bruttoPLN - vatPLN, 2);
                         }
                         else
                         {
                             row.KwotaNettoPLN = nettoPLN;
                             row.KwotaVatPLN = vatPLN;
-                            row.KwotaBruttoPLN = BaseClasses.PriceComputator.LordaRel.DecimalRound(nettoPLN + vatPLN, 2);
+                            row.KwotaBruttoPLN = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(nettoPLN + vatPLN, 2);
                         }
                     }
                 }
@@ -1082,7 +1082,7 @@ namespace CommonPanels
 
                     row.KwotaNettoPLN = currentPLN.Netto;
                     row.KwotaBruttoPLN = currentPLN.Brutto;
-                    row.KwotaVatPLN = BaseClasses.PriceComputator.LordaRel.DecimalRound(row.KwotaBruttoPLN - row.KwotaNettoPLN, 2);
+                    row.KwotaVatPLN = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(row.KwotaBruttoPLN - row.KwotaNettoPLN, 2);
 
                     row.KwotaNetto = row.KwotaNettoPLN;
                     row.KwotaBrutto = row.KwotaBruttoPLN;

@@ -255,7 +255,7 @@ namespace CommonPanels
                         // Gross-entry mode (PoCenachBrutto): editing the gross price (column va)
                         // derives the net price from it. Example: gross 123.00 at VAT 23 gives
                         // 123.00 / 1.23 = 100.00 net, rounded to DokladnoscPolCen places.
-                        Wycena[e.RowHandle].CenaNetto = BaseClasses.PriceComputator.LordaRel.DecimalRound(Wycena[e.RowHandle].CenaBrutto / (1.00M + (stawkaVAT / 100.00M)), DokladnoscPolCen);
+                        Wycena[e.RowHandle].CenaNetto = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(Wycena[e.RowHandle].CenaBrutto / (1.00M + (stawkaVAT / 100.00M)), DokladnoscPolCen);
                     }
                 }
                 else
@@ -270,7 +270,7 @@ namespace CommonPanels
 
                         // Net-entry mode: editing the net price (column ua) derives the gross
                         // price. Example: net 100.00 at VAT 8 gives 100.00 * 1.08 = 108.00 gross.
-                        Wycena[e.RowHandle].CenaBrutto = BaseClasses.PriceComputator.LordaRel.DecimalRound(Wycena[e.RowHandle].CenaNetto * (1.00M + (stawkaVAT / 100.00M)), DokladnoscPolCen);
+                        Wycena[e.RowHandle].CenaBrutto = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(Wycena[e.RowHandle].CenaNetto * (1.00M + (stawkaVAT / 100.00M)), DokladnoscPolCen);
                     }
                 }
 

@@ -265,7 +265,7 @@ namespace FormEditCommon
             {
                 PozycjaRW pozycja = grupa.First();
                 Int32 idMaterialu = grupa.Key;
-                Decimal suma = LordaRel.DecimalRound(grupa.Sum(x => x.Ilosc), 6);
+                Decimal suma = Zaokraglanie.DecimalRound(grupa.Sum(x => x.Ilosc), 6);
                 // Every material here has a stock list, because SprawdzBraki just filled the cache
                 // for all materials on the document; the indexer throws KeyNotFoundException for a
                 // missing key. Lines must have IdMaterialu set, as the grouping above reads
@@ -298,7 +298,7 @@ namespace FormEditCommon
                         listaPozycji.Add(nowaPozycja);
                         // Rounded to six places, the same precision as the summed quantity, so the
                         // remainder compares consistently against the next batch.
-                        suma = LordaRel.DecimalRound(suma - listaMaterialow[magazynI].Ilosc, 6);
+                        suma = Zaokraglanie.DecimalRound(suma - listaMaterialow[magazynI].Ilosc, 6);
                     }
                     magazynI++;
                 }
@@ -798,7 +798,7 @@ namespace FormEditCommon
             {
                 DateTime data = dateRW.DateTime.Date;
                 Int32 idMaterialu = grupa.Key.Value;
-                Decimal suma = LordaRel.DecimalRound(grupa.Sum(x => x.Ilosc), 6);
+                Decimal suma = Zaokraglanie.DecimalRound(grupa.Sum(x => x.Ilosc), 6);
 
                 PobierzStanyMagazynu(magazyn, idMaterialu, data);
                 DodajInformacjeoBrakachWKluczu(idMaterialu, suma);
@@ -881,7 +881,7 @@ namespace FormEditCommon
             }
             else if (m_StanyMagazynuDlaPozycji.ContainsKey(idMaterialu))
             {
-                wynik = LordaRel.DecimalRound(m_StanyMagazynuDlaPozycji[idMaterialu].Sum(x => x.Ilosc), 6) >= LordaRel.DecimalRound(suma, 6);
+                wynik = Zaokraglanie.DecimalRound(m_StanyMagazynuDlaPozycji[idMaterialu].Sum(x => x.Ilosc), 6) >= Zaokraglanie.DecimalRound(suma, 6);
             }
             else
             {
@@ -917,7 +917,7 @@ namespace FormEditCommon
             foreach (IGrouping<Int32?, PozycjaRW> grupa in Dokument.Pozycje.Where(x => x.IdMaterialu != null).GroupBy(x => x.IdMaterialu))
             {
                 Int32 idMaterialu = grupa.Key.Value;
-                Decimal suma = LordaRel.DecimalRound(grupa.Sum(x => x.Ilosc), 6);
+                Decimal suma = Zaokraglanie.DecimalRound(grupa.Sum(x => x.Ilosc), 6);
 
                 DodajInformacjeoBrakachWKluczu(idMaterialu, suma);
 

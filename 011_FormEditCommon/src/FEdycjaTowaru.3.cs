@@ -506,7 +506,7 @@ namespace FormEditCommon
             var vat = StawkiVATHelper.ToCalculation(e.StawkaVat);
             // Worked example: net 100.00 at VAT 23 gives 100.00 * 123 / 100 = 123.00, rounded to 2
             // places.
-            e.Brutto = LordaRel.DecimalRound(netto * (100 + vat) / 100, 2);
+            e.Brutto = Zaokraglanie.DecimalRound(netto * (100 + vat) / 100, 2);
         }
 
         /// <summary>
@@ -519,7 +519,7 @@ namespace FormEditCommon
             var netto = DataGettingHelper.ToDecimalRounded(Towar.Dokument.Ceny.Single(d=>d.GuidRodzajuCeny == CCommonSettings.DomyslnyRodzajCenyZakupu).Netto, 0, 2);
             var narzut = DataGettingHelper.ToDecimalRounded(e.Narzut, 0, 4);
             // Worked example: base net 100.00 with markup 25 gives 100.00 * 125 / 100 = 125.00.
-            e.Netto = LordaRel.DecimalRound(netto * (100 + narzut) / 100, 2);
+            e.Netto = Zaokraglanie.DecimalRound(netto * (100 + narzut) / 100, 2);
         }
 
         /// <summary>
@@ -531,7 +531,7 @@ namespace FormEditCommon
             var vat = StawkiVATHelper.ToCalculation(e.StawkaVat);
             // Dividing by (100 + vat) / 100 reverses the gross calculation, for example gross
             // 123.00 at VAT 23 gives 123.00 / 1.23 = 100.00.
-            e.Netto = LordaRel.DecimalRound((brutto / ((100 + vat) / 100)), 2);
+            e.Netto = Zaokraglanie.DecimalRound((brutto / ((100 + vat) / 100)), 2);
         }
 
         /// <summary>
@@ -542,7 +542,7 @@ namespace FormEditCommon
             var netto = DataGettingHelper.ToDecimalRounded(e.Netto, 0, 2);
             var vat = StawkiVATHelper.ToCalculation(e.StawkaVat);
             // Same formula as CenaCenaNarzut, rounding net to 2 places before the VAT is added.
-            e.Brutto = LordaRel.DecimalRound(netto * (100 + vat) / 100, 2);
+            e.Brutto = Zaokraglanie.DecimalRound(netto * (100 + vat) / 100, 2);
         }
 
     }

@@ -20,7 +20,7 @@ namespace FormEditCommon
             decimal fVAT   = StawkiVATHelper.ToCalculation(wiersz.StawkaVat);
             // Net is derived from gross by dividing by (100 + VAT)/100. For example, gross 123.00
             // at a 23 rate gives 100.00. Gross is rounded to 2 places first.
-            wiersz.Netto   = LordaRel.DecimalRound(fCeneB / ((100 + fVAT) / 100), 2);
+            wiersz.Netto   = Zaokraglanie.DecimalRound(fCeneB / ((100 + fVAT) / 100), 2);
         }
 
         private void PrzeliczCenyBrutto()
@@ -31,7 +31,7 @@ namespace FormEditCommon
             {
                 decimal fCeneN = DataGettingHelper.ToDecimalRounded(wiersz.Netto, Decimal.Zero, 2);
                 decimal fVAT   = StawkiVATHelper.ToCalculation(wiersz.StawkaVat);
-                wiersz.Brutto  = LordaRel.DecimalRound(fCeneN * (100 + fVAT)/100, 2);
+                wiersz.Brutto  = Zaokraglanie.DecimalRound(fCeneN * (100 + fVAT)/100, 2);
             }
         }
 
@@ -46,7 +46,7 @@ namespace FormEditCommon
                 decimal fNarzut = DataGettingHelper.ToDecimalRounded(wiersz.Narzut, Decimal.Zero, 4);
                 // Net is the purchase net raised by the markup percent. For example, 50.00 with a
                 // 20 markup gives 60.00. Markup is kept to 4 places and the result to 2.
-                wiersz.Netto    = LordaRel.DecimalRound((fNetto * (100 + fNarzut))/100, 2);
+                wiersz.Netto    = Zaokraglanie.DecimalRound((fNetto * (100 + fNarzut))/100, 2);
             }
         }
 
@@ -73,7 +73,7 @@ namespace FormEditCommon
                 {
                     // Markup is (100 × sale − 100 × purchase) / purchase, rounded to 4 places. A
                     // purchase of 80.00 and a sale of 100.00 give 25.0000.
-                    fWynik = LordaRel.DecimalRound((LordaRel.DecimalRound(100m * fSprzLocal, 2) - LordaRel.DecimalRound(100m * fZakupNetto, 2))/fZakupNetto, 4);
+                    fWynik = Zaokraglanie.DecimalRound((Zaokraglanie.DecimalRound(100m * fSprzLocal, 2) - Zaokraglanie.DecimalRound(100m * fZakupNetto, 2))/fZakupNetto, 4);
                 }
 
                 wiersz.Narzut = fWynik;

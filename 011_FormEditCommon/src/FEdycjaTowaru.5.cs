@@ -123,7 +123,7 @@ namespace FormEditCommon
                 IDMagazynu = magazynowaNadwyzka.IDMagazynu,
                 IDMaterialu = magazynowaNadwyzka.IDMaterialu,
                 Magazyn = magazynowaNadwyzka.Magazyn,
-                Stan = LordaRel.DecimalRound(magazynowaNadwyzka.Stan - magazynowaDoDodaniaMinus.Stan, 6)
+                Stan = Zaokraglanie.DecimalRound(magazynowaNadwyzka.Stan - magazynowaDoDodaniaMinus.Stan, 6)
             };
         }
 

@@ -907,19 +907,19 @@ namespace FormEditCore
                  into kod
                  where !string.IsNullOrWhiteSpace(kod) select kod).Distinct().OrderBy(kod => kod));
 
-            Decimal sumaNettoPoRabacieNew = LordaRel.DecimalRound(this.cpOryginalPo.Wycena.SumaNettoPoRabacie, 4);
-            Decimal sumaBruttoPoRabacieNew = LordaRel.DecimalRound(this.cpOryginalPo.Wycena.SumaBruttoPoRabacie, 4);
+            Decimal sumaNettoPoRabacieNew = Zaokraglanie.DecimalRound(this.cpOryginalPo.Wycena.SumaNettoPoRabacie, 4);
+            Decimal sumaBruttoPoRabacieNew = Zaokraglanie.DecimalRound(this.cpOryginalPo.Wycena.SumaBruttoPoRabacie, 4);
 
-            Decimal sumaNettoPoRabacieOld = LordaRel.DecimalRound(this.cpOryginalPrzed.Wycena.SumaNettoPoRabacie, 4);
-            Decimal sumaBruttoPoRabacieOld = LordaRel.DecimalRound(this.cpOryginalPrzed.Wycena.SumaBruttoPoRabacie, 4);
+            Decimal sumaNettoPoRabacieOld = Zaokraglanie.DecimalRound(this.cpOryginalPrzed.Wycena.SumaNettoPoRabacie, 4);
+            Decimal sumaBruttoPoRabacieOld = Zaokraglanie.DecimalRound(this.cpOryginalPrzed.Wycena.SumaBruttoPoRabacie, 4);
 
-            Decimal zaplaconoNew = LordaRel.DecimalRound(this.cpOryginalPo.Zaplacono, 4);
+            Decimal zaplaconoNew = Zaokraglanie.DecimalRound(this.cpOryginalPo.Zaplacono, 4);
 
             // Stored values are the change, not the new totals. For example, after netto 1230.00
             // and before netto 1000.00 give 230.0000. A reduction comes out negative.
-            this.Model.Dokument.WartoscNetto = LordaRel.DecimalRound(sumaNettoPoRabacieNew - sumaNettoPoRabacieOld, 4);
-            this.Model.Dokument.WartoscBrutto = LordaRel.DecimalRound(sumaBruttoPoRabacieNew - sumaBruttoPoRabacieOld, 4);
-            this.Model.Dokument.WartoscZaplacona = LordaRel.DecimalRound(zaplaconoNew, 4);
+            this.Model.Dokument.WartoscNetto = Zaokraglanie.DecimalRound(sumaNettoPoRabacieNew - sumaNettoPoRabacieOld, 4);
+            this.Model.Dokument.WartoscBrutto = Zaokraglanie.DecimalRound(sumaBruttoPoRabacieNew - sumaBruttoPoRabacieOld, 4);
+            this.Model.Dokument.WartoscZaplacona = Zaokraglanie.DecimalRound(zaplaconoNew, 4);
 
             this.Model.Dokument.LiczOdCenBruttoOryginal = this.cpOryginalPrzed.SposobLiczenia == SposobLiczenia.PoCenachBrutto;
             this.Model.Dokument.LiczOdCenBruttoKorekta = this.cpOryginalPo.SposobLiczenia == SposobLiczenia.PoCenachBrutto;
@@ -1053,8 +1053,8 @@ namespace FormEditCore
                 PriceComputatorHelper.PrzeliczWiersz(tmpDolicz);
 
                 // Korekta ceny o rabat
-                tmpDolicz.CenaNetto = LordaRel.DecimalRound((100 * tmpDolicz.CenaNetto - tmpDolicz.CenaNetto * tmpDolicz.Rabat) / 100, 4);
-                tmpDolicz.CenaBrutto = LordaRel.DecimalRound((100 * tmpDolicz.CenaBrutto - tmpDolicz.CenaBrutto * tmpDolicz.Rabat) / 100, 4);
+                tmpDolicz.CenaNetto = Zaokraglanie.DecimalRound((100 * tmpDolicz.CenaNetto - tmpDolicz.CenaNetto * tmpDolicz.Rabat) / 100, 4);
+                tmpDolicz.CenaBrutto = Zaokraglanie.DecimalRound((100 * tmpDolicz.CenaBrutto - tmpDolicz.CenaBrutto * tmpDolicz.Rabat) / 100, 4);
 
                 // A row without a Guid gets a new one, so it can be matched to a PZ or WZ row.
                 if (string.IsNullOrEmpty(tmpDolicz.Guid))

@@ -489,7 +489,7 @@ namespace FormEditOrder
             notaKsiegowa.Dokument.WartoscUznanie = this.notaKsiegowa.Pozycje.Sum( p => p.UznanieBrutto );
             // The total is charges minus credits, rounded to 2 places. It is negative when credits
             // are larger: 100.00 - 130.50 = -30.50.
-            notaKsiegowa.Dokument.WartoscRazem = LordaRel.DecimalRound( notaKsiegowa.Dokument.WartoscObciazenie - notaKsiegowa.Dokument.WartoscUznanie, 2 );
+            notaKsiegowa.Dokument.WartoscRazem = Zaokraglanie.DecimalRound( notaKsiegowa.Dokument.WartoscObciazenie - notaKsiegowa.Dokument.WartoscUznanie, 2 );
             edtWartoscRazem.EditValue = notaKsiegowa.Dokument.WartoscRazem;
         }
 

@@ -189,11 +189,11 @@ namespace FormEditOrder
 		{
 			var przychody = abo.DataSource.Sum(p => p.KwotaBruttoPLN);
 			var przychodyBezVatu = abp.DataSource.Sum(p => p.KwotaBruttoPLN);
-			var przychodyCaloscBrutto = LordaRel.DecimalRound(przychody - przychodyBezVatu, 2);
+			var przychodyCaloscBrutto = Zaokraglanie.DecimalRound(przychody - przychodyBezVatu, 2);
 			
 			var koszty = abo.DataSource.Sum(p => p.KwotaNettoPLN);
 			var kosztyBezVatu = abp.DataSource.Sum(p => p.KwotaNettoPLN);
-			var kosztyCaloscNetto = LordaRel.DecimalRound(koszty - kosztyBezVatu, 2);
+			var kosztyCaloscNetto = Zaokraglanie.DecimalRound(koszty - kosztyBezVatu, 2);
 			
 			abq.Text = string.Format("Wynik - {0} {1} z VAT {1} Wynik - {2} bez VAT", przychodyCaloscBrutto, Environment.NewLine, kosztyCaloscNetto);
 			abr.Text = string.Format("Wynik - {0} {1} z VAT {1} Wynik - {2} bez VAT", przychodyCaloscBrutto, Environment.NewLine, kosztyCaloscNetto);
@@ -223,10 +223,10 @@ namespace FormEditOrder
 			zq.Dokument.SumaKosztowNetto = abp.DataSource.Sum(p => p.KwotaNettoPLN);
 			// Profit is rounded to two decimals, while the two sums it comes from are stored
 			// unrounded. Example: 150.257 - 50.1 = 100.157, stored as 100.16.
-			zq.Dokument.ZyskNetto = LordaRel.DecimalRound(zq.Dokument.SumaPrzychodowNetto - zq.Dokument.SumaKosztowNetto, 2);
+			zq.Dokument.ZyskNetto = Zaokraglanie.DecimalRound(zq.Dokument.SumaPrzychodowNetto - zq.Dokument.SumaKosztowNetto, 2);
 			zq.Dokument.SumaPrzychodowBrutto = abo.DataSource.Sum(p => p.KwotaBruttoPLN);
 			zq.Dokument.SumaKosztowBrutto = abp.DataSource.Sum(p => p.KwotaBruttoPLN);
-			zq.Dokument.ZyskBrutto = LordaRel.DecimalRound(zq.Dokument.SumaPrzychodowBrutto - zq.Dokument.SumaKosztowBrutto, 2);
+			zq.Dokument.ZyskBrutto = Zaokraglanie.DecimalRound(zq.Dokument.SumaPrzychodowBrutto - zq.Dokument.SumaKosztowBrutto, 2);
 
 			// Status codes: -1 means no tasks, 0 means every task has Realizacja 0, 1 means every
 			// task has Realizacja 1, and 2 covers any other mix, including values other than 0 and

@@ -69,9 +69,9 @@ namespace FormEditReceipt
 
    ((DokumentKupnaSprzedazyBase)paragon.Dokument).IDKasy = i_casheRegList.EditValue.ToInt(1);
    // Totals are stored after discount, rounded to 2 decimals.
-   paragon.Dokument.WartoscNetto = LordaRel.DecimalRound(cpanel_DokPlatOpcjonalnaPlatnosc.Wycena.SumaNettoPoRabacie, 2);
-   paragon.Dokument.WartoscBrutto = LordaRel.DecimalRound(cpanel_DokPlatOpcjonalnaPlatnosc.Wycena.SumaBruttoPoRabacie, 2);
-   ((DokumentKupnaSprzedazyBase)paragon.Dokument).WartoscZaplacona = LordaRel.DecimalRound(cpanel_DokPlatOpcjonalnaPlatnosc.Zaplacono, 2);
+   paragon.Dokument.WartoscNetto = Zaokraglanie.DecimalRound(cpanel_DokPlatOpcjonalnaPlatnosc.Wycena.SumaNettoPoRabacie, 2);
+   paragon.Dokument.WartoscBrutto = Zaokraglanie.DecimalRound(cpanel_DokPlatOpcjonalnaPlatnosc.Wycena.SumaBruttoPoRabacie, 2);
+   ((DokumentKupnaSprzedazyBase)paragon.Dokument).WartoscZaplacona = Zaokraglanie.DecimalRound(cpanel_DokPlatOpcjonalnaPlatnosc.Zaplacono, 2);
    // Any mode other than LiczCenyNetto counts as gross for the header.
    paragon.Dokument.LiczOdCenBrutto = cpanel_DokPlatOpcjonalnaPlatnosc.SposobLiczenia != SposobLiczenia.LiczCenyNetto;
    ((DokumentKupnaSprzedazyBase)paragon.Dokument).LiczbaMiejscPP = cpanel_DokPlatOpcjonalnaPlatnosc.DokladnoscPolCen;

@@ -58,14 +58,14 @@ namespace FormEditInvoice
             ((DokumentKupnaSprzedazyBase)hk.Dokument).IDFlagi = DataGettingHelper.ToNullableInt(((BaseEdit)Ja).EditValue);
 
             //wartosci finansowe
-            decimal wartoscNetto = LordaRel.DecimalRound(I.Wycena.SumaNettoPoRabacie, 4);
-            decimal wartoscBrutto = LordaRel.DecimalRound(I.Wycena.SumaBruttoPoRabacie, 4);
-            decimal zaplacono = LordaRel.DecimalRound(I.Zaplacono, 4);
+            decimal wartoscNetto = Zaokraglanie.DecimalRound(I.Wycena.SumaNettoPoRabacie, 4);
+            decimal wartoscBrutto = Zaokraglanie.DecimalRound(I.Wycena.SumaBruttoPoRabacie, 4);
+            decimal zaplacono = Zaokraglanie.DecimalRound(I.Zaplacono, 4);
 
             // The remainder is computed from the entered payment first. A ticked paid box then
             // overrides both values, so the stored payment equals gross and nothing remains,
             // whatever amount was entered.
-            decimal wartoscPozostala = LordaRel.DecimalRound(wartoscBrutto - zaplacono, 4);
+            decimal wartoscPozostala = Zaokraglanie.DecimalRound(wartoscBrutto - zaplacono, 4);
             if (H.Checked)
             {
                 zaplacono = wartoscBrutto;

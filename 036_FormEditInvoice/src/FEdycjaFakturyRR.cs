@@ -1294,9 +1294,9 @@ namespace FormEditInvoice
             // An empty cash selection is stored as cash 1.
             _faktura.Dokument.IDKasy = DataGettingHelper.ToInt(cmbNumerKasy.EditValue, 1);
             // Totals are stored rounded to two decimals, whatever price precision the panel uses.
-            _faktura.Dokument.WartoscNetto = BaseClasses.PriceComputator.LordaRel.DecimalRound(panelWycena1.Wycena.SumaNettoPoRabacie, 2);
-            _faktura.Dokument.WartoscBrutto = BaseClasses.PriceComputator.LordaRel.DecimalRound(panelWycena1.Wycena.SumaBruttoPoRabacie, 2);
-            _faktura.Dokument.WartoscZaplacona = BaseClasses.PriceComputator.LordaRel.DecimalRound(panelWycena1.Zaplacono, 2);
+            _faktura.Dokument.WartoscNetto = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(panelWycena1.Wycena.SumaNettoPoRabacie, 2);
+            _faktura.Dokument.WartoscBrutto = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(panelWycena1.Wycena.SumaBruttoPoRabacie, 2);
+            _faktura.Dokument.WartoscZaplacona = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(panelWycena1.Zaplacono, 2);
             // The header flag is true for every mode except CenyNetto. The item flag below is true
             // only for CenyBrutto.
             _faktura.Dokument.LiczOdCenBrutto = panelWycena1.SposobLiczenia != BaseClasses.PriceComputator.SposobLiczenia.PoCenachNetto;

@@ -318,9 +318,9 @@ namespace FormEditInvoice
                 {
                     // Each price is scaled and rounded to 2 places before the recount. For
                     // example, 12.35 × 1.10 = 13.585, which rounds to 13.59.
-                    pozycja.CenaPo.CenaNetto = LordaRel.DecimalRound(pozycja.CenaPrzed.CenaNetto * aktualnyMnoznik, 2);
+                    pozycja.CenaPo.CenaNetto = Zaokraglanie.DecimalRound(pozycja.CenaPrzed.CenaNetto * aktualnyMnoznik, 2);
                     pozycja.CenaPo.VAT = pozycja.CenaPrzed.VAT;
-                    pozycja.CenaPo.CenaBrutto = LordaRel.DecimalRound(pozycja.CenaPrzed.CenaBrutto * aktualnyMnoznik, 2);
+                    pozycja.CenaPo.CenaBrutto = Zaokraglanie.DecimalRound(pozycja.CenaPrzed.CenaBrutto * aktualnyMnoznik, 2);
                     // The recount always gets "Netto" here, in both branches.
                     LicznikCen.Przelicz(new[] { pozycja.CenaPo }, sposobLiczenia, 2, 2, 1m, "Netto");
                 }
@@ -332,9 +332,9 @@ namespace FormEditInvoice
                     // Brutto divides instead of multiplying, so a multiplier of 1.25 turns 100.00
                     // into 80.00. A multiplier of 0 makes decimal division throw
                     // DivideByZeroException.
-                    pozycja.CenaPo.CenaNetto = LordaRel.DecimalRound(pozycja.CenaPrzed.CenaNetto / aktualnyMnoznik, 2);
+                    pozycja.CenaPo.CenaNetto = Zaokraglanie.DecimalRound(pozycja.CenaPrzed.CenaNetto / aktualnyMnoznik, 2);
                     pozycja.CenaPo.VAT = pozycja.CenaPrzed.VAT;
-                    pozycja.CenaPo.CenaBrutto = LordaRel.DecimalRound(pozycja.CenaPrzed.CenaBrutto / aktualnyMnoznik, 2);
+                    pozycja.CenaPo.CenaBrutto = Zaokraglanie.DecimalRound(pozycja.CenaPrzed.CenaBrutto / aktualnyMnoznik, 2);
                     LicznikCen.Przelicz(new[] { pozycja.CenaPo }, sposobLiczenia, 2, 2, 1m, "Netto");
                 }
             }

@@ -860,28 +860,28 @@ namespace DatabaseLibraries
 
 				// Both values are multiplied by the exchange rate and kept to 8 places. For
 				// example, 100 at a rate of 4.25 gives 425.
-				dr["Wartosc_(_Cena_razy_Ilosc_)_(_nieopakowane_)_w_walucie"] = BaseClasses.PriceComputator.LordaRel.DecimalRound(NettoWPLN * Kurs, 8);
-				dr["Wartosc_(_Cena_razy_Ilosc_)_(_nieopakowane_)_w_PLN"] = BaseClasses.PriceComputator.LordaRel.DecimalRound(BruttoWPLN * Kurs, 8);
+				dr["Wartosc_(_Cena_razy_Ilosc_)_(_nieopakowane_)_w_walucie"] = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(NettoWPLN * Kurs, 8);
+				dr["Wartosc_(_Cena_razy_Ilosc_)_(_nieopakowane_)_w_PLN"] = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(BruttoWPLN * Kurs, 8);
 				dr["Netto_(Ilosc_razy_cena_brutto_pomniejszona_o_podatek)"] = NettoWPLN;
 				dr["Brutto_(Ilosc_razy_cena_brutto)"] = BruttoWPLN;
 
 				// The tax is worked out from the difference of the totals, not per unit. For
 				// example, 123.00 - 100.00 gives 23.00.
-				Decimal stawka = BaseClasses.PriceComputator.LordaRel.DecimalRound(WartoscBrutto - WartoscNetto, 2);
+				Decimal stawka = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(WartoscBrutto - WartoscNetto, 2);
 				// Stawka, Podatek and Marza are filled with net value, gross value and tax amount
 				// respectively, which does not follow their column names. Code that reads these
 				// columns depends on this mapping as written.
 				dr["Stawka"] = WartoscNetto;
 				dr["Podatek_(_Wartosc_stawki_)"] = WartoscBrutto;
 				dr["Marza_(_Ilosc_razy_Marza_)"] = stawka;
-				Decimal podatek = BaseClasses.PriceComputator.LordaRel.DecimalRound(stawka * Kurs, 2);
+				Decimal podatek = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(stawka * Kurs, 2);
 
 				// In gross mode, the PLN gross figure is rounded first and net is taken as the
 				// remainder. For example, 123.00 - 23.00 gives 100.00, so the parts always add up
 				// exactly to the gross figure.
 				if (czyUstalonaWZlacheNettoBruttoVat)
 				{
-					Decimal brutto = BaseClasses.PriceComputator.LordaRel.DecimalRound(WartoscBrutto * Kurs, 2);
+					Decimal brutto = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(WartoscBrutto * Kurs, 2);
 
 					dr["Wartosc_(_Cena_razy_Ilosc_)_(_nieopakowane_)_w_PLN_(_podatek_)"] = podatek;
 					dr["Wartosc_(_Cena_razy_Ilosc_)_(_nieopakowane_)_w_PLN_(_brutto_bez_podatku_)"] = brutto - podatek;
@@ -891,7 +891,7 @@ namespace DatabaseLibraries
 				{
 					// In net mode, the PLN net figure is rounded first and the gross figure is
 					// taken as net plus tax.
-					Decimal netto = BaseClasses.PriceComputator.LordaRel.DecimalRound(WartoscNetto * Kurs, 2);
+					Decimal netto = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(WartoscNetto * Kurs, 2);
 					dr["Wartosc_(_Cena_razy_Ilosc_)_(_nieopakowane_)_w_PLN_(_podatek_)"] = podatek;
 					dr["Wartosc_(_Cena_razy_Ilosc_)_(_nieopakowane_)_w_PLN_(_brutto_bez_podatku_)"] = netto;
 					dr["Wartosc_(_Cena_razy_Ilosc_)_(_nieopakowane_)_w_PLN_(_brutto_zawierajacy_podatek_)"] = netto + podatek;

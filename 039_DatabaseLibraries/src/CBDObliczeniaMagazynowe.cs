@@ -447,31 +447,31 @@ namespace DatabaseLibraries
         // The currency-converted net values keep 8 decimal places. The other converted values
         // below are rounded to 2. Example: 100.00 at a rate of 4.123456 gives 412.3456 here, but
         // 412.35 at 2 places.
-        row[ "WartoscPozycjiNettoBezRabatuKursowa" ] = BaseClasses.PriceComputator.LordaRel.DecimalRound( wartoscPozycjiNettoBezRabatuPrzeliczonaTmp * walutaKurs, 8 );
-        row[ "WartoscPozycjiNettoKursowa" ] = BaseClasses.PriceComputator.LordaRel.DecimalRound( wartoscPozycjiNettoTmp * walutaKurs, 8 );
+        row[ "WartoscPozycjiNettoBezRabatuKursowa" ] = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound( wartoscPozycjiNettoBezRabatuPrzeliczonaTmp * walutaKurs, 8 );
+        row[ "WartoscPozycjiNettoKursowa" ] = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound( wartoscPozycjiNettoTmp * walutaKurs, 8 );
         row[ "WartoscPozycjiNettoBezRabatuPrzeliczona" ] = wartoscPozycjiNettoBezRabatuPrzeliczonaTmp;
         row[ "WartoscPozycjiNetto" ] = wartoscPozycjiNettoTmp;
         // Net after discount is taken as gross minus VAT, rounded to 2 places, rather than from
         // wartoscPozycjiNettoTmp.
-        decimal wartoscPozycjiNettoPrzeliczonaPoRabocie = BaseClasses.PriceComputator.LordaRel.DecimalRound( wartoscPozycjiBruttoTmp - wartoscVatTmp, 2 );
+        decimal wartoscPozycjiNettoPrzeliczonaPoRabocie = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound( wartoscPozycjiBruttoTmp - wartoscVatTmp, 2 );
         row[ "WartoscRabatu" ] = wartoscVatTmp;
         row[ "WartoscPozycjiBrutto" ] = wartoscPozycjiBruttoTmp;
         row[ "Wartoscvat" ] = wartoscPozycjiNettoPrzeliczonaPoRabocie;
-        decimal wartoscPozycjiNettoPrzeliczonaPoRabociePrzeliczona = BaseClasses.PriceComputator.LordaRel.DecimalRound( wartoscPozycjiNettoPrzeliczonaPoRabocie * walutaKurs, 2 );
+        decimal wartoscPozycjiNettoPrzeliczonaPoRabociePrzeliczona = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound( wartoscPozycjiNettoPrzeliczonaPoRabocie * walutaKurs, 2 );
         // Gross pricing converts the gross once and makes the other part the difference, so the
         // parts always add up to the converted gross. Net pricing rounds each part on its own and
         // adds them. Example: net 0.01, VAT 0.01, gross 0.02 at a rate of 1.4 gives 0.03 gross in
         // the first branch and 0.02 in the second.
         if ( cenyBruttoUstalane )
         {
-          decimal wartoscPozycjiBruttoPrzeliczona = BaseClasses.PriceComputator.LordaRel.DecimalRound( wartoscPozycjiBruttoTmp * walutaKurs, 2 );
+          decimal wartoscPozycjiBruttoPrzeliczona = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound( wartoscPozycjiBruttoTmp * walutaKurs, 2 );
           row[ "RabatOblicz" ] = wartoscPozycjiNettoPrzeliczonaPoRabociePrzeliczona;
           row[ "WartoscPozycjiBruttoBezRabatu" ] = wartoscPozycjiBruttoPrzeliczona - wartoscPozycjiNettoPrzeliczonaPoRabociePrzeliczona;
           row[ "WartoscPozycjiBruttoPrzeliczona" ] = wartoscPozycjiBruttoPrzeliczona;
         }
         else
         {
-          decimal wartoscVatPrzeliczona = BaseClasses.PriceComputator.LordaRel.DecimalRound( wartoscVatTmp * walutaKurs, 2 );
+          decimal wartoscVatPrzeliczona = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound( wartoscVatTmp * walutaKurs, 2 );
           row[ "RabatOblicz" ] = wartoscPozycjiNettoPrzeliczonaPoRabociePrzeliczona;
           row[ "WartoscPozycjiBruttoBezRabatu" ] = wartoscVatPrzeliczona;
           row[ "WartoscPozycjiBruttoPrzeliczona" ] = wartoscVatPrzeliczona + wartoscPozycjiNettoPrzeliczonaPoRabociePrzeliczona;

@@ -562,7 +562,7 @@ namespace DatabaseLibraries
                 for (int i = 0; i < ZamowienieDoZaliczki.Licznik.LiczbaStawek - 1; i++)
                 {
                     var opisStawki = ZamowienieDoZaliczki.Licznik.OpisyStawek[i];
-                    decimal wartosc = LordaRel.DecimalRound(opisStawki.WartoscBrutto / ZamowienieDoZaliczki.Licznik.SumaBruttoPoRabacie * ZaliczkaBrutto, 2);
+                    decimal wartosc = Zaokraglanie.DecimalRound(opisStawki.WartoscBrutto / ZamowienieDoZaliczki.Licznik.SumaBruttoPoRabacie * ZaliczkaBrutto, 2);
                     sumaZaliczek -= wartosc;
 
                     PozycjeFaktury.Add(new CFakturaPozycja()
@@ -606,8 +606,8 @@ namespace DatabaseLibraries
 
                 // The PLN value is the gross advance times the invoice exchange rate, rounded to 2
                 // places. For example, 100.00 at 4.3215 gives 432.15.
-                ZaliczkaBruttoWPLN = LordaRel.DecimalRound(ZaliczkaBrutto * this.WalutaKurs, 2);
-                WartoscBrutto = LordaRel.DecimalRound(ZaliczkaBrutto, 2);
+                ZaliczkaBruttoWPLN = Zaokraglanie.DecimalRound(ZaliczkaBrutto * this.WalutaKurs, 2);
+                WartoscBrutto = Zaokraglanie.DecimalRound(ZaliczkaBrutto, 2);
             }
 
             #endregion

@@ -376,7 +376,7 @@ namespace DatabaseLibraries
 					decimal decimalRounded2 = global::BaseClasses.Helpers.DataGettingHelper.ToDecimalRounded(this.m_Command.ExecuteScalar(), decimal.Zero, 2);
 					// Remaining amount is the second figure minus the first. Example: 100.00 and
 					// 30.00 give 70.00.
-					decimal num = global::BaseClasses.PriceComputator.LordaRel.DecimalRound(decimalRounded2 - decimalRounded, 2);
+					decimal num = global::BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(decimalRounded2 - decimalRounded, 2);
 					// Removes parameters left on the shared command before new ones are added at
 					// the end.
 					this.m_Command.Parameters.Clear();

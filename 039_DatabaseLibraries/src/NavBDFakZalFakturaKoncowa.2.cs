@@ -486,7 +486,7 @@ namespace DatabaseLibraries
 
                     // Amount due is the invoice value minus payment slips. For a value of 1000.00
                     // and slips of 300.00, the result is 700.00.
-                    var doZaplaty = LordaRel.DecimalRound(sumaWartosci - sumaKP, 2);
+                    var doZaplaty = Zaokraglanie.DecimalRound(sumaWartosci - sumaKP, 2);
 
                     // Parameters are cleared before each query so that leftovers from earlier use
                     // of m_Command are not sent with the next one.

@@ -589,7 +589,7 @@ namespace DatabaseLibraries
 
                         // Wyliczanie saldo.
 
-                        decimal saldoPrzedKonta = LordaRel.DecimalRound((razemFZ - sumaKP), 2);
+                        decimal saldoPrzedKonta = Zaokraglanie.DecimalRound((razemFZ - sumaKP), 2);
 
                         // Pobieranie wpłat.
 

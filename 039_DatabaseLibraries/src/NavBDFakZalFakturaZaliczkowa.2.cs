@@ -375,7 +375,7 @@ namespace DatabaseLibraries
                     decimal zaplataDoTej = DataGettingHelper.ToDecimalRounded(base.m_Command.ExecuteScalar(), decimal.Zero, 2);
                     // Worked example: ZaplataDoTej 1000.00 and Przedplata 300.00 give doZaplaty
                     // 700.00. Each operand is already rounded to 2 places.
-                    decimal doZaplaty = LordaRel.DecimalRound(zaplataDoTej - przedplata, 2);
+                    decimal doZaplaty = Zaokraglanie.DecimalRound(zaplataDoTej - przedplata, 2);
                     base.m_Command.Parameters.Clear();
                     // Adds 1.21 times the summed tax bases of the invoice lines. A base sum of
                     // 100.00 adds 121.00. With no lines SUM is NULL, which becomes 0.

@@ -424,7 +424,7 @@ namespace DatabaseLibraries
                     decimal brutFak = m_Command.ExecuteScalar().ToDecimalRounded(0, 2);
 
                     // Example: brutFak 1230.00 minus 230.00 of operations gives doZaplaty 1000.00.
-                    decimal doZaplaty = LordaRel.DecimalRound(brutFak - naFakturzeOperacje, 2);
+                    decimal doZaplaty = Zaokraglanie.DecimalRound(brutFak - naFakturzeOperacje, 2);
                     m_Command.Parameters.Clear();
 
                     m_Command.CommandText = @"SELECT CASE WHEN SUM(Kwota) IS NULL THEN 0.0 ELSE SUM(Kwota) END FROM PozycjeKasy " + string.Format(@"WHERE IDPrzychodamPlatnoscOper = {0}", idFaktury);

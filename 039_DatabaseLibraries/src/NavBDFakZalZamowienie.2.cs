@@ -217,7 +217,7 @@ AND (FZP_Likwidacja IS NULL OR FZP_Likwidacja=0) AND FZP_AnulujacaPlatnosc = '00
 
 					// Example: gross 1000.00, settled 300.00, paid 200.00 gives 500.00 still due,
 					// rounded to 2 places.
-					var pozostaloDoZaplacenia = LordaRel.DecimalRound(suma - rozliczone - zaplacone, 2);
+					var pozostaloDoZaplacenia = Zaokraglanie.DecimalRound(suma - rozliczone - zaplacone, 2);
 
 					// Status: 5 when overpaid, 4 when exactly 0, 2 when partly paid; it stays 0
 					// when the remainder equals the full gross (nothing paid), which is also the

@@ -210,7 +210,7 @@ namespace DatabaseLibraries
                     m_Command.CommandText = string.Format(m.a(1087499863), guidOrderLocker);
                     decimal dokumentFinalny = BaseClasses.Helpers.DataGettingHelper.ToDecimalRounded(m_Command.ExecuteScalar(), 0m, 2);
 
-                    decimal doZaplaty = BaseClasses.PriceComputator.LordaRel.DecimalRound(dokumentFinalny - fakturyZaliczkowe - zaplacono, 2);
+                    decimal doZaplaty = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(dokumentFinalny - fakturyZaliczkowe - zaplacono, 2);
 
                     int status = 0;
                     // Below 0 is status 5 and exactly 0 is status 4. Above 0 but below the final

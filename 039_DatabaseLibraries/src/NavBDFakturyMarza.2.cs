@@ -339,7 +339,7 @@ namespace DatabaseLibraries
                     decimal kwotaDoZaplaty = DataGettingHelper.ToDecimal(m_Command.ExecuteScalar(), 0m, 4);
                     // Amount still owed, rounded to 4 places. Example: KwotaDoZaplaty 100.00 and
                     // SaldoFinansowe 30.00 give 70.00.
-                    decimal pozostaloDoZaplaty = LordaRel.DecimalRound(kwotaDoZaplaty - saldoFinansowe, 4);
+                    decimal pozostaloDoZaplaty = Zaokraglanie.DecimalRound(kwotaDoZaplaty - saldoFinansowe, 4);
                     // The shared command can carry parameters from an earlier call; clearing them
                     // before the parameterised UPDATE below keeps stale names from colliding.
                     m_Command.Parameters.Clear();

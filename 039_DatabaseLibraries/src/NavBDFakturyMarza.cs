@@ -350,7 +350,7 @@ namespace DatabaseLibraries
 					decimal num = DataGettingHelper.ToDecimal(this.m_Command.ExecuteScalar(), Decimal.Zero, 4);
 					// Remaining amount is the value minus payments so far: with Wartosc 100 and
 					// payments 30 this is 70.
-					decimal num2 = LordaRel.DecimalRound(num - rdiv, 4);
+					decimal num2 = Zaokraglanie.DecimalRound(num - rdiv, 4);
 					// The command object is shared by every method, so parameters left by an
 					// earlier call are cleared before new ones are added.
 					this.m_Command.Parameters.Clear();

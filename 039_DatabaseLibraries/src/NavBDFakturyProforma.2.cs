@@ -302,7 +302,7 @@ namespace DatabaseLibraries
 					decimal num = DataGettingHelper.ToDecimalRounded(m_Command.ExecuteScalar(), decimal.Zero, 2);
 					// Due amount = total minus paid. For example, Razem 100.00 with 40.00 paid
 					// gives 60.00.
-					decimal value = LordaRel.DecimalRound(num - d, 2);
+					decimal value = Zaokraglanie.DecimalRound(num - d, 2);
 					int value2 = 0;
 					// Status rules: overpaid (negative due) gives 5 and fully paid gives 4. A
 					// partial payment (0 < due < total, with something paid) gives 2, as in the

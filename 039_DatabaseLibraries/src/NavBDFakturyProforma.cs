@@ -327,7 +327,7 @@ namespace DatabaseLibraries
 					// Purchase cost above counts every position.
 					m_Command.CommandText = @"SELECT SUM(BDFakturyProformyPozycje.Ilosc * BDFakturyProformyPozycje.CenaNetto) FROM BDFakturyProformyPozycje INNER JOIN BDGatTowary ON BDFakturyProformyPozycje.Indeks = BDGatTowary.ID where IDFakturyProformy = @idProformy AND IDJestTowarem = 1";
 					decimal kwotaNetto = DataGettingHelper.ToDecimalRounded(m_Command.ExecuteScalar(), 0, 2);
-					decimal wartMargi = LordaRel.DecimalRound(kwotaNetto - kwotaNettoZZakupu, 2);
+					decimal wartMargi = Zaokraglanie.DecimalRound(kwotaNetto - kwotaNettoZZakupu, 2);
 					// Flag values: 5 for a negative margin and 4 for zero. It is 2 when the margin
 					// is positive, below the net and purchase cost is above 0. Otherwise it stays
 					// 0. For example, net 100.00 and purchase 80.00 give margin 20.00 and flag 2.

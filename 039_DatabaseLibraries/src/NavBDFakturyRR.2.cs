@@ -277,7 +277,7 @@ namespace DatabaseLibraries
                     decimal t = DataGettingHelper.ToDecimalRounded(m_Command.ExecuteScalar(), 0M, 2);
                     m_Command.CommandText = $"SELECT FakturyRR.cWartoscBrutto FROM dbo.FakturyRR WHERE iIDNaglowka = {idFaktury}";
                     decimal x = DataGettingHelper.ToDecimalRounded(m_Command.ExecuteScalar(), 0M, 2);
-                    decimal num = LordaRel.DecimalRound(x - t, 2);
+                    decimal num = Zaokraglanie.DecimalRound(x - t, 2);
                     int num2 = 0;
                     if (num < 0M)
                     {

@@ -263,7 +263,7 @@ namespace DatabaseLibraries
                     // With Brutto 100.00: paid 120.00 gives -20.00 and status 5; paid 100.00 gives
                     // 0 and status 4; paid 40.00 gives 60.00 and status 2; paid 0 gives 100.00,
                     // which is not below Brutto, so the status stays 0.
-                    decimal num2 = LordaRel.DecimalRound(num - d, 2);
+                    decimal num2 = Zaokraglanie.DecimalRound(num - d, 2);
                     int value = 0;
                     if (num2 < decimal.Zero)
                     {

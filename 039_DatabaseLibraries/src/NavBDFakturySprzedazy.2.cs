@@ -467,7 +467,7 @@ namespace DatabaseLibraries
                     decimal wartoscDokumentu = DataGettingHelper.ToDecimalRounded(m_Command.ExecuteScalar(), 0, 2);
 
                     //do zaplaty
-                    decimal doZaplaty = LordaRel.DecimalRound(wartoscDokumentu - wartoscRozliczen, 2);
+                    decimal doZaplaty = Zaokraglanie.DecimalRound(wartoscDokumentu - wartoscRozliczen, 2);
 
                     //wartosc korekt
                     m_Command.Parameters.Clear();

@@ -336,7 +336,7 @@ namespace DatabaseLibraries
                     m_Command.CommandText = string.Format("SELECT SUM( WartoscBrutto ) FROM LOP_Dane_XLDecimal WHERE id_LOP = {0}", idFaktury);
                     var suma = m_Command.ExecuteScalar().ToDecimalRounded(0.0M);
 
-                    var doZaplaty = LordaRel.DecimalRound(suma - rozliczone);
+                    var doZaplaty = Zaokraglanie.DecimalRound(suma - rozliczone);
 
                     // m_Command is shared, so parameters from earlier commands are dropped before
                     // the remaining queries and the UPDATE.

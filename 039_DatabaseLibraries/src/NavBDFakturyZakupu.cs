@@ -284,7 +284,7 @@ namespace DatabaseLibraries
                     decimal wartoscKsiegi = DataGettingHelper.ToDecimalRounded(this.m_Command.ExecuteScalar(), 0M, 2);
                     // For example, book remainder 150.00 and total warehouse value 100.00 give
                     // doZaplaty 50.00.
-                    decimal doZaplaty = LordaRel.DecimalRound(wartoscKsiegi - wartoscCalkowita, 2);
+                    decimal doZaplaty = Zaokraglanie.DecimalRound(wartoscKsiegi - wartoscCalkowita, 2);
 
                     // m_Command is shared, so this drops any parameters left from earlier commands
                     // before new ones are added.

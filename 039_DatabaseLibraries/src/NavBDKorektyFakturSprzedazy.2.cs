@@ -376,11 +376,11 @@ namespace DatabaseLibraries
         // keeps the same sign convention either way.
         if (naleznoscOgolem >= 0)
         {
-          doZaplaty = LordaRel.DecimalRound(naleznoscOgolem - wartoscPlatnosci + wartoscPlatnosciPomniejszajcych, 2);
+          doZaplaty = Zaokraglanie.DecimalRound(naleznoscOgolem - wartoscPlatnosci + wartoscPlatnosciPomniejszajcych, 2);
         }
         else
         {
-          doZaplaty = LordaRel.DecimalRound(-naleznoscOgolem + wartoscPlatnosci - wartoscPlatnosciPomniejszajcych, 2);
+          doZaplaty = Zaokraglanie.DecimalRound(-naleznoscOgolem + wartoscPlatnosci - wartoscPlatnosciPomniejszajcych, 2);
         }
 
         var doZaplatyAbs = Math.Abs(doZaplaty);
@@ -698,7 +698,7 @@ namespace DatabaseLibraries
                                             WHERE KorektaPlatnosc.IdFaktury = {2}", DataBaseTables.KorektyFakturSprzedazyPlatnosci, DataBaseTables.PlatnosciPomniejszajace, idKorekty);
         var wartoscPlatnosciPomniejszajcych = DataGettingHelper.ToDecimalRounded(Command.ExecuteScalar());
 
-        return LordaRel.DecimalRound(wartoscPlatnosci - wartoscPlatnosciPomniejszajcych, 2);
+        return Zaokraglanie.DecimalRound(wartoscPlatnosci - wartoscPlatnosciPomniejszajcych, 2);
       }
       finally
       {

@@ -371,11 +371,11 @@ namespace DatabaseLibraries
                     // already paid on the correction give 100.00 - 30.00 + 10.00 = 80.00. The else
                     // branch flips the signs so a negative invoice gives the same result: -100.00,
                     // -30.00 and -10.00 give 100.00 - 30.00 + 10.00 = 80.00.
-                    doZaplaty = LordaRel.DecimalRound(zaplataFaktura - zaplataKorekta + zaplaconoKorekta, 2);
+                    doZaplaty = Zaokraglanie.DecimalRound(zaplataFaktura - zaplataKorekta + zaplaconoKorekta, 2);
                 }
                 else
                 {
-                    doZaplaty = LordaRel.DecimalRound(-zaplataFaktura + zaplataKorekta - zaplaconoKorekta, 2);
+                    doZaplaty = Zaokraglanie.DecimalRound(-zaplataFaktura + zaplataKorekta - zaplaconoKorekta, 2);
                 }
                 decimal abs_doZaplaty = Math.Abs(doZaplaty);
                 decimal abs_zaplataFaktura = Math.Abs(zaplataFaktura);
@@ -734,7 +734,7 @@ namespace DatabaseLibraries
                 decimal zaplaconoKorekta = Command.ExecuteScalar().ToDecimalRounded(0, 2);
                 // Example: a due of 120.00 with 45.50 paid gives 74.50. A NULL in either column
                 // counts as 0 because of ISNULL.
-                return LordaRel.DecimalRound(zaplataKorekta - zaplaconoKorekta, 2);
+                return Zaokraglanie.DecimalRound(zaplataKorekta - zaplaconoKorekta, 2);
             }
             finally
             {

@@ -308,11 +308,11 @@ namespace DatabaseLibraries
                 // give 130.
                 if (sumaOperacji >= 0)
                 {
-                    wartoscDoZaplaty = LordaRel.DecimalRound((sumaOperacji + sumaBruttoKFZ) - sumaRozliczenia, 2);
+                    wartoscDoZaplaty = Zaokraglanie.DecimalRound((sumaOperacji + sumaBruttoKFZ) - sumaRozliczenia, 2);
                 }
                 else
                 {
-                    wartoscDoZaplaty = LordaRel.DecimalRound((-sumaOperacji) - sumaBruttoKFZ + sumaRozliczenia, 2);
+                    wartoscDoZaplaty = Zaokraglanie.DecimalRound((-sumaOperacji) - sumaBruttoKFZ + sumaRozliczenia, 2);
                 }
 
                 decimal wartoscBezZnaku = Math.Abs(wartoscDoZaplaty);
@@ -537,7 +537,7 @@ namespace DatabaseLibraries
                      BaseClasses.Consts.RejestrRozliczenieFZ.TableName + " WHERE " + BaseClasses.Consts.RejestrRozliczenieFZ.ColumnNameidDokumentuOdWystawiajacego + "={0};", idKorekty);
                 decimal sumaRozliczenia = DataGettingHelper.ToDecimalRounded(this.Command.ExecuteScalar(), 0m, 2);
 
-                return LordaRel.DecimalRound(sumaBruttoKFZ - sumaRozliczenia, 2);
+                return Zaokraglanie.DecimalRound(sumaBruttoKFZ - sumaRozliczenia, 2);
             }
             finally
             {

@@ -260,11 +260,11 @@ namespace DatabaseLibraries
 
                 if (jestZaplacone >= 0)
                 {
-                    doZaplaty = LordaRel.DecimalRound(jestZaplacone + powinnoBycSprzedane - jestSplacone, 2);
+                    doZaplaty = Zaokraglanie.DecimalRound(jestZaplacone + powinnoBycSprzedane - jestSplacone, 2);
                 }
                 else
                 {
-                    doZaplaty = LordaRel.DecimalRound(-jestZaplacone - powinnoBycSprzedane + jestSplacone, 2);
+                    doZaplaty = Zaokraglanie.DecimalRound(-jestZaplacone - powinnoBycSprzedane + jestSplacone, 2);
                 }
 
                 decimal powinnoBycSprzedaneTLEXT = Math.Abs(doZaplaty);
@@ -466,7 +466,7 @@ namespace DatabaseLibraries
                 Command.CommandText = string.Format("SELECT ISNULL(SUM(wartosc_brutto * (CASE WHEN (SELECT kierunek FROM KSH WHERE Korekty_faktur_zakupu.kasahandlowa_id = KSH.kasahandlowa_id) = 1 THEN 1 ELSE -1 END)), 0) FROM Korekty_faktur_zakupu WHERE dokument_id = {0} AND platnosc IN (1, 2, 3, 7) AND kasahandlowa_id > 0", idKorekty);
                 decimal jestZaplacone = DataGettingHelper.ToDecimalRounded(Command.ExecuteScalar(), 2);
 
-                return LordaRel.DecimalRound(powinnoBycSprzedane - jestZaplacone, 2);
+                return Zaokraglanie.DecimalRound(powinnoBycSprzedane - jestZaplacone, 2);
             }
             finally
             {

@@ -228,7 +228,7 @@ namespace DatabaseLibraries
 					decimal wartoscDlaTabeliPolRVAT = m_Command.ExecuteScalar().ToDecimalRounded(2);
 					// Example: lines total 123.00 and payments 100.00 give roznica 23.00; payments
 					// of 130.00 give -7.00.
-					decimal roznica = LordaRel.DecimalRound(wartoscDlaTabeliPolRVAT - kwotaLacznieZaplacona, 2);
+					decimal roznica = Zaokraglanie.DecimalRound(wartoscDlaTabeliPolRVAT - kwotaLacznieZaplacona, 2);
 					// Status 0 stays when nothing has been paid yet, or when roznica is positive
 					// but not below the total.
 					int statusZaokraglaniaPoSumcie = 0;

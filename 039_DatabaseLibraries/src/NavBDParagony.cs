@@ -235,7 +235,7 @@ namespace DatabaseLibraries
 
                     // Amount due is gross minus paid, rounded to two places. For example, gross
                     // 100.00 and paid 30.00 gives 70.00; paid 120.00 gives -20.00.
-                    var wynik = LordaRel.DecimalRound( paragonBrutto - paragonZaplacono, 2 );
+                    var wynik = Zaokraglanie.DecimalRound( paragonBrutto - paragonZaplacono, 2 );
 
                     // Flaga stays 0 when nothing has been paid. For example, gross 100.00 and paid
                     // 0 gives 100.00, which is not below the gross, so no branch matches.

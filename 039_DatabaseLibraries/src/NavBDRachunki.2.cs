@@ -382,7 +382,7 @@ namespace DatabaseLibraries
                     decimal wymaganiaPotwierdzone = DataGettingHelper.ToDecimalRounded(m_Command.ExecuteScalar(), decimal.Zero, 2);
                     // roznica is what is still owed: owed 100.00 with 60.00 linked payments gives
                     // 40.00; a negative value means overpaid.
-                    decimal roznica = LordaRel.DecimalRound(wymaganiaPotwierdzone - zaplacono, 2);
+                    decimal roznica = Zaokraglanie.DecimalRound(wymaganiaPotwierdzone - zaplacono, 2);
                     // Parameters are cleared before each statement because m_Command is shared and
                     // reused for every query in this transaction.
                     m_Command.Parameters.Clear();

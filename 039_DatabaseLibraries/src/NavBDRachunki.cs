@@ -448,7 +448,7 @@ namespace DatabaseLibraries
                     // 2 places first. For example, settlements of 1000.00 and payments of 400.00
                     // leave 600.00. This remaining value is what gets stored in SUMA_POZOSTALO,
                     // not the total computed below.
-                    decimal pozostaloDoRozliczenia = LordaRel.DecimalRound(sumaRozliczen - sumaPlatnosci, 2);
+                    decimal pozostaloDoRozliczenia = Zaokraglanie.DecimalRound(sumaRozliczen - sumaPlatnosci, 2);
                     m_Command.Parameters.Clear();
 
                     //suma nierozliczonych wydatków skojarzonych z faktura

@@ -17,7 +17,7 @@ namespace Faktury.Tests
 		{
 			// FZmianaCen, the price change of the proforma and receipt editors: each net price is
 			// scaled, rounded to 2 places, and the line recounted from the net price.
-			var cenaPo = new CWierszPrzeliczalny { CenaNetto = LordaRel.DecimalRound(12.35m * 1.10m, 2), VAT = 23, Ilosc = 1m };
+			var cenaPo = new CWierszPrzeliczalny { CenaNetto = Zaokraglanie.DecimalRound(12.35m * 1.10m, 2), VAT = 23, Ilosc = 1m };
 			LicznikCen.Przelicz(new[] { cenaPo }, SposobLiczenia.PoCenachNetto, 2, 2, 1m, "Netto");
 
 			Assert.Equal(13.59m, cenaPo.CenaNetto);

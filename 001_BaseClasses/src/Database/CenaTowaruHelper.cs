@@ -12,10 +12,10 @@ namespace BaseClasses.Database
         /// </summary>
         public static void WyznaczCenyZNarzutu(this ICena cena, decimal cenaZakupuNetto)
         {
-            var po = LordaRel.DecimalRound(cenaZakupuNetto, 2);
+            var po = Zaokraglanie.DecimalRound(cenaZakupuNetto, 2);
             var stawkaVat = StawkiVATHelper.ToCalculation(cena.StawkaVat);
-            var nt = LordaRel.DecimalRound(po * (100 + cena.Narzut) / 100, 2);
-            var br = LordaRel.DecimalRound(nt * (100 + stawkaVat) / 100, 2);
+            var nt = Zaokraglanie.DecimalRound(po * (100 + cena.Narzut) / 100, 2);
+            var br = Zaokraglanie.DecimalRound(nt * (100 + stawkaVat) / 100, 2);
 
             cena.Netto = nt;
             cena.Brutto = br;
@@ -37,7 +37,7 @@ namespace BaseClasses.Database
                 
                 if (nt != po)
                 {
-                    narzut = LordaRel.DecimalRound((LordaRel.DecimalRound(100 * nt, 2) - LordaRel.DecimalRound(100 * po, 2))
+                    narzut = Zaokraglanie.DecimalRound((Zaokraglanie.DecimalRound(100 * nt, 2) - Zaokraglanie.DecimalRound(100 * po, 2))
                                                     / po, 4);
                 }
 
@@ -57,7 +57,7 @@ namespace BaseClasses.Database
             var nt = DataGettingHelper.ToDecimalRounded(cena.Netto, 0M, 2);
             var stawkaVat = StawkiVATHelper.ToCalculation(cena.StawkaVat);
 
-            cena.Brutto = LordaRel.DecimalRound(nt * (100 + stawkaVat) / 100, 2);
+            cena.Brutto = Zaokraglanie.DecimalRound(nt * (100 + stawkaVat) / 100, 2);
         }
 
         public static void WyznaczCeneNettoZBrutto(ICena cena)
@@ -66,7 +66,7 @@ namespace BaseClasses.Database
             var stawkaVat = StawkiVATHelper.ToCalculation(cena.StawkaVat);
 
             // Divides before multiplying, so gross 123.00 at 23 percent gives net 100.00.
-            cena.Netto = LordaRel.DecimalRound(br / (100 + stawkaVat) * 100, 2);
+            cena.Netto = Zaokraglanie.DecimalRound(br / (100 + stawkaVat) * 100, 2);
         }
 
         public static void WyznaczNarzutZMarzy(ICena cena)

@@ -60,7 +60,7 @@ namespace BaseClasses.Database
 
                 // With WalutaKurs left at its default of 0 this returns 0, so the rate must be
                 // filled in before reading the converted price.
-                return LordaRel.DecimalRound(this.CenaBrutto * this.WalutaKurs, 8);
+                return Zaokraglanie.DecimalRound(this.CenaBrutto * this.WalutaKurs, 8);
             }
         }
 
@@ -86,7 +86,7 @@ namespace BaseClasses.Database
             {
 
 
-                return LordaRel.DecimalRound(this.CenaNetto * this.WalutaKurs, 8);
+                return Zaokraglanie.DecimalRound(this.CenaNetto * this.WalutaKurs, 8);
             }
         }
 

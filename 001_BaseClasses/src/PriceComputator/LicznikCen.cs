@@ -175,13 +175,13 @@ namespace BaseClasses.PriceComputator
 		/// <summary>
 		/// Rounded to 2 decimals; negative when more was paid than the discounted gross total.
 		/// </summary>
-		public decimal DoZaplaty => LordaRel.DecimalRound(SumaBruttoPoRabacie - Zaplacono, 2);
+		public decimal DoZaplaty => Zaokraglanie.DecimalRound(SumaBruttoPoRabacie - Zaplacono, 2);
 
 		/// <summary>
 		/// Throws for a document without a currency rate, because ZaplaconoWPLN and
 		/// SumaBruttoPoRabacieWPLN both throw then.
 		/// </summary>
-		public decimal DoZaplatyPLN => LordaRel.DecimalRound(SumaBruttoPoRabacieWPLN - ZaplaconoWPLN, 2);
+		public decimal DoZaplatyPLN => Zaokraglanie.DecimalRound(SumaBruttoPoRabacieWPLN - ZaplaconoWPLN, 2);
 
 		public int LiczbaStawek => liczbaStawek;
 
@@ -252,13 +252,13 @@ namespace BaseClasses.PriceComputator
 							// In gross mode the gross total is the primary value, so it is
 							// converted directly; the net value is then derived from it as gross
 							// minus tax.
-							return LordaRel.DecimalRound(sumaBruttoPoRabacie * kursWaluty, 2);
+							return Zaokraglanie.DecimalRound(sumaBruttoPoRabacie * kursWaluty, 2);
 						}
 
 						// In net mode the gross is built from converted net plus converted tax.
 						// SumaNettoPoRabacieWPLN and this property refer to each other only in
 						// opposite modes, so they never loop.
-						return LordaRel.DecimalRound(SumaNettoPoRabacieWPLN + SumaPodatekWPLN, 2);
+						return Zaokraglanie.DecimalRound(SumaNettoPoRabacieWPLN + SumaPodatekWPLN, 2);
 					}
 				}
 
@@ -296,10 +296,10 @@ namespace BaseClasses.PriceComputator
 						{
 							// In net mode the net total is converted directly, e.g. 100.00 at rate
 							// 4.25 gives 425.00.
-							return LordaRel.DecimalRound(sumaNettoPoRabacie * kursWaluty, 2);
+							return Zaokraglanie.DecimalRound(sumaNettoPoRabacie * kursWaluty, 2);
 						}
 
-						return LordaRel.DecimalRound(SumaBruttoPoRabacieWPLN - SumaPodatekWPLN, 2);
+						return Zaokraglanie.DecimalRound(SumaBruttoPoRabacieWPLN - SumaPodatekWPLN, 2);
 					}
 				}
 
@@ -329,7 +329,7 @@ namespace BaseClasses.PriceComputator
 					{
 						// Tax is converted on its own and rounded to 2 decimals, so converted net
 						// plus tax may differ by a cent from a converted gross.
-						return LordaRel.DecimalRound(SumaPodatek * kursWaluty, 2);
+						return Zaokraglanie.DecimalRound(SumaPodatek * kursWaluty, 2);
 					}
 				}
 
@@ -349,7 +349,7 @@ namespace BaseClasses.PriceComputator
 			{
 				if (DokumentWWalucie)
 				{
-					return LordaRel.DecimalRound(Zaplacono * kursWaluty, 2);
+					return Zaokraglanie.DecimalRound(Zaplacono * kursWaluty, 2);
 				}
 
 				throw new ApplicationException("SumaNettoPoRabacieWPLN: nie można obliczyć ówczesnej wartości.");
@@ -429,10 +429,10 @@ namespace BaseClasses.PriceComputator
 			sumaWierszyNettoPoRabacie += DataGettingHelper.ToDecimal(wartoscNettoRab);
 			sumaWierszyBruttoPoRabacie += DataGettingHelper.ToDecimal(wartoscBruttoRab);
 
-			sumaWierszyNetto = LordaRel.DecimalRound(sumaWierszyNetto, 2);
-			sumaWierszyBrutto = LordaRel.DecimalRound(sumaWierszyBrutto, 2);
-			sumaWierszyNettoPoRabacie = LordaRel.DecimalRound(sumaWierszyNettoPoRabacie, 2);
-			sumaWierszyBruttoPoRabacie = LordaRel.DecimalRound(sumaWierszyBruttoPoRabacie, 2);
+			sumaWierszyNetto = Zaokraglanie.DecimalRound(sumaWierszyNetto, 2);
+			sumaWierszyBrutto = Zaokraglanie.DecimalRound(sumaWierszyBrutto, 2);
+			sumaWierszyNettoPoRabacie = Zaokraglanie.DecimalRound(sumaWierszyNettoPoRabacie, 2);
+			sumaWierszyBruttoPoRabacie = Zaokraglanie.DecimalRound(sumaWierszyBruttoPoRabacie, 2);
 
 			if (SposobLiczenia == SposobLiczenia.PoCenachNetto)
 			{
@@ -451,8 +451,8 @@ namespace BaseClasses.PriceComputator
 				poczatekNettoPoRabacie[bVat] += DataGettingHelper.ToDecimal(wartoscBrutto);
 			}
 
-			poczatekNetto[bVat] = LordaRel.DecimalRound(poczatekNetto[bVat], 2);
-			poczatekNettoPoRabacie[bVat] = LordaRel.DecimalRound(poczatekNettoPoRabacie[bVat], 2);
+			poczatekNetto[bVat] = Zaokraglanie.DecimalRound(poczatekNetto[bVat], 2);
+			poczatekNettoPoRabacie[bVat] = Zaokraglanie.DecimalRound(poczatekNettoPoRabacie[bVat], 2);
 		}
 
 
@@ -476,10 +476,10 @@ namespace BaseClasses.PriceComputator
 			sumaWierszyNettoPoRabacie += wartoscNettoRab;
 			sumaWierszyBruttoPoRabacie += wartoscBruttoRab;
 
-			sumaWierszyNetto = LordaRel.DecimalRound(sumaWierszyNetto, 2);
-			sumaWierszyBrutto = LordaRel.DecimalRound(sumaWierszyBrutto, 2);
-			sumaWierszyNettoPoRabacie = LordaRel.DecimalRound(sumaWierszyNettoPoRabacie, 2);
-			sumaWierszyBruttoPoRabacie = LordaRel.DecimalRound(sumaWierszyBruttoPoRabacie, 2);
+			sumaWierszyNetto = Zaokraglanie.DecimalRound(sumaWierszyNetto, 2);
+			sumaWierszyBrutto = Zaokraglanie.DecimalRound(sumaWierszyBrutto, 2);
+			sumaWierszyNettoPoRabacie = Zaokraglanie.DecimalRound(sumaWierszyNettoPoRabacie, 2);
+			sumaWierszyBruttoPoRabacie = Zaokraglanie.DecimalRound(sumaWierszyBruttoPoRabacie, 2);
 
 			if (SposobLiczenia == SposobLiczenia.PoCenachNetto)
 			{
@@ -492,8 +492,8 @@ namespace BaseClasses.PriceComputator
 				poczatekNettoPoRabacie[bVat] += wartoscBrutto;
 			}
 
-			poczatekNetto[bVat] = LordaRel.DecimalRound(poczatekNetto[bVat], 2);
-			poczatekNettoPoRabacie[bVat] = LordaRel.DecimalRound(poczatekNettoPoRabacie[bVat], 2);
+			poczatekNetto[bVat] = Zaokraglanie.DecimalRound(poczatekNetto[bVat], 2);
+			poczatekNettoPoRabacie[bVat] = Zaokraglanie.DecimalRound(poczatekNettoPoRabacie[bVat], 2);
 		}
 
 		/// <summary>
@@ -568,9 +568,9 @@ namespace BaseClasses.PriceComputator
 						// decimals. Special codes 249..255 use a multiplier of 1. For example,
 						// 100.00 at 23% gives 123.00.
 						OpisStawki[liczbaStawek].WartoscBrutto =
-							LordaRel.DecimalRound(
+							Zaokraglanie.DecimalRound(
 								poczatekNetto[i] *
-								LordaRel.DecimalRound(1 + (i == 255 || i == 254 || i == 253 || i == 252  || i == 251 || i == 250 || i == 249
+								Zaokraglanie.DecimalRound(1 + (i == 255 || i == 254 || i == 253 || i == 252  || i == 251 || i == 250 || i == 249
 										? 0
 										: i) /
 									100m, 2), 2);
@@ -580,11 +580,11 @@ namespace BaseClasses.PriceComputator
 							OpisStawki[liczbaStawek].UstawKursWaluty(walutaSymbol, kursWaluty, false);
 						}
 
-						swartoscNetto = LordaRel.DecimalRound(
+						swartoscNetto = Zaokraglanie.DecimalRound(
 							swartoscNetto + Convert.ToDecimal(OpisStawki[liczbaStawek].WartoscNetto), 2);
-						swartoscBrutto = LordaRel.DecimalRound(
+						swartoscBrutto = Zaokraglanie.DecimalRound(
 							swartoscBrutto + Convert.ToDecimal(OpisStawki[liczbaStawek].WartoscBrutto), 2);
-						swartoscVAT = LordaRel.DecimalRound(swartoscVAT + Convert.ToDecimal(OpisStawki[liczbaStawek].KwotaVat), 2);
+						swartoscVAT = Zaokraglanie.DecimalRound(swartoscVAT + Convert.ToDecimal(OpisStawki[liczbaStawek].KwotaVat), 2);
 						liczbaStawek++;
 					}
 				}
@@ -603,9 +603,9 @@ namespace BaseClasses.PriceComputator
 						OpisStawki[liczbaStawek].StawkaVat = i;
 						// Net per rate equals the gross bucket divided by the multiplier, rounded
 						// to 2 decimals. For example, 123.00 at 23% gives 100.00.
-						OpisStawki[liczbaStawek].WartoscNetto = LordaRel.DecimalRound(
+						OpisStawki[liczbaStawek].WartoscNetto = Zaokraglanie.DecimalRound(
 							poczatekNetto[i] /
-							LordaRel.DecimalRound(1 + (i == 255 || i == 254 || i == 253 || i == 252 || i == 251 || i == 250 || i == 249
+							Zaokraglanie.DecimalRound(1 + (i == 255 || i == 254 || i == 253 || i == 252 || i == 251 || i == 250 || i == 249
 								? 0
 								: i) / 100m, 2), 2);
 						OpisStawki[liczbaStawek].WartoscBrutto = poczatekNetto[i];
@@ -615,19 +615,19 @@ namespace BaseClasses.PriceComputator
 							OpisStawki[liczbaStawek].UstawKursWaluty(walutaSymbol, kursWaluty, true);
 						}
 
-						swartoscNetto = LordaRel.DecimalRound(
+						swartoscNetto = Zaokraglanie.DecimalRound(
 							swartoscNetto + Convert.ToDecimal(OpisStawki[liczbaStawek].WartoscNetto), 2);
-						swartoscBrutto = LordaRel.DecimalRound(
+						swartoscBrutto = Zaokraglanie.DecimalRound(
 							swartoscBrutto + Convert.ToDecimal(OpisStawki[liczbaStawek].WartoscBrutto), 2);
-						swartoscVAT = LordaRel.DecimalRound(swartoscVAT + Convert.ToDecimal(OpisStawki[liczbaStawek].KwotaVat), 2);
+						swartoscVAT = Zaokraglanie.DecimalRound(swartoscVAT + Convert.ToDecimal(OpisStawki[liczbaStawek].KwotaVat), 2);
 						liczbaStawek++;
 					}
 				}
 			}
 
-			sumaNettoPoRabacie = LordaRel.DecimalRound(swartoscNetto, 2);
-			sumaBruttoPoRabacie = LordaRel.DecimalRound(swartoscBrutto, 2);
-			sumaPodatek = LordaRel.DecimalRound(swartoscVAT, 2);
+			sumaNettoPoRabacie = Zaokraglanie.DecimalRound(swartoscNetto, 2);
+			sumaBruttoPoRabacie = Zaokraglanie.DecimalRound(swartoscBrutto, 2);
+			sumaPodatek = Zaokraglanie.DecimalRound(swartoscVAT, 2);
 
 			// Keeps the undiscounted table in step, so every caller of this method also gets
 			// sumaNetto and sumaBrutto.
@@ -678,52 +678,52 @@ namespace BaseClasses.PriceComputator
 			vatProcent = Convert.ToDouble(bVat);
 			// The rate fraction is rounded to 2 decimals before adding 1, so whole-percent rates
 			// are exact, e.g. 23 gives 1.23.
-			vatMnoznik = 1 + LordaRel.Round(vatProcent / 100, 2);
+			vatMnoznik = 1 + Zaokraglanie.Round(vatProcent / 100, 2);
 
-			dIlosc = LordaRel.Round(dIlosc, DokladnoscObliczenIlosc);
+			dIlosc = Zaokraglanie.Round(dIlosc, DokladnoscObliczenIlosc);
 
 			if (SposobLiczenia == SposobLiczenia.PoCenachNetto)
 			{
-				dCenaNetto = LordaRel.Round(dCenaNetto, DokladnoscObliczenCena);
+				dCenaNetto = Zaokraglanie.Round(dCenaNetto, DokladnoscObliczenCena);
 				dCenaNettoOut = dCenaNetto;
 				// The gross unit price keeps the configured price precision, while line values
 				// always use 2 decimals.
-				dCenaBruttoOut = LordaRel.Round(dCenaNetto * vatMnoznik, DokladnoscObliczenCena);
+				dCenaBruttoOut = Zaokraglanie.Round(dCenaNetto * vatMnoznik, DokladnoscObliczenCena);
 
 				// The net price is cut to 2 decimals before discount and value calculations, so a
 				// price of 1.2345 is valued as 1.23 even at 6-decimal precision.
-				dCenaNetto = LordaRel.Round(dCenaNetto, 2);
-				aktCenaNetto = LordaRel.Round(dCenaNetto * (1 - dRabat / 100), 2);
+				dCenaNetto = Zaokraglanie.Round(dCenaNetto, 2);
+				aktCenaNetto = Zaokraglanie.Round(dCenaNetto * (1 - dRabat / 100), 2);
 				// The discounted gross unit price is not rounded here, unlike the discounted net
 				// price.
 				aktCenaBrutto = aktCenaNetto * vatMnoznik;
 
-				dWartoscNetto = LordaRel.Round(dCenaNetto * dIlosc, 2);
+				dWartoscNetto = Zaokraglanie.Round(dCenaNetto * dIlosc, 2);
 				// Gross line value comes from the rounded net value times the multiplier, not from
 				// quantity times the gross price. For example, qty 3 at 0.33 net and 23% gives net
 				// 0.99 and gross 1.22.
-				dWartoscBrutto = LordaRel.Round(dWartoscNetto * vatMnoznik, 2);
-				dWartoscNettoRab = LordaRel.Round(aktCenaNetto * dIlosc, 2);
-				dWartoscBruttoRab = LordaRel.Round(dWartoscNettoRab * vatMnoznik, 2);
+				dWartoscBrutto = Zaokraglanie.Round(dWartoscNetto * vatMnoznik, 2);
+				dWartoscNettoRab = Zaokraglanie.Round(aktCenaNetto * dIlosc, 2);
+				dWartoscBruttoRab = Zaokraglanie.Round(dWartoscNettoRab * vatMnoznik, 2);
 			}
 			else
 			{
 				// ' dla zaokragleń nie brac pod uwagę końcówek
-				dCenaBrutto = LordaRel.Round(dCenaBrutto, DokladnoscObliczenCena);
+				dCenaBrutto = Zaokraglanie.Round(dCenaBrutto, DokladnoscObliczenCena);
 				dCenaBruttoOut = dCenaBrutto;
-				dCenaNettoOut = LordaRel.Round(dCenaBrutto / vatMnoznik, DokladnoscObliczenCena);
+				dCenaNettoOut = Zaokraglanie.Round(dCenaBrutto / vatMnoznik, DokladnoscObliczenCena);
 
 				// The discounted net unit price is left unrounded in gross mode; only the
 				// discounted gross price is rounded to 2 decimals.
 				aktCenaNetto = dCenaBrutto / vatMnoznik * (1 - dRabat / 100);
-				aktCenaBrutto = LordaRel.Round(dCenaBrutto * (1 - dRabat / 100), 2);
+				aktCenaBrutto = Zaokraglanie.Round(dCenaBrutto * (1 - dRabat / 100), 2);
 
-				dWartoscBrutto = LordaRel.Round(dCenaBrutto * dIlosc, 2);
+				dWartoscBrutto = Zaokraglanie.Round(dCenaBrutto * dIlosc, 2);
 				// In gross mode, net line values are derived from the rounded gross values, e.g.
 				// 1.23 divided by 1.23 gives 1.00.
-				dWartoscNetto = LordaRel.Round(dWartoscBrutto / vatMnoznik, 2);
-				dWartoscBruttoRab = LordaRel.Round(aktCenaBrutto * dIlosc, 2);
-				dWartoscNettoRab = LordaRel.Round(dWartoscBruttoRab / vatMnoznik, 2);
+				dWartoscNetto = Zaokraglanie.Round(dWartoscBrutto / vatMnoznik, 2);
+				dWartoscBruttoRab = Zaokraglanie.Round(aktCenaBrutto * dIlosc, 2);
+				dWartoscNettoRab = Zaokraglanie.Round(dWartoscBruttoRab / vatMnoznik, 2);
 			}
 
 
@@ -750,39 +750,39 @@ namespace BaseClasses.PriceComputator
 			vatProcent = bVat;
 			// The decimal version mirrors the double overload step for step; keep the two in sync
 			// when changing the rounding.
-			vatMnoznik = 1 + LordaRel.DecimalRound( vatProcent / 100, 2);
+			vatMnoznik = 1 + Zaokraglanie.DecimalRound( vatProcent / 100, 2);
 
-			dIlosc = LordaRel.DecimalRound(dIlosc, DokladnoscObliczenIlosc);
+			dIlosc = Zaokraglanie.DecimalRound(dIlosc, DokladnoscObliczenIlosc);
 
 			if (SposobLiczenia == SposobLiczenia.PoCenachNetto)
 			{
-				dCenaNetto = LordaRel.DecimalRound(dCenaNetto, DokladnoscObliczenCena);
+				dCenaNetto = Zaokraglanie.DecimalRound(dCenaNetto, DokladnoscObliczenCena);
 				dCenaNettoOut = dCenaNetto;
-				dCenaBruttoOut = LordaRel.DecimalRound(dCenaNetto * vatMnoznik, DokladnoscObliczenCena);
+				dCenaBruttoOut = Zaokraglanie.DecimalRound(dCenaNetto * vatMnoznik, DokladnoscObliczenCena);
 
-				dCenaNetto = LordaRel.DecimalRound(dCenaNetto, 2);
-				aktCenaNetto = LordaRel.DecimalRound(dCenaNetto * (1 - dRabat / 100), 2);
+				dCenaNetto = Zaokraglanie.DecimalRound(dCenaNetto, 2);
+				aktCenaNetto = Zaokraglanie.DecimalRound(dCenaNetto * (1 - dRabat / 100), 2);
 				aktCenaBrutto = aktCenaNetto * vatMnoznik;
 
-				dWartoscNetto = LordaRel.DecimalRound(dCenaNetto * dIlosc, 2);
-				dWartoscBrutto = LordaRel.DecimalRound(dWartoscNetto * vatMnoznik, 2);
-				dWartoscNettoRab = LordaRel.DecimalRound(aktCenaNetto * dIlosc, 2);
-				dWartoscBruttoRab = LordaRel.DecimalRound(dWartoscNettoRab * vatMnoznik, 2);
+				dWartoscNetto = Zaokraglanie.DecimalRound(dCenaNetto * dIlosc, 2);
+				dWartoscBrutto = Zaokraglanie.DecimalRound(dWartoscNetto * vatMnoznik, 2);
+				dWartoscNettoRab = Zaokraglanie.DecimalRound(aktCenaNetto * dIlosc, 2);
+				dWartoscBruttoRab = Zaokraglanie.DecimalRound(dWartoscNettoRab * vatMnoznik, 2);
 			}
 			else
 			{
 				// ' dla zaokragleń nie brac pod uwagę końcówek
-				dCenaBrutto = LordaRel.DecimalRound(dCenaBrutto, DokladnoscObliczenCena);
+				dCenaBrutto = Zaokraglanie.DecimalRound(dCenaBrutto, DokladnoscObliczenCena);
 				dCenaBruttoOut = dCenaBrutto;
-				dCenaNettoOut = LordaRel.DecimalRound(dCenaBrutto / vatMnoznik, DokladnoscObliczenCena);
+				dCenaNettoOut = Zaokraglanie.DecimalRound(dCenaBrutto / vatMnoznik, DokladnoscObliczenCena);
 
 				aktCenaNetto = dCenaBrutto / vatMnoznik * (1 - dRabat / 100);
-				aktCenaBrutto = LordaRel.DecimalRound(dCenaBrutto * (1 - dRabat / 100), 2);
+				aktCenaBrutto = Zaokraglanie.DecimalRound(dCenaBrutto * (1 - dRabat / 100), 2);
 
-				dWartoscBrutto = LordaRel.DecimalRound(dCenaBrutto * dIlosc, 2);
-				dWartoscNetto = LordaRel.DecimalRound(dWartoscBrutto / vatMnoznik, 2);
-				dWartoscBruttoRab = LordaRel.DecimalRound(aktCenaBrutto * dIlosc, 2);
-				dWartoscNettoRab = LordaRel.DecimalRound(dWartoscBruttoRab / vatMnoznik, 2);
+				dWartoscBrutto = Zaokraglanie.DecimalRound(dCenaBrutto * dIlosc, 2);
+				dWartoscNetto = Zaokraglanie.DecimalRound(dWartoscBrutto / vatMnoznik, 2);
+				dWartoscBruttoRab = Zaokraglanie.DecimalRound(aktCenaBrutto * dIlosc, 2);
+				dWartoscNettoRab = Zaokraglanie.DecimalRound(dWartoscBruttoRab / vatMnoznik, 2);
 			}
 
 
@@ -941,14 +941,14 @@ namespace BaseClasses.PriceComputator
 				OpisStawki[i].StawkaVat = item.StawkaVat;
 				OpisStawki[i].CloneFrom(item);
 
-				swartoscNetto = LordaRel.DecimalRound(swartoscNetto + Convert.ToDecimal(item.WartoscNetto), 2);
-				swartoscBrutto = LordaRel.DecimalRound(swartoscBrutto + Convert.ToDecimal(item.WartoscBrutto), 2);
-				swartoscVAT = LordaRel.DecimalRound(swartoscVAT + Convert.ToDecimal(item.KwotaVat), 2);
+				swartoscNetto = Zaokraglanie.DecimalRound(swartoscNetto + Convert.ToDecimal(item.WartoscNetto), 2);
+				swartoscBrutto = Zaokraglanie.DecimalRound(swartoscBrutto + Convert.ToDecimal(item.WartoscBrutto), 2);
+				swartoscVAT = Zaokraglanie.DecimalRound(swartoscVAT + Convert.ToDecimal(item.KwotaVat), 2);
 			}
 
-			sumaNettoPoRabacie = LordaRel.DecimalRound(swartoscNetto, 2);
-			sumaBruttoPoRabacie = LordaRel.DecimalRound(swartoscBrutto, 2);
-			sumaPodatek = LordaRel.DecimalRound(swartoscVAT, 2);
+			sumaNettoPoRabacie = Zaokraglanie.DecimalRound(swartoscNetto, 2);
+			sumaBruttoPoRabacie = Zaokraglanie.DecimalRound(swartoscBrutto, 2);
+			sumaPodatek = Zaokraglanie.DecimalRound(swartoscVAT, 2);
 
 
 			liczbaStawekPoRabacie = stawki.Count;
@@ -1037,8 +1037,8 @@ namespace BaseClasses.PriceComputator
 
 						OpisStawkiPoRabacie[liczbaStawekPoRabacie].WartoscNetto = poczatekNettoPoRabacie[i];
 						OpisStawkiPoRabacie[liczbaStawekPoRabacie].WartoscBrutto =
-							LordaRel.DecimalRound(
-								poczatekNettoPoRabacie[i] * LordaRel.DecimalRound(1 + (i == 255 || i == 254 || i == 253 || i == 252 || i == 251 || i == 250 || i == 249
+							Zaokraglanie.DecimalRound(
+								poczatekNettoPoRabacie[i] * Zaokraglanie.DecimalRound(1 + (i == 255 || i == 254 || i == 253 || i == 252 || i == 251 || i == 250 || i == 249
 									? 0
 									: i) / 100m, 2), 2);
 
@@ -1047,11 +1047,11 @@ namespace BaseClasses.PriceComputator
 							OpisStawkiPoRabacie[liczbaStawekPoRabacie].UstawKursWaluty(walutaSymbol, kursWaluty, false);
 						}
 
-						swartoscNetto = LordaRel.DecimalRound(swartoscNetto +
+						swartoscNetto = Zaokraglanie.DecimalRound(swartoscNetto +
 						                                     Convert.ToDecimal(OpisStawkiPoRabacie[liczbaStawekPoRabacie].WartoscNetto), 2);
-						swartoscBrutto = LordaRel.DecimalRound(swartoscBrutto +
+						swartoscBrutto = Zaokraglanie.DecimalRound(swartoscBrutto +
 						                                      Convert.ToDecimal(OpisStawkiPoRabacie[liczbaStawekPoRabacie].WartoscBrutto), 2);
-						swartoscVAT = LordaRel.DecimalRound(swartoscVAT +
+						swartoscVAT = Zaokraglanie.DecimalRound(swartoscVAT +
 						                                   Convert.ToDecimal(OpisStawkiPoRabacie[liczbaStawekPoRabacie].KwotaVat), 2);
 						liczbaStawekPoRabacie++;
 					}
@@ -1069,8 +1069,8 @@ namespace BaseClasses.PriceComputator
 						}
 
 						OpisStawkiPoRabacie[liczbaStawekPoRabacie].StawkaVat = i;
-						OpisStawkiPoRabacie[liczbaStawekPoRabacie].WartoscNetto = LordaRel.DecimalRound(
-							poczatekNettoPoRabacie[i] / LordaRel.DecimalRound(1 + (i == 255 || i == 254 || i == 253 || i == 252
+						OpisStawkiPoRabacie[liczbaStawekPoRabacie].WartoscNetto = Zaokraglanie.DecimalRound(
+							poczatekNettoPoRabacie[i] / Zaokraglanie.DecimalRound(1 + (i == 255 || i == 254 || i == 253 || i == 252
  || i == 251 || i == 250 || i == 249
 								? 0
 								: i) / 100m, 2), 2);
@@ -1082,20 +1082,20 @@ namespace BaseClasses.PriceComputator
 							OpisStawkiPoRabacie[liczbaStawekPoRabacie].UstawKursWaluty(walutaSymbol, kursWaluty, true);
 						}
 
-						swartoscNetto = LordaRel.DecimalRound(swartoscNetto +
+						swartoscNetto = Zaokraglanie.DecimalRound(swartoscNetto +
 						                                     Convert.ToDecimal(OpisStawkiPoRabacie[liczbaStawekPoRabacie].WartoscNetto), 2);
-						swartoscBrutto = LordaRel.DecimalRound(swartoscBrutto +
+						swartoscBrutto = Zaokraglanie.DecimalRound(swartoscBrutto +
 						                                      Convert.ToDecimal(OpisStawkiPoRabacie[liczbaStawekPoRabacie].WartoscBrutto), 2);
-						swartoscVAT = LordaRel.DecimalRound(swartoscVAT +
+						swartoscVAT = Zaokraglanie.DecimalRound(swartoscVAT +
 						                                   Convert.ToDecimal(OpisStawkiPoRabacie[liczbaStawekPoRabacie].KwotaVat), 2);
 						liczbaStawekPoRabacie++;
 					}
 				}
 			}
 
-			sumaNetto = LordaRel.DecimalRound(swartoscNetto, 2);
-			sumaBrutto = LordaRel.DecimalRound(swartoscBrutto, 2);
-			sumaPodatekPoRabacie = LordaRel.DecimalRound(swartoscVAT, 2);
+			sumaNetto = Zaokraglanie.DecimalRound(swartoscNetto, 2);
+			sumaBrutto = Zaokraglanie.DecimalRound(swartoscBrutto, 2);
+			sumaPodatekPoRabacie = Zaokraglanie.DecimalRound(swartoscVAT, 2);
 		}
 
 		public SposobLiczenia SposobLiczenia { get => sposobLiczenia; set => sposobLiczenia = value; }

@@ -159,11 +159,11 @@ namespace DialogsCommon.Panels
             {
                 if (procent.HasValue)
                 {
-                    Transakcja1.WartoscBrutto = LordaRel.DecimalRound(_transakcja.WartoscBrutto*procent.Value/100, 2);
+                    Transakcja1.WartoscBrutto = Zaokraglanie.DecimalRound(_transakcja.WartoscBrutto*procent.Value/100, 2);
                 }
                 else if (kwota.HasValue)
                 {
-                    Transakcja1.WartoscBrutto = LordaRel.DecimalRound(kwota.Value, 2);
+                    Transakcja1.WartoscBrutto = Zaokraglanie.DecimalRound(kwota.Value, 2);
                 }
                 // The second part always takes the remainder, not its own rounded share, so the
                 // two gross values sum exactly to the original; e.g. 100.01 at 50% gives 50.01
@@ -174,11 +174,11 @@ namespace DialogsCommon.Panels
             {
                 if (procent.HasValue)
                 {
-                    Transakcja1.WartoscNetto = LordaRel.DecimalRound(_transakcja.WartoscNetto*procent.Value/100, 2);
+                    Transakcja1.WartoscNetto = Zaokraglanie.DecimalRound(_transakcja.WartoscNetto*procent.Value/100, 2);
                 }
                 else if (kwota.HasValue)
                 {
-                    Transakcja1.WartoscNetto = LordaRel.DecimalRound(kwota.Value, 2);
+                    Transakcja1.WartoscNetto = Zaokraglanie.DecimalRound(kwota.Value, 2);
                 }
                 // Same remainder rule on net: the two net values always add up to the original
                 // net, whatever rounding the first part received.
@@ -212,13 +212,13 @@ namespace DialogsCommon.Panels
                     // Reverse display: the amount the user typed is shown back as a whole
                     // percentage of the original gross. A zero original gross makes this division
                     // throw.
-                    textEditProcInput1.EditValue = LordaRel.DecimalRound(100*Transakcja1.WartoscBrutto/_transakcja.WartoscBrutto, 0);
+                    textEditProcInput1.EditValue = Zaokraglanie.DecimalRound(100*Transakcja1.WartoscBrutto/_transakcja.WartoscBrutto, 0);
                 }
                 else
                 {
                     // Whole-percentage echo of the typed net amount; a zero original net makes
                     // this division throw.
-                    textEditProcInput1.EditValue = LordaRel.DecimalRound(100 * Transakcja1.WartoscNetto / _transakcja.WartoscNetto, 0);
+                    textEditProcInput1.EditValue = Zaokraglanie.DecimalRound(100 * Transakcja1.WartoscNetto / _transakcja.WartoscNetto, 0);
                 }
             }
 
@@ -255,7 +255,7 @@ namespace DialogsCommon.Panels
 
             // VAT is always derived as gross minus net after recalculation, so net + VAT = gross
             // holds exactly for each part.
-            transakcja.WartoscVat = LordaRel.DecimalRound(transakcja.WartoscBrutto - transakcja.WartoscNetto, 2);
+            transakcja.WartoscVat = Zaokraglanie.DecimalRound(transakcja.WartoscBrutto - transakcja.WartoscNetto, 2);
 
             if (Waluty.WalutaObca(_dokument.WalutaSymbol))
             {
@@ -270,7 +270,7 @@ namespace DialogsCommon.Panels
                     _dokument.SposobLiczenia == SposobPrzeliczenia.OdBrutto ? SposobLiczenia.PoCenachBrutto : SposobLiczenia.PoCenachNetto, nettoPrzeliczone, bruttoPrzeliczone, transakcja.Stawka, 0);
                     transakcja.WartoscNettoPLN = przeliczeniePLN.Netto;
                     transakcja.WartoscBruttoPLN = przeliczeniePLN.Brutto;
-                    transakcja.WartoscVatPLN = LordaRel.DecimalRound(transakcja.WartoscBruttoPLN - transakcja.WartoscNettoPLN, 2);
+                    transakcja.WartoscVatPLN = Zaokraglanie.DecimalRound(transakcja.WartoscBruttoPLN - transakcja.WartoscNettoPLN, 2);
                 }
                 else
                 {
@@ -286,14 +286,14 @@ namespace DialogsCommon.Panels
                         transakcja.WartoscVatPLN = vatPrzeliczony;
                         // Gross-led document: net is the balancing figure, e.g. gross 123.00 and
                         // VAT 23.00 at rate 4 give 492.00 and 92.00, so net is 400.00.
-                        transakcja.WartoscNettoPLN = LordaRel.DecimalRound(bruttoPrzeliczone - vatPrzeliczony, 2); 
+                        transakcja.WartoscNettoPLN = Zaokraglanie.DecimalRound(bruttoPrzeliczone - vatPrzeliczony, 2); 
                     }
                     else
                     {
                         transakcja.WartoscNettoPLN = nettoPrzeliczone;
                         transakcja.WartoscVatPLN = vatPrzeliczony;
                         // Net-led document: gross is the balancing figure, net plus VAT.
-                        transakcja.WartoscBruttoPLN = LordaRel.DecimalRound(nettoPrzeliczone + vatPrzeliczony, 2); 
+                        transakcja.WartoscBruttoPLN = Zaokraglanie.DecimalRound(nettoPrzeliczone + vatPrzeliczony, 2); 
                     }
                 }
             }

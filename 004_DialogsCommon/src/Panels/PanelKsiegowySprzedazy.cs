@@ -745,7 +745,7 @@ namespace DialogsCommon.Panels
             pozycja.WartoscBrutto = cenaObca.Brutto;
             // VAT is always gross minus net, so the three amounts of a line add up exactly after
             // rounding.
-            pozycja.WartoscVat = LordaRel.DecimalRound(pozycja.WartoscBrutto - pozycja.WartoscNetto, 2);
+            pozycja.WartoscVat = Zaokraglanie.DecimalRound(pozycja.WartoscBrutto - pozycja.WartoscNetto, 2);
 
             if(Waluty.WalutaObca(this.DokumentKsiegowy.WalutaSymbol))
             {
@@ -767,7 +767,7 @@ namespace DialogsCommon.Panels
 
                     pozycja.WartoscNettoPLN = cenaPosPLN.Netto;
                     pozycja.WartoscBruttoPLN = cenaPosPLN.Brutto;
-                    pozycja.WartoscVatPLN = LordaRel.DecimalRound(pozycja.WartoscBruttoPLN - pozycja.WartoscNettoPLN, 2);
+                    pozycja.WartoscVatPLN = Zaokraglanie.DecimalRound(pozycja.WartoscBruttoPLN - pozycja.WartoscNettoPLN, 2);
                     return;
                 }
 
@@ -783,14 +783,14 @@ namespace DialogsCommon.Panels
                 {
                     pozycja.WartoscBruttoPLN = cenaBrutPLN;
                     pozycja.WartoscVatPLN = vatPLN;
-                    pozycja.WartoscNettoPLN = LordaRel.DecimalRound(cenaBrutPLN - vatPLN, 2);
+                    pozycja.WartoscNettoPLN = Zaokraglanie.DecimalRound(cenaBrutPLN - vatPLN, 2);
                     return;
                 }
 
                 // In net mode, gross is net plus VAT after conversion, for the same reason.
                 pozycja.WartoscNettoPLN = cenaPozPLN;
                 pozycja.WartoscVatPLN = vatPLN;
-                pozycja.WartoscBruttoPLN = LordaRel.DecimalRound(cenaPozPLN + vatPLN, 2);
+                pozycja.WartoscBruttoPLN = Zaokraglanie.DecimalRound(cenaPozPLN + vatPLN, 2);
                 return;
             }
 
@@ -922,15 +922,15 @@ namespace DialogsCommon.Panels
 
             // Totals are rounded to 2 places before comparing, so summing many lines cannot cause
             // a mismatch from tiny fractions.
-            var sumaNetto = LordaRel.DecimalRound(this.DokumentKsiegowy.Pozycje.Sum(c => c.WartoscNetto), 2);
-            var sumaVAT = LordaRel.DecimalRound(this.DokumentKsiegowy.Pozycje.Sum(c => c.WartoscVat), 2);
-            var sumaBrutto = LordaRel.DecimalRound(this.DokumentKsiegowy.Pozycje.Sum(c => c.WartoscBrutto), 2);
+            var sumaNetto = Zaokraglanie.DecimalRound(this.DokumentKsiegowy.Pozycje.Sum(c => c.WartoscNetto), 2);
+            var sumaVAT = Zaokraglanie.DecimalRound(this.DokumentKsiegowy.Pozycje.Sum(c => c.WartoscVat), 2);
+            var sumaBrutto = Zaokraglanie.DecimalRound(this.DokumentKsiegowy.Pozycje.Sum(c => c.WartoscBrutto), 2);
 
             var stawkiDokumentu = this.StawkiVATDokumentu();
             var suma = stawkiDokumentu.PobierzStawki().ToList();
-            var sumaNettoStawki = LordaRel.DecimalRound(suma.Sum(c => c.KwotaNetto), 2);
-            var sumaVATStawki = LordaRel.DecimalRound(suma.Sum(c => c.KwotaVAT), 2);
-            var sumaBruttoStawki = LordaRel.DecimalRound(suma.Sum(c => c.KwotaBrutto), 2);
+            var sumaNettoStawki = Zaokraglanie.DecimalRound(suma.Sum(c => c.KwotaNetto), 2);
+            var sumaVATStawki = Zaokraglanie.DecimalRound(suma.Sum(c => c.KwotaVAT), 2);
+            var sumaBruttoStawki = Zaokraglanie.DecimalRound(suma.Sum(c => c.KwotaBrutto), 2);
 
             // The warning is shown if the net, VAT or gross total differs, or if any single
             // checked rate differs, even when the grand totals agree.

@@ -909,7 +909,7 @@ namespace DialogsCommon.Panels
             transakcjaVAT.WartoscBrutto = rezultat.Brutto;
             // VAT is always the rounded difference gross minus net, never rate times net. This
             // keeps netto + vat = brutto exact to the grosz on every row.
-            transakcjaVAT.WartoscVat = LordaRel.DecimalRound(transakcjaVAT.WartoscBrutto - transakcjaVAT.WartoscNetto, 2);
+            transakcjaVAT.WartoscVat = Zaokraglanie.DecimalRound(transakcjaVAT.WartoscBrutto - transakcjaVAT.WartoscNetto, 2);
 
             if (Waluty.WalutaObca(DokumentKsiegowyZakupu.WalutaSymbol))
             {
@@ -925,7 +925,7 @@ namespace DialogsCommon.Panels
                                                 transakcjaVAT.Stawka, 0);
                     transakcjaVAT.WartoscNettoPLN = result.Netto;
                     transakcjaVAT.WartoscBruttoPLN = result.Brutto;
-                    transakcjaVAT.WartoscVatPLN = LordaRel.DecimalRound(transakcjaVAT.WartoscBruttoPLN - transakcjaVAT.WartoscNettoPLN, 2);
+                    transakcjaVAT.WartoscVatPLN = Zaokraglanie.DecimalRound(transakcjaVAT.WartoscBruttoPLN - transakcjaVAT.WartoscNettoPLN, 2);
                 }
                 else
                 {
@@ -936,13 +936,13 @@ namespace DialogsCommon.Panels
                     {
                         transakcjaVAT.WartoscBruttoPLN = waBZ4;
                         transakcjaVAT.WartoscVatPLN = waVATZK;
-                        transakcjaVAT.WartoscNettoPLN = LordaRel.DecimalRound(waBZ4 - waVATZK, 2);
+                        transakcjaVAT.WartoscNettoPLN = Zaokraglanie.DecimalRound(waBZ4 - waVATZK, 2);
                     }
                     else
                     {
                         transakcjaVAT.WartoscNettoPLN = waNZ4;
                         transakcjaVAT.WartoscVatPLN = waVATZK;
-                        transakcjaVAT.WartoscBruttoPLN = LordaRel.DecimalRound(waNZ4 + waVATZK, 2);
+                        transakcjaVAT.WartoscBruttoPLN = Zaokraglanie.DecimalRound(waNZ4 + waVATZK, 2);
                     }
                 }
             }
@@ -1009,10 +1009,10 @@ namespace DialogsCommon.Panels
             if (DokumentKsiegowyZakupu != null)
             {
                 List<PozycjaStawkiVAT> pozycjeStawkiVATList = _stawkiVAT().PobierzStawki().ToList();
-                decimal netto4 = LordaRel.DecimalRound(DokumentKsiegowyZakupu.Pozycje.Sum(x => x.WartoscNetto), 2);
-                decimal brutto = LordaRel.DecimalRound(DokumentKsiegowyZakupu.Pozycje.Sum(x => x.WartoscBrutto), 2);
-                decimal netto3 = LordaRel.DecimalRound(pozycjeStawkiVATList.Sum(x => x.KwotaNetto), 2);
-                decimal brutto2 = LordaRel.DecimalRound(pozycjeStawkiVATList.Sum(x => x.KwotaBrutto), 2);
+                decimal netto4 = Zaokraglanie.DecimalRound(DokumentKsiegowyZakupu.Pozycje.Sum(x => x.WartoscNetto), 2);
+                decimal brutto = Zaokraglanie.DecimalRound(DokumentKsiegowyZakupu.Pozycje.Sum(x => x.WartoscBrutto), 2);
+                decimal netto3 = Zaokraglanie.DecimalRound(pozycjeStawkiVATList.Sum(x => x.KwotaNetto), 2);
+                decimal brutto2 = Zaokraglanie.DecimalRound(pozycjeStawkiVATList.Sum(x => x.KwotaBrutto), 2);
                 if (DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.OdBrutto && brutto != brutto2 || DokumentKsiegowyZakupu.SposobLiczenia == SposobPrzeliczenia.OdNetto && netto4 != netto3)
                 {
                     _niezgodneKwoty = true;

@@ -642,9 +642,9 @@ namespace DokumentyKSeF.V2
                 {
                     // Markup is a percentage of the purchase net price, rounded to 4 places.
                     // Purchase 80.00 and sale 100.00 give (10000 - 8000) / 80 = 25.0000.
-                    markup = LordaRel.DecimalRound((
-                        LordaRel.DecimalRound(100 * parsedSaleNetPrice, 2) -
-                        LordaRel.DecimalRound(100 * parsedPurchaseNetPrice, 2)) / parsedPurchaseNetPrice, 4);
+                    markup = Zaokraglanie.DecimalRound((
+                        Zaokraglanie.DecimalRound(100 * parsedSaleNetPrice, 2) -
+                        Zaokraglanie.DecimalRound(100 * parsedPurchaseNetPrice, 2)) / parsedPurchaseNetPrice, 4);
                 }
 
                 cenaTowaruSprzedaz.Narzut = markup;

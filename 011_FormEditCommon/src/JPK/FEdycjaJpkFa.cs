@@ -763,11 +763,11 @@ namespace FormEditCommon.JPK
                         : this.PrzeliczStawkeVAT(t.VAT);
                     // Prices and values are taken after discount (PoRabacie) and rounded to two
                     // decimals, which is why KwotaRabatu is written as 0.
-                    jpkPozycjaFaktury.CenaNetto = LordaRel.DecimalRound(t.CenaNettoPoRabacie, 2);
-                    jpkPozycjaFaktury.CenaBrutto = LordaRel.DecimalRound(t.CenaBruttoPoRabacie, 2);
+                    jpkPozycjaFaktury.CenaNetto = Zaokraglanie.DecimalRound(t.CenaNettoPoRabacie, 2);
+                    jpkPozycjaFaktury.CenaBrutto = Zaokraglanie.DecimalRound(t.CenaBruttoPoRabacie, 2);
                     jpkPozycjaFaktury.KwotaRabatu = 0;
-                    jpkPozycjaFaktury.WartoscNetto = LordaRel.DecimalRound(t.WartoscNettoPoRabacie, 2);
-                    jpkPozycjaFaktury.WartoscBrutto = LordaRel.DecimalRound(t.WartoscBruttoPoRabacie, 2);
+                    jpkPozycjaFaktury.WartoscNetto = Zaokraglanie.DecimalRound(t.WartoscNettoPoRabacie, 2);
+                    jpkPozycjaFaktury.WartoscBrutto = Zaokraglanie.DecimalRound(t.WartoscBruttoPoRabacie, 2);
                     jpkFaktura.Pozycje.Add(jpkPozycjaFaktury);
                 }
 
@@ -962,11 +962,11 @@ namespace FormEditCommon.JPK
                     jpkPozycjaFaktury.StawkaPodatku = ustawienia.RodzajDokumentu == "JpkFA2"
                         ? PrzeliczStawkeVAT2(t.Roznica.VAT)
                         : this.PrzeliczStawkeVAT(t.Roznica.VAT);
-                    jpkPozycjaFaktury.CenaNetto = LordaRel.DecimalRound(t.Roznica.CenaNettoPoRabacie, 2);
-                    jpkPozycjaFaktury.CenaBrutto = LordaRel.DecimalRound(t.Roznica.CenaBruttoPoRabacie, 2);
+                    jpkPozycjaFaktury.CenaNetto = Zaokraglanie.DecimalRound(t.Roznica.CenaNettoPoRabacie, 2);
+                    jpkPozycjaFaktury.CenaBrutto = Zaokraglanie.DecimalRound(t.Roznica.CenaBruttoPoRabacie, 2);
                     jpkPozycjaFaktury.KwotaRabatu = 0;
-                    jpkPozycjaFaktury.WartoscNetto = LordaRel.DecimalRound(t.Roznica.WartoscNettoPoRabacie, 2);
-                    jpkPozycjaFaktury.WartoscBrutto = LordaRel.DecimalRound(t.Roznica.WartoscBruttoPoRabacie, 2);
+                    jpkPozycjaFaktury.WartoscNetto = Zaokraglanie.DecimalRound(t.Roznica.WartoscNettoPoRabacie, 2);
+                    jpkPozycjaFaktury.WartoscBrutto = Zaokraglanie.DecimalRound(t.Roznica.WartoscBruttoPoRabacie, 2);
                     jpkFaktura.Pozycje.Add(jpkPozycjaFaktury);
                 }
 
@@ -1019,11 +1019,11 @@ namespace FormEditCommon.JPK
                     jpkPozycjaFaktury.StawkaPodatku = ustawienia.RodzajDokumentu == "JpkFA2"
                         ? PrzeliczStawkeVAT2(t.VAT)
                         : this.PrzeliczStawkeVAT(t.VAT);
-                    jpkPozycjaFaktury.CenaNetto = LordaRel.DecimalRound(t.CenaNettoPoRabacie, 2);
-                    jpkPozycjaFaktury.CenaBrutto = LordaRel.DecimalRound(t.CenaBruttoPoRabacie, 2);
+                    jpkPozycjaFaktury.CenaNetto = Zaokraglanie.DecimalRound(t.CenaNettoPoRabacie, 2);
+                    jpkPozycjaFaktury.CenaBrutto = Zaokraglanie.DecimalRound(t.CenaBruttoPoRabacie, 2);
                     jpkPozycjaFaktury.KwotaRabatu = 0;
-                    jpkPozycjaFaktury.WartoscNetto = LordaRel.DecimalRound(t.WartoscNettoPoRabacie, 2);
-                    jpkPozycjaFaktury.WartoscBrutto = LordaRel.DecimalRound(t.WartoscBruttoPoRabacie, 2);
+                    jpkPozycjaFaktury.WartoscNetto = Zaokraglanie.DecimalRound(t.WartoscNettoPoRabacie, 2);
+                    jpkPozycjaFaktury.WartoscBrutto = Zaokraglanie.DecimalRound(t.WartoscBruttoPoRabacie, 2);
                     jpkFaktura.Pozycje.Add(jpkPozycjaFaktury);
                 }
 
@@ -1087,11 +1087,11 @@ namespace FormEditCommon.JPK
                     jpkPozycjaFaktury.StawkaPodatku = ustawienia.RodzajDokumentu == "JpkFA2"
                         ? PrzeliczStawkeVAT2(t.VAT)
                         : this.PrzeliczStawkeVAT(t.VAT);
-                    jpkPozycjaFaktury.CenaNetto = LordaRel.DecimalRound(t.CenaNettoPoRabacie, 2);
-                    jpkPozycjaFaktury.CenaBrutto = LordaRel.DecimalRound(t.CenaBruttoPoRabacie, 2);
+                    jpkPozycjaFaktury.CenaNetto = Zaokraglanie.DecimalRound(t.CenaNettoPoRabacie, 2);
+                    jpkPozycjaFaktury.CenaBrutto = Zaokraglanie.DecimalRound(t.CenaBruttoPoRabacie, 2);
                     jpkPozycjaFaktury.KwotaRabatu = 0;
-                    jpkPozycjaFaktury.WartoscNetto = LordaRel.DecimalRound(t.WartoscNettoPoRabacie, 2);
-                    jpkPozycjaFaktury.WartoscBrutto = LordaRel.DecimalRound(t.WartoscBruttoPoRabacie, 2);
+                    jpkPozycjaFaktury.WartoscNetto = Zaokraglanie.DecimalRound(t.WartoscNettoPoRabacie, 2);
+                    jpkPozycjaFaktury.WartoscBrutto = Zaokraglanie.DecimalRound(t.WartoscBruttoPoRabacie, 2);
                     jpkFaktura.Pozycje.Add(jpkPozycjaFaktury);
                 }
 
@@ -1155,11 +1155,11 @@ namespace FormEditCommon.JPK
                     jpkPozycjaFaktury.StawkaPodatku = ustawienia.RodzajDokumentu == "JpkFA2"
                         ? PrzeliczStawkeVAT2(t.VAT)
                         : this.PrzeliczStawkeVAT(t.VAT);
-                    jpkPozycjaFaktury.CenaNetto = LordaRel.DecimalRound(t.CenaNettoPoRabacie, 2);
-                    jpkPozycjaFaktury.CenaBrutto = LordaRel.DecimalRound(t.CenaBruttoPoRabacie, 2);
+                    jpkPozycjaFaktury.CenaNetto = Zaokraglanie.DecimalRound(t.CenaNettoPoRabacie, 2);
+                    jpkPozycjaFaktury.CenaBrutto = Zaokraglanie.DecimalRound(t.CenaBruttoPoRabacie, 2);
                     jpkPozycjaFaktury.KwotaRabatu = 0;
-                    jpkPozycjaFaktury.WartoscNetto = LordaRel.DecimalRound(t.WartoscNettoPoRabacie, 2);
-                    jpkPozycjaFaktury.WartoscBrutto = LordaRel.DecimalRound(t.WartoscBruttoPoRabacie, 2);
+                    jpkPozycjaFaktury.WartoscNetto = Zaokraglanie.DecimalRound(t.WartoscNettoPoRabacie, 2);
+                    jpkPozycjaFaktury.WartoscBrutto = Zaokraglanie.DecimalRound(t.WartoscBruttoPoRabacie, 2);
                     jpkFaktura.Pozycje.Add(jpkPozycjaFaktury);
                 }
 

@@ -687,13 +687,13 @@ namespace FormEditCommon.JPK
                     pozycjaFaktury.Jednostka = UzupelnijWartoscDomyslna(pozycja.Jednostka);
                     pozycjaFaktury.Ilosc = pozycja.Ilosc;
                     pozycjaFaktury.StawkaPodatku = PrzeliczStawkiVAT(pozycja.VAT);
-                    pozycjaFaktury.CenaNetto = LordaRel.DecimalRound(pozycja.CenaNettoPoRabacie, 2);
-                    pozycjaFaktury.CenaBrutto = LordaRel.DecimalRound(pozycja.CenaBruttoPoRabacie, 2);
+                    pozycjaFaktury.CenaNetto = Zaokraglanie.DecimalRound(pozycja.CenaNettoPoRabacie, 2);
+                    pozycjaFaktury.CenaBrutto = Zaokraglanie.DecimalRound(pozycja.CenaBruttoPoRabacie, 2);
                     // Discount stays zero because every price and value here is already taken
                     // after discount. All amounts are rounded to two decimals.
                     pozycjaFaktury.KwotaRabatu = 0;
-                    pozycjaFaktury.WartoscNetto = LordaRel.DecimalRound(pozycja.WartoscNettoPoRabacie, 2);
-                    pozycjaFaktury.WartoscBrutto = LordaRel.DecimalRound(pozycja.WartoscBruttoPoRabacie, 2);
+                    pozycjaFaktury.WartoscNetto = Zaokraglanie.DecimalRound(pozycja.WartoscNettoPoRabacie, 2);
+                    pozycjaFaktury.WartoscBrutto = Zaokraglanie.DecimalRound(pozycja.WartoscBruttoPoRabacie, 2);
 
                     jpkFaktura.Pozycje.Add(pozycjaFaktury);
                 }
@@ -750,11 +750,11 @@ namespace FormEditCommon.JPK
                     pozycjaFaktury.Jednostka = UzupelnijWartoscDomyslna(pozycja.Jednostka);
                     pozycjaFaktury.Ilosc = pozycja.Ilosc;
                     pozycjaFaktury.StawkaPodatku = PrzeliczStawkiVAT(pozycja.VAT);
-                    pozycjaFaktury.CenaNetto = LordaRel.DecimalRound(pozycja.CenaNettoPoRabacie, 2);
-                    pozycjaFaktury.CenaBrutto = LordaRel.DecimalRound(pozycja.CenaBruttoPoRabacie, 2);
+                    pozycjaFaktury.CenaNetto = Zaokraglanie.DecimalRound(pozycja.CenaNettoPoRabacie, 2);
+                    pozycjaFaktury.CenaBrutto = Zaokraglanie.DecimalRound(pozycja.CenaBruttoPoRabacie, 2);
                     pozycjaFaktury.KwotaRabatu = 0;
-                    pozycjaFaktury.WartoscNetto = LordaRel.DecimalRound(pozycja.WartoscNettoPoRabacie, 2);
-                    pozycjaFaktury.WartoscBrutto = LordaRel.DecimalRound(pozycja.WartoscBruttoPoRabacie, 2);
+                    pozycjaFaktury.WartoscNetto = Zaokraglanie.DecimalRound(pozycja.WartoscNettoPoRabacie, 2);
+                    pozycjaFaktury.WartoscBrutto = Zaokraglanie.DecimalRound(pozycja.WartoscBruttoPoRabacie, 2);
 
                     jpkFaktura.Pozycje.Add(pozycjaFaktury);
                 }
@@ -911,11 +911,11 @@ namespace FormEditCommon.JPK
                     pozycjaFaktury.Jednostka = UzupelnijWartoscDomyslna(pozycja.Roznica.Jednostka);
                     pozycjaFaktury.Ilosc = pozycja.Roznica.Ilosc;
                     pozycjaFaktury.StawkaPodatku = PrzeliczStawkiVAT(pozycja.Roznica.VAT);
-                    pozycjaFaktury.CenaNetto = LordaRel.DecimalRound(pozycja.Roznica.CenaNettoPoRabacie, 2);
-                    pozycjaFaktury.CenaBrutto = LordaRel.DecimalRound(pozycja.Roznica.CenaBruttoPoRabacie, 2);
+                    pozycjaFaktury.CenaNetto = Zaokraglanie.DecimalRound(pozycja.Roznica.CenaNettoPoRabacie, 2);
+                    pozycjaFaktury.CenaBrutto = Zaokraglanie.DecimalRound(pozycja.Roznica.CenaBruttoPoRabacie, 2);
                     pozycjaFaktury.KwotaRabatu = 0;
-                    pozycjaFaktury.WartoscNetto = LordaRel.DecimalRound(pozycja.Roznica.WartoscNettoPoRabacie, 2);
-                    pozycjaFaktury.WartoscBrutto = LordaRel.DecimalRound(pozycja.Roznica.WartoscBruttoPoRabacie, 2);
+                    pozycjaFaktury.WartoscNetto = Zaokraglanie.DecimalRound(pozycja.Roznica.WartoscNettoPoRabacie, 2);
+                    pozycjaFaktury.WartoscBrutto = Zaokraglanie.DecimalRound(pozycja.Roznica.WartoscBruttoPoRabacie, 2);
 
                     jpkFaktura.Pozycje.Add(pozycjaFaktury);
                 }
@@ -985,11 +985,11 @@ namespace FormEditCommon.JPK
                     pozycjaFaktury.Jednostka = UzupelnijWartoscDomyslna(pozycja.Jednostka);
                     pozycjaFaktury.Ilosc = pozycja.Ilosc;
                     pozycjaFaktury.StawkaPodatku = PrzeliczStawkiVAT(pozycja.VAT);
-                    pozycjaFaktury.CenaNetto = LordaRel.DecimalRound(pozycja.CenaNettoPoRabacie, 2);
-                    pozycjaFaktury.CenaBrutto = LordaRel.DecimalRound(pozycja.CenaBruttoPoRabacie, 2);
+                    pozycjaFaktury.CenaNetto = Zaokraglanie.DecimalRound(pozycja.CenaNettoPoRabacie, 2);
+                    pozycjaFaktury.CenaBrutto = Zaokraglanie.DecimalRound(pozycja.CenaBruttoPoRabacie, 2);
                     pozycjaFaktury.KwotaRabatu = 0;
-                    pozycjaFaktury.WartoscNetto = LordaRel.DecimalRound(pozycja.WartoscNettoPoRabacie, 2);
-                    pozycjaFaktury.WartoscBrutto = LordaRel.DecimalRound(pozycja.WartoscBruttoPoRabacie, 2);
+                    pozycjaFaktury.WartoscNetto = Zaokraglanie.DecimalRound(pozycja.WartoscNettoPoRabacie, 2);
+                    pozycjaFaktury.WartoscBrutto = Zaokraglanie.DecimalRound(pozycja.WartoscBruttoPoRabacie, 2);
 
                     jpkFaktura.Pozycje.Add(pozycjaFaktury);
                 }
@@ -1051,11 +1051,11 @@ namespace FormEditCommon.JPK
                     pozycjaFaktury.Jednostka = UzupelnijWartoscDomyslna(pozycja.Jednostka) ?? "-";
                     pozycjaFaktury.Ilosc = pozycja.Ilosc;
                     pozycjaFaktury.StawkaPodatku = PrzeliczStawkiVAT(pozycja.VAT);
-                    pozycjaFaktury.CenaNetto = LordaRel.DecimalRound(pozycja.CenaNettoPoRabacie, 2);
-                    pozycjaFaktury.CenaBrutto = LordaRel.DecimalRound(pozycja.CenaBruttoPoRabacie, 2);
+                    pozycjaFaktury.CenaNetto = Zaokraglanie.DecimalRound(pozycja.CenaNettoPoRabacie, 2);
+                    pozycjaFaktury.CenaBrutto = Zaokraglanie.DecimalRound(pozycja.CenaBruttoPoRabacie, 2);
                     pozycjaFaktury.KwotaRabatu = 0;
-                    pozycjaFaktury.WartoscNetto = LordaRel.DecimalRound(pozycja.WartoscNettoPoRabacie, 2);
-                    pozycjaFaktury.WartoscBrutto = LordaRel.DecimalRound(pozycja.WartoscBruttoPoRabacie, 2);
+                    pozycjaFaktury.WartoscNetto = Zaokraglanie.DecimalRound(pozycja.WartoscNettoPoRabacie, 2);
+                    pozycjaFaktury.WartoscBrutto = Zaokraglanie.DecimalRound(pozycja.WartoscBruttoPoRabacie, 2);
 
                     jpkFaktura.Pozycje.Add(pozycjaFaktury);
                 }
@@ -1076,7 +1076,7 @@ namespace FormEditCommon.JPK
                 
                 jpkZamowienie.DalbenoId = $"{FormEditCommon.Helpers.FakturyZaliczkowe.Nazwa}#{faktura.Dokument.ID}";
                 jpkZamowienie.NrFakturyZaliczkowej = faktura.Dokument.NrDokumentu;
-                jpkZamowienie.WartoscBrutto = LordaRel.DecimalRound(faktura.Dokument.Zamowienie.WartoscBrutto, 2);
+                jpkZamowienie.WartoscBrutto = Zaokraglanie.DecimalRound(faktura.Dokument.Zamowienie.WartoscBrutto, 2);
 
                 foreach (var pozycja in faktura.Dokument.Zamowienie.Pozycje)
                 {
@@ -1086,12 +1086,12 @@ namespace FormEditCommon.JPK
                     pozycjaZamowienia.NazwaTowaru = UzupelnijWartoscDomyslna(PrzycinajNazweTowarow(pozycja.NazwaTowaru, parameters));
                     pozycjaZamowienia.Jednostka = UzupelnijWartoscDomyslna(pozycja.Jednostka);
                     pozycjaZamowienia.Ilosc = pozycja.Ilosc;
-                    pozycjaZamowienia.NetPrice = LordaRel.DecimalRound(pozycja.CenaNettoPoRabacie, 2);
+                    pozycjaZamowienia.NetPrice = Zaokraglanie.DecimalRound(pozycja.CenaNettoPoRabacie, 2);
                     pozycjaZamowienia.VatRate = PrzeliczStawkiVAT(pozycja.VAT);
-                    pozycjaZamowienia.NetValue = LordaRel.DecimalRound(pozycja.WartoscNettoPoRabacie, 2);
+                    pozycjaZamowienia.NetValue = Zaokraglanie.DecimalRound(pozycja.WartoscNettoPoRabacie, 2);
                     // VAT of an order item is the rounded gross less the rounded net. Example:
                     // gross 123.456 becomes 123.46, net 100.004 becomes 100.00, giving 23.46.
-                    pozycjaZamowienia.VatValue = LordaRel.DecimalRound(pozycja.WartoscBrutto, 2) - LordaRel.DecimalRound(pozycja.WartoscNetto, 2);
+                    pozycjaZamowienia.VatValue = Zaokraglanie.DecimalRound(pozycja.WartoscBrutto, 2) - Zaokraglanie.DecimalRound(pozycja.WartoscNetto, 2);
                     
                     jpkZamowienie.Pozycje.Add(pozycjaZamowienia);
                 }

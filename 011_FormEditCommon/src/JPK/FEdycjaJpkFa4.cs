@@ -654,14 +654,14 @@ public partial class FEdycjaJpkFa4 : FJpkBase
                 // Prices and values are taken after discount, so the discount amount is always
                 // written as 0. Amounts are rounded to 2 decimals.
                 pozycjaFaktury.KwotaRabatu = 0m;
-                pozycjaFaktury.CenaNetto = LordaRel.DecimalRound(pozycja.CenaNettoPoRabacie, 2);
-                pozycjaFaktury.WartoscNetto = LordaRel.DecimalRound(pozycja.WartoscNettoPoRabacie, 2);
+                pozycjaFaktury.CenaNetto = Zaokraglanie.DecimalRound(pozycja.CenaNettoPoRabacie, 2);
+                pozycjaFaktury.WartoscNetto = Zaokraglanie.DecimalRound(pozycja.WartoscNettoPoRabacie, 2);
                 // Gross price and value are filled only for items priced from gross; otherwise
                 // they stay unset.
                 if (pozycja.LiczOdCenBrutto)
                 {
-                    pozycjaFaktury.CenaBrutto = LordaRel.DecimalRound(pozycja.CenaBruttoPoRabacie, 2);
-                    pozycjaFaktury.WartoscBrutto = LordaRel.DecimalRound(pozycja.WartoscBruttoPoRabacie, 2);
+                    pozycjaFaktury.CenaBrutto = Zaokraglanie.DecimalRound(pozycja.CenaBruttoPoRabacie, 2);
+                    pozycjaFaktury.WartoscBrutto = Zaokraglanie.DecimalRound(pozycja.WartoscBruttoPoRabacie, 2);
                 }
                 if (faktura.Dokument.ProceduraOSS)
                 {
@@ -731,12 +731,12 @@ public partial class FEdycjaJpkFa4 : FJpkBase
                 pozycjaFaktury.Jednostka = EmptyToNull(pozycja.Jednostka);
                 pozycjaFaktury.Ilosc = pozycja.Ilosc;
                 pozycjaFaktury.KwotaRabatu = 0m;
-                pozycjaFaktury.CenaNetto = LordaRel.DecimalRound(pozycja.CenaNettoPoRabacie, 2);
-                pozycjaFaktury.WartoscNetto = LordaRel.DecimalRound(pozycja.WartoscNettoPoRabacie, 2);
+                pozycjaFaktury.CenaNetto = Zaokraglanie.DecimalRound(pozycja.CenaNettoPoRabacie, 2);
+                pozycjaFaktury.WartoscNetto = Zaokraglanie.DecimalRound(pozycja.WartoscNettoPoRabacie, 2);
                 if (pozycja.LiczOdCenBrutto)
                 {
-                    pozycjaFaktury.CenaBrutto = LordaRel.DecimalRound(pozycja.CenaBruttoPoRabacie, 2);
-                    pozycjaFaktury.WartoscBrutto = LordaRel.DecimalRound(pozycja.WartoscBruttoPoRabacie, 2);
+                    pozycjaFaktury.CenaBrutto = Zaokraglanie.DecimalRound(pozycja.CenaBruttoPoRabacie, 2);
+                    pozycjaFaktury.WartoscBrutto = Zaokraglanie.DecimalRound(pozycja.WartoscBruttoPoRabacie, 2);
                 }
                 if (koncowa.Dokument.ProceduraOSS)
                 {
@@ -899,12 +899,12 @@ public partial class FEdycjaJpkFa4 : FJpkBase
                 pozycjaFaktury.Jednostka = EmptyToNull(pozycjaKorektyTuple.Roznica.Jednostka);
                 pozycjaFaktury.Ilosc = pozycjaKorektyTuple.Roznica.Ilosc;
                 pozycjaFaktury.KwotaRabatu = 0m;
-                pozycjaFaktury.CenaNetto = LordaRel.DecimalRound(pozycjaKorektyTuple.Roznica.CenaNettoPoRabacie, 2);
-                pozycjaFaktury.WartoscNetto = LordaRel.DecimalRound(pozycjaKorektyTuple.Roznica.WartoscNettoPoRabacie, 2);
+                pozycjaFaktury.CenaNetto = Zaokraglanie.DecimalRound(pozycjaKorektyTuple.Roznica.CenaNettoPoRabacie, 2);
+                pozycjaFaktury.WartoscNetto = Zaokraglanie.DecimalRound(pozycjaKorektyTuple.Roznica.WartoscNettoPoRabacie, 2);
                 if (pozycjaKorektyTuple.Roznica.LiczOdCenBrutto)
                 {
-                    pozycjaFaktury.CenaBrutto = LordaRel.DecimalRound(pozycjaKorektyTuple.Roznica.CenaBruttoPoRabacie, 2);
-                    pozycjaFaktury.WartoscBrutto = LordaRel.DecimalRound(pozycjaKorektyTuple.Roznica.WartoscBruttoPoRabacie, 2);
+                    pozycjaFaktury.CenaBrutto = Zaokraglanie.DecimalRound(pozycjaKorektyTuple.Roznica.CenaBruttoPoRabacie, 2);
+                    pozycjaFaktury.WartoscBrutto = Zaokraglanie.DecimalRound(pozycjaKorektyTuple.Roznica.WartoscBruttoPoRabacie, 2);
                 }
                 if (korektaSprzedazy.Dokument.ProceduraOSS)
                 {
@@ -1007,12 +1007,12 @@ public partial class FEdycjaJpkFa4 : FJpkBase
                 pozycjaFaktury.Ilosc = pozycja.Ilosc;
                 pozycjaFaktury.StawkaPodatku = GetVatRateCode(pozycja.VAT);
                 pozycjaFaktury.KwotaRabatu = 0m;
-                pozycjaFaktury.CenaNetto = LordaRel.DecimalRound(pozycja.CenaNettoPoRabacie, 2);
-                pozycjaFaktury.WartoscNetto = LordaRel.DecimalRound(pozycja.WartoscNettoPoRabacie, 2);
+                pozycjaFaktury.CenaNetto = Zaokraglanie.DecimalRound(pozycja.CenaNettoPoRabacie, 2);
+                pozycjaFaktury.WartoscNetto = Zaokraglanie.DecimalRound(pozycja.WartoscNettoPoRabacie, 2);
                 if (pozycja.LiczOdCenBrutto)
                 {
-                    pozycjaFaktury.CenaBrutto = LordaRel.DecimalRound(pozycja.CenaBruttoPoRabacie, 2);
-                    pozycjaFaktury.WartoscBrutto = LordaRel.DecimalRound(pozycja.WartoscBruttoPoRabacie, 2);
+                    pozycjaFaktury.CenaBrutto = Zaokraglanie.DecimalRound(pozycja.CenaBruttoPoRabacie, 2);
+                    pozycjaFaktury.WartoscBrutto = Zaokraglanie.DecimalRound(pozycja.WartoscBruttoPoRabacie, 2);
                 }
                 faktura.Pozycje.Add(pozycjaFaktury);
             }
@@ -1080,7 +1080,7 @@ public partial class FEdycjaJpkFa4 : FJpkBase
             Dalbeno.Jpk.Fa4.Model.Zamowienie zamowienie = new Dalbeno.Jpk.Fa4.Model.Zamowienie();
             zamowienie.DalbenoId = $"{"FakturaZaliczkowa"};{zaliczka.Dokument.ID}";
             zamowienie.NrFakturyZaliczkowej = zaliczka.Dokument.NrDokumentu;
-            zamowienie.WartoscBrutto = LordaRel.DecimalRound(zaliczka.Dokument.Zamowienie.WartoscBrutto, 2);
+            zamowienie.WartoscBrutto = Zaokraglanie.DecimalRound(zaliczka.Dokument.Zamowienie.WartoscBrutto, 2);
             foreach (DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe.CZamowieniePozycja pozycja in zaliczka.Dokument.Zamowienie.Pozycje)
             {
                 PozycjaZamowienia pozycjaZamowienia = new PozycjaZamowienia();
@@ -1088,11 +1088,11 @@ public partial class FEdycjaJpkFa4 : FJpkBase
                 pozycjaZamowienia.NazwaTowaru = EmptyToNull(TrimProductName(pozycja.NazwaTowaru, parametry));
                 pozycjaZamowienia.Jednostka = EmptyToNull(pozycja.Jednostka);
                 pozycjaZamowienia.Ilosc = pozycja.Ilosc;
-                pozycjaZamowienia.NetPrice = LordaRel.DecimalRound(pozycja.CenaNettoPoRabacie, 2);
-                pozycjaZamowienia.NetValue = LordaRel.DecimalRound(pozycja.WartoscNettoPoRabacie, 2);
+                pozycjaZamowienia.NetPrice = Zaokraglanie.DecimalRound(pozycja.CenaNettoPoRabacie, 2);
+                pozycjaZamowienia.NetValue = Zaokraglanie.DecimalRound(pozycja.WartoscNettoPoRabacie, 2);
                 // The item VAT is the rounded gross value minus the rounded net value, taken
                 // before discount. For example, 123.456 and 100.004 give 123.46 - 100.00 = 23.46.
-                pozycjaZamowienia.VatValue = LordaRel.DecimalRound(pozycja.WartoscBrutto, 2) - LordaRel.DecimalRound(pozycja.WartoscNetto, 2);
+                pozycjaZamowienia.VatValue = Zaokraglanie.DecimalRound(pozycja.WartoscBrutto, 2) - Zaokraglanie.DecimalRound(pozycja.WartoscNetto, 2);
                 if (zaliczka.Dokument.ProceduraOSS)
                 {
                     pozycjaZamowienia.StawkaPodatkuOSS = GetOssRate(pozycja.VAT);

@@ -513,19 +513,19 @@ namespace FormEditCommon.JPK
             {
                 if (!parametry.PrzeliczFakturyNaPLN)
                 {
-                    return LordaRel.DecimalRound(LordaRel.DecimalRound(nettoPoRabacie, 2), 2);
+                    return Zaokraglanie.DecimalRound(Zaokraglanie.DecimalRound(nettoPoRabacie, 2), 2);
                 }
 
-                return LordaRel.DecimalRound(LordaRel.DecimalRound(nettoPoRabacie, 2) * przelicznik, 2);
+                return Zaokraglanie.DecimalRound(Zaokraglanie.DecimalRound(nettoPoRabacie, 2) * przelicznik, 2);
             }
             else if (this.cenyMagazynu == CenyMagazynu.Brutto)
             {
                 if (!parametry.PrzeliczFakturyNaPLN)
                 {
-                    return LordaRel.DecimalRound(LordaRel.DecimalRound(bruttoPoRabacie, 2), 2);
+                    return Zaokraglanie.DecimalRound(Zaokraglanie.DecimalRound(bruttoPoRabacie, 2), 2);
                 }
 
-                return LordaRel.DecimalRound(LordaRel.DecimalRound(bruttoPoRabacie, 2) * przelicznik, 2);
+                return Zaokraglanie.DecimalRound(Zaokraglanie.DecimalRound(bruttoPoRabacie, 2) * przelicznik, 2);
             }
             else
             {
@@ -590,19 +590,19 @@ namespace FormEditCommon.JPK
             {
                 if (!parametry.PrzeliczFakturyNaPLN)
                 {
-                    return LordaRel.DecimalRound(LordaRel.DecimalRound(nettoPoRabacie, 2), 2);
+                    return Zaokraglanie.DecimalRound(Zaokraglanie.DecimalRound(nettoPoRabacie, 2), 2);
                 }
 
-                return LordaRel.DecimalRound(LordaRel.DecimalRound(nettoPoRabacie, 2) * przelicznik, 2);
+                return Zaokraglanie.DecimalRound(Zaokraglanie.DecimalRound(nettoPoRabacie, 2) * przelicznik, 2);
             }
             else if (this.cenyMagazynu == CenyMagazynu.Brutto)
             {
                 if (!parametry.PrzeliczFakturyNaPLN)
                 {
-                    return LordaRel.DecimalRound(LordaRel.DecimalRound(bruttoPoRabacie, 2), 2);
+                    return Zaokraglanie.DecimalRound(Zaokraglanie.DecimalRound(bruttoPoRabacie, 2), 2);
                 }
 
-                return LordaRel.DecimalRound(LordaRel.DecimalRound(bruttoPoRabacie, 2) * przelicznik, 2);
+                return Zaokraglanie.DecimalRound(Zaokraglanie.DecimalRound(bruttoPoRabacie, 2) * przelicznik, 2);
             }
             else
             {

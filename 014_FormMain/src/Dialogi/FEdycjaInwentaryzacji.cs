@@ -203,7 +203,7 @@ namespace FormMain.Dialogi
                         // Each line value is rounded to 2 decimals before it is added, so the
                         // total is a sum of rounded lines. Three lines of 1.003 at 1.00 give 3.00,
                         // not 3.01.
-                        this.sumaNadwyzek = LordaRel.DecimalRound(this.sumaNadwyzek + LordaRel.DecimalRound((num2 * num), 2), 2);
+                        this.sumaNadwyzek = Zaokraglanie.DecimalRound(this.sumaNadwyzek + Zaokraglanie.DecimalRound((num2 * num), 2), 2);
                     }
                     if (e.SummaryProcess == CustomSummaryProcess.Finalize)
                     {
@@ -222,7 +222,7 @@ namespace FormMain.Dialogi
                         {
                             decimal num3 = DataGettingHelper.ToDecimal(view.GetRowCellValue(e.RowHandle, DataColumnsNames.Inwentaryzacja.IloscNadwyzkaMrosnaca), 4);
                             decimal num4 = DataGettingHelper.ToDecimal(view.GetRowCellValue(e.RowHandle, CommonClasses.Enums.DatabaseColumnsNames.MaterialsDictionary.CenaNetto), 2);
-                            this.sumaUbytkow = LordaRel.DecimalRound(this.sumaUbytkow + LordaRel.DecimalRound((num4 * num3), 2), 2);
+                            this.sumaUbytkow = Zaokraglanie.DecimalRound(this.sumaUbytkow + Zaokraglanie.DecimalRound((num4 * num3), 2), 2);
                         }
                         if (e.SummaryProcess == CustomSummaryProcess.Finalize)
                         {

@@ -192,7 +192,7 @@ namespace FormMain.Dialogi
             // 23) * 10.00 / 100 = 12.30.
             var procent = (decimal)(stawkaVAT < 100 ? stawkaVAT : 0);
             var cenaNetto = DataGettingHelper.ToDecimalRounded(edCenaNetto.EditValue, 0, 2);
-            edCenaBrutto.EditValue = LordaRel.DecimalRound(((new decimal(100) + procent) * cenaNetto) / 100, 2);
+            edCenaBrutto.EditValue = Zaokraglanie.DecimalRound(((new decimal(100) + procent) * cenaNetto) / 100, 2);
         }
         void PrzeliczCeneNetto()
         {
@@ -202,7 +202,7 @@ namespace FormMain.Dialogi
             // forth can drift by a grosz.
             var procent = (decimal)(stawkaVAT < 100 ? stawkaVAT : 0);
             var cenaBrutto = DataGettingHelper.ToDecimalRounded(edCenaBrutto.EditValue, 0, 2);
-            edCenaNetto.EditValue = LordaRel.DecimalRound((cenaBrutto * new decimal(100)) / (new decimal(100) + procent), 2);
+            edCenaNetto.EditValue = Zaokraglanie.DecimalRound((cenaBrutto * new decimal(100)) / (new decimal(100) + procent), 2);
         }
         void UstawUsluge()
         {

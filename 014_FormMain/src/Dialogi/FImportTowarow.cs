@@ -1416,8 +1416,8 @@ namespace FormMain.Dialogi
                 // first. Purchase 10.00 and sale 12.50 give (1250 - 1000) / 10 = 25. Equal nets
                 // leave the markup at 0.
                 if (cenaSprzedazyNetto != cenaZakupuNetto)
-                    d = ((LordaRel.DecimalRound(new decimal(100) * cenaSprzedazyNetto, 2)) - (LordaRel.DecimalRound(new decimal(100) * cenaZakupuNetto, 2))) / cenaZakupuNetto;
-                cenaSprzedazy.Narzut = LordaRel.DecimalRound(d, 4);
+                    d = ((Zaokraglanie.DecimalRound(new decimal(100) * cenaSprzedazyNetto, 2)) - (Zaokraglanie.DecimalRound(new decimal(100) * cenaZakupuNetto, 2))) / cenaZakupuNetto;
+                cenaSprzedazy.Narzut = Zaokraglanie.DecimalRound(d, 4);
             }
             else
                 cenaSprzedazy.Narzut = 0;

@@ -140,7 +140,7 @@ namespace FormMain.Dialogi
 
             // The remainder is the sum due minus the entered amount, to 2 places. For example,
             // 100.00 - 30.25 = 69.75. An overpayment gives a negative remainder.
-            TReszta.EditValue = LordaRel.DecimalRound((WartoscDoZaplaty - Wplata), 2);
+            TReszta.EditValue = Zaokraglanie.DecimalRound((WartoscDoZaplaty - Wplata), 2);
 
             if (Wplata > WartoscDoZaplaty)
             {

@@ -554,11 +554,11 @@ namespace FormMain.Dialogi
 
             if (e.Column == kolumnaNetto)
             {
-                e.Value = LordaRel.DecimalRound(dokument.Dokument.WartoscNetto * dokument.Dokument.WalutaKurs, 2);
+                e.Value = Zaokraglanie.DecimalRound(dokument.Dokument.WartoscNetto * dokument.Dokument.WalutaKurs, 2);
             }
             else if (e.Column == kolumnaBrutto)
             {
-                e.Value = LordaRel.DecimalRound(dokument.Dokument.WartoscBrutto * dokument.Dokument.WalutaKurs, 2);
+                e.Value = Zaokraglanie.DecimalRound(dokument.Dokument.WartoscBrutto * dokument.Dokument.WalutaKurs, 2);
             }
         }
 

@@ -223,7 +223,7 @@ namespace Wydruki.Dokumenty
                 licznikCen.DodajWierszDoSumy(cWierszWyceny.CenaNetto, cWierszWyceny.CenaBrutto, cWierszWyceny.Vat, cWierszWyceny.Ilosc, cWierszWyceny.Rabat);
             }
             licznikCen.ObliczStawkiVAT();
-            return LordaRel.DecimalRound(licznikCen.SumaNetto - licznikCen.SumaNettoPoRabacie, 4);
+            return Zaokraglanie.DecimalRound(licznikCen.SumaNetto - licznikCen.SumaNettoPoRabacie, 4);
         }
 
         public bool AdresyWydrukowane

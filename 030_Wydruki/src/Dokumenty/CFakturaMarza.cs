@@ -173,7 +173,7 @@ namespace Wydruki.Dokumenty
                 licznikCen.DodajWierszDoSumy(cWierszWyceny.CenaNetto, cWierszWyceny.CenaBrutto, 0, cWierszWyceny.Ilosc, cWierszWyceny.Rabat);
             }
             licznikCen.ObliczStawkiVAT();
-            return LordaRel.DecimalRound(licznikCen.SumaBrutto - licznikCen.SumaBruttoPoRabacie, 4);
+            return Zaokraglanie.DecimalRound(licznikCen.SumaBrutto - licznikCen.SumaBruttoPoRabacie, 4);
         }
 
         public bool AdresyWydrukowane

@@ -306,7 +306,7 @@ namespace Wydruki.Dokumenty
                 // figures. Example: KwotaVat 100.00 at KursWaluty 4.123456 gives 100.00 * 4.1235 =
                 // 412.35. This runs even without a foreign currency; with KursWaluty 0 the sum
                 // stays 0.
-                sumaVatKwotaWPLN = LordaRel.DecimalRound(sumaVatKwotaWPLN + LordaRel.DecimalRound(LordaRel.DecimalRound(Stawki[RateDifferenceCount].KwotaVat, 2) * LordaRel.DecimalRound(KursWaluty, 4), 2), 2);
+                sumaVatKwotaWPLN = Zaokraglanie.DecimalRound(sumaVatKwotaWPLN + Zaokraglanie.DecimalRound(Zaokraglanie.DecimalRound(Stawki[RateDifferenceCount].KwotaVat, 2) * Zaokraglanie.DecimalRound(KursWaluty, 4), 2), 2);
                 RateDifferenceCount++;
             }
 
@@ -320,7 +320,7 @@ namespace Wydruki.Dokumenty
                 sumaVatNetto += Stawki[RateDifferenceCount].WartoscNetto;
                 sumaVatKwota += Stawki[RateDifferenceCount].KwotaVat;
                 sumaVatBrutto += Stawki[RateDifferenceCount].WartoscBrutto;
-                sumaVatKwotaWPLN = LordaRel.DecimalRound(sumaVatKwotaWPLN + LordaRel.DecimalRound(LordaRel.DecimalRound(Stawki[RateDifferenceCount].KwotaVat, 2) * LordaRel.DecimalRound(KursWaluty, 4), 2), 2);
+                sumaVatKwotaWPLN = Zaokraglanie.DecimalRound(sumaVatKwotaWPLN + Zaokraglanie.DecimalRound(Zaokraglanie.DecimalRound(Stawki[RateDifferenceCount].KwotaVat, 2) * Zaokraglanie.DecimalRound(KursWaluty, 4), 2), 2);
                 s++;
                 RateDifferenceCount++;
             }
@@ -332,7 +332,7 @@ namespace Wydruki.Dokumenty
                 sumaVatNetto += Stawki[RateDifferenceCount].WartoscNetto;
                 sumaVatKwota += Stawki[RateDifferenceCount].KwotaVat;
                 sumaVatBrutto += Stawki[RateDifferenceCount].WartoscBrutto;
-                sumaVatKwotaWPLN = LordaRel.DecimalRound(sumaVatKwotaWPLN + LordaRel.DecimalRound(LordaRel.DecimalRound(Stawki[RateDifferenceCount].KwotaVat, 2) * LordaRel.DecimalRound(KursWaluty, 4), 2), 2);
+                sumaVatKwotaWPLN = Zaokraglanie.DecimalRound(sumaVatKwotaWPLN + Zaokraglanie.DecimalRound(Zaokraglanie.DecimalRound(Stawki[RateDifferenceCount].KwotaVat, 2) * Zaokraglanie.DecimalRound(KursWaluty, 4), 2), 2);
                 k++;
                 RateDifferenceCount++;
             }

@@ -102,7 +102,7 @@ namespace Wydruki.Dokumenty
                             // The VAT is rounded to 2 places and the rate to 4 before multiplying,
                             // then rounded again; e.g. 12.345 at 4.12345 gives 12.35 × 4.1235 =
                             // 50.925225, printed as 50.93.
-                            opisStawki.KwotaVatWPLN = string.Format("([0]+K)={0}", LordaRel.DecimalRound(LordaRel.DecimalRound(korekta.Stawki[iIndx].KwotaVat, 2) * LordaRel.DecimalRound(korekta.KursWaluty, 4), 2).ToString("0.00"));
+                            opisStawki.KwotaVatWPLN = string.Format("([0]+K)={0}", Zaokraglanie.DecimalRound(Zaokraglanie.DecimalRound(korekta.Stawki[iIndx].KwotaVat, 2) * Zaokraglanie.DecimalRound(korekta.KursWaluty, 4), 2).ToString("0.00"));
                     }
                     Add(opisStawki);
                     // Advanced before the sums are updated, but the sums use the counters already

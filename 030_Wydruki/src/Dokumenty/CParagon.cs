@@ -401,7 +401,7 @@ public class CParagon : CDokument
 			licznikCen.DodajWierszDoSumy(cWierszWyceny.CenaNetto, cWierszWyceny.CenaBrutto, cWierszWyceny.Vat, cWierszWyceny.Ilosc, cWierszWyceny.Rabat);
 		}
 		licznikCen.ObliczStawkiVAT();
-		return LordaRel.DecimalRound(licznikCen.SumaNetto - licznikCen.SumaNettoPoRabacie, 4);
+		return Zaokraglanie.DecimalRound(licznikCen.SumaNetto - licznikCen.SumaNettoPoRabacie, 4);
 	}
 
 	/// <summary>

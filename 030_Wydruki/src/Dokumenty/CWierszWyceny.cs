@@ -192,7 +192,7 @@ namespace Wydruki.Dokumenty
         /// </summary>
         public decimal WartoscVAT
         {
-            get { return LordaRel.DecimalRound(LordaRel.DecimalRound(WartoscBruttoRab, 2) - LordaRel.DecimalRound(this.WartoscNettoRab, 2), 2); }
+            get { return Zaokraglanie.DecimalRound(Zaokraglanie.DecimalRound(WartoscBruttoRab, 2) - Zaokraglanie.DecimalRound(this.WartoscNettoRab, 2), 2); }
         }
 
         Guid mGuid;

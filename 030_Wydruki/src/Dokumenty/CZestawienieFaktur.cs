@@ -192,7 +192,7 @@ namespace Wydruki.Dokumenty
             wzfWiersz.DoZaplaty = DataGettingHelper.ToDouble(wzfDRV["DoZaplaty"], 0d);
             wzfWiersz.Waluta = DataGettingHelper.ToString(wzfDRV["Waluta"]);
 
-            wzfWiersz.Vat = LordaRel.Round(wzfWiersz.WartoscBrutto - wzfWiersz.WartoscNetto, 2);
+            wzfWiersz.Vat = Zaokraglanie.Round(wzfWiersz.WartoscBrutto - wzfWiersz.WartoscNetto, 2);
 
             wzfWiersz.FakturaPoKorekcie = (DataGettingHelper.ToBool(wzfDRV["FakturaPoKorekcie"]));
 
@@ -216,7 +216,7 @@ namespace Wydruki.Dokumenty
 
                     wzfWiersz.WartoscNetto = wzfWiersz.WartoscNetto + netto;
                     wzfWiersz.WartoscBrutto = wzfWiersz.WartoscBrutto + brutto;
-                    wzfWiersz.Vat = wzfWiersz.Vat + LordaRel.Round((brutto - netto), 2);
+                    wzfWiersz.Vat = wzfWiersz.Vat + Zaokraglanie.Round((brutto - netto), 2);
                     wzfWiersz.DoZaplaty = wzfWiersz.DoZaplaty + (znak * doZaplaty);
                 }
             }

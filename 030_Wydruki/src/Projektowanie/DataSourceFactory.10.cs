@@ -175,8 +175,8 @@ namespace Wydruki.Projektowanie
                     Nazwa = pozycja.Nazwa,
                     ObciazenieBrutto = pozycja.ObciazenieBrutto,
                     UznanieBrutto = pozycja.UznanieBrutto,
-                    ObciazenieBruttoPLN = LordaRel.DecimalRound(pozycja.ObciazenieBrutto * nota.Dokument.WalutaKurs, 2),
-                    UznanieBruttoPLN = LordaRel.DecimalRound(pozycja.UznanieBrutto * nota.Dokument.WalutaKurs, 2)
+                    ObciazenieBruttoPLN = Zaokraglanie.DecimalRound(pozycja.ObciazenieBrutto * nota.Dokument.WalutaKurs, 2),
+                    UznanieBruttoPLN = Zaokraglanie.DecimalRound(pozycja.UznanieBrutto * nota.Dokument.WalutaKurs, 2)
                 });
             }
 

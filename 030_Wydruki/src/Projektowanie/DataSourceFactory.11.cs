@@ -80,7 +80,7 @@ namespace Wydruki.Projektowanie
           sBuilder.Append('|');
           // Amount in grosze: rounded to 2 places, times 100, zero-padded to 16 digits, e.g.
           // 1234.56 becomes "0000000000123456". A 64-bit integer holds the full 16-digit field.
-          string kwota = (Convert.ToInt64((drukWZl ? LordaRel.DecimalRound(pDokument.Licznik.DoZaplatyPLN, 2) : LordaRel.DecimalRound(pDokument.Licznik.DoZaplaty, 2)) * 100)).ToString("D16");
+          string kwota = (Convert.ToInt64((drukWZl ? Zaokraglanie.DecimalRound(pDokument.Licznik.DoZaplatyPLN, 2) : Zaokraglanie.DecimalRound(pDokument.Licznik.DoZaplaty, 2)) * 100)).ToString("D16");
           sBuilder.Append(kwota);
           sBuilder.Append('|');
           string nazwaSprzedawcy = pDokument.Dokument.SprzedawcaNazwa;
@@ -132,7 +132,7 @@ namespace Wydruki.Projektowanie
           sBuilder.Append(";PL");
           sBuilder.Append(match.Value);
           sBuilder.Append('|');
-          string kwota = (Convert.ToInt64((drukWZl ? LordaRel.DecimalRound(pDokument.Licznik.DoZaplatyPLN, 2) : LordaRel.DecimalRound(pDokument.Licznik.DoZaplaty, 2)) * 100)).ToString("D16");
+          string kwota = (Convert.ToInt64((drukWZl ? Zaokraglanie.DecimalRound(pDokument.Licznik.DoZaplatyPLN, 2) : Zaokraglanie.DecimalRound(pDokument.Licznik.DoZaplaty, 2)) * 100)).ToString("D16");
           sBuilder.Append(kwota);
           sBuilder.Append('|');
           string nazwaSprzedawcy = pDokument.Dokument.SprzedawcaNazwa;
@@ -176,7 +176,7 @@ namespace Wydruki.Projektowanie
           sBuilder.Append(";PL");
           sBuilder.Append(match.Value);
           sBuilder.Append('|');
-          string kwota = (Convert.ToInt32((drukWZl ? LordaRel.DecimalRound(pDokument.Licznik.DoZaplatyPLN, 2) : LordaRel.DecimalRound(pDokument.Licznik.DoZaplaty, 2)) * 100)).ToString("D16");
+          string kwota = (Convert.ToInt32((drukWZl ? Zaokraglanie.DecimalRound(pDokument.Licznik.DoZaplatyPLN, 2) : Zaokraglanie.DecimalRound(pDokument.Licznik.DoZaplaty, 2)) * 100)).ToString("D16");
           sBuilder.Append(kwota);
           sBuilder.Append('|');
           string nazwaSprzedawcy = pDokument.Dokument.SprzedawcaNazwa;
@@ -220,7 +220,7 @@ namespace Wydruki.Projektowanie
           sBuilder.Append(";PL");
           sBuilder.Append(match.Value);
           sBuilder.Append('|');
-          string kwota = (Convert.ToInt64((drukWZl ? LordaRel.DecimalRound(pDokument.Licznik.DoZaplatyPLN, 2) : LordaRel.DecimalRound(pDokument.Licznik.DoZaplaty, 2)) * 100)).ToString("D16");
+          string kwota = (Convert.ToInt64((drukWZl ? Zaokraglanie.DecimalRound(pDokument.Licznik.DoZaplatyPLN, 2) : Zaokraglanie.DecimalRound(pDokument.Licznik.DoZaplaty, 2)) * 100)).ToString("D16");
           sBuilder.Append(kwota);
           sBuilder.Append('|');
           string nazwaSprzedawcy = pDokument.Dokument.SprzedawcaNazwa;
@@ -264,7 +264,7 @@ namespace Wydruki.Projektowanie
         sBuilder.Append(";PL");
         sBuilder.Append(match.Value);
         sBuilder.Append('|');
-        string kwota = (Convert.ToInt32(LordaRel.DecimalRound(pDokument.Dokument.WartoscBrutto, 2) * 100)).ToString("D16");
+        string kwota = (Convert.ToInt32(Zaokraglanie.DecimalRound(pDokument.Dokument.WartoscBrutto, 2) * 100)).ToString("D16");
         sBuilder.Append(kwota);
         sBuilder.Append('|');
         string nazwaWierzyciela = pDokument.Dokument.WierzycielNazwa;
@@ -307,7 +307,7 @@ namespace Wydruki.Projektowanie
         sBuilder.Append(";PL");
         sBuilder.Append(match.Value);
         sBuilder.Append('|');
-        string kwota = (Convert.ToInt32(LordaRel.DecimalRound(pDokument.Dokument.WartoscDokumentow, 2) * 100)).ToString("D16");
+        string kwota = (Convert.ToInt32(Zaokraglanie.DecimalRound(pDokument.Dokument.WartoscDokumentow, 2) * 100)).ToString("D16");
         sBuilder.Append(kwota);
         sBuilder.Append('|');
         string nazwaWierzyciela = pDokument.Dokument.WierzycielNazwa;
@@ -349,7 +349,7 @@ namespace Wydruki.Projektowanie
         sBuilder.Append(";PL");
         sBuilder.Append(match.Value);
         sBuilder.Append('|');
-        string kwota = (Convert.ToInt32(LordaRel.DecimalRound(pDokument.Dokument.WartoscRazem, 2) * 100)).ToString("D16");
+        string kwota = (Convert.ToInt32(Zaokraglanie.DecimalRound(pDokument.Dokument.WartoscRazem, 2) * 100)).ToString("D16");
         sBuilder.Append(kwota);
         sBuilder.Append('|');
         string nazwaWierzyciela = pDokument.Dokument.PodmiotNazwa;
@@ -390,7 +390,7 @@ namespace Wydruki.Projektowanie
         sBuilder.Append(";PL");
         sBuilder.Append(match.Value);
         sBuilder.Append('|');
-        string kwota = (Convert.ToInt64((drukWZl ? LordaRel.DecimalRound(pDokument.Licznik.DoZaplatyPLN, 2) : LordaRel.DecimalRound(pDokument.Licznik.DoZaplaty, 2)) * 100)).ToString("D16");
+        string kwota = (Convert.ToInt64((drukWZl ? Zaokraglanie.DecimalRound(pDokument.Licznik.DoZaplatyPLN, 2) : Zaokraglanie.DecimalRound(pDokument.Licznik.DoZaplaty, 2)) * 100)).ToString("D16");
         sBuilder.Append(kwota);
         sBuilder.Append('|');
         string nazwaSprzedawcy = pDokument.SprzedawcaNazwa;

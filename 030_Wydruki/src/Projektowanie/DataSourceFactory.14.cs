@@ -99,17 +99,17 @@ namespace Wydruki.Projektowanie
             return new PozycjaWycenyRaw
             {
                 Ilosc = pPoz.Ilosc,
-                CenaNetto = LordaRel.DecimalRound(pPoz.CenaNetto, 2),
-                CenaNettoPoRabacie = LordaRel.DecimalRound(pPoz.CenaNettoPoRabacie, 2),
-                CenaBrutto = LordaRel.DecimalRound(pPoz.CenaBrutto, 2),
-                CenaBruttoPoRabacie = LordaRel.DecimalRound(pPoz.CenaBruttoPoRabacie, 2),
+                CenaNetto = Zaokraglanie.DecimalRound(pPoz.CenaNetto, 2),
+                CenaNettoPoRabacie = Zaokraglanie.DecimalRound(pPoz.CenaNettoPoRabacie, 2),
+                CenaBrutto = Zaokraglanie.DecimalRound(pPoz.CenaBrutto, 2),
+                CenaBruttoPoRabacie = Zaokraglanie.DecimalRound(pPoz.CenaBruttoPoRabacie, 2),
                 Rabat = pPoz.Rabat,
                 Vat = (pPoz.VAT.ToCalculation()),
-                WartoscNetto = LordaRel.DecimalRound(pPoz.WartoscNetto, 2),
-                WartoscNettoPoRabacie = LordaRel.DecimalRound(pPoz.WartoscNettoPoRabacie, 2),
-                WartoscBrutto = LordaRel.DecimalRound(pPoz.WartoscBrutto, 2),
-                WartoscBruttoPoRabacie = LordaRel.DecimalRound(pPoz.WartoscBruttoPoRabacie, 2),
-                WartoscVAT = LordaRel.DecimalRound((pPoz.WartoscBruttoPoRabacie - pPoz.WartoscNettoPoRabacie),2)
+                WartoscNetto = Zaokraglanie.DecimalRound(pPoz.WartoscNetto, 2),
+                WartoscNettoPoRabacie = Zaokraglanie.DecimalRound(pPoz.WartoscNettoPoRabacie, 2),
+                WartoscBrutto = Zaokraglanie.DecimalRound(pPoz.WartoscBrutto, 2),
+                WartoscBruttoPoRabacie = Zaokraglanie.DecimalRound(pPoz.WartoscBruttoPoRabacie, 2),
+                WartoscVAT = Zaokraglanie.DecimalRound((pPoz.WartoscBruttoPoRabacie - pPoz.WartoscNettoPoRabacie),2)
             };
         }
 
@@ -233,9 +233,9 @@ namespace Wydruki.Projektowanie
                 wVat.UstawKursWaluty(fa.WalutaSymbol, fa.WalutaKurs, true);
                 COpisStawki pVat = fa.ZamowienieDoKoncowej.Licznik.OpisyStawek[i];
                 var stawkaVat = pVat.StawkaVat;
-                decimal wartoscNetto = LordaRel.DecimalRound(pVat.WartoscNetto, 2);
-                decimal wartoscBrutto = LordaRel.DecimalRound(pVat.WartoscBrutto, 2);
-                decimal wartoscVat = LordaRel.DecimalRound(wartoscBrutto - wartoscNetto,2);
+                decimal wartoscNetto = Zaokraglanie.DecimalRound(pVat.WartoscNetto, 2);
+                decimal wartoscBrutto = Zaokraglanie.DecimalRound(pVat.WartoscBrutto, 2);
+                decimal wartoscVat = Zaokraglanie.DecimalRound(wartoscBrutto - wartoscNetto,2);
                 // Advance payments are matched to this rate by exact StawkaVat equality. A rate
                 // with no matching advance gets an empty list, its sums are 0 and the amounts pass
                 // through unchanged.
@@ -243,21 +243,21 @@ namespace Wydruki.Projektowanie
                 // Gross and VAT are reduced by the advances already invoiced at this rate. Each
                 // sum is rounded to 2 places before subtracting, so the result stays on whole
                 // grosze.
-                wartoscBrutto = LordaRel.DecimalRound(wartoscBrutto
-                                                 - LordaRel.DecimalRound(platnoscZaliczkowaList.Sum(x => x.WartoscBrutto), 2), 2);
+                wartoscBrutto = Zaokraglanie.DecimalRound(wartoscBrutto
+                                                 - Zaokraglanie.DecimalRound(platnoscZaliczkowaList.Sum(x => x.WartoscBrutto), 2), 2);
 
-                wartoscVat = LordaRel.DecimalRound(wartoscVat
-                                                  - LordaRel.DecimalRound(platnoscZaliczkowaList.Sum(x => x.KwotaVAT), 2),
+                wartoscVat = Zaokraglanie.DecimalRound(wartoscVat
+                                                  - Zaokraglanie.DecimalRound(platnoscZaliczkowaList.Sum(x => x.KwotaVAT), 2),
                     2);
 
 
                 wVat.StawkaVat = stawkaVat;
-                wVat.WartoscBrutto = LordaRel.DecimalRound(wartoscBrutto, 2);
+                wVat.WartoscBrutto = Zaokraglanie.DecimalRound(wartoscBrutto, 2);
                 // Net is derived as gross minus VAT rather than taken from the order, so net + VAT
                 // = gross holds exactly on the print. Example: order gross 1230.00 and VAT 230.00,
                 // advances gross 615.00 and VAT 115.00, give gross 615.00, VAT 115.00 and net
                 // 500.00.
-                wVat.WartoscNetto = LordaRel.DecimalRound(wartoscBrutto - wartoscVat, 2);
+                wVat.WartoscNetto = Zaokraglanie.DecimalRound(wartoscBrutto - wartoscVat, 2);
                 PozycjaStawkiFaktury p = new PozycjaStawkiFaktury
                 {
                     StawkaVAT = wVat.StawkaVatActualString,
@@ -272,13 +272,13 @@ namespace Wydruki.Projektowanie
                 res.Pozycje.Add(p);
                 // Totals are rounded after every addition, so they equal the sum of the printed
                 // per-rate amounts and do not drift from them.
-                sn = LordaRel.DecimalRound(sn + p.KwotaNetto, 2);
-                sb = LordaRel.DecimalRound(sb + p.KwotaBrutto, 2);
-                sv = LordaRel.DecimalRound(sv + p.KwotaVAT, 2);
+                sn = Zaokraglanie.DecimalRound(sn + p.KwotaNetto, 2);
+                sb = Zaokraglanie.DecimalRound(sb + p.KwotaBrutto, 2);
+                sv = Zaokraglanie.DecimalRound(sv + p.KwotaVAT, 2);
 
-                snPLN = LordaRel.DecimalRound(snPLN + p.KwotaNettoPLN, 2);
-                sbPLN = LordaRel.DecimalRound(sbPLN + p.KwotaBruttoPLN, 2);
-                svPLN = LordaRel.DecimalRound(svPLN + p.KwotaVATPLN, 2);
+                snPLN = Zaokraglanie.DecimalRound(snPLN + p.KwotaNettoPLN, 2);
+                sbPLN = Zaokraglanie.DecimalRound(sbPLN + p.KwotaBruttoPLN, 2);
+                svPLN = Zaokraglanie.DecimalRound(svPLN + p.KwotaVATPLN, 2);
             }
             res.SumaNetto = sn;
             res.SumaBrutto = sb;
@@ -410,11 +410,11 @@ namespace Wydruki.Projektowanie
                 // 3495.93.
                 if (fa.Dokument.LiczOdCenBrutto)
                 {
-                    sumaNettoPLN = LordaRel.DecimalRound(sumaBruttoPLN - sumaVatPLN, 2);
+                    sumaNettoPLN = Zaokraglanie.DecimalRound(sumaBruttoPLN - sumaVatPLN, 2);
                 }
                 else
                 {
-                    sumaBruttoPLN = LordaRel.DecimalRound(sumaNettoPLN + sumaVatPLN, 2);
+                    sumaBruttoPLN = Zaokraglanie.DecimalRound(sumaNettoPLN + sumaVatPLN, 2);
                 }
 
                 // With conversion on, a total is the document-currency amount, the currency symbol
@@ -493,11 +493,11 @@ namespace Wydruki.Projektowanie
                 // base is derived from the other two, so net + VAT = gross.
                 if (fa.Dokument.LiczOdCenBrutto)
                 {
-                    sumaNettoPLN =  LordaRel.DecimalRound(sumaBruttoPLN - sumaVatPLN,2);
+                    sumaNettoPLN =  Zaokraglanie.DecimalRound(sumaBruttoPLN - sumaVatPLN,2);
                 }
                 else
                 {
-                    sumaBruttoPLN = LordaRel.DecimalRound(sumaNettoPLN + sumaVatPLN, 2);
+                    sumaBruttoPLN = Zaokraglanie.DecimalRound(sumaNettoPLN + sumaVatPLN, 2);
                 }
 
                 res.RazemNetto = przeliczacWWalutachObcych

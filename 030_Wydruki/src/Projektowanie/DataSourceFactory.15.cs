@@ -50,11 +50,11 @@ namespace Wydruki.Projektowanie
                 // gives netto 100.00.
                 if (paragon.Dokument.LiczOdCenBrutto)
                 {
-                    nettoWPLN = LordaRel.DecimalRound(bruttoWPLN - podatekWPLN, 2);
+                    nettoWPLN = Zaokraglanie.DecimalRound(bruttoWPLN - podatekWPLN, 2);
                 }
                 else
                 {
-                    bruttoWPLN = LordaRel.DecimalRound(nettoWPLN + podatekWPLN, 2);
+                    bruttoWPLN = Zaokraglanie.DecimalRound(nettoWPLN + podatekWPLN, 2);
                 }
 
                 // Converted totals print as three lines: foreign amount, currency symbol, PLN

@@ -92,8 +92,8 @@ namespace Wydruki.Projektowanie
             // order's rate. For example 100.00 net at a rate of 4.3215 gives 432.15. Gross is
             // converted on its own rather than built from converted net, so a rounding difference
             // between them can appear.
-            var razemNettoPLN = LordaRel.DecimalRound(faktura.ZamowienieDoZaliczki.WartoscNetto * faktura.Zamowienie.WalutaKurs, 2);
-            var razemBruttoPLN = LordaRel.DecimalRound(faktura.ZamowienieDoZaliczki.WartoscBrutto * faktura.Zamowienie.WalutaKurs, 2);
+            var razemNettoPLN = Zaokraglanie.DecimalRound(faktura.ZamowienieDoZaliczki.WartoscNetto * faktura.Zamowienie.WalutaKurs, 2);
+            var razemBruttoPLN = Zaokraglanie.DecimalRound(faktura.ZamowienieDoZaliczki.WartoscBrutto * faktura.Zamowienie.WalutaKurs, 2);
 
             fakturaZaliczkowa.Zamowienie.RazemNettoPLN = razemNettoPLN.ToString("0.00");
             fakturaZaliczkowa.Zamowienie.RazemBruttoPLN = razemBruttoPLN.ToString("0.00");
@@ -211,11 +211,11 @@ namespace Wydruki.Projektowanie
             // Sum of all advances so far: this invoice's gross advance plus every earlier advance.
             // With no earlier advances the Sum is zero, so only this advance counts. Rounded to 2
             // places, so with 300.00 now and 200.00 before it is 500.00.
-            fakturaZaliczkowa.SumaZaliczek = LordaRel.DecimalRound(faktura.ZaliczkaBrutto + faktura.PoprzednieZaliczki.Sum(x => x.WartoscBrutto), 2);
+            fakturaZaliczkowa.SumaZaliczek = Zaokraglanie.DecimalRound(faktura.ZaliczkaBrutto + faktura.PoprzednieZaliczki.Sum(x => x.WartoscBrutto), 2);
             // Amount still owed on the order after all advances. For example 1230.00 minus 500.00
             // gives 730.00. Nothing clamps it, so advances above the order total give a negative
             // value.
-            fakturaZaliczkowa.SumaDoZaplaty = LordaRel.DecimalRound(fakturaZaliczkowa.SumaZamowienia - fakturaZaliczkowa.SumaZaliczek, 2);
+            fakturaZaliczkowa.SumaDoZaplaty = Zaokraglanie.DecimalRound(fakturaZaliczkowa.SumaZamowienia - fakturaZaliczkowa.SumaZaliczek, 2);
 
             // Labels are built from the invoice's order lines, in a per-item form and in a
             // quantity-grouped form.

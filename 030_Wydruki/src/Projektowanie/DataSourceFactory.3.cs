@@ -80,8 +80,8 @@ namespace Wydruki.Projektowanie
 			fakturaKoncowa.Zamowienie.WalutaKurs = faktura.Zamowienie.WalutaKurs;
 			// Converts to PLN from the order's rate, rounded to 2 places. For example, 1234.567 at
 			// a rate of 4.3 gives 5308.64. The PLN total in words below uses this rounded gross.
-			decimal przeliczoneNaPLNNetto = LordaRel.DecimalRound( faktura.ZamowienieDoKoncowej.WartoscNetto * faktura.Zamowienie.WalutaKurs, 2 );
-			decimal przeliczoneNaPLNBrutto = LordaRel.DecimalRound( faktura.ZamowienieDoKoncowej.WartoscBrutto * faktura.Zamowienie.WalutaKurs, 2 );
+			decimal przeliczoneNaPLNNetto = Zaokraglanie.DecimalRound( faktura.ZamowienieDoKoncowej.WartoscNetto * faktura.Zamowienie.WalutaKurs, 2 );
+			decimal przeliczoneNaPLNBrutto = Zaokraglanie.DecimalRound( faktura.ZamowienieDoKoncowej.WartoscBrutto * faktura.Zamowienie.WalutaKurs, 2 );
 			fakturaKoncowa.Zamowienie.RazemNettoPLN = przeliczoneNaPLNNetto.ToString( StringConstans.NUMBER_FORMAT_FOR_LABEL );
 			fakturaKoncowa.Zamowienie.RazemBruttoPLN = przeliczoneNaPLNBrutto.ToString( StringConstans.NUMBER_FORMAT_FOR_LABEL );
 			fakturaKoncowa.Zamowienie.RazemSlownieWPLN_PL = Liczby.Slownie( przeliczoneNaPLNBrutto ) + " PLN";
@@ -108,19 +108,19 @@ namespace Wydruki.Projektowanie
 			int iL = 1;
 			foreach ( CPlatnoscZaliczkowa p in faktura.PlatnosciZaliczkowe )
 				fakturaKoncowa.RozliczenieZaliczek.Add( new PozycjaRozliczeniaZaliczki() { Lp = iL++, Nazwa = p.Tytul, DataWystawienia = p.DataWystawienia, StawkaVAT = StawkiVATHelper.ToActualString( p.StawkaVAT ), ZaliczkaNetto = p.WartoscNetto, ZaliczkaBrutto = p.WartoscBrutto, WalutaSymbol = p.WalutaSymbol, WalutaKurs = p.WalutaKurs } );
-			fakturaKoncowa.Zaplacono = LordaRel.DecimalRound( faktura.WartoscZaplacona, 2 );
-			fakturaKoncowa.SumaZamowienia = LordaRel.DecimalRound( faktura.ZamowienieDoKoncowej.WartoscBrutto, 2 );
+			fakturaKoncowa.Zaplacono = Zaokraglanie.DecimalRound( faktura.WartoscZaplacona, 2 );
+			fakturaKoncowa.SumaZamowienia = Zaokraglanie.DecimalRound( faktura.ZamowienieDoKoncowej.WartoscBrutto, 2 );
 			// An invoice with no advances sums to 0 here, so the amount after advances equals the
 			// order total.
-			fakturaKoncowa.SumaZaliczek = LordaRel.DecimalRound( faktura.PlatnosciZaliczkowe.Sum( x => x.WartoscBrutto ), 2 );
+			fakturaKoncowa.SumaZaliczek = Zaokraglanie.DecimalRound( faktura.PlatnosciZaliczkowe.Sum( x => x.WartoscBrutto ), 2 );
 			// The amount after advances is order gross minus the gross of all advances, before any
 			// payment is counted. For example, 1000.00 ordered with advances of 300.00 and 200.00
 			// gives 500.00.
-			fakturaKoncowa.SumaPoZaliczkach = LordaRel.DecimalRound( fakturaKoncowa.SumaZamowienia - fakturaKoncowa.SumaZaliczek, 2 );
+			fakturaKoncowa.SumaPoZaliczkach = Zaokraglanie.DecimalRound( fakturaKoncowa.SumaZamowienia - fakturaKoncowa.SumaZaliczek, 2 );
 			// The amount still due also subtracts what was already paid. With the example above
 			// and 150.00 paid, 350.00 remains. Nothing clamps it at zero, so an overpayment prints
 			// as a negative amount.
-			fakturaKoncowa.SumaPozostaloDoZaplaty = LordaRel.DecimalRound( fakturaKoncowa.SumaZamowienia - fakturaKoncowa.SumaZaliczek - fakturaKoncowa.Zaplacono, 2 );
+			fakturaKoncowa.SumaPozostaloDoZaplaty = Zaokraglanie.DecimalRound( fakturaKoncowa.SumaZamowienia - fakturaKoncowa.SumaZaliczek - fakturaKoncowa.Zaplacono, 2 );
 
 			fakturaKoncowa.OpisFaktury = new OpisFakturyKoncowej();
 			fakturaKoncowa.OpisFaktury.DanePodmiotu = SubjectFromFinalInvoice( faktura );

@@ -274,8 +274,8 @@ namespace Wydruki.Projektowanie
                 ZamowienieWystawil = zamowienie.ZamowienieWystawil,
                 ZamowienieOdebral = zamowienie.ZamowienieOdebral,
                 Uwagi = zamowienie.Uwagi,
-                RazemNettoPLN = LordaRel.DecimalRound(zamowienie.Licznik.SumaNettoPoRabacie * zamowienie.WalutaKurs, 2).ToString("N2"),
-                RazemBruttoPLN = LordaRel.DecimalRound(zamowienie.Licznik.SumaBruttoPoRabacie * zamowienie.WalutaKurs, 2).ToString("N2"),
+                RazemNettoPLN = Zaokraglanie.DecimalRound(zamowienie.Licznik.SumaNettoPoRabacie * zamowienie.WalutaKurs, 2).ToString("N2"),
+                RazemBruttoPLN = Zaokraglanie.DecimalRound(zamowienie.Licznik.SumaBruttoPoRabacie * zamowienie.WalutaKurs, 2).ToString("N2"),
                 UwagiRTF = UstawieniaHelper.GetLargeStringValue($"Faktura/UwagiRTF{idpodmiotu}"),
                 StopkaRTF = UstawieniaHelper.GetLargeStringValue($"Faktura/Stopka{idpodmiotu}")
             };

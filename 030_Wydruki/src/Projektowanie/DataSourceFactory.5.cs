@@ -232,8 +232,8 @@ namespace Wydruki.Projektowanie
             // document rate, rounded to 2 places, e.g. 1,234.56 × 4.3210 = 5,334.53. The sales
             // invoice instead takes the stored counter values, so the two printouts can differ by
             // rounding.
-            res.RazemNettoPLN = LordaRel.DecimalRound(sumaBez * walutaKurs, 2).ToString("n");
-            res.RazemBruttoPLN = LordaRel.DecimalRound(suma * walutaKurs, 2).ToString("n");
+            res.RazemNettoPLN = Zaokraglanie.DecimalRound(sumaBez * walutaKurs, 2).ToString("n");
+            res.RazemBruttoPLN = Zaokraglanie.DecimalRound(suma * walutaKurs, 2).ToString("n");
             res.Zaplacono = zaplacono.ToString("n");
             res.DoZaplaty = doZaplaty.ToString("n");
             res.WartoscZaplacona = faktura.Licznik.Zaplacono;

@@ -85,8 +85,8 @@ namespace Wydruki.Projektowanie
             // The PLN totals are converted here from the document rate and rounded to 2 places.
             // Example: 100.00 net at rate 4.3215 gives 432.15. The bill builder instead takes the
             // stored SumaBruttoPoRabacieWPLN, so the two document types can round differently.
-            result.RazemNettoPLN = LordaRel.DecimalRound(razemNetto * kurs, 2).ToString("N2");
-            result.RazemBruttoPLN = LordaRel.DecimalRound(razemBrutto * kurs, 2).ToString("N2");
+            result.RazemNettoPLN = Zaokraglanie.DecimalRound(razemNetto * kurs, 2).ToString("N2");
+            result.RazemBruttoPLN = Zaokraglanie.DecimalRound(razemBrutto * kurs, 2).ToString("N2");
             result.Zaplacono = zaplacono.ToString("N2");
             result.DoZaplaty = doZaplaty.ToString("N2");
 

@@ -108,7 +108,7 @@ namespace Wydruki.Projektowanie
             source.OpcjaDuplikat = false;
             source.OpcjaOryginal = false;
             source.OpcjaKopia = false;
-            source.OpcjaDodatniRabat = LordaRel.DecimalRound(sumaRabatu, 2) > 0;
+            source.OpcjaDodatniRabat = Zaokraglanie.DecimalRound(sumaRabatu, 2) > 0;
             source.OznaczenieFaktury = korekta.Dokument.Oznaczenie;
             source.WalutaKursOryginal = korekta.Dokument.WalutaInfoOryginal;
             source.WalutaKursKorekta = korekta.Dokument.WalutaInfoKorekta;
@@ -242,7 +242,7 @@ namespace Wydruki.Projektowanie
             source.OpcjaDuplikat = false;
             source.OpcjaOryginal = false;
             source.OpcjaKopia = false;
-            source.OpcjaDodatniRabat = LordaRel.DecimalRound(sumaRabatu, 2) > 0;
+            source.OpcjaDodatniRabat = Zaokraglanie.DecimalRound(sumaRabatu, 2) > 0;
             source.WalutaKursOryginal = korekta.Dokument.WalutaInfoOryginal;
             source.WalutaKursKorekta = korekta.Dokument.WalutaInfoKorekta;
             source.WalutaOryginal = korekta.Dokument.WalutaSymbolOryginal;

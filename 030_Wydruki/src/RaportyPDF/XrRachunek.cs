@@ -185,7 +185,7 @@ namespace Wydruki.RaportyPDF
           // The gross amount after discount is rounded to 2 places and sent in hundredths, so
           // 123.45 becomes "12345". Convert.ToInt32 throws an OverflowException for values above
           // Int32.MaxValue hundredths.
-          var kwota = Convert.ToInt32(BaseClasses.PriceComputator.LordaRel.DecimalRound(rachunek.LicznikRachunku.SumaBruttoPoRabacie, 2) * 100).ToString("0");
+          var kwota = Convert.ToInt32(BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(rachunek.LicznikRachunku.SumaBruttoPoRabacie, 2) * 100).ToString("0");
           qrCode.Append(kwota);
           qrCode.Append('|');
 

@@ -202,7 +202,7 @@ namespace Wydruki.RaportyPDF
                     // The amount goes into the QR payload as whole grosze, rounded to two places
                     // and zero-padded to twelve digits. For example, 49.905 rounds to 49.91,
                     // becomes 4991 and is written as "000000004991".
-                    var wartoscDoZaplatyRounded = Convert.ToInt32(LordaRel.DecimalRound(rachunek.LicznikRachunku.DoZaplaty, 2) * 100).ToString("000000000000");
+                    var wartoscDoZaplatyRounded = Convert.ToInt32(Zaokraglanie.DecimalRound(rachunek.LicznikRachunku.DoZaplaty, 2) * 100).ToString("000000000000");
                     strUPO.Append(wartoscDoZaplatyRounded);  // wartość w rylu groszowym jako całkowita, zaokrąglij 
                     strUPO.Append('|');
                     var upoOdbiorcaTradeName = rachunek.OpisRachunku["UPOOdbiorcaTradeName"].ToString();

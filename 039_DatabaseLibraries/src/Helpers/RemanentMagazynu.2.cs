@@ -323,28 +323,28 @@ namespace DatabaseLibraries.Helpers
 
             // The tax is taken as gross minus net, rounded to 2 places, so net + tax always equals
             // gross at this stage.
-            decimal wartpod = BaseClasses.PriceComputator.LordaRel.DecimalRound(wartbrutto - wartnetto, 2);
+            decimal wartpod = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(wartbrutto - wartnetto, 2);
             row["wartosc_netto"] = wartnetto;
             row["wartosc_brutto"] = wartbrutto;
             row["wartosc_podat"] = wartpod;
 
             // przelicznik defaults to 1 when it is null. With 1 the scaled values equal the
             // computed ones. Example: tax 23.00 with przelicznik 4.5 gives 103.50.
-            decimal wartosci_dokumentu = BaseClasses.PriceComputator.LordaRel.DecimalRound(wartpod * przelicznik, 2);
+            decimal wartosci_dokumentu = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(wartpod * przelicznik, 2);
 
             // From gross prices, the gross value is scaled and the net value is derived as gross
             // minus tax. From net prices, the net value is scaled and gross is derived as net plus
             // tax. Either way, net + tax = gross after the 2-place rounding of each scaled value.
             if (LCB)
             {
-                decimal wartcy_dokumentubrutto = BaseClasses.PriceComputator.LordaRel.DecimalRound(wartbrutto * przelicznik, 2);
+                decimal wartcy_dokumentubrutto = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(wartbrutto * przelicznik, 2);
                 row["podatek"] = wartosci_dokumentu;
                 row["wartosc_podat"] = wartcy_dokumentubrutto - wartosci_dokumentu;
                 row["wartosc_brutto"] = wartcy_dokumentubrutto;
             }
             else
             {
-                decimal wartcy_dokumentunetto = BaseClasses.PriceComputator.LordaRel.DecimalRound(wartnetto * przelicznik, 2);
+                decimal wartcy_dokumentunetto = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(wartnetto * przelicznik, 2);
                 row["podatek"] = wartosci_dokumentu;
                 row["wartosc_podat"] = wartcy_dokumentunetto;
                 row["wartosc_brutto"] = wartcy_dokumentunetto + wartosci_dokumentu;
@@ -375,23 +375,23 @@ namespace DatabaseLibraries.Helpers
             decimal wartbrutto;
             licznik.PrzeliczWierszCenowy(cena_netto, cena_brutto, stL, ilosc, stPod, out colcena_netto,
                 out colcena_netto_rabat, out colrabat_procent, out colrabat_kwotowo, out colcena_brutto, out colcena_brutto_rabat, out wartnetto, out wartbrutto);
-            decimal wartpod = BaseClasses.PriceComputator.LordaRel.DecimalRound(wartbrutto - wartnetto, 2);
+            decimal wartpod = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(wartbrutto - wartnetto, 2);
             row["wartosc_netto"] = wartnetto;
             row["wartosc_brutto"] = wartbrutto;
             row["wartosc_podat"] = wartpod;
 
-            decimal wartosci_dokumentu = BaseClasses.PriceComputator.LordaRel.DecimalRound(wartpod * przelicznik, 2);
+            decimal wartosci_dokumentu = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(wartpod * przelicznik, 2);
 
             if (LCB)
             {
-                decimal wartcy_dokumentubrutto = BaseClasses.PriceComputator.LordaRel.DecimalRound(wartbrutto * przelicznik, 2);
+                decimal wartcy_dokumentubrutto = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(wartbrutto * przelicznik, 2);
                 row["podatek"] = wartosci_dokumentu;
                 row["wartosc_podat"] = wartcy_dokumentubrutto - wartosci_dokumentu;
                 row["wartosc_brutto"] = wartcy_dokumentubrutto;
             }
             else
             {
-                decimal wartcy_dokumentunetto = BaseClasses.PriceComputator.LordaRel.DecimalRound(wartnetto * przelicznik, 2);
+                decimal wartcy_dokumentunetto = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(wartnetto * przelicznik, 2);
                 row["podatek"] = wartosci_dokumentu;
                 row["wartosc_podat"] = wartcy_dokumentunetto;
                 row["wartosc_brutto"] = wartcy_dokumentunetto + wartosci_dokumentu;
@@ -426,7 +426,7 @@ namespace DatabaseLibraries.Helpers
                 // Rows whose quantity rounds to 0 at 6 places were consumed by SubtractDictionary
                 // and are skipped. A material with nothing left adds no rows.
                 var groups = keyValuePair.Value.Where(x => DataGettingHelper.ToDecimalRounded(x["ilosc"], 6) != 0)
-                    .GroupBy(x => BaseClasses.PriceComputator.LordaRel.DecimalRound(Convert.ToDecimal(x["cena_netto"]), 8));
+                    .GroupBy(x => BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(Convert.ToDecimal(x["cena_netto"]), 8));
                 CMaterial material = materialsProvider2.DajMaterial(key);
                 foreach (var g in groups)
                 {
@@ -436,7 +436,7 @@ namespace DatabaseLibraries.Helpers
                     dataRow["nazwa"] = ((material != null) ? material.Nazwa : string.Empty);
                     dataRow["kodmat"] = ((material != null) ? material.OznaczenieKodowe : string.Empty);
                     dataRow["jednostka"] = ((material != null) ? material.Jednostka : string.Empty);
-                    dataRow["ilosc"] = g.Sum(x => BaseClasses.PriceComputator.LordaRel.DecimalRound(Convert.ToDecimal(x["ilosc"]), CCommonSettings.MiejscPoPrzecinkuIlosc));
+                    dataRow["ilosc"] = g.Sum(x => BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(Convert.ToDecimal(x["ilosc"]), CCommonSettings.MiejscPoPrzecinkuIlosc));
                     dataRow["cena_netto"] = g.First()["cena_netto"];
                     dataRow["cena_brutto"] = g.First()["cena_brutto"];
                     // "wartosc_podat" is read as the net value, following the layout written by
@@ -491,7 +491,7 @@ namespace DatabaseLibraries.Helpers
                         // Quantities are added into the later row, and the earlier row is removed.
                         // The surviving row therefore keeps the later row's iddok and other
                         // fields.
-                        value[i + 1]["ilosc"] = BaseClasses.PriceComputator.LordaRel.DecimalRound(value2 + value3, CCommonSettings.MiejscPoPrzecinkuIlosc);
+                        value[i + 1]["ilosc"] = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(value2 + value3, CCommonSettings.MiejscPoPrzecinkuIlosc);
 
                         // The merged row is re-priced for the summed quantity, so its values are
                         // recomputed, not added up. Rounding may therefore differ from the sum of
@@ -553,12 +553,12 @@ namespace DatabaseLibraries.Helpers
                     // then 4 - 2 = 2.
                     if (pwiwzilosc >= pzildilosc)
                     {
-                        pwiwzilosc = BaseClasses.PriceComputator.LordaRel.DecimalRound((pwiwzilosc - pzildilosc), 6);
+                        pwiwzilosc = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound((pwiwzilosc - pzildilosc), 6);
                         pzilist[i]["ilosc"] = 0;
                     }
                     else
                     {
-                        decimal pomilosc = BaseClasses.PriceComputator.LordaRel.DecimalRound((pzildilosc - pwiwzilosc), 6);
+                        decimal pomilosc = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound((pzildilosc - pwiwzilosc), 6);
                         pzilist[i]["ilosc"] = pomilosc;
                         // The remainder changes the line's values, so net, gross and tax are
                         // recomputed for the new quantity. Fully used rows are not recomputed;
@@ -587,7 +587,7 @@ namespace DatabaseLibraries.Helpers
                 if (!dcit.ContainsKey(idTowaru))
                     dcit.Add(idTowaru, DataGettingHelper.ToDecimalRounded(dataTable.Rows[i]["ilosc"], 0m, 6));
                 else
-                    dcit[idTowaru] = BaseClasses.PriceComputator.LordaRel.DecimalRound(dcit[idTowaru] + DataGettingHelper.ToDecimalRounded(dataTable.Rows[i]["ilosc"], 0m, 6), 6);
+                    dcit[idTowaru] = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(dcit[idTowaru] + DataGettingHelper.ToDecimalRounded(dataTable.Rows[i]["ilosc"], 0m, 6), 6);
             }
 
             return dcit;

@@ -311,26 +311,26 @@ namespace DatabaseLibraries.Helpers
             // The gross minus net difference is rounded before scaling. Each branch then derives
             // the third figure from the other two, so net plus difference equals gross to the
             // cent.
-            decimal wartoscUpustu = LordaRel.DecimalRound(wartoscBrutto - wartosnetto, 2);
+            decimal wartoscUpustu = Zaokraglanie.DecimalRound(wartoscBrutto - wartosnetto, 2);
             row["CenaZakupuWartoscNetto"] = wartosnetto;
             row["WartoscBrutto"] = wartoscBrutto;
             row["WartoscNetto"] = wartoscUpustu;
 
-            decimal wartoscUpustuPrzeliczona = LordaRel.DecimalRound(wartoscUpustu * przelicznik, 2);
+            decimal wartoscUpustuPrzeliczona = Zaokraglanie.DecimalRound(wartoscUpustu * przelicznik, 2);
             // Example: net 100.00, gross 123.00, Przelicznik 1.5. The difference 23.00 becomes
             // 34.50. Net mode gives net 150.00 and gross 184.50. Gross mode gives gross 184.50 and
             // net 150.00. In both branches CenaZakupuWartoscNetto ends up holding the scaled
             // difference.
             if (liczOdCenBrutto)
             {
-                decimal wartoscBruttoPrzeliczona = LordaRel.DecimalRound(wartoscBrutto * przelicznik, 2);
+                decimal wartoscBruttoPrzeliczona = Zaokraglanie.DecimalRound(wartoscBrutto * przelicznik, 2);
                 row["CenaZakupuWartoscNetto"] = wartoscUpustuPrzeliczona;
                 row["WartoscNetto"] = (wartoscBruttoPrzeliczona - wartoscUpustuPrzeliczona);
                 row["WartoscBrutto"] = wartoscBruttoPrzeliczona;
             }
             else
             {
-                decimal wartoscNettoPrzeliczona = LordaRel.DecimalRound(wartosnetto * przelicznik, 2);
+                decimal wartoscNettoPrzeliczona = Zaokraglanie.DecimalRound(wartosnetto * przelicznik, 2);
                 row["CenaZakupuWartoscNetto"] = wartoscUpustuPrzeliczona;
                 row["WartoscNetto"] = wartoscNettoPrzeliczona;
                 row["WartoscBrutto"] = (wartoscNettoPrzeliczona + wartoscUpustuPrzeliczona);
@@ -356,22 +356,22 @@ namespace DatabaseLibraries.Helpers
                 out decimal cenaZakupuUpustNetto, out decimal cenaZakupuUpustBrutto,
                 out decimal doZaplaty, out decimal doZaplatyBrutto, out decimal wartosnetto, out decimal wartoscBrutto);
 
-            decimal wartoscUpustu = LordaRel.DecimalRound((wartoscBrutto - wartosnetto), 2);
+            decimal wartoscUpustu = Zaokraglanie.DecimalRound((wartoscBrutto - wartosnetto), 2);
             row["CenaZakupuWartoscNetto"] = wartosnetto;
             row["WartoscBrutto"] = wartoscBrutto;
             row["WartoscNetto"] = wartoscUpustu;
 
-            decimal wartoscUpustuPrzeliczona = LordaRel.DecimalRound((wartoscUpustu * przelicznik), 2);
+            decimal wartoscUpustuPrzeliczona = Zaokraglanie.DecimalRound((wartoscUpustu * przelicznik), 2);
             if (liczOdCenBrutto)
             {
-                decimal wartoscBruttoPrzeliczona = LordaRel.DecimalRound(wartoscBrutto * przelicznik, 2);
+                decimal wartoscBruttoPrzeliczona = Zaokraglanie.DecimalRound(wartoscBrutto * przelicznik, 2);
                 row["CenaZakupuWartoscNetto"] = wartoscUpustuPrzeliczona;
                 row["WartoscNetto"] = (wartoscBruttoPrzeliczona - wartoscUpustuPrzeliczona);
                 row["WartoscBrutto"] = wartoscBruttoPrzeliczona;
             }
             else
             {
-                decimal wartoscNettoPrzeliczona = LordaRel.DecimalRound((wartosnetto * przelicznik), 2);
+                decimal wartoscNettoPrzeliczona = Zaokraglanie.DecimalRound((wartosnetto * przelicznik), 2);
                 row["CenaZakupuWartoscNetto"] = wartoscUpustuPrzeliczona;
                 row["WartoscNetto"] = wartoscNettoPrzeliczona;
                 row["WartoscBrutto"] = (wartoscNettoPrzeliczona + wartoscUpustuPrzeliczona);
@@ -410,7 +410,7 @@ namespace DatabaseLibraries.Helpers
                 // Groups every remaining row of a product by net purchase price rounded to 8
                 // places, whether or not the rows are neighbours. Convert.ToDecimal throws on
                 // DBNull, so every remaining row needs a net price.
-                foreach (var towarGroup in wierszeDokumentu.GroupBy(o => LordaRel.DecimalRound(Convert.ToDecimal(o["CenaZakupuNetto"]), 8)))
+                foreach (var towarGroup in wierszeDokumentu.GroupBy(o => Zaokraglanie.DecimalRound(Convert.ToDecimal(o["CenaZakupuNetto"]), 8)))
                 {
                     // ID, both unit prices and LiczOdCenBrutto come from the first row of the
                     // group. Quantity and values are summed over the whole group.
@@ -422,7 +422,7 @@ namespace DatabaseLibraries.Helpers
                     newRow["Towar_Nazwa"] = towar?.Nazwa ?? string.Empty;
                     newRow["Towar_Oznaczenie"] = towar?.OznaczenieKodowe ?? string.Empty;
                     newRow["Towar_Jednostka"] = towar?.Jednostka ?? string.Empty;
-                    newRow["Ilosc"] = towarGroup.Sum(o => LordaRel.DecimalRound(Convert.ToDecimal(o["Ilosc"]), CCommonSettings.MiejscPoPrzecinkuIlosc));
+                    newRow["Ilosc"] = towarGroup.Sum(o => Zaokraglanie.DecimalRound(Convert.ToDecimal(o["Ilosc"]), CCommonSettings.MiejscPoPrzecinkuIlosc));
                     newRow["CenaNetto"] = row["CenaZakupuNetto"];
                     newRow["CenaBrutto"] = row["CenaZakupuBrutto"];
                     newRow["ZakupWartoscNetto"] = towarGroup.Sum(o => DataGettingHelper.ToDecimal(o["CenaZakupuWartoscNetto"]));
@@ -480,7 +480,7 @@ namespace DatabaseLibraries.Helpers
                         // The merged row is the later one, so its ID and other fields survive. Its
                         // values are recomputed for the summed quantity. RemoveAt works on the
                         // filtered copy, not on the grouped lists.
-                        wierszeDokumentu[i + 1]["Ilosc"] = LordaRel.DecimalRound((ilosc + ilosc1), CCommonSettings.MiejscPoPrzecinkuIlosc);
+                        wierszeDokumentu[i + 1]["Ilosc"] = Zaokraglanie.DecimalRound((ilosc + ilosc1), CCommonSettings.MiejscPoPrzecinkuIlosc);
                         MnozWartosci(wierszeDokumentu[i + 1], ilosc + ilosc1);
                         wierszeDokumentu.RemoveAt(i);
                     }
@@ -537,12 +537,12 @@ namespace DatabaseLibraries.Helpers
                     // rows keep their old values, because later steps drop them by quantity.
                     if (ilosc >= iloscZPZ)
                     {
-                        ilosc = LordaRel.DecimalRound((ilosc - iloscZPZ), 6);
+                        ilosc = Zaokraglanie.DecimalRound((ilosc - iloscZPZ), 6);
                         wierszeDokumentu[index]["Ilosc"] = 0;
                     }
                     else
                     {
-                        decimal ilosc2 = LordaRel.DecimalRound((iloscZPZ - ilosc), 6);
+                        decimal ilosc2 = Zaokraglanie.DecimalRound((iloscZPZ - ilosc), 6);
                         wierszeDokumentu[index]["Ilosc"] = ilosc2;
                         MnozWartosci(wierszeDokumentu[index], ilosc2);
                         ilosc = decimal.Zero;
@@ -574,7 +574,7 @@ namespace DatabaseLibraries.Helpers
                 }
                 else
                 {
-                    result[idTowaru] = LordaRel.DecimalRound(result[idTowaru] + DataGettingHelper.ToDecimalRounded(dt.Rows[i]["Ilosc"], decimal.Zero, 6), 6);
+                    result[idTowaru] = Zaokraglanie.DecimalRound(result[idTowaru] + DataGettingHelper.ToDecimalRounded(dt.Rows[i]["Ilosc"], decimal.Zero, 6), 6);
                 }
             }
 

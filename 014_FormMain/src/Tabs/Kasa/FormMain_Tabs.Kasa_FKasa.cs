@@ -491,7 +491,7 @@ namespace FormMain.Tabs.Kasa
 				catch
 				{ }
 
-				(saldo.Rows[i][1]) = LordaRel.Round(przychod - rozchod, 4);
+				(saldo.Rows[i][1]) = Zaokraglanie.Round(przychod - rozchod, 4);
 			}
 
 			this.GridControlSaldo.DataSource = saldo;

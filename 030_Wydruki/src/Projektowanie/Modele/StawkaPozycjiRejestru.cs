@@ -22,7 +22,7 @@ namespace Wydruki.Projektowanie.Modele
         {
             get
             {
-                return LordaRel.DecimalRound( Netto + PTU, 2 );
+                return Zaokraglanie.DecimalRound( Netto + PTU, 2 );
             }
         }
 
@@ -58,8 +58,8 @@ namespace Wydruki.Projektowanie.Modele
         {
             if ( Waluty.WalutaObca( walutaSymbol ) )
             {
-                Netto = LordaRel.DecimalRound( wartoscNetto * walutaKurs, 2 );
-                PTU = LordaRel.DecimalRound( kwotaVat * walutaKurs, 2 );
+                Netto = Zaokraglanie.DecimalRound( wartoscNetto * walutaKurs, 2 );
+                PTU = Zaokraglanie.DecimalRound( kwotaVat * walutaKurs, 2 );
             }
             else
             {
@@ -76,13 +76,13 @@ namespace Wydruki.Projektowanie.Modele
         {
             if ( Waluty.WalutaObca(walutaSymbol) )
             {
-                PTU = LordaRel.DecimalRound( kwotaVat * walutaKurs, 2 );
-                var brutto = LordaRel.DecimalRound( wartoscBrutto * walutaKurs,2 );
-                Netto = LordaRel.DecimalRound( brutto -PTU,2);
+                PTU = Zaokraglanie.DecimalRound( kwotaVat * walutaKurs, 2 );
+                var brutto = Zaokraglanie.DecimalRound( wartoscBrutto * walutaKurs,2 );
+                Netto = Zaokraglanie.DecimalRound( brutto -PTU,2);
             }else
             {
                 PTU = kwotaVat;
-                Netto = LordaRel.DecimalRound( wartoscBrutto - kwotaVat, 2 );
+                Netto = Zaokraglanie.DecimalRound( wartoscBrutto - kwotaVat, 2 );
             }
         }
 

@@ -64,13 +64,13 @@ namespace Wydruki.Projektowanie.Modele {
 				// PLN net + VAT = gross holds exactly. For example, net 100.00 and VAT 23.00 at a
 				// rate of 4.2153 give 421.53 + 96.95 = 518.48.
 				if (korekta.LicznikFaktury.SposobLiczenia == SposobLiczenia.PoCenachNetto) {
-					pos.Faktura.KwotaNettoPLN = LordaRel.DecimalRound(pos.Faktura.KwotaNetto * przelicznik1, 2);
-					pos.Faktura.KwotaVATPLN = LordaRel.DecimalRound(pos.Faktura.KwotaVAT * przelicznik1, 2);
-					pos.Faktura.KwotaBruttoPLN = LordaRel.DecimalRound(pos.Faktura.KwotaNettoPLN + pos.Faktura.KwotaVATPLN, 2);
+					pos.Faktura.KwotaNettoPLN = Zaokraglanie.DecimalRound(pos.Faktura.KwotaNetto * przelicznik1, 2);
+					pos.Faktura.KwotaVATPLN = Zaokraglanie.DecimalRound(pos.Faktura.KwotaVAT * przelicznik1, 2);
+					pos.Faktura.KwotaBruttoPLN = Zaokraglanie.DecimalRound(pos.Faktura.KwotaNettoPLN + pos.Faktura.KwotaVATPLN, 2);
 				} else {
-					pos.Faktura.KwotaBruttoPLN = LordaRel.DecimalRound(pos.Faktura.KwotaBrutto * przelicznik1, 2);
-					pos.Faktura.KwotaVATPLN = LordaRel.DecimalRound(pos.Faktura.KwotaVAT * przelicznik1, 2);
-					pos.Faktura.KwotaNettoPLN = LordaRel.DecimalRound(pos.Faktura.KwotaBruttoPLN - pos.Faktura.KwotaVATPLN, 2);
+					pos.Faktura.KwotaBruttoPLN = Zaokraglanie.DecimalRound(pos.Faktura.KwotaBrutto * przelicznik1, 2);
+					pos.Faktura.KwotaVATPLN = Zaokraglanie.DecimalRound(pos.Faktura.KwotaVAT * przelicznik1, 2);
+					pos.Faktura.KwotaNettoPLN = Zaokraglanie.DecimalRound(pos.Faktura.KwotaBruttoPLN - pos.Faktura.KwotaVATPLN, 2);
 				}
 
 				pos.Korekta.KwotaNetto = opisStawki2.WartoscNetto;
@@ -81,13 +81,13 @@ namespace Wydruki.Projektowanie.Modele {
 				// The correction side follows the same rule as the invoice side, but uses its own
 				// counter's method and the third rate.
 				if (korekta.LicznikKorekty.SposobLiczenia == SposobLiczenia.PoCenachNetto) {
-					pos.Korekta.KwotaNettoPLN = LordaRel.DecimalRound(pos.Korekta.KwotaNetto * przelicznik2, 2);
-					pos.Korekta.KwotaVATPLN = LordaRel.DecimalRound(pos.Korekta.KwotaVAT * przelicznik2, 2);
-					pos.Korekta.KwotaBruttoPLN = LordaRel.DecimalRound(pos.Korekta.KwotaNettoPLN + pos.Korekta.KwotaVATPLN, 2);
+					pos.Korekta.KwotaNettoPLN = Zaokraglanie.DecimalRound(pos.Korekta.KwotaNetto * przelicznik2, 2);
+					pos.Korekta.KwotaVATPLN = Zaokraglanie.DecimalRound(pos.Korekta.KwotaVAT * przelicznik2, 2);
+					pos.Korekta.KwotaBruttoPLN = Zaokraglanie.DecimalRound(pos.Korekta.KwotaNettoPLN + pos.Korekta.KwotaVATPLN, 2);
 				} else {
-					pos.Korekta.KwotaBruttoPLN = LordaRel.DecimalRound(pos.Korekta.KwotaBrutto * przelicznik2, 2);
-					pos.Korekta.KwotaVATPLN = LordaRel.DecimalRound(pos.Korekta.KwotaVAT * przelicznik2, 2);
-					pos.Korekta.KwotaNettoPLN = LordaRel.DecimalRound(pos.Korekta.KwotaBruttoPLN - pos.Korekta.KwotaVATPLN, 2);
+					pos.Korekta.KwotaBruttoPLN = Zaokraglanie.DecimalRound(pos.Korekta.KwotaBrutto * przelicznik2, 2);
+					pos.Korekta.KwotaVATPLN = Zaokraglanie.DecimalRound(pos.Korekta.KwotaVAT * przelicznik2, 2);
+					pos.Korekta.KwotaNettoPLN = Zaokraglanie.DecimalRound(pos.Korekta.KwotaBruttoPLN - pos.Korekta.KwotaVATPLN, 2);
 				}
 
 

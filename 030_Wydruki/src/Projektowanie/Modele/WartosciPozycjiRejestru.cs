@@ -53,18 +53,18 @@ namespace Wydruki.Projektowanie.Modele {
 		/// contribute only to net.
 		/// </summary>
 		public decimal SumaPTU {
-			get { return LordaRel.DecimalRound(Stawka0.PTU + Stawka3.PTU + Stawka5.PTU + Stawka7.PTU + Stawka8.PTU + Stawka22.PTU + Stawka23.PTU, 2); }
+			get { return Zaokraglanie.DecimalRound(Stawka0.PTU + Stawka3.PTU + Stawka5.PTU + Stawka7.PTU + Stawka8.PTU + Stawka22.PTU + Stawka23.PTU, 2); }
 		}
 
 		public decimal SumaNetto {
 			// Net covers all thirteen buckets, including the non-numeric ones.
-			get { return LordaRel.DecimalRound(Stawka0.Netto + Stawka3.Netto + Stawka5.Netto + Stawka7.Netto + Stawka8.Netto + Stawka22.Netto + Stawka23.Netto + StawkaNP.Netto + StawkaOO.Netto + StawkaWDT.Netto + StawkaEXPORT.Netto + StawkaZW.Netto + StawkaPUSTA.Netto, 2); }
+			get { return Zaokraglanie.DecimalRound(Stawka0.Netto + Stawka3.Netto + Stawka5.Netto + Stawka7.Netto + Stawka8.Netto + Stawka22.Netto + Stawka23.Netto + StawkaNP.Netto + StawkaOO.Netto + StawkaWDT.Netto + StawkaEXPORT.Netto + StawkaZW.Netto + StawkaPUSTA.Netto, 2); }
 		}
 
 		public decimal SumaBrutto {
 			// Gross is derived as net plus VAT rather than summed from the buckets' own gross
 			// values.
-			get { return LordaRel.DecimalRound(SumaNetto + SumaPTU, 2); }
+			get { return Zaokraglanie.DecimalRound(SumaNetto + SumaPTU, 2); }
 		}
 	}
 }

@@ -22,27 +22,27 @@ namespace Wydruki.Projektowanie.Modele {
 
 		public decimal SumaPTU {
 			// With an empty dictionary the sum is zero.
-			get { return LordaRel.DecimalRound(Stawki.Count != 0 ? Stawki.Values.Sum(a => a.KwotaVAT) : 0, 2); }
+			get { return Zaokraglanie.DecimalRound(Stawki.Count != 0 ? Stawki.Values.Sum(a => a.KwotaVAT) : 0, 2); }
 		}
 
 		public decimal SumaNetto {
-			get { return LordaRel.DecimalRound(Stawki.Count != 0 ? Stawki.Values.Sum(a => a.KwotaNetto) : 0, 2); }
+			get { return Zaokraglanie.DecimalRound(Stawki.Count != 0 ? Stawki.Values.Sum(a => a.KwotaNetto) : 0, 2); }
 		}
 
 		public decimal SumaBrutto {
-			get { return LordaRel.DecimalRound(SumaNetto + SumaPTU, 2); }
+			get { return Zaokraglanie.DecimalRound(SumaNetto + SumaPTU, 2); }
 		}
 
 		public decimal SumaPTUPLN {
-			get { return LordaRel.DecimalRound(Stawki.Count != 0 ? Stawki.Values.Sum(a => a.KwotaVATPLN) : 0, 2); }
+			get { return Zaokraglanie.DecimalRound(Stawki.Count != 0 ? Stawki.Values.Sum(a => a.KwotaVATPLN) : 0, 2); }
 		}
 
 		public decimal SumaNettoPLN {
-			get { return LordaRel.DecimalRound(Stawki.Count != 0 ? Stawki.Values.Sum(a => a.KwotaNettoPLN) : 0, 2); }
+			get { return Zaokraglanie.DecimalRound(Stawki.Count != 0 ? Stawki.Values.Sum(a => a.KwotaNettoPLN) : 0, 2); }
 		}
 
 		public decimal SumaBruttoPLN {
-			get { return LordaRel.DecimalRound(SumaNettoPLN + SumaPTUPLN, 2); }
+			get { return Zaokraglanie.DecimalRound(SumaNettoPLN + SumaPTUPLN, 2); }
 		}
 
 		/// <summary>

@@ -413,7 +413,7 @@ namespace Wydruki.RaportyPDF.Nowe
 					// The amount is written in minor units: 1234.567 rounds to 1234.57, then times
 					// 100 gives 123457. Amounts above int.MaxValue / 100 (about 21.47 million)
 					// make Convert.ToInt32 throw.
-					string value = Convert.ToInt32(BaseClasses.PriceComputator.LordaRel.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100m).ToString(FakturaMarzaStale.rYKgbSmBkrW5h);
+					string value = Convert.ToInt32(BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100m).ToString(FakturaMarzaStale.rYKgbSmBkrW5h);
 					stringBuilder.Append(value);
 					stringBuilder.Append('|');
 					string text3 = faktura.OpisFaktury[FakturaMarzaStale.xKkXpg7DYO2bv].ToString();

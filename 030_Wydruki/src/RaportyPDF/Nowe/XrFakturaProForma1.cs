@@ -290,7 +290,7 @@ namespace Wydruki.RaportyPDF.Nowe
 					// The QR amount is the gross after discount, rounded to 2 places and taken in
 					// minor units, e.g. 1234.565 rounds to 1234.57 and becomes 123457,
 					// held in a 64-bit integer.
-					string gross = Convert.ToInt64(LordaRel.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100).ToString(ResourceStrings.a(1740381975));
+					string gross = Convert.ToInt64(Zaokraglanie.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100).ToString(ResourceStrings.a(1740381975));
 					upsTagValue.Append(gross);
 					upsTagValue.Append('|');
 					string reference = (faktura.OpisFaktury[ResourceStrings.a(1740410669)].ToString());

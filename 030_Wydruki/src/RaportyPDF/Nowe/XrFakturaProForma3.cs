@@ -126,7 +126,7 @@ namespace Wydruki.RaportyPDF.Nowe {
                     qrBuilder.Append('|');
                     // The gross total after discount goes in as whole hundredths: 1234.565 rounds
                     // to 1234.57 and becomes 123457, held in a 64-bit integer.
-                    string qrBrutto = Convert.ToInt64((LordaRel.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2)) * 100).ToString(ResourceStrings.a(1740381975));
+                    string qrBrutto = Convert.ToInt64((Zaokraglanie.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2)) * 100).ToString(ResourceStrings.a(1740381975));
                     qrBuilder.Append(qrBrutto);
                     qrBuilder.Append('|');
                     string name = faktura.OpisFaktury[ResourceStrings.a(1740410669)].ToString();

@@ -141,7 +141,7 @@ namespace Wydruki.RaportyPDF.Nowe
 
                     // The gross total is rounded to 2 places and sent as whole hundredths. For
                     // example, 123.456 becomes 123.46, then 12346, held in a 64-bit integer.
-                    var wartoscBruttoPoRabacie = Convert.ToInt64(LordaRel.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100).ToString("D");
+                    var wartoscBruttoPoRabacie = Convert.ToInt64(Zaokraglanie.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100).ToString("D");
                     sb.Append(wartoscBruttoPoRabacie);
 
                     sb.Append('|');

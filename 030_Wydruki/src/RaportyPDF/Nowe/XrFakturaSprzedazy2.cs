@@ -318,7 +318,7 @@ namespace Wydruki.RaportyPDF.Nowe
                     // example, 123.456 becomes 123.46 and then 12346. Convert.ToInt32 throws
                     // OverflowException above int.MaxValue, which is 21,474,836.47 in currency
                     // units.
-                    string kwota_brutto_grosze = Convert.ToInt32(BaseClasses.PriceComputator.LordaRel.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100m).ToString("D");
+                    string kwota_brutto_grosze = Convert.ToInt32(BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100m).ToString("D");
 
                     qrSb.Append(kwota_brutto_grosze);
 

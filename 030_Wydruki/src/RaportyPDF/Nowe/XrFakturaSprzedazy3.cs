@@ -284,7 +284,7 @@ namespace Wydruki.RaportyPDF.Nowe
                     // Gross after discount, rounded to 2 places and expressed in hundredths,
                     // left-padded to six digits: 123.45 gives "012345". A 64-bit integer holds
                     // large totals.
-                    string kwotaBez = Convert.ToInt64((LordaRel.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100)).ToString("000000");
+                    string kwotaBez = Convert.ToInt64((Zaokraglanie.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100)).ToString("000000");
                     qrCodeText.Append(kwotaBez);
                     qrCodeText.Append('|');
 

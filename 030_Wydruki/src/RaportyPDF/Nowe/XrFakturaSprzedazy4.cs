@@ -292,7 +292,7 @@ namespace Wydruki.RaportyPDF.Nowe
                     // rounded to 2 places first, so multiplying by 100 gives a whole number. The
                     // amount is converted to a 64-bit integer, which holds the full 11-digit
                     // field.
-                    string brutto = Convert.ToInt64(LordaRel.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100).ToString("00000000000");
+                    string brutto = Convert.ToInt64(Zaokraglanie.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100).ToString("00000000000");
                     tekst.Append(brutto);
                     tekst.Append('|');
                     string uwagi = faktura.OpisFaktury[Strings.NazwaFirmy].ToString();

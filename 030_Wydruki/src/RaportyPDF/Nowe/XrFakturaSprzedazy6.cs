@@ -340,7 +340,7 @@ namespace Wydruki.RaportyPDF.Nowe
 					// The gross total after discount is rounded to 2 places and written in minor
 					// units with no separator, e.g. 1234.565 rounds to 1234.57 and becomes
 					// "123457", held in a 64-bit integer.
-					var wyraz = Convert.ToInt64(LordaRel.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100).ToString("0");
+					var wyraz = Convert.ToInt64(Zaokraglanie.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100).ToString("0");
 					builder.Append(wyraz);
 					builder.Append("|");
 

@@ -234,7 +234,7 @@ namespace Wydruki.RaportyPDF.Nowe
                     // The amount goes into the code in minor units as a whole number: 123.456
                     // rounds to 123.46, times 100 gives 12346. Convert.ToInt32 throws for totals
                     // above Int32.MaxValue / 100.
-                    string tmpkwota = Convert.ToInt32(LordaRel.DecimalRound(rachunek.LicznikRachunku.SumaBruttoPoRabacie, 2) * 100).ToString("0");
+                    string tmpkwota = Convert.ToInt32(Zaokraglanie.DecimalRound(rachunek.LicznikRachunku.SumaBruttoPoRabacie, 2) * 100).ToString("0");
                     builder.Append(tmpkwota);
 
                     builder.Append('|');

@@ -574,8 +574,8 @@ namespace Sklepy.BaseLinker.Imports
                 {
                     // Markup in percent on net prices, using values rounded to 2 decimals.
                     // Example: purchase 80.00, sale 100.00 gives (10000 - 8000) / 80 = 25.0000.
-                    narzut = (LordaRel.DecimalRound(100 * nettoSprzedaz, 2) - LordaRel.DecimalRound(100 * nettoZakup, 2)) / nettoZakup;
-                    narzut = LordaRel.DecimalRound(narzut, 4);
+                    narzut = (Zaokraglanie.DecimalRound(100 * nettoSprzedaz, 2) - Zaokraglanie.DecimalRound(100 * nettoZakup, 2)) / nettoZakup;
+                    narzut = Zaokraglanie.DecimalRound(narzut, 4);
                 }
                 cenaTowaruSprzedaz.Narzut = narzut;
             }

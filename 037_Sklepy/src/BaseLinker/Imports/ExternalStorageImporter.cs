@@ -1328,12 +1328,12 @@ namespace Sklepy.BaseLinker.Imports
                 // Equal net prices leave the markup at 0 without doing the division.
                 if (cenaNettoPoRabacieSprzed != cenaNettoPoRabacieZakup)
                 {
-                    var wyliczonaCenaSprzedazyNetto = LordaRel.DecimalRound(new decimal(100) * cenaNettoPoRabacieSprzed, 2);
-                    var wyliczonaCenaZakupu = LordaRel.DecimalRound(new decimal(100) * cenaNettoPoRabacieZakup, 2);
+                    var wyliczonaCenaSprzedazyNetto = Zaokraglanie.DecimalRound(new decimal(100) * cenaNettoPoRabacieSprzed, 2);
+                    var wyliczonaCenaZakupu = Zaokraglanie.DecimalRound(new decimal(100) * cenaNettoPoRabacieZakup, 2);
                     // Both prices are scaled by 100 before subtracting, so the markup comes out as
                     // a percentage of the purchase price, rounded to 4 places. With purchase 80.00
                     // and sale 100.00 this gives (10000 - 8000) / 80 = 25.
-                    narzut = LordaRel.DecimalRound((wyliczonaCenaSprzedazyNetto - wyliczonaCenaZakupu) / cenaNettoPoRabacieZakup, 4);
+                    narzut = Zaokraglanie.DecimalRound((wyliczonaCenaSprzedazyNetto - wyliczonaCenaZakupu) / cenaNettoPoRabacieZakup, 4);
                 }
                 cenaTowaruSprzedaz.Narzut = narzut;
             }

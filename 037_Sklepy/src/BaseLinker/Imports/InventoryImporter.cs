@@ -1565,7 +1565,7 @@ namespace Sklepy.BaseLinker.Imports
                 {
                     // Markup in percent with four decimals, from prices rounded to two places:
                     // purchase 80.00 and sale 100.00 give (10000 − 8000) / 80 = 25.0000.
-                    narzutCentowy = LordaRel.DecimalRound((LordaRel.DecimalRound((decimal)100 * cenaSprzedazy, 2) - LordaRel.DecimalRound((decimal)100 * cenaZakupu, 2)) / cenaZakupu, 4);
+                    narzutCentowy = Zaokraglanie.DecimalRound((Zaokraglanie.DecimalRound((decimal)100 * cenaSprzedazy, 2) - Zaokraglanie.DecimalRound((decimal)100 * cenaZakupu, 2)) / cenaZakupu, 4);
                 }
                 cenaTowaruSprzedaz.Narzut = narzutCentowy;
             }

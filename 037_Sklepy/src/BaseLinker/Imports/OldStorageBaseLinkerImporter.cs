@@ -941,7 +941,7 @@ namespace Sklepy.BaseLinker.Imports
             {
                 decimal dec_Narzut = 0;
                 if (dec_bazowa_cena_sprzedazy_bez_vat != dec_bazowa_cena_zakupu_bez_vat)
-                    dec_Narzut = BaseClasses.PriceComputator.LordaRel.DecimalRound(((BaseClasses.PriceComputator.LordaRel.DecimalRound(100 * dec_bazowa_cena_sprzedazy_bez_vat, 2)) - (BaseClasses.PriceComputator.LordaRel.DecimalRound(100 * dec_bazowa_cena_zakupu_bez_vat, 2))) / dec_bazowa_cena_zakupu_bez_vat, 4);
+                    dec_Narzut = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(((BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(100 * dec_bazowa_cena_sprzedazy_bez_vat, 2)) - (BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(100 * dec_bazowa_cena_zakupu_bez_vat, 2))) / dec_bazowa_cena_zakupu_bez_vat, 4);
                 cenaTowaruSprzedaz.Narzut = dec_Narzut;
             }
             else

@@ -1180,8 +1180,8 @@ namespace Sklepy.PrestaShop.Imports
                 {
                     // Markup in percent relative to the purchase price, rounded to four places.
                     // Purchase 80.00 and sale 100.00 give (10000 - 8000) / 80 = 25.
-                    narzut = (BaseClasses.PriceComputator.LordaRel.DecimalRound(100 * cenaSprzedazyNetto, 2) - BaseClasses.PriceComputator.LordaRel.DecimalRound(100 * cenaNetto, 2)) / cenaNetto;
-                    narzut = BaseClasses.PriceComputator.LordaRel.DecimalRound(narzut, 4);
+                    narzut = (BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(100 * cenaSprzedazyNetto, 2) - BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(100 * cenaNetto, 2)) / cenaNetto;
+                    narzut = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(narzut, 4);
                 }
                 cenaTowaruSprzedaz.Narzut = narzut;
             }

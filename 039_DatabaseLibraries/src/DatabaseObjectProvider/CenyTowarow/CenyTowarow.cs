@@ -74,10 +74,10 @@ namespace DatabaseLibraries.DatabaseObjectProvider.CenyTowarow
         {
             Towar towar = Towar.WczytajTowar(idTowaru);
 
-            var netto = LordaRel.DecimalRound(cenaNetto, 4);
+            var netto = Zaokraglanie.DecimalRound(cenaNetto, 4);
             // Gross price is net plus VAT, rounded to 4 places, e.g. 100 net at 23% gives
             // 123.0000.
-            var brutto = LordaRel.DecimalRound(netto * (100m + StawkiVATHelper.ToCalculation(towar.Dokument.CenaZakupuVat)) / 100m, 4);
+            var brutto = Zaokraglanie.DecimalRound(netto * (100m + StawkiVATHelper.ToCalculation(towar.Dokument.CenaZakupuVat)) / 100m, 4);
 
             // Single throws unless the product has exactly one price of the default purchase type.
             var cenaZakupu = towar.Dokument.Ceny.Single(t => t.GuidRodzajuCeny == BaseClasses.CCommonSettings.DomyslnyRodzajCenyZakupu);
@@ -88,8 +88,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.CenyTowarow
             {
                 // Sales net price is purchase net plus markup, e.g. 100 with a 25% markup gives
                 // 125.0000.
-                var nettoSprz = LordaRel.DecimalRound((netto * (100m + cenaSprzedazy.Narzut) / 100m), 4);
-                var bruttoSprz = LordaRel.DecimalRound((nettoSprz * (100m + StawkiVATHelper.ToCalculation(cenaSprzedazy.StawkaVat)) / 100m), 4);
+                var nettoSprz = Zaokraglanie.DecimalRound((netto * (100m + cenaSprzedazy.Narzut) / 100m), 4);
+                var bruttoSprz = Zaokraglanie.DecimalRound((nettoSprz * (100m + StawkiVATHelper.ToCalculation(cenaSprzedazy.StawkaVat)) / 100m), 4);
 
                 // Without this flag the sales prices are kept, and only their markup and margin
                 // are recalculated against the new purchase price.
@@ -130,7 +130,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.CenyTowarow
                 {
                     // Markup in percent over purchase net, both rounded to 2 places, e.g. purchase
                     // 80 and sale 100 give (10000 - 8000) / 80 = 25.
-                    narzut = LordaRel.DecimalRound((LordaRel.DecimalRound(100 * nettoSprz, 2) - LordaRel.DecimalRound(100 * netto, 2)) / netto, 4);
+                    narzut = Zaokraglanie.DecimalRound((Zaokraglanie.DecimalRound(100 * nettoSprz, 2) - Zaokraglanie.DecimalRound(100 * netto, 2)) / netto, 4);
                 }
 
                 sprzedaz.Narzut = narzut;

@@ -333,7 +333,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
 				// gross value in the order, rounded to 2 places. Example: rate gross 300 out of
 				// order gross 1000, value 500 gives 150.00. If the order's SumaBruttoPoRabacie is
 				// zero, this division throws.
-				var wartoscDlaTejStawki = LordaRel.DecimalRound((opis.WartoscBrutto / zamowienie.Licznik.SumaBruttoPoRabacie) * wartoscBrutto, 2);
+				var wartoscDlaTejStawki = Zaokraglanie.DecimalRound((opis.WartoscBrutto / zamowienie.Licznik.SumaBruttoPoRabacie) * wartoscBrutto, 2);
 				wartoscDlaKopiiZamowienia -= wartoscDlaTejStawki;
 				faktura.Add(new CFakturaPozycja
 				{
@@ -479,9 +479,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
 				// The names are swapped here: bruttoDoZaplaty holds the rounded net value of the
 				// rate and nettoDoZaplaty holds the rounded gross value. The lines below rely on
 				// this layout, so the difference is the VAT of the order for this rate.
-				decimal bruttoDoZaplaty = LordaRel.DecimalRound(stawkaZamowienia.WartoscNetto, 2),
-					nettoDoZaplaty = LordaRel.DecimalRound(stawkaZamowienia.WartoscBrutto, 2);
-				decimal vatDoZaplaty = LordaRel.DecimalRound((nettoDoZaplaty - bruttoDoZaplaty), 2);
+				decimal bruttoDoZaplaty = Zaokraglanie.DecimalRound(stawkaZamowienia.WartoscNetto, 2),
+					nettoDoZaplaty = Zaokraglanie.DecimalRound(stawkaZamowienia.WartoscBrutto, 2);
+				decimal vatDoZaplaty = Zaokraglanie.DecimalRound((nettoDoZaplaty - bruttoDoZaplaty), 2);
 				
 				// Advance payments are matched to order rates only by an equal StawkaVAT value. A
 				// payment at a rate the order does not have is never subtracted. Several payments
@@ -494,27 +494,27 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
 				// in advances. The VAT still due is the order VAT minus the advance VAT. Example:
 				// gross 1230.00 and VAT 230.00, minus an advance of 615.00 and 115.00, leaves
 				// 615.00 gross and 115.00 VAT.
-				nettoDoZaplaty = LordaRel.DecimalRound(nettoDoZaplaty - LordaRel.DecimalRound(bruttoZaliczki, 2), 2);
-				vatDoZaplaty = LordaRel.DecimalRound(vatDoZaplaty - LordaRel.DecimalRound(vatZaliczki, 2), 2);
+				nettoDoZaplaty = Zaokraglanie.DecimalRound(nettoDoZaplaty - Zaokraglanie.DecimalRound(bruttoZaliczki, 2), 2);
+				vatDoZaplaty = Zaokraglanie.DecimalRound(vatDoZaplaty - Zaokraglanie.DecimalRound(vatZaliczki, 2), 2);
 
 				opis.StawkaVat = vat;
-				opis.WartoscBrutto = LordaRel.DecimalRound(nettoDoZaplaty, 2);
+				opis.WartoscBrutto = Zaokraglanie.DecimalRound(nettoDoZaplaty, 2);
 				// Net is taken as remaining gross minus remaining VAT and is not recomputed from
 				// the rate. This way the final invoice's VAT plus the advances' VAT equals the
 				// order's VAT exactly.
-				opis.WartoscNetto = LordaRel.DecimalRound(nettoDoZaplaty - vatDoZaplaty, 2);
+				opis.WartoscNetto = Zaokraglanie.DecimalRound(nettoDoZaplaty - vatDoZaplaty, 2);
 				opis.UstawKursWaluty(WalutaSymbol, WalutaKurs, true);
 				opisyStawek.Add(opis);
 
-				suma = LordaRel.DecimalRound(suma + LordaRel.DecimalRound(nettoDoZaplaty - vatDoZaplaty, 2), 2);
-				sumaBrutto = LordaRel.DecimalRound(sumaBrutto + nettoDoZaplaty, 2);
+				suma = Zaokraglanie.DecimalRound(suma + Zaokraglanie.DecimalRound(nettoDoZaplaty - vatDoZaplaty, 2), 2);
+				sumaBrutto = Zaokraglanie.DecimalRound(sumaBrutto + nettoDoZaplaty, 2);
 			}
 
 			this.Licznik.Wyzeruj();
 			this.Licznik.UstawKursWaluty(WalutaKurs, WalutaSymbol);
 			// The amount paid comes from WartoscZaplacona as stored on the invoice, rounded to 2
 			// places.
-			this.Licznik.Zaplacono = LordaRel.DecimalRound(this.WartoscZaplacona, 2);
+			this.Licznik.Zaplacono = Zaokraglanie.DecimalRound(this.WartoscZaplacona, 2);
 			this.Licznik.WypelnijStawki(opisyStawek);
 			this.WartoscNetto = Licznik.SumaNettoPoRabacie.ToDecimalRounded(2);
 			this.WartoscBrutto = Licznik.SumaBruttoPoRabacie.ToDecimalRounded(2);

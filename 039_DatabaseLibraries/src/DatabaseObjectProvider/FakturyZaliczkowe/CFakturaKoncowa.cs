@@ -534,7 +534,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
 				var blokStawki = zamowieniePrzebieg.Licznik.OpisyStawek[i];
 				// Rounded to 2 places before it is subtracted, so the remainder for the last rate
 				// absorbs all rounding differences.
-				var wartoscBruttoStawki = LordaRel.DecimalRound(blokStawki.WartoscBrutto / zamowieniePrzebieg.Licznik.SumaBruttoPoRabacie * kwota, 2);
+				var wartoscBruttoStawki = Zaokraglanie.DecimalRound(blokStawki.WartoscBrutto / zamowieniePrzebieg.Licznik.SumaBruttoPoRabacie * kwota, 2);
 				brutto -= wartoscBruttoStawki;
 				pozycje.Add(
 					new CFakturaPozycja
@@ -739,9 +739,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
 				var blokStawki = ZamowienieDoKoncowej.Licznik.OpisyStawek[i];
 				var stawkaVAT = blokStawki.StawkaVat;
 
-				var wartoscNettoStawki = LordaRel.DecimalRound(blokStawki.WartoscNetto, 2);
-				var wartoscBruttoStawki = LordaRel.DecimalRound(blokStawki.WartoscBrutto, 2);
-				var wartoscVATstawki = LordaRel.DecimalRound(wartoscBruttoStawki - wartoscNettoStawki, 2);
+				var wartoscNettoStawki = Zaokraglanie.DecimalRound(blokStawki.WartoscNetto, 2);
+				var wartoscBruttoStawki = Zaokraglanie.DecimalRound(blokStawki.WartoscBrutto, 2);
+				var wartoscVATstawki = Zaokraglanie.DecimalRound(wartoscBruttoStawki - wartoscNettoStawki, 2);
 
 				// StawkaVAT is matched by equality, so a payment counts only toward the rate that
 				// is exactly the same.
@@ -752,25 +752,25 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
 				var wartoscPlatnosciNetto = platnosciZaliczkowe.Sum(x => x.WartoscBrutto);
 				var wartoscPlatnosciVAT = platnosciZaliczkowe.Sum(x => x.KwotaVAT);
 
-				wartoscBruttoStawki = LordaRel.DecimalRound(wartoscBruttoStawki - LordaRel.DecimalRound(wartoscPlatnosciNetto, 2), 2);
-				wartoscVATstawki = LordaRel.DecimalRound(wartoscVATstawki - LordaRel.DecimalRound(wartoscPlatnosciVAT, 2), 2);
+				wartoscBruttoStawki = Zaokraglanie.DecimalRound(wartoscBruttoStawki - Zaokraglanie.DecimalRound(wartoscPlatnosciNetto, 2), 2);
+				wartoscVATstawki = Zaokraglanie.DecimalRound(wartoscVATstawki - Zaokraglanie.DecimalRound(wartoscPlatnosciVAT, 2), 2);
 
 				stawka.StawkaVat = stawkaVAT;
-				stawka.WartoscBrutto = LordaRel.DecimalRound(wartoscBruttoStawki, 2);
-				stawka.WartoscNetto = LordaRel.DecimalRound(wartoscBruttoStawki - wartoscVATstawki, 2);
+				stawka.WartoscBrutto = Zaokraglanie.DecimalRound(wartoscBruttoStawki, 2);
+				stawka.WartoscNetto = Zaokraglanie.DecimalRound(wartoscBruttoStawki - wartoscVATstawki, 2);
 				// The resulting rates use this invoice's currency and rate, not the order's.
 				stawka.UstawKursWaluty(WalutaSymbol, WalutaKurs, true);
 				tmpStawki.Add(stawka);
 
-				wartoscNettoZaliczki = LordaRel.DecimalRound(wartoscNettoZaliczki + LordaRel.DecimalRound(wartoscBruttoStawki - wartoscVATstawki, 2), 2);
-				wartoscBruttoZaliczki = LordaRel.DecimalRound(wartoscBruttoZaliczki + wartoscBruttoStawki, 2);
+				wartoscNettoZaliczki = Zaokraglanie.DecimalRound(wartoscNettoZaliczki + Zaokraglanie.DecimalRound(wartoscBruttoStawki - wartoscVATstawki, 2), 2);
+				wartoscBruttoZaliczki = Zaokraglanie.DecimalRound(wartoscBruttoZaliczki + wartoscBruttoStawki, 2);
 			}
 
 			// Reset before filling, so WartoscNetto and WartoscBrutto reflect only these rates.
 			// The amount already paid comes from WartoscZaplacona and is rounded to 2 places.
 			Licznik.Wyzeruj();
 			Licznik.UstawKursWaluty(WalutaKurs, WalutaSymbol);
-			Licznik.Zaplacono = LordaRel.DecimalRound(WartoscZaplacona, 2);
+			Licznik.Zaplacono = Zaokraglanie.DecimalRound(WartoscZaplacona, 2);
 			Licznik.WypelnijStawki(tmpStawki);
 
 			WartoscNetto = DataGettingHelper.ToDecimalRounded(Licznik.SumaNettoPoRabacie, 2);

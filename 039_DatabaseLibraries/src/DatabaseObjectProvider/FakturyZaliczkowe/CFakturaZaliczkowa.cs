@@ -548,7 +548,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
                 // Example: order gross 300.00, split 100.00/100.00/100.00 over three rates,
                 // advance 100.00. The first two lines get 33.33 each and the last gets 100.00 −
                 // 66.66 = 34.34? No: it gets 100.00 − 33.33 − 33.33 = 33.34.
-                var brutto = LordaRel.DecimalRound(opisy.WartoscBrutto / ZamowienieDoZaliczki.Licznik.SumaBruttoPoRabacie * ZaliczkaBrutto, 2);
+                var brutto = Zaokraglanie.DecimalRound(opisy.WartoscBrutto / ZamowienieDoZaliczki.Licznik.SumaBruttoPoRabacie * ZaliczkaBrutto, 2);
                 reszta -= brutto;
                 PozycjeFaktury.Add(new CFakturaPozycja
                 {
@@ -585,9 +585,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
             Licznik.ObliczStawkiVAT();
 
             // Example: 1000.00 at a rate of 4.3215 gives 4321.50.
-            ZaliczkaBruttoWPLN = LordaRel.DecimalRound(ZaliczkaBrutto * WalutaKurs, 2);
+            ZaliczkaBruttoWPLN = Zaokraglanie.DecimalRound(ZaliczkaBrutto * WalutaKurs, 2);
             // Only WartoscBrutto is set here. WartoscNetto is not changed by this method.
-            WartoscBrutto = LordaRel.DecimalRound(ZaliczkaBrutto, 2);
+            WartoscBrutto = Zaokraglanie.DecimalRound(ZaliczkaBrutto, 2);
         }
 
         public int AuditDocumentId => ID;

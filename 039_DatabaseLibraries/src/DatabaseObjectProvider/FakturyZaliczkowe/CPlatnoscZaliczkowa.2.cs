@@ -33,7 +33,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
         /// Derived and never written to the row. It is gross minus net rounded to two places, e.g.
         /// 1230.00 - 1000.00 gives 230.00. StawkaVAT plays no part in it.
         /// </summary>
-        public decimal KwotaVAT => LordaRel.DecimalRound(WartoscBrutto - WartoscNetto, 2);
+        public decimal KwotaVAT => Zaokraglanie.DecimalRound(WartoscBrutto - WartoscNetto, 2);
 
         #endregion
 

@@ -49,7 +49,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
         /// </summary>
         public decimal KwotaVAT
         {
-            get => BaseClasses.PriceComputator.LordaRel.DecimalRound((WartoscBrutto - WartoscNetto), 2);
+            get => BaseClasses.PriceComputator.Zaokraglanie.DecimalRound((WartoscBrutto - WartoscNetto), 2);
         }
 
         public string WalutaSymbol { get; set; }

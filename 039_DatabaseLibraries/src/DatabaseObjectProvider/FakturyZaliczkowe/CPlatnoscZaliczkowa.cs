@@ -36,7 +36,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
         /// Derived on every read and never saved, so it follows any change to net or gross.
         /// Example: gross 123.00 minus net 100.00 gives 23.00.
         /// </summary>
-        public decimal KwotaVAT => LordaRel.DecimalRound(WartoscBrutto - WartoscNetto, 2);
+        public decimal KwotaVAT => Zaokraglanie.DecimalRound(WartoscBrutto - WartoscNetto, 2);
         public Guid? GuidDokumentuZaliczki { get; set; } = default;
         public Guid? GuidKorekty { get; set; } = default;
 

@@ -33,7 +33,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
         /// Gross minus net rounded to two places, e.g. 615.00 - 500.00 gives 115.00. It is computed
         /// on each read and never written to the row.
         /// </summary>
-        public decimal KwotaVAT => LordaRel.DecimalRound(WartoscBrutto - WartoscNetto, 2);
+        public decimal KwotaVAT => Zaokraglanie.DecimalRound(WartoscBrutto - WartoscNetto, 2);
 
         #endregion
 

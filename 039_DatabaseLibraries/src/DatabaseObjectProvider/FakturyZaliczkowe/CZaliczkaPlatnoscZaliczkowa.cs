@@ -37,7 +37,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
         /// Computed, not stored: gross minus net, rounded to 2 places. For example, 246.00 - 200.00
         /// = 46.00. Changing net or gross changes it.
         /// </summary>
-        public decimal KwotaVAT => LordaRel.DecimalRound(WartoscBrutto - WartoscNetto, 2);
+        public decimal KwotaVAT => Zaokraglanie.DecimalRound(WartoscBrutto - WartoscNetto, 2);
         public Guid? GuidDokumentuZaliczki { get; set; } = default;
         public Guid? GuidKorekty { get; set; } = default;
         /// <summary>

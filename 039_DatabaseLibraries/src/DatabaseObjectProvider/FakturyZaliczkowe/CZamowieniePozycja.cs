@@ -146,7 +146,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
         /// <summary>
         /// Rounded to 2 places, for example gross 123.456 and net 100.00 give 23.46.
         /// </summary>
-        public decimal KwotaVAT { get { return LordaRel.DecimalRound(WartoscBrutto - WartoscNetto, 2); } }
+        public decimal KwotaVAT { get { return Zaokraglanie.DecimalRound(WartoscBrutto - WartoscNetto, 2); } }
 
         #endregion
     }

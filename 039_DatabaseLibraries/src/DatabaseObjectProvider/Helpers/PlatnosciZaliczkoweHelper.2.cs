@@ -99,7 +99,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
         // Share in proportion to gross per rate, rounded to 2 places. Example: rate gross 600 of
         // total 1000, advance 100 gives 60.00; rounding drift lands on the last rate.
         var wartB =
-          LordaRel.DecimalRound(stawka.WartoscBrutto / licznik.SumaBruttoPoRabacie * zaliczka.WartoscBrutto, 2);
+          Zaokraglanie.DecimalRound(stawka.WartoscBrutto / licznik.SumaBruttoPoRabacie * zaliczka.WartoscBrutto, 2);
         num -= wartB;
         res.Add(new CZaliczkaPlatnoscZaliczkowa
         {

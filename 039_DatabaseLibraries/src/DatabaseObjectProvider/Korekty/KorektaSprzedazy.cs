@@ -1027,22 +1027,22 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
                 COpisStawki os = new COpisStawki();
                 COpisStawki sz = LicznikZamowieniaOryginal.OpisyStawek[i];
                 int vat = sz.StawkaVat;
-                decimal netto = LordaRel.DecimalRound(sz.WartoscNetto, 2);
-                decimal brutto = LordaRel.DecimalRound(sz.WartoscBrutto, 2);
-                decimal vata = LordaRel.DecimalRound(brutto - netto, 2);
+                decimal netto = Zaokraglanie.DecimalRound(sz.WartoscNetto, 2);
+                decimal brutto = Zaokraglanie.DecimalRound(sz.WartoscBrutto, 2);
+                decimal vata = Zaokraglanie.DecimalRound(brutto - netto, 2);
                 var zaliczki = PozycjePoprzednichZaliczekPrzedKorekta.Where(a => a.StawkaVAT == vat).ToList();
                 decimal bruttoZaliczki = zaliczki.Sum(x => x.WartoscBrutto);
                 decimal vatZaliczki = zaliczki.Sum(x => x.KwotaVAT);
                 // Advance sums are rounded before subtracting so each side is at 2 decimals. For
                 // example, 1230.00 gross ordered minus 615.00 gross advanced leaves 615.00.
-                brutto = LordaRel.DecimalRound(brutto - LordaRel.DecimalRound(bruttoZaliczki, 2), 2);
-                vata = LordaRel.DecimalRound(vata - LordaRel.DecimalRound(vatZaliczki, 2), 2);
+                brutto = Zaokraglanie.DecimalRound(brutto - Zaokraglanie.DecimalRound(bruttoZaliczki, 2), 2);
+                vata = Zaokraglanie.DecimalRound(vata - Zaokraglanie.DecimalRound(vatZaliczki, 2), 2);
                 os.StawkaVat = vat;
-                os.WartoscBrutto = LordaRel.DecimalRound(brutto, 2);
+                os.WartoscBrutto = Zaokraglanie.DecimalRound(brutto, 2);
                 // Net is derived as gross minus VAT, not subtracted directly. For example, a
                 // remaining gross of 615.00 with VAT 115.00 gives net 500.00, so the three amounts
                 // always add up.
-                os.WartoscNetto = LordaRel.DecimalRound(brutto - vata, 2);
+                os.WartoscNetto = Zaokraglanie.DecimalRound(brutto - vata, 2);
                 // The conversion is always done as from-gross (true), whatever the lines' own
                 // calculation mode.
                 os.UstawKursWaluty(Dokument.WalutaSymbolOryginal, Dokument.WalutaKursOryginal, true);
@@ -1054,17 +1054,17 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
                 COpisStawki os = new COpisStawki();
                 COpisStawki sz = LicznikZamowieniaKorekta.OpisyStawek[i];
                 int vat = sz.StawkaVat;
-                decimal netto = LordaRel.DecimalRound(sz.WartoscNetto, 2);
-                decimal brutto = LordaRel.DecimalRound(sz.WartoscBrutto, 2);
-                decimal vata = LordaRel.DecimalRound(brutto - netto, 2);
+                decimal netto = Zaokraglanie.DecimalRound(sz.WartoscNetto, 2);
+                decimal brutto = Zaokraglanie.DecimalRound(sz.WartoscBrutto, 2);
+                decimal vata = Zaokraglanie.DecimalRound(brutto - netto, 2);
                 var zaliczki = PozycjePoprzednichZaliczekPoKorekcie.Where(a => a.StawkaVAT == vat).ToList();
                 decimal bruttoZaliczki = zaliczki.Sum(x => x.WartoscBrutto);
                 decimal vatZaliczki = zaliczki.Sum(x => x.KwotaVAT);
-                brutto = LordaRel.DecimalRound(brutto - LordaRel.DecimalRound(bruttoZaliczki,2), 2);
-                vata = LordaRel.DecimalRound(vata - LordaRel.DecimalRound(vatZaliczki, 2), 2);
+                brutto = Zaokraglanie.DecimalRound(brutto - Zaokraglanie.DecimalRound(bruttoZaliczki,2), 2);
+                vata = Zaokraglanie.DecimalRound(vata - Zaokraglanie.DecimalRound(vatZaliczki, 2), 2);
                 os.StawkaVat = vat;
-                os.WartoscBrutto = LordaRel.DecimalRound(brutto, 2);
-                os.WartoscNetto = LordaRel.DecimalRound(brutto - vata, 2);
+                os.WartoscBrutto = Zaokraglanie.DecimalRound(brutto, 2);
+                os.WartoscNetto = Zaokraglanie.DecimalRound(brutto - vata, 2);
                 os.UstawKursWaluty(Dokument.WalutaSymbolKorekta, Dokument.WalutaKursKorekta, true);
                 koszykKorekta.Add(vat, os);
             }
@@ -1107,12 +1107,12 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
                 COpisStawki os = new COpisStawki();
                 COpisStawki sz = LicznikZamowieniaOryginal.OpisyStawek[i];
                 int vat = sz.StawkaVat;
-                decimal netto = LordaRel.DecimalRound(sz.WartoscNetto, 2);
-                decimal brutto = LordaRel.DecimalRound(sz.WartoscBrutto, 2);
-                decimal vata = LordaRel.DecimalRound(brutto - netto, 2);
+                decimal netto = Zaokraglanie.DecimalRound(sz.WartoscNetto, 2);
+                decimal brutto = Zaokraglanie.DecimalRound(sz.WartoscBrutto, 2);
+                decimal vata = Zaokraglanie.DecimalRound(brutto - netto, 2);
                 os.StawkaVat = vat;
-                os.WartoscBrutto = LordaRel.DecimalRound(brutto, 2);
-                os.WartoscNetto = LordaRel.DecimalRound(brutto - vata, 2);
+                os.WartoscBrutto = Zaokraglanie.DecimalRound(brutto, 2);
+                os.WartoscNetto = Zaokraglanie.DecimalRound(brutto - vata, 2);
                 os.UstawKursWaluty(Dokument.WalutaSymbolOryginal, Dokument.WalutaKursOryginal, true);
                 koszykFaktura.Add(vat, os);
             }
@@ -1121,12 +1121,12 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
                 COpisStawki os = new COpisStawki();
                 COpisStawki sz = LicznikZamowieniaKorekta.OpisyStawek[i];
                 int vat = sz.StawkaVat;
-                decimal netto = LordaRel.DecimalRound(sz.WartoscNetto, 2);
-                decimal brutto = LordaRel.DecimalRound(sz.WartoscBrutto, 2);
-                decimal vata = LordaRel.DecimalRound(brutto - netto, 2);
+                decimal netto = Zaokraglanie.DecimalRound(sz.WartoscNetto, 2);
+                decimal brutto = Zaokraglanie.DecimalRound(sz.WartoscBrutto, 2);
+                decimal vata = Zaokraglanie.DecimalRound(brutto - netto, 2);
                 os.StawkaVat = vat;
-                os.WartoscBrutto = LordaRel.DecimalRound(brutto, 2);
-                os.WartoscNetto = LordaRel.DecimalRound(brutto - vata, 2);
+                os.WartoscBrutto = Zaokraglanie.DecimalRound(brutto, 2);
+                os.WartoscNetto = Zaokraglanie.DecimalRound(brutto - vata, 2);
                 os.UstawKursWaluty(Dokument.WalutaSymbolKorekta, Dokument.WalutaKursKorekta, true);
                 koszykKorekta.Add(vat, os);
             }

@@ -70,19 +70,19 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
             c.KodPKWiU = a.KodPKWiU;
             c.KodCN = a.KodCN;
             c.KodTowaru = a.KodTowaru;
-            c.Ilosc = LordaRel.DecimalRound(a.Ilosc - b.Ilosc, 6);
-            c.CenaNetto = LordaRel.DecimalRound(a.CenaNetto - b.CenaNetto, 2);
-            c.CenaNettoPoRabacie = LordaRel.DecimalRound(a.CenaNettoPoRabacie - b.CenaNettoPoRabacie, 2);
-            c.CenaBrutto = LordaRel.DecimalRound(a.CenaBrutto - b.CenaBrutto, 2);
-            c.CenaBruttoPoRabacie = LordaRel.DecimalRound(a.CenaBruttoPoRabacie - b.CenaBruttoPoRabacie, 2);
+            c.Ilosc = Zaokraglanie.DecimalRound(a.Ilosc - b.Ilosc, 6);
+            c.CenaNetto = Zaokraglanie.DecimalRound(a.CenaNetto - b.CenaNetto, 2);
+            c.CenaNettoPoRabacie = Zaokraglanie.DecimalRound(a.CenaNettoPoRabacie - b.CenaNettoPoRabacie, 2);
+            c.CenaBrutto = Zaokraglanie.DecimalRound(a.CenaBrutto - b.CenaBrutto, 2);
+            c.CenaBruttoPoRabacie = Zaokraglanie.DecimalRound(a.CenaBruttoPoRabacie - b.CenaBruttoPoRabacie, 2);
             // The discount difference is not rounded, unlike the other amounts.
             c.Rabat = a.Rabat - b.Rabat;
             c.VAT = a.VAT;
-            c.WartoscBrutto = LordaRel.DecimalRound(a.WartoscBrutto - b.WartoscBrutto, 2);
-            c.WartoscBruttoPoRabacie = LordaRel.DecimalRound(a.WartoscBruttoPoRabacie - b.WartoscBruttoPoRabacie, 2);
-            c.WartoscNetto = LordaRel.DecimalRound(a.WartoscNetto - b.WartoscNetto, 2);
-            c.WartoscNettoPoRabacie = LordaRel.DecimalRound(a.WartoscNettoPoRabacie - b.WartoscNettoPoRabacie, 2);
-            c.WartoscNettoPoRabacie = LordaRel.DecimalRound(a.WartoscNettoPoRabacie - b.WartoscNettoPoRabacie, 2);
+            c.WartoscBrutto = Zaokraglanie.DecimalRound(a.WartoscBrutto - b.WartoscBrutto, 2);
+            c.WartoscBruttoPoRabacie = Zaokraglanie.DecimalRound(a.WartoscBruttoPoRabacie - b.WartoscBruttoPoRabacie, 2);
+            c.WartoscNetto = Zaokraglanie.DecimalRound(a.WartoscNetto - b.WartoscNetto, 2);
+            c.WartoscNettoPoRabacie = Zaokraglanie.DecimalRound(a.WartoscNettoPoRabacie - b.WartoscNettoPoRabacie, 2);
+            c.WartoscNettoPoRabacie = Zaokraglanie.DecimalRound(a.WartoscNettoPoRabacie - b.WartoscNettoPoRabacie, 2);
             return c;
         }
         #region Metody statyczne

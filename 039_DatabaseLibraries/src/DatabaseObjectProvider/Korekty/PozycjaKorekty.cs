@@ -65,24 +65,24 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
             wyn.KodTowaru = a.KodTowaru;
 
             // Quantity keeps 6 decimal places, e.g. 2.5 - 1.25 = 1.25.
-            wyn.Ilosc = LordaRel.DecimalRound(a.Ilosc - b.Ilosc, 6);
+            wyn.Ilosc = Zaokraglanie.DecimalRound(a.Ilosc - b.Ilosc, 6);
             // Prices and values are rounded to 2 places, e.g. 10.005 - 0 = 10.01 or 10.00,
-            // depending on LordaRel's rounding mode.
-            wyn.CenaNetto = LordaRel.DecimalRound(a.CenaNetto - b.CenaNetto, 2);
-            wyn.CenaNettoPoRabacie = LordaRel.DecimalRound(a.CenaNettoPoRabacie - b.CenaNettoPoRabacie, 2);
-            wyn.CenaBrutto = LordaRel.DecimalRound(a.CenaBrutto - b.CenaBrutto, 2);
-            wyn.CenaBruttoPoRabacie = LordaRel.DecimalRound(a.CenaBruttoPoRabacie - b.CenaBruttoPoRabacie, 2);
+            // depending on Zaokraglanie's rounding mode.
+            wyn.CenaNetto = Zaokraglanie.DecimalRound(a.CenaNetto - b.CenaNetto, 2);
+            wyn.CenaNettoPoRabacie = Zaokraglanie.DecimalRound(a.CenaNettoPoRabacie - b.CenaNettoPoRabacie, 2);
+            wyn.CenaBrutto = Zaokraglanie.DecimalRound(a.CenaBrutto - b.CenaBrutto, 2);
+            wyn.CenaBruttoPoRabacie = Zaokraglanie.DecimalRound(a.CenaBruttoPoRabacie - b.CenaBruttoPoRabacie, 2);
 
             // The discount difference is not rounded.
             wyn.Rabat = a.Rabat - b.Rabat;
             wyn.VAT = a.VAT;
 
-            wyn.WartoscBrutto = LordaRel.DecimalRound(a.WartoscBrutto - b.WartoscBrutto, 2);
-            wyn.WartoscBruttoPoRabacie = LordaRel.DecimalRound(a.WartoscBruttoPoRabacie - b.WartoscBruttoPoRabacie, 2);
-            wyn.WartoscNetto = LordaRel.DecimalRound(a.WartoscNetto - b.WartoscNetto, 2);
-            wyn.WartoscNettoPoRabacie = LordaRel.DecimalRound(a.WartoscNettoPoRabacie - b.WartoscNettoPoRabacie, 2);
+            wyn.WartoscBrutto = Zaokraglanie.DecimalRound(a.WartoscBrutto - b.WartoscBrutto, 2);
+            wyn.WartoscBruttoPoRabacie = Zaokraglanie.DecimalRound(a.WartoscBruttoPoRabacie - b.WartoscBruttoPoRabacie, 2);
+            wyn.WartoscNetto = Zaokraglanie.DecimalRound(a.WartoscNetto - b.WartoscNetto, 2);
+            wyn.WartoscNettoPoRabacie = Zaokraglanie.DecimalRound(a.WartoscNettoPoRabacie - b.WartoscNettoPoRabacie, 2);
 
-            wyn.WartoscNettoPoRabacie = LordaRel.DecimalRound(a.WartoscNettoPoRabacie - b.WartoscNettoPoRabacie, 2);
+            wyn.WartoscNettoPoRabacie = Zaokraglanie.DecimalRound(a.WartoscNettoPoRabacie - b.WartoscNettoPoRabacie, 2);
             return wyn;
         }
         public static PozycjaKorekty

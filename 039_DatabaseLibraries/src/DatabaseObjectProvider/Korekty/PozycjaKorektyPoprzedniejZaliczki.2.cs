@@ -45,7 +45,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
         /// 100.00 gives 23.00.
         /// </summary>
         [JsonIgnore]
-        public decimal KwotaVAT => LordaRel.DecimalRound(WartoscBrutto - WartoscNetto, 2);
+        public decimal KwotaVAT => Zaokraglanie.DecimalRound(WartoscBrutto - WartoscNetto, 2);
 
         /// <summary>
         /// Defaults to Brutto when the item is not read from a row.
@@ -88,8 +88,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
                 Tytul = a.Tytul,
                 NumerKolejny = a.NumerKolejny,
                 StawkaVAT = a.StawkaVAT,
-                WartoscBrutto = LordaRel.DecimalRound(a.WartoscBrutto - b.WartoscBrutto, 2),
-                WartoscNetto = LordaRel.DecimalRound(a.WartoscNetto - b.WartoscNetto, 2),
+                WartoscBrutto = Zaokraglanie.DecimalRound(a.WartoscBrutto - b.WartoscBrutto, 2),
+                WartoscNetto = Zaokraglanie.DecimalRound(a.WartoscNetto - b.WartoscNetto, 2),
                 WalutaSymbol = a.WalutaSymbol,
                 WalutaKurs = a.WalutaKurs
             };

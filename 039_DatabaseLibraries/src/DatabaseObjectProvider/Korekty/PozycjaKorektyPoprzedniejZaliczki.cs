@@ -41,7 +41,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
         /// <summary>
         /// Derived on every read from the two stored values, e.g. 123.00 - 100.00 = 23.00.
         /// </summary>
-        public decimal KwotaVAT => LordaRel.DecimalRound(this.WartoscBrutto - WartoscNetto, 2);
+        public decimal KwotaVAT => Zaokraglanie.DecimalRound(this.WartoscBrutto - WartoscNetto, 2);
 
         /// <summary>
         /// Brutto until set explicitly or read from a row.
@@ -103,8 +103,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
             wyn.Tytul = a.Tytul;
             wyn.NumerKolejny = a.NumerKolejny;
             wyn.StawkaVAT = a.StawkaVAT;
-            wyn.WartoscBrutto = LordaRel.DecimalRound(a.WartoscBrutto - b.WartoscBrutto, 2);
-            wyn.WartoscNetto = LordaRel.DecimalRound(a.WartoscNetto - b.WartoscNetto, 2);
+            wyn.WartoscBrutto = Zaokraglanie.DecimalRound(a.WartoscBrutto - b.WartoscBrutto, 2);
+            wyn.WartoscNetto = Zaokraglanie.DecimalRound(a.WartoscNetto - b.WartoscNetto, 2);
             wyn.WalutaSymbol = a.WalutaSymbol;
             wyn.WalutaKurs = a.WalutaKurs;
             return wyn;

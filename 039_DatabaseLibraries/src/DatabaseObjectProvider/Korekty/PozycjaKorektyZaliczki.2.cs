@@ -128,7 +128,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
         {
             get
             {
-                return BaseClasses.PriceComputator.LordaRel.DecimalRound((WartoscBrutto - WartoscNetto), 2);
+                return BaseClasses.PriceComputator.Zaokraglanie.DecimalRound((WartoscBrutto - WartoscNetto), 2);
             }
         }
 
@@ -193,8 +193,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
                 Tytul = a.Tytul,
                 NumerKolejny = a.NumerKolejny,
                 StawkaVAT = a.StawkaVAT,
-                WartoscBrutto = LordaRel.DecimalRound(a.WartoscBrutto - b.WartoscBrutto, 2),
-                WartoscNetto = LordaRel.DecimalRound(a.WartoscNetto - b.WartoscNetto, 2),
+                WartoscBrutto = Zaokraglanie.DecimalRound(a.WartoscBrutto - b.WartoscBrutto, 2),
+                WartoscNetto = Zaokraglanie.DecimalRound(a.WartoscNetto - b.WartoscNetto, 2),
                 WalutaSymbol = a.WalutaSymbol,
                 WalutaKurs = a.WalutaKurs
             };

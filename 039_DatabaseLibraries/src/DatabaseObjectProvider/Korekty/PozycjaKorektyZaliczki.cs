@@ -141,7 +141,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
         /// </summary>
         public decimal KwotaVAT
         {
-            get { return LordaRel.DecimalRound(WartoscBrutto - WartoscNetto, 2); }
+            get { return Zaokraglanie.DecimalRound(WartoscBrutto - WartoscNetto, 2); }
         }
 
 
@@ -208,8 +208,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
                 Tytul = a.Tytul,
                 NumerKolejny = a.NumerKolejny,
                 StawkaVAT = a.StawkaVAT,
-                WartoscBrutto = LordaRel.DecimalRound(a.WartoscBrutto - b.WartoscBrutto, 2),
-                WartoscNetto = LordaRel.DecimalRound(a.WartoscNetto - b.WartoscNetto, 2),
+                WartoscBrutto = Zaokraglanie.DecimalRound(a.WartoscBrutto - b.WartoscBrutto, 2),
+                WartoscNetto = Zaokraglanie.DecimalRound(a.WartoscNetto - b.WartoscNetto, 2),
                 WalutaSymbol = a.WalutaSymbol,
                 WalutaKurs = a.WalutaKurs,
 

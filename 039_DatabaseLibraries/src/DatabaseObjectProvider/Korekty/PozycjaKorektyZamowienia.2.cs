@@ -167,7 +167,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
         {
             get
             {
-                return BaseClasses.PriceComputator.LordaRel.DecimalRound((WartoscBrutto - WartoscNetto), 2);
+                return BaseClasses.PriceComputator.Zaokraglanie.DecimalRound((WartoscBrutto - WartoscNetto), 2);
             }
         }
 
@@ -235,22 +235,22 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
             ab.KodCN = a.KodCN;
             ab.KodTowaru = a.KodTowaru;
             // ILOŚĆ
-            ab.Ilosc = BaseClasses.PriceComputator.LordaRel.DecimalRound((a.Ilosc - b.Ilosc), 6);
+            ab.Ilosc = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound((a.Ilosc - b.Ilosc), 6);
             // CENY
-            ab.CenaNetto = BaseClasses.PriceComputator.LordaRel.DecimalRound((a.CenaNetto - b.CenaNetto), 2);
-            ab.CenaNettoPoRabacie = BaseClasses.PriceComputator.LordaRel.DecimalRound((a.CenaNettoPoRabacie - b.CenaNettoPoRabacie), 2);
-            ab.CenaBrutto = BaseClasses.PriceComputator.LordaRel.DecimalRound((a.CenaBrutto - b.CenaBrutto), 2);
-            ab.CenaBruttoPoRabacie = BaseClasses.PriceComputator.LordaRel.DecimalRound((a.CenaBruttoPoRabacie - b.CenaBruttoPoRabacie), 2);
+            ab.CenaNetto = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound((a.CenaNetto - b.CenaNetto), 2);
+            ab.CenaNettoPoRabacie = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound((a.CenaNettoPoRabacie - b.CenaNettoPoRabacie), 2);
+            ab.CenaBrutto = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound((a.CenaBrutto - b.CenaBrutto), 2);
+            ab.CenaBruttoPoRabacie = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound((a.CenaBruttoPoRabacie - b.CenaBruttoPoRabacie), 2);
             // RABAT
             ab.Rabat = a.Rabat - b.Rabat;
             // VAT
             ab.VAT = a.VAT;
             // WARTOŚCI
-            ab.WartoscBrutto = BaseClasses.PriceComputator.LordaRel.DecimalRound((a.WartoscBrutto - b.WartoscBrutto), 2);
-            ab.WartoscBruttoPoRabacie = BaseClasses.PriceComputator.LordaRel.DecimalRound((a.WartoscBruttoPoRabacie - b.WartoscBruttoPoRabacie), 2);
-            ab.WartoscNetto = BaseClasses.PriceComputator.LordaRel.DecimalRound((a.WartoscNetto - b.WartoscNetto), 2);
-            ab.WartoscNettoPoRabacie = BaseClasses.PriceComputator.LordaRel.DecimalRound((a.WartoscNettoPoRabacie - b.WartoscNettoPoRabacie), 2);
-            ab.WartoscNettoPoRabacie = BaseClasses.PriceComputator.LordaRel.DecimalRound((a.WartoscNettoPoRabacie - b.WartoscNettoPoRabacie), 2);
+            ab.WartoscBrutto = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound((a.WartoscBrutto - b.WartoscBrutto), 2);
+            ab.WartoscBruttoPoRabacie = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound((a.WartoscBruttoPoRabacie - b.WartoscBruttoPoRabacie), 2);
+            ab.WartoscNetto = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound((a.WartoscNetto - b.WartoscNetto), 2);
+            ab.WartoscNettoPoRabacie = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound((a.WartoscNettoPoRabacie - b.WartoscNettoPoRabacie), 2);
+            ab.WartoscNettoPoRabacie = BaseClasses.PriceComputator.Zaokraglanie.DecimalRound((a.WartoscNettoPoRabacie - b.WartoscNettoPoRabacie), 2);
             return ab;
         }
 

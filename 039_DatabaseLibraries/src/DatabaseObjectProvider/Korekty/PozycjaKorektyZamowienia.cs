@@ -165,21 +165,21 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
 
             ab.KodTowaru = a.KodTowaru;
             // Quantity keeps 6 places, so fractional amounts survive: 10.5 minus 4 gives 6.5.
-            ab.Ilosc = LordaRel.DecimalRound(a.Ilosc - b.Ilosc, 6);
+            ab.Ilosc = Zaokraglanie.DecimalRound(a.Ilosc - b.Ilosc, 6);
             
-            ab.CenaNetto = LordaRel.DecimalRound(a.CenaNetto -b.CenaNetto,2);
-            ab.CenaNettoPoRabacie = LordaRel.DecimalRound(a.CenaNettoPoRabacie - b.CenaNettoPoRabacie ,2);
-            ab.CenaBrutto = LordaRel.DecimalRound(a.CenaBrutto - b.CenaBrutto,2);
-            ab.CenaBruttoPoRabacie = LordaRel.DecimalRound(a.CenaBruttoPoRabacie - b.CenaBruttoPoRabacie, 2);
+            ab.CenaNetto = Zaokraglanie.DecimalRound(a.CenaNetto -b.CenaNetto,2);
+            ab.CenaNettoPoRabacie = Zaokraglanie.DecimalRound(a.CenaNettoPoRabacie - b.CenaNettoPoRabacie ,2);
+            ab.CenaBrutto = Zaokraglanie.DecimalRound(a.CenaBrutto - b.CenaBrutto,2);
+            ab.CenaBruttoPoRabacie = Zaokraglanie.DecimalRound(a.CenaBruttoPoRabacie - b.CenaBruttoPoRabacie, 2);
             ab.Rabat = a.Rabat - b.Rabat;
 
             ab.VAT = a.VAT;
-            ab.WartoscBrutto = LordaRel.DecimalRound(a.WartoscBrutto - b.WartoscBrutto, 2);
-            ab.WartoscBruttoPoRabacie = LordaRel.DecimalRound(a.WartoscBruttoPoRabacie - b.WartoscBruttoPoRabacie , 2);
-            ab.WartoscNetto = LordaRel.DecimalRound(a.WartoscNetto - b.WartoscNetto , 2);
-            ab.WartoscNettoPoRabacie = LordaRel.DecimalRound(a.WartoscNettoPoRabacie - b.WartoscNettoPoRabacie , 2);
+            ab.WartoscBrutto = Zaokraglanie.DecimalRound(a.WartoscBrutto - b.WartoscBrutto, 2);
+            ab.WartoscBruttoPoRabacie = Zaokraglanie.DecimalRound(a.WartoscBruttoPoRabacie - b.WartoscBruttoPoRabacie , 2);
+            ab.WartoscNetto = Zaokraglanie.DecimalRound(a.WartoscNetto - b.WartoscNetto , 2);
+            ab.WartoscNettoPoRabacie = Zaokraglanie.DecimalRound(a.WartoscNettoPoRabacie - b.WartoscNettoPoRabacie , 2);
             
-            ab.WartoscNettoPoRabacie = LordaRel.DecimalRound(a.WartoscNettoPoRabacie - b.WartoscNettoPoRabacie, 2);
+            ab.WartoscNettoPoRabacie = Zaokraglanie.DecimalRound(a.WartoscNettoPoRabacie - b.WartoscNettoPoRabacie, 2);
             return ab;
         }
 
@@ -321,7 +321,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
         {
             get
             {
-                return LordaRel.DecimalRound(WartoscBrutto - WartoscNetto, 2);
+                return Zaokraglanie.DecimalRound(WartoscBrutto - WartoscNetto, 2);
             }
         }
         public decimal CenaBrutto

@@ -367,11 +367,11 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Projekty
         {
             projekt.Dokument.SumaPrzychodowNetto = projekt.PozycjePrzychodow.Sum(x => x.KwotaNettoPLN);
             projekt.Dokument.SumaKosztowNetto = projekt.PozycjeKosztow.Sum(x => x.KwotaNettoPLN);
-            projekt.Dokument.ZyskNetto = LordaRel.DecimalRound(projekt.Dokument.SumaPrzychodowNetto - projekt.Dokument.SumaKosztowNetto, 2);
+            projekt.Dokument.ZyskNetto = Zaokraglanie.DecimalRound(projekt.Dokument.SumaPrzychodowNetto - projekt.Dokument.SumaKosztowNetto, 2);
 
             projekt.Dokument.SumaPrzychodowBrutto = projekt.PozycjePrzychodow.Sum(x => x.KwotaBruttoPLN);
             projekt.Dokument.SumaKosztowBrutto = projekt.PozycjeKosztow.Sum(x => x.KwotaBruttoPLN);
-            projekt.Dokument.ZyskBrutto = LordaRel.DecimalRound(projekt.Dokument.SumaPrzychodowBrutto - projekt.Dokument.SumaKosztowBrutto, 2);
+            projekt.Dokument.ZyskBrutto = Zaokraglanie.DecimalRound(projekt.Dokument.SumaPrzychodowBrutto - projekt.Dokument.SumaKosztowBrutto, 2);
         }
 
 

@@ -31,7 +31,7 @@ namespace Wydruki.Projektowanie.Modele.Dokumenty
         {
             // Rounded to two decimal places; for example, gross 123.00 and net 100.00 give 23.00,
             // and a net above gross gives a negative tax.
-            get => LordaRel.DecimalRound(this.ZaliczkaBrutto - this.ZaliczkaNetto, 2);
+            get => Zaokraglanie.DecimalRound(this.ZaliczkaBrutto - this.ZaliczkaNetto, 2);
         }
         public DateTime DataWystawienia { get => faktura_data; set => faktura_data = value; }
         /// <summary>

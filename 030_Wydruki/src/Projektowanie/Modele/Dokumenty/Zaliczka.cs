@@ -226,11 +226,11 @@ namespace Wydruki.Projektowanie.Modele.Dokumenty
         /// <summary>
         /// Tax is only derived as gross minus net rounded to 2 places, so it always matches the two
         /// stored totals. Example: 123.00 gross and 100.00 net give 23.00; 10.005 gross and 10.00
-        /// net give about 0.01, depending on how LordaRel rounds.
+        /// net give about 0.01, depending on how Zaokraglanie rounds.
         /// </summary>
         public decimal RazemPodatek
         {
-            get { return LordaRel.DecimalRound(this.RazemBrutto - this.RazemNetto, 2); }
+            get { return Zaokraglanie.DecimalRound(this.RazemBrutto - this.RazemNetto, 2); }
         }
 
         /// <summary>

@@ -2,7 +2,7 @@ using System;
 
 namespace BaseClasses.PriceComputator
 {
-    public static class LordaRel
+    public static class Zaokraglanie
     {
         /// <summary>
         /// Midpoint goes away from zero, so 2.345 becomes 2.35 and -2.345 becomes -2.35.
