@@ -49,9 +49,9 @@ namespace CommonPanels
         private BandedGridColumn clmnKwotaVatPLN;
         private BandedGridColumn clmnKwotaBruttoPLN;
         private System.Windows.Forms.BindingSource binding;
-        private CommonControls.ObroRel btnZapisz;
-        private CommonControls.ObroRel btnUsun;
-        private CommonControls.ObroRel btnKorekta;
+        private CommonControls.TortazoButton btnZapisz;
+        private CommonControls.TortazoButton btnUsun;
+        private CommonControls.TortazoButton btnKorekta;
         private RepositoryItemComboBox repositoryItemComboBoxWaluta;
         private RepositoryItemTextEdit repositoryItemTextEditKurs;
         private RepositoryItemImageComboBox repositoryItemImageComboBoxSposobLiczenia;
@@ -420,9 +420,9 @@ namespace CommonPanels
             this.clmnKwotaNettoPLN = new BandedGridColumn();
             this.clmnKwotaVatPLN = new BandedGridColumn();
             this.clmnKwotaBruttoPLN = new BandedGridColumn();
-            this.btnZapisz = new CommonControls.ObroRel();
-            this.btnUsun = new CommonControls.ObroRel();
-            this.btnKorekta = new CommonControls.ObroRel();
+            this.btnZapisz = new CommonControls.TortazoButton();
+            this.btnUsun = new CommonControls.TortazoButton();
+            this.btnKorekta = new CommonControls.TortazoButton();
             this.barManager = new DevExpress.XtraBars.BarManager();
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();

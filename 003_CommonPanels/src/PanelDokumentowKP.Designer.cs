@@ -30,12 +30,12 @@ namespace CommonPanels
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PanelDokumentowKP));
-            this.btnKP_Add = new CommonControls.ObroRel();
-            this.btnKP_Remove = new CommonControls.ObroRel();
+            this.btnKP_Add = new CommonControls.TortazoButton();
+            this.btnKP_Remove = new CommonControls.TortazoButton();
             this.pnKPBottom = new System.Windows.Forms.Panel();
-            this.btnDokument_Druk = new CommonControls.ObroRel();
-            this.btnDokument_Edit = new CommonControls.ObroRel();
-            this.btnDokument_Usun = new CommonControls.ObroRel();
+            this.btnDokument_Druk = new CommonControls.TortazoButton();
+            this.btnDokument_Edit = new CommonControls.TortazoButton();
+            this.btnDokument_Usun = new CommonControls.TortazoButton();
             this.txtSumaKPCalkowita = new DevExpress.XtraEditors.TextEdit();
             this.lblSumaKPCalkowita = new CommonControls.TortazoLabel();
             this.txtSumaKPDoWyceny = new DevExpress.XtraEditors.TextEdit();
@@ -669,8 +669,8 @@ namespace CommonPanels
 
         #endregion
 
-        private CommonControls.ObroRel btnKP_Add;
-        private CommonControls.ObroRel btnKP_Remove;
+        private CommonControls.TortazoButton btnKP_Add;
+        private CommonControls.TortazoButton btnKP_Remove;
         private System.Windows.Forms.Panel pnKPBottom;
         private DevExpress.XtraEditors.TextEdit txtSumaKPCalkowita;
         private CommonControls.TortazoLabel lblSumaKPCalkowita;
@@ -706,8 +706,8 @@ namespace CommonPanels
         private DevExpress.XtraGrid.Columns.GridColumn colKPCandidates_TytulWplaty;
         private DevExpress.XtraGrid.Columns.GridColumn colKPList_Kasa;
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1;
-        private CommonControls.ObroRel btnDokument_Druk;
-        private CommonControls.ObroRel btnDokument_Edit;
-        private CommonControls.ObroRel btnDokument_Usun;
+        private CommonControls.TortazoButton btnDokument_Druk;
+        private CommonControls.TortazoButton btnDokument_Edit;
+        private CommonControls.TortazoButton btnDokument_Usun;
     }
 }

@@ -51,9 +51,9 @@ namespace CommonPanels
 
 		private IContainer components;
 
-		private ObroRel btnRemoveKW;
+		private TortazoButton btnRemoveKW;
 
-		private ObroRel btnAddKW;
+		private TortazoButton btnAddKW;
 
 		private Panel panelPrzyciski;
 
@@ -125,9 +125,9 @@ namespace CommonPanels
 
 		private GroupControl panelKWNiewliczoneDoWyceny;
 
-		private ObroRel btnPrintKW;
+		private TortazoButton btnPrintKW;
 
-		private ObroRel btnEditKW;
+		private TortazoButton btnEditKW;
 
 		public event EventHandler<EventArgs> ZmianaSumyCalkowitej;
 
@@ -832,11 +832,11 @@ namespace CommonPanels
 		{
 			components = new System.ComponentModel.Container();
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(PanelDokumentowKW));
-			btnRemoveKW = new ObroRel();
-			btnAddKW = new ObroRel();
+			btnRemoveKW = new TortazoButton();
+			btnAddKW = new TortazoButton();
 			panelPrzyciski = new Panel();
-			btnPrintKW = new ObroRel();
-			btnEditKW = new ObroRel();
+			btnPrintKW = new TortazoButton();
+			btnEditKW = new TortazoButton();
 			textEditFaktura = new TextEdit();
 			labelFaktura = new TortazoLabel();
 			textEditKW = new TextEdit();

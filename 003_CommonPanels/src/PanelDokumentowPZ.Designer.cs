@@ -17,8 +17,8 @@ namespace CommonPanels
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnListaKontrahent;
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEditLista;
         private System.Windows.Forms.Panel panelPrzyciski;
-        private CommonControls.ObroRel buttonPZDodaj;
-        private CommonControls.ObroRel buttonPZUsun;
+        private CommonControls.TortazoButton buttonPZDodaj;
+        private CommonControls.TortazoButton buttonPZUsun;
         private DevExpress.XtraEditors.GroupControl groupControlPZDostepneDokumenty;
         private DevExpress.XtraGrid.GridControl gridControlDokWezyOrg;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewDokWezyOrg;
@@ -30,8 +30,8 @@ namespace CommonPanels
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnListaBrutto;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnBrutto;
-        private CommonControls.ObroRel btnPreview;
-        private CommonControls.ObroRel btnPrint;
+        private CommonControls.TortazoButton btnPreview;
+        private CommonControls.TortazoButton btnPrint;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnBlokadaZmian;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnDokondzialnosciMag;
 
@@ -61,10 +61,10 @@ namespace CommonPanels
             this.gridColumnBlokadaZmian = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemCheckEditLista = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.panelPrzyciski = new System.Windows.Forms.Panel();
-            this.btnPrint = new CommonControls.ObroRel();
-            this.btnPreview = new CommonControls.ObroRel();
-            this.buttonPZDodaj = new CommonControls.ObroRel();
-            this.buttonPZUsun = new CommonControls.ObroRel();
+            this.btnPrint = new CommonControls.TortazoButton();
+            this.btnPreview = new CommonControls.TortazoButton();
+            this.buttonPZDodaj = new CommonControls.TortazoButton();
+            this.buttonPZUsun = new CommonControls.TortazoButton();
             this.groupControlPZDostepneDokumenty = new DevExpress.XtraEditors.GroupControl();
             this.gridControlDokWezyOrg = new DevExpress.XtraGrid.GridControl();
             this.gridViewDokWezyOrg = new DevExpress.XtraGrid.Views.Grid.GridView();

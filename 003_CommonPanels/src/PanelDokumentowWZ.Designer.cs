@@ -30,8 +30,8 @@ namespace CommonPanels
         private GridColumn columnDokNazwaKontrahenta;
         private RepositoryItemCheckEdit repositoryItemCheckEdit1;
         private System.Windows.Forms.Panel panel1;
-        private CommonControls.ObroRel simpleButtonPrzypiszDokumentWZ;
-        private CommonControls.ObroRel simpleButtonOdepnijDokumentWZ;
+        private CommonControls.TortazoButton simpleButtonPrzypiszDokumentWZ;
+        private CommonControls.TortazoButton simpleButtonOdepnijDokumentWZ;
         private GroupControl groupControl2;
         private DevExpress.XtraGrid.GridControl gridControlDokumentyPrzypisane;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewDokumentyPrzypisane;
@@ -42,8 +42,8 @@ namespace CommonPanels
         private GridColumn columnDokPrzypisaneCena;
         private RepositoryItemCheckEdit repositoryItemCheckEdit2;
         private GridColumn columnDokPrzypisaneNazwaKontrahenta;
-        private CommonControls.ObroRel simpleButtonDodajDokument;
-        private CommonControls.ObroRel simpleButtonUsunDokument;
+        private CommonControls.TortazoButton simpleButtonDodajDokument;
+        private CommonControls.TortazoButton simpleButtonUsunDokument;
         private GridColumn gridColDokPrzypisaneId;
         private GridColumn gridColDokId;
 
@@ -72,10 +72,10 @@ namespace CommonPanels
             this.columnDokNazwaKontrahenta = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemCheckEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.simpleButtonDodajDokument = new CommonControls.ObroRel();
-            this.simpleButtonUsunDokument = new CommonControls.ObroRel();
-            this.simpleButtonPrzypiszDokumentWZ = new CommonControls.ObroRel();
-            this.simpleButtonOdepnijDokumentWZ = new CommonControls.ObroRel();
+            this.simpleButtonDodajDokument = new CommonControls.TortazoButton();
+            this.simpleButtonUsunDokument = new CommonControls.TortazoButton();
+            this.simpleButtonPrzypiszDokumentWZ = new CommonControls.TortazoButton();
+            this.simpleButtonOdepnijDokumentWZ = new CommonControls.TortazoButton();
             this.groupControl2 = new DevExpress.XtraEditors.GroupControl();
             this.gridControlDokumentyPrzypisane = new DevExpress.XtraGrid.GridControl();
             this.gridViewDokumentyPrzypisane = new DevExpress.XtraGrid.Views.Grid.GridView();

@@ -25,8 +25,8 @@ namespace DialogsCommon
         private IContainer components;
         private Label label1;
         private ImageList imgList;
-        private CommonControls.ObroRel okButton;
-        private CommonControls.ObroRel cancelButton;
+        private CommonControls.TortazoButton okButton;
+        private CommonControls.TortazoButton cancelButton;
         private LinkLabel fieldChanged;
         private Panel panel1;
         private GridControl grdContents;
@@ -290,8 +290,8 @@ namespace DialogsCommon
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FDictionaryContentSelector));
             this.imgList = new System.Windows.Forms.ImageList();
-            this.okButton = new CommonControls.ObroRel();
-            this.cancelButton = new CommonControls.ObroRel();
+            this.okButton = new CommonControls.TortazoButton();
+            this.cancelButton = new CommonControls.TortazoButton();
             this.label1 = new System.Windows.Forms.Label();
             this.fieldChanged = new System.Windows.Forms.LinkLabel();
             this.panel1 = new System.Windows.Forms.Panel();

@@ -37,7 +37,7 @@ namespace DialogsCommon
         private DevExpress.XtraGrid.Columns.GridColumn colSprzedazFaktura;
         private DevExpress.XtraGrid.Columns.GridColumn colSprzedazKontrahent;
         private TortazoPanel panelPrzyciski;
-        private ObroRel buttonZamknij;
+        private TortazoButton buttonZamknij;
         private DevExpress.XtraGrid.Columns.GridColumn colSprzedazWystawiona;
         private DevExpress.XtraGrid.Columns.GridColumn colSprzedazTowar;
         private DevExpress.XtraGrid.Columns.GridColumn colSprzedazCena;
@@ -409,7 +409,7 @@ namespace DialogsCommon
             this.colSprzedazIlosc = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colSprzedazJednostka = new DevExpress.XtraGrid.Columns.GridColumn();
             this.panelPrzyciski = new TortazoPanel();
-            this.buttonZamknij = new ObroRel();
+            this.buttonZamknij = new TortazoButton();
             this.tabControl = new DevExpress.XtraTab.XtraTabControl();
             this.tabPageSprzedaz = new DevExpress.XtraTab.XtraTabPage();
             this.tabPageZakup = new DevExpress.XtraTab.XtraTabPage();

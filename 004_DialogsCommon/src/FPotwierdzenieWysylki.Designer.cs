@@ -8,7 +8,7 @@ namespace DialogsCommon
 
     private CommonControls.TortazoPanel tortazoPanel;
 
-    private CommonControls.ObroRel btnOk;
+    private CommonControls.TortazoButton btnOk;
 
     private DevExpress.XtraEditors.LabelControl lblMessage;
 
@@ -30,7 +30,7 @@ namespace DialogsCommon
     {
       this.tortazoHeader = new CommonControls.TortazoHeader();
       this.tortazoPanel = new CommonControls.TortazoPanel();
-      this.btnOk = new CommonControls.ObroRel();
+      this.btnOk = new CommonControls.TortazoButton();
       this.lblMessage = new DevExpress.XtraEditors.LabelControl();
       this.radioGrupa = new DevExpress.XtraEditors.RadioGroup();
       this.cekCofnij = new DevExpress.XtraEditors.CheckEdit();

@@ -127,8 +127,8 @@ namespace DialogsCommon
         private DocumentModel selectedDocument;
         private System.ComponentModel.IContainer components;
         private Panel pnlButtons;
-        private ObroRel bAnuluj;
-        private ObroRel bZatwierdz;
+        private TortazoButton bAnuluj;
+        private TortazoButton bZatwierdz;
         private DevExpress.XtraGrid.GridControl gcLista;
         private DevExpress.XtraGrid.Views.Grid.GridView gvLista;
         private DevExpress.XtraGrid.Columns.GridColumn gcID;
@@ -306,8 +306,8 @@ namespace DialogsCommon
         private void InitializeComponent()
         {
             this.pnlButtons = new System.Windows.Forms.Panel();
-            this.bAnuluj = new CommonControls.ObroRel();
-            this.bZatwierdz = new CommonControls.ObroRel();
+            this.bAnuluj = new CommonControls.TortazoButton();
+            this.bZatwierdz = new CommonControls.TortazoButton();
             this.gcLista = new DevExpress.XtraGrid.GridControl();
             this.gvLista = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gcID = new DevExpress.XtraGrid.Columns.GridColumn();

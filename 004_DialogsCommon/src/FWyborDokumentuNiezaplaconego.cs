@@ -160,8 +160,8 @@ namespace DialogsCommon
 		private void InitializeComponent()
 		{
 			this.panel1 = new System.Windows.Forms.Panel();
-			this.btnAnuluj = new CommonControls.ObroRel();
-			this.btnOk = new CommonControls.ObroRel();
+			this.btnAnuluj = new CommonControls.TortazoButton();
+			this.btnOk = new CommonControls.TortazoButton();
 			this.dataSource = new DevExpress.XtraGrid.GridControl();
 			this.View = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.colNumerDokumentu = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -411,8 +411,8 @@ namespace DialogsCommon
 
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Panel panel1;
-		private CommonControls.ObroRel btnAnuluj;
-		private CommonControls.ObroRel btnOk;
+		private CommonControls.TortazoButton btnAnuluj;
+		private CommonControls.TortazoButton btnOk;
 		private DevExpress.XtraGrid.GridControl dataSource;
 		private DevExpress.XtraGrid.Views.Grid.GridView View;
 		private DevExpress.XtraGrid.Columns.GridColumn colNumerDokumentu;

@@ -37,8 +37,8 @@ namespace DialogsCommon
 
         private IContainer components;
         private ImageList imageList1;
-        private ObroRel buttonOK;
-        private ObroRel buttonCancel;
+        private TortazoButton buttonOK;
+        private TortazoButton buttonCancel;
         private Panel panelButtons;
         private DevExpress.XtraGrid.GridControl gridControl1;
         private GridView gridView1;
@@ -50,8 +50,8 @@ namespace DialogsCommon
         private GridColumn colKodPocztowy;
         private GridColumn colKraj;
         private GridColumn colIdGrupyKontrahenta;
-        private ObroRel buttonUsun;
-        private ObroRel buttonDodaj;
+        private TortazoButton buttonUsun;
+        private TortazoButton buttonDodaj;
         private Panel panelTop;
         private DevExpress.XtraEditors.LabelControl labelGrupa;
         private DevExpress.XtraEditors.ImageComboBoxEdit cmbGroup;
@@ -380,11 +380,11 @@ namespace DialogsCommon
             this.components = new Container();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FWyborKontrahenta));
             this.imageList1 = new ImageList(this.components);
-            this.buttonOK = new ObroRel();
-            this.buttonCancel = new ObroRel();
+            this.buttonOK = new TortazoButton();
+            this.buttonCancel = new TortazoButton();
             this.panelButtons = new Panel();
-            this.buttonDodaj = new ObroRel();
-            this.buttonUsun = new ObroRel();
+            this.buttonDodaj = new TortazoButton();
+            this.buttonUsun = new TortazoButton();
             this.gridControl1 = new DevExpress.XtraGrid.GridControl();
             this.gridView1 = new GridView();
             this.colId = new GridColumn();

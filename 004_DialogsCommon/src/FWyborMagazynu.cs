@@ -26,8 +26,8 @@ namespace DialogsCommon
         private System.Windows.Forms.Label lb_Opis_2;
         private System.Windows.Forms.Label Opis;
         private System.Windows.Forms.ImageList il_Icons;
-        private ObroRel bt_Cancel;
-        private ObroRel bt_Ok;
+        private TortazoButton bt_Cancel;
+        private TortazoButton bt_Ok;
         private Panel panel1;
         private GridControl gCli;
         private GridView lvVAT;
@@ -232,8 +232,8 @@ namespace DialogsCommon
             this.Opis = new System.Windows.Forms.Label();
             this.lb_Opis_2 = new System.Windows.Forms.Label();
             this.il_Icons = new System.Windows.Forms.ImageList();
-            this.bt_Ok = new CommonControls.ObroRel();
-            this.bt_Cancel = new CommonControls.ObroRel();
+            this.bt_Ok = new CommonControls.TortazoButton();
+            this.bt_Cancel = new CommonControls.TortazoButton();
             this.panel1 = new System.Windows.Forms.Panel();
             this.gCli = new DevExpress.XtraGrid.GridControl();
             this.lvVAT = new DevExpress.XtraGrid.Views.Grid.GridView();

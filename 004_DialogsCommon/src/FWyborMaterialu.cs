@@ -33,14 +33,14 @@ namespace DialogsCommon
     public class FWyborMaterialu : FBaseForm
     {
         private NavBDMaterialy _Navigable = new NavBDMaterialy(true, false);
-        private ObroRel button_ok;
-        private ObroRel button_anuluj;
+        private TortazoButton button_ok;
+        private TortazoButton button_anuluj;
         private GridColumn gridColumn9;
         private GridColumn gridColumn7;
         private IContainer components;
         private GridControl grid;
         private GridView gridView1;
-        private ObroRel button1;
+        private TortazoButton button1;
         private GridColumn gridColumn5;
         private bool _daneWczytane;
         private GridColumn gridColumn2;
@@ -104,10 +104,10 @@ namespace DialogsCommon
             components = new Container();
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(DialogsCommon.FWyborMaterialu));
             imageList1 = new ImageList(components);
-            button_anuluj = new ObroRel();
-            button_ok = new ObroRel();
+            button_anuluj = new TortazoButton();
+            button_ok = new TortazoButton();
             panel1 = new Panel();
-            button1 = new ObroRel();
+            button1 = new TortazoButton();
             grid = new GridControl();
             gridView1 = new GridView();
             gridColumn5 = new GridColumn();

@@ -8,11 +8,11 @@ namespace DialogsCommon
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FWyborTowarow));
 			this.imageList = new System.Windows.Forms.ImageList();
-			this.bDodaj = new CommonControls.ObroRel();
-			this.bAnuluj = new CommonControls.ObroRel();
+			this.bDodaj = new CommonControls.TortazoButton();
+			this.bAnuluj = new CommonControls.TortazoButton();
 			this.panelPrzyciski = new System.Windows.Forms.Panel();
-			this.bSzczegoly = new CommonControls.ObroRel();
-			this.bNowyTowar = new CommonControls.ObroRel();
+			this.bSzczegoly = new CommonControls.TortazoButton();
+			this.bNowyTowar = new CommonControls.TortazoButton();
 			this.gridControl = new DevExpress.XtraGrid.GridControl();
 			this.gridView = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
 			this.bandTowar = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
@@ -551,11 +551,11 @@ namespace DialogsCommon
 		}
 
 		private System.Windows.Forms.ImageList imageList;
-		private CommonControls.ObroRel bDodaj;
-		private CommonControls.ObroRel bAnuluj;
+		private CommonControls.TortazoButton bDodaj;
+		private CommonControls.TortazoButton bAnuluj;
 		private System.Windows.Forms.Panel panelPrzyciski;
-		private CommonControls.ObroRel bSzczegoly;
-		private CommonControls.ObroRel bNowyTowar;
+		private CommonControls.TortazoButton bSzczegoly;
+		private CommonControls.TortazoButton bNowyTowar;
 		private DevExpress.XtraGrid.GridControl gridControl;
 		private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView gridView;
 		private DevExpress.XtraGrid.Views.BandedGrid.GridBand bandTowar;

@@ -44,10 +44,10 @@ namespace DialogsCommon
         private EventHandler<WyborUslugEventArgs> wyborUslug;
         private EventHandler<WyborUslugiEventArgs> wyborUslugi;
 
-        private ObroRel bAnuluj;
-        private ObroRel bEdytuj;
-        private ObroRel bAktualizuj;
-        private ObroRel bWybierz;
+        private TortazoButton bAnuluj;
+        private TortazoButton bEdytuj;
+        private TortazoButton bAktualizuj;
+        private TortazoButton bWybierz;
         private IContainer components;
         private DevExpress.XtraGrid.GridControl gridControl;
         private ImageList imageList;
@@ -544,11 +544,11 @@ namespace DialogsCommon
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FWyborUslugi));
             this.imageList = new ImageList();
-            this.bWybierz = new ObroRel();
-            this.bAnuluj = new ObroRel();
+            this.bWybierz = new TortazoButton();
+            this.bAnuluj = new TortazoButton();
             this.panelBottom = new Panel();
-            this.bEdytuj = new ObroRel();
-            this.bAktualizuj = new ObroRel();
+            this.bEdytuj = new TortazoButton();
+            this.bAktualizuj = new TortazoButton();
             this.gridControl = new DevExpress.XtraGrid.GridControl();
             this.grid = new GridView();
             this.gridColumn1 = new GridColumn();

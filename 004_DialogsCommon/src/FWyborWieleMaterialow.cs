@@ -51,10 +51,10 @@ namespace DialogsCommon
 
         private BandedGridColumn bandedGridColumnKategoria;
         private BandedGridColumn bandedGridColumnOpis;
-        private CommonControls.ObroRel cancelBtn;
-        private CommonControls.ObroRel btnEdycja;
-        private CommonControls.ObroRel btnNowy;
-        private CommonControls.ObroRel okBtn;
+        private CommonControls.TortazoButton cancelBtn;
+        private CommonControls.TortazoButton btnEdycja;
+        private CommonControls.TortazoButton btnNowy;
+        private CommonControls.TortazoButton okBtn;
         private BandedGridColumn bandedGridColumnProducent;
         private BandedGridColumn bandedGridColumnStan;
         private IContainer components;
@@ -86,7 +86,7 @@ namespace DialogsCommon
         private GridBand bandGridAktywnoscDostep;
         private BandedGridColumn bandedGridColumnAktywnosc;
         private LabelControl labelInformacjaIlosc;
-        private CommonControls.ObroRel historiaBtn;
+        private CommonControls.TortazoButton historiaBtn;
         private ImageComboBoxEdit cbKolumnaMinimalny;
         private LabelControl label5;
         private BandedGridColumn bandedGridColumnPlu;
@@ -719,12 +719,12 @@ namespace DialogsCommon
             components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FWyborWieleMaterialow));
             imageList = new System.Windows.Forms.ImageList(components);
-            okBtn = new CommonControls.ObroRel();
-            cancelBtn = new CommonControls.ObroRel();
+            okBtn = new CommonControls.TortazoButton();
+            cancelBtn = new CommonControls.TortazoButton();
             panel2 = new System.Windows.Forms.Panel();
-            historiaBtn = new CommonControls.ObroRel();
-            btnEdycja = new CommonControls.ObroRel();
-            btnNowy = new CommonControls.ObroRel();
+            historiaBtn = new CommonControls.TortazoButton();
+            btnEdycja = new CommonControls.TortazoButton();
+            btnNowy = new CommonControls.TortazoButton();
             gridControl = new DevExpress.XtraGrid.GridControl();
             bandedGridView = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
             bandOpis = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();

@@ -23,15 +23,15 @@ namespace DialogsCommon
 		private Label labelTop;
 		private Label labelBottom;
 		private ImageList imageList;
-		private CommonControls.ObroRel buttonOk;
-		private CommonControls.ObroRel buttonCancel;
+		private CommonControls.TortazoButton buttonOk;
+		private CommonControls.TortazoButton buttonCancel;
 		private Panel panelButtons;
 		private DevExpress.XtraGrid.GridControl gridControl;
 		private GridView gridView;
 		private GridColumn columnPodstawa;
 		private GridColumn columnTytul;
 		private GridColumn columnOpis;
-		private CommonControls.ObroRel buttonAdditional;
+		private CommonControls.TortazoButton buttonAdditional;
 		private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox repositoryItemPodstawa;
 		public FWyborZwolnienia()
 		{
@@ -219,10 +219,10 @@ namespace DialogsCommon
 			labelBottom = new Label();
 			labelTop = new Label();
 			imageList = new ImageList();
-			buttonOk = new CommonControls.ObroRel();
-			buttonCancel = new CommonControls.ObroRel();
+			buttonOk = new CommonControls.TortazoButton();
+			buttonCancel = new CommonControls.TortazoButton();
 			panelButtons = new Panel();
-			buttonAdditional = new CommonControls.ObroRel();
+			buttonAdditional = new CommonControls.TortazoButton();
 			gridControl = new DevExpress.XtraGrid.GridControl();
 			gridView = new DevExpress.XtraGrid.Views.Grid.GridView();
 			columnPodstawa = new DevExpress.XtraGrid.Columns.GridColumn();

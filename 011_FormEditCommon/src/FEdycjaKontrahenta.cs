@@ -69,10 +69,10 @@ namespace FormEditCommon
 		#region Kontrolki
 
 		private IContainer components;
-		private ObroRel obroRel1;
-		private ObroRel obroRel2;
-		private ObroRel obroRel3;
-		private ObroRel obroRel4;
+		private TortazoButton obroRel1;
+		private TortazoButton obroRel2;
+		private TortazoButton obroRel3;
+		private TortazoButton obroRel4;
 		private CheckEdit checkEdit1;
 		private CheckEdit checkEdit2;
 		private ComboBoxEdit cmbWojewodztwo;
@@ -86,8 +86,8 @@ namespace FormEditCommon
 		private GridControl gridIdentyfikatory;
 		private GridView viewIdentyfikatory;
 		private DateEdit dateEdit1;
-		private ObroRel obroRel5;
-		private ObroRel obroRel6;
+		private TortazoButton obroRel5;
+		private TortazoButton obroRel6;
 		private TortazoHeader tortazoHeader1;
 		private TortazoLabel tortazoLabel1;
 		private TortazoLabel tortazoLabel2;
@@ -261,8 +261,8 @@ namespace FormEditCommon
 		private GridColumn gridColumn21;
 		private RepositoryItemComboBox repositoryItemComboBox2;
 		private PanelControl panelControl4;
-		private ObroRel obroRel7;
-		private ObroRel obroRel8;
+		private TortazoButton obroRel7;
+		private TortazoButton obroRel8;
 		private RepositoryItemTextEdit repositoryItemTextEdit5;
 		private RepositoryItemDateEdit repositoryItemDateEdit2;
 		private TortazoLabel tortazoLabel46;

@@ -121,8 +121,8 @@ namespace FormEditCommon
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.cmd_ok = new ObroRel();
-			this.cmd_anuluj = new ObroRel();
+			this.cmd_ok = new TortazoButton();
+			this.cmd_anuluj = new TortazoButton();
 			this.txt_iluminimalna = new TortazoCalcEdit();
 			this.eP = new ErrorProvider();
 			this.tortazoLabel1 = new TortazoLabel();
@@ -190,11 +190,11 @@ namespace FormEditCommon
 			this.gridColumn23 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn24 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.cb_status_zamowienia = new ImageComboBoxEdit();
-			this.cmd_oblicz_stan = new ObroRel();
+			this.cmd_oblicz_stan = new TortazoButton();
 			this.tabControl2 = new XtraTabControl();
 			this.xtraTabPage3 = new XtraTabPage();
 			this.panel4 = new Panel();
-			this.obroRel1 = new ObroRel();
+			this.obroRel1 = new TortazoButton();
 			this.xtraTabPage4 = new XtraTabPage();
 			this.bindingSource2 = new BindingSource();
 			this.chartControl1 = new DevExpress.XtraCharts.ChartControl();
@@ -212,10 +212,10 @@ namespace FormEditCommon
 			this.tortazoLabel18 = new TortazoLabel();
 			this.cmd_zmien_ceny = new SimpleButton();
 			this.gridColumn5 = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.cmd_szczegoly_dostawy = new ObroRel();
+			this.cmd_szczegoly_dostawy = new TortazoButton();
 			this.xtraTabPage5 = new XtraTabPage();
-			this.obroRel2 = new ObroRel();
-			this.obroRel3 = new ObroRel();
+			this.obroRel2 = new TortazoButton();
+			this.obroRel3 = new TortazoButton();
 			this.txt_magazyn_domyslny = new ImageComboBoxEdit();
 			this.tortazoLabel12 = new TortazoLabel();
 			this.gridColumn25 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -235,12 +235,12 @@ namespace FormEditCommon
 			this.xtraTabPage7 = new XtraTabPage();
 			this.gridControl4 = new DevExpress.XtraGrid.GridControl();
 			this.ri_Opcje = new RepositoryItemButtonEdit();
-			this.cmd_przypisz_umowe_na_dostawe = new ObroRel();
-			this.obroRel4 = new ObroRel();
+			this.cmd_przypisz_umowe_na_dostawe = new TortazoButton();
+			this.obroRel4 = new TortazoButton();
 			this.checkEdit1 = new CheckEdit();
 			this.bindingSource5 = new BindingSource();
-			this.cmd_dodaj_pozycje_kompozycji = new ObroRel();
-			this.cmd_usun_pozycje_kompozycji = new ObroRel();
+			this.cmd_dodaj_pozycje_kompozycji = new TortazoButton();
+			this.cmd_usun_pozycje_kompozycji = new TortazoButton();
 			this.repositoryItemTextEdit1 = new RepositoryItemTextEdit();
 			this.bandedGridView2 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
 			this.bandedGridColumn1 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
@@ -252,7 +252,7 @@ namespace FormEditCommon
 			this.imageCollection = new DevExpress.Utils.ImageCollection();
 			this.bandedGridColumn6 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
 			this.bandedGridColumn7 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-			this.cmd_usun_pozycje_dekompozycji = new ObroRel();
+			this.cmd_usun_pozycje_dekompozycji = new TortazoButton();
 			this.gridBand4 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
 			this.gridColumn26 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
 			this.gridBand5 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
@@ -277,7 +277,7 @@ namespace FormEditCommon
 			this.gridColumn38 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.bindingSource6 = new BindingSource();
 			this.gridColumn39 = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.obroRel5 = new ObroRel();
+			this.obroRel5 = new TortazoButton();
 			this.txt_magazyn_domyslny_na_dostawe = new ComboBoxEdit();
 			this.cmb_min_wielokrotnosc = new ComboBoxEdit();
 			this.cmb_min_wymagalny_okres_waznosci = new ComboBoxEdit();
@@ -322,7 +322,7 @@ namespace FormEditCommon
 			this.labelControl14 = new LabelControl();
 			this.labelControl15 = new LabelControl();
 			this.imageComboBoxEdit1 = new ImageComboBoxEdit();
-			this.obroRel6 = new ObroRel();
+			this.obroRel6 = new TortazoButton();
 			this.tortazoLabel22 = new TortazoLabel();
 			this.imageComboBoxEdit2 = new ImageComboBoxEdit();
 			this.xtraTabPage9 = new XtraTabPage();

@@ -77,9 +77,9 @@ namespace FormEditCommon
 
 		private IContainer components;
 
-		private ObroRel cmd_ok;
+		private TortazoButton cmd_ok;
 
-		private ObroRel cmd_anuluj;
+		private TortazoButton cmd_anuluj;
 
 		private TortazoCalcEdit txt_iluminimalna;
 
@@ -215,7 +215,7 @@ namespace FormEditCommon
 
 		private ImageComboBoxEdit cb_status_zamowienia;
 
-		private ObroRel cmd_oblicz_stan;
+		private TortazoButton cmd_oblicz_stan;
 
 		private XtraTabControl tabControl2;
 
@@ -223,7 +223,7 @@ namespace FormEditCommon
 
 		private Panel panel4;
 
-		private ObroRel obroRel1;
+		private TortazoButton obroRel1;
 
 		private XtraTabPage xtraTabPage4;
 
@@ -259,13 +259,13 @@ namespace FormEditCommon
 
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn5;
 
-		private ObroRel cmd_szczegoly_dostawy;
+		private TortazoButton cmd_szczegoly_dostawy;
 
 		private XtraTabPage xtraTabPage5;
 
-		private ObroRel obroRel2;
+		private TortazoButton obroRel2;
 
-		private ObroRel obroRel3;
+		private TortazoButton obroRel3;
 
 		private ImageComboBoxEdit txt_magazyn_domyslny;
 
@@ -305,17 +305,17 @@ namespace FormEditCommon
 
 		private RepositoryItemButtonEdit ri_Opcje;
 
-		private ObroRel cmd_przypisz_umowe_na_dostawe;
+		private TortazoButton cmd_przypisz_umowe_na_dostawe;
 
-		private ObroRel obroRel4;
+		private TortazoButton obroRel4;
 
 		private CheckEdit checkEdit1;
 
 		private BindingSource bindingSource5;
 
-		private ObroRel cmd_dodaj_pozycje_kompozycji;
+		private TortazoButton cmd_dodaj_pozycje_kompozycji;
 
-		private ObroRel cmd_usun_pozycje_kompozycji;
+		private TortazoButton cmd_usun_pozycje_kompozycji;
 
 		private RepositoryItemTextEdit repositoryItemTextEdit1;
 
@@ -339,7 +339,7 @@ namespace FormEditCommon
 
 		private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedGridColumn7;
 
-		private ObroRel cmd_usun_pozycje_dekompozycji;
+		private TortazoButton cmd_usun_pozycje_dekompozycji;
 
 		private DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBand4;
 
@@ -389,7 +389,7 @@ namespace FormEditCommon
 
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn39;
 
-		private ObroRel obroRel5;
+		private TortazoButton obroRel5;
 
 		private ComboBoxEdit txt_magazyn_domyslny_na_dostawe;
 
@@ -479,7 +479,7 @@ namespace FormEditCommon
 
 		private ImageComboBoxEdit imageComboBoxEdit1;
 
-		private ObroRel obroRel6;
+		private TortazoButton obroRel6;
 
 		private TortazoLabel tortazoLabel22;
 

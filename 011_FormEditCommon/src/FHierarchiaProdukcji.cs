@@ -29,8 +29,8 @@ namespace FormEditCommon
         private System.ComponentModel.IContainer components;
         private TortazoHeader tortazoHeader1;
         private Panel panel1;
-        private ObroRel btnZapisz;
-        private ObroRel btnAnuluj;
+        private TortazoButton btnZapisz;
+        private TortazoButton btnAnuluj;
         private BehaviorManager behaviorManager1;
         private TreeList treeListMaterialy;
         private TreeListColumn mwNazwaMat;
@@ -39,12 +39,12 @@ namespace FormEditCommon
         private DevExpress.Utils.ImageCollection ımageCollection1;
         private RepositoryItemTextEdit repositoryItemTextEdit1;
         private RepositoryItemTextEdit tceCurrencyEditor;
-        private ObroRel btnExpand;
-        private ObroRel btnZapiszDoExcela;
+        private TortazoButton btnExpand;
+        private TortazoButton btnZapiszDoExcela;
         private TreeListColumn mwKol1;
         private TreeListColumn mwKol2;
         private TreeListColumn mwSIlSkl;
-        private ObroRel btnPowiel;
+        private TortazoButton btnPowiel;
         private TextEdit tedtIloscProdukcja;
         private DevExpress.XtraEditors.LabelControl lblIlośćProdukcji;
 
@@ -332,8 +332,8 @@ namespace FormEditCommon
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(FHierarchiaProdukcji));
             tortazoHeader1 = new TortazoHeader();
             panel1 = new Panel();
-            btnZapisz = new ObroRel();
-            btnAnuluj = new ObroRel();
+            btnZapisz = new TortazoButton();
+            btnAnuluj = new TortazoButton();
             behaviorManager1 = new BehaviorManager(components);
             treeListMaterialy = new TreeList();
             mwNazwaMat = new TreeListColumn();
@@ -345,9 +345,9 @@ namespace FormEditCommon
             mwKol2 = new TreeListColumn();
             mwSIlSkl = new TreeListColumn();
             ımageCollection1 = new DevExpress.Utils.ImageCollection(components);
-            btnExpand = new ObroRel();
-            btnZapiszDoExcela = new ObroRel();
-            btnPowiel = new ObroRel();
+            btnExpand = new TortazoButton();
+            btnZapiszDoExcela = new TortazoButton();
+            btnPowiel = new TortazoButton();
             tedtIloscProdukcja = new TextEdit();
             lblIlośćProdukcji = new DevExpress.XtraEditors.LabelControl();
             panel1.SuspendLayout();

@@ -21,8 +21,8 @@ namespace FormEditCommon
         private System.ComponentModel.IContainer components;
         private TortazoHeader header;
         private Panel panelButtons;
-        private ObroRel buttonCancel;
-        private ObroRel buttonSave;
+        private TortazoButton buttonCancel;
+        private TortazoButton buttonSave;
         private DevExpress.XtraEditors.LabelControl labelDescription;
         private DevExpress.Utils.Behaviors.BehaviorManager behaviorManager;
         private DevExpress.XtraEditors.LabelControl labelPositionsCount;
@@ -175,8 +175,8 @@ namespace FormEditCommon
             this.components = new System.ComponentModel.Container();
             this.header = new TortazoHeader();
             this.panelButtons = new Panel();
-            this.buttonCancel = new ObroRel();
-            this.buttonSave = new ObroRel();
+            this.buttonCancel = new TortazoButton();
+            this.buttonSave = new TortazoButton();
             this.labelDescription = new DevExpress.XtraEditors.LabelControl();
             this.behaviorManager = new DevExpress.Utils.Behaviors.BehaviorManager(this.components);
             this.labelPositionsCount = new DevExpress.XtraEditors.LabelControl();

@@ -21,8 +21,8 @@ namespace FormEditCommon
             this.labelControlMiesiac = new DevExpress.XtraEditors.LabelControl();
             this.labelControlIstniejacyRejestr = new DevExpress.XtraEditors.LabelControl();
             this.tortazoLinkLabelMiesiacPoprzedni = new CommonControls.TortazoLinkLabel();
-            this.obroRel1 = new CommonControls.ObroRel();
-            this.obroRel2 = new CommonControls.ObroRel();
+            this.obroRel1 = new CommonControls.TortazoButton();
+            this.obroRel2 = new CommonControls.TortazoButton();
             this.tortazoLinkLabelMiesiac = new CommonControls.TortazoLinkLabel();
             this.tortazoHeader = new CommonControls.TortazoHeader();
             this.imageComboBoxRok = new DevExpress.XtraEditors.ImageComboBoxEdit();
@@ -239,8 +239,8 @@ namespace FormEditCommon
         private DevExpress.XtraEditors.LabelControl labelControlRok;
         private DevExpress.XtraEditors.LabelControl labelControlMiesiac;
         private CommonControls.TortazoLinkLabel tortazoLinkLabelMiesiac;
-        private CommonControls.ObroRel obroRel1;
-        private CommonControls.ObroRel obroRel2;
+        private CommonControls.TortazoButton obroRel1;
+        private CommonControls.TortazoButton obroRel2;
         private DevExpress.XtraEditors.LabelControl labelControlIstniejacyRejestr;
         private CommonControls.TortazoLinkLabel tortazoLinkLabelMiesiacPoprzedni;
         private DevExpress.XtraEditors.ImageComboBoxEdit imageComboBoxRok;

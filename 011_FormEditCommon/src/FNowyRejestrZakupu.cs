@@ -31,9 +31,9 @@ namespace FormEditCommon
 
 		private CommonControls.TortazoLinkLabel miesiacBiezacyLink;
 
-		private CommonControls.ObroRel okButton;
+		private CommonControls.TortazoButton okButton;
 
-		private CommonControls.ObroRel anulujButton;
+		private CommonControls.TortazoButton anulujButton;
 
 		private DevExpress.XtraEditors.LabelControl ostrzezenieLabel;
 
@@ -243,8 +243,8 @@ namespace FormEditCommon
 			this.miesiacLabel = new DevExpress.XtraEditors.LabelControl();
 			this.ostrzezenieLabel = new DevExpress.XtraEditors.LabelControl();
 			this.miesiacBiezacyLink = new CommonControls.TortazoLinkLabel();
-			this.okButton = new CommonControls.ObroRel();
-			this.anulujButton = new CommonControls.ObroRel();
+			this.okButton = new CommonControls.TortazoButton();
+			this.anulujButton = new CommonControls.TortazoButton();
 			this.miesiacPoprzedniLink = new CommonControls.TortazoLinkLabel();
 			this.naglowek = new CommonControls.TortazoHeader();
 			this.rokEdit = new DevExpress.XtraEditors.ImageComboBoxEdit();

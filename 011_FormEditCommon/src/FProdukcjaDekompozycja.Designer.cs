@@ -14,8 +14,8 @@ namespace FormEditCommon
 			this.lMagazynZrodlowy = new DevExpress.XtraEditors.LabelControl();
 			this.lIlosc = new DevExpress.XtraEditors.LabelControl();
 			this.pPrzyciski = new System.Windows.Forms.Panel();
-			this.bAnuluj = new CommonControls.ObroRel();
-			this.bDodaj = new CommonControls.ObroRel();
+			this.bAnuluj = new CommonControls.TortazoButton();
+			this.bDodaj = new CommonControls.TortazoButton();
 			this.eBarCode = new DevExpress.XtraEditors.ButtonEdit();
 			this.lBlad = new DevExpress.XtraEditors.LabelControl();
 			this.tIlosc = new System.Windows.Forms.Timer(this.components);
@@ -247,8 +247,8 @@ namespace FormEditCommon
 		private DevExpress.XtraEditors.LabelControl lMagazynZrodlowy;
 		private DevExpress.XtraEditors.LabelControl lIlosc;
 		private System.Windows.Forms.Panel pPrzyciski;
-		private CommonControls.ObroRel bAnuluj;
-		private CommonControls.ObroRel bDodaj;
+		private CommonControls.TortazoButton bAnuluj;
+		private CommonControls.TortazoButton bDodaj;
 		private DevExpress.XtraEditors.ButtonEdit eBarCode;
 		private DevExpress.XtraEditors.LabelControl lBlad;
 		private System.Windows.Forms.Timer tIlosc;

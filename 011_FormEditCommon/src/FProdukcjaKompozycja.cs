@@ -23,8 +23,8 @@ namespace FormEditCommon
         private DevExpress.XtraEditors.LabelControl magazynLabel;
         private DevExpress.XtraEditors.LabelControl iloscLabel;
         private System.Windows.Forms.Panel buttonsPanel;
-        private CommonControls.ObroRel anulujButton;
-        private CommonControls.ObroRel produkujButton;
+        private CommonControls.TortazoButton anulujButton;
+        private CommonControls.TortazoButton produkujButton;
         private DevExpress.XtraEditors.ButtonEdit menuEdit;
         private DevExpress.XtraEditors.LabelControl lCost;
         private System.Windows.Forms.Timer tCost;
@@ -223,8 +223,8 @@ namespace FormEditCommon
             this.magazynLabel = new DevExpress.XtraEditors.LabelControl();
             this.iloscLabel = new DevExpress.XtraEditors.LabelControl();
             this.buttonsPanel = new System.Windows.Forms.Panel();
-            this.anulujButton = new CommonControls.ObroRel();
-            this.produkujButton = new CommonControls.ObroRel();
+            this.anulujButton = new CommonControls.TortazoButton();
+            this.produkujButton = new CommonControls.TortazoButton();
             this.menuEdit = new DevExpress.XtraEditors.ButtonEdit();
             this.lCost = new DevExpress.XtraEditors.LabelControl();
             this.tCost = new System.Windows.Forms.Timer(this.components);

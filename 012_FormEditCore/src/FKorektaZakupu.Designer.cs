@@ -33,7 +33,7 @@ namespace FormEditCore
             this.ceSplitPayment = new DevExpress.XtraEditors.CheckEdit();
             this.lblNumerKonta = new CommonControls.TortazoLabel();
             this.lueEwidencja = new DevExpress.XtraEditors.ImageComboBoxEdit();
-            this.btnWybierzRachunek = new CommonControls.ObroRel();
+            this.btnWybierzRachunek = new CommonControls.TortazoButton();
             this.lblEwidencja = new CommonControls.TortazoLabel();
             this.teNumerKonta = new DevExpress.XtraEditors.MemoEdit();
             this.gcDodatkowe = new DevExpress.XtraEditors.GroupControl();
@@ -76,7 +76,7 @@ namespace FormEditCore
             this.lblWalutaKorekty = new CommonControls.TortazoLabel();
             this.lblKursKorekty = new CommonControls.TortazoLabel();
             this.gcNabywca = new DevExpress.XtraEditors.GroupControl();
-            this.btnWybierzFirme = new CommonControls.ObroRel();
+            this.btnWybierzFirme = new CommonControls.TortazoButton();
             this.lblNabywcaAdres = new CommonControls.TortazoLabel();
             this.teNabywcaAdres = new DevExpress.XtraEditors.MemoEdit();
             this.teNabywcaNazwa = new DevExpress.XtraEditors.MemoEdit();
@@ -84,7 +84,7 @@ namespace FormEditCore
             this.lblNabywcaNazwa = new CommonControls.TortazoLabel();
             this.teNabywcaNip = new DevExpress.XtraEditors.TextEdit();
             this.gcSprzedawca = new DevExpress.XtraEditors.GroupControl();
-            this.btnWybierzKontrahenta = new CommonControls.ObroRel();
+            this.btnWybierzKontrahenta = new CommonControls.TortazoButton();
             this.teSprzedawcaAdres = new DevExpress.XtraEditors.MemoEdit();
             this.lblSprzedawcaAdres = new CommonControls.TortazoLabel();
             this.teSprzedawcaNazwa = new DevExpress.XtraEditors.MemoEdit();
@@ -116,8 +116,8 @@ namespace FormEditCore
             this.ceSposobZaplaty = new DevExpress.XtraEditors.ComboBoxEdit();
             this.tcMain = new DevExpress.XtraTab.XtraTabControl();
             this.tpWydruk = new DevExpress.XtraTab.XtraTabPage();
-            this.btnDrukuj = new CommonControls.ObroRel();
-            this.btnEdytujSzablon = new CommonControls.ObroRel();
+            this.btnDrukuj = new CommonControls.TortazoButton();
+            this.btnEdytujSzablon = new CommonControls.TortazoButton();
             this.lueWydruk = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.icWydruk = new DevExpress.Utils.ImageCollection();
             this.lblSzablon = new CommonControls.TortazoLabel();
@@ -1453,11 +1453,11 @@ namespace FormEditCore
         private CommonControls.TortazoLabel lblDni;
         private CommonControls.TortazoLabel lblTerminZaplaty;
         private CommonControls.TortazoLabel lblSposobZaplaty;
-        private CommonControls.ObroRel btnWybierzFirme;
+        private CommonControls.TortazoButton btnWybierzFirme;
         private CommonControls.TortazoLabel lblNumerKonta;
         private CommonControls.TortazoLabel lblFlaga;
         private DevExpress.XtraEditors.ImageComboBoxEdit lueEwidencja;
-        private CommonControls.ObroRel btnWybierzRachunek;
+        private CommonControls.TortazoButton btnWybierzRachunek;
         private DevExpress.XtraEditors.ImageComboBoxEdit lueZakupFlaga;
         private CommonControls.TortazoLabel lblEwidencja;
         private DevExpress.XtraEditors.MemoEdit teNumerKonta;
@@ -1493,11 +1493,11 @@ namespace FormEditCore
         private CommonControls.TortazoLabel lblKursOryginalu;
         private DevExpress.XtraTab.XtraTabPage tpWydruk;
         private DevExpress.Utils.ImageCollection icWydruk;
-        private CommonControls.ObroRel btnDrukuj;
-        private CommonControls.ObroRel btnEdytujSzablon;
+        private CommonControls.TortazoButton btnDrukuj;
+        private CommonControls.TortazoButton btnEdytujSzablon;
         private DevExpress.XtraEditors.ImageComboBoxEdit lueWydruk;
         private CommonControls.TortazoLabel lblSzablon;
-        private CommonControls.ObroRel btnWybierzKontrahenta;
+        private CommonControls.TortazoButton btnWybierzKontrahenta;
         private CommonControls.TortazoLabel lblInformacje;
         private DevExpress.XtraEditors.ComboBoxEdit ceSposobZaplaty;
         private DevExpress.XtraTab.XtraTabPage tpPanelKsiegowyZakupu;

@@ -76,7 +76,7 @@ namespace FormEditOrder {
 
 		private CommonPanels.CPanelWycena pricingPanel;
 
-		private ObroRel templatesButton;
+		private TortazoButton templatesButton;
 
 		private ImageComboBoxEdit templateCombo;
 
@@ -166,7 +166,7 @@ namespace FormEditOrder {
 
 		private MemoEdit accountMemo;
 
-		private ObroRel accountButton;
+		private TortazoButton accountButton;
 
 		private ButtonEdit recipientEdit;
 
@@ -1686,13 +1686,13 @@ namespace FormEditOrder {
 			this.sendByMailLabel = new DevExpress.XtraEditors.LabelControl();
 			this.recipientEdit = new DevExpress.XtraEditors.ButtonEdit();
 			this.recipientLabel = new DevExpress.XtraEditors.LabelControl();
-			this.accountButton = new CommonControls.ObroRel();
+			this.accountButton = new CommonControls.TortazoButton();
 			this.accountMemo = new DevExpress.XtraEditors.MemoEdit();
 			this.accountLabel = new DevExpress.XtraEditors.LabelControl();
 			this.documentKindCombo = new DevExpress.XtraEditors.ImageComboBoxEdit();
 			this.documentKindLabel = new DevExpress.XtraEditors.LabelControl();
 			this.cashRegisterLabel = new DevExpress.XtraEditors.LabelControl();
-			this.templatesButton = new CommonControls.ObroRel();
+			this.templatesButton = new CommonControls.TortazoButton();
 			this.ownCompanyEdit = new DevExpress.XtraEditors.ButtonEdit();
 			this.flagCombo = new DevExpress.XtraEditors.ImageComboBoxEdit();
 			this.templateCombo = new DevExpress.XtraEditors.ImageComboBoxEdit();

@@ -66,13 +66,13 @@ namespace FormEditOrder
             this.edtWartoscRazem = new DevExpress.XtraEditors.TextEdit();
             this.lblKurs = new DevExpress.XtraEditors.LabelControl();
             this.edtKursValue = new DevExpress.XtraEditors.TextEdit();
-            this.elisButton3 = new CommonControls.ObroRel();
+            this.elisButton3 = new CommonControls.TortazoButton();
             this.lblFirmaWlasna = new CommonControls.TortazoLabel();
             this.lblWaluta = new DevExpress.XtraEditors.LabelControl();
             this.lueWaluta = new DevExpress.XtraEditors.ComboBoxEdit();
             this.lblPozycje = new DevExpress.XtraEditors.LabelControl();
             this.lblWartoscRazem = new DevExpress.XtraEditors.LabelControl();
-            this.elisButton2 = new CommonControls.ObroRel();
+            this.elisButton2 = new CommonControls.TortazoButton();
             this.gridControl1 = new DevExpress.XtraGrid.GridControl();
             this.bsNKPozyche = new System.Windows.Forms.BindingSource();
             this.gridView1 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
@@ -110,8 +110,8 @@ namespace FormEditOrder
             this.xtraTabPage2 = new DevExpress.XtraTab.XtraTabPage();
             this.pnlZalaczniki = new DialogsCommon.Panels.PanelZalacznikow();
             this.xtraTabPage3 = new DevExpress.XtraTab.XtraTabPage();
-            this.btnFormSettings = new CommonControls.ObroRel();
-            this.btnPrintSettings = new CommonControls.ObroRel();
+            this.btnFormSettings = new CommonControls.TortazoButton();
+            this.btnPrintSettings = new CommonControls.TortazoButton();
             this.imecSzablon = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.lblSzablon = new CommonControls.TortazoLabel();
             this.gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -1055,8 +1055,8 @@ namespace FormEditOrder
         private DevExpress.XtraTab.XtraTabPage xtraTabPage2;
         private DialogsCommon.Panels.PanelZalacznikow pnlZalaczniki;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage3;
-        private CommonControls.ObroRel btnFormSettings;
-        private CommonControls.ObroRel btnPrintSettings;
+        private CommonControls.TortazoButton btnFormSettings;
+        private CommonControls.TortazoButton btnPrintSettings;
         private DevExpress.XtraEditors.ImageComboBoxEdit imecSzablon;
         private CommonControls.TortazoLabel lblSzablon;
         private DevExpress.XtraGrid.GridControl gridControl1;
@@ -1064,7 +1064,7 @@ namespace FormEditOrder
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn2;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn3;
-        private CommonControls.ObroRel elisButton2;
+        private CommonControls.TortazoButton elisButton2;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn4;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn5;
         private DevExpress.XtraEditors.LabelControl lblWartoscRazem;
@@ -1086,7 +1086,7 @@ namespace FormEditOrder
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn7;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn8;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn9;
-        private CommonControls.ObroRel elisButton3;
+        private CommonControls.TortazoButton elisButton3;
         private DevExpress.XtraEditors.LabelControl lblInformacjaNaTemat;
         private DevExpress.XtraEditors.MemoEdit edtInformacjaNaTemat;
         private DevExpress.XtraEditors.TextEdit edtWartoscRazem;

@@ -102,7 +102,7 @@ namespace FormEditOrder
                     panelZalacznikow;
         private DevExpress.XtraTab.XtraTabPage
                     tabWydruk;
-        private ObroRel
+        private TortazoButton
                     btnPodglad,
                     btnEdytujSzablon;
         private DevExpress.XtraEditors.ImageComboBoxEdit
@@ -121,7 +121,7 @@ namespace FormEditOrder
                     colKwotaZaleglosci;
         private GridColumn
                     colKwotaZaplacona;
-        private ObroRel
+        private TortazoButton
                     btnUsunPozycje,
                     btnDodajDokument;
         private GridColumn
@@ -144,7 +144,7 @@ namespace FormEditOrder
                     btnWierzyciel;
         private TortazoLabel
                     lblWierzyciel;
-        private ObroRel
+        private TortazoButton
                     btnDodajPozycje;
 
         private CommonControls.TortazoNumerDokumentu numerDokumentu;
@@ -836,15 +836,15 @@ namespace FormEditOrder
             imageCollection = new DevExpress.Utils.ImageCollection();
             tabControl = new DevExpress.XtraTab.XtraTabControl();
             tabDane = new DevExpress.XtraTab.XtraTabPage();
-            btnDodajPozycje = new ObroRel();
+            btnDodajPozycje = new TortazoButton();
             lblWierzyciel = new TortazoLabel();
             lblWaluta = new DevExpress.XtraEditors.LabelControl();
             cmbWaluta = new DevExpress.XtraEditors.ComboBoxEdit();
             lblPozycje = new DevExpress.XtraEditors.LabelControl();
             lblWartosc = new DevExpress.XtraEditors.LabelControl();
             txtWartosc = new DevExpress.XtraEditors.TextEdit();
-            btnUsunPozycje = new ObroRel();
-            btnDodajDokument = new ObroRel();
+            btnUsunPozycje = new TortazoButton();
+            btnDodajDokument = new TortazoButton();
             gridPozycje = new DevExpress.XtraGrid.GridControl();
             bindingSourcePozycje = new BindingSource();
             gridViewPozycje = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -882,8 +882,8 @@ namespace FormEditOrder
             tabZalaczniki = new DevExpress.XtraTab.XtraTabPage();
             panelZalacznikow = new PanelZalacznikow();
             tabWydruk = new DevExpress.XtraTab.XtraTabPage();
-            btnPodglad = new ObroRel();
-            btnEdytujSzablon = new ObroRel();
+            btnPodglad = new TortazoButton();
+            btnEdytujSzablon = new TortazoButton();
             cmbSzablon = new DevExpress.XtraEditors.ImageComboBoxEdit();
             lblSzablon = new TortazoLabel();
             numerDokumentu = new CommonControls.TortazoNumerDokumentu();

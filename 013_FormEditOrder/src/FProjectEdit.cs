@@ -77,8 +77,8 @@ namespace FormEditOrder
         private ButtonEdit buttonEdit2;
         private XtraTabPage xtraTabPage3;
         private XtraTabPage xtraTabPage4;
-        private ObroRel obroRel1;
-        private ObroRel obroRel2;
+        private TortazoButton obroRel1;
+        private TortazoButton obroRel2;
         private XtraTabPage xtraTabPage5;
         private XtraTabPage xtraTabPage6;
         private GridControl gccZadania;
@@ -97,8 +97,8 @@ namespace FormEditOrder
         private CPanelKosztow panelKosztow2;
         private LabelControl labelControl8;
         private LabelControl labelControl9;
-        private ObroRel obroRel3;
-        private ObroRel obroRel4;
+        private TortazoButton obroRel3;
+        private TortazoButton obroRel4;
         private GridControl gccPowiazane;
         private RepositoryItemImageComboBox repositoryItemImageComboBox2;
         private RepositoryItemComboBox repositoryItemComboBox1;

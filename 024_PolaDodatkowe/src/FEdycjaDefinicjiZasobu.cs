@@ -337,8 +337,8 @@ namespace PolaDodatkowe
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FEdycjaDefinicjiZasobu));
             this.panelBottom = new System.Windows.Forms.Panel();
-            this.butCancel = new CommonControls.ObroRel();
-            this.butOk = new CommonControls.ObroRel();
+            this.butCancel = new CommonControls.TortazoButton();
+            this.butOk = new CommonControls.TortazoButton();
             this.panel2 = new System.Windows.Forms.Panel();
             this.tbNazwa = new DevExpress.XtraEditors.TextEdit();
             this.lblName = new DevExpress.XtraEditors.LabelControl();
@@ -349,10 +349,10 @@ namespace PolaDodatkowe
             this.colType = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colDisplayLabel = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemCheckEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
-            this.butNizej = new CommonControls.ObroRel();
-            this.butWyzej = new CommonControls.ObroRel();
-            this.butUsunWlasciwosc = new CommonControls.ObroRel();
-            this.butDodajWlasciwosc = new CommonControls.ObroRel();
+            this.butNizej = new CommonControls.TortazoButton();
+            this.butWyzej = new CommonControls.TortazoButton();
+            this.butUsunWlasciwosc = new CommonControls.TortazoButton();
+            this.butDodajWlasciwosc = new CommonControls.TortazoButton();
             this.lbInfo = new DevExpress.XtraEditors.LabelControl();
             this.panelTop = new System.Windows.Forms.Panel();
             this.panelGrid = new System.Windows.Forms.Panel();
@@ -650,16 +650,16 @@ namespace PolaDodatkowe
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel panelBottom;
-        private CommonControls.ObroRel butCancel;
-        private CommonControls.ObroRel butOk;
+        private CommonControls.TortazoButton butCancel;
+        private CommonControls.TortazoButton butOk;
         private System.Windows.Forms.Panel panel2;
         private DevExpress.XtraEditors.GroupControl groupWlasciwosci;
         private DevExpress.XtraEditors.TextEdit tbNazwa;
         private DevExpress.XtraEditors.LabelControl lblName;
-        private CommonControls.ObroRel butDodajWlasciwosc;
-        private CommonControls.ObroRel butUsunWlasciwosc;
-        private CommonControls.ObroRel butWyzej;
-        private CommonControls.ObroRel butNizej;
+        private CommonControls.TortazoButton butDodajWlasciwosc;
+        private CommonControls.TortazoButton butUsunWlasciwosc;
+        private CommonControls.TortazoButton butWyzej;
+        private CommonControls.TortazoButton butNizej;
         private DevExpress.XtraGrid.GridControl gridWlasciwosci;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewWlasciwosci;
         private DevExpress.XtraGrid.Columns.GridColumn colName;

@@ -38,8 +38,8 @@ namespace FormEditReceipt
             this.me_SprzedawcaNazwaAdres = new DevExpress.XtraEditors.MemoEdit();
             this.com_waluty = new DevExpress.XtraEditors.ComboBoxEdit();
             this.tb_NipNabywcy = new DevExpress.XtraEditors.TextEdit();
-            this.btn_DodajSeriaNumery = new CommonControls.ObroRel();
-            this.btn_EdytujSzablon = new CommonControls.ObroRel();
+            this.btn_DodajSeriaNumery = new CommonControls.TortazoButton();
+            this.btn_EdytujSzablon = new CommonControls.TortazoButton();
             this.i_SzablonDrukuQuickPAET = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.spe_prKurs = new DevExpress.XtraEditors.TextEdit();
             this.dataGranicyAnulacji = new DevExpress.XtraEditors.DateEdit();
@@ -75,7 +75,7 @@ namespace FormEditReceipt
             this.m_elbSkroc = new CommonControls.TortazoLabel();
             this.m_gcbKontrahent = new DevExpress.XtraEditors.GroupControl();
             this.m_memAdres = new DevExpress.XtraEditors.MemoEdit();
-            this.m_bbtnWybierzSklep = new CommonControls.ObroRel();
+            this.m_bbtnWybierzSklep = new CommonControls.TortazoButton();
             this.m_elbSklep = new CommonControls.TortazoLabel();
             this.m_cbeSklep = new DevExpress.XtraEditors.TextEdit();
             this.m_elbMPK = new CommonControls.TortazoLabel();
@@ -114,15 +114,15 @@ namespace FormEditReceipt
             this.m_elbNumerDokumentWZ = new CommonControls.TortazoLabel();
             this.m_teNumerFaktury = new DevExpress.XtraEditors.TextEdit();
             this.m_xtcPozyckcja = new DevExpress.XtraTab.XtraTabPage();
-            this.m_btnPobierzZaliczkę = new CommonControls.ObroRel();
-            this.m_btnPobierzSKP = new CommonControls.ObroRel();
+            this.m_btnPobierzZaliczkę = new CommonControls.TortazoButton();
+            this.m_btnPobierzSKP = new CommonControls.TortazoButton();
             this.m_ccbeNumerFormularza = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.imageCollection1 = new DevExpress.Utils.ImageCollection();
             this.m_elbNumerFormularza = new CommonControls.TortazoLabel();
             this.m_ceDruku = new DevExpress.XtraEditors.CheckEdit();
             this.m_ceWyslijOnline = new DevExpress.XtraEditors.CheckEdit();
-            this.m_bbtnDruku = new CommonControls.ObroRel();
-            this.m_bbtnPodglad = new CommonControls.ObroRel();
+            this.m_bbtnDruku = new CommonControls.TortazoButton();
+            this.m_bbtnPodglad = new CommonControls.TortazoButton();
             this.i_casheRegList = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.m_elbFiskalnaDrukarka = new CommonControls.TortazoLabel();
             this.ep_errorProviderNIP = new System.Windows.Forms.ErrorProvider();
@@ -1142,7 +1142,7 @@ namespace FormEditReceipt
         private DevExpress.XtraEditors.TextEdit m_cbeSklep;
         private CommonControls.TortazoLabel m_elbMPK;
         private DevExpress.XtraTab.XtraTabPage m_xtpDokumentyKP;
-        private CommonControls.ObroRel m_bbtnWybierzSklep;
+        private CommonControls.TortazoButton m_bbtnWybierzSklep;
         private CommonControls.TortazoLabel m_elbSklep;
         private DevExpress.XtraEditors.GroupControl m_gcbPlatnosc;
         private CommonControls.TortazoLabel m_elbKodOryginalny;
@@ -1183,8 +1183,8 @@ namespace FormEditReceipt
         private DevExpress.XtraEditors.MemoEdit m_memAdres;
         private DevExpress.XtraEditors.DateEdit m_dateDokumentWystawienia;
         private DevExpress.XtraEditors.DateEdit m_dateDokumentFaktura;
-        private CommonControls.ObroRel m_bbtnDruku;
-        private CommonControls.ObroRel m_bbtnPodglad;
+        private CommonControls.TortazoButton m_bbtnDruku;
+        private CommonControls.TortazoButton m_bbtnPodglad;
         private CommonControls.TortazoLabel m_elbFiskalnaDrukarka;
         private DevExpress.XtraEditors.ImageComboBoxEdit m_ccbeNumerFormularza;
         private CommonControls.TortazoLabel m_elbNumerFormularza;
@@ -1197,14 +1197,14 @@ namespace FormEditReceipt
         /// <summary>
         /// Starts disabled.
         /// </summary>
-        private CommonControls.ObroRel m_btnPobierzSKP;
+        private CommonControls.TortazoButton m_btnPobierzSKP;
         private DevExpress.XtraEditors.LabelControl m_lblInformacja;
         private DevExpress.XtraEditors.LabelControl m_elbInformacja;
         private DevExpress.XtraEditors.LabelControl m_elbInfoDebug;
         /// <summary>
         /// Hidden at start.
         /// </summary>
-        private CommonControls.ObroRel m_btnPobierzZaliczkę;
+        private CommonControls.TortazoButton m_btnPobierzZaliczkę;
         private DevExpress.XtraEditors.TextEdit m_teSkroc;
         private CommonControls.TortazoLabel m_elbSkroc;
         private DevExpress.XtraEditors.GroupControl m_gcbInformacje;

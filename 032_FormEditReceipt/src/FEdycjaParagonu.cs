@@ -64,7 +64,7 @@ namespace FormEditReceipt
         private TortazoLabel tortazoLabel3;
         private TextEdit tb_nipSprzedawcy;
         private TortazoLabel tortazoLabel4;
-        private ObroRel obroRel1;
+        private TortazoButton obroRel1;
         private CheckEdit checkEdit1;
         private TortazoLabel tortazoLabel5;
         private TortazoLabel tortazoLabel6;
@@ -85,8 +85,8 @@ namespace FormEditReceipt
         private TextEdit tb_NipNabywcy;
         private TortazoLabel tortazoLabel10;
         private XtraTabPage xtraTabPage5;
-        private ObroRel btn_DodajSeriaNumery;
-        private ObroRel btn_EdytujSzablon;
+        private TortazoButton btn_DodajSeriaNumery;
+        private TortazoButton btn_EdytujSzablon;
         private ImageComboBoxEdit i_SzablonDrukuQuickPAET;
         private TortazoLabel tortazoLabel11;
         private XtraTabPage xtraTabPage6;
@@ -119,8 +119,8 @@ namespace FormEditReceipt
         private TortazoLabel tortazoLabel22;
         private ImageCollection imageCollection1;
         private LabelControl labelControl1;
-        private ObroRel obroRel2;
-        private ObroRel obroRel3;
+        private TortazoButton obroRel2;
+        private TortazoButton obroRel3;
         private ImageComboBoxEdit i_SzablonDrukuET;
         private TortazoLabel tortazoLabel23;
         private LabelControl lb_dostepneMaterialyBox;

@@ -33,7 +33,7 @@ namespace FormEditInvoice
 		private TextEdit txtMiejsceWystawienia;
 		private TextEdit txtOznaczenie;
 		private TextEdit txtTytulDataDostawy;
-		private ObroRel btnZmianaCeny;
+		private TortazoButton btnZmianaCeny;
 
 		private void InitializeComponent()
 		{
@@ -80,11 +80,11 @@ namespace FormEditInvoice
 			memoFirmaWlasna = new MemoEdit();
 			lblFirmaWlasna = new TortazoLabel();
 			gcNabywca = new GroupControl();
-			btnEdytujTowar = new ObroRel();
-			btnZmienKontrahenta = new ObroRel();
+			btnEdytujTowar = new TortazoButton();
+			btnZmienKontrahenta = new TortazoButton();
 			memoNabywca = new MemoEdit();
 			gcSprzedawca = new GroupControl();
-			btnFirmaWlasna = new ObroRel();
+			btnFirmaWlasna = new TortazoButton();
 			memoSprzedawca = new MemoEdit();
 			dateZaplaty = new DateEdit();
 			dateWystawienia = new DateEdit();
@@ -105,8 +105,8 @@ namespace FormEditInvoice
 			txtPrzedstawiciel = new TextEdit();
 			cbeDrukarniaForm = new ImageComboBoxEdit();
 			lblDrukarniaForm = new TortazoLabel();
-			btnEdytujKontrahenta = new ObroRel();
-			btnEdytujWydruk = new ObroRel();
+			btnEdytujKontrahenta = new TortazoButton();
+			btnEdytujWydruk = new TortazoButton();
 			btnNumerFakturKoszt = new ButtonEdit();
 			edProform = new ButtonEdit();
 			lblProform = new TortazoLabel();
@@ -115,13 +115,13 @@ namespace FormEditInvoice
 			imageCollection = new DevExpress.Utils.ImageCollection(components);
 			lbNrKo = new LabelControl();
 			lbAktualnyNrKo = new LabelControl();
-			btnDrukarniaEtykiet = new ObroRel();
-			btnDrukarniaForm = new ObroRel();
+			btnDrukarniaEtykiet = new TortazoButton();
+			btnDrukarniaForm = new TortazoButton();
 			cbeDrukarnieEtykiet = new ImageComboBoxEdit();
 			lblDrukarnieEtykiet = new TortazoLabel();
 			gcOdbiorca = new GroupControl();
-			linkWyczyscPrzedstawiciela = new ObroRel();
-			linkPrzedstawiciel = new ObroRel();
+			linkWyczyscPrzedstawiciela = new TortazoButton();
+			linkPrzedstawiciel = new TortazoButton();
 			memoOdbiorca = new MemoEdit();
 			gcPlatnosc = new GroupControl();
 			rgNieOplacaProformyEnum = new CheckEdit();
@@ -139,7 +139,7 @@ namespace FormEditInvoice
 			txtMiejsceWystawienia = new TextEdit();
 			txtOznaczenie = new TextEdit();
 			txtTytulDataDostawy = new TextEdit();
-			btnZmianaCeny = new ObroRel();
+			btnZmianaCeny = new TortazoButton();
 			SuspendLayout();
 			tcEdycjaFaktury.Dock = DockStyle.Fill;
 			tcEdycjaFaktury.TabPages.AddRange(new[] { tpEdycja, tpWycena, tpDokumentyKP, tpUstawienia, tpInne });
@@ -316,11 +316,11 @@ namespace FormEditInvoice
 		private CheckEdit va { get { return chkDrukujSplitPayment; } }
 		private CheckEdit Ya { get { return chkDrukUwagiOpcje; } }
 		private ImageComboBoxEdit Ja { get { return cbeFlags; } }
-		private ObroRel Ta { get { return linkPrzedstawiciel; } }
-		private ObroRel Ua { get { return linkWyczyscPrzedstawiciela; } }
+		private TortazoButton Ta { get { return linkPrzedstawiciel; } }
+		private TortazoButton Ua { get { return linkWyczyscPrzedstawiciela; } }
 		private ComboBoxEdit O { get { return txtSplitPaymentYear; } }
 		private LabelControl Na { get { return lbAktualnyNrKo; } }
-		private ObroRel Fa { get { return btnZmianaCeny; } }
+		private TortazoButton Fa { get { return btnZmianaCeny; } }
 		private IContainer ig { get { return components; } }
 		private int hu { get { return idNotyfikacji; } set { idNotyfikacji = value; } }
 		private int hv { get { return idMsgBoxNotyfikacji; } set { idMsgBoxNotyfikacji = value; } }

@@ -15,8 +15,8 @@ namespace DialogsCommon.Panels
 
         private IContainer components = null;
         private LabelControl labelMaxCustomFieldsPromo;
-        private ObroRel btnMaxZapoznajSieZOfertaMax;
-        private ObroRel btnMaxDowiedzSieCoObejmujeMax;
+        private TortazoButton btnMaxZapoznajSieZOfertaMax;
+        private TortazoButton btnMaxDowiedzSieCoObejmujeMax;
         private TortazoHeader tortazoHeader1;
 
         protected override void Dispose(bool disposing)
@@ -33,8 +33,8 @@ namespace DialogsCommon.Panels
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FMaxCustomFields));
             this.labelMaxCustomFieldsPromo = new LabelControl();
-            this.btnMaxZapoznajSieZOfertaMax = new ObroRel();
-            this.btnMaxDowiedzSieCoObejmujeMax = new ObroRel();
+            this.btnMaxZapoznajSieZOfertaMax = new TortazoButton();
+            this.btnMaxDowiedzSieCoObejmujeMax = new TortazoButton();
             this.tortazoHeader1 = new TortazoHeader();
             base.SuspendLayout();
             // 

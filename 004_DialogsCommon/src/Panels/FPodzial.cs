@@ -321,8 +321,8 @@ namespace DialogsCommon.Panels
         private void InitializeComponent()
         {
             tortazoHeader1 = new CommonControls.TortazoHeader();
-            buttonOK = new CommonControls.ObroRel();
-            buttonCancel = new CommonControls.ObroRel();
+            buttonOK = new CommonControls.TortazoButton();
+            buttonCancel = new CommonControls.TortazoButton();
             textEditProcInput1 = new DevExpress.XtraEditors.TextEdit();
             labelControl1 = new DevExpress.XtraEditors.LabelControl();
             gridControl = new DevExpress.XtraGrid.GridControl();
@@ -720,8 +720,8 @@ namespace DialogsCommon.Panels
 
         private IContainer components;
         private CommonControls.TortazoHeader tortazoHeader1;
-        private CommonControls.ObroRel buttonOK;
-        private CommonControls.ObroRel buttonCancel;
+        private CommonControls.TortazoButton buttonOK;
+        private CommonControls.TortazoButton buttonCancel;
         private DevExpress.XtraGrid.GridControl gridControl;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView bandedGridView;
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand bandedGridBand1;

@@ -23,13 +23,13 @@ namespace DialogsCommon.Panels
             this.lblFormName = new DevExpress.XtraEditors.LabelControl();
             this.txtFromName = new DevExpress.XtraEditors.TextEdit();
             this.pnlEditFormFields = new System.Windows.Forms.Panel();
-            this.btnCancelEdit = new CommonControls.ObroRel();
-            this.btnAddNewPole = new CommonControls.ObroRel();
-            this.btnSaveFields = new CommonControls.ObroRel();
+            this.btnCancelEdit = new CommonControls.TortazoButton();
+            this.btnAddNewPole = new CommonControls.TortazoButton();
+            this.btnSaveFields = new CommonControls.TortazoButton();
             this.pnlDesignForm = new System.Windows.Forms.Panel();
-            this.linkHelpDodPole = new CommonControls.ObroRel();
+            this.linkHelpDodPole = new CommonControls.TortazoButton();
             this.lblFormCaption = new DevExpress.XtraEditors.LabelControl();
-            this.btnEditForm = new CommonControls.ObroRel();
+            this.btnEditForm = new CommonControls.TortazoButton();
             this.pnlDefaultEditForm.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtFromName.Properties)).BeginInit();
             this.pnlEditFormFields.SuspendLayout();
@@ -198,16 +198,16 @@ namespace DialogsCommon.Panels
 
         #endregion
 
-        private CommonControls.ObroRel btnSaveFields;
-        private CommonControls.ObroRel btnAddNewPole;
-        private CommonControls.ObroRel btnEditForm;
+        private CommonControls.TortazoButton btnSaveFields;
+        private CommonControls.TortazoButton btnAddNewPole;
+        private CommonControls.TortazoButton btnEditForm;
         private System.Windows.Forms.Panel pnlDefaultEditForm;
         private DevExpress.XtraEditors.LabelControl lblFormName;
         private DevExpress.XtraEditors.TextEdit txtFromName;
         private System.Windows.Forms.Panel pnlEditFormFields;
         private System.Windows.Forms.Panel pnlDesignForm;
-        private CommonControls.ObroRel btnCancelEdit;
-        private CommonControls.ObroRel linkHelpDodPole;
+        private CommonControls.TortazoButton btnCancelEdit;
+        private CommonControls.TortazoButton linkHelpDodPole;
         private DevExpress.XtraEditors.LabelControl lblFormCaption;
         private DevExpress.XtraEditors.LabelControl lblAddField;
     }

@@ -1092,16 +1092,16 @@ namespace DialogsCommon.Panels
         {
             var resources = new ComponentResourceManager(typeof(PanelKsiegowySprzedazy));
             this.pnlContent = new Panel();
-            this.btnDodajPozycje = new ObroRel();
-            this.btnWyksiegujDokument = new ObroRel();
-            this.btnUsunDokument = new ObroRel();
+            this.btnDodajPozycje = new TortazoButton();
+            this.btnWyksiegujDokument = new TortazoButton();
+            this.btnUsunDokument = new TortazoButton();
             this.lblKurs2 = new DevExpress.XtraEditors.LabelControl();
             this.cboWaluta = new DevExpress.XtraEditors.ComboBoxEdit();
             this.txtKurs = new DevExpress.XtraEditors.TextEdit();
             this.lblKurs1 = new DevExpress.XtraEditors.LabelControl();
             this.cboSposobLiczenia = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.lblSposobLiczenia = new DevExpress.XtraEditors.LabelControl();
-            this.btnDomyslny = new ObroRel();
+            this.btnDomyslny = new TortazoButton();
             this.gridControl = new GridControl();
             this.gridView = new BandedGridView();
             this.gbBank = new GridBand();
@@ -1127,8 +1127,8 @@ namespace DialogsCommon.Panels
             this.lblKwota2 = new DevExpress.XtraEditors.LabelControl();
             this.lblKwota3 = new DevExpress.XtraEditors.LabelControl();
             this.plhBraki = new Panel();
-            this.btnDomyslnyOstrzezenie = new ObroRel();
-            this.btnWyksiegujOstrzezenie = new ObroRel();
+            this.btnDomyslnyOstrzezenie = new TortazoButton();
+            this.btnWyksiegujOstrzezenie = new TortazoButton();
             this.lblWarningDok = new DevExpress.XtraEditors.LabelControl();
             this.lblWarningSumy = new DevExpress.XtraEditors.LabelControl();
             this.pnlContent.SuspendLayout();
@@ -1676,11 +1676,11 @@ namespace DialogsCommon.Panels
 
         private Panel pnlContent;
 
-        private ObroRel btnDodajPozycje;
+        private TortazoButton btnDodajPozycje;
 
-        private ObroRel btnWyksiegujDokument;
+        private TortazoButton btnWyksiegujDokument;
 
-        private ObroRel btnUsunDokument;
+        private TortazoButton btnUsunDokument;
 
         private DevExpress.XtraEditors.LabelControl lblKurs2;
 
@@ -1694,7 +1694,7 @@ namespace DialogsCommon.Panels
 
         private DevExpress.XtraEditors.LabelControl lblSposobLiczenia;
 
-        private ObroRel btnDomyslny;
+        private TortazoButton btnDomyslny;
 
         private GridControl gridControl;
 
@@ -1744,9 +1744,9 @@ namespace DialogsCommon.Panels
 
         private Panel plhBraki;
 
-        private ObroRel btnDomyslnyOstrzezenie;
+        private TortazoButton btnDomyslnyOstrzezenie;
 
-        private ObroRel btnWyksiegujOstrzezenie;
+        private TortazoButton btnWyksiegujOstrzezenie;
 
         private GridBand gbBank;
 

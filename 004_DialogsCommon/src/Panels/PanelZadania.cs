@@ -329,9 +329,9 @@ namespace DialogsCommon.Panels
             DevExpress.XtraScheduler.TimeRuler timeRuler3 = new DevExpress.XtraScheduler.TimeRuler();
             this.imageCollectionEvents = new DevExpress.Utils.ImageCollection();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
-            this.BtnDelete = new CommonControls.ObroRel();
-            this.BtnEdit = new CommonControls.ObroRel();
-            this.BtnAdd = new CommonControls.ObroRel();
+            this.BtnDelete = new CommonControls.TortazoButton();
+            this.BtnEdit = new CommonControls.TortazoButton();
+            this.BtnAdd = new CommonControls.TortazoButton();
             this.schedulerControl1 = new DevExpress.XtraScheduler.SchedulerControl();
             this.schedulerStorage = new DevExpress.XtraScheduler.SchedulerDataStorage();
             this.panel1 = new System.Windows.Forms.Panel();
@@ -504,9 +504,9 @@ namespace DialogsCommon.Panels
         #endregion
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.PanelControl panelControl1;
-        private CommonControls.ObroRel BtnDelete;
-        private CommonControls.ObroRel BtnEdit;
-        private CommonControls.ObroRel BtnAdd;
+        private CommonControls.TortazoButton BtnDelete;
+        private CommonControls.TortazoButton BtnEdit;
+        private CommonControls.TortazoButton BtnAdd;
         private DevExpress.Utils.ImageCollection imageCollectionEvents;
         private SchedulerControl schedulerControl1;
         private SchedulerDataStorage schedulerStorage;

@@ -16,11 +16,11 @@ namespace DialogsCommon.Panels
         private System.Windows.Forms.BindingSource barDataSource;
         private DevExpress.XtraGrid.Columns.GridColumn colFolder;
         private DevExpress.XtraEditors.PanelControl panelButtons;
-        private CommonControls.ObroRel buttonSaveAs;
-        private CommonControls.ObroRel buttonPrint;
-        private CommonControls.ObroRel buttonPreview;
-        private CommonControls.ObroRel buttonDelete;
-        private CommonControls.ObroRel buttonLoad;
+        private CommonControls.TortazoButton buttonSaveAs;
+        private CommonControls.TortazoButton buttonPrint;
+        private CommonControls.TortazoButton buttonPreview;
+        private CommonControls.TortazoButton buttonDelete;
+        private CommonControls.TortazoButton buttonLoad;
         private DevExpress.Utils.ImageCollection imageCollection1;
         private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItemButtonEdit1;
 
@@ -56,11 +56,11 @@ namespace DialogsCommon.Panels
             this.repositoryItemButtonEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
             this.colFolder = new DevExpress.XtraGrid.Columns.GridColumn();
             this.panelButtons = new DevExpress.XtraEditors.PanelControl();
-            this.buttonSaveAs = new CommonControls.ObroRel();
-            this.buttonPrint = new CommonControls.ObroRel();
-            this.buttonPreview = new CommonControls.ObroRel();
-            this.buttonDelete = new CommonControls.ObroRel();
-            this.buttonLoad = new CommonControls.ObroRel();
+            this.buttonSaveAs = new CommonControls.TortazoButton();
+            this.buttonPrint = new CommonControls.TortazoButton();
+            this.buttonPreview = new CommonControls.TortazoButton();
+            this.buttonDelete = new CommonControls.TortazoButton();
+            this.buttonLoad = new CommonControls.TortazoButton();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.barDataSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();

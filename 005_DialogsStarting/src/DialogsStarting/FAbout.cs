@@ -15,13 +15,13 @@ namespace DialogsStarting
 	{
 		private IContainer components;
 		private Label labelInfo;
-		private ObroRel obroRel3;
+		private TortazoButton obroRel3;
 		private TortazoHeader tortazoHeader1;
 		private LinkLabel linkLabelMail;
 		private LinkLabel linkLabel1;
 		private Label labelTitle;
 		private PictureBox pictureBoxLogo;
-		private ObroRel obroRelBuy;
+		private TortazoButton obroRelBuy;
 
 		public FAbout()
 		{
@@ -93,13 +93,13 @@ namespace DialogsStarting
 		{
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(FAbout));
 			labelInfo = new Label();
-			obroRel3 = new ObroRel();
+			obroRel3 = new TortazoButton();
 			tortazoHeader1 = new TortazoHeader();
 			linkLabelMail = new LinkLabel();
 			linkLabel1 = new LinkLabel();
 			labelTitle = new Label();
 			pictureBoxLogo = new PictureBox();
-			obroRelBuy = new ObroRel();
+			obroRelBuy = new TortazoButton();
 			((ISupportInitialize)pictureBoxLogo).BeginInit();
 			SuspendLayout();
 			labelInfo.Font = new Font("Tahoma", 9f, FontStyle.Regular, GraphicsUnit.Point, 238);

@@ -11,9 +11,9 @@ namespace DialogsStarting
 	{
 		private IContainer components;
 		private TortazoPanelWithBorder tortazoPanelWithBorder1;
-		private ObroRel obroRel3;
-		private ObroRel obroRel1;
-		private ObroRel obroRel2;
+		private TortazoButton obroRel3;
+		private TortazoButton obroRel1;
+		private TortazoButton obroRel2;
 		private TortazoLabel tortazoLabel1;
 		private TextBox textEdit1;
 
@@ -65,9 +65,9 @@ namespace DialogsStarting
 		{
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(FAddConfig));
 			tortazoPanelWithBorder1 = new TortazoPanelWithBorder();
-			obroRel3 = new ObroRel();
-			obroRel1 = new ObroRel();
-			obroRel2 = new ObroRel();
+			obroRel3 = new TortazoButton();
+			obroRel1 = new TortazoButton();
+			obroRel2 = new TortazoButton();
 			tortazoLabel1 = new TortazoLabel();
 			textEdit1 = new TextBox();
 			tortazoPanelWithBorder1.SuspendLayout();

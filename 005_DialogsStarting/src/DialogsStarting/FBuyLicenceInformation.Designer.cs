@@ -10,7 +10,7 @@ namespace DialogsStarting
 
         private CommonControls.TortazoLinkLabel lnkSecond;
 
-        private CommonControls.ObroRel btnClose;
+        private CommonControls.TortazoButton btnClose;
 
         private System.Windows.Forms.Label lblInfo;
 
@@ -59,7 +59,7 @@ namespace DialogsStarting
             lblMessage = new System.Windows.Forms.Label();
             lnkFirst = new CommonControls.TortazoLinkLabel();
             lnkSecond = new CommonControls.TortazoLinkLabel();
-            btnClose = new CommonControls.ObroRel();
+            btnClose = new CommonControls.TortazoButton();
             lblInfo = new System.Windows.Forms.Label();
             lnkThird = new CommonControls.TortazoLinkLabel();
             header = new CommonControls.TortazoHeader();

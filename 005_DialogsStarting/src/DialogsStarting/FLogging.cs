@@ -93,8 +93,8 @@ namespace DialogsStarting
 		private TextEdit textEditPassword;
 		private TextEdit textEditUserName;
 		private CommonControls.TortazoPanelWithBorder tortazoPanel2;
-		private CommonControls.ObroRel obroRelOk;
-		private CommonControls.ObroRel obroRelCancel;
+		private CommonControls.TortazoButton obroRelOk;
+		private CommonControls.TortazoButton obroRelCancel;
 		private BackgroundWorker backgroundWorker;
 		private LabelControl _labelProgress;
 		private DevExpress.XtraBars.BarAndDockingController barAndDockingController1;
@@ -115,7 +115,7 @@ namespace DialogsStarting
 		private CommonControls.TortazoLinkLabel linkLabel4;
 		private CommonControls.TortazoLinkLabel linkLabel5;
 		private CommonControls.TortazoLinkLabel linkLabel6;
-		private CommonControls.ObroRel obroRelConnectToServer;
+		private CommonControls.TortazoButton obroRelConnectToServer;
 		private XtraTabPage tabPageNoSqlServerFound;
 		private CommonControls.TortazoLinkLabel _linkLabelConnectToSqlServer;
 		private CommonControls.TortazoLinkLabel _linkLabelSearchSqlServers;
@@ -1585,9 +1585,9 @@ namespace DialogsStarting
 			backstageViewTabItemServerConfig = new DevExpress.XtraBars.Ribbon.BackstageViewTabItem();
 			tortazoPanel2 = new CommonControls.TortazoPanelWithBorder();
 			_labelControlSearchResult = new LabelControl();
-			obroRelConnectToServer = new CommonControls.ObroRel();
-			obroRelOk = new CommonControls.ObroRel();
-			obroRelCancel = new CommonControls.ObroRel();
+			obroRelConnectToServer = new CommonControls.TortazoButton();
+			obroRelOk = new CommonControls.TortazoButton();
+			obroRelCancel = new CommonControls.TortazoButton();
 			tortazoHeader1 = new CommonControls.TortazoHeader();
 			tabControl7 = new XtraTabControl();
 			tabPageLogin = new XtraTabPage();

@@ -514,8 +514,8 @@ namespace DialogsStarting
         private IContainer components;
         private TortazoHeader Header;
         private TortazoPanel PanelButtons;
-        private ObroRel BtnOk;
-        private ObroRel BtnDataLoad;
+        private TortazoButton BtnOk;
+        private TortazoButton BtnDataLoad;
         private DevExpress.XtraGrid.GridControl GridControl;
         private DevExpress.XtraGrid.Views.Grid.GridView GridView;
         private GridColumn colFirma;
@@ -526,7 +526,7 @@ namespace DialogsStarting
         private GridColumn colProgramFakturyPremium;
         private GridColumn colStan;
         private GridColumn colProgramFirma;
-        private ObroRel BtnCheck;
+        private TortazoButton BtnCheck;
         private LabelControl LabelFirm;
         private System.Windows.Forms.Panel PanelMain;
         private LabelControl LabelText;
@@ -541,8 +541,8 @@ namespace DialogsStarting
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FMojeLicencje));
             Header = new TortazoHeader();
             PanelButtons = new TortazoPanel();
-            BtnOk = new ObroRel();
-            BtnDataLoad = new ObroRel();
+            BtnOk = new TortazoButton();
+            BtnDataLoad = new TortazoButton();
             GridControl = new DevExpress.XtraGrid.GridControl();
             GridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             colFirma = new GridColumn();
@@ -556,7 +556,7 @@ namespace DialogsStarting
             colProgramFirma = new GridColumn();
             colProgramFirmaPremium = new GridColumn();
             colStan = new GridColumn();
-            BtnCheck = new ObroRel();
+            BtnCheck = new TortazoButton();
             LabelFirm = new LabelControl();
             PanelMain = new System.Windows.Forms.Panel();
             LabelText = new LabelControl();

@@ -11,22 +11,22 @@ namespace DialogsStarting
         private IContainer components = null;
         private TortazoHeader tortazoTitleHeader;
         private Panel sidePanelButtons;
-        private ObroRel ButtonOkCancel;
-        private ObroRel ButtonSkip;
+        private TortazoButton ButtonOkCancel;
+        private TortazoButton ButtonSkip;
         private DevExpress.XtraEditors.LabelControl labelForTwoFactorAuthentication;
         private DevExpress.XtraEditors.TextEdit textEditEmailPodmiotu;
         private DevExpress.XtraEditors.LabelControl labelControlEmailHelp;
         private DevExpress.XtraEditors.LabelControl labelWarningMessage;
         private DevExpress.XtraEditors.LabelControl labelErrorMessage;
         private DevExpress.XtraEditors.LabelControl labelInstubleMessage;
-        private ObroRel ButtonTryAgain;
+        private TortazoButton ButtonTryAgain;
         private Panel panelControl1;
         private TortazoLinkLabel tortazoLinkLabel;
         private Panel panelControl2;
         private DevExpress.XtraEditors.CheckEdit checkBoxApproveTwoFactorAuthentication;
         private DevExpress.XtraEditors.CheckEdit checkBoxOnAcceptTwoFactorAuthentication;
         private Label label5;
-        private ObroRel simpleButton4;
+        private TortazoButton simpleButton4;
 
         protected override void Dispose(bool disposing)
         {
@@ -42,9 +42,9 @@ namespace DialogsStarting
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FPasswordResetConfiguration));
             this.sidePanelButtons = new Panel();
             this.tortazoLinkLabel = new TortazoLinkLabel();
-            this.ButtonSkip = new ObroRel();
-            this.ButtonOkCancel = new ObroRel();
-            this.ButtonTryAgain = new ObroRel();
+            this.ButtonSkip = new TortazoButton();
+            this.ButtonOkCancel = new TortazoButton();
+            this.ButtonTryAgain = new TortazoButton();
             this.labelControlEmailHelp = new DevExpress.XtraEditors.LabelControl();
             this.textEditEmailPodmiotu = new DevExpress.XtraEditors.TextEdit();
             this.labelForTwoFactorAuthentication = new DevExpress.XtraEditors.LabelControl();
@@ -53,7 +53,7 @@ namespace DialogsStarting
             this.labelErrorMessage = new DevExpress.XtraEditors.LabelControl();
             this.panelControl1 = new Panel();
             this.panelControl2 = new Panel();
-            this.simpleButton4 = new ObroRel();
+            this.simpleButton4 = new TortazoButton();
             this.label5 = new Label();
             this.checkBoxOnAcceptTwoFactorAuthentication = new DevExpress.XtraEditors.CheckEdit();
             this.checkBoxApproveTwoFactorAuthentication = new DevExpress.XtraEditors.CheckEdit();

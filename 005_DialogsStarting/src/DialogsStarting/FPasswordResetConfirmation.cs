@@ -31,8 +31,8 @@ namespace DialogsStarting
         private IContainer components;
         private TortazoHeader tortazoHeader1;
         private Panel panel1;
-        private ObroRel obroRel1;
-        private ObroRel obroRel2;
+        private TortazoButton obroRel1;
+        private TortazoButton obroRel2;
         private LabelControl labelControl1;
         private LabelControl labelControl2;
         private TextEdit textEdit19;
@@ -196,8 +196,8 @@ namespace DialogsStarting
         {
             tortazoHeader1 = new TortazoHeader();
             panel1 = new Panel();
-            obroRel1 = new ObroRel();
-            obroRel2 = new ObroRel();
+            obroRel1 = new TortazoButton();
+            obroRel2 = new TortazoButton();
             labelControl1 = new LabelControl();
             labelControl2 = new LabelControl();
             textEdit19 = new TextEdit();

@@ -50,8 +50,8 @@ namespace FormEditCommon.PEF
 			this.tbNumerUmowy = new DevExpress.XtraEditors.TextEdit();
 			this.label5 = new DevExpress.XtraEditors.LabelControl();
 			this.tbNumerZamowienia = new DevExpress.XtraEditors.TextEdit();
-			this.obroRelOK = new CommonControls.ObroRel();
-			this.obroRelAnuluj = new CommonControls.ObroRel();
+			this.obroRelOK = new CommonControls.TortazoButton();
+			this.obroRelAnuluj = new CommonControls.TortazoButton();
 			this.panelControl1 = new DevExpress.XtraEditors.LabelControl();
 			this.cbUstawieniaWyswietlajSie = new DevExpress.XtraEditors.CheckEdit();
 			this.tbSciezkaPliku = new DevExpress.XtraEditors.ButtonEdit();
@@ -288,8 +288,8 @@ namespace FormEditCommon.PEF
 		private TextEdit tbNumerUmowy;
 		private DevExpress.XtraEditors.LabelControl label5;
 		private TextEdit tbNumerZamowienia;
-		private CommonControls.ObroRel obroRelOK;
-		private CommonControls.ObroRel obroRelAnuluj;
+		private CommonControls.TortazoButton obroRelOK;
+		private CommonControls.TortazoButton obroRelAnuluj;
 		private DevExpress.XtraEditors.LabelControl panelControl1;
 		private CheckEdit cbUstawieniaWyswietlajSie;
 		private ButtonEdit tbSciezkaPliku;

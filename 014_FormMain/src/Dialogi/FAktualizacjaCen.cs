@@ -49,7 +49,7 @@ namespace FormMain.Dialogi {
         private ImageComboBoxEdit cmbRodzajCeny;
         private LabelControl lblZmiana;
         private ImageComboBoxEdit cmbZmiana;
-        private ObroRel btnZamknij;
+        private TortazoButton btnZamknij;
         private SimpleButton btnDalej;
         private ProgressBarControl progressBar;
         private NavigationFrame navigationFrame;
@@ -512,7 +512,7 @@ namespace FormMain.Dialogi {
             this.lblZmiana = new DevExpress.XtraEditors.LabelControl();
             this.cmbZmiana = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.btnDalej = new DevExpress.XtraEditors.SimpleButton();
-            this.btnZamknij = new CommonControls.ObroRel();
+            this.btnZamknij = new CommonControls.TortazoButton();
             this.header = new CommonControls.TortazoHeader();
             this.progressBar = new DevExpress.XtraEditors.ProgressBarControl();
             this.navigationFrame = new DevExpress.XtraBars.Navigation.NavigationFrame();

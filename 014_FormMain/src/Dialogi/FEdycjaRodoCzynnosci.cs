@@ -103,8 +103,8 @@ namespace FormMain.Dialogi
         private DevExpress.XtraGrid.Columns.GridColumn grdcolCategory;
         private CommonControls.TortazoHeader documentHeader;
         private System.Windows.Forms.Panel panelActions;
-        private CommonControls.ObroRel btnCancel;
-        private CommonControls.ObroRel btnZapisz;
+        private CommonControls.TortazoButton btnCancel;
+        private CommonControls.TortazoButton btnZapisz;
         private BindingSource bindingSource;
         private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox rilKindPerson;
         private DevExpress.Utils.ImageCollection imageCollection;
@@ -297,8 +297,8 @@ namespace FormMain.Dialogi
             this.panelTabs = new System.Windows.Forms.Panel();
             this.documentHeader = new CommonControls.TortazoHeader();
             this.panelActions = new System.Windows.Forms.Panel();
-            this.btnCancel = new CommonControls.ObroRel();
-            this.btnZapisz = new CommonControls.ObroRel();
+            this.btnCancel = new CommonControls.TortazoButton();
+            this.btnZapisz = new CommonControls.TortazoButton();
             this.btnAddFromRecord = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pageControl)).BeginInit();

@@ -33,8 +33,8 @@ namespace FormMain.Dialogi
         private LabelControl lblDataNaruszenia;
         private TortazoHeader tortazoHeader1;
         private Panel pnlBottom;
-        private ObroRel btnOK;
-        private ObroRel btnAnuluj;
+        private TortazoButton btnOK;
+        private TortazoButton btnAnuluj;
         private BindingSource cCzynnoscDaneOsobeBindingSource;
         private DevExpress.Utils.ImageCollection imageCollection1;
         private ImageComboBoxEdit cboFlaga;
@@ -228,8 +228,8 @@ namespace FormMain.Dialogi
             this.btnFiltryTrescDokumentow = new DevExpress.XtraEditors.SimpleButton();
             this.tortazoHeader1 = new CommonControls.TortazoHeader();
             this.pnlBottom = new System.Windows.Forms.Panel();
-            this.btnOK = new CommonControls.ObroRel();
-            this.btnAnuluj = new CommonControls.ObroRel();
+            this.btnOK = new CommonControls.TortazoButton();
+            this.btnAnuluj = new CommonControls.TortazoButton();
             this.pnlMain = new System.Windows.Forms.Panel();
             ((System.ComponentModel.ISupportInitialize)(this._errorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tabGeneral)).BeginInit();

@@ -41,8 +41,8 @@ namespace FormMain.Dialogi
 		private MemoEdit edtTrescZadania;
 		private TortazoHeader tortazoHeader1;
 		private Panel panel1;
-		private ObroRel btnZapisz;
-		private ObroRel btnAnuluj;
+		private TortazoButton btnZapisz;
+		private TortazoButton btnAnuluj;
 		private BindingSource CzynnoscDaneOsoboweBindingSource;
 		private ImageCollection imgGeneralMenu;
 		private ButtonEdit edtZglaszajacy;
@@ -264,8 +264,8 @@ namespace FormMain.Dialogi
 			this.panel2 = new Panel();
 			this.tortazoHeader1 = new TortazoHeader();
 			this.panel1 = new Panel();
-			this.btnZapisz = new ObroRel();
-			this.btnAnuluj = new ObroRel();
+			this.btnZapisz = new TortazoButton();
+			this.btnAnuluj = new TortazoButton();
 			((ISupportInitialize)this.FErrorProvider).BeginInit();
 			((ISupportInitialize)this.tabMain).BeginInit();
 			this.tabMain.SuspendLayout();

@@ -22,12 +22,12 @@ namespace FormMain.Dialogi
             this.colNazwa = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ritNazwa = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             this.colGuidGrupyWorkSheet = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.obroRel1 = new CommonControls.ObroRel();
-            this.btAnuluj = new CommonControls.ObroRel();
+            this.obroRel1 = new CommonControls.TortazoButton();
+            this.btAnuluj = new CommonControls.TortazoButton();
             this.tortazoHeader1 = new CommonControls.TortazoHeader();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.btAddGroup = new CommonControls.ObroRel();
-            this.btDeleteGroup = new CommonControls.ObroRel();
+            this.btAddGroup = new CommonControls.TortazoButton();
+            this.btDeleteGroup = new CommonControls.TortazoButton();
             ((System.ComponentModel.ISupportInitialize)(this.gcGrupy)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvGrupy)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ritNazwa)).BeginInit();
@@ -208,12 +208,12 @@ namespace FormMain.Dialogi
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
         private DevExpress.XtraGrid.Columns.GridColumn colNazwa;
         private DevExpress.XtraGrid.Columns.GridColumn colGuidGrupyWorkSheet;
-        private CommonControls.ObroRel obroRel1;
-        private CommonControls.ObroRel btAnuluj;
+        private CommonControls.TortazoButton obroRel1;
+        private CommonControls.TortazoButton btAnuluj;
         private CommonControls.TortazoHeader tortazoHeader1;
         private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit ritNazwa;
         private System.Windows.Forms.Panel panel1;
-        private CommonControls.ObroRel btAddGroup;
-        private CommonControls.ObroRel btDeleteGroup;
+        private CommonControls.TortazoButton btAddGroup;
+        private CommonControls.TortazoButton btDeleteGroup;
     }
 }

@@ -30,8 +30,8 @@ namespace FormMain.Dialogi
         {
             this.lblIloscUzyta = new System.Windows.Forms.Label();
             this.tbIloscUzyta = new CommonControls.CalculatorTB();
-            this.btOK = new CommonControls.ObroRel();
-            this.btAnuluj = new CommonControls.ObroRel();
+            this.btOK = new CommonControls.TortazoButton();
+            this.btAnuluj = new CommonControls.TortazoButton();
             this.SuspendLayout();
             // 
             // lblIloscUzyta
@@ -97,7 +97,7 @@ namespace FormMain.Dialogi
 
         private System.Windows.Forms.Label lblIloscUzyta;
         private CommonControls.CalculatorTB tbIloscUzyta;
-        private CommonControls.ObroRel btOK;
-        private CommonControls.ObroRel btAnuluj;
+        private CommonControls.TortazoButton btOK;
+        private CommonControls.TortazoButton btAnuluj;
     }
 }

@@ -29,8 +29,8 @@ namespace FormMain.Dialogi
 		private DevExpress.XtraEditors.LabelControl lInformacja;
 		private DevExpress.XtraEditors.SimpleButton btPomoc;
 		private CommonControls.TortazoPanel tortazoPanel1;
-		private CommonControls.ObroRel btAnuluj;
-		private CommonControls.ObroRel btImportuj;
+		private CommonControls.TortazoButton btAnuluj;
+		private CommonControls.TortazoButton btImportuj;
 		private DevExpress.XtraBars.Navigation.TabPane tabPane1;
 		private DevExpress.XtraBars.Navigation.TabNavigationPage xtraTabPage1;
 		private DevExpress.XtraBars.Navigation.TabNavigationPage xtraTabPage2;
@@ -480,8 +480,8 @@ namespace FormMain.Dialogi
 			this.tortazoHeader1 = new CommonControls.TortazoHeader();
 			this.lInformacja = new DevExpress.XtraEditors.LabelControl();
 			this.tortazoPanel1 = new CommonControls.TortazoPanel();
-			this.btAnuluj = new CommonControls.ObroRel();
-			this.btImportuj = new CommonControls.ObroRel();
+			this.btAnuluj = new CommonControls.TortazoButton();
+			this.btImportuj = new CommonControls.TortazoButton();
 			this.tabPane1 = new DevExpress.XtraBars.Navigation.TabPane();
 			this.xtraTabPage1 = new DevExpress.XtraBars.Navigation.TabNavigationPage();
 			this.gridControl1 = new DevExpress.XtraGrid.GridControl();

@@ -17,8 +17,8 @@ namespace FormMain.Dialogi
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FImportTowarow));
             this.panelPrzyciskow = new CommonControls.TortazoPanel();
-            this.btnWycofaj = new CommonControls.ObroRel();
-            this.btnImportuj = new CommonControls.ObroRel();
+            this.btnWycofaj = new CommonControls.TortazoButton();
+            this.btnImportuj = new CommonControls.TortazoButton();
             this.header = new CommonControls.TortazoHeader();
             this.bindingSourceTowary = new System.Windows.Forms.BindingSource();
             this.lblStatusTekst = new DevExpress.XtraEditors.LabelControl();
@@ -958,8 +958,8 @@ namespace FormMain.Dialogi
         }
 
         private CommonControls.TortazoPanel panelPrzyciskow;
-        private CommonControls.ObroRel btnWycofaj;
-        private CommonControls.ObroRel btnImportuj;
+        private CommonControls.TortazoButton btnWycofaj;
+        private CommonControls.TortazoButton btnImportuj;
         private CommonControls.TortazoHeader header;
         private System.Windows.Forms.BindingSource bindingSourceTowary;
         private DevExpress.XtraEditors.LabelControl lblStatusTekst;

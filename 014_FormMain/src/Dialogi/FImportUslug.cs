@@ -23,8 +23,8 @@ namespace FormMain.Dialogi
     public class FImportUslug : FBaseForm
     {
         private TortazoPanel panel1 = null;
-        private ObroRel butAnuluj = null;
-        private ObroRel butZaapl = null;
+        private TortazoButton butAnuluj = null;
+        private TortazoButton butZaapl = null;
         private TortazoHeader header1 = null;
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1 = null;
         private DevExpress.XtraEditors.LabelControl labelControl1 = null;
@@ -529,8 +529,8 @@ namespace FormMain.Dialogi
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FImportUslug));
             this.panel1 = new TortazoPanel();
-            this.butAnuluj = new ObroRel();
-            this.butZaapl = new ObroRel();
+            this.butAnuluj = new TortazoButton();
+            this.butZaapl = new TortazoButton();
             this.header1 = new TortazoHeader();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.panel2 = new System.Windows.Forms.Panel();

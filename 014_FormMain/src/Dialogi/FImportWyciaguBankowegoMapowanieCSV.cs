@@ -42,7 +42,7 @@ namespace FormMain.Dialogi
     private CommonControls.TortazoHeader tortazoHeader1;
     private DevExpress.XtraEditors.LabelControl lbWarnings;
     private System.Windows.Forms.Panel pnTop;
-    private CommonControls.ObroRel obroRel2;
+    private CommonControls.TortazoButton obroRel2;
     private DevExpress.Utils.ImageCollection imageCollection1;
     private DevExpress.XtraGrid.Views.Grid.GridView gridView2;
     private DevExpress.XtraGrid.Views.Grid.GridView gridView3;
@@ -56,7 +56,7 @@ namespace FormMain.Dialogi
     private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn gVParsedAmount;
     private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1;
     private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox repositoryItemImageComboBox1;
-    private CommonControls.ObroRel obroRel1;
+    private CommonControls.TortazoButton obroRel1;
     private DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBand1;
     private DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBand2;
     private DevExpress.XtraEditors.GroupControl gcBankStatementSchemas;
@@ -345,8 +345,8 @@ namespace FormMain.Dialogi
       this.components = new System.ComponentModel.Container();
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FImportWyciaguBankowegoMapowanieCSV));
       this.ePanelDown = new CommonControls.TortazoPanel();
-      this.obroRel1 = new CommonControls.ObroRel();
-      this.obroRel2 = new CommonControls.ObroRel();
+      this.obroRel1 = new CommonControls.TortazoButton();
+      this.obroRel2 = new CommonControls.TortazoButton();
       this.tortazoHeader1 = new CommonControls.TortazoHeader();
       this.lbWarnings = new DevExpress.XtraEditors.LabelControl();
       this.pnTop = new System.Windows.Forms.Panel();

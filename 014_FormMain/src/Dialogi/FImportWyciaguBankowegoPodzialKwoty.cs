@@ -20,11 +20,11 @@ namespace FormMain.Dialogi
         private CommonControls.TortazoPanel tortazoPanel1;
         private CommonControls.TortazoHeader tortazoHeader1;
         private DevExpress.XtraEditors.LabelControl labelControlOpis;
-        private CommonControls.ObroRel simpleButtonCancel;
+        private CommonControls.TortazoButton simpleButtonCancel;
         private DevExpress.Utils.ImageCollection imageCollection1;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView2;
-        private CommonControls.ObroRel simpleButtonOK;
+        private CommonControls.TortazoButton simpleButtonOK;
         private DevExpress.XtraEditors.TextEdit textEditKwotaDoPodzaenia;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraEditors.TextEdit textEditCzescNaProdukty;
@@ -85,8 +85,8 @@ namespace FormMain.Dialogi
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FImportWyciaguBankowegoPodzialKwoty));
             this.tortazoPanel1 = new CommonControls.TortazoPanel();
-            this.simpleButtonOK = new CommonControls.ObroRel();
-            this.simpleButtonCancel = new CommonControls.ObroRel();
+            this.simpleButtonOK = new CommonControls.TortazoButton();
+            this.simpleButtonCancel = new CommonControls.TortazoButton();
             this.tortazoHeader1 = new CommonControls.TortazoHeader();
             this.labelControlOpis = new DevExpress.XtraEditors.LabelControl();
             this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);

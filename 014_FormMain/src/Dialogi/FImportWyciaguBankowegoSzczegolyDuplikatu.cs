@@ -27,7 +27,7 @@ namespace FormMain.Dialogi
         private DevExpress.Utils.ImageCollection imageCollection;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView2;
-        private ObroRel bZamknij;
+        private TortazoButton bZamknij;
         private DevExpress.XtraGrid.GridControl gridDokumenty;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView gwDokumenty;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colLp;
@@ -145,7 +145,7 @@ namespace FormMain.Dialogi
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject7 = new DevExpress.Utils.SerializableAppearanceObject();
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject8 = new DevExpress.Utils.SerializableAppearanceObject();
             this.panelDol = new TortazoPanel();
-            this.bZamknij = new ObroRel();
+            this.bZamknij = new TortazoButton();
             this.naglowek = new TortazoHeader();
             this.imageCollection = new DevExpress.Utils.ImageCollection(this.components);
             this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();

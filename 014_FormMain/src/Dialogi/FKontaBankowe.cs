@@ -24,8 +24,8 @@ namespace FormMain.Dialogi
         private TortazoHeader tortazoHeader1;
         private TortazoPanel tortazoPanel1;
 
-        private ObroRel btnNowy;
-        private ObroRel btnAnuluj;
+        private TortazoButton btnNowy;
+        private TortazoButton btnAnuluj;
         private GridControl grdWydruki;
         private GridView viewWydruki;
         private TextEdit textEdNazwaTyp;
@@ -47,9 +47,9 @@ namespace FormMain.Dialogi
         private GridColumn gridColumn2;
         private GridColumn gridColumn3;
 
-        private ObroRel btnUsun;
+        private TortazoButton btnUsun;
 
-        private ObroRel btnZapisz;
+        private TortazoButton btnZapisz;
 
         private LabelControl labelVatTrd;
         private TextEdit textEdVatTrd;
@@ -230,8 +230,8 @@ namespace FormMain.Dialogi
         {
             tortazoHeader1 = new TortazoHeader();
             tortazoPanel1 = new TortazoPanel();
-            btnAnuluj = new ObroRel();
-            btnZapisz = new ObroRel();
+            btnAnuluj = new TortazoButton();
+            btnZapisz = new TortazoButton();
             grdWydruki = new DevExpress.XtraGrid.GridControl();
             viewWydruki = new DevExpress.XtraGrid.Views.Grid.GridView();
             gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -256,8 +256,8 @@ namespace FormMain.Dialogi
             labelVatTrd = new LabelControl();
             labelNazwaBanku = new LabelControl();
             textEdNazwaBanku = new TextEdit();
-            btnNowy = new ObroRel();
-            btnUsun = new ObroRel();
+            btnNowy = new TortazoButton();
+            btnUsun = new TortazoButton();
             groupBank = new DevExpress.XtraEditors.GroupControl();
             cbxKontoPodstawowe = new DevExpress.XtraEditors.CheckEdit();
             groupKonto = new DevExpress.XtraEditors.GroupControl();

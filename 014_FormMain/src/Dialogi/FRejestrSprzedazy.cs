@@ -70,12 +70,12 @@ namespace FormMain.Dialogi
         /// <summary>
         /// Pole zawierające przycisk menu ok
         /// </summary>
-        private CommonControls.ObroRel _m_ButtonOk;
+        private CommonControls.TortazoButton _m_ButtonOk;
 
         /// <summary>
         /// Pole zawierające przycisk menu anuluj
         /// </summary>
-        private CommonControls.ObroRel _m_ButtonCancel;
+        private CommonControls.TortazoButton _m_ButtonCancel;
 
         /// <summary>
         /// Pole zawierające kontrolę nagłówka formularza
@@ -727,8 +727,8 @@ namespace FormMain.Dialogi
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject10 = new DevExpress.Utils.SerializableAppearanceObject();
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject11 = new DevExpress.Utils.SerializableAppearanceObject();
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject12 = new DevExpress.Utils.SerializableAppearanceObject();
-            this._m_ButtonOk = new CommonControls.ObroRel();
-            this._m_ButtonCancel = new CommonControls.ObroRel();
+            this._m_ButtonOk = new CommonControls.TortazoButton();
+            this._m_ButtonCancel = new CommonControls.TortazoButton();
             this._m_TortazoHeader = new CommonControls.TortazoHeader();
             this._m_DateEditDateFrom = new DevExpress.XtraEditors.DateEdit();
             this._m_LabelControlDateFrom = new DevExpress.XtraEditors.LabelControl();

@@ -47,8 +47,8 @@ namespace FormMain.Dialogi
             this.xgOpcje = new DevExpress.XtraEditors.LabelControl();
             this.cbPodmiotOpcje = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.elih1 = new CommonControls.TortazoHeader();
-            this.bDrukuj = new CommonControls.ObroRel();
-            this.obroRel2 = new CommonControls.ObroRel();
+            this.bDrukuj = new CommonControls.TortazoButton();
+            this.obroRel2 = new CommonControls.TortazoButton();
             this.lblRodzajWydruku = new DevExpress.XtraEditors.LabelControl();
             this.cmbRodzajWydruku = new DevExpress.XtraEditors.ImageComboBoxEdit();
             ((System.ComponentModel.ISupportInitialize)(this.dtpDataOd.Properties.CalendarTimeProperties)).BeginInit();
@@ -460,8 +460,8 @@ namespace FormMain.Dialogi
         private DevExpress.XtraEditors.ImageComboBoxEdit cbPodmiotOpcje;
         private DevExpress.XtraEditors.CheckEdit cbParagony;
         private CommonControls.TortazoHeader elih1;
-        private CommonControls.ObroRel bDrukuj;
-        private CommonControls.ObroRel obroRel2;
+        private CommonControls.TortazoButton bDrukuj;
+        private CommonControls.TortazoButton obroRel2;
         private DevExpress.XtraEditors.LabelControl lblRodzajWydruku;
         private DevExpress.XtraEditors.ImageComboBoxEdit cmbRodzajWydruku;
         #endregion

@@ -31,7 +31,7 @@ namespace FormMain.Dialogi
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FRejestrSprzedazyOSSZestawienie));
             this.tortazoHeader = new CommonControls.TortazoHeader();
-            this.obroRelAnuluj = new CommonControls.ObroRel();
+            this.obroRelAnuluj = new CommonControls.TortazoButton();
             this.bindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.gridControl1 = new DevExpress.XtraGrid.GridControl();
             this.bandedGridView1 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
@@ -70,7 +70,7 @@ namespace FormMain.Dialogi
             this.gridBandColumnKwotaBruttoPLN = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.imageComboBoxEditLayout = new DevExpress.XtraEditors.ImageComboBoxEdit();
-            this.buttonDrukujKsiegeRezerwyRozrachunkow = new CommonControls.ObroRel();
+            this.buttonDrukujKsiegeRezerwyRozrachunkow = new CommonControls.TortazoButton();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bandedGridView1)).BeginInit();
@@ -539,7 +539,7 @@ namespace FormMain.Dialogi
 
         #endregion
 
-        private CommonControls.ObroRel obroRelAnuluj;
+        private CommonControls.TortazoButton obroRelAnuluj;
         private CommonControls.TortazoHeader tortazoHeader;
         private System.Windows.Forms.BindingSource bindingSource;
         private DevExpress.XtraGrid.GridControl gridControl1;
@@ -579,6 +579,6 @@ namespace FormMain.Dialogi
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBand1;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn gridBandLp;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn gridBandColumnFormaPlatnosciLp;
-        private CommonControls.ObroRel buttonDrukujKsiegeRezerwyRozrachunkow;
+        private CommonControls.TortazoButton buttonDrukujKsiegeRezerwyRozrachunkow;
     }
 }

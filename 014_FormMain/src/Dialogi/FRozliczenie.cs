@@ -288,8 +288,8 @@ namespace FormMain.Dialogi
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FRozliczenie));
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject1 = new DevExpress.Utils.SerializableAppearanceObject();
-            this.WAnuluj = new CommonControls.ObroRel();
-            this.WPotwierdz = new CommonControls.ObroRel();
+            this.WAnuluj = new CommonControls.TortazoButton();
+            this.WPotwierdz = new CommonControls.TortazoButton();
             this.WKwotaZaplaty = new System.Windows.Forms.ErrorProvider(this.components);
             this.W_GroupControl = new DevExpress.XtraEditors.GroupControl();
             this.WyslijMaila = new DevExpress.XtraEditors.CheckEdit();
@@ -703,8 +703,8 @@ namespace FormMain.Dialogi
         private System.Windows.Forms.BindingSource RozliczenieBindingSource;
         private DevExpress.XtraEditors.LabelControl lOpis;
         private DevExpress.XtraEditors.MemoEdit TOpis;
-        private CommonControls.ObroRel WAnuluj;
-        private CommonControls.ObroRel WPotwierdz;
+        private CommonControls.TortazoButton WAnuluj;
+        private CommonControls.TortazoButton WPotwierdz;
         private System.Windows.Forms.ErrorProvider WKwotaZaplaty;
         private DevExpress.XtraEditors.CheckEdit WyslijMaila;
         #endregion

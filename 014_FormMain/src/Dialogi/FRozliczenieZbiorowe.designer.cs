@@ -4,8 +4,8 @@ namespace FormMain.Dialogi
     {
         private System.ComponentModel.IContainer components = null;
 
-        private CommonControls.ObroRel ок;
-        private CommonControls.ObroRel anuluj;
+        private CommonControls.TortazoButton ок;
+        private CommonControls.TortazoButton anuluj;
         private System.Windows.Forms.ErrorProvider errorProvider;
         private DevExpress.XtraEditors.GroupControl groupControl1;
         private DevExpress.XtraEditors.CheckEdit cbDrukujKPKW;
@@ -60,8 +60,8 @@ namespace FormMain.Dialogi
         {
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject1 = new DevExpress.Utils.SerializableAppearanceObject();
             System.ComponentModel.ComponentResourceManager res = new System.ComponentModel.ComponentResourceManager(typeof(FRozliczenieZbiorowe));
-            this.anuluj = new CommonControls.ObroRel();
-            this.ок = new CommonControls.ObroRel();
+            this.anuluj = new CommonControls.TortazoButton();
+            this.ок = new CommonControls.TortazoButton();
             this.errorProvider = new System.Windows.Forms.ErrorProvider();
             this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
             this.cboCurrencySelect = new DevExpress.XtraEditors.ImageComboBoxEdit();

@@ -20,15 +20,15 @@ namespace FormMain.Dialogi
         private ApplicationUpdateInformation _updateInfo;
         private System.ComponentModel.IContainer components;
         private Label labelVersion;
-        private CommonControls.ObroRel btnAnuluj;
+        private CommonControls.TortazoButton btnAnuluj;
         private Label labelInfo;
         private CheckEdit ceCheckUpdates;
         private Label label1;
-        private CommonControls.ObroRel btnDownload;
-        private CommonControls.ObroRel btnClose;
+        private CommonControls.TortazoButton btnDownload;
+        private CommonControls.TortazoButton btnClose;
         private CommonControls.TortazoHeader tortazoHeader1;
-        private CommonControls.ObroRel btnUpdate;
-        private CommonControls.ObroRel btnActivate;
+        private CommonControls.TortazoButton btnUpdate;
+        private CommonControls.TortazoButton btnActivate;
 
         /// <summary>
         /// Used when no update exists; only the status text and the bottom-anchored controls stay
@@ -183,15 +183,15 @@ namespace FormMain.Dialogi
         {
         	System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FUpdateInfo));
         	this.labelVersion = new System.Windows.Forms.Label();
-        	this.btnAnuluj = new CommonControls.ObroRel();
+        	this.btnAnuluj = new CommonControls.TortazoButton();
         	this.labelInfo = new System.Windows.Forms.Label();
         	this.ceCheckUpdates = new DevExpress.XtraEditors.CheckEdit();
         	this.label1 = new System.Windows.Forms.Label();
-        	this.btnDownload = new CommonControls.ObroRel();
-        	this.btnClose = new CommonControls.ObroRel();
+        	this.btnDownload = new CommonControls.TortazoButton();
+        	this.btnClose = new CommonControls.TortazoButton();
         	this.tortazoHeader1 = new CommonControls.TortazoHeader();
-        	this.btnUpdate = new CommonControls.ObroRel();
-        	this.btnActivate = new CommonControls.ObroRel();
+        	this.btnUpdate = new CommonControls.TortazoButton();
+        	this.btnActivate = new CommonControls.TortazoButton();
         	((System.ComponentModel.ISupportInitialize)(this.ceCheckUpdates.Properties)).BeginInit();
         	this.SuspendLayout();
         	// 

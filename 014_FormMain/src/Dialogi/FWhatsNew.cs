@@ -14,7 +14,7 @@ namespace FormMain.Dialogi
 		#region Fields
 
 		private IContainer components;
-		private ObroRel obroRel1;
+		private TortazoButton obroRel1;
 		private WebBrowser wbWhatsNew;
 		private Panel pBottom;
 		private ProgressBar pbStatus;
@@ -75,7 +75,7 @@ namespace FormMain.Dialogi
 		private void InitializeComponent()
 		{
 			var resources = new ComponentResourceManager(typeof(FWhatsNew));
-			obroRel1 = new ObroRel();
+			obroRel1 = new TortazoButton();
 			wbWhatsNew = new WebBrowser();
 			pBottom = new Panel();
 			pbStatus = new ProgressBar();

@@ -36,12 +36,12 @@ namespace FormMain.Dialogi
         private DevExpress.XtraEditors.LabelControl SzablonWydrukuLabel;
         private DevExpress.XtraEditors.ImageComboBoxEdit SzablonWydrukuComboBoxEdit;
         private CommonControls.TortazoHeader NaglowekHeader;
-        private CommonControls.ObroRel SzablonWydrukuSchemaButton;
+        private CommonControls.TortazoButton SzablonWydrukuSchemaButton;
         private DevExpress.XtraEditors.ImageComboBoxEdit PodmiotyComboBoxEdit;
         private DevExpress.XtraEditors.LabelControl PodmiotyLabel;
         private DevExpress.XtraEditors.ImageComboBoxEdit KontrahenciComboBoxEdit;
         private DevExpress.XtraEditors.LabelControl KontrahenciLabel;
-        private CommonControls.ObroRel DrukujAdresButton;
+        private CommonControls.TortazoButton DrukujAdresButton;
 
         #endregion
 
@@ -238,12 +238,12 @@ namespace FormMain.Dialogi
             this.SzablonWydrukuLabel = new DevExpress.XtraEditors.LabelControl();
             this.SzablonWydrukuComboBoxEdit = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.NaglowekHeader = new CommonControls.TortazoHeader();
-            this.SzablonWydrukuSchemaButton = new CommonControls.ObroRel();
+            this.SzablonWydrukuSchemaButton = new CommonControls.TortazoButton();
             this.PodmiotyComboBoxEdit = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.PodmiotyLabel = new DevExpress.XtraEditors.LabelControl();
             this.KontrahenciComboBoxEdit = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.KontrahenciLabel = new DevExpress.XtraEditors.LabelControl();
-            this.DrukujAdresButton = new CommonControls.ObroRel();
+            this.DrukujAdresButton = new CommonControls.TortazoButton();
             ((System.ComponentModel.ISupportInitialize)(this.SzablonWydrukuComboBoxEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PodmiotyComboBoxEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.KontrahenciComboBoxEdit.Properties)).BeginInit();

@@ -29,7 +29,7 @@ namespace FormMain.Dialogi
 
         private System.ComponentModel.IContainer components;
         private TortazoPanel p_przyciski;
-        private ObroRel b_anuluj;
+        private TortazoButton b_anuluj;
         private TortazoHeader eh_naglowek;
         private DateEdit de_data_do;
         private LabelControl lc_data_do;
@@ -37,7 +37,7 @@ namespace FormMain.Dialogi
         private DateEdit de_data_od;
         private TortazoLinkLabel ll_dzis;
         private TortazoLinkLabel ll_biezacy_miesiac;
-        private ObroRel b_zapisz;
+        private TortazoButton b_zapisz;
         private GroupControl gc_kryteria;
         private TextEdit te_liczba_dokumentow;
         private LabelControl lc_liczba_dokumentow;
@@ -399,8 +399,8 @@ namespace FormMain.Dialogi
             this.lc_typ_daty = new LabelControl();
             this.iceTypDaty = new ImageComboBoxEdit();
             this.p_przyciski = new TortazoPanel();
-            this.b_zapisz = new ObroRel();
-            this.b_anuluj = new ObroRel();
+            this.b_zapisz = new TortazoButton();
+            this.b_anuluj = new TortazoButton();
             this.ll_biezacy_miesiac = new TortazoLinkLabel();
             this.ll_dzis = new TortazoLinkLabel();
             this.eh_naglowek = new TortazoHeader();

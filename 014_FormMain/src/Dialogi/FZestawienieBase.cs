@@ -27,7 +27,7 @@ namespace FormMain.Dialogi
 
 		private IContainer components;
 
-		private ObroRel buttonCancel;
+		private TortazoButton buttonCancel;
 
 		private TortazoHeader header;
 		private System.Windows.Forms.Timer timerSearch;
@@ -390,7 +390,7 @@ namespace FormMain.Dialogi
 		{
 			components = new System.ComponentModel.Container();
 			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(FZestawienieBase));
-			buttonCancel = new ObroRel();
+			buttonCancel = new TortazoButton();
 			header = new TortazoHeader();
 			imageCollection = new DevExpress.Utils.ImageCollection(components);
 			timerSearch = new System.Windows.Forms.Timer(components);

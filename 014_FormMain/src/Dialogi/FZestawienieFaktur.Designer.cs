@@ -16,8 +16,8 @@ namespace FormMain.Dialogi
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FZestawienieFaktur));
-            this.btn_Drukuj = new CommonControls.ObroRel();
-            this.btn_Anuluj = new CommonControls.ObroRel();
+            this.btn_Drukuj = new CommonControls.TortazoButton();
+            this.btn_Anuluj = new CommonControls.TortazoButton();
             this.header = new CommonControls.TortazoHeader();
             this.lbl_wydruk = new DevExpress.XtraEditors.LabelControl();
             this.radio_wydruk = new DevExpress.XtraEditors.RadioGroup();
@@ -96,8 +96,8 @@ namespace FormMain.Dialogi
             this.PerformLayout();
         }
 
-        private CommonControls.ObroRel btn_Drukuj;
-        private CommonControls.ObroRel btn_Anuluj;
+        private CommonControls.TortazoButton btn_Drukuj;
+        private CommonControls.TortazoButton btn_Anuluj;
         private CommonControls.TortazoHeader header;
         private DevExpress.XtraEditors.LabelControl lbl_wydruk;
         private DevExpress.XtraEditors.RadioGroup radio_wydruk;

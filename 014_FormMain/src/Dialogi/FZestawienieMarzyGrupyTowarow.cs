@@ -36,7 +36,7 @@ namespace FormMain.Dialogi
 		private int numerZapytania;
 		private IContainer components;
 
-		private ObroRel obroRel1;
+		private TortazoButton obroRel1;
 		private TortazoHeader tortazoHeader;
 		private DevExpress.XtraEditors.DateEdit deOd;
 		private DevExpress.XtraEditors.DateEdit deDo;
@@ -52,8 +52,8 @@ namespace FormMain.Dialogi
 		private BorderedFilter borderedFilter1;
 		private CommonControls.TortazoLabel tortazoLabel1;
 		private CommonControls.TortazoLabel tortazoLabel2;
-        private ObroRel tortazoSimpleButtonClear;
-        private ObroRel tortazoSimpleButtonExportXLS;
+        private TortazoButton tortazoSimpleButtonClear;
+        private TortazoButton tortazoSimpleButtonExportXLS;
         private System.Windows.Forms.BindingSource saleBindingSource;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView bandedGridView1;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colInvoiceDate2;
@@ -366,7 +366,7 @@ namespace FormMain.Dialogi
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FZestawienieMarzyGrupyTowarow));
             DevExpress.XtraGrid.GridLevelNode gridLevelNode1 = new DevExpress.XtraGrid.GridLevelNode();
-            this.obroRel1 = new CommonControls.ObroRel();
+            this.obroRel1 = new CommonControls.TortazoButton();
             this.tortazoHeader = new CommonControls.TortazoHeader();
             this.deOd = new DevExpress.XtraEditors.DateEdit();
             this.deDo = new DevExpress.XtraEditors.DateEdit();
@@ -400,8 +400,8 @@ namespace FormMain.Dialogi
             this.borderedFilter1 = new CommonControls.BorderedFilter();
             this.tortazoLabel1 = new CommonControls.TortazoLabel();
             this.tortazoLabel2 = new CommonControls.TortazoLabel();
-            this.tortazoSimpleButtonClear = new CommonControls.ObroRel();
-            this.tortazoSimpleButtonExportXLS = new CommonControls.ObroRel();
+            this.tortazoSimpleButtonClear = new CommonControls.TortazoButton();
+            this.tortazoSimpleButtonExportXLS = new CommonControls.TortazoButton();
             this.tortazoLabel3 = new DevExpress.XtraEditors.LabelControl();
             this.gridColumn1 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             ((System.ComponentModel.ISupportInitialize)(this.deOd.Properties.CalendarTimeProperties)).BeginInit();

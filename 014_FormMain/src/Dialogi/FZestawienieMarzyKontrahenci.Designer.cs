@@ -31,7 +31,7 @@ namespace FormMain.Dialogi
             this.components = new System.ComponentModel.Container();
             DevExpress.XtraGrid.GridLevelNode gridLevelNode1 = new DevExpress.XtraGrid.GridLevelNode();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FZestawienieMarzyKontrahenci));
-            this._btnAnuluj = new CommonControls.ObroRel();
+            this._btnAnuluj = new CommonControls.TortazoButton();
             this.tortazoHeader1 = new CommonControls.TortazoHeader();
             this.datDataOd = new DevExpress.XtraEditors.DateEdit();
             this.datDataDo = new DevExpress.XtraEditors.DateEdit();
@@ -63,8 +63,8 @@ namespace FormMain.Dialogi
             this.filterControl1 = new CommonControls.BorderedFilter();
             this.tortazoLabel1 = new CommonControls.TortazoLabel();
             this.tortazoLabel2 = new CommonControls.TortazoLabel();
-            this.obroRel1 = new CommonControls.ObroRel();
-            this.obroRel2 = new CommonControls.ObroRel();
+            this.obroRel1 = new CommonControls.TortazoButton();
+            this.obroRel2 = new CommonControls.TortazoButton();
             this.label2 = new DevExpress.XtraEditors.LabelControl();
             ((System.ComponentModel.ISupportInitialize)(this.datDataOd.Properties.CalendarTimeProperties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.datDataOd.Properties)).BeginInit();
@@ -529,7 +529,7 @@ namespace FormMain.Dialogi
 
         #endregion
 
-        private CommonControls.ObroRel _btnAnuluj;
+        private CommonControls.TortazoButton _btnAnuluj;
         private CommonControls.TortazoHeader tortazoHeader1;
         private DevExpress.XtraEditors.DateEdit datDataOd;
         private DevExpress.XtraEditors.DateEdit datDataDo;
@@ -545,8 +545,8 @@ namespace FormMain.Dialogi
         private CommonControls.BorderedFilter filterControl1;
         private CommonControls.TortazoLabel tortazoLabel1;
         private CommonControls.TortazoLabel tortazoLabel2;
-        private CommonControls.ObroRel obroRel1;
-        private CommonControls.ObroRel obroRel2;
+        private CommonControls.TortazoButton obroRel1;
+        private CommonControls.TortazoButton obroRel2;
         private System.Windows.Forms.BindingSource bindingSource1;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView bandedGridView1;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedGridColumn2;

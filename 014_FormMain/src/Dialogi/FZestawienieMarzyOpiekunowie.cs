@@ -395,7 +395,7 @@ namespace FormMain.Dialogi
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FZestawienieMarzyOpiekunowie));
             DevExpress.XtraGrid.GridLevelNode gridLevelNode1 = new DevExpress.XtraGrid.GridLevelNode();
-            this.buttonClose = new CommonControls.ObroRel();
+            this.buttonClose = new CommonControls.TortazoButton();
             this.tortazoHeader1 = new CommonControls.TortazoHeader();
             this.deDateFrom = new DevExpress.XtraEditors.DateEdit();
             this.deDateTo = new DevExpress.XtraEditors.DateEdit();
@@ -426,8 +426,8 @@ namespace FormMain.Dialogi
             this.borderedFilter1 = new CommonControls.BorderedFilter();
             this.tortazoLabel2 = new CommonControls.TortazoLabel();
             this.tortazoLabel3 = new CommonControls.TortazoLabel();
-            this.buttonCancel = new CommonControls.ObroRel();
-            this.obroRel2 = new CommonControls.ObroRel();
+            this.buttonCancel = new CommonControls.TortazoButton();
+            this.obroRel2 = new CommonControls.TortazoButton();
             this.tortazoLabel1 = new DevExpress.XtraEditors.LabelControl();
             ((System.ComponentModel.ISupportInitialize)(this.deDateFrom.Properties.CalendarTimeProperties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.deDateFrom.Properties)).BeginInit();
@@ -885,7 +885,7 @@ namespace FormMain.Dialogi
         }
 
         #endregion
-        private CommonControls.ObroRel buttonClose;
+        private CommonControls.TortazoButton buttonClose;
         private CommonControls.TortazoHeader tortazoHeader1;
         private DevExpress.XtraEditors.DateEdit deDateFrom;
         private DevExpress.XtraEditors.DateEdit deDateTo;
@@ -901,8 +901,8 @@ namespace FormMain.Dialogi
         private CommonControls.BorderedFilter borderedFilter1;
         private CommonControls.TortazoLabel tortazoLabel2;
         private CommonControls.TortazoLabel tortazoLabel3;
-        private CommonControls.ObroRel buttonCancel;
-        private CommonControls.ObroRel obroRel2;
+        private CommonControls.TortazoButton buttonCancel;
+        private CommonControls.TortazoButton obroRel2;
         private System.Windows.Forms.BindingSource bindingSource1;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView BandedGridView;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn gridKontrahentOpiekun;

@@ -18,7 +18,7 @@ namespace FormMain.Dialogi
             this.components = new System.ComponentModel.Container();
             DevExpress.XtraGrid.GridLevelNode gridLevelNode1 = new DevExpress.XtraGrid.GridLevelNode();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FZestawienieMarzyTowary));
-            this.buttonZamknij = new CommonControls.ObroRel();
+            this.buttonZamknij = new CommonControls.TortazoButton();
             this.tortazoHeader1 = new CommonControls.TortazoHeader();
             this.dateEditOd = new DevExpress.XtraEditors.DateEdit();
             this.dateEditDo = new DevExpress.XtraEditors.DateEdit();
@@ -50,8 +50,8 @@ namespace FormMain.Dialogi
             this.borderedFilter1 = new CommonControls.BorderedFilter();
             this.tortazoLabelOd = new CommonControls.TortazoLabel();
             this.tortazoLabelDo = new CommonControls.TortazoLabel();
-            this.buttonExport = new CommonControls.ObroRel();
-            this.buttonOdswiez = new CommonControls.ObroRel();
+            this.buttonExport = new CommonControls.TortazoButton();
+            this.buttonOdswiez = new CommonControls.TortazoButton();
             this.labelInfo = new DevExpress.XtraEditors.LabelControl();
             this.colJednostka = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.gridBandTowar = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
@@ -573,7 +573,7 @@ namespace FormMain.Dialogi
             this.PerformLayout();
         }
 
-        private CommonControls.ObroRel buttonZamknij;
+        private CommonControls.TortazoButton buttonZamknij;
         private CommonControls.TortazoHeader tortazoHeader1;
         private DevExpress.XtraEditors.DateEdit dateEditOd;
         private DevExpress.XtraEditors.DateEdit dateEditDo;
@@ -589,8 +589,8 @@ namespace FormMain.Dialogi
         private CommonControls.BorderedFilter borderedFilter1;
         private CommonControls.TortazoLabel tortazoLabelOd;
         private CommonControls.TortazoLabel tortazoLabelDo;
-        private CommonControls.ObroRel buttonExport;
-        private CommonControls.ObroRel buttonOdswiez;
+        private CommonControls.TortazoButton buttonExport;
+        private CommonControls.TortazoButton buttonOdswiez;
         private System.Windows.Forms.BindingSource bindingSourceTowary;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView gridView1;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colIDMaterialu;

@@ -578,7 +578,7 @@ namespace FormMain.Dialogi
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FZestawienieOperacjiMagazynowych));
-            this.btnZamknij = new CommonControls.ObroRel();
+            this.btnZamknij = new CommonControls.TortazoButton();
             this.tortazoHeader = new CommonControls.TortazoHeader();
             this.dtFiltrOd = new DevExpress.XtraEditors.DateEdit();
             this.dtFiltrDo = new DevExpress.XtraEditors.DateEdit();
@@ -601,7 +601,7 @@ namespace FormMain.Dialogi
             this.colIleOdnotowano = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.colTracimy = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.panelEksport = new System.Windows.Forms.Panel();
-            this.btnExport = new CommonControls.ObroRel();
+            this.btnExport = new CommonControls.TortazoButton();
             this.tabDokumenty = new DevExpress.XtraTab.XtraTabPage();
             this.tableDokumenty = new System.Windows.Forms.TableLayoutPanel();
             this.gridControlWZ = new DevExpress.XtraGrid.GridControl();
@@ -629,11 +629,11 @@ namespace FormMain.Dialogi
             this.colPwNettoPLN = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.colPwBruttoPLN = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.panelPW = new System.Windows.Forms.Panel();
-            this.btnPokazPW = new CommonControls.ObroRel();
-            this.btnExportPW = new CommonControls.ObroRel();
+            this.btnPokazPW = new CommonControls.TortazoButton();
+            this.btnExportPW = new CommonControls.TortazoButton();
             this.panelWZ = new System.Windows.Forms.Panel();
-            this.btnExportWZ = new CommonControls.ObroRel();
-            this.btnPokazWZ = new CommonControls.ObroRel();
+            this.btnExportWZ = new CommonControls.TortazoButton();
+            this.btnPokazWZ = new CommonControls.TortazoButton();
             this.lnkPoprzedniMiesiac = new CommonControls.TortazoLinkLabel();
             this.lnkBiezacyRok = new CommonControls.TortazoLinkLabel();
             this.lnkBiezacyMiesiac = new CommonControls.TortazoLinkLabel();
@@ -1641,7 +1641,7 @@ namespace FormMain.Dialogi
         #endregion
 
         private System.ComponentModel.IContainer components = null;
-        private CommonControls.ObroRel btnZamknij;
+        private CommonControls.TortazoButton btnZamknij;
         private CommonControls.TortazoHeader tortazoHeader;
         private DevExpress.XtraEditors.DateEdit dtFiltrOd;
         private DevExpress.XtraEditors.DateEdit dtFiltrDo;
@@ -1658,7 +1658,7 @@ namespace FormMain.Dialogi
         private CommonControls.BorderedFilter filtr2;
         private CommonControls.TortazoLabel lblOd;
         private CommonControls.TortazoLabel lblDo;
-        private CommonControls.ObroRel btnExport;
+        private CommonControls.TortazoButton btnExport;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colTowarId;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colTowarNazwa;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colIleStraciłem;
@@ -1691,12 +1691,12 @@ namespace FormMain.Dialogi
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colJednostkaMiary;
         private System.Windows.Forms.Panel panelEksport;
         private DevExpress.XtraEditors.GroupControl groupMagazyn;
-        private CommonControls.ObroRel btnPokazPW;
-        private CommonControls.ObroRel btnPokazWZ;
+        private CommonControls.TortazoButton btnPokazPW;
+        private CommonControls.TortazoButton btnPokazWZ;
         private System.Windows.Forms.Panel panelPW;
-        private CommonControls.ObroRel btnExportPW;
+        private CommonControls.TortazoButton btnExportPW;
         private System.Windows.Forms.Panel panelWZ;
-        private CommonControls.ObroRel btnExportWZ;
+        private CommonControls.TortazoButton btnExportWZ;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colPwKurs;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colWzKurs;
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand bandTowar;

@@ -60,7 +60,7 @@ namespace FormMain.Dialogi
 		/// </summary>
 		private int m_NumerZapytania;
 		private System.ComponentModel.IContainer components;
-		private ObroRel btnZamknij;
+		private TortazoButton btnZamknij;
 		private TortazoHeader header;
 		private DateEdit dateEditOd;
 		private DateEdit dateEditDo;
@@ -76,7 +76,7 @@ namespace FormMain.Dialogi
 		private BorderedFilter filterData;
 		private TortazoLabel labelOd;
 		private TortazoLabel labelDo;
-		private ObroRel btnEksport;
+		private TortazoButton btnEksport;
 		private BandedGridColumn colRodzajDokumentu;
 		private BandedGridColumn colNazwaTowaru;
 		private ImageComboBoxEdit cbPodmiot;
@@ -818,12 +818,12 @@ namespace FormMain.Dialogi
 		{
 			this.components = new System.ComponentModel.Container();
 			var resources = new System.ComponentModel.ComponentResourceManager(typeof(FZestawieniePozycjiFakturSprzedazy));
-			this.btnZamknij = new ObroRel();
+			this.btnZamknij = new TortazoButton();
 			this.header = new TortazoHeader();
 			this.dateEditOd = new DateEdit();
 			this.dateEditDo = new DateEdit();
 			this.panelGrid = new Panel();
-			this.btnEksport = new ObroRel();
+			this.btnEksport = new TortazoButton();
 			this.PozycjeDokumentow = new DevExpress.XtraGrid.GridControl();
 			this.gridView1 = new BandedGridView();
 			this.gridBandDokument = new GridBand();

@@ -36,7 +36,7 @@ public class FZestawieniePozycjiFakturZakupu : FBaseForm
 private bool trwaInicjalizacja;
 private int numerZapytania;
 private System.ComponentModel.IContainer components;
-private ObroRel btOk;
+private TortazoButton btOk;
 private TortazoHeader hdrNaglowek;
 private DevExpress.XtraEditors.DateEdit dtDataOd;
 private DevExpress.XtraEditors.DateEdit dtDataDo;
@@ -52,7 +52,7 @@ private BandedGridView grdDaneView;
 private BorderedFilter uifFilterDataWystawienia;
 private TortazoLabel lblDataOd;
 private TortazoLabel lblDataDo;
-private ObroRel btExportExcel;
+private TortazoButton btExportExcel;
 private BandedGridColumn grdColNrFaktury;
 private BandedGridColumn grdColNazwaTowaru;
 private DevExpress.XtraEditors.ImageComboBoxEdit icbPodmiot;
@@ -560,12 +560,12 @@ base.Dispose(disposing);
 private void InitializeComponent()
 {
 System.ComponentModel.ComponentResourceManager resourceManager = new System.ComponentModel.ComponentResourceManager(typeof (FZestawieniePozycjiFakturZakupu));
-this.btOk = new ObroRel();
+this.btOk = new TortazoButton();
 this.hdrNaglowek = new TortazoHeader();
 this.dtDataOd = new DevExpress.XtraEditors.DateEdit();
 this.dtDataDo = new DevExpress.XtraEditors.DateEdit();
 this.pnlDane = new Panel();
-this.btExportExcel = new ObroRel();
+this.btExportExcel = new TortazoButton();
 this.grdDane = new DevExpress.XtraGrid.GridControl();
 this.grdDaneView = new BandedGridView();
 this.bandDodatkoweDane = new GridBand();

@@ -40,12 +40,12 @@ namespace FormMain.Dialogi
         {
             components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FZestawienieProjektow));
-            buttonZamknij = new ObroRel();
+            buttonZamknij = new TortazoButton();
             header = new TortazoHeader();
             FiltrFrom = new DevExpress.XtraEditors.DateEdit();
             FiltrTo = new DevExpress.XtraEditors.DateEdit();
             MainPanel = new System.Windows.Forms.Panel();
-            buttonEksport = new ObroRel();
+            buttonEksport = new TortazoButton();
             gridControl = new DevExpress.XtraGrid.GridControl();
             bandedGridView = new BandedGridView();
             bandProjekt = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
@@ -520,7 +520,7 @@ namespace FormMain.Dialogi
 
         #endregion
 
-        private ObroRel buttonZamknij;
+        private TortazoButton buttonZamknij;
         private TortazoHeader header;
         private DevExpress.XtraEditors.DateEdit FiltrFrom;
         private DevExpress.XtraEditors.DateEdit FiltrTo;
@@ -535,7 +535,7 @@ namespace FormMain.Dialogi
         private CommonControls.BorderedFilter BorderedFilter;
         private CommonControls.TortazoLabel labelControl5;
         private CommonControls.TortazoLabel srduOd;
-        private ObroRel buttonEksport;
+        private TortazoButton buttonEksport;
         private DevExpress.XtraEditors.ImageComboBoxEdit FormChangeFirmaManualEdit;
         private DevExpress.XtraEditors.GroupControl groupControl4;
         private RepositoryItemImageComboBox repositoryItemImageComboBox;

@@ -26,7 +26,7 @@ namespace FormMain.Dialogi
         {
             this.components = new System.ComponentModel.Container();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FZestawienieWZ));
-            this.cmdAccept = new ObroRel();
+            this.cmdAccept = new TortazoButton();
             this.tortazoHeader1 = new TortazoHeader();
             this.dtDateFrom = new DevExpress.XtraEditors.DateEdit();
             this.dtDateTo = new DevExpress.XtraEditors.DateEdit();
@@ -71,12 +71,12 @@ namespace FormMain.Dialogi
             this.fltrData = new BorderedFilter();
             this.lblOd = new TortazoLabel();
             this.lblDo = new TortazoLabel();
-            this.cmdPrepareStatement = new ObroRel();
+            this.cmdPrepareStatement = new TortazoButton();
             this.imageCollection32 = new DevExpress.Utils.ImageCollection(this.components);
             this.grpFilter = new DevExpress.XtraEditors.GroupControl();
             this.cmbMagazyny = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.tmrPrepareStatement = new System.Windows.Forms.Timer(this.components);
-            this.cmdExecuteStatement = new ObroRel();
+            this.cmdExecuteStatement = new TortazoButton();
             this.bar4 = new DevExpress.XtraBars.Bar();
             this.panToolBar = new System.Windows.Forms.Panel();
             this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
@@ -1134,7 +1134,7 @@ namespace FormMain.Dialogi
             this.ResumeLayout(false);
         }
 
-        private ObroRel cmdAccept;
+        private TortazoButton cmdAccept;
         private TortazoHeader tortazoHeader1;
         private DevExpress.XtraEditors.DateEdit dtDateFrom;
         private DevExpress.XtraEditors.DateEdit dtDateTo;
@@ -1150,7 +1150,7 @@ namespace FormMain.Dialogi
         private BorderedFilter fltrData;
         private TortazoLabel lblOd;
         private TortazoLabel lblDo;
-        private ObroRel cmdPrepareStatement;
+        private TortazoButton cmdPrepareStatement;
         private System.Windows.Forms.BindingSource pozycjaSprzedazyBindingSource;
         private DevExpress.Utils.ImageCollection imageCollection32;
         private DevExpress.XtraEditors.GroupControl grpFilter;
@@ -1184,7 +1184,7 @@ namespace FormMain.Dialogi
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBand9;
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBand10;
         private System.Windows.Forms.Timer tmrPrepareStatement;
-        private ObroRel cmdExecuteStatement;
+        private TortazoButton cmdExecuteStatement;
         private DevExpress.XtraBars.Bar bar4;
         private Panel panToolBar;
         private DevExpress.XtraBars.BarManager barManager1;

@@ -80,7 +80,7 @@ namespace PolaDodatkowe.ControlBuilders
             table.Controls.Add(info, 0, 0);
             info.Visible = true;
 
-            ObroRel helpButton = new ObroRel();
+            TortazoButton helpButton = new TortazoButton();
             table.Controls.Add(helpButton, 1, 0);
 
             helpButton.ImageOptions.Image = Properties.Resources.butPomoc;
@@ -100,7 +100,7 @@ namespace PolaDodatkowe.ControlBuilders
 
             if (hasEditButton)
             {
-                ObroRel button = new ObroRel();
+                TortazoButton button = new TortazoButton();
                 table.Controls.Add(button, 2, 0);
 
                 button.ImageOptions.Image = Resources.butEditFields;

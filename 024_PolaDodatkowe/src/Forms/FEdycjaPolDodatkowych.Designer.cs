@@ -9,7 +9,7 @@ namespace PolaDodatkowe.Forms
 
         #region Components Declaration
 
-        private CommonControls.ObroRel btnZapisz;
+        private CommonControls.TortazoButton btnZapisz;
         private CommonControls.TortazoHeader tortazoHeader;
         private System.Windows.Forms.Timer timerLoadData;
         private System.Windows.Forms.Panel panel3;
@@ -34,7 +34,7 @@ namespace PolaDodatkowe.Forms
         private System.Windows.Forms.Panel panelCenter;
         private DevExpress.XtraBars.BarCheckItem bciPodgladZakladki;
         private DevExpress.XtraBars.BarSubItem barSubItem1;
-        private CommonControls.ObroRel btnAnuluj;
+        private CommonControls.TortazoButton btnAnuluj;
         private DevExpress.XtraBars.BarSubItem bbiDodaj;
         private DevExpress.XtraBars.BarButtonItem bbiFieldEditControl;
         private DevExpress.XtraBars.BarButtonItem bbiUsun;
@@ -74,7 +74,7 @@ namespace PolaDodatkowe.Forms
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FEdycjaPolDodatkowych));
-            this.btnZapisz = new CommonControls.ObroRel();
+            this.btnZapisz = new CommonControls.TortazoButton();
             this.tortazoHeader = new CommonControls.TortazoHeader();
             this.images = new DevExpress.Utils.ImageCollection(this.components);
             this.timerLoadData = new System.Windows.Forms.Timer(this.components);
@@ -120,7 +120,7 @@ namespace PolaDodatkowe.Forms
             this.xtraScrollableControl1 = new DevExpress.XtraEditors.XtraScrollableControl();
             this.tcPreview = new DevExpress.XtraTab.XtraTabControl();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.btnAnuluj = new CommonControls.ObroRel();
+            this.btnAnuluj = new CommonControls.TortazoButton();
             this.lbInfo = new DevExpress.XtraEditors.LabelControl();
             ((System.ComponentModel.ISupportInitialize)(this.images)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();

@@ -13,13 +13,13 @@ namespace PolaDodatkowe.Forms
         private System.Windows.Forms.Panel panel2;
         private DevExpress.XtraEditors.LabelControl lbInfo;
         private CommonControls.TortazoPanel tortazoPanel1;
-        private CommonControls.ObroRel obroRel1;
+        private CommonControls.TortazoButton obroRel1;
         private DevExpress.XtraGrid.GridControl dgPolaDodatkowe;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewPolaDodatkowe;
         private DevExpress.XtraGrid.Columns.GridColumn colId;
         private DevExpress.XtraGrid.Columns.GridColumn colRodzajDok;
         private System.Windows.Forms.Panel panel3;
-        private CommonControls.ObroRel butEdit;
+        private CommonControls.TortazoButton butEdit;
         private DevExpress.XtraGrid.Columns.GridColumn colStatus;
         private DevExpress.Utils.Behaviors.BehaviorManager behaviorManager1;
 
@@ -128,9 +128,9 @@ namespace PolaDodatkowe.Forms
             this.colRodzajDok = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colStatus = new DevExpress.XtraGrid.Columns.GridColumn();
             this.panel3 = new System.Windows.Forms.Panel();
-            this.butEdit = new CommonControls.ObroRel();
+            this.butEdit = new CommonControls.TortazoButton();
             this.tortazoPanel1 = new CommonControls.TortazoPanel();
-            this.obroRel1 = new CommonControls.ObroRel();
+            this.obroRel1 = new CommonControls.TortazoButton();
             this.lbInfo = new DevExpress.XtraEditors.LabelControl();
             this.tortazoHeader = new CommonControls.TortazoHeader();
             this.behaviorManager1 = new DevExpress.Utils.Behaviors.BehaviorManager(this.components);

@@ -64,8 +64,8 @@ namespace DialogsMenu
 		private bool zamknijBezPytania;
 		#endregion
 		#region Komponenty
-		private ObroRel btnAnuluj;
-		private ObroRel btnZapisz;
+		private TortazoButton btnAnuluj;
+		private TortazoButton btnZapisz;
 		private CheckEdit chkNazwaPelna;
 		private ComboBoxEdit cmbWojewodztwo;
 		private GroupControl grpNazwa;
@@ -877,8 +877,8 @@ namespace DialogsMenu
 			this.txtNumerEwidencyjny = new DevExpress.XtraEditors.TextEdit();
 			this.txtNumerDodatkowy = new DevExpress.XtraEditors.TextEdit();
 			this.txtNumerRejestrowy = new DevExpress.XtraEditors.TextEdit();
-			this.btnZapisz = new CommonControls.ObroRel();
-			this.btnAnuluj = new CommonControls.ObroRel();
+			this.btnZapisz = new CommonControls.TortazoButton();
+			this.btnAnuluj = new CommonControls.TortazoButton();
 			this.grpNazwa = new DevExpress.XtraEditors.GroupControl();
 			this.chkNazwaPelna = new DevExpress.XtraEditors.CheckEdit();
 			this.grpIdentyfikatory = new DevExpress.XtraEditors.GroupControl();

@@ -12,9 +12,9 @@ namespace DialogsMenu
 {
 	public class FDzialy : BaseClasses.FBaseForm
 	{
-		private ObroRel obroRel1;
+		private TortazoButton obroRel1;
 
-		private ObroRel obroRel2;
+		private TortazoButton obroRel2;
 
 		private System.ComponentModel.Container components;
 
@@ -236,8 +236,8 @@ namespace DialogsMenu
 			this.tortazoLabel3 = new CommonControls.TortazoLabel();
 			this.tortazoLabel4 = new CommonControls.TortazoLabel();
 			this.tortazoLabel5 = new CommonControls.TortazoLabel();
-			this.obroRel1 = new CommonControls.ObroRel();
-			this.obroRel2 = new CommonControls.ObroRel();
+			this.obroRel1 = new CommonControls.TortazoButton();
+			this.obroRel2 = new CommonControls.TortazoButton();
 			this.finePanel3 = new CommonControls.FinePanel();
 			this.tortazoLabel16 = new CommonControls.TortazoLabel();
 			this.tortazoLabel1 = new CommonControls.TortazoLabel();

@@ -42,8 +42,8 @@ namespace DialogsMenu
         private IContainer components;
         private TortazoHeader hdrNaglowek;
         private TortazoPanel pnlPrzyciski;
-        private ObroRel btnAnuluj;
-        private ObroRel btnZapisz;
+        private TortazoButton btnAnuluj;
+        private TortazoButton btnZapisz;
         private XtraTabControl tabControl;
         private XtraTabPage tpOgolne;
         private XtraTabPage tpMapowanieStawek;
@@ -728,8 +728,8 @@ namespace DialogsMenu
             var resources = new ComponentResourceManager(typeof(FEdycjaDrukarkiFiskalnej));
             hdrNaglowek = new TortazoHeader();
             pnlPrzyciski = new TortazoPanel();
-            btnAnuluj = new ObroRel();
-            btnZapisz = new ObroRel();
+            btnAnuluj = new TortazoButton();
+            btnZapisz = new TortazoButton();
             tabControl = new XtraTabControl();
             tpOgolne = new XtraTabPage();
             pnlSprawdz = new Panel();

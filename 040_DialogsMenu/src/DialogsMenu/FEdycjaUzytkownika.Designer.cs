@@ -3,8 +3,8 @@ namespace DialogsMenu
     partial class FEdycjaUzytkownika
     {
         private System.ComponentModel.IContainer components;
-        private CommonControls.ObroRel anuluj;
-        private CommonControls.ObroRel ok;
+        private CommonControls.TortazoButton anuluj;
+        private CommonControls.TortazoButton ok;
         private DevExpress.XtraEditors.GroupControl groupControl;
         private DevExpress.XtraEditors.MemoEdit opis;
         private CommonControls.TortazoLabel labelOpis;
@@ -43,8 +43,8 @@ namespace DialogsMenu
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FEdycjaUzytkownika));
-            this.anuluj = new CommonControls.ObroRel();
-            this.ok = new CommonControls.ObroRel();
+            this.anuluj = new CommonControls.TortazoButton();
+            this.ok = new CommonControls.TortazoButton();
             this.groupControl = new DevExpress.XtraEditors.GroupControl();
             this.panelGlowny = new System.Windows.Forms.Panel();
             this.panelDane = new System.Windows.Forms.Panel();

@@ -48,8 +48,8 @@ namespace DialogsMenu
             this.moveUpButton = new DevExpress.XtraEditors.SimpleButton();
             this.moveDownButton = new DevExpress.XtraEditors.SimpleButton();
             this.panelControl1 = new System.Windows.Forms.Panel();
-            this.okButton = new CommonControls.ObroRel();
-            this.cancelButton = new CommonControls.ObroRel();
+            this.okButton = new CommonControls.TortazoButton();
+            this.cancelButton = new CommonControls.TortazoButton();
             this.resetSettingsButton = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).BeginInit();
@@ -409,8 +409,8 @@ namespace DialogsMenu
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1;
         private DevExpress.XtraGrid.Columns.GridColumn WyswietlajTekstColumn;
         private System.Windows.Forms.Panel panelControl1;
-        private CommonControls.ObroRel okButton;
-        private CommonControls.ObroRel cancelButton;
+        private CommonControls.TortazoButton okButton;
+        private CommonControls.TortazoButton cancelButton;
         private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox wyswietlanieTekstuComboBox;
         private DevExpress.XtraEditors.SimpleButton resetSettingsButton;
         private DevExpress.XtraGrid.Columns.GridColumn WyswietlajIkoneColumn;

@@ -25,9 +25,9 @@ namespace DialogsMenu
 
         private CheckEdit[] Cbox = new CheckEdit[30];
 
-        private ObroRel obroRel;
+        private TortazoButton obroRel;
 
-        private ObroRel ObroRel1;
+        private TortazoButton ObroRel1;
 
         private TortazoLabel tortazoLabel97;
 
@@ -206,8 +206,8 @@ namespace DialogsMenu
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FGrupyKontrahentow));
             this.baseHeader = new CommonControls.TortazoHeader();
-            this.obroRel = new CommonControls.ObroRel();
-            this.ObroRel1 = new CommonControls.ObroRel();
+            this.obroRel = new CommonControls.TortazoButton();
+            this.ObroRel1 = new CommonControls.TortazoButton();
             this.tortazoLabel97 = new CommonControls.TortazoLabel();
             this.tortazoLabel98 = new CommonControls.TortazoLabel();
             this.panelControl2 = new System.Windows.Forms.Panel();

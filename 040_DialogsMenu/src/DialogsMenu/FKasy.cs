@@ -256,9 +256,9 @@ namespace DialogsMenu
         private SimpleButton btnClose;
         private SimpleButton btnOK;
         private Panel panelMain;
-        private ObroRel btnAdd;
-        private ObroRel btnCancel;
-        private ObroRel btnSelect;
+        private TortazoButton btnAdd;
+        private TortazoButton btnCancel;
+        private TortazoButton btnSelect;
         private LabelControl lblInfo;
         private GridColumn colActive;
 
@@ -290,9 +290,9 @@ namespace DialogsMenu
             this.btnClose = new SimpleButton();
             this.btnOK = new SimpleButton();
             this.panelMain = new Panel();
-            this.btnSelect = new ObroRel();
-            this.btnAdd = new ObroRel();
-            this.btnCancel = new ObroRel();
+            this.btnSelect = new TortazoButton();
+            this.btnAdd = new TortazoButton();
+            this.btnCancel = new TortazoButton();
             this.lblInfo = new LabelControl();
             ((ISupportInitialize)this.errorProvider).BeginInit();
             ((ISupportInitialize)this.gridControl).BeginInit();

@@ -36,7 +36,7 @@ namespace DialogsMenu
         private GridControl gridControl;
         private GridView gridView;
         private TortazoPanel panelBottom;
-        private ObroRel cmdOK;
+        private TortazoButton cmdOK;
         private BindingSource bindingSource;
         private Panel panelGrid;
         private GridColumn column1;
@@ -257,7 +257,7 @@ namespace DialogsMenu
             this.colDomyslny = new GridColumn();
             this.column10 = new GridColumn();
             this.panelBottom = new TortazoPanel();
-            this.cmdOK = new ObroRel();
+            this.cmdOK = new TortazoButton();
             this.panelGrid = new Panel();
             this.finePanel.SuspendLayout();
             ((ISupportInitialize)this.imageCollection).BeginInit();

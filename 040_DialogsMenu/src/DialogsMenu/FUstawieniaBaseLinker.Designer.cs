@@ -26,8 +26,8 @@ namespace DialogsMenu
         private global::CommonControls.TortazoLabel yearLabel;
         private global::System.Windows.Forms.ImageList printImageList;
         private global::DevExpress.XtraTab.XtraTabPage unusedTabPage;
-        private global::CommonControls.ObroRel saveButton;
-        private global::CommonControls.ObroRel cancelButton;
+        private global::CommonControls.TortazoButton saveButton;
+        private global::CommonControls.TortazoButton cancelButton;
         private global::System.Windows.Forms.ImageList templateImageList;
         private global::System.Windows.Forms.ErrorProvider errorProvider3;
         private global::CommonControls.TortazoHeader header;
@@ -167,8 +167,8 @@ namespace DialogsMenu
             closePeriodCheckBox = new System.Windows.Forms.CheckBox();
             attachAllPagesCheckBox = new System.Windows.Forms.CheckBox();
             templateImageList = new System.Windows.Forms.ImageList(components);
-            cancelButton = new CommonControls.ObroRel();
-            saveButton = new CommonControls.ObroRel();
+            cancelButton = new CommonControls.TortazoButton();
+            saveButton = new CommonControls.TortazoButton();
             tabControl = new DevExpress.XtraTab.XtraTabControl();
             parametersTabPage = new DevExpress.XtraTab.XtraTabPage();
             parametersGroup = new DevExpress.XtraEditors.GroupControl();

@@ -281,8 +281,8 @@ namespace DialogsMenu
             this.checkBox1 = new CheckBox();
             this.checkBox2 = new CheckBox();
             this.imageList2 = new ImageList(this.components);
-            this.cancelButton = new CommonControls.ObroRel();
-            this.okButton = new CommonControls.ObroRel();
+            this.cancelButton = new CommonControls.TortazoButton();
+            this.okButton = new CommonControls.TortazoButton();
             this.tabControl = new DevExpress.XtraTab.XtraTabControl();
             this.generalTabPage = new DevExpress.XtraTab.XtraTabPage();
             this.connectionGroup = new DevExpress.XtraEditors.GroupControl();
@@ -924,8 +924,8 @@ namespace DialogsMenu
         private CommonControls.TortazoLabel tortazoLabel7;
         private ImageList imageList;
         private DevExpress.XtraTab.XtraTabPage unusedTabPage;
-        private CommonControls.ObroRel okButton;
-        private CommonControls.ObroRel cancelButton;
+        private CommonControls.TortazoButton okButton;
+        private CommonControls.TortazoButton cancelButton;
         private ImageList imageList2;
         private ErrorProvider warningProvider;
         private CommonControls.TortazoHeader header;

@@ -27,8 +27,8 @@ namespace DialogsMenu
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FZmianaHasla));
-            this.BtnAnuluj = new CommonControls.ObroRel();
-            this.BtnZapisz = new CommonControls.ObroRel();
+            this.BtnAnuluj = new CommonControls.TortazoButton();
+            this.BtnZapisz = new CommonControls.TortazoButton();
             this.gbPodmiot = new DevExpress.XtraEditors.GroupControl();
             this.lblUzytkownik = new CommonControls.TortazoLabel();
             this.txtHasloAktualne = new DevExpress.XtraEditors.TextEdit();
@@ -199,8 +199,8 @@ namespace DialogsMenu
 
         #endregion
 
-        private CommonControls.ObroRel BtnAnuluj;
-        private CommonControls.ObroRel BtnZapisz;
+        private CommonControls.TortazoButton BtnAnuluj;
+        private CommonControls.TortazoButton BtnZapisz;
         private DevExpress.XtraEditors.GroupControl gbPodmiot;
         private CommonControls.TortazoLabel lblUzytkownik;
         private DevExpress.XtraEditors.TextEdit txtHasloAktualne;

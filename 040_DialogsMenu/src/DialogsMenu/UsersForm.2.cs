@@ -45,8 +45,8 @@ namespace DialogsMenu {
     private bool Successed;
     private bool Zamknieto, RunRowCheck, EditingRowCheck, fAllowRecursiveNodeChecking;
     private IContainer components;
-    private CommonControls.ObroRel bAnuluj;
-    private CommonControls.ObroRel bOK;
+    private CommonControls.TortazoButton bAnuluj;
+    private CommonControls.TortazoButton bOK;
     private GridControl gcUzytkownicy;
     private CommonControls.FinePanel fpMenu;
     private Panel panelMenu;
@@ -1261,8 +1261,8 @@ namespace DialogsMenu {
     private void InitializeComponent() {
       this.components = new System.ComponentModel.Container();
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UsersForm));
-      this.bAnuluj = new CommonControls.ObroRel();
-      this.bOK = new CommonControls.ObroRel();
+      this.bAnuluj = new CommonControls.TortazoButton();
+      this.bOK = new CommonControls.TortazoButton();
       this.gcUzytkownicy = new DevExpress.XtraGrid.GridControl();
       this.gvUzytkownicy = new DevExpress.XtraGrid.Views.Grid.GridView();
       this.colUzytkownikId = new DevExpress.XtraGrid.Columns.GridColumn();

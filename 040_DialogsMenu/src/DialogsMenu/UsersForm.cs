@@ -84,8 +84,8 @@ namespace DialogsMenu
       /// </summary>
       private bool advancedMode;
       private System.ComponentModel.IContainer components;
-      private ObroRel cancelButton;
-      private ObroRel okButton;
+      private TortazoButton cancelButton;
+      private TortazoButton okButton;
       private GridControl usersGrid;
       private FinePanel usersPanel;
       private Panel buttonsPanel;
@@ -1516,8 +1516,8 @@ namespace DialogsMenu
          this.components = new System.ComponentModel.Container();
          System.ComponentModel.ComponentResourceManager componentResourceManager =
             new System.ComponentModel.ComponentResourceManager(typeof(DialogsMenu.UsersForm));
-         this.cancelButton = new ObroRel();
-         this.okButton = new ObroRel();
+         this.cancelButton = new TortazoButton();
+         this.okButton = new TortazoButton();
          this.usersGrid = new GridControl();
          this.usersGridView = new GridView();
          this.keyColumn = new GridColumn();

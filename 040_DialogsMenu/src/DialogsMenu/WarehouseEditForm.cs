@@ -123,8 +123,8 @@ namespace DialogsMenu
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WarehouseEditForm));
             this.tortazoHeader1 = new CommonControls.TortazoHeader();
             this.tortazoPanel1 = new CommonControls.TortazoPanel();
-            this.buttonOK = new CommonControls.ObroRel();
-            this.buttonClose = new CommonControls.ObroRel();
+            this.buttonOK = new CommonControls.TortazoButton();
+            this.buttonClose = new CommonControls.TortazoButton();
             this.cMagazynBS = new System.Windows.Forms.BindingSource();
             this.textEditNazwaMagazynu = new DevExpress.XtraEditors.TextEdit();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
@@ -523,7 +523,7 @@ namespace DialogsMenu
         private DevExpress.XtraEditors.LabelControl labelControl2;
         private DevExpress.XtraEditors.TextEdit textEditKod;
         private CommonControls.TortazoPanel tortazoPanel1;
-        private ObroRel buttonOK;
-        private ObroRel buttonClose;
+        private TortazoButton buttonOK;
+        private TortazoButton buttonClose;
     }
 }

@@ -54,8 +54,8 @@ namespace FormMain.Tabs.Fakturowanie
         private bool _odbiorcaIstnieje;
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.LabelControl labelControl1;
-        private ObroRel obroRel_Eksportuj;
-        private ObroRel obroRel_Anuluj;
+        private TortazoButton obroRel_Eksportuj;
+        private TortazoButton obroRel_Anuluj;
         private TortazoHeader tortazoHeader1;
         private DevExpress.XtraEditors.GroupControl groupControl1;
         private DevExpress.XtraEditors.TextEdit textEdit_SprzedawcaGLN;
@@ -741,8 +741,8 @@ namespace FormMain.Tabs.Fakturowanie
         private void InitializeComponent()
         {
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
-            this.obroRel_Eksportuj = new ObroRel();
-            this.obroRel_Anuluj = new ObroRel();
+            this.obroRel_Eksportuj = new TortazoButton();
+            this.obroRel_Anuluj = new TortazoButton();
             this.tortazoHeader1 = new TortazoHeader();
             this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
             this.textEdit_SprzedawcaGLN = new DevExpress.XtraEditors.TextEdit();

@@ -85,8 +85,8 @@ namespace FormMain.Tabs.Kontrahenci
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FDokumentyKontrahenta));
-            this.btnZatwierdz = new CommonControls.ObroRel();
-            this.btnAnuluj = new CommonControls.ObroRel();
+            this.btnZatwierdz = new CommonControls.TortazoButton();
+            this.btnAnuluj = new CommonControls.TortazoButton();
             this.tortazoHeader = new CommonControls.TortazoHeader();
             this.gridFakturySprzedazy = new CommonControls.TortazoNavigableDataGridControl();
             this.txtKontrahent = new DevExpress.XtraEditors.TextEdit();

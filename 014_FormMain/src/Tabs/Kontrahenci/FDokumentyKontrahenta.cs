@@ -31,9 +31,9 @@ namespace FormMain.Tabs.Kontrahenci
     {
         #region Private Fields
 
-        private CommonControls.ObroRel btnZatwierdz;
+        private CommonControls.TortazoButton btnZatwierdz;
 
-        private CommonControls.ObroRel btnAnuluj;
+        private CommonControls.TortazoButton btnAnuluj;
 
         private CommonControls.TortazoHeader tortazoHeader;
 

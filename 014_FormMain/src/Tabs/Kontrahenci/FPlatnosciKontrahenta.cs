@@ -40,7 +40,7 @@ namespace FormMain.Tabs.Kontrahenci
     {
         private int _idKontrahenta;
         private IContainer components;
-        private CommonControls.ObroRel bCancel;
+        private CommonControls.TortazoButton bCancel;
         private CommonControls.TortazoHeader formHeader;
         private TextEdit tKontrahent;
         private LabelControl labelControl1;
@@ -57,9 +57,9 @@ namespace FormMain.Tabs.Kontrahenci
         private GridColumn colDataOstatniej;
         private GridColumn colWartosc;
         private GridColumn colSaldo;
-        private CommonControls.ObroRel bExportXLS;
-        private CommonControls.ObroRel bEditPlatnosc;
-        private CommonControls.ObroRel bWystawWezwanie;
+        private CommonControls.TortazoButton bExportXLS;
+        private CommonControls.TortazoButton bEditPlatnosc;
+        private CommonControls.TortazoButton bWystawWezwanie;
         private Panel panel1;
 
         /// <summary>
@@ -354,7 +354,7 @@ namespace FormMain.Tabs.Kontrahenci
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FPlatnosciKontrahenta));
-            this.bCancel = new CommonControls.ObroRel();
+            this.bCancel = new CommonControls.TortazoButton();
             this.formHeader = new CommonControls.TortazoHeader();
             this.tKontrahent = new DevExpress.XtraEditors.TextEdit();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
@@ -371,9 +371,9 @@ namespace FormMain.Tabs.Kontrahenci
             this.colDni = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colDataOstatniej = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colPoTerminie = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.bExportXLS = new CommonControls.ObroRel();
-            this.bEditPlatnosc = new CommonControls.ObroRel();
-            this.bWystawWezwanie = new CommonControls.ObroRel();
+            this.bExportXLS = new CommonControls.TortazoButton();
+            this.bEditPlatnosc = new CommonControls.TortazoButton();
+            this.bWystawWezwanie = new CommonControls.TortazoButton();
             this.panel1 = new System.Windows.Forms.Panel();
             ((System.ComponentModel.ISupportInitialize)(this.tKontrahent.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.imageCollection1)).BeginInit();

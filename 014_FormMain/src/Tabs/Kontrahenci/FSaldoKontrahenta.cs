@@ -26,7 +26,7 @@ namespace FormMain.Tabs.Kontrahenci
         private int _customerId;
 
         private IContainer components;
-        private ObroRel _closeButton;
+        private TortazoButton _closeButton;
         private TortazoHeader _header;
         private TextEdit _customerName;
         private LabelControl _customerLabel;
@@ -342,7 +342,7 @@ namespace FormMain.Tabs.Kontrahenci
             TileItemElement tileItemElement13 = new TileItemElement();
             TileItemElement tileItemElement14 = new TileItemElement();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FSaldoKontrahenta));
-            _closeButton = new ObroRel();
+            _closeButton = new TortazoButton();
             _header = new TortazoHeader();
             _customerName = new TextEdit();
             _customerLabel = new LabelControl();

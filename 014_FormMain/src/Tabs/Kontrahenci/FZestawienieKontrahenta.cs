@@ -47,7 +47,7 @@ namespace FormMain.Tabs.Kontrahenci
 
 		private System.ComponentModel.IContainer components;
 
-		private ObroRel btnZamknij;
+		private TortazoButton btnZamknij;
 
 		private TortazoHeader ucHead;
 
@@ -79,7 +79,7 @@ namespace FormMain.Tabs.Kontrahenci
 
 		private TortazoLabel lblDo;
 
-		private ObroRel btnEksport;
+		private TortazoButton btnEksport;
 
 		private BandedGridColumn colDataSprzedazy;
 
@@ -968,12 +968,12 @@ namespace FormMain.Tabs.Kontrahenci
 			this.colBrutto = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.colIloscGrupy = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.colDataGrupy = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.btnZamknij = new CommonControls.ObroRel();
+			this.btnZamknij = new CommonControls.TortazoButton();
 			this.ucHead = new CommonControls.TortazoHeader();
 			this.dceDataOd = new DevExpress.XtraEditors.DateEdit();
 			this.dceDataDo = new DevExpress.XtraEditors.DateEdit();
 			this.ucTabela = new System.Windows.Forms.Panel();
-			this.btnEksport = new CommonControls.ObroRel();
+			this.btnEksport = new CommonControls.TortazoButton();
 			this.llPoprzedniMiesiac = new CommonControls.TortazoLinkLabel();
 			this.llBiezacyRok = new CommonControls.TortazoLinkLabel();
 			this.llBiezacyMiesiac = new CommonControls.TortazoLinkLabel();

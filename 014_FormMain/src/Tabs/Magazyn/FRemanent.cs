@@ -41,7 +41,7 @@ public class FRemanent : FBaseForm
     private int idMaterialu;
     private int stockRequest;
     private IContainer components;
-    private ObroRel cancelButton;
+    private TortazoButton cancelButton;
     private GroupControl stockGroup;
     private GridControl stockGrid;
     private GridView stockView;
@@ -55,7 +55,7 @@ public class FRemanent : FBaseForm
     private BarDockControl barDockControlLeft;
     private BarDockControl barDockControlRight;
     private GridColumn colNazwa;
-    private ObroRel exportButton;
+    private TortazoButton exportButton;
     private GridColumn colSymbol;
     private GroupControl filterGroup;
     private DateEdit dateEdit;
@@ -286,7 +286,7 @@ public class FRemanent : FBaseForm
     {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FRemanent));
-            this.cancelButton = new CommonControls.ObroRel();
+            this.cancelButton = new CommonControls.TortazoButton();
             this.stockGroup = new DevExpress.XtraEditors.GroupControl();
             this.stockGrid = new DevExpress.XtraGrid.GridControl();
             this.stockBindingSource = new System.Windows.Forms.BindingSource(this.components);
@@ -305,7 +305,7 @@ public class FRemanent : FBaseForm
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
-            this.exportButton = new CommonControls.ObroRel();
+            this.exportButton = new CommonControls.TortazoButton();
             this.header = new CommonControls.TortazoHeader();
             this.dateEdit = new DevExpress.XtraEditors.DateEdit();
             this.warehouseLabel = new DevExpress.XtraEditors.LabelControl();

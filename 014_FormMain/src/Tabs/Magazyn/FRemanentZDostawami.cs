@@ -32,7 +32,7 @@ namespace FormMain.Tabs.Magazyn
         private int idMaterialu = 0;
 
         private System.ComponentModel.IContainer components;
-        private CommonControls.ObroRel ObroRelAnuluj;
+        private CommonControls.TortazoButton ObroRelAnuluj;
         private DevExpress.XtraEditors.GroupControl GroupControl1;
         private DevExpress.XtraGrid.GridControl gridControl;
         private DevExpress.XtraBars.BarManager barManager;
@@ -40,7 +40,7 @@ namespace FormMain.Tabs.Magazyn
         private DevExpress.XtraBars.BarDockControl barDockControlBottom;
         private DevExpress.XtraBars.BarDockControl barDockControlLeft;
         private DevExpress.XtraBars.BarDockControl barDockControlRight;
-        private CommonControls.ObroRel obroRelExport;
+        private CommonControls.TortazoButton obroRelExport;
         private DevExpress.XtraEditors.GroupControl GroupControl2;
         private DevExpress.XtraEditors.DateEdit DateEditData;
         private DevExpress.XtraEditors.LabelControl LabelControlMagazyn;
@@ -62,8 +62,8 @@ namespace FormMain.Tabs.Magazyn
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colDokumentDostawy;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colTypDostawy;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colDataDostawy;
-        private CommonControls.ObroRel ObroRelEdytuj;
-        private CommonControls.ObroRel ObroRelZapisz;
+        private CommonControls.TortazoButton ObroRelEdytuj;
+        private CommonControls.TortazoButton ObroRelZapisz;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colCenaOdNetto;
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBandTowar;
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBandDostawa;
@@ -406,7 +406,7 @@ namespace FormMain.Tabs.Magazyn
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FRemanentZDostawami));
-            this.ObroRelAnuluj = new CommonControls.ObroRel();
+            this.ObroRelAnuluj = new CommonControls.TortazoButton();
             this.GroupControl1 = new DevExpress.XtraEditors.GroupControl();
             this.gridControl = new DevExpress.XtraGrid.GridControl();
             this.bindingSource = new System.Windows.Forms.BindingSource(this.components);
@@ -432,15 +432,15 @@ namespace FormMain.Tabs.Magazyn
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
-            this.obroRelExport = new CommonControls.ObroRel();
+            this.obroRelExport = new CommonControls.TortazoButton();
             this.tortazoHeader = new CommonControls.TortazoHeader();
             this.DateEditData = new DevExpress.XtraEditors.DateEdit();
             this.LabelControlMagazyn = new DevExpress.XtraEditors.LabelControl();
             this.GroupControl2 = new DevExpress.XtraEditors.GroupControl();
             this.LabelControlData = new DevExpress.XtraEditors.LabelControl();
             this.ImageComboBoxEditMagazyn = new DevExpress.XtraEditors.ImageComboBoxEdit();
-            this.ObroRelEdytuj = new CommonControls.ObroRel();
-            this.ObroRelZapisz = new CommonControls.ObroRel();
+            this.ObroRelEdytuj = new CommonControls.TortazoButton();
+            this.ObroRelZapisz = new CommonControls.TortazoButton();
             ((System.ComponentModel.ISupportInitialize)(this.GroupControl1)).BeginInit();
             this.GroupControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl)).BeginInit();

@@ -39,7 +39,7 @@ namespace FormMain.Tabs.Magazyn
 
 		private BarCodeResolver obslugaBarkodow;
 
-		private ObroRel obroRel1;
+		private TortazoButton obroRel1;
 
 		private bool daneNiewalidowane;
 
@@ -58,7 +58,7 @@ namespace FormMain.Tabs.Magazyn
 		private DevExpress.XtraBars.BarDockControl barDockControlBottom;
 		private DevExpress.XtraBars.BarDockControl barDockControlLeft;
 		private DevExpress.XtraBars.BarDockControl barDockControlRight;
-		private ObroRel obroRelZapiszNaDysk;
+		private TortazoButton obroRelZapiszNaDysk;
 		private DevExpress.XtraEditors.GroupControl gcOdDo;
 		private DateEdit dateEditOd;
 		private DevExpress.XtraEditors.LabelControl labelControl1;
@@ -455,9 +455,9 @@ namespace FormMain.Tabs.Magazyn
       this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
       this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
       this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
-      this.obroRel1 = new CommonControls.ObroRel();
+      this.obroRel1 = new CommonControls.TortazoButton();
       this.gcRuchTowaru = new DevExpress.XtraEditors.GroupControl();
-      this.obroRelZapiszNaDysk = new CommonControls.ObroRel();
+      this.obroRelZapiszNaDysk = new CommonControls.TortazoButton();
       this.naglowek = new CommonControls.TortazoHeader();
       this.dateEditOd = new DevExpress.XtraEditors.DateEdit();
       this.labelControl1 = new DevExpress.XtraEditors.LabelControl();

@@ -98,8 +98,8 @@ namespace FormMain.Tabs.Magazyn
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private TortazoHeader tortazoHeader1;
-        private ObroRel buttonOk;
-        private ObroRel buttonAnuluj;
+        private TortazoButton buttonOk;
+        private TortazoButton buttonAnuluj;
         private DevExpress.XtraEditors.ImageComboBoxEdit comboBoxEdit1;
 
         /// <inheritdoc />
@@ -116,8 +116,8 @@ namespace FormMain.Tabs.Magazyn
         {
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.tortazoHeader1 = new TortazoHeader();
-            this.buttonOk = new ObroRel();
-            this.buttonAnuluj = new ObroRel();
+            this.buttonOk = new TortazoButton();
+            this.buttonAnuluj = new TortazoButton();
             this.comboBoxEdit1 = new DevExpress.XtraEditors.ImageComboBoxEdit();
             ((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit1.Properties)).BeginInit();
             this.SuspendLayout();

@@ -70,7 +70,7 @@ namespace PolaDodatkowe.ControlBuilders.References
             // With an editor of width 360, the edit button starts 306 px left of its right edge,
             // PDF at 203 and Print at 100; the 100-px buttons sit with 3-px gaps, right-aligned
             // under the editor.
-            var editSchemaButton = new ObroRel
+            var editSchemaButton = new TortazoButton
             {
                 Text = "Edytuj szablon",
                 Size = new System.Drawing.Size(BUTTON_WIDTH, BUTTON_HEIGHT),
@@ -83,7 +83,7 @@ namespace PolaDodatkowe.ControlBuilders.References
             editSchemaButton.IgnoreMakeReadOnly();
             context.Parent.Controls.Add(editSchemaButton);
 
-            var pdfButton = new ObroRel
+            var pdfButton = new TortazoButton
             {
                 Text = "Zapisz do PDF",
                 Size = new System.Drawing.Size(BUTTON_WIDTH, BUTTON_HEIGHT),
@@ -95,7 +95,7 @@ namespace PolaDodatkowe.ControlBuilders.References
             pdfButton.IgnoreMakeReadOnly();
             context.Parent.Controls.Add(pdfButton);
 
-            var printButton = new ObroRel
+            var printButton = new TortazoButton
             {
                 Text = "Drukuj",
                 Size = new System.Drawing.Size(BUTTON_WIDTH, BUTTON_HEIGHT),

@@ -10,9 +10,9 @@ namespace CommonControls
     /// <summary>
     /// SimpleButton subclass with no members of its own; all behaviour comes from SimpleButton.
     /// </summary>
-    public class ObroRel : SimpleButton
+    public class TortazoButton : SimpleButton
     {
-        public ObroRel()
+        public TortazoButton()
         {
         }
     }
