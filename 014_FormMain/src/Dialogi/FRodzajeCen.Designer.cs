@@ -145,8 +145,8 @@ namespace FormMain.Dialogi
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.repositoryItemImageComboBoxGrupa.DropDownItemHeight = 20;
             this.repositoryItemImageComboBoxGrupa.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
-            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Rabat", G.cd, -1),
-            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Cena absolutna", G.CenaAbsolutnie, -1)});
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Rabat", Grupy.Rabat, -1),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Cena absolutna", Grupy.CenaAbsolutnie, -1)});
             this.repositoryItemImageComboBoxGrupa.Name = "repositoryItemImageComboBoxGrupa";
             // 
             // colNazwa

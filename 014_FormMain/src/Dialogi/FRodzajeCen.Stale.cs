@@ -6,10 +6,10 @@ namespace FormMain.Dialogi
         /// The price-kind groups (RodzajCeny.Grupa) this dialog edits, beside the purchase group
         /// "Zakup" that the price update reads.
         /// </summary>
-        private static class G
+        private static class Grupy
         {
             /// <summary>A discount kind.</summary>
-            internal const string cd = "Rabat";
+            internal const string Rabat = "Rabat";
 
             /// <summary>An absolute price kind.</summary>
             internal const string CenaAbsolutnie = "CenaAbsolutna";
@@ -18,7 +18,7 @@ namespace FormMain.Dialogi
             internal const string RabatGrupaStandardowa = "Standardowa";
         }
 
-        private static class L
+        private static class Komunikaty
         {
             internal const string IstniejaElementyDoUsunieciaLubZmiany = "Lista zawiera rodzaje cen bez nazwy lub o powtórzonej nazwie w tej samej grupie. Popraw je lub usuń.";
 

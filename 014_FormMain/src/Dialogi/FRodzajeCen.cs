@@ -39,7 +39,7 @@ namespace FormMain.Dialogi
             {
                 LP = this.rodzajeCen.Count > 0 ? this.rodzajeCen.Max(p => p.LP) + 1 : 1,
                 Guid = Guid.NewGuid(),
-                Grupa = G.CenaAbsolutnie,
+                Grupa = Grupy.CenaAbsolutnie,
                 Nazwa = string.Empty,
                 Aktywny = true
             });
@@ -102,7 +102,7 @@ namespace FormMain.Dialogi
             }
             else
             {
-                DH.ShowWarning(L.IstniejaElementyDoUsunieciaLubZmiany);
+                DH.ShowWarning(Komunikaty.IstniejaElementyDoUsunieciaLubZmiany);
             }
         }
 
@@ -111,15 +111,15 @@ namespace FormMain.Dialogi
             if (this.GVRodzajeCen.GetFocusedRow() is RodzajCeny wybranaGrupa)
             {
                 // The name is trimmed before comparison, but case must match exactly.
-                if (wybranaGrupa.Nazwa.Trim() == G.RabatGrupaStandardowa)
+                if (wybranaGrupa.Nazwa.Trim() == Grupy.RabatGrupaStandardowa)
                 {
-                    DH.ShowInfo(L.NieMoznaUsunacDomyslnejGrupyRabatow);
+                    DH.ShowInfo(Komunikaty.NieMoznaUsunacDomyslnejGrupyRabatow);
                     return;
                 }
 
                 if (NavBDMaterialyCeny.RodzajUzywany(wybranaGrupa.Guid))
                 {
-                    this.LBLOstrzezenieTrwalegoUsunieciaReferencji.Text = L.NieMoznaUsunacKategoriiCenowejGdyJestUzywanaWSprzedazyLubCennikach;
+                    this.LBLOstrzezenieTrwalegoUsunieciaReferencji.Text = Komunikaty.NieMoznaUsunacKategoriiCenowejGdyJestUzywanaWSprzedazyLubCennikach;
                     this.LBLOstrzezenieTrwalegoUsunieciaReferencji.Visible = true;
                 }
 
@@ -149,7 +149,7 @@ namespace FormMain.Dialogi
                 this.LBLOstrzezenie.Visible = false;
             else
             {
-                this.LBLOstrzezenie.Text = L.IstniejaElementyDoUsunieciaLubZmiany;
+                this.LBLOstrzezenie.Text = Komunikaty.IstniejaElementyDoUsunieciaLubZmiany;
                 this.LBLOstrzezenie.Visible = true;
             }
         }
@@ -165,8 +165,8 @@ namespace FormMain.Dialogi
         /// </summary>
         private bool ValidujListeRodzajowCen()
         {
-            var dodatnieRabaty = this.rodzajeCen.Where(p => p.Grupa == G.cd).Select(p => p.Nazwa.Trim().ToUpperInvariant()).ToList();
-            var ujemneRabaty = this.rodzajeCen.Where(p => p.Grupa == G.CenaAbsolutnie).Select(p => p.Nazwa.Trim().ToUpperInvariant()).ToList();
+            var dodatnieRabaty = this.rodzajeCen.Where(p => p.Grupa == Grupy.Rabat).Select(p => p.Nazwa.Trim().ToUpperInvariant()).ToList();
+            var ujemneRabaty = this.rodzajeCen.Where(p => p.Grupa == Grupy.CenaAbsolutnie).Select(p => p.Nazwa.Trim().ToUpperInvariant()).ToList();
 
             return dodatnieRabaty.Count == dodatnieRabaty.Distinct().Count() && ujemneRabaty.Count == ujemneRabaty.Distinct().Count();
         }
