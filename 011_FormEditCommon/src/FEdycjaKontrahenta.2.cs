@@ -238,9 +238,9 @@ namespace FormEditCommon
             pracownicy = new CBDPracownicy();
             using (var ustawienia = DependencyContainer.Resolve<IUstawienia>())
             {
-                wymagajAdresuEmail = ustawienia.Instance.GetBool(Sss.RKAkronim);
-                wymagajAdresuEMailaLubTelefonu = ustawienia.Instance.GetBool(Sss.RKAdresEmailOrTelefon);
-                akronimWymaganyDomyslnie = ustawienia.Instance.GetBool(Sss.RKUspfuniewaznic);
+                wymagajAdresuEmail = ustawienia.Instance.GetBool(EdycjaKontrahentaZasoby.RKAkronim);
+                wymagajAdresuEMailaLubTelefonu = ustawienia.Instance.GetBool(EdycjaKontrahentaZasoby.RKAdresEmailOrTelefon);
+                akronimWymaganyDomyslnie = ustawienia.Instance.GetBool(EdycjaKontrahentaZasoby.RKUspfuniewaznic);
             }
             eksportkontrahenta.DataDokumentu = DateTime.Today;
             eksportkontrahenta.Inicjalizuj(ReadOnlyDatyOkres);
@@ -273,13 +273,13 @@ namespace FormEditCommon
             }
             if (wymagajAdresuEmail && edEmail.Text.Trim().Length == 0)
             {
-                errorProvider.SetError(edEmail, Dalbeno.Locale.Sss.Rp3hasclientuwagizobaczic);
+                errorProvider.SetError(edEmail, Dalbeno.Locale.EdycjaKontrahentaZasoby.Rp3hasclientuwagizobaczic);
                 return false;
             }
             // The error is attached to the landline field even when both phone fields are empty.
             if (wymagajAdresuEMailaLubTelefonu && edEmail.Text.Trim().Length == 0 && edTelefon.Text.Trim().Length == 0 && edTelefonKomorkowy.Text.Trim().Length == 0)
             {
-                errorProvider.SetError(edTelefon, Dalbeno.Locale.Sss.Rp3binsemailortelefon);
+                errorProvider.SetError(edTelefon, Dalbeno.Locale.EdycjaKontrahentaZasoby.Rp3binsemailortelefon);
                 return false;
             }
             if (IsDocumentNew)
@@ -315,7 +315,7 @@ namespace FormEditCommon
             WczytajPrzetwarzanieDanych();
             // The notes tab is removed when the user lacks the rights, so later code cannot assume
             // the tab is there.
-            if (!CCommonSettings.CurrentUserProfile.HasAccessTo(Sss.Rp3mynotepage))
+            if (!CCommonSettings.CurrentUserProfile.HasAccessTo(EdycjaKontrahentaZasoby.Rp3mynotepage))
             {
                 tabKontrahent.TabPages.Remove(tabPgNotatkiKontrahenta);
             }
@@ -356,12 +356,12 @@ namespace FormEditCommon
 
             ceWymagajAkronimu.Checked = akronimWymaganyDomyslnie;
 
-            edWojewodztwo.Text = UstawieniaHelper.GetString(Sss.RKZdefiniowaneWojewodztwo);
-            edPanstwo.Text = UstawieniaHelper.GetString(Sss.RKZdefiniowanePanstwo);
-            edKodKraju.Text = UstawieniaHelper.GetString(Sss.RKZdefiniowanyKodKraju, "PL");
-            seTerminPlatnosci.EditValue = UstawieniaHelper.GetInt(Sss.RKZdefiniowaneTerminPlatnosci, 0);
-            deLimitSrodkowNaFakturach.EditValue = UstawieniaHelper.GetInt(Sss.RKZdefiniowanyLimitSrodkow, 0);
-            cePodatek.Stawka = UstawieniaHelper.GetInt(Sss.RKZdefiniowanaStawkaVat, 23);
+            edWojewodztwo.Text = UstawieniaHelper.GetString(EdycjaKontrahentaZasoby.RKZdefiniowaneWojewodztwo);
+            edPanstwo.Text = UstawieniaHelper.GetString(EdycjaKontrahentaZasoby.RKZdefiniowanePanstwo);
+            edKodKraju.Text = UstawieniaHelper.GetString(EdycjaKontrahentaZasoby.RKZdefiniowanyKodKraju, "PL");
+            seTerminPlatnosci.EditValue = UstawieniaHelper.GetInt(EdycjaKontrahentaZasoby.RKZdefiniowaneTerminPlatnosci, 0);
+            deLimitSrodkowNaFakturach.EditValue = UstawieniaHelper.GetInt(EdycjaKontrahentaZasoby.RKZdefiniowanyLimitSrodkow, 0);
+            cePodatek.Stawka = UstawieniaHelper.GetInt(EdycjaKontrahentaZasoby.RKZdefiniowanaStawkaVat, 23);
             WczytajPrzetwarzanieDanych();
         }
 

@@ -455,7 +455,7 @@ namespace Dalbeno.Locale
 	/// Setting keys and texts the contractor editor names in the maker's hidden resource class
 	/// (not in the first commit): each stands here under its own name, decoded from nothing.
 	/// </summary>
-	internal static class Sss
+	internal static class EdycjaKontrahentaZasoby
 	{
 		public const string RKAkronim = nameof(RKAkronim);
 		public const string RKAdresEmailOrTelefon = nameof(RKAdresEmailOrTelefon);

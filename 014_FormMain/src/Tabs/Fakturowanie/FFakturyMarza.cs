@@ -298,7 +298,7 @@ namespace FormMain.Tabs.Fakturowanie
 
             // Runs after gridControl.LoadSettings, so these column positions win over the stored
             // layout.
-            FormEditCommon.Helpers.GridColumnHelper.SafeMoveColumn(gridControl, BNW.ALIAS_SPRZEDAWCA, FakturySprzedazyGrid.FIELD_NUMER);
+            FormEditCommon.Helpers.GridColumnHelper.SafeMoveColumn(gridControl, ColumnAliases.ALIAS_SPRZEDAWCA, FakturySprzedazyGrid.FIELD_NUMER);
             FormEditCommon.Helpers.GridColumnHelper.MoveKSEFColumnsToEnd(gridControl);
 
             using (Registry.VirtualRegistry registry = new Registry.VirtualRegistry(Registry.RegistryLocation.CurrentUser, RegistryPaths.FakturyMarza))

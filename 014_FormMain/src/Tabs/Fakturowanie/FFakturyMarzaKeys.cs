@@ -43,7 +43,7 @@ namespace FormMain.Tabs.Fakturowanie
     }
 
     /// <summary>The column aliases the list moves after loading the stored layout.</summary>
-    internal static class BNW
+    internal static class ColumnAliases
     {
         internal const string ALIAS_SPRZEDAWCA = "SprzedawcaNazwa";
     }

@@ -214,7 +214,7 @@ namespace FormMain.Tabs.Fakturowanie
                     this.OdswiezKoncowe = false;
                     // Deletion is written to the change history only after all related records are
                     // handled.
-                    BaseClasses.AuditorHolder.Auditor.SaveHistory(id, DM.FAKTURYZALICZKOWANR, BaseClasses.Enums.HistoryOfChangesOperation.Delete);
+                    BaseClasses.AuditorHolder.Auditor.SaveHistory(id, HistoryObjectNames.FAKTURYZALICZKOWANR, BaseClasses.Enums.HistoryOfChangesOperation.Delete);
                     this.StartujTimer();
                 }
             }
@@ -523,7 +523,7 @@ namespace FormMain.Tabs.Fakturowanie
                     this.OdswiezZaliczki = false;
                     this.OdswiezKoncowe = false;
                     // History is saved before the reload, while the id is still at hand.
-                    BaseClasses.AuditorHolder.Auditor.SaveHistory(id, DM.ZAMOWIENIEDOZALICZKI, BaseClasses.Enums.HistoryOfChangesOperation.Delete);
+                    BaseClasses.AuditorHolder.Auditor.SaveHistory(id, HistoryObjectNames.ZAMOWIENIEDOZALICZKI, BaseClasses.Enums.HistoryOfChangesOperation.Delete);
                     StartujTimer();
                 }
             }

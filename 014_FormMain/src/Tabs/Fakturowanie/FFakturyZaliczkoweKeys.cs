@@ -108,7 +108,7 @@ namespace FormMain.Tabs.Fakturowanie
     /// The object names a deleted advance invoice and a deleted order are written to the change
     /// history under.
     /// </summary>
-    internal static class DM
+    internal static class HistoryObjectNames
     {
         internal const string FAKTURYZALICZKOWANR = "FAKTURY_ZALICZKOWE";
         internal const string ZAMOWIENIEDOZALICZKI = "ZAMOWIENIA_DO_ZALICZKI";
