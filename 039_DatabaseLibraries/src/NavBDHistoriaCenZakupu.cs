@@ -63,11 +63,11 @@ namespace DatabaseLibraries
             whereCondition = whereCondition.Trim().Replace("@0", "@BDNI_DataWystawieniaOd");
 
             // Every clause is appended with a leading " AND", so after Trim the text starts with
-            // "AND". Substring(4) drops "AND " so the condition starts with a clause: "AND (x >=
-            // @a) AND y = 5" becomes "(x >= @a) AND y = 5".
+            // "AND". Substring(4) drops "AND " and WHERE starts the condition: "AND (x >= @a)
+            // AND y = 5" becomes "WHERE (x >= @a) AND y = 5".
             if (whereCondition.StartsWith("AND"))
             {
-                whereCondition = whereCondition.Substring(4);
+                whereCondition = "WHERE " + whereCondition.Substring(4);
             }
 
             base.SetFilter(whereCondition);
