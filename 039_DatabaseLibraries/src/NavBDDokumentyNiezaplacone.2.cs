@@ -71,10 +71,10 @@ namespace DatabaseLibraries
                 warunek += " AND (sys.Dokumenty.KodWaluty = @WalutaSymbol)";
             }
 
-            // Each condition starts with " AND ", so the first one is dropped. With no conditions
+            // Each condition starts with " AND ", so the first one becomes WHERE. With no conditions
             // the text stays empty.
             if (warunek.StartsWith(" AND "))
-                warunek = warunek.Substring(4);
+                warunek = " WHERE" + warunek.Substring(4);
 
             this.SetFilter(warunek);
 	    }
