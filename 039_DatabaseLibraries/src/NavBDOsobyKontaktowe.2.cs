@@ -26,7 +26,7 @@ namespace DatabaseLibraries
         {
             // The id given as idKontrahenta is compared with ok_id_ksiazki, not with
             // ok_id_podmiotu.
-            string filtrStr = string.Format("AND (ok_id_ksiazki = {0})", idKontrahenta);
+            string filtrStr = string.Format("WHERE (ok_id_ksiazki = {0})", idKontrahenta);
             SetFilter(filtrStr);
         }
     }

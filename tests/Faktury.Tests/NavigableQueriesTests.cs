@@ -1,0 +1,56 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using BaseClasses.Enums;
+using BaseClasses.Filters;
+using DatabaseLibraries;
+using DatabaseLibraries.DatabaseObjectProvider.Remanent;
+using Xunit;
+
+namespace Faktury.Tests
+{
+	/// <summary>
+	/// Navigables' queries against the schema on the SQL Server stand-in: their filters, parameters,
+	/// joins and the columns they read.
+	/// </summary>
+	public class NavigableQueriesTests
+	{
+		private static string DataQuery(BaseNavigable navigable)
+		{
+			return (string)typeof(BaseNavigable).GetMethod("GetDataQuery", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(navigable, null);
+		}
+
+		[Fact]
+		public void NavigablesWithoutADeleteFlag_StartTheirFiltersWithWhere()
+		{
+			DatabaseTests.CreateDatabase("FakturyNoDeleteFlagFilterTests");
+			DatabaseTests.Scalar("INSERT INTO BDHistoriaCenSprzedazy (BDHCS_IdKontrahenta, BDHCS_Towar) VALUES (7, 'Śruba'), (8, 'Nakrętka');"
+				+ "INSERT INTO BDHistoriaCenZakupu (BDHCZ_IdKontrahenta, BDHCZ_Towar) VALUES (7, 'Śruba'), (8, 'Nakrętka');"
+				+ "INSERT INTO bd_Osoby_Kontaktowe (ok_id_ksiazki, ok_nazwisko) VALUES (7, 'Kowalski'), (8, 'Nowak')");
+			var filtr = new CFiltrFaktur { IdKontrahenta = 7, StatusKontrahent = Filtr.Status.Aktywny };
+
+			using (var sprzedaz = new NavBDHistoriaCenSprzedazy { PageSize = int.MaxValue })
+			{
+				sprzedaz.SetFilter(filtr);
+				Assert.Equal("Śruba", Assert.Single(sprzedaz.FirstPage().Rows.Cast<DataRow>())["BDHCS_Towar"]);
+			}
+			using (var zakup = new NavBDHistoriaCenZakupu { PageSize = int.MaxValue })
+			{
+				zakup.SetFilter(filtr);
+				Assert.Equal("Śruba", Assert.Single(zakup.FirstPage().Rows.Cast<DataRow>())["BDHCZ_Towar"]);
+			}
+			using (var osoby = new NavBDOsobyKontaktowe { PageSize = 100 })
+			{
+				osoby.SetFilter(7);
+				Assert.Equal("Kowalski", Assert.Single(osoby.FirstPage().Rows.Cast<DataRow>())["ok_nazwisko"]);
+			}
+			// Its sys tables are not in the schema, so only its query text is checked.
+			using (var niezaplacone = new NavBDDokumentyNiezaplacone())
+			{
+				niezaplacone.SetFilter(new CFiltrDokumentowNiezaplaconych { IdKontrahenta = 7, StatusKontrahent = Filtr.Status.Aktywny });
+				Assert.Contains("WHERE sys.Dokumenty.IDK = 7", DataQuery(niezaplacone));
+			}
+		}
+	}
+}
