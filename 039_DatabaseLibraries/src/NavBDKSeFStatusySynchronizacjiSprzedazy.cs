@@ -45,7 +45,7 @@ namespace DatabaseLibraries
             SetUserParameter("IdPodmiotu", idPodmiotu);
             // The column is qualified with the table name so the filter refers unambiguously to
             // this table's IdPodmiotu.
-            SetFilter(TableName + ".IdPodmiotu = :IdPodmiotu");
+            SetFilter("WHERE " + TableName + ".IdPodmiotu = @IdPodmiotu");
 
             // The whole result is loaded because the page size is unlimited, but only the first,
             // newest row is used.

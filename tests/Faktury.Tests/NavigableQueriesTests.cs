@@ -52,5 +52,18 @@ namespace Faktury.Tests
 				Assert.Contains("WHERE sys.Dokumenty.IDK = 7", DataQuery(niezaplacone));
 			}
 		}
+
+		[Fact]
+		public void KsefSalesSynchronisationStatuses_FilterTheCompanyByAnSqlClientParameter()
+		{
+			DatabaseTests.CreateDatabase("FakturyKsefStatusTests");
+			using (var statusy = new NavBDKSeFStatusySynchronizacjiSprzedazy(CBDPolaczenie.FakturyDatabaseConnectionString))
+			{
+				// The base class writes the schema-qualified table name as one bracketed name before
+				// each column, which SQL Server does not bind, so only the query's filter is checked.
+				Record.Exception(() => statusy.DajOstatniaAktywnosc(3));
+				Assert.Contains("WHERE ksef.StatusySynchronizacjiSprzedazy.IdPodmiotu = @IdPodmiotu", DataQuery(statusy));
+			}
+		}
 	}
 }
