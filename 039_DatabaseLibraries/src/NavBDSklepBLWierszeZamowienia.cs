@@ -37,7 +37,7 @@ namespace DatabaseLibraries
             this.AddColumn("IdsTextIdy", SqlDbType.Int, false, null, null);
             this.AddColumn("CzyTowarOdlozony", SqlDbType.Bit, false, null, null);
             this.AddColumn("Rabat", "IdRabatu", SqlDbType.Int, false, null, null, false);
-            this.AddJoinCondition("Zamowienie", false);
+            this.AddJoinCondition("LEFT JOIN Rabat ON Rabat.IdRabatu = NavBDSklepBLWierszeZamowienia.IdRabatu", false);
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace DatabaseLibraries
         {
             this.PageSize = int.MaxValue;
             // The column carries its table name so that it means the line-item column and not a
-            // column of the joined order.
+            // column of the joined discount table.
             this.SetFilter(string.Format("[{0}].[IdZamowienia] = {1} ", this.TableName, idZamowienia));
             var dataSet = this.FirstPage();
             return dataSet.DataSet;

@@ -65,5 +65,18 @@ namespace Faktury.Tests
 				Assert.Contains("WHERE ksef.StatusySynchronizacjiSprzedazy.IdPodmiotu = @IdPodmiotu", DataQuery(statusy));
 			}
 		}
+
+		[Fact]
+		public void BaseLinkerOrderLines_ReadTheOrdersLines_WithTheirDiscount()
+		{
+			DatabaseTests.CreateDatabase("FakturyBLOrderLinesTests");
+			DatabaseTests.Scalar("INSERT INTO NavBDSklepBLWierszeZamowienia (IdZamowienia, IdRabatu, NazwaTowaru) VALUES (5, 2, 'Śruba'), (6, NULL, 'Nakrętka'); INSERT INTO Rabat (IdRabatu) VALUES (2)");
+			using (var wiersze = new NavBDSklepBLWierszeZamowienia())
+			{
+				Assert.Equal("Śruba", Assert.Single(wiersze.DajPozycje(5))["NazwaTowaru"]);
+				DataRow wiersz = Assert.Single(wiersze.DajWierszeDoZamowienia(5).Tables[0].Rows.Cast<DataRow>());
+				Assert.Equal(2, wiersz["IdRabatu1"]);
+			}
+		}
 	}
 }
