@@ -25,6 +25,10 @@ namespace DatabaseLibraries
             AddColumn("gIdTowaru", SqlDbType.UniqueIdentifier);
             AddColumn("dTimeStart", SqlDbType.DateTime);
             AddColumn("dTimeEnd", SqlDbType.DateTime);
+            AddColumn("Data", SqlDbType.DateTime);
+            AddColumn("ID_Magazynu", SqlDbType.Int);
+            AddColumn("ID_Materialu", SqlDbType.Int);
+            AddColumn("Status", SqlDbType.Int);
         }
         #endregion
 

@@ -78,5 +78,22 @@ namespace Faktury.Tests
 				Assert.Equal(2, wiersz["IdRabatu1"]);
 			}
 		}
+
+		[Fact]
+		public void StockCountQueue_TakesARequest_AndClosesIt()
+		{
+			DatabaseTests.CreateDatabase("FakturyStockCountQueueTests");
+			RemanentIlosciProcessor.AddRequest(new DateTime(2026, 2, 28));
+			Assert.Equal(1, RemanentIlosciProcessor.GetNumberOfItemsToProcess());
+
+			Guid processingId = Guid.NewGuid();
+			using (var kolejka = new NavBDRemanentIlosciRequests())
+			{
+				kolejka.ReserveEntryForProcessing(processingId);
+				Assert.Equal(new DateTime(2026, 2, 28), kolejka.GetEntryForProcessing(processingId)["Data"]);
+				kolejka.CommitEntry(processingId);
+			}
+			Assert.Equal(0, RemanentIlosciProcessor.GetNumberOfItemsToProcess());
+		}
 	}
 }

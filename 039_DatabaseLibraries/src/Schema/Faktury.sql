@@ -7378,7 +7378,12 @@ CREATE TABLE [NavBDRemanentIlosciRequests] (
   [bProcessed] bit NULL DEFAULT 0,
   [gIdTowaru] uniqueidentifier NULL,
   [dTimeStart] datetime NULL,
-  [dTimeEnd] datetime NULL
+  [dTimeEnd] datetime NULL,
+  [gIdProcessing] uniqueidentifier NULL,
+  [Data] datetime NULL,
+  [ID_Magazynu] int NULL,
+  [ID_Materialu] int NULL,
+  [Status] int NULL
 );
 CREATE TABLE [RejestrZakupuPozycje] (
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
