@@ -67,29 +67,29 @@ namespace DatabaseLibraries
             if (filter.StartsWith("!") && decimal.TryParse(filter.Substring(1).Trim(), out decimal value))
             {
                 this.SetUserParameter("pWartoscNetto", value);
-                where = @"@pWartoscNetto=BDDokumenty.wartosc_netto";
+                where = @"@pWartoscNetto=BDSearch.wartosc_netto";
             }
             else if (filter.StartsWith("?") && decimal.TryParse(filter.Substring(1).Trim(), out value))
             {
                 this.SetUserParameter("pWartoscNetto", value);
-                where = @"@pWartoscNetto=BDDokumenty.wartosc_brutto";
+                where = @"@pWartoscNetto=BDSearch.wartosc_brutto";
             }
             else if (filter.StartsWith("!") && DateTime.TryParse(filter.Substring(1).Trim(), out DateTime date))
             {
                 this.SetUserParameter("date", date);
-                where = @"@date=BDDokumenty.data_wystawienia";
+                where = @"@date=BDSearch.data_wystawienia";
             }
             else if (filter.StartsWith("?") && DateTime.TryParse(filter.Substring(1).Trim(), out date))
             {
                 this.SetUserParameter("date", date);
-                where = @"@date=BDDokumenty.data_sprzedazy";
+                where = @"@date=BDSearch.data_sprzedazy";
             }
             else if (DateTime.TryParse(filter, out date))
             {
                 this.SetUserParameter("date", date);
-                where = @"@date=BDDokumenty.data_sprzedazy OR @date=BDDokumenty.data_termin_platnosci OR @date=BDDokumenty.data_zaplaty
-OR @date=BDDokumenty.data_wystawienia OR @date=BDDokumenty.data_ostatniej_zmiany OR @date=BDKontrahenci.data_rejestracji
-OR @date=BDKontrahenci.data_pierwszego_kontaktu OR @date=BDKontrahenci.data_nastepnego_kontaktu";
+                where = @"@date=BDSearch.data_sprzedazy OR @date=BDSearch.data_termin_platnosci OR @date=BDSearch.data_zaplaty
+OR @date=BDSearch.data_wystawienia OR @date=BDSearch.data_ostatniej_zmiany OR @date=BDSearch.data_rejestracji
+OR @date=BDSearch.data_pierwszego_kontaktu OR @date=BDSearch.data_nastepnego_kontaktu";
             }
             else
             {
@@ -104,17 +104,17 @@ rachunki like '%' + @opis + '%'OR
 grupy like '%' + @opis + '%'OR
 identyfikator_uniwersalny like '%' + @opis + '%'OR
 klucz_nadrzedny like '%' + @opis + '%'OR
-BDDokumenty.nr_dokumentu like '%' + @opis + '%'OR
-BDDokumenty.numberFromProgressiveNumber like '%' + @opis + '%'OR
-BDTowary.ilosc_zrealizowana like '%' + @opis + '%'OR
-BDTowary.ilosc like '%' + @opis + '%'OR
+BDSearch.nr_dokumentu like '%' + @opis + '%'OR
+BDSearch.numberFromProgressiveNumber like '%' + @opis + '%'OR
+BDSearch.ilosc_zrealizowana like '%' + @opis + '%'OR
+BDSearch.ilosc like '%' + @opis + '%'OR
 czy_zrealizowany like '%' + @opis + '%'OR
 wartoscNettoPlusS like '%' + @opis + '%'OR
 adnotacja like '%' + @opis + '%'";
 
             }
 
-            this.SetFilter(where);
+            this.SetFilter("WHERE " + where);
         }
     }
 }

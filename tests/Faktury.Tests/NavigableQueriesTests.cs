@@ -95,5 +95,24 @@ namespace Faktury.Tests
 			}
 			Assert.Equal(0, RemanentIlosciProcessor.GetNumberOfItemsToProcess());
 		}
+
+		[Fact]
+		public void GlobalSearch_FindsTheRowsMatchingTheDateOrAmount()
+		{
+			DatabaseTests.CreateDatabase("FakturyGlobalSearchTests");
+			DatabaseTests.Scalar("INSERT INTO BDSearch (nr_dokumentu, wartosc_netto, data_zaplaty) VALUES ('FV/1/2026', 100, '2026-03-01'), ('FV/2/2026', 200, '2026-03-02')");
+			// The text search is not run here: PostgreSQL, under the stand-in, has no LIKE on the
+			// number columns it also matches, which SQL Server converts to text.
+			using (var wyszukiwanie = new NavBDSearch())
+			{
+				wyszukiwanie.Search("2026-03-01");
+				Assert.Equal("FV/1/2026", Assert.Single(wyszukiwanie.FirstPage().Rows.Cast<DataRow>())["nr_dokumentu"]);
+			}
+			using (var wyszukiwanie = new NavBDSearch())
+			{
+				wyszukiwanie.Search("!200");
+				Assert.Equal("FV/2/2026", Assert.Single(wyszukiwanie.FirstPage().Rows.Cast<DataRow>())["nr_dokumentu"]);
+			}
+		}
 	}
 }

@@ -4844,7 +4844,22 @@ CREATE TABLE [BDSearch] (
   [adnotacja] nvarchar(max) NULL,
   [identyfikator_uniwersalny] nvarchar(max) NULL,
   [klucz_nadrzedny] nvarchar(max) NULL,
-  [symbol] int NULL
+  [symbol] int NULL,
+  [wartosc_netto] decimal(19,4) NULL,
+  [wartosc_brutto] decimal(19,4) NULL,
+  [data_sprzedazy] datetime NULL,
+  [data_termin_platnosci] datetime NULL,
+  [data_zaplaty] datetime NULL,
+  [data_ostatniej_zmiany] datetime NULL,
+  [data_pierwszego_kontaktu] datetime NULL,
+  [data_nastepnego_kontaktu] datetime NULL,
+  [KontrahentokreslonyPrzezAdres] nvarchar(max) NULL,
+  [telefony] nvarchar(max) NULL,
+  [emaile] nvarchar(max) NULL,
+  [szczegoly] nvarchar(max) NULL,
+  [rachunki] nvarchar(max) NULL,
+  [grupy] nvarchar(max) NULL,
+  [wartoscNettoPlusS] decimal(19,4) NULL
 );
 CREATE TABLE [BD_Wiersze_FakturyProforma] (
   [Id] int NOT NULL IDENTITY(1,1) PRIMARY KEY,
