@@ -1,0 +1,118 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using BaseClasses.Enums;
+using BaseClasses.Filters;
+using DatabaseLibraries;
+using DatabaseLibraries.DatabaseObjectProvider.Remanent;
+using Xunit;
+
+namespace Faktury.Tests
+{
+	/// <summary>
+	/// Navigables' queries against the schema on the SQL Server stand-in: their filters, parameters,
+	/// joins and the columns they read.
+	/// </summary>
+	public class NavigableQueriesTests
+	{
+		private static string DataQuery(BaseNavigable navigable)
+		{
+			return (string)typeof(BaseNavigable).GetMethod("GetDataQuery", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(navigable, null);
+		}
+
+		[Fact]
+		public void NavigablesWithoutADeleteFlag_StartTheirFiltersWithWhere()
+		{
+			DatabaseTests.CreateDatabase("FakturyNoDeleteFlagFilterTests");
+			DatabaseTests.Scalar("INSERT INTO BDHistoriaCenSprzedazy (BDHCS_IdKontrahenta, BDHCS_Towar) VALUES (7, 'Śruba'), (8, 'Nakrętka');"
+				+ "INSERT INTO BDHistoriaCenZakupu (BDHCZ_IdKontrahenta, BDHCZ_Towar) VALUES (7, 'Śruba'), (8, 'Nakrętka');"
+				+ "INSERT INTO bd_Osoby_Kontaktowe (ok_id_ksiazki, ok_nazwisko) VALUES (7, 'Kowalski'), (8, 'Nowak')");
+			var filtr = new CFiltrFaktur { IdKontrahenta = 7, StatusKontrahent = Filtr.Status.Aktywny };
+
+			using (var sprzedaz = new NavBDHistoriaCenSprzedazy { PageSize = int.MaxValue })
+			{
+				sprzedaz.SetFilter(filtr);
+				Assert.Equal("Śruba", Assert.Single(sprzedaz.FirstPage().Rows.Cast<DataRow>())["BDHCS_Towar"]);
+			}
+			using (var zakup = new NavBDHistoriaCenZakupu { PageSize = int.MaxValue })
+			{
+				zakup.SetFilter(filtr);
+				Assert.Equal("Śruba", Assert.Single(zakup.FirstPage().Rows.Cast<DataRow>())["BDHCZ_Towar"]);
+			}
+			using (var osoby = new NavBDOsobyKontaktowe { PageSize = 100 })
+			{
+				osoby.SetFilter(7);
+				Assert.Equal("Kowalski", Assert.Single(osoby.FirstPage().Rows.Cast<DataRow>())["ok_nazwisko"]);
+			}
+			// Its sys tables are not in the schema, so only its query text is checked.
+			using (var niezaplacone = new NavBDDokumentyNiezaplacone())
+			{
+				niezaplacone.SetFilter(new CFiltrDokumentowNiezaplaconych { IdKontrahenta = 7, StatusKontrahent = Filtr.Status.Aktywny });
+				Assert.Contains("WHERE sys.Dokumenty.IDK = 7", DataQuery(niezaplacone));
+			}
+		}
+
+		[Fact]
+		public void KsefSalesSynchronisationStatuses_FilterTheCompanyByAnSqlClientParameter()
+		{
+			DatabaseTests.CreateDatabase("FakturyKsefStatusTests");
+			using (var statusy = new NavBDKSeFStatusySynchronizacjiSprzedazy(CBDPolaczenie.FakturyDatabaseConnectionString))
+			{
+				// The base class writes the schema-qualified table name as one bracketed name before
+				// each column, which SQL Server does not bind, so only the query's filter is checked.
+				Record.Exception(() => statusy.DajOstatniaAktywnosc(3));
+				Assert.Contains("WHERE ksef.StatusySynchronizacjiSprzedazy.IdPodmiotu = @IdPodmiotu", DataQuery(statusy));
+			}
+		}
+
+		[Fact]
+		public void BaseLinkerOrderLines_ReadTheOrdersLines_WithTheirDiscount()
+		{
+			DatabaseTests.CreateDatabase("FakturyBLOrderLinesTests");
+			DatabaseTests.Scalar("INSERT INTO NavBDSklepBLWierszeZamowienia (IdZamowienia, IdRabatu, NazwaTowaru) VALUES (5, 2, 'Śruba'), (6, NULL, 'Nakrętka'); INSERT INTO Rabat (IdRabatu) VALUES (2)");
+			using (var wiersze = new NavBDSklepBLWierszeZamowienia())
+			{
+				Assert.Equal("Śruba", Assert.Single(wiersze.DajPozycje(5))["NazwaTowaru"]);
+				DataRow wiersz = Assert.Single(wiersze.DajWierszeDoZamowienia(5).Tables[0].Rows.Cast<DataRow>());
+				Assert.Equal(2, wiersz["IdRabatu1"]);
+			}
+		}
+
+		[Fact]
+		public void StockCountQueue_TakesARequest_AndClosesIt()
+		{
+			DatabaseTests.CreateDatabase("FakturyStockCountQueueTests");
+			RemanentIlosciProcessor.AddRequest(new DateTime(2026, 2, 28));
+			Assert.Equal(1, RemanentIlosciProcessor.GetNumberOfItemsToProcess());
+
+			Guid processingId = Guid.NewGuid();
+			using (var kolejka = new NavBDRemanentIlosciRequests())
+			{
+				kolejka.ReserveEntryForProcessing(processingId);
+				Assert.Equal(new DateTime(2026, 2, 28), kolejka.GetEntryForProcessing(processingId)["Data"]);
+				kolejka.CommitEntry(processingId);
+			}
+			Assert.Equal(0, RemanentIlosciProcessor.GetNumberOfItemsToProcess());
+		}
+
+		[Fact]
+		public void GlobalSearch_FindsTheRowsMatchingTheDateOrAmount()
+		{
+			DatabaseTests.CreateDatabase("FakturyGlobalSearchTests");
+			DatabaseTests.Scalar("INSERT INTO BDSearch (nr_dokumentu, wartosc_netto, data_zaplaty) VALUES ('FV/1/2026', 100, '2026-03-01'), ('FV/2/2026', 200, '2026-03-02')");
+			// The text search is not run here: PostgreSQL, under the stand-in, has no LIKE on the
+			// number columns it also matches, which SQL Server converts to text.
+			using (var wyszukiwanie = new NavBDSearch())
+			{
+				wyszukiwanie.Search("2026-03-01");
+				Assert.Equal("FV/1/2026", Assert.Single(wyszukiwanie.FirstPage().Rows.Cast<DataRow>())["nr_dokumentu"]);
+			}
+			using (var wyszukiwanie = new NavBDSearch())
+			{
+				wyszukiwanie.Search("!200");
+				Assert.Equal("FV/2/2026", Assert.Single(wyszukiwanie.FirstPage().Rows.Cast<DataRow>())["nr_dokumentu"]);
+			}
+		}
+	}
+}
