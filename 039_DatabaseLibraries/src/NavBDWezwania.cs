@@ -13,82 +13,82 @@ namespace DatabaseLibraries
   {
     public NavBDWezwania() : base("Wezwania", "ID", string.Empty)
     {
-      this.AddColumn("ID", SqlDbType.Int, false, (string) null, (string) null);
-      this.AddColumn("GUID", SqlDbType.UniqueIdentifier, false, (string) null, (string) null);
-      this.AddColumn("IDPodmiotu", SqlDbType.Int, false, (string) null, (string) null);
-      this.AddColumn("SzablonID", SqlDbType.Int, false, (string) null, (string) null);
-      this.AddColumn("IDMagazynu", SqlDbType.Int, false, (string) null, (string) null);
-      this.AddColumn("IDKasy", SqlDbType.Int, false, (string) null, (string) null);
-      this.AddColumn("IDKorygowanejFaktury", SqlDbType.Int, false, (string) null, (string) null);
-      this.AddColumn("FakturowaniePozWzWybraneWz", SqlDbType.Int, false, (string) null, (string) null);
-      this.AddColumn("FormaFakturowaniaWydan", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("DataUtworzenia", SqlDbType.DateTime, false, (string) null, (string) null);
-      this.AddColumn("DataWystawienia", SqlDbType.DateTime, false, (string) null, (string) null);
-      this.AddColumn("DataSprzedazy", SqlDbType.DateTime, false, (string) null, (string) null);
-      this.AddColumn("NumerPelny", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("KosztUsugWystawienia", SqlDbType.BigInt, false, (string) null, (string) null);
-      this.AddColumn("FormaPlatnosci", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("KodKursuWaluty", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("KursDewizowy", SqlDbType.Money, false, (string) null, (string) null);
-      this.AddColumn("TypKursu", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("TypPodatku", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("OpisFaktury", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("OpisFakturyKorygowanej", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("OpisDostawy", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("Uwagi", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("UwagiWidoczneWFakturze", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("OpisDodatkowy1", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("OpisDodatkowy2", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("TrybWystawienia", SqlDbType.Bit, false, (string) null, (string) null);
-      this.AddColumn("Zamkniete", SqlDbType.Bit, false, (string) null, (string) null);
-      this.AddColumn("Anulowana", SqlDbType.Bit, false, (string) null, (string) null);
-      this.AddColumn("ElektronicznaNaKoniec", SqlDbType.Bit, false, (string) null, (string) null);
-      this.AddColumn("Wydrukowana", SqlDbType.Bit, false, (string) null, (string) null);
-      this.AddColumn("PodzialKalendarzaPlatnosci", SqlDbType.Int, false, (string) null, (string) null);
-      this.AddColumn("SposobRozliczania", SqlDbType.Int, false, (string) null, (string) null);
-      this.AddColumn("TerminPlatnosciStr", SqlDbType.VarChar, false, (string) null, (string) null);
-      this.AddColumn("TerminPlatnosci", SqlDbType.DateTime, false, (string) null, (string) null);
-      this.AddColumn("DataKoncowaPlatnosciStr", SqlDbType.Int, false, (string) null, (string) null);
-      this.AddColumn("DataKoncowaPlatnosci", SqlDbType.VarChar, false, (string) null, (string) null);
-      this.AddColumn("DataKoncowaPlatnosci2", SqlDbType.DateTime, false, (string) null, (string) null);
-      this.AddColumn("GenerujOplatyManualne", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("IdentyfikatorPayU", SqlDbType.UniqueIdentifier, false, (string) null, (string) null);
-      this.AddColumn("IDKontrahenta", SqlDbType.Int, false, (string) null, (string) null);
-      this.AddColumn("IDPracownika", SqlDbType.Int, false, (string) null, (string) null);
-      this.AddColumn("FormatNumeru", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("NrOstatniGMR", SqlDbType.BigInt, false, (string) null, (string) null);
+      this.AddColumn("ID", SqlDbType.Int, false, null, null);
+      this.AddColumn("GUID", SqlDbType.UniqueIdentifier, false, null, null);
+      this.AddColumn("IDPodmiotu", SqlDbType.Int, false, null, null);
+      this.AddColumn("SzablonID", SqlDbType.Int, false, null, null);
+      this.AddColumn("IDMagazynu", SqlDbType.Int, false, null, null);
+      this.AddColumn("IDKasy", SqlDbType.Int, false, null, null);
+      this.AddColumn("IDKorygowanejFaktury", SqlDbType.Int, false, null, null);
+      this.AddColumn("FakturowaniePozWzWybraneWz", SqlDbType.Int, false, null, null);
+      this.AddColumn("FormaFakturowaniaWydan", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("DataUtworzenia", SqlDbType.DateTime, false, null, null);
+      this.AddColumn("DataWystawienia", SqlDbType.DateTime, false, null, null);
+      this.AddColumn("DataSprzedazy", SqlDbType.DateTime, false, null, null);
+      this.AddColumn("NumerPelny", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("KosztUsugWystawienia", SqlDbType.BigInt, false, null, null);
+      this.AddColumn("FormaPlatnosci", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("KodKursuWaluty", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("KursDewizowy", SqlDbType.Money, false, null, null);
+      this.AddColumn("TypKursu", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("TypPodatku", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("OpisFaktury", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("OpisFakturyKorygowanej", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("OpisDostawy", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("Uwagi", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("UwagiWidoczneWFakturze", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("OpisDodatkowy1", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("OpisDodatkowy2", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("TrybWystawienia", SqlDbType.Bit, false, null, null);
+      this.AddColumn("Zamkniete", SqlDbType.Bit, false, null, null);
+      this.AddColumn("Anulowana", SqlDbType.Bit, false, null, null);
+      this.AddColumn("ElektronicznaNaKoniec", SqlDbType.Bit, false, null, null);
+      this.AddColumn("Wydrukowana", SqlDbType.Bit, false, null, null);
+      this.AddColumn("PodzialKalendarzaPlatnosci", SqlDbType.Int, false, null, null);
+      this.AddColumn("SposobRozliczania", SqlDbType.Int, false, null, null);
+      this.AddColumn("TerminPlatnosciStr", SqlDbType.VarChar, false, null, null);
+      this.AddColumn("TerminPlatnosci", SqlDbType.DateTime, false, null, null);
+      this.AddColumn("DataKoncowaPlatnosciStr", SqlDbType.Int, false, null, null);
+      this.AddColumn("DataKoncowaPlatnosci", SqlDbType.VarChar, false, null, null);
+      this.AddColumn("DataKoncowaPlatnosci2", SqlDbType.DateTime, false, null, null);
+      this.AddColumn("GenerujOplatyManualne", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("IdentyfikatorPayU", SqlDbType.UniqueIdentifier, false, null, null);
+      this.AddColumn("IDKontrahenta", SqlDbType.Int, false, null, null);
+      this.AddColumn("IDPracownika", SqlDbType.Int, false, null, null);
+      this.AddColumn("FormatNumeru", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("NrOstatniGMR", SqlDbType.BigInt, false, null, null);
       // the summons' own fields (FEdycjaWezwania)
-      this.AddColumn("WierzycielNazwa", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("WierzycielAdres", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("WierzycielNIP", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("DluznikNazwa", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("DluznikAdres", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("DluznikNIP", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("NazwaBanku", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("NumerKonta", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("WalutaSymbol", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("Miejscowosc", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("DataWyslania", SqlDbType.DateTime, false, (string) null, (string) null);
-      this.AddColumn("IDFlagi", SqlDbType.Int, false, (string) null, (string) null);
-      this.AddColumn("Usuniety", SqlDbType.Bit, false, (string) null, (string) null);
-      this.AddColumn("DokumentWyslanyMailem", SqlDbType.Bit, false, (string) null, (string) null);
-      this.AddColumn("DokumentWyslanyPoczta", SqlDbType.Bit, false, (string) null, (string) null);
-      this.AddColumn("DokumentZaplacony", SqlDbType.Bit, false, (string) null, (string) null);
-      this.AddColumn("WartoscBrutto", SqlDbType.Money, false, (string) null, (string) null);
-      this.AddColumn("DCUserID", SqlDbType.Int, false, (string) null, (string) null);
-      this.AddColumn("DCUserName", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("DCDate", SqlDbType.DateTime, false, (string) null, (string) null);
-      this.AddColumn("DMUserID", SqlDbType.Int, false, (string) null, (string) null);
-      this.AddColumn("DMUserName", SqlDbType.NVarChar, false, (string) null, (string) null);
-      this.AddColumn("DMDate", SqlDbType.DateTime, false, (string) null, (string) null);
+      this.AddColumn("WierzycielNazwa", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("WierzycielAdres", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("WierzycielNIP", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("DluznikNazwa", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("DluznikAdres", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("DluznikNIP", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("NazwaBanku", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("NumerKonta", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("WalutaSymbol", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("Miejscowosc", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("DataWyslania", SqlDbType.DateTime, false, null, null);
+      this.AddColumn("IDFlagi", SqlDbType.Int, false, null, null);
+      this.AddColumn("Usuniety", SqlDbType.Bit, false, null, null);
+      this.AddColumn("DokumentWyslanyMailem", SqlDbType.Bit, false, null, null);
+      this.AddColumn("DokumentWyslanyPoczta", SqlDbType.Bit, false, null, null);
+      this.AddColumn("DokumentZaplacony", SqlDbType.Bit, false, null, null);
+      this.AddColumn("WartoscBrutto", SqlDbType.Money, false, null, null);
+      this.AddColumn("DCUserID", SqlDbType.Int, false, null, null);
+      this.AddColumn("DCUserName", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("DCDate", SqlDbType.DateTime, false, null, null);
+      this.AddColumn("DMUserID", SqlDbType.Int, false, null, null);
+      this.AddColumn("DMUserName", SqlDbType.NVarChar, false, null, null);
+      this.AddColumn("DMDate", SqlDbType.DateTime, false, null, null);
       // Columns given with a table name are read from the joined table, not from Wezwania.
-      this.AddColumn("NumeracjeFaktur", "Numer", SqlDbType.VarChar, false, (string) null, (string) null, false);
-      this.AddColumn("NumeracjeFaktur", "Flaga", SqlDbType.VarChar, false, (string) null, (string) null, false);
-      this.AddColumn("Nazwa1", SqlDbType.NVarChar, true, (string) null, "Nazwa");
-      this.AddColumn("Kontrahenci", "Nazwa", SqlDbType.NVarChar, false, (string) null, (string) null, false);
-      this.AddColumn("Kontrahenci", "NazwaSkrocona", SqlDbType.NVarChar, false, (string) null, (string) null, false);
-      this.AddColumn("Kontrahenci", "TerminPlatnosci", SqlDbType.Int, false, (string) null, (string) null, false);
-      this.AddColumn("WartosciWPolach", "AktualnyUzytkownikBlokadyDokumentu", SqlDbType.VarChar, false, (string) null, (string) null, false);
+      this.AddColumn("NumeracjeFaktur", "Numer", SqlDbType.VarChar, false, null, null, false);
+      this.AddColumn("NumeracjeFaktur", "Flaga", SqlDbType.VarChar, false, null, null, false);
+      this.AddColumn("Nazwa1", SqlDbType.NVarChar, true, null, "Nazwa");
+      this.AddColumn("Kontrahenci", "Nazwa", SqlDbType.NVarChar, false, null, null, false);
+      this.AddColumn("Kontrahenci", "NazwaSkrocona", SqlDbType.NVarChar, false, null, null, false);
+      this.AddColumn("Kontrahenci", "TerminPlatnosci", SqlDbType.Int, false, null, null, false);
+      this.AddColumn("WartosciWPolach", "AktualnyUzytkownikBlokadyDokumentu", SqlDbType.VarChar, false, null, null, false);
       this.AddJoinCondition("Wezwania.IDPodmiotu = Kontrahenci.ID", false);
       this.AddJoinCondition("Wezwania.IDKorygowanejFaktury = KorygowaneFaktury.ID", false);
       // WartosciWPolach is matched by document ID. The next condition narrows it to the field
@@ -106,7 +106,7 @@ namespace DatabaseLibraries
     public DataRow DajWezwanie(Guid guid)
     {
       // Rows[0] throws when no summons has this GUID.
-      return this.GetRow("GUID", (object) guid).Tables[this.TableName].Rows[0];
+      return this.GetRow("GUID", guid).Tables[this.TableName].Rows[0];
     }
 
     public void SetFilter(CFiltrFaktur filtr)
@@ -121,12 +121,12 @@ namespace DatabaseLibraries
         filter += "\r\nAND Wezwania.DataSprzedazy >= @DataOd";
         filter += "\r\nAND Wezwania.DataSprzedazy <= @DataDo";
         this.ClearUserParameters();
-        this.SetUserParameter("@DataOd", (object) date);
-        this.SetUserParameter("@DataDo", (object) dateTime);
+        this.SetUserParameter("@DataOd", date);
+        this.SetUserParameter("@DataDo", dateTime);
       }
       // IdKontrahenta is concatenated into the condition as a number.
       if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Aktywny)
-        filter = filter + "\r\nAND Wezwania.IDPodmiotu = " + (object) filtr.IdKontrahenta;
+        filter = filter + "\r\nAND Wezwania.IDPodmiotu = " + filtr.IdKontrahenta;
       // Sorted by short contractor name, then issue date. ID comes last so that summonses sharing
       // both keep a fixed order.
       string filter1 = (filter + "\r\nORDER BY Kontrahenci.NazwaSkrocona" + "\r\n       , Wezwania.DataWystawienia" + "\r\n       , Wezwania.ID").Trim().Replace("\r\n", " ");
@@ -144,19 +144,19 @@ namespace DatabaseLibraries
       Guid guid = Guid.NewGuid();
       DataSet emptyDataSet = this.GetEmptyDataSet();
       DataRow row = emptyDataSet.Tables[0].NewRow();
-      row["GUID"] = (object) guid;
-      row["IdentyfikatorPayU"] = (object) Numeracja.LINIA_GLOWNA;
-      row["IDPodmiotu"] = (object) idPodmiotu;
+      row["GUID"] = guid;
+      row["IdentyfikatorPayU"] = Numeracja.LINIA_GLOWNA;
+      row["IDPodmiotu"] = idPodmiotu;
       // Every status flag starts false, so a new summons is open, not cancelled and not yet
       // printed.
-      row["TrybWystawienia"] = (object) false;
-      row["Zamkniete"] = (object) false;
-      row["Anulowana"] = (object) false;
-      row["ElektronicznaNaKoniec"] = (object) false;
-      row["Wydrukowana"] = (object) false;
+      row["TrybWystawienia"] = false;
+      row["Zamkniete"] = false;
+      row["Anulowana"] = false;
+      row["ElektronicznaNaKoniec"] = false;
+      row["Wydrukowana"] = false;
       // Both payment dates default to the moment of creation.
-      row["TerminPlatnosci"] = (object) DateTime.Now;
-      row["DataKoncowaPlatnosci2"] = (object) DateTime.Now;
+      row["TerminPlatnosci"] = DateTime.Now;
+      row["DataKoncowaPlatnosci2"] = DateTime.Now;
       emptyDataSet.Tables[0].Rows.Add(row);
       this.UpdateData();
       return this.DajWezwanie(guid);
@@ -168,7 +168,7 @@ namespace DatabaseLibraries
     /// </summary>
     public void Wydrukowane(int idWezwania)
     {
-      this.ExecuteQuery(string.Format("UPDATE {0} SET Wydrukowana = 1 WHERE ID = {1}", (object) this.TableName, (object) idWezwania));
+      this.ExecuteQuery(string.Format("UPDATE {0} SET Wydrukowana = 1 WHERE ID = {1}", this.TableName, idWezwania));
     }
 
     /// <summary>
@@ -176,7 +176,7 @@ namespace DatabaseLibraries
     /// </summary>
     public void WyslaneMailem(int idWezwania)
     {
-      this.ExecuteQuery(string.Format("UPDATE {0} SET WyslanaMailem = 1 WHERE ID = {1}", (object) this.TableName, (object) idWezwania));
+      this.ExecuteQuery(string.Format("UPDATE {0} SET WyslanaMailem = 1 WHERE ID = {1}", this.TableName, idWezwania));
     }
 
     /// <summary>
@@ -184,7 +184,7 @@ namespace DatabaseLibraries
     /// </summary>
     public void WyslanePoczta(int idWezwania)
     {
-      this.ExecuteQuery(string.Format("UPDATE {0} SET WyslanaPoczta = 1 WHERE ID = {1}", (object) this.TableName, (object) idWezwania));
+      this.ExecuteQuery(string.Format("UPDATE {0} SET WyslanaPoczta = 1 WHERE ID = {1}", this.TableName, idWezwania));
     }
   }
 }
