@@ -948,72 +948,72 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
       row[CZamowienie.CDBColumns.ID] = z.ID <= 0 ? (object) DBNull.Value : (object) z.ID;
       // The Guid is stored as an upper-case string in the shared Guid format. A different case or
       // format would not compare equal to values written elsewhere in that format.
-      row[CZamowienie.CDBColumns.GUID] = (object) z.Guid.ToString("D").ToUpperInvariant();
-      row[CZamowienie.CDBColumns.NR_ZAMOWIENIA] = (object) z.NrZamowienia;
-      row[CZamowienie.CDBColumns.NR_OSTATNI_GMR] = (object) z.NrOstatniGMR;
-      row[CZamowienie.CDBColumns.FORMAT_NUMERU] = (object) z.FormatNumeru;
-      row[CZamowienie.CDBColumns.ID_PODMIOTU] = (object) z.IDPodmiotu;
-      row[CZamowienie.CDBColumns.ID_KONTRAHENTA] = (object) z.IDKontrahenta;
+      row[CZamowienie.CDBColumns.GUID] = z.Guid.ToString("D").ToUpperInvariant();
+      row[CZamowienie.CDBColumns.NR_ZAMOWIENIA] = z.NrZamowienia;
+      row[CZamowienie.CDBColumns.NR_OSTATNI_GMR] = z.NrOstatniGMR;
+      row[CZamowienie.CDBColumns.FORMAT_NUMERU] = z.FormatNumeru;
+      row[CZamowienie.CDBColumns.ID_PODMIOTU] = z.IDPodmiotu;
+      row[CZamowienie.CDBColumns.ID_KONTRAHENTA] = z.IDKontrahenta;
       // Nullable references become DBNull when they have no value, so an absent recipient, flag or
       // cash receipt is stored as NULL rather than zero.
       row[CZamowienie.CDBColumns.ID_ODBIORCY] = DataGettingHelper.ToNullableDatabase(z.IDOdbiorcy);
-      row[CZamowienie.CDBColumns.ID_KASY] = (object) z.IDKasy;
+      row[CZamowienie.CDBColumns.ID_KASY] = z.IDKasy;
       row[CZamowienie.CDBColumns.ID_FLAGI] = z.IDFlagi.HasValue ? (object) z.IDFlagi.Value : (object) DBNull.Value;
-      row[CZamowienie.CDBColumns.DATA_WYSTAWIENIA] = (object) z.DataWystawienia;
-      row[CZamowienie.CDBColumns.TERMIN_ZAPLATY] = (object) z.TerminZaplaty;
-      row[CZamowienie.CDBColumns.SPOSOB_ZAPLATY] = (object) z.SposobZaplaty;
-      row[CZamowienie.CDBColumns.NAZWA_BANKU] = (object) z.NazwaBanku;
-      row[CZamowienie.CDBColumns.NR_KONTA] = (object) z.NumerKonta;
-      row[CZamowienie.CDBColumns.WARTOSC_NETTO] = (object) z.WartoscNetto;
-      row[CZamowienie.CDBColumns.WARTOSC_BRUTTO] = (object) z.WartoscBrutto;
-      row[CZamowienie.CDBColumns.WARTOSC_ZAPLACONA] = (object) z.WartoscZaplacona;
-      row[CZamowienie.CDBColumns.POZOSTALO_DO_ZAPLATY] = (object) z.PozostaloDoZaplaty;
+      row[CZamowienie.CDBColumns.DATA_WYSTAWIENIA] = z.DataWystawienia;
+      row[CZamowienie.CDBColumns.TERMIN_ZAPLATY] = z.TerminZaplaty;
+      row[CZamowienie.CDBColumns.SPOSOB_ZAPLATY] = z.SposobZaplaty;
+      row[CZamowienie.CDBColumns.NAZWA_BANKU] = z.NazwaBanku;
+      row[CZamowienie.CDBColumns.NR_KONTA] = z.NumerKonta;
+      row[CZamowienie.CDBColumns.WARTOSC_NETTO] = z.WartoscNetto;
+      row[CZamowienie.CDBColumns.WARTOSC_BRUTTO] = z.WartoscBrutto;
+      row[CZamowienie.CDBColumns.WARTOSC_ZAPLACONA] = z.WartoscZaplacona;
+      row[CZamowienie.CDBColumns.POZOSTALO_DO_ZAPLATY] = z.PozostaloDoZaplaty;
       row[CZamowienie.CDBColumns.ID_AUTO_KP] = z.IDAutoKP.HasValue ? (object) z.IDAutoKP.Value : (object) DBNull.Value;
       row[CZamowienie.CDBColumns.ID_ZLECENIE] = DataGettingHelper.ToNullableDatabase(z.IDZlecenia);
-      row[CZamowienie.CDBColumns.ZAMOWIENIE_WYSTAWIL] = (object) z.ZamowienieWystawil;
-      row[CZamowienie.CDBColumns.ZAMOWIENIE_ODEBRAL] = (object) z.ZamowienieOdebral;
+      row[CZamowienie.CDBColumns.ZAMOWIENIE_WYSTAWIL] = z.ZamowienieWystawil;
+      row[CZamowienie.CDBColumns.ZAMOWIENIE_ODEBRAL] = z.ZamowienieOdebral;
       // Stored as the integer 1 or 0, matching ReadRow, where only 1 reads back as true and a NULL
       // reads as false.
       row[CZamowienie.CDBColumns.LICZ_OD_CEN_BRUTTO] = (object) (z.LiczOdCenBrutto ? 1 : 0);
-      row[CZamowienie.CDBColumns.WYDRUKOWANE] = (object) z.Wydrukowane;
-      row[CZamowienie.CDBColumns.ZAMKNIETE] = (object) z.Zamkniete;
-      row[CZamowienie.CDBColumns.ZAPLACONE] = (object) z.Zaplacone;
-      row[CZamowienie.CDBColumns.WYSLANE_MAILEM] = (object) z.WyslaneMailem;
-      row[CZamowienie.CDBColumns.WYSLANE_POCZTA] = (object) z.WyslanePoczta;
-      row[CZamowienie.CDBColumns.MA_KOREKTE] = (object) z.MaKorekte;
-      row[CZamowienie.CDBColumns.USUNIETY] = (object) z.Usuniety;
-      row[CZamowienie.CDBColumns.UWAGI] = (object) z.Uwagi;
-      row[CZamowienie.CDBColumns.NUMER_WYCIAGU_BANKOWEGO] = (object) z.NrWyciaguBankowego;
-      row[CZamowienie.CDBColumns.WALUTA_SYMBOL] = (object) z.WalutaSymbol;
-      row[CZamowienie.CDBColumns.WALUTA_KURS] = (object) z.WalutaKurs;
-      row[CZamowienie.CDBColumns.WALUTA_INFO] = (object) z.WalutaInfo;
-      row[CZamowienie.CDBColumns.STAN_ZAPLATY] = (object) z.StanZaplaty;
-      row[CZamowienie.CDBColumns.SPRZEDAWCA_NAZWA] = (object) z.SprzedawcaNazwa;
-      row[CZamowienie.CDBColumns.SPRZEDAWCA_ADRES] = (object) z.SprzedawcaAdres;
-      row[CZamowienie.CDBColumns.SPRZEDAWCA_NIP] = (object) z.SprzedawcaNIP;
-      row[CZamowienie.CDBColumns.NABYWCA_NAZWA] = (object) z.NabywcaNazwa;
-      row[CZamowienie.CDBColumns.NABYWCA_ADRES] = (object) z.NabywcaAdres;
-      row[CZamowienie.CDBColumns.NABYWCA_NIP] = (object) z.NabywcaNIP;
-      row[CZamowienie.CDBColumns.ODBIORCA_NAZWA] = (object) z.OdbiorcaNazwa;
-      row[CZamowienie.CDBColumns.ODBIORCA_ADRES] = (object) z.OdbiorcaAdres;
-      row[CZamowienie.CDBColumns.ODBIORCA_NIP] = (object) z.OdbiorcaNIP;
-      row[CZamowienie.CDBColumns.LICZBA_MIEJSC_PP] = (object) z.LiczbaMiejscPP;
-      row[CZamowienie.CDBColumns.DC_USER_ID] = (object) z.DCUserID;
-      row[CZamowienie.CDBColumns.DC_USER_NAME] = (object) z.DCUserName;
-      row[CZamowienie.CDBColumns.DC_DATE] = (object) z.DCDate;
-      row[CZamowienie.CDBColumns.DM_USER_ID] = (object) z.DMUserID;
-      row[CZamowienie.CDBColumns.DM_USER_NAME] = (object) z.DMUserName;
-      row[CZamowienie.CDBColumns.DM_DATE] = (object) z.DMDate;
-      row[CZamowienie.CDBColumns.SZABLON_ID] = (object) z.SzablonID;
-      row[CZamowienie.CDBColumns.SZABLON_ETYKIET_ID] = (object) z.SzablonEtykietID;
-      row[CZamowienie.CDBColumns.SPLIT_PAYMENT] = (object) z.SplitPayment;
-      row[CZamowienie.CDBColumns.RACHUNEK_NAZWA_BANKU] = (object) z.RachunekNazwaBanku;
-      row[CZamowienie.CDBColumns.RACHUNEK_NR_KONTA] = (object) z.RachunekNumerKonta;
-      row[CZamowienie.CDBColumns.RACHUNEK_NR_KONTA_VAT] = (object) z.RachunekNumerKontaVAT;
-      row[CZamowienie.CDBColumns.RACHUNEK_SWIFT] = (object) z.RachunekSWIFT;
-      row[CZamowienie.CDBColumns.JPK_KODY_GTU] = (object) z.JpkKodyGTU;
-      row[CZamowienie.CDBColumns.JPK_KODY_PROCEDUR] = (object) z.JpkKodyProcedur;
-      row[CZamowienie.CDBColumns.GUID_LINII_NUMeracji] = (object) z.GuidLiniiNumeracji;
+      row[CZamowienie.CDBColumns.WYDRUKOWANE] = z.Wydrukowane;
+      row[CZamowienie.CDBColumns.ZAMKNIETE] = z.Zamkniete;
+      row[CZamowienie.CDBColumns.ZAPLACONE] = z.Zaplacone;
+      row[CZamowienie.CDBColumns.WYSLANE_MAILEM] = z.WyslaneMailem;
+      row[CZamowienie.CDBColumns.WYSLANE_POCZTA] = z.WyslanePoczta;
+      row[CZamowienie.CDBColumns.MA_KOREKTE] = z.MaKorekte;
+      row[CZamowienie.CDBColumns.USUNIETY] = z.Usuniety;
+      row[CZamowienie.CDBColumns.UWAGI] = z.Uwagi;
+      row[CZamowienie.CDBColumns.NUMER_WYCIAGU_BANKOWEGO] = z.NrWyciaguBankowego;
+      row[CZamowienie.CDBColumns.WALUTA_SYMBOL] = z.WalutaSymbol;
+      row[CZamowienie.CDBColumns.WALUTA_KURS] = z.WalutaKurs;
+      row[CZamowienie.CDBColumns.WALUTA_INFO] = z.WalutaInfo;
+      row[CZamowienie.CDBColumns.STAN_ZAPLATY] = z.StanZaplaty;
+      row[CZamowienie.CDBColumns.SPRZEDAWCA_NAZWA] = z.SprzedawcaNazwa;
+      row[CZamowienie.CDBColumns.SPRZEDAWCA_ADRES] = z.SprzedawcaAdres;
+      row[CZamowienie.CDBColumns.SPRZEDAWCA_NIP] = z.SprzedawcaNIP;
+      row[CZamowienie.CDBColumns.NABYWCA_NAZWA] = z.NabywcaNazwa;
+      row[CZamowienie.CDBColumns.NABYWCA_ADRES] = z.NabywcaAdres;
+      row[CZamowienie.CDBColumns.NABYWCA_NIP] = z.NabywcaNIP;
+      row[CZamowienie.CDBColumns.ODBIORCA_NAZWA] = z.OdbiorcaNazwa;
+      row[CZamowienie.CDBColumns.ODBIORCA_ADRES] = z.OdbiorcaAdres;
+      row[CZamowienie.CDBColumns.ODBIORCA_NIP] = z.OdbiorcaNIP;
+      row[CZamowienie.CDBColumns.LICZBA_MIEJSC_PP] = z.LiczbaMiejscPP;
+      row[CZamowienie.CDBColumns.DC_USER_ID] = z.DCUserID;
+      row[CZamowienie.CDBColumns.DC_USER_NAME] = z.DCUserName;
+      row[CZamowienie.CDBColumns.DC_DATE] = z.DCDate;
+      row[CZamowienie.CDBColumns.DM_USER_ID] = z.DMUserID;
+      row[CZamowienie.CDBColumns.DM_USER_NAME] = z.DMUserName;
+      row[CZamowienie.CDBColumns.DM_DATE] = z.DMDate;
+      row[CZamowienie.CDBColumns.SZABLON_ID] = z.SzablonID;
+      row[CZamowienie.CDBColumns.SZABLON_ETYKIET_ID] = z.SzablonEtykietID;
+      row[CZamowienie.CDBColumns.SPLIT_PAYMENT] = z.SplitPayment;
+      row[CZamowienie.CDBColumns.RACHUNEK_NAZWA_BANKU] = z.RachunekNazwaBanku;
+      row[CZamowienie.CDBColumns.RACHUNEK_NR_KONTA] = z.RachunekNumerKonta;
+      row[CZamowienie.CDBColumns.RACHUNEK_NR_KONTA_VAT] = z.RachunekNumerKontaVAT;
+      row[CZamowienie.CDBColumns.RACHUNEK_SWIFT] = z.RachunekSWIFT;
+      row[CZamowienie.CDBColumns.JPK_KODY_GTU] = z.JpkKodyGTU;
+      row[CZamowienie.CDBColumns.JPK_KODY_PROCEDUR] = z.JpkKodyProcedur;
+      row[CZamowienie.CDBColumns.GUID_LINII_NUMeracji] = z.GuidLiniiNumeracji;
     }
 
     /// <summary>
@@ -1039,7 +1039,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe
         // mode.
         pozycja.CenaNetto = pozycja.CenaDetaliczna;
         pozycja.CenaBrutto = pozycja.CenaDetaliczna;
-        this.Licznik.PrzeliczPozycjeIDodajDoSumy((IWierszPrzeliczalny) pozycja);
+        this.Licznik.PrzeliczPozycjeIDodajDoSumy(pozycja);
       }
       // Rates are computed once, after every item has been added to the sums. Calling this inside
       // the loop would work on partial totals.
