@@ -439,7 +439,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
     {
       return new CKSeFDokumentSprzedazy()
       {
-        Guid = DataGettingHelper.ToGuid(row["Guid"], (object) null),
+        Guid = DataGettingHelper.ToGuid(row["Guid"], null),
         ID = DataGettingHelper.ToInt(row["ID"]),
         IDPodmiotu = DataGettingHelper.ToInt(row["IDPodmiotu"]),
         IDKontrahenta = DataGettingHelper.ToInt(row["IDKontrahenta"]),
@@ -459,7 +459,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
         DokumentTyp = DataGettingHelper.ToString(row["DokumentTyp"]),
         DokumentNumer = DataGettingHelper.ToString(row["DokumentNumer"]),
         DokumentNrOstatniGMR = DataGettingHelper.ToLong(row["DokumentNrOstatniGMR"], 0L),
-        DokumentGuid = DataGettingHelper.ToGuid(row["DokumentGuid"], (object) null),
+        DokumentGuid = DataGettingHelper.ToGuid(row["DokumentGuid"], null),
         DokumentDataWystawienia = DataGettingHelper.ToDateTime(row["DokumentDataWystawienia"]),
         Zamkniety = DataGettingHelper.ToBool(row["Zamkniety"]),
         DCUserID = DataGettingHelper.ToInt(row["DCUserID"]),
@@ -492,41 +492,41 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
         dokument.DMUserName = System.Environment.UserName;
       }
       // Guid and ID are written back as they are; this method never assigns identity values.
-      row["Guid"] = (object) dokument.Guid;
-      row["ID"] = (object) dokument.ID;
-      row["IDPodmiotu"] = (object) dokument.IDPodmiotu;
-      row["IDKontrahenta"] = (object) dokument.IDKontrahenta;
-      row["XML"] = (object) ZipHelper.ZipToString(dokument.XML);
-      row["WersjaXML"] = (object) dokument.WersjaXML;
+      row["Guid"] = dokument.Guid;
+      row["ID"] = dokument.ID;
+      row["IDPodmiotu"] = dokument.IDPodmiotu;
+      row["IDKontrahenta"] = dokument.IDKontrahenta;
+      row["XML"] = ZipHelper.ZipToString(dokument.XML);
+      row["WersjaXML"] = dokument.WersjaXML;
       // The cast keeps a null date as null so the ?? can swap in DBNull.Value; a DataRow column
       // rejects a plain null.
-      row["DataWysylki"] = (object) (DateTime?) dokument.DataWysylki ?? (object) DBNull.Value;
+      row["DataWysylki"] = (object) dokument.DataWysylki ?? DBNull.Value;
       // The enum is stored as a boxed value; how it lands in the column depends on the column
       // type, while loading parses it back from text.
-      row["StatusWysylki"] = (object) dokument.StatusWysylki;
-      row["StatusKodPrzetwarzania"] = (object) dokument.StatusKodPrzetwarzania;
-      row["SessionReferenceNumber"] = (object) dokument.SessionReferenceNumber;
-      row["ElementReferenceNumber"] = (object) dokument.ElementReferenceNumber;
-      row["KSeFReferenceNumber"] = (object) dokument.KSeFReferenceNumber;
-      row["KSeFCustomReferenceNumber"] = (object) dokument.KSeFCustomReferenceNumber;
-      row["KSeFDataWystawienia"] = (object) (DateTime?) dokument.KSeFDataWystawienia ?? (object) DBNull.Value;
-      row["KSeFUpoGuid"] = (object) (Guid?) dokument.KSeFUpoGuid ?? (object) DBNull.Value;
-      row["VerificationHash"] = (object) dokument.VerificationHash;
-      row["TargetApiUrl"] = (object) dokument.TargetApiUrl;
-      row["DokumentTyp"] = (object) dokument.DokumentTyp;
-      row["DokumentGuid"] = (object) dokument.DokumentGuid;
-      row["DokumentNumer"] = (object) dokument.DokumentNumer;
-      row["DokumentNrOstatniGMR"] = (object) dokument.DokumentNrOstatniGMR;
-      row["DokumentDataWystawienia"] = (object) dokument.DokumentDataWystawienia;
-      row["Zamkniety"] = (object) dokument.Zamkniety;
+      row["StatusWysylki"] = dokument.StatusWysylki;
+      row["StatusKodPrzetwarzania"] = dokument.StatusKodPrzetwarzania;
+      row["SessionReferenceNumber"] = dokument.SessionReferenceNumber;
+      row["ElementReferenceNumber"] = dokument.ElementReferenceNumber;
+      row["KSeFReferenceNumber"] = dokument.KSeFReferenceNumber;
+      row["KSeFCustomReferenceNumber"] = dokument.KSeFCustomReferenceNumber;
+      row["KSeFDataWystawienia"] = (object) dokument.KSeFDataWystawienia ?? DBNull.Value;
+      row["KSeFUpoGuid"] = (object) dokument.KSeFUpoGuid ?? DBNull.Value;
+      row["VerificationHash"] = dokument.VerificationHash;
+      row["TargetApiUrl"] = dokument.TargetApiUrl;
+      row["DokumentTyp"] = dokument.DokumentTyp;
+      row["DokumentGuid"] = dokument.DokumentGuid;
+      row["DokumentNumer"] = dokument.DokumentNumer;
+      row["DokumentNrOstatniGMR"] = dokument.DokumentNrOstatniGMR;
+      row["DokumentDataWystawienia"] = dokument.DokumentDataWystawienia;
+      row["Zamkniety"] = dokument.Zamkniety;
       // Creation fields are copied unchanged; they must already be set before the first save,
       // since nothing here fills them.
-      row["DCUserID"] = (object) dokument.DCUserID;
-      row["DCUserName"] = (object) dokument.DCUserName;
-      row["DCDate"] = (object) dokument.DCDate;
-      row["DMUserID"] = (object) dokument.DMUserID;
-      row["DMUserName"] = (object) dokument.DMUserName;
-      row["DMDate"] = (object) dokument.DMDate;
+      row["DCUserID"] = dokument.DCUserID;
+      row["DCUserName"] = dokument.DCUserName;
+      row["DCDate"] = dokument.DCDate;
+      row["DMUserID"] = dokument.DMUserID;
+      row["DMUserName"] = dokument.DMUserName;
+      row["DMDate"] = dokument.DMDate;
     }
 
     public Guid Guid

@@ -254,7 +254,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
     {
       return new CKSeFDokumentZakupu()
       {
-        Guid = DataGettingHelper.ToGuid(row["Guid"], (object) null),
+        Guid = DataGettingHelper.ToGuid(row["Guid"], null),
         ID = DataGettingHelper.ToInt(row["ID"]),
         IDPodmiotu = DataGettingHelper.ToInt(row["IDPodmiotu"]),
         IDKontrahenta = DataGettingHelper.ToInt(row["IDKontrahenta"]),
@@ -262,7 +262,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
         WersjaXML = DataGettingHelper.ToString(row["WersjaXML"]),
         DokumentTyp = DataGettingHelper.ToString(row["DokumentTyp"]),
         DokumentNumer = DataGettingHelper.ToString(row["DokumentNumer"]),
-        DokumentGuid = DataGettingHelper.ToGuid(row["DokumentGuid"], (object) null),
+        DokumentGuid = DataGettingHelper.ToGuid(row["DokumentGuid"], null),
         DCUserID = DataGettingHelper.ToInt(row["DCUserID"]),
         DMUserID = DataGettingHelper.ToInt(row["DMUserID"]),
         DCUserName = DataGettingHelper.ToString(row["DCUserName"]),
@@ -281,27 +281,27 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyKSeF
     /// </summary>
     public static void WriteRow(CKSeFDokumentZakupu dokument, DataRow row)
     {
-      row["Guid"] = (object) dokument.Guid;
-      row["ID"] = (object) dokument.ID;
-      row["IDPodmiotu"] = (object) dokument.IDPodmiotu;
-      row["IDKontrahenta"] = (object) dokument.IDKontrahenta;
+      row["Guid"] = dokument.Guid;
+      row["ID"] = dokument.ID;
+      row["IDPodmiotu"] = dokument.IDPodmiotu;
+      row["IDKontrahenta"] = dokument.IDKontrahenta;
       // Compressed on write to match the unpacking in UtworzDokument.
-      row["XML"] = (object) ZipHelper.ZipToString(dokument.XML);
-      row["WersjaXML"] = (object) dokument.WersjaXML;
-      row["DokumentTyp"] = (object) dokument.DokumentTyp;
-      row["DokumentGuid"] = (object) dokument.DokumentGuid;
-      row["DokumentNumer"] = (object) dokument.DokumentNumer;
-      row["DCUserID"] = (object) dokument.DCUserID;
-      row["DCUserName"] = (object) dokument.DCUserName;
-      row["DCDate"] = (object) dokument.DCDate;
-      row["DMUserID"] = (object) dokument.DMUserID;
-      row["DMUserName"] = (object) dokument.DMUserName;
-      row["DMDate"] = (object) dokument.DMDate;
-      row["KSeFReferenceNumber"] = (object) dokument.KSeFReferenceNumber;
-      row["KSeFCustomReferenceNumber"] = (object) dokument.KSeFCustomReferenceNumber;
+      row["XML"] = ZipHelper.ZipToString(dokument.XML);
+      row["WersjaXML"] = dokument.WersjaXML;
+      row["DokumentTyp"] = dokument.DokumentTyp;
+      row["DokumentGuid"] = dokument.DokumentGuid;
+      row["DokumentNumer"] = dokument.DokumentNumer;
+      row["DCUserID"] = dokument.DCUserID;
+      row["DCUserName"] = dokument.DCUserName;
+      row["DCDate"] = dokument.DCDate;
+      row["DMUserID"] = dokument.DMUserID;
+      row["DMUserName"] = dokument.DMUserName;
+      row["DMDate"] = dokument.DMDate;
+      row["KSeFReferenceNumber"] = dokument.KSeFReferenceNumber;
+      row["KSeFCustomReferenceNumber"] = dokument.KSeFCustomReferenceNumber;
       // The cast keeps a null date as null so the ?? can swap in DBNull.Value, since a DataRow
       // column rejects a plain null.
-      row["KSeFDataWystawienia"] = (object) (DateTime?) dokument.KSeFDataWystawienia ?? (object) DBNull.Value;
+      row["KSeFDataWystawienia"] = (object) dokument.KSeFDataWystawienia ?? DBNull.Value;
     }
 
     public Guid Guid
