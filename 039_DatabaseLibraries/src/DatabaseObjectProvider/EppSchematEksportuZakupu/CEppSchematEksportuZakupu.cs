@@ -111,11 +111,11 @@ namespace DatabaseLibraries.DatabaseObjectProvider.EppSchematEksportuZakupu
         public static void WriteToRow(DataRow dataRow, CEppSchematEksportuZakupu schemat)
         {
             // ID is overwritten too, so the row takes the schema's identity as well as its values.
-            dataRow["ID"] = (object)schemat.ID;
-            dataRow["TransakcjaRejestr"] = (object)schemat.TransakcjaRejestr;
-            dataRow["TransakcjaEpp"] = (object)schemat.TransakcjaEpp;
-            dataRow["StawkaEpp"] = (object)schemat.StawkaEpp;
-            dataRow["DataDo"] = DatabaseLibraries.DatabaseObjectProvider.SklepPS.DBNullHelpers.ValueOrDBNull((object)schemat.DataDo);
+            dataRow["ID"] = schemat.ID;
+            dataRow["TransakcjaRejestr"] = schemat.TransakcjaRejestr;
+            dataRow["TransakcjaEpp"] = schemat.TransakcjaEpp;
+            dataRow["StawkaEpp"] = schemat.StawkaEpp;
+            dataRow["DataDo"] = DatabaseLibraries.DatabaseObjectProvider.SklepPS.DBNullHelpers.ValueOrDBNull(schemat.DataDo);
         }
     }
 }
