@@ -65,15 +65,15 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Projekty
         /// </summary>
         public static void SaveToRow(CProjektDokumentPowiazany p, DataRow row)
         {
-            row["_IDProjektu"]         = (object)p.IDProjektu;
-            row["_DokTyp"]             = (object)p.DokumentTyp;
-            row["_DokID"]              = (object)p.DokumentId;
-            row["_DokNumer"]           = (object)p.DokumentNumer;
-            row["_DokData"]            = (object)p.DokumentData;
-            row["_Opis"]               = (object)p.Opis;
-            row["_DCUserID"]           = (object)p.DCUserID;
-            row["_DCUserName"]         = (object)p.DCUserName;
-            row["_DCDate"]             = (object)p.DCDate;
+            row["_IDProjektu"]         = p.IDProjektu;
+            row["_DokTyp"]             = p.DokumentTyp;
+            row["_DokID"]              = p.DokumentId;
+            row["_DokNumer"]           = p.DokumentNumer;
+            row["_DokData"]            = p.DokumentData;
+            row["_Opis"]               = p.Opis;
+            row["_DCUserID"]           = p.DCUserID;
+            row["_DCUserName"]         = p.DCUserName;
+            row["_DCDate"]             = p.DCDate;
         }
     }
 }

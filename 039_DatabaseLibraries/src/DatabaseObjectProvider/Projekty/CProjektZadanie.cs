@@ -69,18 +69,18 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Projekty
         /// </summary>
         public static void SaveToRow(CProjektZadanie p, DataRow row)
         {
-            row["_IDProjektu"] =         (object)p.IDProjektu;
+            row["_IDProjektu"] = p.IDProjektu;
             // The two nullable fields go through ToNullableDatabase, matching the nullable
             // readers. All other fields are boxed directly.
             row["_IDPrac"] =             DataGettingHelper.ToNullableDatabase(p.IDPracownika);
-            row["_DataDodania"] =        (object)p.DataDodania;
+            row["_DataDodania"] = p.DataDodania;
             row["_TerminWykonania"] =    DataGettingHelper.ToNullableDatabase(p.TerminWykonania);
-            row["_Opis"] =               (object)p.Opis;
-            row["_NazwaPrac"] =          (object)p.Pracownik;
-            row["_Stan"] =               (object)p.Stan;
-            row["_DCUserID"] =           (object)p.DCUserID;
-            row["_DCUserName"] =         (object)p.DCUserName;
-            row["_DCDate"] =             (object)p.DCDate;
+            row["_Opis"] = p.Opis;
+            row["_NazwaPrac"] = p.Pracownik;
+            row["_Stan"] = p.Stan;
+            row["_DCUserID"] = p.DCUserID;
+            row["_DCUserName"] = p.DCUserName;
+            row["_DCDate"] = p.DCDate;
         }
     }
 }
