@@ -383,26 +383,26 @@ namespace DatabaseLibraries
                     // The new session ID is one more than the current maximum.
                     session.ID = obj.ToInt(0) + 1;
                     sqlCmd.Parameters.Clear();
-                    var r1 = sqlCmd.Parameters.Add(new SqlParameter("@id", SqlDbType.Int)) as SqlParameter;
+                    var r1 = sqlCmd.Parameters.Add(new SqlParameter("@id", SqlDbType.Int));
                     r1.Value = session.ID;
-                    var r2 = sqlCmd.Parameters.Add(new SqlParameter("@logOn", SqlDbType.DateTime)) as SqlParameter;
+                    var r2 = sqlCmd.Parameters.Add(new SqlParameter("@logOn", SqlDbType.DateTime));
                     r2.Value = session.LogOn;
-                    var r3 = sqlCmd.Parameters.Add(new SqlParameter("@ipAdr", SqlDbType.VarChar)) as SqlParameter;
+                    var r3 = sqlCmd.Parameters.Add(new SqlParameter("@ipAdr", SqlDbType.VarChar));
                     r3.Value = session.IPAddress;
-                    var r4 = sqlCmd.Parameters.Add(new SqlParameter("@compterName", SqlDbType.VarChar)) as SqlParameter;
+                    var r4 = sqlCmd.Parameters.Add(new SqlParameter("@compterName", SqlDbType.VarChar));
                     r4.Value = session.CompterName;
                     var r5 =
-                        sqlCmd.Parameters.Add(new SqlParameter("@comuterUserName", SqlDbType.VarChar)) as SqlParameter;
+                        sqlCmd.Parameters.Add(new SqlParameter("@comuterUserName", SqlDbType.VarChar));
                     r5.Value = session.ComputerUserName;
-                    var r6 = sqlCmd.Parameters.Add(new SqlParameter("@userProfile", SqlDbType.VarChar)) as SqlParameter;
+                    var r6 = sqlCmd.Parameters.Add(new SqlParameter("@userProfile", SqlDbType.VarChar));
                     r6.Value = session.AppUserName;
-                    var r7 = sqlCmd.Parameters.Add(new SqlParameter("@logOff", SqlDbType.Bit)) as SqlParameter;
+                    var r7 = sqlCmd.Parameters.Add(new SqlParameter("@logOff", SqlDbType.Bit));
                     r7.Value = false;
-                    var r8 = sqlCmd.Parameters.Add(new SqlParameter("@komunikat", SqlDbType.VarChar)) as SqlParameter;
+                    var r8 = sqlCmd.Parameters.Add(new SqlParameter("@komunikat", SqlDbType.VarChar));
                     r8.Value = string.Empty;
-                    var r9 = sqlCmd.Parameters.Add(new SqlParameter("@programmID", SqlDbType.VarChar)) as SqlParameter;
+                    var r9 = sqlCmd.Parameters.Add(new SqlParameter("@programmID", SqlDbType.VarChar));
                     r9.Value = session.ProgrammID;
-                    var r10 = sqlCmd.Parameters.Add(new SqlParameter("@appVersion", SqlDbType.VarChar)) as SqlParameter;
+                    var r10 = sqlCmd.Parameters.Add(new SqlParameter("@appVersion", SqlDbType.VarChar));
                     r10.Value = session.AppVersion;
                     sqlCmd.CommandText = "insert into Sesja (ID, LogOn, IPAddress, KomputerName, KomputerUser, AppUser, LogOFF, Komunikat, AplikacjaGUID, AplikacjaWersja) " +
                                          "select @id, @logOn, @ipAdr, @compterName, @comuterUserName, @userProfile, @logOff, @komunikat, @programmID, @appVersion";
@@ -450,10 +450,10 @@ namespace DatabaseLibraries
                 }
                 sqlCmd.Parameters.Clear();
                 var r1 =
-                    sqlCmd.Parameters.Add(new SqlParameter("@idSesji", SqlDbType.Int)) as SqlParameter;
+                    sqlCmd.Parameters.Add(new SqlParameter("@idSesji", SqlDbType.Int));
                 r1.Value = idSesji;
                 var r2 =
-                    sqlCmd.Parameters.Add(new SqlParameter("@logOff", SqlDbType.DateTime)) as SqlParameter;
+                    sqlCmd.Parameters.Add(new SqlParameter("@logOff", SqlDbType.DateTime));
                 r2.Value = DateTime.Now;
                 sqlCmd.CommandText = "update Sesja set LogOFF = @logOff where ID = @idSesji";
                 sqlCmd.ExecuteNonQuery();
