@@ -38,7 +38,7 @@ namespace DatabaseLibraries
             // The enum's ToString name is compared with TypDokumentu, so renaming an enum member
             // changes which rows match.
             this.SetUserParameter("@documentType", typDokumentu.ToString());
-            ((BaseNavigable)this).SetFilter($@"TypDokumentu = @documentType");
+            this.SetFilter($@"TypDokumentu = @documentType");
             // Only the first matching definition is returned. Returns null when none matches.
             return this.FirstPage().Rows.OfType<DataRow>().FirstOrDefault();
         }

@@ -46,7 +46,7 @@ namespace DatabaseLibraries
             this.PageSize = int.MaxValue;
             // The GUID is bound as its text form.
             this.SetUserParameter("@ZasobyDefinicja", zasobyDefinicjeGuid.ToString());
-            ((BaseNavigable)this).SetFilter(this.TableName + ".ZasobDefinicja = @ZasobyDefinicja");
+            this.SetFilter(this.TableName + ".ZasobDefinicja = @ZasobyDefinicja");
 
             // Each row becomes a CZasob. Returns an empty list when the definition has no
             // resources.
@@ -63,7 +63,7 @@ namespace DatabaseLibraries
             // Unlike DajZasoby, this does not clear earlier parameters first. Returns null when no
             // row has this id.
             this.SetUserParameter("@Id", id.ToString());
-            ((BaseNavigable)this).SetFilter(TableName + ".Id = @Id");
+            this.SetFilter(TableName + ".Id = @Id");
             return this.FirstPage().Rows.OfType<DataRow>().FirstOrDefault();
         }
 

@@ -55,7 +55,7 @@ namespace DatabaseLibraries
         {
             // The id is bound as text. Returns null when no definition has it.
             this.SetUserParameter("@Id", id.ToString());
-            ((BaseNavigable)this).SetFilter(TableName + ".Id = @Id");
+            this.SetFilter(TableName + ".Id = @Id");
             return this.FirstPage().Rows.OfType<DataRow>().FirstOrDefault();
         }
 

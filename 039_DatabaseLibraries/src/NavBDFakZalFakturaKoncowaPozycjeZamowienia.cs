@@ -59,7 +59,7 @@ namespace DatabaseLibraries
             PageSize = int.MaxValue;
             // Rows are matched on PziIdDokFinale only, with no sort order requested. The result is
             // the table named after TableName.
-            return GetRows("PziIdDokFinale", (object)guidFakturyKoncowej).Tables[TableName];
+            return GetRows("PziIdDokFinale", guidFakturyKoncowej).Tables[TableName];
         }
     }
 }

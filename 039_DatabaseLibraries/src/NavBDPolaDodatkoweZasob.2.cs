@@ -47,7 +47,7 @@ namespace DatabaseLibraries
             // The document GUID is bound as the value for the header-GUID column that the filter
             // below refers to.
             SetUserParameter(DokumentNaglowekGuid.Column, dokumentGuid);
-            ((BaseNavigable)this).SetFilter(DokumentDodatkowePolaGuidFilter);
+            this.SetFilter(DokumentDodatkowePolaGuidFilter);
             // This filter is replaced straight away by the one set in
             // DajTabelePolDodatkowychDoDokumentu, so the rows come from that filter.
             return DajTabelePolDodatkowychDoDokumentu(dokumentGuid).Rows.Cast<DataRow>().ToList();
@@ -60,7 +60,7 @@ namespace DatabaseLibraries
         public DataTable DajTabelePolDodatkowychDoDokumentu(System.Guid dokumentGuid)
         {
             SetUserParameter(DokumentNaglowekGuid.Column, dokumentGuid);
-            ((BaseNavigable)this).SetFilter(DajTabele);
+            this.SetFilter(DajTabele);
 
             // With PageSize set to int.MaxValue, the first page holds every matching row.
             return FirstPage();

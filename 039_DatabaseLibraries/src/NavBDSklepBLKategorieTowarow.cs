@@ -48,7 +48,7 @@ namespace DatabaseLibraries
         {
             SetFilter(@"WdohEHZICQpFrIsQLJeKGiL jFkPTowXLKuQJhBBTZYwYhNzLkRaZAyPzQd fjPcnXkjxbChOzlpeEMDeEhYIATUneqeLdknqvoblYcK." +
                 baseLinkerStorageId?.Replace("'", "''") + @" AND euXqEhxoEukRxQNjCRaO." + baseLinkerId?.Replace("'", "''") + " AND EFgbndELzDPcpMYFQCXVUIWJj hWzFnv 1");
-            DataRow row = (DataRow)this.FirstPage().Rows.Cast<DataRow>().FirstOrDefault();
+            DataRow row = this.FirstPage().Rows.Cast<DataRow>().FirstOrDefault();
             if (row == null)
                 return null;
             return CKategoriaTowaru.UtworzDokument(row);

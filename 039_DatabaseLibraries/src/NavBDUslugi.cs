@@ -51,7 +51,7 @@ namespace DatabaseLibraries
     /// </summary>
     public void Usun(int id)
     {
-      this.ExecuteQuery(string.Format("DELETE FROM {0} WHERE ID = {1}", (object)this.TableName, (object)id));
+      this.ExecuteQuery(string.Format("DELETE FROM {0} WHERE ID = {1}", this.TableName, id));
     }
 
     public void SetFilter(CFiltrUslug filtr)
@@ -60,14 +60,14 @@ namespace DatabaseLibraries
       // Parameters from an earlier filter are dropped, since this filter binds none.
       this.ClearUserParameters();
       if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Aktywny)
-        str = str + "\r\n           AND " + this.TableName + ".IDUzytkownika = " + (object)filtr.IdUzytkownika;
+        str = str + "\r\n           AND " + this.TableName + ".IDUzytkownika = " + filtr.IdUzytkownika;
       if (filtr.StatusIdMagazynow == BaseClasses.Enums.Filtr.Status.Aktywny)
       {
         StringBuilder stringBuilder = new StringBuilder();
         // Builds a comma list. For example, warehouses 3 and 7 give ",3,7", and the leading comma
         // is then removed to leave "3,7".
         foreach (int idMagazyn in filtr.IdMagazynow)
-          stringBuilder.Append(string.Format(",{0}", (object) idMagazyn));
+          stringBuilder.Append(string.Format(",{0}", idMagazyn));
         if (stringBuilder.Length > 0)
           stringBuilder.Remove(0, 1);
         // With no warehouse ids, the condition only requires IDMagazynu to match an existing

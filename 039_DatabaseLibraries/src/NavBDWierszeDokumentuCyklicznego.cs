@@ -45,7 +45,7 @@ namespace DatabaseLibraries
       this.PageSize = int.MaxValue;
       // Rows are selected by IDDokumentu and ordered by the ID column. An unknown document gives
       // an empty table.
-      return this.GetRowsOrdered("IDDokumentu", (object) idDokumentu, this.IdColumn).Tables[this.TableName];
+      return this.GetRowsOrdered("IDDokumentu", idDokumentu, this.IdColumn).Tables[this.TableName];
     }
 
     internal List<DataRow> DajPozycjeWgId(List<int> idPozycji)
@@ -57,10 +57,10 @@ namespace DatabaseLibraries
       // For example, ids 4 and 9 build "4,9,", and the trailing comma is cut off on the next line
       // to give "4,9".
       foreach (int num in idPozycji)
-        builder.AppendFormat("{0},", (object)num);
+        builder.AppendFormat("{0},", num);
       string str = builder.ToString(0, builder.Length - 1);
       this.PageSize = int.MaxValue;
-      this.SetFilter(string.Format("AND WierszeDokumentuCyklicznego.ID IN ({0})", (object)str));
+      this.SetFilter(string.Format("AND WierszeDokumentuCyklicznego.ID IN ({0})", str));
       return this.FirstPage().Rows.OfType<DataRow>().ToList<DataRow>();
     }
   }
