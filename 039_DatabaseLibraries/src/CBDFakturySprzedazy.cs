@@ -287,7 +287,7 @@ namespace DatabaseLibraries
                 DataRow drWynikMetody;
                 if (drcKolumnyReturn.Count > 0)
                 {
-                    drWynikMetody = (DataRow)drcKolumnyReturn[0];
+                    drWynikMetody = drcKolumnyReturn[0];
                 }
                 else
                 {

@@ -211,7 +211,7 @@ namespace DatabaseLibraries.Helpers
 						NazwaKontrahenta = DataGettingHelper.ToString(pozycjaRW["NAZWA1"]),
 						PanstwoKontrahenta = DataGettingHelper.ToString(pozycjaRW["Kraj"]),
 
-						DataZakupu = null as DateTime?,
+						DataZakupu = null,
 						DataSprzedazy = DataGettingHelper.ToDateTime(pozycjaRW["Data"]),
 
 						Ilosc = remanentPozycjiWZRW,

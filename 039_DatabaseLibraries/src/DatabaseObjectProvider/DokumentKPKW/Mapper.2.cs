@@ -21,7 +21,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentKPKW
             if (domyslnyIdPodmiotu == -1)
             {
                 // The main entity is looked up only when no default was passed in.
-                domyslnyIdPodmiotu = ((IdentifiableEntity)CDatabaseObjectProvider.PodmiotGlowny).ID;
+                domyslnyIdPodmiotu = CDatabaseObjectProvider.PodmiotGlowny.ID;
             }
 
             // Every column is read inside one try block. Any missing column or failed conversion
@@ -100,7 +100,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentKPKW
         {
             if (domyslnyIdPodmiotu == -1)
             {
-                domyslnyIdPodmiotu = ((IdentifiableEntity)CDatabaseObjectProvider.PodmiotGlowny).ID;
+                domyslnyIdPodmiotu = CDatabaseObjectProvider.PodmiotGlowny.ID;
             }
 
             try

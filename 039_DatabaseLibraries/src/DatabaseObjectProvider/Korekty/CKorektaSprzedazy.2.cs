@@ -185,8 +185,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
                     LiczOdCenBruttoKorekta = row["LiczOdCenBruttoKorekta"].ToBool(false),
                     LiczOdCenBruttoOryginalZamowienia = row["LiczOdCenBruttoOryginalZamowienia"].ToBool(false),
                     LiczOdCenBruttoKorektaZamowienia = row["LiczOdCenBruttoKorektaZamowienia"].ToBool(false),
-                    SposobLiczeniaOryginalZaliczki = (SposobLiczeniaVAT)row["SposobLiczeniaOryginalZaliczki"].ToEnumFromInt<SposobLiczeniaVAT>(),
-                    SposobLiczeniaKorektaZaliczki = (SposobLiczeniaVAT)row["SposobLiczeniaKorektaZaliczki"].ToEnumFromInt<SposobLiczeniaVAT>(),
+                    SposobLiczeniaOryginalZaliczki = row["SposobLiczeniaOryginalZaliczki"].ToEnumFromInt<SposobLiczeniaVAT>(),
+                    SposobLiczeniaKorektaZaliczki = row["SposobLiczeniaKorektaZaliczki"].ToEnumFromInt<SposobLiczeniaVAT>(),
                     WartoscNetto = row["WartoscNetto"].ToDecimal(),
                     WartoscBrutto = row["WartoscBrutto"].ToDecimal(),
                     WartoscZaplacona = row["WartoscZaplacona"].ToDecimal(),
@@ -226,8 +226,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Korekty
                     KSeFTargetApiUrl = row["KSeFTargetApiUrl"].ToString(),
                     KSeFStatus = row["KSeFStatus"].ToString(),
                     FakturaDoParagonu = row["FakturaDoParagonu"].ToBool(false),
-                    TypSkutkuKorekty = (TypSkutkuKorekty)row["TypSkutkuKorekty"].ToEnumFromInt<TypSkutkuKorekty>(),
-                    RodzajKorygowanegoDokumentu = (RodzajKorygowanegoDokumentu)row["RodzajKorygowanegoDokumentu"].ToEnumFromInt<RodzajKorygowanegoDokumentu>(),
+                    TypSkutkuKorekty = row["TypSkutkuKorekty"].ToEnumFromInt<TypSkutkuKorekty>(),
+                    RodzajKorygowanegoDokumentu = row["RodzajKorygowanegoDokumentu"].ToEnumFromInt<RodzajKorygowanegoDokumentu>(),
                     GuidLiniiNumeracji = row["GuidLiniiNumeracji"].ToGuid(),
                 };
             }

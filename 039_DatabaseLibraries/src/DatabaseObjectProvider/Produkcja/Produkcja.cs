@@ -65,8 +65,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Produkcja
 					// setting. Example: RW net 100.00 for 3 units gives a PW net price of 33.33.
 					if (material.ProdukcjaCenaWytworzenia == 2 || (material.ProdukcjaCenaWytworzenia == 0 && CCommonSettings.ProdukcjaCenaWytworzenia == 2))
 					{
-						dokumentPW.Pozycje[0].CenaNetto = LordaRel.DecimalRound((dokumentRW.Dokument as BazowyDokumentMagazynowy).WartoscNetto / dokumentPW.Pozycje[0].Ilosc, 2);
-						dokumentPW.Pozycje[0].CenaBrutto = LordaRel.DecimalRound((dokumentRW.Dokument as BazowyDokumentMagazynowy).WartoscBrutto / dokumentPW.Pozycje[0].Ilosc, 2);
+						dokumentPW.Pozycje[0].CenaNetto = LordaRel.DecimalRound(dokumentRW.Dokument.WartoscNetto / dokumentPW.Pozycje[0].Ilosc, 2);
+						dokumentPW.Pozycje[0].CenaBrutto = LordaRel.DecimalRound(dokumentRW.Dokument.WartoscBrutto / dokumentPW.Pozycje[0].Ilosc, 2);
 					}
 					var dokument = DokumentPW.Zapisz(dokumentPW);
 					var pw = dokument.Pozycje[0];
