@@ -23,42 +23,42 @@ namespace CommonClasses.PolaDodatkowe.Helpers
         public static List<CustomColumnInfo> GetCustomColumns(this CustomFieldsDefinition definition, string documentsTable)
         {
             List<CustomColumnInfo> customColumnInfoList = new List<CustomColumnInfo>();
-            foreach (TabPageInfo tabPageInfo in definition.GetTabPages().Where<TabPageInfo>((Func<TabPageInfo, bool>)(x => ControlInfoHelper.ShouldDisplay(x))))
+            foreach (TabPageInfo tabPageInfo in definition.GetTabPages().Where<TabPageInfo>(x => ControlInfoHelper.ShouldDisplay(x)))
             {
                 // Descendants are fetched once per tab and filtered by type seven times, so nested
                 // controls are found regardless of depth.
                 List<IControlInfo> list = tabPageInfo.GetDescendants();
-                foreach (EditorInfo editorInfo in list.OfType<EditorInfo>().Where<EditorInfo>((Func<EditorInfo, bool>)(x => x.VisibleOnGrid && ControlInfoHelper.ShouldDisplay(x))))
+                foreach (EditorInfo editorInfo in list.OfType<EditorInfo>().Where<EditorInfo>(x => x.VisibleOnGrid && ControlInfoHelper.ShouldDisplay(x)))
                 {
                     CustomColumnInfo customColumnFromEditor = CustomFieldsDefinitionHelper.CreateCustomColumnFromEditor(editorInfo, documentsTable);
                     customColumnInfoList.Add(customColumnFromEditor);
                 }
-                foreach (ReferenceInfo referenceInfo in list.OfType<ReferenceInfo>().Where<ReferenceInfo>((Func<ReferenceInfo, bool>)(x => x.VisibleOnGrid && ControlInfoHelper.ShouldDisplay(x))))
+                foreach (ReferenceInfo referenceInfo in list.OfType<ReferenceInfo>().Where<ReferenceInfo>(x => x.VisibleOnGrid && ControlInfoHelper.ShouldDisplay(x)))
                 {
                     CustomColumnInfo customColumnFromReference = CustomFieldsDefinitionHelper.CreateCustomColumnFromReference(referenceInfo, documentsTable);
                     customColumnInfoList.Add(customColumnFromReference);
                 }
-                foreach (ResourceInfo resourceInfo in list.OfType<ResourceInfo>().Where<ResourceInfo>((Func<ResourceInfo, bool>)(x => x.VisibleOnGrid && ControlInfoHelper.ShouldDisplay(x))))
+                foreach (ResourceInfo resourceInfo in list.OfType<ResourceInfo>().Where<ResourceInfo>(x => x.VisibleOnGrid && ControlInfoHelper.ShouldDisplay(x)))
                 {
                     CustomColumnInfo customColumnFromResource = CustomFieldsDefinitionHelper.CreateCustomColumnFromResource(resourceInfo, documentsTable);
                     customColumnInfoList.Add(customColumnFromResource);
                 }
-                foreach (EmailInfo emailInfo in list.OfType<EmailInfo>().Where<EmailInfo>((Func<EmailInfo, bool>)(x => x.VisibleOnGrid && ControlInfoHelper.ShouldDisplay(x))))
+                foreach (EmailInfo emailInfo in list.OfType<EmailInfo>().Where<EmailInfo>(x => x.VisibleOnGrid && ControlInfoHelper.ShouldDisplay(x)))
                 {
                     CustomColumnInfo fromEmail = CustomFieldsDefinitionHelper.CreateCustomColumnFromEmail(emailInfo, documentsTable);
                     customColumnInfoList.Add(fromEmail);
                 }
-                foreach (ImageInfo imageInfo in list.OfType<ImageInfo>().Where<ImageInfo>((Func<ImageInfo, bool>)(x => x.VisibleOnGrid && ControlInfoHelper.ShouldDisplay(x))))
+                foreach (ImageInfo imageInfo in list.OfType<ImageInfo>().Where<ImageInfo>(x => x.VisibleOnGrid && ControlInfoHelper.ShouldDisplay(x)))
                 {
                     CustomColumnInfo fromImage = CustomFieldsDefinitionHelper.CreateCustomColumnFromImage(imageInfo, documentsTable);
                     customColumnInfoList.Add(fromImage);
                 }
-                foreach (AttachmentInfo attachmentInfo in list.OfType<AttachmentInfo>().Where<AttachmentInfo>((Func<AttachmentInfo, bool>)(x => x.VisibleOnGrid && ControlInfoHelper.ShouldDisplay(x))))
+                foreach (AttachmentInfo attachmentInfo in list.OfType<AttachmentInfo>().Where<AttachmentInfo>(x => x.VisibleOnGrid && ControlInfoHelper.ShouldDisplay(x)))
                 {
                     CustomColumnInfo fromAttachment = CustomFieldsDefinitionHelper.CreateCustomColumnFromAttachment(attachmentInfo, documentsTable);
                     customColumnInfoList.Add(fromAttachment);
                 }
-                foreach (FileLinkInfo fileLinkInfo in list.OfType<FileLinkInfo>().Where<FileLinkInfo>((Func<FileLinkInfo, bool>)(x => x.VisibleOnGrid && ControlInfoHelper.ShouldDisplay(x))))
+                foreach (FileLinkInfo fileLinkInfo in list.OfType<FileLinkInfo>().Where<FileLinkInfo>(x => x.VisibleOnGrid && ControlInfoHelper.ShouldDisplay(x)))
                 {
                     CustomColumnInfo fromFileLink = CustomFieldsDefinitionHelper.CreateCustomColumnFromFileLink(fileLinkInfo, documentsTable);
                     customColumnInfoList.Add(fromFileLink);
@@ -74,11 +74,11 @@ namespace CommonClasses.PolaDodatkowe.Helpers
             // All three names derive from the upper-cased control name. For a field named "abc"
             // they are "ABC", "Colum_ABC" and "QPDa_ABC". Two fields whose names differ only in
             // case therefore produce the same alias.
-            string customColumnName = CustomFieldsDefinitionHelper.GetCustomColumnName((IFieldControlInfo)info);
-            string columnAlias = CustomFieldsDefinitionHelper.GetColumnAlias((IFieldControlInfo)info);
+            string customColumnName = CustomFieldsDefinitionHelper.GetCustomColumnName(info);
+            string columnAlias = CustomFieldsDefinitionHelper.GetColumnAlias(info);
             string str = CustomFieldsDefinitionHelper.GetJoinTableName(info);
             CustomColumnInfo customColumnInfo = new CustomColumnInfo();
-            customColumnInfo.Name = CustomFieldsDefinitionHelper.GetFieldNameFromControlName((IFieldControlInfo)info);
+            customColumnInfo.Name = CustomFieldsDefinitionHelper.GetFieldNameFromControlName(info);
             customColumnInfo.Caption = info.Description;
             customColumnInfo.SqlType = CustomFieldsDefinitionHelper.GetSqlType(info);
             customColumnInfo.QueryColumn = CustomFieldsDefinitionHelper.GetEditorQueryColumn(info, customColumnName, columnAlias);
@@ -171,15 +171,15 @@ namespace CommonClasses.PolaDodatkowe.Helpers
           ReferenceInfo info,
           string documentsTable)
         {
-            string customColumnName = CustomFieldsDefinitionHelper.GetCustomColumnName((IFieldControlInfo)info);
-            string columnAlias = CustomFieldsDefinitionHelper.GetColumnAlias((IFieldControlInfo)info);
+            string customColumnName = CustomFieldsDefinitionHelper.GetCustomColumnName(info);
+            string columnAlias = CustomFieldsDefinitionHelper.GetColumnAlias(info);
             string str = "CCommonRefs";
             // Flag references select the flag GUID and use the flag style; every other reference
             // target selects the stored id.
             if (info.ReferenceTarget == ReferenceTarget.Flaga)
                 return new CustomColumnInfo()
                 {
-                    Name = CustomFieldsDefinitionHelper.GetFieldNameFromControlName((IFieldControlInfo)info),
+                    Name = CustomFieldsDefinitionHelper.GetFieldNameFromControlName(info),
                     Caption = info.Description,
                     SqlType = SqlDbType.NVarChar,
                     QueryColumn = columnAlias + ".GUID_Flagi",
@@ -189,7 +189,7 @@ namespace CommonClasses.PolaDodatkowe.Helpers
                 };
             return new CustomColumnInfo()
             {
-                Name = CustomFieldsDefinitionHelper.GetFieldNameFromControlName((IFieldControlInfo)info),
+                Name = CustomFieldsDefinitionHelper.GetFieldNameFromControlName(info),
                 Caption = info.Description,
                 SqlType = SqlDbType.NVarChar,
                 QueryColumn = columnAlias + ".wartosc_id",
@@ -203,11 +203,11 @@ namespace CommonClasses.PolaDodatkowe.Helpers
           ResourceInfo info,
           string documentsTable)
         {
-            string columnAlias = CustomFieldsDefinitionHelper.GetColumnAlias((IFieldControlInfo)info);
+            string columnAlias = CustomFieldsDefinitionHelper.GetColumnAlias(info);
             string joinTableName = "CCommonRsrc";
             return new CustomColumnInfo()
             {
-                Name = CustomFieldsDefinitionHelper.GetFieldNameFromControlName((IFieldControlInfo)info),
+                Name = CustomFieldsDefinitionHelper.GetFieldNameFromControlName(info),
                 Caption = info.Description,
                 SqlType = SqlDbType.NVarChar,
                 QueryColumn = columnAlias + ".wartosc_id_zasobu",
@@ -221,14 +221,14 @@ namespace CommonClasses.PolaDodatkowe.Helpers
           EmailInfo info,
           string documentsTable)
         {
-            string columnAlias = CustomFieldsDefinitionHelper.GetColumnAlias((IFieldControlInfo)info);
+            string columnAlias = CustomFieldsDefinitionHelper.GetColumnAlias(info);
             string joinTableName = "CCommonEmaile";
             return new CustomColumnInfo()
             {
-                Name = CustomFieldsDefinitionHelper.GetFieldNameFromControlName((IFieldControlInfo)info),
+                Name = CustomFieldsDefinitionHelper.GetFieldNameFromControlName(info),
                 Caption = info.Description,
                 SqlType = SqlDbType.NVarChar,
-                QueryColumn = "dbo." + CustomFieldsDefinitionHelper.GetCustomColumnName((IFieldControlInfo)info),
+                QueryColumn = "dbo." + CustomFieldsDefinitionHelper.GetCustomColumnName(info),
                 QueryTableName = columnAlias,
                 QueryJoinCondition = "LEFT JOIN " + joinTableName + " AS " + columnAlias + " ON " + documentsTable + ".id_dokumentu = " + columnAlias + ".id_dokumentu AND " + columnAlias + ".nazwa_kolumny = '" + CustomFieldsDefinitionHelper.EscapeSqlLiteral(info.Name) + "'",
                 ColumnStyle = ColumnStyle.None
@@ -243,14 +243,14 @@ namespace CommonClasses.PolaDodatkowe.Helpers
           ImageInfo info,
           string documentsTable)
         {
-            string columnAlias = CustomFieldsDefinitionHelper.GetColumnAlias((IFieldControlInfo)info);
+            string columnAlias = CustomFieldsDefinitionHelper.GetColumnAlias(info);
             string joinTableName = "CCommonObrazy";
             return new CustomColumnInfo()
             {
-                Name = CustomFieldsDefinitionHelper.GetFieldNameFromControlName((IFieldControlInfo)info),
+                Name = CustomFieldsDefinitionHelper.GetFieldNameFromControlName(info),
                 Caption = info.Description,
                 SqlType = SqlDbType.VarBinary,
-                QueryColumn = "ISNULL(" + columnAlias + ".LargeThumbnail, dbo." + CustomFieldsDefinitionHelper.GetCustomColumnName((IFieldControlInfo)info) + ")",
+                QueryColumn = "ISNULL(" + columnAlias + ".LargeThumbnail, dbo." + CustomFieldsDefinitionHelper.GetCustomColumnName(info) + ")",
                 QueryTableName = columnAlias,
                 QueryJoinCondition = "LEFT JOIN " + joinTableName + " AS " + columnAlias + " ON " + documentsTable + ".id_dokumentu = " + columnAlias + ".id_dokumentu AND " + columnAlias + ".nazwa_kolumny = '" + CustomFieldsDefinitionHelper.EscapeSqlLiteral(info.Name) + "'",
                 ColumnStyle = ColumnStyle.None
@@ -265,14 +265,14 @@ namespace CommonClasses.PolaDodatkowe.Helpers
           AttachmentInfo info,
           string documentsTable)
         {
-            string columnAlias = CustomFieldsDefinitionHelper.GetColumnAlias((IFieldControlInfo)info);
+            string columnAlias = CustomFieldsDefinitionHelper.GetColumnAlias(info);
             string joinTableName = "CCommonZalaczniki";
             return new CustomColumnInfo()
             {
-                Name = CustomFieldsDefinitionHelper.GetFieldNameFromControlName((IFieldControlInfo)info),
+                Name = CustomFieldsDefinitionHelper.GetFieldNameFromControlName(info),
                 Caption = info.Description,
                 SqlType = SqlDbType.VarBinary,
-                QueryColumn = "ISNULL(" + columnAlias + ".GUID_Linku, dbo." + CustomFieldsDefinitionHelper.GetCustomColumnName((IFieldControlInfo)info) + ")",
+                QueryColumn = "ISNULL(" + columnAlias + ".GUID_Linku, dbo." + CustomFieldsDefinitionHelper.GetCustomColumnName(info) + ")",
                 QueryTableName = columnAlias,
                 QueryJoinCondition = "LEFT JOIN " + joinTableName + " AS " + columnAlias + " ON " + documentsTable + ".id_dokumentu = " + columnAlias + ".id_dokumentu AND " + columnAlias + ".nazwa_kolumny = '" + CustomFieldsDefinitionHelper.EscapeSqlLiteral(info.Name) + "'",
                 ColumnStyle = ColumnStyle.None
@@ -286,14 +286,14 @@ namespace CommonClasses.PolaDodatkowe.Helpers
           FileLinkInfo info,
           string documentsTable)
         {
-            string columnAlias = CustomFieldsDefinitionHelper.GetColumnAlias((IFieldControlInfo)info);
+            string columnAlias = CustomFieldsDefinitionHelper.GetColumnAlias(info);
             string joinTableName = "CCommonEmaile";
             return new CustomColumnInfo()
             {
-                Name = CustomFieldsDefinitionHelper.GetFieldNameFromControlName((IFieldControlInfo)info),
+                Name = CustomFieldsDefinitionHelper.GetFieldNameFromControlName(info),
                 Caption = info.Description,
                 SqlType = SqlDbType.NVarChar,
-                QueryColumn = "dbo." + CustomFieldsDefinitionHelper.GetCustomColumnName((IFieldControlInfo)info),
+                QueryColumn = "dbo." + CustomFieldsDefinitionHelper.GetCustomColumnName(info),
                 QueryTableName = columnAlias,
                 QueryJoinCondition = "LEFT JOIN " + joinTableName + " AS " + columnAlias + " ON " + documentsTable + ".id_dokumentu = " + columnAlias + ".id_dokumentu AND " + columnAlias + ".nazwa_kolumny = '" + CustomFieldsDefinitionHelper.EscapeSqlLiteral(info.Name) + "'",
                 ColumnStyle = ColumnStyle.None
