@@ -28,54 +28,54 @@ namespace FormEditCommon.Helpers
       grid.Grid.RepositoryItems.Clear();
       // This column gets no caption and takes no part in grouping.
       AddColumn(grid, "$viewColumn.ImportIdN", "", CommonClasses.Enums.ColumnStyle.Num, "", true, "").OptionsColumn.AllowGroup = DefaultBoolean.False;
-      GridColumn col1 = AddColumn(grid, "$viewColumn.DocumentDateStr", "$viewColumn.DocumentDate", CommonClasses.Enums.ColumnStyle.Num, (string) null, true, "");
+      GridColumn col1 = AddColumn(grid, "$viewColumn.DocumentDateStr", "$viewColumn.DocumentDate", CommonClasses.Enums.ColumnStyle.Num, null, true, "");
       col1.OptionsColumn.AllowGroup = DefaultBoolean.False;
       // With Custom sort mode, the grid raises its custom sort event for this column instead of
       // comparing the string values. ApplyCustomSort below is called with this column's field.
       col1.SortMode = ColumnSortMode.Custom;
       AddLiniaNumeracjiColumn(grid, "$viewColumn.LiniaNumeracji", "LiniaNumeracji");
-      AddColumn(grid, "$viewColumn.SignatoryString", "$viewColumn.Signatory", CommonClasses.Enums.ColumnStyle.Flag, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.BuyerName", "NazKontrahent", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.DueDate", "TerminPlatnosci", CommonClasses.Enums.ColumnStyle.Date, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.PaymentMetodString", "SposobPlatnosci", CommonClasses.Enums.ColumnStyle.Date, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.PaymentStatusN", "$viewColumn.PaymentStatus", CommonClasses.Enums.ColumnStyle.Date, (string) null, true, "");
-      GridColumn amountColumn = AddColumn(grid, "$viewColumn.Amount", "$viewColumn.RachDoApl", CommonClasses.Enums.ColumnStyle.Money, (string) null, true, "");
-      GridColumn paidColumn = AddColumn(grid, "$viewColumn.Paid", "$viewColumn.ZaplataPrzed", CommonClasses.Enums.ColumnStyle.Money, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.BuyerCountry", "KodKraju", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.VATNo", "$viewColumn.VATNo", CommonClasses.Enums.ColumnStyle.Cena, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.TaxTypeString", "$viewColumn.TaxTypeString", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.BuyerCity", "Miejscowoc", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.BuyerAddress", "UlicaOdb", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.SubjectString", "$viewColumn.SubjectString", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.TaxDate", "$viewColumn.Data", CommonClasses.Enums.ColumnStyle.Date, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.Description", "$viewColumn.Description", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.MinimalDeliveryDate", "DataDostawy", CommonClasses.Enums.ColumnStyle.Date, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.SalesPoint", "JedOdc", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.ApezeNumber", "SA_NUMER", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      GridColumn balanceColumn = AddColumn(grid, "$viewColumn.Balance", "$viewColumn.Saldo", CommonClasses.Enums.ColumnStyle.Money, (string) null, true, "");
+      AddColumn(grid, "$viewColumn.SignatoryString", "$viewColumn.Signatory", CommonClasses.Enums.ColumnStyle.Flag, null, true, "");
+      AddColumn(grid, "$viewColumn.BuyerName", "NazKontrahent", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.DueDate", "TerminPlatnosci", CommonClasses.Enums.ColumnStyle.Date, null, true, "");
+      AddColumn(grid, "$viewColumn.PaymentMetodString", "SposobPlatnosci", CommonClasses.Enums.ColumnStyle.Date, null, true, "");
+      AddColumn(grid, "$viewColumn.PaymentStatusN", "$viewColumn.PaymentStatus", CommonClasses.Enums.ColumnStyle.Date, null, true, "");
+      GridColumn amountColumn = AddColumn(grid, "$viewColumn.Amount", "$viewColumn.RachDoApl", CommonClasses.Enums.ColumnStyle.Money, null, true, "");
+      GridColumn paidColumn = AddColumn(grid, "$viewColumn.Paid", "$viewColumn.ZaplataPrzed", CommonClasses.Enums.ColumnStyle.Money, null, true, "");
+      AddColumn(grid, "$viewColumn.BuyerCountry", "KodKraju", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.VATNo", "$viewColumn.VATNo", CommonClasses.Enums.ColumnStyle.Cena, null, true, "");
+      AddColumn(grid, "$viewColumn.TaxTypeString", "$viewColumn.TaxTypeString", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.BuyerCity", "Miejscowoc", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.BuyerAddress", "UlicaOdb", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.SubjectString", "$viewColumn.SubjectString", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.TaxDate", "$viewColumn.Data", CommonClasses.Enums.ColumnStyle.Date, null, true, "");
+      AddColumn(grid, "$viewColumn.Description", "$viewColumn.Description", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.MinimalDeliveryDate", "DataDostawy", CommonClasses.Enums.ColumnStyle.Date, null, true, "");
+      AddColumn(grid, "$viewColumn.SalesPoint", "JedOdc", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.ApezeNumber", "SA_NUMER", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      GridColumn balanceColumn = AddColumn(grid, "$viewColumn.Balance", "$viewColumn.Saldo", CommonClasses.Enums.ColumnStyle.Money, null, true, "");
       // The column is unbound, so its values come from the grid's unbound-data handling rather
       // than from the data source. The Decimal type is what lets the Sum summary on
       // "$viewColumn.Saldo" add them up.
       balanceColumn.UnboundType = UnboundColumnType.Decimal;
-      AddColumn(grid, "$viewColumn.Currency", "$viewColumn.Currency", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      GridColumn col2 = AddColumn(grid, "$viewColumn.ValNetto", "$viewColumn.KwotaNetto", CommonClasses.Enums.ColumnStyle.Money, (string) null, true, "");
-      GridColumn col3 = AddColumn(grid, "$viewColumn.ValBrutto", "$viewColumn.KwotaBrutto", CommonClasses.Enums.ColumnStyle.Money, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.Delegatenazwisko", "NazDel", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.Cash", "Gotowka", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.CashReg", "KasaKsef", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.Ksefnumber", "KSeF", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.AccountNumber", "NumerRachunku", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.CompanyName", "NazwaFirmy", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.Phone", "NumerTelefonu", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.PostalCode", "KodPocztowy", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.BuyerRegon", "Regon", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.BuyerBankAccount", "PTKontraNrRR", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.EMail", "EMail", CommonClasses.Enums.ColumnStyle.TextLong, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.KhTaxNumber", "NipKodKraju", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.ModificationDate", "DataModyfikacji", CommonClasses.Enums.ColumnStyle.Date, (string) null, true, "");
+      AddColumn(grid, "$viewColumn.Currency", "$viewColumn.Currency", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      GridColumn col2 = AddColumn(grid, "$viewColumn.ValNetto", "$viewColumn.KwotaNetto", CommonClasses.Enums.ColumnStyle.Money, null, true, "");
+      GridColumn col3 = AddColumn(grid, "$viewColumn.ValBrutto", "$viewColumn.KwotaBrutto", CommonClasses.Enums.ColumnStyle.Money, null, true, "");
+      AddColumn(grid, "$viewColumn.Delegatenazwisko", "NazDel", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.Cash", "Gotowka", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.CashReg", "KasaKsef", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.Ksefnumber", "KSeF", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.AccountNumber", "NumerRachunku", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.CompanyName", "NazwaFirmy", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.Phone", "NumerTelefonu", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.PostalCode", "KodPocztowy", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.BuyerRegon", "Regon", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.BuyerBankAccount", "PTKontraNrRR", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.EMail", "EMail", CommonClasses.Enums.ColumnStyle.TextLong, null, true, "");
+      AddColumn(grid, "$viewColumn.KhTaxNumber", "NipKodKraju", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.ModificationDate", "DataModyfikacji", CommonClasses.Enums.ColumnStyle.Date, null, true, "");
       // Summaries name their columns by field string. A field that matches no column added above
       // shows no total.
-      AddSummary(grid, SummaryItemType.Count, "$viewColumn.DocumentDate", (string) null);
+      AddSummary(grid, SummaryItemType.Count, "$viewColumn.DocumentDate", null);
       // The {0:f2} format always shows two decimals, so 1234.5 appears as "Suma: 1234.50".
       AddSummary(grid, SummaryItemType.Sum, "$viewColumn.RachDoApl", "Suma: {0:f2}");
       AddSummary(grid, SummaryItemType.Sum, "$viewColumn.ZaplataPrzed", "Suma: {0:f2}");
@@ -90,7 +90,7 @@ namespace FormEditCommon.Helpers
       ApplyCustomSort(grid, "$viewColumn.DocumentDate", "TerminPlatnosci");
       UstawColumnEditsMask(grid, "$viewColumn.InvoiceIdNnum");
       // The null arguments leave those two slots without a column.
-      UstawColumnEditsMask(grid, paidColumn, col3, amountColumn, col2, (GridColumn) null, (GridColumn) null);
+      UstawColumnEditsMask(grid, paidColumn, col3, amountColumn, col2, null, null);
     }
 
     /// <summary>
@@ -104,20 +104,20 @@ namespace FormEditCommon.Helpers
       grid.Grid.RepositoryItems.Clear();
       // This column has an empty caption and an empty field.
       AddColumn(grid, "", "", CommonClasses.Enums.ColumnStyle.Num, "", true, "").OptionsColumn.AllowGroup = DefaultBoolean.False;
-      AddColumn(grid, "$viewColumn.SignatoryString", "Flagi", CommonClasses.Enums.ColumnStyle.Flag, (string) null, true, rodzajFlagi);
-      AddColumn(grid, "$viewColumn.DocumentNumber", "NrDokumentu", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      GridColumn col = AddColumn(grid, "$viewColumn.InvoiceIdN", "NrFaktury", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
+      AddColumn(grid, "$viewColumn.SignatoryString", "Flagi", CommonClasses.Enums.ColumnStyle.Flag, null, true, rodzajFlagi);
+      AddColumn(grid, "$viewColumn.DocumentNumber", "NrDokumentu", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      GridColumn col = AddColumn(grid, "$viewColumn.InvoiceIdN", "NrFaktury", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
       // The invoice number column is unbound text, filled by the grid's unbound-data handling.
       // Sorting is turned off for it.
       col.UnboundType = UnboundColumnType.String;
       col.OptionsColumn.AllowSort = DefaultBoolean.False;
       GridColumnHelper.SetColumnAlignLeft(col);
-      AddColumn(grid, "$viewColumn.IssueDate", "DataWystawienia", CommonClasses.Enums.ColumnStyle.Date, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.ReceiptDate", "DataWplywu", CommonClasses.Enums.ColumnStyle.Date, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.TaxDate", "$viewColumn.Data", CommonClasses.Enums.ColumnStyle.Date, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.Description", "$viewColumn.Description", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.MinimalDeliveryDate", "DataDostawy", CommonClasses.Enums.ColumnStyle.Date, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.SalesPoint", "JedOdc", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
+      AddColumn(grid, "$viewColumn.IssueDate", "DataWystawienia", CommonClasses.Enums.ColumnStyle.Date, null, true, "");
+      AddColumn(grid, "$viewColumn.ReceiptDate", "DataWplywu", CommonClasses.Enums.ColumnStyle.Date, null, true, "");
+      AddColumn(grid, "$viewColumn.TaxDate", "$viewColumn.Data", CommonClasses.Enums.ColumnStyle.Date, null, true, "");
+      AddColumn(grid, "$viewColumn.Description", "$viewColumn.Description", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.MinimalDeliveryDate", "DataDostawy", CommonClasses.Enums.ColumnStyle.Date, null, true, "");
+      AddColumn(grid, "$viewColumn.SalesPoint", "JedOdc", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
       grid.GridView.OptionsView.ShowFooter = true;
       grid.GridView.OptionsView.GroupFooterShowMode = GroupFooterShowMode.VisibleAlways;
     }
@@ -132,34 +132,34 @@ namespace FormEditCommon.Helpers
       grid.GridView.GroupSummary.Clear();
       grid.Grid.RepositoryItems.Clear();
       AddColumn(grid, "$viewColumn.ImportIdN", "", CommonClasses.Enums.ColumnStyle.Num, "", true, "").OptionsColumn.AllowGroup = DefaultBoolean.False;
-      GridColumn col1 = AddColumn(grid, "$viewColumn.DocumentDateStr", "DataDokumentu", CommonClasses.Enums.ColumnStyle.Num, (string) null, true, "");
+      GridColumn col1 = AddColumn(grid, "$viewColumn.DocumentDateStr", "DataDokumentu", CommonClasses.Enums.ColumnStyle.Num, null, true, "");
       col1.OptionsColumn.AllowGroup = DefaultBoolean.False;
       // The ordering of this column comes from the custom sort set up by ApplyCustomSort at the
       // end of this method.
       col1.SortMode = ColumnSortMode.Custom;
       AddLiniaNumeracjiColumn(grid, "$viewColumn.LiniaNumeracji", "LiniaNumeracji");
-      AddColumn(grid, "$viewColumn.SignatoryString", "$viewColumn.Signatory", CommonClasses.Enums.ColumnStyle.Flag, (string) null, true, "$viewColumn.AlterTax");
-      AddColumn(grid, "$viewColumn.BuyerName", "NazKontrahent", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.TaxDate", "DataPodatkowa", CommonClasses.Enums.ColumnStyle.Date, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.PaymentStatusN", "StatusPlatnosci", CommonClasses.Enums.ColumnStyle.Date, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.ReminderNumber", "NrWezwania", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.Notes", "Uwagi", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.AmountDue", "$viewColumn.RachDoApl", CommonClasses.Enums.ColumnStyle.Money, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.BuyerCountry", "KodKraju", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.Interest", "Odsetki", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.UzyPreDo", "UzyPreDo", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.ReminderDate", "DataWezwania", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.DueDays", "DueDays", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.Currency", "Waluta", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.Delegate", "Delegat", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
+      AddColumn(grid, "$viewColumn.SignatoryString", "$viewColumn.Signatory", CommonClasses.Enums.ColumnStyle.Flag, null, true, "$viewColumn.AlterTax");
+      AddColumn(grid, "$viewColumn.BuyerName", "NazKontrahent", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.TaxDate", "DataPodatkowa", CommonClasses.Enums.ColumnStyle.Date, null, true, "");
+      AddColumn(grid, "$viewColumn.PaymentStatusN", "StatusPlatnosci", CommonClasses.Enums.ColumnStyle.Date, null, true, "");
+      AddColumn(grid, "$viewColumn.ReminderNumber", "NrWezwania", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.Notes", "Uwagi", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.AmountDue", "$viewColumn.RachDoApl", CommonClasses.Enums.ColumnStyle.Money, null, true, "");
+      AddColumn(grid, "$viewColumn.BuyerCountry", "KodKraju", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.Interest", "Odsetki", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.UzyPreDo", "UzyPreDo", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.ReminderDate", "DataWezwania", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.DueDays", "DueDays", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.Currency", "Waluta", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.Delegate", "Delegat", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
       // "$viewColumn.TaxDate" is added a second time here, bound to a different field than the one
       // above.
-      AddColumn(grid, "$viewColumn.TaxDate", "$viewColumn.Data", CommonClasses.Enums.ColumnStyle.Date, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.Description", "$viewColumn.Description", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.MinimalDeliveryDate", "DataDostawy", CommonClasses.Enums.ColumnStyle.Date, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.SalesPoint", "JedOdc", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
+      AddColumn(grid, "$viewColumn.TaxDate", "$viewColumn.Data", CommonClasses.Enums.ColumnStyle.Date, null, true, "");
+      AddColumn(grid, "$viewColumn.Description", "$viewColumn.Description", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.MinimalDeliveryDate", "DataDostawy", CommonClasses.Enums.ColumnStyle.Date, null, true, "");
+      AddColumn(grid, "$viewColumn.SalesPoint", "JedOdc", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
       // The row count is attached to the document date column.
-      AddSummary(grid, SummaryItemType.Count, "DataDokumentu", (string) null);
+      AddSummary(grid, SummaryItemType.Count, "DataDokumentu", null);
       AddSummary(grid, SummaryItemType.Sum, "$viewColumn.RachDoApl", "Suma: {0:f2}");
       grid.GridView.GroupFormat = "$viewColumn.DateFormat {1} {2}";
       grid.GridView.OptionsView.ShowFooter = true;
@@ -177,28 +177,28 @@ namespace FormEditCommon.Helpers
       grid.GridView.GroupSummary.Clear();
       grid.Grid.RepositoryItems.Clear();
       AddColumn(grid, "$viewColumn.ImportIdN", "", CommonClasses.Enums.ColumnStyle.Num, "", true, "").OptionsColumn.AllowGroup = DefaultBoolean.False;
-      GridColumn col1 = AddColumn(grid, "$viewColumn.DocumentDateStr", "DataDokumentu", CommonClasses.Enums.ColumnStyle.Num, (string) null, true, "");
+      GridColumn col1 = AddColumn(grid, "$viewColumn.DocumentDateStr", "DataDokumentu", CommonClasses.Enums.ColumnStyle.Num, null, true, "");
       col1.OptionsColumn.AllowGroup = DefaultBoolean.False;
       col1.SortMode = ColumnSortMode.Custom;
       AddLiniaNumeracjiColumn(grid, "$viewColumn.LiniaNumeracji", "LiniaNumeracji");
-      AddColumn(grid, "$viewColumn.SignatoryString", "$viewColumn.Signatory", CommonClasses.Enums.ColumnStyle.Flag, (string) null, true, "$viewColumn.Gtw");
-      AddColumn(grid, "$viewColumn.OrderBuyerName", "NazKontrahent", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.TaxDate", "DataPodatkowa", CommonClasses.Enums.ColumnStyle.Date, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.DeliveryDate", "TerminDostawy", CommonClasses.Enums.ColumnStyle.Date, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.CurrencyCode", "Waluta", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.Value", "Kwota", CommonClasses.Enums.ColumnStyle.Money, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.Amount", "$viewColumn.RachDoApl", CommonClasses.Enums.ColumnStyle.Money, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.BuyerCountry", "KodKraju", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.Numer", "NrZam", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.UzyPreDo", "UzyPreDo", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.OrdSatusString", "Status", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
+      AddColumn(grid, "$viewColumn.SignatoryString", "$viewColumn.Signatory", CommonClasses.Enums.ColumnStyle.Flag, null, true, "$viewColumn.Gtw");
+      AddColumn(grid, "$viewColumn.OrderBuyerName", "NazKontrahent", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.TaxDate", "DataPodatkowa", CommonClasses.Enums.ColumnStyle.Date, null, true, "");
+      AddColumn(grid, "$viewColumn.DeliveryDate", "TerminDostawy", CommonClasses.Enums.ColumnStyle.Date, null, true, "");
+      AddColumn(grid, "$viewColumn.CurrencyCode", "Waluta", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.Value", "Kwota", CommonClasses.Enums.ColumnStyle.Money, null, true, "");
+      AddColumn(grid, "$viewColumn.Amount", "$viewColumn.RachDoApl", CommonClasses.Enums.ColumnStyle.Money, null, true, "");
+      AddColumn(grid, "$viewColumn.BuyerCountry", "KodKraju", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.Numer", "NrZam", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.UzyPreDo", "UzyPreDo", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.OrdSatusString", "Status", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
       // "NrRach" is shown with the Bool style.
-      AddColumn(grid, "$viewColumn.ZabId", "NrRach", CommonClasses.Enums.ColumnStyle.Bool, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.ExternalInvoiceNumberN", "ExternalInvoiceNumber", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.ModificationTime", "CzasModyfikacji", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.WeekNo", "WeekNo", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.Notes", "Uwagi", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddSummary(grid, SummaryItemType.Count, "DataDokumentu", (string) null);
+      AddColumn(grid, "$viewColumn.ZabId", "NrRach", CommonClasses.Enums.ColumnStyle.Bool, null, true, "");
+      AddColumn(grid, "$viewColumn.ExternalInvoiceNumberN", "ExternalInvoiceNumber", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.ModificationTime", "CzasModyfikacji", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.WeekNo", "WeekNo", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.Notes", "Uwagi", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddSummary(grid, SummaryItemType.Count, "DataDokumentu", null);
       AddSummary(grid, SummaryItemType.Sum, "Kwota", "Suma: {0:f2}");
       AddSummary(grid, SummaryItemType.Sum, "$viewColumn.RachDoApl", "Suma: {0:f2}");
       grid.GridView.GroupFormat = "$viewColumn.DateFormat {1} {2}";
@@ -218,11 +218,11 @@ namespace FormEditCommon.Helpers
       grid.GridView.GroupSummary.Clear();
       grid.Grid.RepositoryItems.Clear();
       AddColumn(grid, "$viewColumn.ImportIdN", "", CommonClasses.Enums.ColumnStyle.Num, "", true, "").OptionsColumn.AllowGroup = DefaultBoolean.False;
-      GridColumn col1 = AddColumn(grid, "$viewColumn.DocumentDateStr", "DataDokumentu", CommonClasses.Enums.ColumnStyle.Num, (string) null, true, "");
+      GridColumn col1 = AddColumn(grid, "$viewColumn.DocumentDateStr", "DataDokumentu", CommonClasses.Enums.ColumnStyle.Num, null, true, "");
       col1.OptionsColumn.AllowGroup = DefaultBoolean.False;
       col1.SortMode = ColumnSortMode.Custom;
       AddLiniaNumeracjiColumn(grid, "$viewColumn.LiniaNumeracji", "LiniaNumeracji");
-      GridColumn col2 = AddColumn(grid, "$viewColumn.DescriptionUrgencyN", "$viewColumn.DescriptionUrgency", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
+      GridColumn col2 = AddColumn(grid, "$viewColumn.DescriptionUrgencyN", "$viewColumn.DescriptionUrgency", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
       // Stage picker. Each item maps a stored value to a caption and to an image index in
       // grid.OrderStagesImages.
       RepositoryItemImageComboBox withItems1 = new RepositoryItemImageComboBox();
@@ -247,8 +247,8 @@ namespace FormEditCommon.Helpers
       });
       // The editor is set on the column directly, after RepositoryItems was cleared above.
       col2.ColumnEdit = (RepositoryItem) withItems1;
-      AddColumn(grid, "$viewColumn.SignatoryString", "$viewColumn.Signatory", CommonClasses.Enums.ColumnStyle.Flag, (string) null, true, "$viewColumn.OrderProgressN");
-      GridColumn col3 = AddColumn(grid, "$viewColumn.OrderProgress", "$viewColumn.SalesOrderProgress", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
+      AddColumn(grid, "$viewColumn.SignatoryString", "$viewColumn.Signatory", CommonClasses.Enums.ColumnStyle.Flag, null, true, "$viewColumn.OrderProgressN");
+      GridColumn col3 = AddColumn(grid, "$viewColumn.OrderProgress", "$viewColumn.SalesOrderProgress", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
       // Priority picker. Its images come from grid.PriorityStatusImages, and the stored values 0,
       // 1 and 2 equal their image indexes.
       RepositoryItemImageComboBox withItems2 = new RepositoryItemImageComboBox();
@@ -266,27 +266,27 @@ namespace FormEditCommon.Helpers
         new ImageComboBoxItem("$viewColumn.OrderRealisationPriorityType2", (object) 2, 2)
       });
       col3.ColumnEdit = (RepositoryItem) withItems2;
-      AddColumn(grid, "$viewColumn.BuyerName", "NazKontrahent", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.TaxDate", "DataPodatkowa", CommonClasses.Enums.ColumnStyle.Date, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.RealizationDate", "DataRealizacji", CommonClasses.Enums.ColumnStyle.Date, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.OrderType", "RodzajZlecenia", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.Executor", "Wykonawca", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.CurrencyCode", "Waluta", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.Notes", "Uwagi", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.Value", "Kwota", CommonClasses.Enums.ColumnStyle.Money, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.Amount", "$viewColumn.RachDoApl", CommonClasses.Enums.ColumnStyle.Money, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.BuyerCountry", "KodKraju", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.UzyPreDo", "UzyPreDo", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.OrdSatusString", "Status", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
+      AddColumn(grid, "$viewColumn.BuyerName", "NazKontrahent", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.TaxDate", "DataPodatkowa", CommonClasses.Enums.ColumnStyle.Date, null, true, "");
+      AddColumn(grid, "$viewColumn.RealizationDate", "DataRealizacji", CommonClasses.Enums.ColumnStyle.Date, null, true, "");
+      AddColumn(grid, "$viewColumn.OrderType", "RodzajZlecenia", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.Executor", "Wykonawca", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.CurrencyCode", "Waluta", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.Notes", "Uwagi", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.Value", "Kwota", CommonClasses.Enums.ColumnStyle.Money, null, true, "");
+      AddColumn(grid, "$viewColumn.Amount", "$viewColumn.RachDoApl", CommonClasses.Enums.ColumnStyle.Money, null, true, "");
+      AddColumn(grid, "$viewColumn.BuyerCountry", "KodKraju", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.UzyPreDo", "UzyPreDo", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.OrdSatusString", "Status", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
       // These date and time columns use the Num style, as the document date column does.
-      AddColumn(grid, "$viewColumn.FromDateTimeStr", "DataOd", CommonClasses.Enums.ColumnStyle.Num, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.ToDateTimeStr", "DataDo", CommonClasses.Enums.ColumnStyle.Num, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.IssueDateStr", "$viewColumn.DocumentDate", CommonClasses.Enums.ColumnStyle.Num, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.Deadline", "Termin", CommonClasses.Enums.ColumnStyle.Num, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.ExternalInvoiceNumberN", "ExternalInvoiceNumber", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.ModificationTime", "CzasModyfikacji", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddColumn(grid, "$viewColumn.WeekNo", "WeekNo", CommonClasses.Enums.ColumnStyle.Text, (string) null, true, "");
-      AddSummary(grid, SummaryItemType.Count, "DataDokumentu", (string) null);
+      AddColumn(grid, "$viewColumn.FromDateTimeStr", "DataOd", CommonClasses.Enums.ColumnStyle.Num, null, true, "");
+      AddColumn(grid, "$viewColumn.ToDateTimeStr", "DataDo", CommonClasses.Enums.ColumnStyle.Num, null, true, "");
+      AddColumn(grid, "$viewColumn.IssueDateStr", "$viewColumn.DocumentDate", CommonClasses.Enums.ColumnStyle.Num, null, true, "");
+      AddColumn(grid, "$viewColumn.Deadline", "Termin", CommonClasses.Enums.ColumnStyle.Num, null, true, "");
+      AddColumn(grid, "$viewColumn.ExternalInvoiceNumberN", "ExternalInvoiceNumber", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.ModificationTime", "CzasModyfikacji", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddColumn(grid, "$viewColumn.WeekNo", "WeekNo", CommonClasses.Enums.ColumnStyle.Text, null, true, "");
+      AddSummary(grid, SummaryItemType.Count, "DataDokumentu", null);
       AddSummary(grid, SummaryItemType.Sum, "Kwota", "Suma: {0:f2}");
       AddSummary(grid, SummaryItemType.Sum, "$viewColumn.RachDoApl", "Suma: {0:f2}");
       grid.GridView.GroupFormat = "$viewColumn.DateFormat {1} {2}";
