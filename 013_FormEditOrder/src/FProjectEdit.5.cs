@@ -30,7 +30,7 @@ namespace FormEditOrder
         DokumentPZ document = DokumentPZ.WczytajDokument(e.IdDokumentu);
         // The "as" casts yield null if the loaded document is not of that type, so the NumerWlasny
         // and DataUtworzenia reads would then throw before anything is attached to the project.
-        this.Form.DodajPowiazanieDokumentu(e.RodzajDokumentu, e.IdDokumentu, (document.Dokument as BazowyDokumentMagazynowy).NumerWlasny, (document.Dokument as BazowyDokumentPrzyjeciaWydania).DataUtworzenia);
+        this.Form.DodajPowiazanieDokumentu(e.RodzajDokumentu, e.IdDokumentu, document.Dokument.NumerWlasny, document.Dokument.DataUtworzenia);
         // Only Koszt and Przychod attach the document; any other mode returns after adf has
         // already run, so adf's effect is not tied to the cost or revenue link being made.
         if (this.Dialog.TrybDodawaniaDokumentu == FBaseWyborDokumentu.TrybDodaniaDokumentu.Koszt)
@@ -39,10 +39,10 @@ namespace FormEditOrder
           // the refreshed list differ.
           Projekt.DodajKoszt(this.Form.zq, new DatabaseLibraries.DatabaseObjectProvider.Projekty.Projekt.WiazanieKosztu()
           {
-            SumyDokumentu = (IDocumentSummary) document.Licznik,
+            SumyDokumentu = document.Licznik,
             DokumentTyp = e.RodzajDokumentu,
-            DokumentId = ((BazowyDokumentMagazynowy) document.Dokument).Id.Value,
-            DokumentNumer = ((BazowyDokumentMagazynowy) document.Dokument).NumerWlasny
+            DokumentId = document.Dokument.Id.Value,
+            DokumentNumer = document.Dokument.NumerWlasny
           });
           // Refresh only the list matching the mode just used, so the other list keeps its current
           // view.
@@ -56,10 +56,10 @@ namespace FormEditOrder
             return;
           Projekt.DodajPrzychod(this.Form.zq, new DatabaseLibraries.DatabaseObjectProvider.Projekty.Projekt.WiazanieKosztu()
           {
-            SumyDokumentu = (IDocumentSummary) document.Licznik,
+            SumyDokumentu = document.Licznik,
             DokumentTyp = e.RodzajDokumentu,
-            DokumentId = ((BazowyDokumentMagazynowy) document.Dokument).Id.Value,
-            DokumentNumer = ((BazowyDokumentMagazynowy) document.Dokument).NumerWlasny
+            DokumentId = document.Dokument.Id.Value,
+            DokumentNumer = document.Dokument.NumerWlasny
           });
           this.Form.abo.RefreshData();
         }
@@ -78,15 +78,15 @@ namespace FormEditOrder
       internal void OnDocumentSelected(object sender, WyborDokumentuDoProjektuEventArgs e)
       {
         DokumentWZ document = DokumentWZ.WczytajDokument(e.IdDokumentu);
-        this.Form.DodajPowiazanieDokumentu(e.RodzajDokumentu, e.IdDokumentu, (document.Dokument as BazowyDokumentMagazynowy).NumerWlasny, (document.Dokument as BazowyDokumentPrzyjeciaWydania).DataUtworzenia);
+        this.Form.DodajPowiazanieDokumentu(e.RodzajDokumentu, e.IdDokumentu, document.Dokument.NumerWlasny, document.Dokument.DataUtworzenia);
         if (this.Dialog.TrybDodawaniaDokumentu == FBaseWyborDokumentu.TrybDodaniaDokumentu.Koszt)
         {
           Projekt.DodajKoszt(this.Form.zq, new DatabaseLibraries.DatabaseObjectProvider.Projekty.Projekt.WiazanieKosztu()
           {
-            SumyDokumentu = (IDocumentSummary) document.Licznik,
+            SumyDokumentu = document.Licznik,
             DokumentTyp = e.RodzajDokumentu,
-            DokumentId = ((BazowyDokumentMagazynowy) document.Dokument).Id.Value,
-            DokumentNumer = ((BazowyDokumentMagazynowy) document.Dokument).NumerWlasny
+            DokumentId = document.Dokument.Id.Value,
+            DokumentNumer = document.Dokument.NumerWlasny
           });
           this.Form.abp.RefreshData();
         }
@@ -96,10 +96,10 @@ namespace FormEditOrder
             return;
           Projekt.DodajPrzychod(this.Form.zq, new DatabaseLibraries.DatabaseObjectProvider.Projekty.Projekt.WiazanieKosztu()
           {
-            SumyDokumentu = (IDocumentSummary) document.Licznik,
+            SumyDokumentu = document.Licznik,
             DokumentTyp = e.RodzajDokumentu,
-            DokumentId = ((BazowyDokumentMagazynowy) document.Dokument).Id.Value,
-            DokumentNumer = ((BazowyDokumentMagazynowy) document.Dokument).NumerWlasny
+            DokumentId = document.Dokument.Id.Value,
+            DokumentNumer = document.Dokument.NumerWlasny
           });
           this.Form.abo.RefreshData();
         }
@@ -117,15 +117,15 @@ namespace FormEditOrder
       internal void OnDocumentSelected(object sender, WyborDokumentuDoProjektuEventArgs e)
       {
         DokumentPW document = DokumentPW.WczytajDokument(e.IdDokumentu);
-        this.Form.DodajPowiazanieDokumentu(e.RodzajDokumentu, e.IdDokumentu, (document.Dokument as BazowyDokumentMagazynowy).NumerWlasny, (document.Dokument as BazowyDokumentPrzyjeciaWydania).DataUtworzenia);
+        this.Form.DodajPowiazanieDokumentu(e.RodzajDokumentu, e.IdDokumentu, document.Dokument.NumerWlasny, document.Dokument.DataUtworzenia);
         if (this.Dialog.TrybDodawaniaDokumentu == FBaseWyborDokumentu.TrybDodaniaDokumentu.Koszt)
         {
           Projekt.DodajKoszt(this.Form.zq, new DatabaseLibraries.DatabaseObjectProvider.Projekty.Projekt.WiazanieKosztu()
           {
-            SumyDokumentu = (IDocumentSummary) document.Licznik,
+            SumyDokumentu = document.Licznik,
             DokumentTyp = e.RodzajDokumentu,
-            DokumentId = ((BazowyDokumentMagazynowy) document.Dokument).Id.Value,
-            DokumentNumer = ((BazowyDokumentMagazynowy) document.Dokument).NumerWlasny
+            DokumentId = document.Dokument.Id.Value,
+            DokumentNumer = document.Dokument.NumerWlasny
           });
           this.Form.abp.RefreshData();
         }
@@ -135,10 +135,10 @@ namespace FormEditOrder
             return;
           Projekt.DodajPrzychod(this.Form.zq, new DatabaseLibraries.DatabaseObjectProvider.Projekty.Projekt.WiazanieKosztu()
           {
-            SumyDokumentu = (IDocumentSummary) document.Licznik,
+            SumyDokumentu = document.Licznik,
             DokumentTyp = e.RodzajDokumentu,
-            DokumentId = ((BazowyDokumentMagazynowy) document.Dokument).Id.Value,
-            DokumentNumer = ((BazowyDokumentMagazynowy) document.Dokument).NumerWlasny
+            DokumentId = document.Dokument.Id.Value,
+            DokumentNumer = document.Dokument.NumerWlasny
           });
           this.Form.abo.RefreshData();
         }
@@ -156,15 +156,15 @@ namespace FormEditOrder
       internal void OnDocumentSelected(object sender, WyborDokumentuDoProjektuEventArgs e)
       {
         DokumentRW document = DokumentRW.WczytajDokument(e.IdDokumentu);
-        this.Form.DodajPowiazanieDokumentu(e.RodzajDokumentu, e.IdDokumentu, (document.Dokument as BazowyDokumentMagazynowy).NumerWlasny, (document.Dokument as BazowyDokumentPrzyjeciaWydania).DataUtworzenia);
+        this.Form.DodajPowiazanieDokumentu(e.RodzajDokumentu, e.IdDokumentu, document.Dokument.NumerWlasny, document.Dokument.DataUtworzenia);
         if (this.Dialog.TrybDodawaniaDokumentu == FBaseWyborDokumentu.TrybDodaniaDokumentu.Koszt)
         {
           Projekt.DodajKoszt(this.Form.zq, new DatabaseLibraries.DatabaseObjectProvider.Projekty.Projekt.WiazanieKosztu()
           {
-            SumyDokumentu = (IDocumentSummary) document.Licznik,
+            SumyDokumentu = document.Licznik,
             DokumentTyp = e.RodzajDokumentu,
-            DokumentId = ((BazowyDokumentMagazynowy) document.Dokument).Id.Value,
-            DokumentNumer = ((BazowyDokumentMagazynowy) document.Dokument).NumerWlasny
+            DokumentId = document.Dokument.Id.Value,
+            DokumentNumer = document.Dokument.NumerWlasny
           });
           this.Form.abp.RefreshData();
         }
@@ -174,10 +174,10 @@ namespace FormEditOrder
             return;
           Projekt.DodajPrzychod(this.Form.zq, new DatabaseLibraries.DatabaseObjectProvider.Projekty.Projekt.WiazanieKosztu()
           {
-            SumyDokumentu = (IDocumentSummary) document.Licznik,
+            SumyDokumentu = document.Licznik,
             DokumentTyp = e.RodzajDokumentu,
-            DokumentId = ((BazowyDokumentMagazynowy) document.Dokument).Id.Value,
-            DokumentNumer = ((BazowyDokumentMagazynowy) document.Dokument).NumerWlasny
+            DokumentId = document.Dokument.Id.Value,
+            DokumentNumer = document.Dokument.NumerWlasny
           });
           this.Form.abo.RefreshData();
         }
