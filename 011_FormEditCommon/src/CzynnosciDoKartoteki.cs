@@ -67,7 +67,7 @@ namespace FormEditCommon
                 set => idCzynnosci = value;
             }
         
-            // The names another build of the contractor editor (FEdycjaKontrahenta.3.cs) reads:
+            // The names another build of the contractor editor (FEdycjaKontrahenta.FillControls.cs) reads:
             // an entry in the register means the activity is processed for the record.
             public System.Guid DO_ID => GuidCzynnosci;
             public bool IstniejePrzetwarzanieDanych => true;

@@ -24,7 +24,7 @@ namespace FormEditCommon
 	// methods they call, written from their names and callers.
 	public partial class FEdycjaKontrahenta
 	{
-		#region Nazwy z FEdycjaKontrahenta.2.cs
+		#region Nazwy z FEdycjaKontrahenta.Validation.cs
 
 		private TextEdit edNazwa => tbNazwa;
 		private TextEdit edKod => txtKodPocztowy;
@@ -74,7 +74,7 @@ namespace FormEditCommon
 		}
 
 		#endregion
-		#region Nazwy z FEdycjaKontrahenta.3.cs
+		#region Nazwy z FEdycjaKontrahenta.FillControls.cs
 
 		private Kontrahent azf => kontrahent;
 		private TextEdit bdr => tbNazwa;
@@ -165,7 +165,7 @@ namespace FormEditCommon
 		private DialogsCommon.Panels.PanelZalacznikow ben => panelZalacznikow;
 
 		#endregion
-		#region Nazwy z FEdycjaKontrahenta.4.cs
+		#region Nazwy z FEdycjaKontrahenta.Zapis.cs
 
 		private Kontrahent _kontrahent => kontrahent;
 		private TextEdit tbKodPocztowy => txtKodPocztowy;

@@ -29,7 +29,7 @@ namespace FormEditCommon
 
 		public DateTime DCDate { get; set; }
 
-		// The names another build of the contractor editor (FEdycjaKontrahenta.3.cs) gives these.
+		// The names another build of the contractor editor (FEdycjaKontrahenta.FillControls.cs) gives these.
 		public Guid DO_ID { get => GuidCzynnosci; set => GuidCzynnosci = value; }
 		public string Nazwa { get => Administrator; set => Administrator = value; }
 		public string Cel { get => Rejestr; set => Rejestr = value; }

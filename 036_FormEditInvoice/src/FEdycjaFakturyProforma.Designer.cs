@@ -24,7 +24,7 @@ namespace FormEditInvoice
 {
 	/// <summary>
 	/// The designer part for the fields FEdycjaFakturyProforma.cs declares (the .6 piece is another
-	/// version's layout under other names). The other pieces (.2-.5, .7) name the same controls and
+	/// version's layout under other names). The other pieces (.UtworzProforme, .InicjalizujDokument, .Wczytywanie, .Zapis, .SelectionHandlers) name the same controls and
 	/// members otherwise; the properties and methods at the end point those names at them.
 	/// </summary>
 	public partial class FEdycjaFakturyProforma

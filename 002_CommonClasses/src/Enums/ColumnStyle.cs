@@ -51,7 +51,7 @@ namespace CommonClasses.Enums
         NumberingLine = LiniaNumeracji,
         KorygowanyDokumentType = RodzajKorygowanegoDokumentu,
 
-        // The names GridColumnHelper.5.cs and .6.cs use.
+        // The names GridColumnHelper.NotyOfertyParagony.cs and GridColumnHelper.RachunkiZamowieniaZlecenia.cs use.
         Num = Integer,
         Bool = None,
         Cena = Numeric,

@@ -555,7 +555,7 @@ namespace FormEditCommon.Helpers
         }
 
         /// <summary>
-        /// The layout key of GridColumnHelper.5.cs's lists: a grid with no name of its own saves
+        /// The layout key of GridColumnHelper.NotyOfertyParagony.cs's lists: a grid with no name of its own saves
         /// and loads its layout (TortazoNavigableDataGridControl.SaveSettings, LoadSettings) under it.
         /// </summary>
         private static void ColumnsSerializeSetChangeMode(TortazoNavigableDataGridControl grid, string klucz)
@@ -565,7 +565,7 @@ namespace FormEditCommon.Helpers
         }
 
         /// <summary>
-        /// The amount columns of GridColumnHelper.6.cs's lists get the numeric format; null
+        /// The amount columns of GridColumnHelper.RachunkiZamowieniaZlecenia.cs's lists get the numeric format; null
         /// entries and fields the view lacks are skipped.
         /// </summary>
         private static void UstawColumnEditsMask(TortazoNavigableDataGridControl grid, string fieldName)
@@ -581,7 +581,7 @@ namespace FormEditCommon.Helpers
 
         // The goods, services and data-protection lists, built from the columns of their tabs'
         // navigables (NavBDMaterialy, NavBDUslugi, NavBDRodoEwidencjaIncydentow,
-        // NavBDRodoEwidencjaZadan, NavBDRodoRejestrCzynnosci). GridColumnHelper.4.cs and .7.cs
+        // NavBDRodoEwidencjaZadan, NavBDRodoRejestrCzynnosci). GridColumnHelper.TowaryUslugi.cs and GridColumnHelper.ZaliczkiRodo.cs
         // hold other versions' builders of the same names, whose captions and fields are hidden
         // strings.
         public static void UtworzKolumnyDlaTowarow(TortazoNavigableDataGridControl grid)
@@ -674,7 +674,7 @@ namespace FormEditCommon.Helpers
         // The sales documents' lists of a contractor's documents (FDokumentyKontrahenta) and of
         // their tabs, built from the columns of their navigables (NavBDFakturySprzedazy,
         // NavBDKorektyFakturSprzedazy, NavBDFakturyProforma, NavBDFakturyMarza,
-        // NavBDFakZalFakturaZaliczkowa, NavBDFakZalFakturaKoncowa). GridColumnHelper.2, .3, .4 and
+        // NavBDFakZalFakturaZaliczkowa, NavBDFakZalFakturaKoncowa). GridColumnHelper.KasaMarzaProforma, .KontrahenciFaktury, .TowaryUslugi and
         // .7 hold other versions' builders of the same names, whose captions and fields are hidden
         // strings.
         private static void WyczyscKolumny(TortazoNavigableDataGridControl grid)

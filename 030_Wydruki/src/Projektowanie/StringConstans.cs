@@ -1,7 +1,7 @@
 namespace Wydruki.Projektowanie
 {
     /// <summary>
-    /// The texts and formats the final-invoice model (DataSourceFactory.3) is built with, the same
+    /// The texts and formats the final-invoice model (DataSourceFactory.FakturaKoncowa) is built with, the same
     /// ones the advance-invoice and sales-invoice pieces write in place.
     /// </summary>
     internal static class StringConstans

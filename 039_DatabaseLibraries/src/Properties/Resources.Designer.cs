@@ -693,7 +693,7 @@ namespace DatabaseLibraries.Properties
         internal static Bitmap VAT_Expectation_16x16 => new Bitmap(16, 16);
         internal static Bitmap VAT_Not_Done_16x16 => new Bitmap(16, 16);
 
-        // The address and label formats CPodmiot prints with (as its other copy, CPodmiot.2.cs, writes them).
+        // The address and label formats CPodmiot prints with (as its other copy, CPodmiot.InlineFormats.cs, writes them).
         internal static string AdresUlica => "{0}{1}{2}";
 
         internal static string AdresKodMiasto => "{0}{1}{2}{3}";

@@ -2,7 +2,7 @@ namespace FormMain.Tabs.Ksiegowanie
 {
     /// <summary>
     /// The JPK tab's permission keys: HasAccessTo takes a tab value plus an access value. An
-    /// administrator reaches all of them (and only administrators open the tab, FMain.3).
+    /// administrator reaches all of them (and only administrators open the tab, FMain.TabsAndTools).
     /// </summary>
     internal enum ESecurityFormTab : long
     {

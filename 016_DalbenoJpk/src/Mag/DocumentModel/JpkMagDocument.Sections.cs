@@ -6,7 +6,7 @@ namespace Dalbeno.Jpk.Mag.DocumentModel
     /// <summary>
     /// The section steps the constructor calls, one section each (the header's only gets its
     /// description). The PZ tables and control, the WZ value table and the warehouse section are
-    /// laid out in JpkMagDocument.4.cs; the others here, column for column as those and as the
+    /// laid out in JpkMagDocument.SectionLayouts.cs; the others here, column for column as those and as the
     /// model's documents and lines: a hidden internal ID, then the schema's elements in order.
     /// </summary>
     public partial class JpkMagDocument

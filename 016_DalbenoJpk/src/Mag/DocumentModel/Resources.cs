@@ -1,6 +1,6 @@
 // The string resources of the JPK_MAG document (the designer class of a .resx the first commit
 // doesn't hold): the names of its groups' sections, fields and columns, as the sections are laid
-// out (JpkMagDocument.4.cs, JpkMagDocument.Sections.cs, JpkNaglowek, JpkPodmiot1), and the
+// out (JpkMagDocument.SectionLayouts.cs, JpkMagDocument.Sections.cs, JpkNaglowek, JpkPodmiot1), and the
 // namespaces of the JPK_MAG(1) schema.
 using Dalbeno.Jpk.Common.DocumentModel;
 

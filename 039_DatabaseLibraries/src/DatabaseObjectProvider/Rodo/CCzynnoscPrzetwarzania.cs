@@ -127,7 +127,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Rodo
 			set { kategoriaOdbiorcy = value; }
 		}
 
-		// The names another build of the contractor editor (011 FEdycjaKontrahenta.3.cs) reads.
+		// The names another build of the contractor editor (011 FEdycjaKontrahenta.FillControls.cs) reads.
 		public Guid DO_ID => Guid;
 		public string Nazwa => AdoNazwa;
 		public string Cel => CelPrzetwarzania;
