@@ -51,7 +51,7 @@ namespace Faktury.Tests
 			}
 			var c = new SqlConnection(ConnectionString(Database));
 			c.Open();
-			string script = File.ReadAllText(RepositoryFile("039_DatabaseLibraries/src/Schema/Faktury.sql"));
+			string script = File.ReadAllText(RepositoryFile("app/DatabaseLibraries/Schema/Faktury.sql"));
 			foreach (string batch in Regex.Split(script, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
 				if (batch.Trim().Length > 0)
 					new SqlCommand(batch, c) { CommandTimeout = 0 }.ExecuteNonQuery();
