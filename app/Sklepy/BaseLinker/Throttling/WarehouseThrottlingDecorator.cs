@@ -23,12 +23,10 @@ namespace Sklepy.BaseLinker.Throttling
         }
         public GetStoragesListResponse GetStoragesList()
         {
-            // Only the remote call runs inside Run; the local variable just names the result and
-            // changes no behaviour.
+            // Only the remote call runs inside Run.
             GetStoragesListResponse response = m_Semaphore.Run(() =>
             {
-                GetStoragesListResponse result = m_WarehouseImplementation.GetStoragesList();
-                return result;
+                return m_WarehouseImplementation.GetStoragesList();
             });
             // The reply is checked after the slot has been freed, so an error raised here does not
             // tie up the limit.
@@ -39,8 +37,7 @@ namespace Sklepy.BaseLinker.Throttling
         {
             AddCategoryResponse response = m_Semaphore.Run(() =>
             {
-                AddCategoryResponse result = m_WarehouseImplementation.AddCategory(parameters);
-                return result;
+                return m_WarehouseImplementation.AddCategory(parameters);
             });
             ResponseHandler.Handle(response);
             return response;
@@ -54,8 +51,7 @@ namespace Sklepy.BaseLinker.Throttling
         {
             AddProductResponse response = m_Semaphore.Run(() =>
             {
-                AddProductResponse result = m_WarehouseImplementation.AddProduct(parameters);
-                return result;
+                return m_WarehouseImplementation.AddProduct(parameters);
             });
             ResponseHandler.Handle(response);
             return response;
@@ -65,8 +61,7 @@ namespace Sklepy.BaseLinker.Throttling
         {
             AddProductVariantResponse response = m_Semaphore.Run(() =>
             {
-                AddProductVariantResponse result = m_WarehouseImplementation.AddProductVariant(parameters);
-                return result;
+                return m_WarehouseImplementation.AddProductVariant(parameters);
             });
             ResponseHandler.Handle(response);
             return response;
@@ -76,8 +71,7 @@ namespace Sklepy.BaseLinker.Throttling
         {
             DeleteCategoryResponse response = m_Semaphore.Run(() =>
             {
-                DeleteCategoryResponse result = m_WarehouseImplementation.DeleteCategory(parameters);
-                return result;
+                return m_WarehouseImplementation.DeleteCategory(parameters);
             });
             ResponseHandler.Handle(response);
             return response;
@@ -87,8 +81,7 @@ namespace Sklepy.BaseLinker.Throttling
         {
             DeleteProductResponse response = m_Semaphore.Run(() =>
             {
-                DeleteProductResponse result = m_WarehouseImplementation.DeleteProduct(parameters);
-                return result;
+                return m_WarehouseImplementation.DeleteProduct(parameters);
             });
             ResponseHandler.Handle(response);
             return response;
@@ -98,8 +91,7 @@ namespace Sklepy.BaseLinker.Throttling
         {
             DeleteProductVariantResponse response = m_Semaphore.Run(() =>
             {
-                DeleteProductVariantResponse result = m_WarehouseImplementation.DeleteProductVariant(parameters);
-                return result;
+                return m_WarehouseImplementation.DeleteProductVariant(parameters);
             });
             ResponseHandler.Handle(response);
             return response;
@@ -109,8 +101,7 @@ namespace Sklepy.BaseLinker.Throttling
         {
             GetCategoriesResponse response = m_Semaphore.Run(() =>
             {
-                GetCategoriesResponse result = m_WarehouseImplementation.GetCategories(parameters);
-                return result;
+                return m_WarehouseImplementation.GetCategories(parameters);
             });
             ResponseHandler.Handle(response);
             return response;
@@ -124,8 +115,7 @@ namespace Sklepy.BaseLinker.Throttling
         {
             GetProductsDataResponse response = m_Semaphore.Run(() =>
             {
-                GetProductsDataResponse result = m_WarehouseImplementation.GetProductsData(parameters);
-                return result;
+                return m_WarehouseImplementation.GetProductsData(parameters);
             });
             ResponseHandler.Handle(response);
             return response;
@@ -135,8 +125,7 @@ namespace Sklepy.BaseLinker.Throttling
         {
             GetProductsListResponse response = m_Semaphore.Run(() =>
             {
-                GetProductsListResponse result = m_WarehouseImplementation.GetProductsList(parameters);
-                return result;
+                return m_WarehouseImplementation.GetProductsList(parameters);
             });
             ResponseHandler.Handle(response);
             return response;
@@ -146,8 +135,7 @@ namespace Sklepy.BaseLinker.Throttling
         {
             GetProductsQuantityResponse response = m_Semaphore.Run(() =>
             {
-                GetProductsQuantityResponse result = m_WarehouseImplementation.GetProductsQuantity(parameters);
-                return result;
+                return m_WarehouseImplementation.GetProductsQuantity(parameters);
             });
             ResponseHandler.Handle(response);
             return response;
@@ -157,8 +145,7 @@ namespace Sklepy.BaseLinker.Throttling
         {
             GetProductsPricesResponse response = m_Semaphore.Run(() =>
             {
-                GetProductsPricesResponse result = m_WarehouseImplementation.GetProductsPrices(parameters);
-                return result;
+                return m_WarehouseImplementation.GetProductsPrices(parameters);
             });
             ResponseHandler.Handle(response);
             return response;
@@ -172,8 +159,7 @@ namespace Sklepy.BaseLinker.Throttling
         {
             UpdateProductsQuantityResponse response = m_Semaphore.Run(() =>
             {
-                UpdateProductsQuantityResponse result = m_WarehouseImplementation.UpdateProductsQuantity(parameters);
-                return result;
+                return m_WarehouseImplementation.UpdateProductsQuantity(parameters);
             });
             ResponseHandler.Handle(response);
             return response;
@@ -183,8 +169,7 @@ namespace Sklepy.BaseLinker.Throttling
         {
             UpdateProductsPricesResponse response = m_Semaphore.Run(() =>
             {
-                UpdateProductsPricesResponse result = m_WarehouseImplementation.UpdateProductsPrices(parameters);
-                return result;
+                return m_WarehouseImplementation.UpdateProductsPrices(parameters);
             });
             ResponseHandler.Handle(response);
             return response;
