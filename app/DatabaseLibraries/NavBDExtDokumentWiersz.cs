@@ -79,8 +79,7 @@ namespace DatabaseLibraries
             var rindeksy = wyrazenie.ToString(0, wyrazenie.Length - 1);
             this.PageSize = int.MaxValue;
             this.SetFilter(string.Format(" Id in ({0})", rindeksy));
-            var lst = this.FirstPage().Rows.OfType<DataRow>().ToList();
-            return lst;
+            return this.FirstPage().Rows.OfType<DataRow>().ToList();
         }
     }
 }

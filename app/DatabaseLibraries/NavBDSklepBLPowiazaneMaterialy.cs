@@ -38,8 +38,7 @@ namespace DatabaseLibraries
         {
             SetFilter(string.Format("material_id = {0} AND BaseLinkerStorageId = '{1}' AND Deleted = 0", idMaterialu, EscapeSql(basLinkerStorageId)));
             var r = from DataRow row in FirstPage().Rows select row;
-            var l = r.ToList();
-            return l;
+            return r.ToList();
         }
         public System.Data.DataRow DajPowiazanyMaterial(string baseLinkerStorageId, string baseLinkerProductId, string baseLinkerVariantId)
         {
@@ -78,8 +77,7 @@ namespace DatabaseLibraries
         {
             SetFilter("Deleted = 0 AND BaseLinkerStorageId = '" + EscapeSql(baseLinkerStorageId) + "'");
             var r = from DataRow row in FirstPage().Rows select row;
-            var l = r.ToList();
-            return l;
+            return r.ToList();
         }
         public void UsunPowiazanie(int idPowiazania)
         {

@@ -47,8 +47,7 @@ namespace DatabaseLibraries
         {
             DataTable tab = DajTabelePozycji(idFaktury);
 
-            List<DataRow> lst = tab.Rows.OfType<DataRow>().ToList();
-            return lst;
+            return tab.Rows.OfType<DataRow>().ToList();
         }
 
         public DataTable DajTabelePozycji(int idFaktury)
