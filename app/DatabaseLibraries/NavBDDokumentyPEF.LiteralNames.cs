@@ -75,8 +75,7 @@ namespace DatabaseLibraries
         public DataRow DajDokument(int idDokumentu)
         {
             // Indexing Rows[0] throws if no row has this ID. Callers must pass an existing ID.
-            DataRow wiersz = GetRow(idDokumentu).Tables[TableName].Rows[0];
-            return wiersz;
+            return GetRow(idDokumentu).Tables[TableName].Rows[0];
         }
 
         /// <summary>
@@ -85,8 +84,7 @@ namespace DatabaseLibraries
         public DataRow DajDokument(Guid guid)
         {
             // Throws in the same way when no row carries this Guid.
-            DataRow wiersz = GetRow("Guid", guid).Tables[TableName].Rows[0];
-            return wiersz;
+            return GetRow("Guid", guid).Tables[TableName].Rows[0];
         }
 
         /// <summary>

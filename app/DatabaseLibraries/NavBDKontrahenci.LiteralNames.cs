@@ -285,8 +285,7 @@ namespace DatabaseLibraries
 
         public DataRow DajKontrahenta(Guid guid)
         {
-            var rows = GetRow("Guid", guid).Tables[TableName].Rows[0];
-            return rows;
+            return GetRow("Guid", guid).Tables[TableName].Rows[0];
         }
 
         public void SetFilter(CFiltrKontrahentow filtrKontrahentow)

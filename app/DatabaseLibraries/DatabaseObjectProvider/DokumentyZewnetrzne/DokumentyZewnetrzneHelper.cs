@@ -320,8 +320,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne
       faktura.Dokument.ConvertInstance(dokumentZewnetrzny);
       faktura.Pozycje.ConvertInstance(dokumentZewnetrzny);
       faktura.Przelicz();
-      FakturaProforma output = FakturaProforma.ZapiszFakture(faktura);
-      return output;
+      return FakturaProforma.ZapiszFakture(faktura);
     }
 
     private static Rachunek UtworzRachunek(DokumentZewnetrzny dokumentZewnetrzny)
@@ -330,8 +329,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne
       rachunek.Dokument.ConvertInstance(dokumentZewnetrzny);
       rachunek.Pozycje.ConvertInstance(dokumentZewnetrzny);
       rachunek.Przelicz();
-      Rachunek output = Rachunek.ZapiszRachunek(rachunek);
-      return output;
+      return Rachunek.ZapiszRachunek(rachunek);
     }
 
     /// <summary>
@@ -383,8 +381,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyZewnetrzne
       zlecenie.Dokument.ConvertInstance(dokumentZewnetrzny);
       zlecenie.Pozycje.ConvertInstance(dokumentZewnetrzny);
       zlecenie.Przelicz();
-      Zlecenie output = Zlecenie.ZapiszZlecenie(zlecenie);
-      return output;
+      return Zlecenie.ZapiszZlecenie(zlecenie);
     }
 
     /// <summary>

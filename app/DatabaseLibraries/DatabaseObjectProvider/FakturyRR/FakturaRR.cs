@@ -191,8 +191,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyRR
         public string ToModelPreviewXml()
         {
             var xmls = new UniversalXmlSerializer();
-            string result = xmls.Serialize(this.Dokument);
-            return result;
+            return xmls.Serialize(this.Dokument);
         }
 
 
