@@ -309,8 +309,7 @@ namespace Wydruki
             // The register is built from invoices, bills, corrections, advance invoices, final
             // invoices and receipt lines, all selected with the same date, entity, contractor and
             // OSS criteria.
-            CRejestrSprzedazyVAT baza = new CRejestrSprzedazyVAT(FakturySprzedazy, PozycjeRachunkow, KorektySprzedazy, FakturyZaliczkowe, FakturyKoncowe, PozycjeParagonow, filtr);
-            return baza;
+            return new CRejestrSprzedazyVAT(FakturySprzedazy, PozycjeRachunkow, KorektySprzedazy, FakturyZaliczkowe, FakturyKoncowe, PozycjeParagonow, filtr);
         }
 
         private static List<int> PobierzIdDokumentow(CFiltrDokumentowSprzedazy filtr)

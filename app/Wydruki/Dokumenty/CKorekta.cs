@@ -217,8 +217,7 @@ namespace Wydruki.Dokumenty
 
         public CWierszWyceny DajWierszWycenyKorekty(int numer)
         {
-            CWierszWyceny wiersz = DajWierszWyceny(CorrectionRows[numer], WartoscKorektyBrutto, licznikKorekty);
-            return wiersz;
+            return DajWierszWyceny(CorrectionRows[numer], WartoscKorektyBrutto, licznikKorekty);
         }
 
         private static CWierszWyceny DajWierszWyceny(DataRow pozycja, bool wartoscBrutto, LicznikCen licznik)

@@ -34,24 +34,21 @@ namespace Wydruki.Projektowanie
             // Only the calendar date of the document is passed, with the time of day dropped, so
             // the statement is built for the whole sale day.
             DateTime dataSprzedazy = dok.Dokument.Data.Date;
-            List<PozycjaSprzedazy> zestawienie = ZestawieniaMagazynowe.DajZestawienieSprzedazyDlaWZ(dok, dataSprzedazy);
-            return zestawienie;
+            return ZestawieniaMagazynowe.DajZestawienieSprzedazyDlaWZ(dok, dataSprzedazy);
         }
 
         private static List<PozycjaSprzedazy> BuildRwSalesItems(DokumentRW dok)
         {
             // The time part is dropped here too, as for WZ.
             DateTime dataSprzedazy = dok.Dokument.Data.Date;
-            List<PozycjaSprzedazy> zestawienie = ZestawieniaMagazynowe.DajZestawienieSprzedazyDlaRW(dok, dataSprzedazy);
-            return zestawienie;
+            return ZestawieniaMagazynowe.DajZestawienieSprzedazyDlaRW(dok, dataSprzedazy);
         }
 
         private static List<PozycjaSprzedazy> BuildMmSalesItems(DokumentMM dok)
         {
             // The time part is dropped here too, as for WZ.
             DateTime dataSprzedazy = dok.Dokument.Data.Date;
-            List<PozycjaSprzedazy> zestawienie = ZestawieniaMagazynowe.DajZestawienieSprzedazyDlaMM(dok, dataSprzedazy);
-            return zestawienie;
+            return ZestawieniaMagazynowe.DajZestawienieSprzedazyDlaMM(dok, dataSprzedazy);
         }
 
         /// <summary>
