@@ -80,8 +80,7 @@ namespace FormMain {
 			// This total runs from the first entry to the last, separate from
 			// TotalStart/TotalStop.
 			stringBuilder.AppendLine(r.a(-1386922886) + (System.Linq.Enumerable.Last<TimeLogger.TimestampEntry>(TimeLogger.entries).GetTimestamp() - System.Linq.Enumerable.First<TimeLogger.TimestampEntry>(TimeLogger.entries).GetTimestamp()).TotalMilliseconds.ToString(r.a(-1386922931)));
-			string result = stringBuilder.ToString();
-			return result;
+			return stringBuilder.ToString();
 		}
 
 		public static void TotalStart() {

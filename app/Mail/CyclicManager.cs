@@ -103,8 +103,7 @@ namespace Mail
 		{
 			// A document without a receiver always goes to the client, whatever the global setting
 			// says.
-			OdbiorcaWysylkiMaila odbiorcaWysylkiMaila = ( IDOdbiorcy.HasValue ) ? CCommonSettings.SposobWysylkiMaila : OdbiorcaWysylkiMaila.TylkoNabywca;
-			return odbiorcaWysylkiMaila;
+			return ( IDOdbiorcy.HasValue ) ? CCommonSettings.SposobWysylkiMaila : OdbiorcaWysylkiMaila.TylkoNabywca;
 		}
 
 		private static void BackupMailSend( CMail mail )

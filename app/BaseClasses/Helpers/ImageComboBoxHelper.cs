@@ -41,8 +41,7 @@ namespace BaseClasses.Helpers
             // no name has no member and would fail here.
             var attributes = memInfo[0].GetCustomAttributes(typeof(DescriptionAttribute), false);
             // Values without a DescriptionAttribute fall back to the enum member name.
-            string atString = ((DescriptionAttribute)attributes.FirstOrDefault())?.Description ?? typ.ToString();
-            return atString;
+            return ((DescriptionAttribute)attributes.FirstOrDefault())?.Description ?? typ.ToString();
         }
     }
 }

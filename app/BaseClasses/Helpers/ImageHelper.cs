@@ -88,8 +88,7 @@ namespace BaseClasses.Helpers
             var imageScaleFactor = hScaleFactor < vScaleFactor ? hScaleFactor : vScaleFactor;
             var targetImageHeight = Convert.ToInt32(originalImage.Height * imageScaleFactor);
             var targetImageWidth = Convert.ToInt32(originalImage.Width * imageScaleFactor);
-            var final = originalImage.GetThumbnailImage(targetImageWidth, targetImageHeight, () => false, IntPtr.Zero);
-            return final;
+            return originalImage.GetThumbnailImage(targetImageWidth, targetImageHeight, () => false, IntPtr.Zero);
         }
 
         /// <summary>

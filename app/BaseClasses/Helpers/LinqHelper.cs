@@ -10,8 +10,7 @@ namespace BaseClasses.Helpers {
         /// czy żaden z nich nie zakończył się pozytywnym rezultatem.
         /// </summary>
         public static bool NotExist<T>(this IEnumerable<T> collection, Func<T, bool> predicate) {
-            bool result = !collection.Any(predicate);
-            return result;
+            return !collection.Any(predicate);
         }
     }
 }

@@ -56,8 +56,7 @@ namespace Dictionaries.Definitions
         /// </summary>
         public override List<DataGridViewColumn> GetColumnsForEdit()
         {
-            var mColumns = new List<DataGridViewColumn>();
-            return mColumns;
+            return new List<DataGridViewColumn>();
         }
 
         /// <summary>

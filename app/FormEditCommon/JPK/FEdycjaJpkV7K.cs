@@ -814,8 +814,7 @@ namespace FormEditCommon.JPK
             }
             else
             {
-                var sum = transakcjeVAT.Sum(pozycja => pozycja.WartoscNettoPLN);
-                return sum;
+                return transakcjeVAT.Sum(pozycja => pozycja.WartoscNettoPLN);
             }
         }
 
@@ -829,8 +828,7 @@ namespace FormEditCommon.JPK
             }
             else
             {
-                var sum = transakcjeVAT.Sum(pozycja => pozycja.WartoscVatPLN);
-                return sum;
+                return transakcjeVAT.Sum(pozycja => pozycja.WartoscVatPLN);
             }
         }
 

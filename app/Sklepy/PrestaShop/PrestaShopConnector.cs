@@ -99,8 +99,7 @@ namespace Sklepy.PrestaShop
             }
             catch (Exception exception)
             {
-                var result = new ImportResult { Exception = exception };
-                return result;
+                return new ImportResult { Exception = exception };
             }
         }
 

@@ -525,8 +525,7 @@ namespace Sklepy.PrestaShop.Exports
 
         private ProductModel NewEmptyProduct()
         {
-            var clone = m_EmptyProduct.Value.Clone();
-            return clone;
+            return m_EmptyProduct.Value.Clone();
         }
 
         private Dictionary<int, decimal> GetQuantitiesInWarehouse(int warehouseId)
