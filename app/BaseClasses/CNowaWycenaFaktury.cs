@@ -232,8 +232,7 @@ namespace BaseClasses
                 do
                 {
                     handler2 = handler;
-                    EventHandler<ZmianaZaplaconoEventArgs> value2 = (EventHandler<ZmianaZaplaconoEventArgs>)Delegate.Combine(handler2, value);
-                    handler = Interlocked.CompareExchange<EventHandler<ZmianaZaplaconoEventArgs>>(ref this.fZmianaZaplacono, value2, handler2);
+                    handler = Interlocked.CompareExchange<EventHandler<ZmianaZaplaconoEventArgs>>(ref this.fZmianaZaplacono, (EventHandler<ZmianaZaplaconoEventArgs>)Delegate.Combine(handler2, value), handler2);
                 }
                 while (handler != handler2);
             }
@@ -244,8 +243,7 @@ namespace BaseClasses
                 do
                 {
                     handler2 = handler;
-                    EventHandler<ZmianaZaplaconoEventArgs> value2 = (EventHandler<ZmianaZaplaconoEventArgs>)Delegate.Remove(handler2, value);
-                    handler = Interlocked.CompareExchange<EventHandler<ZmianaZaplaconoEventArgs>>(ref this.fZmianaZaplacono, value2, handler2);
+                    handler = Interlocked.CompareExchange<EventHandler<ZmianaZaplaconoEventArgs>>(ref this.fZmianaZaplacono, (EventHandler<ZmianaZaplaconoEventArgs>)Delegate.Remove(handler2, value), handler2);
                 }
                 while (handler != handler2);
             }
@@ -260,8 +258,7 @@ namespace BaseClasses
                 do
                 {
                     handler2 = handler;
-                    EventHandler<ZmianaLiczbyWierszyEventArgs> value2 = (EventHandler<ZmianaLiczbyWierszyEventArgs>)Delegate.Combine(handler2, value);
-                    handler = Interlocked.CompareExchange(ref this.fZmianaLiczbyWierszy, value2, handler2);
+                    handler = Interlocked.CompareExchange(ref this.fZmianaLiczbyWierszy, (EventHandler<ZmianaLiczbyWierszyEventArgs>)Delegate.Combine(handler2, value), handler2);
                 }
                 while (handler != handler2);
             }
@@ -272,8 +269,7 @@ namespace BaseClasses
                 do
                 {
                     handler2 = handler;
-                    EventHandler<ZmianaLiczbyWierszyEventArgs> value2 = (EventHandler<ZmianaLiczbyWierszyEventArgs>)Delegate.Remove(handler2, value);
-                    handler = Interlocked.CompareExchange(ref this.fZmianaLiczbyWierszy, value2, handler2);
+                    handler = Interlocked.CompareExchange(ref this.fZmianaLiczbyWierszy, (EventHandler<ZmianaLiczbyWierszyEventArgs>)Delegate.Remove(handler2, value), handler2);
                 }
                 while (handler != handler2);
             }

@@ -351,8 +351,7 @@ namespace CommonControls
 					{
 						if (Text[0] == '=' || Text[Text.Length - 1] == '=')
 						{
-							decimal num = this.reader.Calculate(text);
-							return Math.Round(Convert.ToDecimal(num), PamietajCyfr);
+							return Math.Round(Convert.ToDecimal(this.reader.Calculate(text)), PamietajCyfr);
 						}
 						decimal num2 = this.reader.Calculate(text);
 						num2 = Math.Round(num2, PamietajCyfr);
@@ -508,8 +507,7 @@ namespace CommonControls
 						// whatever ZamienNaLiczbe says.
 						if (Text[0] == '=' || Text[Text.Length - 1] == '=')
 						{
-							decimal result = reader.Calculate(value);
-							Wartosc = Math.Round(result, PamietajCyfr);
+							Wartosc = Math.Round(reader.Calculate(value), PamietajCyfr);
 						}
 						else
 						{

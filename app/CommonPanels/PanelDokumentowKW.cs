@@ -502,8 +502,7 @@ namespace CommonPanels
 			// No counted document and a positive paid amount adds a new unsaved one (ID -1).
 			// Exactly one counted gets updated. Two or more are left as they are. A paid amount of
 			// zero creates nothing.
-			int num = DBKwWPowiazaneLista.Count((DokumentPaneluKW x) => x.WliczDoWyceny);
-			switch (num)
+			switch (DBKwWPowiazaneLista.Count((DokumentPaneluKW x) => x.WliczDoWyceny))
 			{
 			case 0:
 				if (dokument.WartoscZaplacona > decimal.Zero)

@@ -226,8 +226,7 @@ namespace CommonPanels
             using Resolvable<IEdycjaPZ> preview = DependencyContainer.Resolve<IEdycjaPZ>();
             preview.Instance.DocumentEdit(idDokumentu);
             // The dialog is modal. The data is reloaded only when the user confirms with OK.
-            DialogResult result = preview.Instance.ShowDialog();
-            if (result == DialogResult.OK)
+            if (preview.Instance.ShowDialog() == DialogResult.OK)
             {
                 // The edited document may sit in either list, so the provider reloads it and both
                 // grids are redrawn.

@@ -641,8 +641,7 @@ namespace DialogsCommon
             // WyborMaterialu event, so callers must not assume a selection.
             if (gridView1.FocusedRowHandle >= 0)
             {
-                DataRow dataRow = gridView1.GetDataRow(gridView1.FocusedRowHandle);
-                OnWyborMaterialu(dataRow);
+                OnWyborMaterialu(gridView1.GetDataRow(gridView1.FocusedRowHandle));
             }
             DialogResult = DialogResult.OK;
             Close();

@@ -198,8 +198,7 @@ namespace FormEditInvoice
         /// </summary>
         private void cbTrybZmiany_SelectedValueChanged(Object sender, EventArgs e)
         {
-            Int32 value = DataGettingHelper.ToInt(cbTrybZmiany.EditValue);
-            switch (value)
+            switch (DataGettingHelper.ToInt(cbTrybZmiany.EditValue))
             {
                 case 0:
                     break;

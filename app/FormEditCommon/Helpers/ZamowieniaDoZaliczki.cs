@@ -43,8 +43,7 @@ namespace FormEditCommon.Helpers
                 {
                     using (var drukarnia = new Drukarnia(WaitMessage.Show))
                     {
-                        var result = drukarnia.WydrukZamowienie(idZamowienia, Drukarnia.PrintAction.Print);
-                        if (result == Drukarnia.PrintActionResult.Printed)
+                        if (drukarnia.WydrukZamowienie(idZamowienia, Drukarnia.PrintAction.Print) == Drukarnia.PrintActionResult.Printed)
                         {
                             // The printed flag is set only after a confirmed print, so a cancelled
                             // print dialog does not mark the order as printed.

@@ -42,8 +42,7 @@ namespace FormEditCommon.Helpers
                 {
                     using (var drukarnia = new Drukarnia(WaitMessage.Show))
                     {
-                        var result = drukarnia.WydrukZamowienieTowaru(idZamowienia, Drukarnia.PrintAction.Print);
-                        if (result == Drukarnia.PrintActionResult.Printed)
+                        if (drukarnia.WydrukZamowienieTowaru(idZamowienia, Drukarnia.PrintAction.Print) == Drukarnia.PrintActionResult.Printed)
                         {
                             bdZamowienia.UstawPoleBitowe(idZamowienia, Constans.Columns.ZamowienieTowaru.Wydrukowano, true);
                             return true;

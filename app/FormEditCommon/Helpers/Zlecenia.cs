@@ -56,8 +56,7 @@ namespace FormEditCommon.Helpers
                 {
                     using (var drukarnia = new Drukarnia(WaitMessage.Show))
                     {
-                        var result = drukarnia.WydrukZlecenie(idZlecenia, Drukarnia.PrintAction.Print);
-                        if (result == Drukarnia.PrintActionResult.Printed)
+                        if (drukarnia.WydrukZlecenie(idZlecenia, Drukarnia.PrintAction.Print) == Drukarnia.PrintActionResult.Printed)
                         {
                             bd.UstawPoleBitowe(idZlecenia, Constans.Columns.Zlecenie.Wydrukowano, true);
                             return true;

@@ -213,8 +213,7 @@ namespace FormEditCommon.JPK
             // falls through to the base class.
             if (fieldName == "WariantFormularza")
             {
-                var str = value?.ToString();
-                switch (str)
+                switch (value?.ToString())
                 {
                     case "OF":
                         return "Obowiązek identyfikacji osoby fizycznej";

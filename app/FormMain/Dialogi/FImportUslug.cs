@@ -113,8 +113,7 @@ namespace FormMain.Dialogi
                     // Making the page as large as possible lets FirstPage return every service at
                     // once.
                     bdUslugi.PageSize = Int32.MaxValue;
-                    var dataTable = bdUslugi.FirstPage();
-                    this.services = dataTable.Rows.Cast<System.Data.DataRow>().Select(CUsluga.UtworzDokument).ToList();
+                    this.services = bdUslugi.FirstPage().Rows.Cast<System.Data.DataRow>().Select(CUsluga.UtworzDokument).ToList();
                 }
             }
             return this.services;

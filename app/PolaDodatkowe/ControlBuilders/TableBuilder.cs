@@ -149,8 +149,7 @@ namespace PolaDodatkowe.ControlBuilders
                     // created before the column existed.
                     if (e.Row is Dictionary<string, object> row && row.ContainsKey(e.Column.FieldName))
                     {
-                        object value = row[e.Column.FieldName];
-                        e.Value = value;
+                        e.Value = row[e.Column.FieldName];
                     }
                 }
                 else if (e.IsSetData)

@@ -31,8 +31,7 @@ namespace Sklepy.BaseLinker.Helpers
         {
             using (var nav = new NavBDSklepBLZamowienia())
             {
-                var dataRow = nav.DajZamowienie(idZamowieniaBL);
-                return ZamowienieBL.WczytajZamowienie(DataGettingHelper.ToInt(dataRow["ID"]));
+                return ZamowienieBL.WczytajZamowienie(DataGettingHelper.ToInt(nav.DajZamowienie(idZamowieniaBL)["ID"]));
             }
         }
 

@@ -413,8 +413,7 @@ namespace Wydruki.RaportyPDF.Nowe
 					// The amount is written in minor units: 1234.567 rounds to 1234.57, then times
 					// 100 gives 123457. Amounts above int.MaxValue / 100 (about 21.47 million)
 					// make Convert.ToInt32 throw.
-					string value = Convert.ToInt32(BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100m).ToString(FakturaMarzaStale.rYKgbSmBkrW5h);
-					stringBuilder.Append(value);
+					stringBuilder.Append(Convert.ToInt32(BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100m).ToString(FakturaMarzaStale.rYKgbSmBkrW5h));
 					stringBuilder.Append('|');
 					string text3 = faktura.OpisFaktury[FakturaMarzaStale.xKkXpg7DYO2bv].ToString();
 					// Only the first line of the seller name is used. A name that starts with a
@@ -600,8 +599,7 @@ namespace Wydruki.RaportyPDF.Nowe
 			totalValueCell.Text = brutto.ToString(FakturaMarzaStale.dgXlbteqNh0Va);
 			// The amount in words is built from the same gross after discount as the total cell,
 			// so the two always agree.
-			string text2 = string.Format(FakturaMarzaStale.zdwOV788Gq9vN, Liczby.Slownie(brutto), text);
-			amountInWordsCell.Text = text2;
+			amountInWordsCell.Text = string.Format(FakturaMarzaStale.zdwOV788Gq9vN, Liczby.Slownie(brutto), text);
 			paidValueLabel.Text = paid.ToString(FakturaMarzaStale.dgXlbteqNh0Va);
 			dueValueLabel.Text = toPay.ToString(FakturaMarzaStale.dgXlbteqNh0Va);
 		}
