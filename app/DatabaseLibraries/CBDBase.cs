@@ -104,8 +104,7 @@ namespace DatabaseLibraries
         /// </summary>
         public static string PreviewNextFormattedNumber(OpcjeNumeracji opcje)
         {
-            KompletNumerowDokumentu result = GetNewDocumentNumber(opcje, true);
-            return result.NumerSformatowany;
+            return GetNewDocumentNumber(opcje, true).NumerSformatowany;
         }
 
         /// <summary>

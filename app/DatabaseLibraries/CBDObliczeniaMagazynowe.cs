@@ -199,8 +199,7 @@ namespace DatabaseLibraries
       // The list follows the row order of DajHistorieMaterialu, so StanNarastajaco grows in list
       // order.
       DataSet ds = DajHistorieMaterialu( idTowaru, idMagazynu );
-      DataTable dataTable = ds.Tables[ "Table" ];
-      foreach ( DataRow rowPozycjaHistoriiTowaru in dataTable.Rows )
+      foreach ( DataRow rowPozycjaHistoriiTowaru in ds.Tables[ "Table" ].Rows )
         result.Add( UtworzPozycjeHistorii( rowPozycjaHistoriiTowaru ) );
       #endregion
       return result;

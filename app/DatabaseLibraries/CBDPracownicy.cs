@@ -650,8 +650,7 @@ namespace DatabaseLibraries
                 foreach (DataRow row in GetData(idMagazynu, idMaterialu, d2.AddDays(1.0)).Rows)
                 {
                     var extractedDate = (DateTime) row["Data"];
-                    var num2 = row["Ilosc"].ToDecimalRounded(6);
-                    num += num2;
+                    num += row["Ilosc"].ToDecimalRounded(6);
                     if (num < decimal.Zero)
                     {
                         return false;
@@ -700,8 +699,7 @@ namespace DatabaseLibraries
                 foreach (DataRow row in GetData(idMagazynu, idMaterialu, d2.AddDays(1.0)).Rows)
                 {
                     var extractedDate = (DateTime) row["Data"];
-                    var num2 = row["Ilosc"].ToDecimalRounded(6);
-                    num += num2;
+                    num += row["Ilosc"].ToDecimalRounded(6);
                     if (num < decimal.Zero)
                     {
                         return false;
@@ -755,8 +753,7 @@ namespace DatabaseLibraries
             foreach (DataRow row in GetData(idMagazynu, idMaterialu, data.Date.AddDays(1.0)).Rows)
             {
                 var extractedDate = (DateTime) row["Data"];
-                var num2 = row["Ilosc"].ToDecimalRounded(6);
-                num += num2;
+                num += row["Ilosc"].ToDecimalRounded(6);
                 if (num < decimal.Zero)
                 {
                     return false;

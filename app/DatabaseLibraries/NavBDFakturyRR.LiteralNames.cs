@@ -433,8 +433,7 @@ namespace DatabaseLibraries
                 // When the line holds no invoices, the GMR number is set from 0.
                 if (obj != DBNull.Value)
                 {
-                    int num = (int)obj;
-                    m_Command.CommandText = $"SELECT MAX(NumerGMR) FROM {TableName} WITH (ROWLOCK, XLOCK) WHERE iIDNaglowka <> {num}";
+                    m_Command.CommandText = $"SELECT MAX(NumerGMR) FROM {TableName} WITH (ROWLOCK, XLOCK) WHERE iIDNaglowka <> {(int)obj}";
                     obj = m_Command.ExecuteScalar();
                     // When no other row has a NumerGMR, nothing is updated.
                     if (obj != DBNull.Value)

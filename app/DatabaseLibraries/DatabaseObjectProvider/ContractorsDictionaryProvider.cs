@@ -22,8 +22,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider
             {
                 foreach (DataRow dr in nav.FirstPage().Rows)
                 {
-                    var k = CKontrahent.UtworzDokument(dr);
-                    allCnt.Add(k);
+                    allCnt.Add(CKontrahent.UtworzDokument(dr));
                 }
             }
         }

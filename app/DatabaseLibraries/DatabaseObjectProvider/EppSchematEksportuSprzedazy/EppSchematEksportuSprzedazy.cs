@@ -49,8 +49,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.EppSchematEksportuSprzedazy
             {
                 // The soonest-expiring rule wins. With end dates on the 10th, on the 20th and
                 // none, the 15th gives the 20th. Ties keep load order.
-                var result = schematGr.OrderBy(a => a.DataDo ?? DateTime.MaxValue).First();
-                schematyRetVal.Add(result);
+                schematyRetVal.Add(schematGr.OrderBy(a => a.DataDo ?? DateTime.MaxValue).First());
             }
             return schematyRetVal;
         }

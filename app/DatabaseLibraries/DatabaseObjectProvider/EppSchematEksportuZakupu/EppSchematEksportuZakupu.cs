@@ -32,8 +32,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.EppSchematEksportuZakupu
             {
                 // The rule that expires soonest is kept, one per TransakcjaRejestr. On equal end
                 // dates the first loaded one wins.
-                var result = schematGr.OrderBy(a => a.DataDo ?? DateTime.MaxValue).First();
-                schematyRetVal.Add(result);
+                schematyRetVal.Add(schematGr.OrderBy(a => a.DataDo ?? DateTime.MaxValue).First());
             }
 
             return schematyRetVal;

@@ -190,8 +190,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.NotyOdsetkowe
 
         public string ToModelPreviewXml()
         {
-            UniversalXmlSerializer s = new UniversalXmlSerializer();
-            return s.Serialize(Dokument);
+            return new UniversalXmlSerializer().Serialize(Dokument);
             
         }
     }

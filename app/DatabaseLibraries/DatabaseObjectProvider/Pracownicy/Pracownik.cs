@@ -50,8 +50,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Pracownicy
             var pracownik = new Pracownik();
             using (NavBDPracownicy navBD = new NavBDPracownicy(wczytajZdjecie))
             {
-                var dataRow = navBD.DajPracownika(idPracownika);
-                pracownik.Dokument = CPracownik.UtworzDokument(dataRow);
+                pracownik.Dokument = CPracownik.UtworzDokument(navBD.DajPracownika(idPracownika));
             }
 
             pracownik.PolaDodatkowe.AddRange(PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Pracownik, pracownik.Dokument.Guid));
@@ -64,8 +63,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Pracownicy
             var pracownik = new Pracownik();
             using (NavBDPracownicy navBD = new NavBDPracownicy(wczytajZdjecie))
             {
-                var dataRow = navBD.DajPracownika(guidPracownika);
-                pracownik.Dokument = CPracownik.UtworzDokument(dataRow);
+                pracownik.Dokument = CPracownik.UtworzDokument(navBD.DajPracownika(guidPracownika));
             }
 
             pracownik.PolaDodatkowe.AddRange(PolaDodatkoweHelper.WczytajPolaDodatkoweDoDokumentu(PolaDodatkoweTypDokumentu.Pracownik, pracownik.Dokument.Guid));

@@ -199,8 +199,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.SklepBL
 
         public string ToModelPreviewXml()
         {
-            UniversalXmlSerializer s = new UniversalXmlSerializer();
-            return s.Serialize(Dokument);
+            return new UniversalXmlSerializer().Serialize(Dokument);
         }
 
         public List<CPozycjaZamowieniaBL> Pozycje { get; private set; }

@@ -36,8 +36,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.SzablonyMaili
             var szablon = new SzablonMaila();
             using (var navSzablonMaila = new NavBDSzablonyMaili())
             {
-                System.Data.DataRow dataRow = navSzablonMaila.DajSzablon(guid);
-                szablon.Zaladuj(CSzablonMaila.UtworzDokument(dataRow));
+                szablon.Zaladuj(CSzablonMaila.UtworzDokument(navSzablonMaila.DajSzablon(guid)));
             }
             return szablon;
         }
@@ -47,8 +46,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.SzablonyMaili
             var szablon = new SzablonMaila();
             using (var navSzablonMaila = new NavBDSzablonyMaili())
             {
-                System.Data.DataRow dataRow = navSzablonMaila.DajSzablon(id);
-                szablon.Zaladuj(CSzablonMaila.UtworzDokument(dataRow));
+                szablon.Zaladuj(CSzablonMaila.UtworzDokument(navSzablonMaila.DajSzablon(id)));
             }
             return szablon;
         }

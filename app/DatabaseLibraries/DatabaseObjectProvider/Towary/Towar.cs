@@ -61,8 +61,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Towary
             var towar = new Towar();
             using (var s = new NavBDMaterialy(true, false))
             {
-                var dataRow = s.DajTowar(idTowaru);
-                towar.Dokument = CMaterial.UtworzDokument(dataRow);
+                towar.Dokument = CMaterial.UtworzDokument(s.DajTowar(idTowaru));
                 
             }
 
@@ -77,8 +76,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Towary
             var towar = new Towar();
             using (var s = new NavBDMaterialy(true, false))
             {
-                var dataRow = s.DajTowar(guidTowaru);
-                towar.Dokument = CMaterial.UtworzDokument(dataRow);
+                towar.Dokument = CMaterial.UtworzDokument(s.DajTowar(guidTowaru));
                 
             }
 
@@ -171,8 +169,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Towary
             Dokument.Ceny.Clear();
             using (var s = new NavBDMaterialyCeny())
             {
-                var dataTable = s.DajCenyDoTowaru(Dokument.Id);
-                foreach (DataRow dataRow in dataTable.Rows)
+                foreach (DataRow dataRow in s.DajCenyDoTowaru(Dokument.Id).Rows)
                 {
                     Dokument.Ceny.Add(CenaTowaru.UtworzDokument(dataRow));
                 }

@@ -42,8 +42,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Uslugi
             var usluga = new Usluga();
             using (var s = new NavBDUslugi())
             {
-                var dataRow = s.DajUsluge(idUslugi);
-                usluga.Dokument = CUsluga.UtworzDokument(dataRow);
+                usluga.Dokument = CUsluga.UtworzDokument(s.DajUsluge(idUslugi));
             }
 
             return usluga;
@@ -54,8 +53,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Uslugi
             var usluga = new Usluga();
             using (var s = new NavBDUslugi())
             {
-                var dataRow = s.DajUsluge(guidUslugi);
-                usluga.Dokument = CUsluga.UtworzDokument(dataRow);
+                usluga.Dokument = CUsluga.UtworzDokument(s.DajUsluge(guidUslugi));
             }
 
             return usluga;
