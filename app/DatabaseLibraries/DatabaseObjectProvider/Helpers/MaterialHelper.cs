@@ -53,8 +53,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
         {
             using (NavBDMaterialy navBDMaterialy = new NavBDMaterialy(true, false))
             {
-                CMaterial czm = navBDMaterialy.DajMaterial(id);
-                return czm;
+                return navBDMaterialy.DajMaterial(id);
             }
         }
         /// <summary>
@@ -66,8 +65,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
         {
             using (NavBDMaterialy navBDMaterialy = new NavBDMaterialy(true, false))
             {
-                CMaterial czm = navBDMaterialy.DajMaterial(guid);
-                return czm;
+                return navBDMaterialy.DajMaterial(guid);
             }
         }
     }
