@@ -97,8 +97,7 @@ namespace Dalbeno.OAuth2.MicrosoftGraph
 				// handler and comes back as a failed result.
 				var request = new RefreshTokenRequest { ExpiredToken = token };
 				var refreshedToken = await _refreshTokenRequestHandler.Handle(request, cancellationToken);
-				var result = new RefreshTokenResult(refreshedToken);
-				return result;
+				return new RefreshTokenResult(refreshedToken);
 			}
 			catch(Exception exception)
 			{
@@ -119,8 +118,7 @@ namespace Dalbeno.OAuth2.MicrosoftGraph
 				// exception.
 				var request	= new GetUserInfoRequest { AccessToken = token.AccessToken };
 				var userInfo = await _getUserInfoRequestHandler.Handle(request, cancellationToken);
-				var result = new GetUserInfoResult(userInfo);
-				return result;
+				return new GetUserInfoResult(userInfo);
 			}
 			catch(Exception exception)
 			{

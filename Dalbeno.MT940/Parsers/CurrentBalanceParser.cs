@@ -86,8 +86,7 @@ namespace Dalbeno.MT940.Parsers
             if (!match.Success)
                 return;
 
-            var value = match.Groups[4].Value;
-            model.Value = value.AsDecimal();
+            model.Value = match.Groups[4].Value.AsDecimal();
         }
     }
 }

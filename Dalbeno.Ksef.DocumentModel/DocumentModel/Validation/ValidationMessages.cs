@@ -46,8 +46,7 @@ namespace Dalbeno.Ksef.DocumentModel.DocumentModel.Validation
         {
             int rest = length % 10;
             int restOfHundred = length % 100;
-            var result = rest >= 2 && rest <= 4 && (restOfHundred < 12 || restOfHundred > 14) ? "znaki" : "znaków";
-            return result;
+            return rest >= 2 && rest <= 4 && (restOfHundred < 12 || restOfHundred > 14) ? "znaki" : "znaków";
         }
 
         /// <summary>

@@ -37,8 +37,7 @@ namespace Dalbeno.Jpk.Common.Mapping.JpkDocumentToSchema
             // the last row are still mapped below.
             for (int i = 0; i < jpkTable.Rows.Count - currentListRows; i++)
             {
-                object item = Activator.CreateInstance(itemType);
-                list.Add(item);
+                list.Add(Activator.CreateInstance(itemType));
             }
 
             // Field name becomes "Name[i]", so the section indexer must resolve indexed names to

@@ -37,8 +37,7 @@ namespace Dalbeno.Jpk.V7K.DocumentModel.Extensions
                 throw new System.InvalidOperationException("Couldn't find section 'Deklaracja' in JPK data.");
             }
             JpkField jpkDeclarationField = item4[declarationFieldName];
-            int? value = currentJpk.CalcVatRecordsValueSum(columnValues);
-            jpkDeclarationField.Value = value;
+            jpkDeclarationField.Value = currentJpk.CalcVatRecordsValueSum(columnValues);
         }
 
         /// <summary>
@@ -64,8 +63,7 @@ namespace Dalbeno.Jpk.V7K.DocumentModel.Extensions
                 throw new System.InvalidOperationException("Couldn't find section 'Deklaracja' in JPK data.");
             }
             JpkField jpkDeclarationField = item4[declarationFieldName];
-            int? value = currentJpk.CalcVatRecordsValueSum(columnValues);
-            jpkDeclarationField.Value = value;
+            jpkDeclarationField.Value = currentJpk.CalcVatRecordsValueSum(columnValues);
         }
 
         /// <summary>
