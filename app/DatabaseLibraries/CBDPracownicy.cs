@@ -332,36 +332,36 @@ namespace DatabaseLibraries
             }
             // Apostrophes become underscores. User name and computer name are cut to 50 characters
             // and the IP address to 20 before they are stored.
-            var text = SystemInformation.UserName.Replace('\'', '_');
-            var text2 = SystemInformation.ComputerName.Replace('\'', '_');
-            string text3;
+            var computerUserName = SystemInformation.UserName.Replace('\'', '_');
+            var computerName = SystemInformation.ComputerName.Replace('\'', '_');
+            string ipAddress;
             // A failed IP lookup does not stop the sign-in; the session is logged with an empty
             // address.
             try
             {
-                text3 = GlobalHelper.GetIPAddressOfLocalHost();
+                ipAddress = GlobalHelper.GetIPAddressOfLocalHost();
             }
             catch
             {
-                text3 = string.Empty;
+                ipAddress = string.Empty;
             }
-            if (text.Length > 50)
+            if (computerUserName.Length > 50)
             {
-                text = text.Substring(0, 50);
+                computerUserName = computerUserName.Substring(0, 50);
             }
-            if (text2.Length > 50)
+            if (computerName.Length > 50)
             {
-                text2 = text2.Substring(0, 50);
+                computerName = computerName.Substring(0, 50);
             }
-            if (text3.Length > 20)
+            if (ipAddress.Length > 20)
             {
-                text3 = text3.Substring(0, 20);
+                ipAddress = ipAddress.Substring(0, 20);
             }
             var session = new Session
             {
-                ComputerUserName = text,
-                CompterName = text2,
-                IPAddress = text3,
+                ComputerUserName = computerUserName,
+                CompterName = computerName,
+                IPAddress = ipAddress,
                 LogOn = DateTime.Now,
                 AppUserName = CCommonSettings.CurrentUserProfile.Nazwa,
                 ProgrammID = CCommonSettings.FakturyGuid.ToUpper(),
@@ -379,9 +379,9 @@ namespace DatabaseLibraries
                     // The xlock hint holds an exclusive lock on Sesja until commit, so two
                     // sign-ins cannot read the same maximum and insert the same ID.
                     sqlCmd.CommandText = "select max(ID) from Sesja with (xlock)";
-                    var obj = sqlCmd.ExecuteScalar();
+                    var maxId = sqlCmd.ExecuteScalar();
                     // The new session ID is one more than the current maximum.
-                    session.ID = obj.ToInt(0) + 1;
+                    session.ID = maxId.ToInt(0) + 1;
                     sqlCmd.Parameters.Clear();
                     var r1 = sqlCmd.Parameters.Add(new SqlParameter("@id", SqlDbType.Int));
                     r1.Value = session.ID;
@@ -645,14 +645,14 @@ namespace DatabaseLibraries
             // zero or above.
             if (d2 <= d)
             {
-                var num = DajStanMaterialu(idMagazynu, idMaterialu, d2);
-                num += ilosc;
+                var stan = DajStanMaterialu(idMagazynu, idMaterialu, d2);
+                stan += ilosc;
                 foreach (DataRow row in GetData(idMagazynu, idMaterialu, d2.AddDays(1.0)).Rows)
                 {
                     var extractedDate = (DateTime) row["Data"];
-                    var num2 = row["Ilosc"].ToDecimalRounded(6);
-                    num += num2;
-                    if (num < decimal.Zero)
+                    var iloscWiersza = row["Ilosc"].ToDecimalRounded(6);
+                    stan += iloscWiersza;
+                    if (stan < decimal.Zero)
                     {
                         return false;
                     }
@@ -664,20 +664,20 @@ namespace DatabaseLibraries
                 // day before the old date and walks the movements from the old date on. The
                 // quantity is added only when the first movement dated on or after the new date is
                 // reached, so the days in between are checked without it.
-                var num3 = DajStanMaterialu(idMagazynu, idMaterialu, d.AddDays(-1.0));
+                var stan = DajStanMaterialu(idMagazynu, idMaterialu, d.AddDays(-1.0));
                 var data = GetData(idMagazynu, idMaterialu, d);
-                var flag = false;
+                var czyDodanoIlosc = false;
                 foreach (DataRow row2 in data.Rows)
                 {
                     var dateToAnalyze = (DateTime) row2["Data"];
-                    var num4 = row2["Ilosc"].ToDecimalRounded(6);
-                    if (!flag && dateToAnalyze >= d2)
+                    var iloscWiersza = row2["Ilosc"].ToDecimalRounded(6);
+                    if (!czyDodanoIlosc && dateToAnalyze >= d2)
                     {
-                        num3 += ilosc;
-                        flag = true;
+                        stan += ilosc;
+                        czyDodanoIlosc = true;
                     }
-                    num3 += num4;
-                    if (num3 < decimal.Zero)
+                    stan += iloscWiersza;
+                    if (stan < decimal.Zero)
                     {
                         return false;
                     }
@@ -695,14 +695,14 @@ namespace DatabaseLibraries
             // for a later date.
             if (d2 <= d)
             {
-                var num = DajStanMaterialu(idMagazynu, idMaterialu, d2);
-                num += ilosc;
+                var stan = DajStanMaterialu(idMagazynu, idMaterialu, d2);
+                stan += ilosc;
                 foreach (DataRow row in GetData(idMagazynu, idMaterialu, d2.AddDays(1.0)).Rows)
                 {
                     var extractedDate = (DateTime) row["Data"];
-                    var num2 = row["Ilosc"].ToDecimalRounded(6);
-                    num += num2;
-                    if (num < decimal.Zero)
+                    var iloscWiersza = row["Ilosc"].ToDecimalRounded(6);
+                    stan += iloscWiersza;
+                    if (stan < decimal.Zero)
                     {
                         return false;
                     }
@@ -710,20 +710,20 @@ namespace DatabaseLibraries
             }
             else
             {
-                var num3 = DajStanMaterialu(idMagazynu, idMaterialu, d.AddDays(-1.0));
+                var stan = DajStanMaterialu(idMagazynu, idMaterialu, d.AddDays(-1.0));
                 var data = GetData(idMagazynu, idMaterialu, d);
-                var flag = false;
+                var czyDodanoIlosc = false;
                 foreach (DataRow row2 in data.Rows)
                 {
                     var dateToAnalyze = (DateTime) row2["Data"];
-                    var num4 = row2["Ilosc"].ToDecimalRounded(6);
-                    if (!flag && dateToAnalyze >= d2)
+                    var iloscWiersza = row2["Ilosc"].ToDecimalRounded(6);
+                    if (!czyDodanoIlosc && dateToAnalyze >= d2)
                     {
-                        num3 += ilosc;
-                        flag = true;
+                        stan += ilosc;
+                        czyDodanoIlosc = true;
                     }
-                    num3 += num4;
-                    if (num3 < decimal.Zero)
+                    stan += iloscWiersza;
+                    if (stan < decimal.Zero)
                     {
                         return false;
                     }
@@ -746,18 +746,18 @@ namespace DatabaseLibraries
             // the next day on is then added in date order, and the check fails as soon as the
             // running total drops below zero. Example: stock 10, issue 4 leaves 6, and later rows
             // of 2 and -9 give 8 and then -1, so the result is false.
-            decimal num = DajStanMaterialu(idMagazynu, idMaterialu, data);
-            if (num < ilosc)
+            decimal stan = DajStanMaterialu(idMagazynu, idMaterialu, data);
+            if (stan < ilosc)
             {
                 return false;
             }
-            num -= ilosc;
+            stan -= ilosc;
             foreach (DataRow row in GetData(idMagazynu, idMaterialu, data.Date.AddDays(1.0)).Rows)
             {
                 var extractedDate = (DateTime) row["Data"];
-                var num2 = row["Ilosc"].ToDecimalRounded(6);
-                num += num2;
-                if (num < decimal.Zero)
+                var iloscWiersza = row["Ilosc"].ToDecimalRounded(6);
+                stan += iloscWiersza;
+                if (stan < decimal.Zero)
                 {
                     return false;
                 }
@@ -891,16 +891,16 @@ namespace DatabaseLibraries
             m_Command.Parameters["@data"].Value = date;
             m_Command.Parameters["@idMaterialu"].Value = idMaterialu;
             m_Command.Parameters["@idMagazynu"].Value = idMagazynu;
-            var obj = m_Command.ExecuteScalar();
+            var suma = m_Command.ExecuteScalar();
             // sum() over no matching rows returns NULL, which counts as zero for that kind of
             // movement.
-            if (obj == null || obj == DBNull.Value)
+            if (suma == null || suma == DBNull.Value)
             {
                 return decimal.Zero;
             }
             // Every sum is rounded to 6 decimal places, the same as the row quantities in the
             // balance checks.
-            return obj.ToDecimalRounded(6);
+            return suma.ToDecimalRounded(6);
         }
 
         private DataTable GetData(int idMagazynu, int idMaterialu, DateTime data)

@@ -257,33 +257,33 @@ namespace DatabaseLibraries
 			{
 				throw new EExSesja(m.a(-601889119));
 			}
-			string text = SystemInformation.UserName.Replace('\'', '_');
-			string text2 = SystemInformation.ComputerName.Replace('\'', '_');
-			string text3;
+			string computerUserName = SystemInformation.UserName.Replace('\'', '_');
+			string computerName = SystemInformation.ComputerName.Replace('\'', '_');
+			string ipAddress;
 			try
 			{
-				text3 = GlobalHelper.GetIPAddressOfLocalHost();
+				ipAddress = GlobalHelper.GetIPAddressOfLocalHost();
 			}
 			catch
 			{
-				text3 = string.Empty;
+				ipAddress = string.Empty;
 			}
-			if (text.Length > 50)
+			if (computerUserName.Length > 50)
 			{
-				text = text.Substring(0, 50);
+				computerUserName = computerUserName.Substring(0, 50);
 			}
-			if (text2.Length > 50)
+			if (computerName.Length > 50)
 			{
-				text2 = text2.Substring(0, 50);
+				computerName = computerName.Substring(0, 50);
 			}
-			if (text3.Length > 20)
+			if (ipAddress.Length > 20)
 			{
-				text3 = text3.Substring(0, 20);
+				ipAddress = ipAddress.Substring(0, 20);
 			}
 			Session session = new Session();
-			session.ComputerUserName = text;
-			session.CompterName = text2;
-			session.IPAddress = text3;
+			session.ComputerUserName = computerUserName;
+			session.CompterName = computerName;
+			session.IPAddress = ipAddress;
 			session.LogOn = DateTime.Now;
 			session.AppUserName = CCommonSettings.CurrentUserProfile.Nazwa;
 			session.ProgrammID = CCommonSettings.FakturyGuid.ToUpper();
@@ -547,20 +547,20 @@ namespace DatabaseLibraries
 					return true;
 				}
 			}
-			decimal num = DajStanMaterialu(idMagazynu, idMaterialu, date.AddDays(-1.0));
+			decimal stan = DajStanMaterialu(idMagazynu, idMaterialu, date.AddDays(-1.0));
 			DataTable dataTable = DajRuchyMaterialu(idMagazynu, idMaterialu, date);
-			bool flag = false;
+			bool czyDodanoIlosc = false;
 			foreach (DataRow row2 in dataTable.Rows)
 			{
 				DateTime dateTime = (DateTime)row2[m.a(-601889796)];
-				decimal num2 = DataGettingHelper.ToDecimalRounded(row2[m.a(-601889807)], 6);
-				if (!flag && dateTime >= date2)
+				decimal iloscWiersza = DataGettingHelper.ToDecimalRounded(row2[m.a(-601889807)], 6);
+				if (!czyDodanoIlosc && dateTime >= date2)
 				{
-					num += ilosc;
-					flag = true;
+					stan += ilosc;
+					czyDodanoIlosc = true;
 				}
-				num += num2;
-				if (num < 0m)
+				stan += iloscWiersza;
+				if (stan < 0m)
 				{
 					return false;
 				}
@@ -590,20 +590,20 @@ namespace DatabaseLibraries
 					return true;
 				}
 			}
-			decimal num = DajStanMaterialu(idMagazynu, idMaterialu, date.AddDays(-1.0));
+			decimal stan = DajStanMaterialu(idMagazynu, idMaterialu, date.AddDays(-1.0));
 			DataTable dataTable = DajRuchyMaterialu(idMagazynu, idMaterialu, date);
-			bool flag = false;
+			bool czyDodanoIlosc = false;
 			foreach (DataRow row2 in dataTable.Rows)
 			{
 				DateTime dateTime = (DateTime)row2[m.a(-601889796)];
-				decimal num2 = DataGettingHelper.ToDecimalRounded(row2[m.a(-601889807)], 6);
-				if (!flag && dateTime >= date2)
+				decimal iloscWiersza = DataGettingHelper.ToDecimalRounded(row2[m.a(-601889807)], 6);
+				if (!czyDodanoIlosc && dateTime >= date2)
 				{
-					num += ilosc;
-					flag = true;
+					stan += ilosc;
+					czyDodanoIlosc = true;
 				}
-				num += num2;
-				if (num < 0m)
+				stan += iloscWiersza;
+				if (stan < 0m)
 				{
 					return false;
 				}
@@ -800,12 +800,12 @@ namespace DatabaseLibraries
 			m_Command.Parameters[m.a(-602250597)].Value = data;
 			m_Command.Parameters[m.a(-601931765)].Value = idMaterialu;
 			m_Command.Parameters[m.a(-601890094)].Value = idMagazynu;
-			object obj = m_Command.ExecuteScalar();
-			if (obj == null || obj == DBNull.Value)
+			object suma = m_Command.ExecuteScalar();
+			if (suma == null || suma == DBNull.Value)
 			{
 				return 0m;
 			}
-			return DataGettingHelper.ToDecimalRounded(obj, 6);
+			return DataGettingHelper.ToDecimalRounded(suma, 6);
 		}
 	}
 }
