@@ -17,22 +17,22 @@ namespace DatabaseLibraries
 
 		public void SetFilter(global::BaseClasses.Filters.CFiltrFaktur filtr)
 		{
-			string text = string.Empty;
+			string warunek = string.Empty;
 			if (filtr.StatusDatyOdDo == global::BaseClasses.Enums.Filtr.Status.Aktywny)
 			{
 				if (filtr.WyborWedlugDaty == global::BaseClasses.Enums.DataRejestruVAT.DataWystawienia)
 				{
 					// Both ends are turned into integer dates, so the time of day plays no part in
 					// this branch.
-					int @int = global::BaseClasses.Helpers.DateTimeHelper.ToInt(filtr.DataOd);
-					int int2 = global::BaseClasses.Helpers.DateTimeHelper.ToInt(filtr.DataDo);
-					text = text + m.a(-601957636) + @int;
-					text = text + m.a(-601957871) + int2;
+					int dataOd = global::BaseClasses.Helpers.DateTimeHelper.ToInt(filtr.DataOd);
+					int dataDo = global::BaseClasses.Helpers.DateTimeHelper.ToInt(filtr.DataDo);
+					warunek = warunek + m.a(-601957636) + dataOd;
+					warunek = warunek + m.a(-601957871) + dataDo;
 				}
 				else if (filtr.WyborWedlugDaty == global::BaseClasses.Enums.DataRejestruVAT.DataSprzedazy)
 				{
-					text += m.a(-601957814);
-					text += m.a(-601957775);
+					warunek += m.a(-601957814);
+					warunek += m.a(-601957775);
 					// Sale dates are passed as parameters with the time cut off. Issue dates above
 					// are instead turned into integers and pasted into the text.
 					base.SetUserParameter(m.a(-601957955), filtr.DataOd.Date);
@@ -46,11 +46,11 @@ namespace DatabaseLibraries
 			{
 				if (filtr.Rozliczenie == global::BaseClasses.Enums.Filtr.Rozliczenie.CalosciowoRozliczone)
 				{
-					text += m.a(-601954626);
+					warunek += m.a(-601954626);
 				}
 				if (filtr.Rozliczenie == global::BaseClasses.Enums.Filtr.Rozliczenie.CzesciowoRozliczone)
 				{
-					text += m.a(-601954599);
+					warunek += m.a(-601954599);
 				}
 			}
 			if (filtr.StatusTerminZaplaty == global::BaseClasses.Enums.Filtr.Status.Aktywny)
@@ -59,11 +59,11 @@ namespace DatabaseLibraries
 				// can be left open on its own.
 				if (filtr.TerminZaplatyOd > global::System.DateTime.MinValue)
 				{
-					text += string.Format(m.a(-601957933), global::BaseClasses.Helpers.DateTimeHelper.ToInt(filtr.TerminZaplatyOd));
+					warunek += string.Format(m.a(-601957933), global::BaseClasses.Helpers.DateTimeHelper.ToInt(filtr.TerminZaplatyOd));
 				}
 				if (filtr.TerminZaplatyDo > global::System.DateTime.MinValue)
 				{
-					text += string.Format(m.a(-601958137), global::BaseClasses.Helpers.DateTimeHelper.ToInt(filtr.TerminZaplatyDo));
+					warunek += string.Format(m.a(-601958137), global::BaseClasses.Helpers.DateTimeHelper.ToInt(filtr.TerminZaplatyDo));
 				}
 			}
 			if (filtr.StatusIdFaktury == global::BaseClasses.Enums.Filtr.Status.Aktywny)
@@ -76,78 +76,78 @@ namespace DatabaseLibraries
 					stringBuilder.Append(',');
 					stringBuilder.Append(num);
 				}
-				text += string.Format(m.a(-601958085), stringBuilder.ToString());
+				warunek += string.Format(m.a(-601958085), stringBuilder.ToString());
 			}
 			if (filtr.StatusTerminowosc == global::BaseClasses.Enums.Filtr.Status.Aktywny)
 			{
 				// Today is read once, so both overdue variants compare against the same day even
 				// if the call runs past midnight.
-				int int3 = global::BaseClasses.Helpers.DateTimeHelper.ToInt(global::System.DateTime.Today);
+				int dzisiaj = global::BaseClasses.Helpers.DateTimeHelper.ToInt(global::System.DateTime.Today);
 				if (filtr.Terminowosc == global::BaseClasses.Enums.Filtr.Terminowosc.PrzeterminowaneRozliczoneLubNie)
 				{
-					text += string.Format(m.a(-601958064), int3);
+					warunek += string.Format(m.a(-601958064), dzisiaj);
 				}
 				if (filtr.Terminowosc == global::BaseClasses.Enums.Filtr.Terminowosc.TylkoTerminowe)
 				{
-					text += string.Format(m.a(-601958228), int3);
+					warunek += string.Format(m.a(-601958228), dzisiaj);
 				}
 			}
 			if (filtr.StatusKontrahent == global::BaseClasses.Enums.Filtr.Status.Aktywny)
 			{
-				text = text + m.a(-602204942) + filtr.IdKontrahenta;
+				warunek = warunek + m.a(-602204942) + filtr.IdKontrahenta;
 			}
 			if (filtr.StatusPodmiot == global::BaseClasses.Enums.Filtr.Status.Aktywny)
 			{
-				text = text + m.a(-602205143) + filtr.IdPodmiotu;
+				warunek = warunek + m.a(-602205143) + filtr.IdPodmiotu;
 			}
 			if (filtr.StatusUzytkownik == global::BaseClasses.Enums.Filtr.Status.Aktywny)
 			{
-				text = text + m.a(-602205109) + filtr.IdUzytkownika;
+				warunek = warunek + m.a(-602205109) + filtr.IdUzytkownika;
 			}
 			if (filtr.StatusBlokada == global::BaseClasses.Enums.Filtr.Status.Aktywny)
 			{
 				if (filtr.Blokada == global::BaseClasses.Enums.Filtr.Blokada.TylkoNieZablokowaneKIS)
 				{
-					text += m.a(-601955919);
+					warunek += m.a(-601955919);
 				}
 				if (filtr.Blokada == global::BaseClasses.Enums.Filtr.Blokada.WszystkieNiezaleznieOdBlokady)
 				{
-					text += m.a(-601955882);
+					warunek += m.a(-601955882);
 				}
 			}
 			// This check uses its own enum rather than Status.Aktywny. Any value other than the
 			// two shown adds nothing, so retail and non-retail invoices both pass.
 			if (filtr.StatusDetaliczny == global::BaseClasses.Enums.Filtr.StatusDetaliczny.TylkoNieDetaliczne)
 			{
-				text += m.a(-601958167);
+				warunek += m.a(-601958167);
 			}
 			else if (filtr.StatusDetaliczny == global::BaseClasses.Enums.Filtr.StatusDetaliczny.TylkoDetaliczne)
 			{
-				text += m.a(-601958394);
+				warunek += m.a(-601958394);
 			}
 			if (filtr.StatusProceduraOSS == global::BaseClasses.Enums.Filtr.Status.Aktywny)
 			{
 				if (filtr.ProceduraOSS)
 				{
-					text += m.a(-601958341);
+					warunek += m.a(-601958341);
 				}
 				else
 				{
-					text += m.a(-601958315);
+					warunek += m.a(-601958315);
 				}
 			}
 			// This fragment is appended whether or not any criterion is active, so the filter is
 			// never left with only the optional parts.
-			text += m.a(-601955986);
+			warunek += m.a(-601955986);
 			// Every fragment above starts with its own connector. After trimming, a leading
 			// connector is cut by removing exactly four characters, so the marker checked here
 			// must stay four characters long or the start of the filter is damaged.
-			text = text.Trim().Replace(m.a(-602178773), m.a(-602178782));
-			if (text.StartsWith(m.a(-602178758)))
+			warunek = warunek.Trim().Replace(m.a(-602178773), m.a(-602178782));
+			if (warunek.StartsWith(m.a(-602178758)))
 			{
-				text = text.Substring(4);
+				warunek = warunek.Substring(4);
 			}
-			base.SetFilter(text);
+			base.SetFilter(warunek);
 		}
 	}
 
@@ -274,87 +274,87 @@ namespace DatabaseLibraries
 
 		public void SetFilter(global::BaseClasses.Filters.CFiltrFaktur filtr)
 		{
-			string text = string.Empty;
+			string warunek = string.Empty;
 			// Unlike the sales filter, purchase invoices are filtered by one date only, with both
 			// ends always set together.
 			if (filtr.StatusDatyOdDo == global::BaseClasses.Enums.Filtr.Status.Aktywny)
 			{
-				int @int = global::BaseClasses.Helpers.DateTimeHelper.ToInt(filtr.DataOd);
-				int int2 = global::BaseClasses.Helpers.DateTimeHelper.ToInt(filtr.DataDo);
-				text = text + m.a(-601959732) + @int;
-				text = text + m.a(-601959681) + int2;
+				int dataOd = global::BaseClasses.Helpers.DateTimeHelper.ToInt(filtr.DataOd);
+				int dataDo = global::BaseClasses.Helpers.DateTimeHelper.ToInt(filtr.DataDo);
+				warunek = warunek + m.a(-601959732) + dataOd;
+				warunek = warunek + m.a(-601959681) + dataDo;
 			}
 			if (filtr.StatusRozliczenie == global::BaseClasses.Enums.Filtr.Status.Aktywny)
 			{
 				if (filtr.Rozliczenie == global::BaseClasses.Enums.Filtr.Rozliczenie.CalosciowoRozliczone)
 				{
-					text += m.a(-601959890);
+					warunek += m.a(-601959890);
 				}
 				if (filtr.Rozliczenie == global::BaseClasses.Enums.Filtr.Rozliczenie.CzesciowoRozliczone)
 				{
-					text += m.a(-601959865);
+					warunek += m.a(-601959865);
 				}
 			}
 			if (filtr.StatusTerminZaplaty == global::BaseClasses.Enums.Filtr.Status.Aktywny)
 			{
 				if (filtr.TerminZaplatyOd > global::System.DateTime.MinValue)
 				{
-					text += string.Format(m.a(-601959812), global::BaseClasses.Helpers.DateTimeHelper.ToInt(filtr.TerminZaplatyOd));
+					warunek += string.Format(m.a(-601959812), global::BaseClasses.Helpers.DateTimeHelper.ToInt(filtr.TerminZaplatyOd));
 				}
 				if (filtr.TerminZaplatyDo > global::System.DateTime.MinValue)
 				{
-					text += string.Format(m.a(-601960018), global::BaseClasses.Helpers.DateTimeHelper.ToInt(filtr.TerminZaplatyDo));
+					warunek += string.Format(m.a(-601960018), global::BaseClasses.Helpers.DateTimeHelper.ToInt(filtr.TerminZaplatyDo));
 				}
 			}
 			if (filtr.StatusTerminowosc == global::BaseClasses.Enums.Filtr.Status.Aktywny)
 			{
-				int int3 = global::BaseClasses.Helpers.DateTimeHelper.ToInt(global::System.DateTime.Today);
+				int dzisiaj = global::BaseClasses.Helpers.DateTimeHelper.ToInt(global::System.DateTime.Today);
 				if (filtr.Terminowosc == global::BaseClasses.Enums.Filtr.Terminowosc.PrzeterminowaneRozliczoneLubNie)
 				{
-					text += string.Format(m.a(-601959976), int3);
+					warunek += string.Format(m.a(-601959976), dzisiaj);
 				}
 				if (filtr.Terminowosc == global::BaseClasses.Enums.Filtr.Terminowosc.TylkoTerminowe)
 				{
-					text += string.Format(m.a(-601960152), int3);
+					warunek += string.Format(m.a(-601960152), dzisiaj);
 				}
 			}
 			if (filtr.StatusKontrahent == global::BaseClasses.Enums.Filtr.Status.Aktywny)
 			{
-				text = text + m.a(-601960071) + filtr.IdKontrahenta;
+				warunek = warunek + m.a(-601960071) + filtr.IdKontrahenta;
 			}
 			// The country is passed as a parameter, not pasted into the text.
 			if (filtr.StatusKontrahentPanstwo == global::BaseClasses.Enums.Filtr.Status.Aktywny)
 			{
-				text += m.a(-602002526);
+				warunek += m.a(-602002526);
 				base.SetUserParameter(m.a(-602002450), filtr.KontrahentPanstwo);
 			}
 			if (filtr.StatusPodmiot == global::BaseClasses.Enums.Filtr.Status.Aktywny)
 			{
-				text = text + m.a(-601960302) + filtr.IdPodmiotu;
+				warunek = warunek + m.a(-601960302) + filtr.IdPodmiotu;
 			}
 			if (filtr.StatusUzytkownik == global::BaseClasses.Enums.Filtr.Status.Aktywny)
 			{
-				text = text + m.a(-601960246) + filtr.IdUzytkownika;
+				warunek = warunek + m.a(-601960246) + filtr.IdUzytkownika;
 			}
 			if (filtr.StatusBlokada == global::BaseClasses.Enums.Filtr.Status.Aktywny)
 			{
 				if (filtr.Blokada == global::BaseClasses.Enums.Filtr.Blokada.TylkoNieZablokowaneKIS)
 				{
-					text += m.a(-601960224);
+					warunek += m.a(-601960224);
 				}
 				if (filtr.Blokada == global::BaseClasses.Enums.Filtr.Blokada.WszystkieNiezaleznieOdBlokady)
 				{
-					text += m.a(-601960417);
+					warunek += m.a(-601960417);
 				}
 			}
-			text += m.a(-601960390);
+			warunek += m.a(-601960390);
 			// Same four-character connector rule as in the sales filter.
-			text = text.Trim().Replace(m.a(-602178773), m.a(-602178782));
-			if (text.StartsWith(m.a(-602178758)))
+			warunek = warunek.Trim().Replace(m.a(-602178773), m.a(-602178782));
+			if (warunek.StartsWith(m.a(-602178758)))
 			{
-				text = text.Substring(4);
+				warunek = warunek.Substring(4);
 			}
-			base.SetFilter(text);
+			base.SetFilter(warunek);
 		}
 
 		/// <summary>
@@ -376,35 +376,35 @@ namespace DatabaseLibraries
 					decimal decimalRounded2 = global::BaseClasses.Helpers.DataGettingHelper.ToDecimalRounded(this.m_Command.ExecuteScalar(), decimal.Zero, 2);
 					// Remaining amount is the second figure minus the first. Example: 100.00 and
 					// 30.00 give 70.00.
-					decimal num = global::BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(decimalRounded2 - decimalRounded, 2);
+					decimal doZaplaty = global::BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(decimalRounded2 - decimalRounded, 2);
 					// Removes parameters left on the shared command before new ones are added at
 					// the end.
 					this.m_Command.Parameters.Clear();
 					this.m_Command.CommandText = string.Format(m.a(-601960531), idFaktury);
 					decimal decimalRounded3 = global::BaseClasses.Helpers.DataGettingHelper.ToDecimalRounded(this.m_Command.ExecuteScalar(), decimal.Zero, 2);
 					// The third figure is added to the remainder. That sum alone decides the
-					// status; num is what gets stored.
-					decimal num2 = num + decimalRounded3;
+					// status; doZaplaty is what gets stored.
+					decimal num2 = doZaplaty + decimalRounded3;
 					// Status rules for the sum: below zero gives 5, exactly zero gives 4, and
 					// above zero but below the second figure gives 2, but only when the first
 					// figure is above zero. Anything else gives 0. Example: 100.00, 30.00, 0.00
 					// gives a sum of 70.00 and status 2. With 100.00 as the first figure the sum
 					// is 0.00 and the status is 4.
-					int num3 = 0;
+					int statusPlatnosci = 0;
 					if (num2 < decimal.Zero)
 					{
-						num3 = 5;
+						statusPlatnosci = 5;
 					}
 					else if (num2 == decimal.Zero)
 					{
-						num3 = 4;
+						statusPlatnosci = 4;
 					}
 					else if (num2 > decimal.Zero && num2 < decimalRounded2 && decimalRounded > decimal.Zero)
 					{
-						num3 = 2;
+						statusPlatnosci = 2;
 					}
-					this.m_Command.Parameters.AddWithValue(m.a(-602012644), num);
-					this.m_Command.Parameters.AddWithValue(m.a(-602200863), num3);
+					this.m_Command.Parameters.AddWithValue(m.a(-602012644), doZaplaty);
+					this.m_Command.Parameters.AddWithValue(m.a(-602200863), statusPlatnosci);
 					this.m_Command.CommandText = string.Format(m.a(-601960583), idFaktury);
 					this.m_Command.ExecuteNonQuery();
 					sqlTransaction.Commit();
@@ -456,7 +456,7 @@ namespace DatabaseLibraries
 			{
 				base.b();
 				// Defaults used when no row is read: -1 and Guid.Empty go into the numbering key.
-				int num = -1;
+				int idPodmiotu = -1;
 				global::System.Guid guid = global::System.Guid.Empty;
 				// The numbering data is read before the deletes, because afterwards the row is
 				// gone.
@@ -464,7 +464,7 @@ namespace DatabaseLibraries
 				{
 					if (sqlDataReader.Read())
 					{
-						num = global::BaseClasses.Helpers.DataGettingHelper.ToInt(sqlDataReader[m.a(-602177999)], -1);
+						idPodmiotu = global::BaseClasses.Helpers.DataGettingHelper.ToInt(sqlDataReader[m.a(-602177999)], -1);
 						guid = global::BaseClasses.Helpers.DataGettingHelper.ToGuid(sqlDataReader[m.a(-602268440)], null);
 					}
 				}
@@ -474,7 +474,7 @@ namespace DatabaseLibraries
 				this.m_Command.ExecuteNonQuery();
 				this.m_Command.CommandText = string.Format(m.a(-601961058), idFaktury);
 				this.m_Command.ExecuteNonQuery();
-				this.PrzywrocNumeracje(new global::BaseClasses.Models.KluczNumeracji(num, guid));
+				this.PrzywrocNumeracje(new global::BaseClasses.Models.KluczNumeracji(idPodmiotu, guid));
 			}
 			finally
 			{
@@ -549,11 +549,11 @@ namespace DatabaseLibraries
 					// bigint. Any other column type throws InvalidCastException.
 					int num = (int)obj;
 					this.m_Command.CommandText = string.Format(m.a(-601961453), num);
-					object obj2 = this.m_Command.ExecuteScalar();
+					object numerGMR = this.m_Command.ExecuteScalar();
 					// If the second lookup gives DBNull, the counter is left as it is.
-					if (obj2 != global::System.DBNull.Value)
+					if (numerGMR != global::System.DBNull.Value)
 					{
-						base.UstawNumerGMR(m.a(-601930296), (long)obj2, klucz);
+						base.UstawNumerGMR(m.a(-601930296), (long)numerGMR, klucz);
 					}
 				}
 				else
