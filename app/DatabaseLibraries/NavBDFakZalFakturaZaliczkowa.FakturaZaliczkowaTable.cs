@@ -237,7 +237,7 @@ namespace DatabaseLibraries
         public void SetFilter(CFiltrFaktur filtr)
         {
             ClearUserParameters();
-            string str = string.Empty;
+            string warunek = string.Empty;
             if (filtr.StatusDatyOdDo == Filtr.Status.Uzytkownik)
             {
                 base.SetUserParameter("@DataOd", filtr.DataOd.Date);
@@ -246,36 +246,36 @@ namespace DatabaseLibraries
                 base.SetUserParameter("@DataDo", filtr.DataDo.Date.AddDays(1.0));
                 if (filtr.WyborWedlugDaty == DataRejestruVAT.DataWystawienia)
                 {
-                    str += " AND (FakturaZaliczkowa.DataWystawienia >= @DataOd)";
-                    str += " AND (FakturaZaliczkowa.DataWystawienia < @DataDo)";
+                    warunek += " AND (FakturaZaliczkowa.DataWystawienia >= @DataOd)";
+                    warunek += " AND (FakturaZaliczkowa.DataWystawienia < @DataDo)";
                 }
                 else if (filtr.WyborWedlugDaty == DataRejestruVAT.DataWRejestrze)
                 {
-                    str += " AND (FakturaZaliczkowa.DataRejestruVAT >= @DataOd)";
-                    str += " AND (FakturaZaliczkowa.DataRejestruVAT < @DataDo)";
+                    warunek += " AND (FakturaZaliczkowa.DataRejestruVAT >= @DataOd)";
+                    warunek += " AND (FakturaZaliczkowa.DataRejestruVAT < @DataDo)";
                 }
             }
             if (filtr.StatusKontrahent == Filtr.Status.Uzytkownik)
             {
-                str = str + " AND FakturaZaliczkowa.IDKontrahenta = " + filtr.IdKontrahenta;
+                warunek = warunek + " AND FakturaZaliczkowa.IDKontrahenta = " + filtr.IdKontrahenta;
             }
             if (filtr.StatusPodmiot == Filtr.Status.Uzytkownik)
             {
-                str = str + " AND FakturaZaliczkowa.IDPodmiotu = " + filtr.IdPodmiotu;
+                warunek = warunek + " AND FakturaZaliczkowa.IDPodmiotu = " + filtr.IdPodmiotu;
             }
             if (filtr.StatusUzytkownik == Filtr.Status.Uzytkownik)
             {
-                str = str + " AND FakturaZaliczkowa.IDUzytkownika = " + filtr.IdUzytkownika;
+                warunek = warunek + " AND FakturaZaliczkowa.IDUzytkownika = " + filtr.IdUzytkownika;
             }
             if (filtr.StatusBlokada == Filtr.Status.Uzytkownik)
             {
                 if (filtr.Blokada == Filtr.Blokada.Blokowane)
                 {
-                    str += " AND (FakturaZaliczkowa.Blokada = 0)";
+                    warunek += " AND (FakturaZaliczkowa.Blokada = 0)";
                 }
                 if (filtr.Blokada == Filtr.Blokada.Zablokowane)
                 {
-                    str += " AND (FakturaZaliczkowa.Blokada = 1)";
+                    warunek += " AND (FakturaZaliczkowa.Blokada = 1)";
                 }
             }
             if (filtr.StatusZaksiegowania != Filtr.StatusZaksiegowania.Wszyscy)
@@ -283,35 +283,35 @@ namespace DatabaseLibraries
                 // Filtering is skipped only for Wszyscy. Every other value maps to the 1 or 0
                 // stored in Zaksiegowanie.
                 string text = (filtr.StatusZaksiegowania == Filtr.StatusZaksiegowania.Zaksiegowano) ? "1" : "0";
-                str = str + " AND FakturaZaliczkowa.Zaksiegowanie = " + text;
+                warunek = warunek + " AND FakturaZaliczkowa.Zaksiegowanie = " + text;
             }
 
             if (filtr.StatusProceduraOSS == Filtr.Status.Uzytkownik)
             {
                 if (filtr.ProceduraOSS)
                 {
-                    str += " And (FakturaZaliczkowa.RaportZbiorczyOSS <> '')";
+                    warunek += " And (FakturaZaliczkowa.RaportZbiorczyOSS <> '')";
                 }
                 else
                 {
                     // "Not OSS" has to match both an empty string and NULL, because an unset
                     // report can be stored either way.
-                    str += " And ((FakturaZaliczkowa.RaportZbiorczyOSS = '') or (FakturaZaliczkowa.RaportZbiorczyOSS is NULL))";
+                    warunek += " And ((FakturaZaliczkowa.RaportZbiorczyOSS = '') or (FakturaZaliczkowa.RaportZbiorczyOSS is NULL))";
                 }
             }
             if (filtr.GrupaKontrahenta > 0)
             {
-                str += $" AND EXISTS(SELECT 1 FROM BazaGrupy Gr WHERE Gr.IDPodmiotu = FakturaZaliczkowa.IDPodmiotu AND Gr.ID = {filtr.GrupaKontrahenta} AND Gr.IDKontrahenta=FakturaZaliczkowa.IDKontrahenta AND Gr.Grupa = {filtr.GrupaKontrahenta})";
+                warunek += $" AND EXISTS(SELECT 1 FROM BazaGrupy Gr WHERE Gr.IDPodmiotu = FakturaZaliczkowa.IDPodmiotu AND Gr.ID = {filtr.GrupaKontrahenta} AND Gr.IDKontrahenta=FakturaZaliczkowa.IDKontrahenta AND Gr.Grupa = {filtr.GrupaKontrahenta})";
             }
             // Rows marked deleted are always hidden, and a NULL flag counts as not deleted.
-            str += " AND ((FakturaZaliczkowa.Usunieta = 0) OR (FakturaZaliczkowa.Usunieta is NULL))";
+            warunek += " AND ((FakturaZaliczkowa.Usunieta = 0) OR (FakturaZaliczkowa.Usunieta is NULL))";
             // The leading "AND" left after Trim is cut off below; the clauses stay joined by AND.
-            str = str.Trim();
-            if (str.StartsWith("AND"))
+            warunek = warunek.Trim();
+            if (warunek.StartsWith("AND"))
             {
-                str = str.Substring(4);
+                warunek = warunek.Substring(4);
             }
-            base.SetFilter(str);
+            base.SetFilter(warunek);
         }
 
         public void UstawNrOstatniGMRDoBazy(long numerGMR, KluczNumeracji kluczNumeracji)
@@ -570,17 +570,17 @@ namespace DatabaseLibraries
             {
                 base.OtworzPolaczenie();
                 base.m_Command.CommandText = $"SELECT MAX({base.IdColumn}) AS LastInvaoice FROM {base.TableName} WHERE IDPodmiotu={kluczNumeracji.IDPodmiotu} AND IDLiniiNumeracji=CONVERT(uniqueidentifier,'{kluczNumeracji.GuidLiniiNumeracji}')";
-                object obj = base.m_Command.ExecuteScalar();
-                if (obj != DBNull.Value)
+                object ostatnieId = base.m_Command.ExecuteScalar();
+                if (ostatnieId != DBNull.Value)
                 {
                     // The direct casts assume ID is int and NrKolejny is bigint, matching the
                     // registered column types.
-                    int num = (int)obj;
-                    base.m_Command.CommandText = $"SELECT NrKolejny FROM {base.TableName} WHERE {base.IdColumn} = {num}";   //55 - wybranie numeru ostatniej faktury
-                    object obj2 = base.m_Command.ExecuteScalar();
-                    if (obj2 != DBNull.Value)
+                    int idOstatniejFaktury = (int)ostatnieId;
+                    base.m_Command.CommandText = $"SELECT NrKolejny FROM {base.TableName} WHERE {base.IdColumn} = {idOstatniejFaktury}";   //55 - wybranie numeru ostatniej faktury
+                    object nrKolejny = base.m_Command.ExecuteScalar();
+                    if (nrKolejny != DBNull.Value)
                     {
-                        UstawNrOstatniGMRDoBazy((long)obj2, kluczNumeracji);     //56 - ustawienie odpowiedniego gmr dla faktury dla unikalnosci danego usera danej linii
+                        UstawNrOstatniGMRDoBazy((long)nrKolejny, kluczNumeracji);     //56 - ustawienie odpowiedniego gmr dla faktury dla unikalnosci danego usera danej linii
                     }
                 }
                 else

@@ -253,15 +253,15 @@ namespace DatabaseLibraries
 		/// </summary>
 		public void SetFilter(CFiltrFaktur filtr)
 		{
-			string text = string.Empty;
+			string warunek = string.Empty;
 			if (filtr.StatusDatyOdDo == Status.Aktywny)
 			{
-				int num = DateTimeHelper.ToInt(filtr.DataOd);
-				int num2 = DateTimeHelper.ToInt(filtr.DataDo);
+				int dataOd = DateTimeHelper.ToInt(filtr.DataOd);
+				int dataDo = DateTimeHelper.ToInt(filtr.DataDo);
 				// DataPlat is compared with the integer form from DateTimeHelper.ToInt; both
 				// bounds are inclusive.
-				text = text + " and DataPlat >= " + num;
-				text = text + " and DataPlat <= " + num2;
+				warunek = warunek + " and DataPlat >= " + dataOd;
+				warunek = warunek + " and DataPlat <= " + dataDo;
 			}
 			if (filtr.StatusRozliczenie == Status.Aktywny)
 			{
@@ -269,65 +269,65 @@ namespace DatabaseLibraries
 				{
 					// 'R' in Rozliczona marks a settled invoice. A NULL Rozliczona matches neither
 					// branch, because a comparison with NULL is never true.
-					text += " and Rozliczona='R'";
+					warunek += " and Rozliczona='R'";
 				}
 				if (filtr.Rozliczenie == Rozliczenie.Nierozliczone)
 				{
-					text += " and Rozliczona<>'R'";
+					warunek += " and Rozliczona<>'R'";
 				}
 			}
 			if (filtr.StatusTerminowosc == Status.Aktywny)
 			{
-				int num3 = DateTimeHelper.ToInt(DateTime.Today);
+				int dzisiaj = DateTimeHelper.ToInt(DateTime.Today);
 				if (filtr.Terminowosc == Terminowosc.Przeterminowane)
 				{
 					// Overdue means unsettled, with either the term (DataOper plus DniNaZaplate)
 					// or DataNaleznosci before today.
-					text += string.Format(" and ((Rozliczona<>'R') and ((DataOper+DniNaZaplate<{0}) or (DataNaleznosci<{0})))", num3);
+					warunek += string.Format(" and ((Rozliczona<>'R') and ((DataOper+DniNaZaplate<{0}) or (DataNaleznosci<{0})))", dzisiaj);
 				}
 				if (filtr.Terminowosc == Terminowosc.Terminowe)
 				{
 					// On time needs the term not passed and DataNaleznosci either unset or not
 					// passed, so a NULL due date counts as on time.
-					text += string.Format(" and ((Rozliczona<>'R') and (DataOper+DniNaZaplate>={0}) and ((DataNaleznosci is NULL) or (DataNaleznosci>={0})))", num3);
+					warunek += string.Format(" and ((Rozliczona<>'R') and (DataOper+DniNaZaplate>={0}) and ((DataNaleznosci is NULL) or (DataNaleznosci>={0})))", dzisiaj);
 				}
 			}
 			if (filtr.StatusKontrahent == Status.Aktywny)
 			{
 				// The contractor and subject filters both test IdPodmiotu, so with both active and
 				// different ids no row matches.
-				text = text + " and IdPodmiotu=" + filtr.IdKontrahenta;
+				warunek = warunek + " and IdPodmiotu=" + filtr.IdKontrahenta;
 			}
 			if (filtr.StatusPodmiot == Status.Aktywny)
 			{
-				text = text + " and IdPodmiotu=" + filtr.IdPodmiotu;
+				warunek = warunek + " and IdPodmiotu=" + filtr.IdPodmiotu;
 			}
 			if (filtr.StatusUzytkownik == Status.Aktywny)
 			{
-				text = text + " and IdUzytkownika=" + filtr.IdUzytkownika;
+				warunek = warunek + " and IdUzytkownika=" + filtr.IdUzytkownika;
 			}
 			if (filtr.StatusBlokada == Status.Aktywny)
 			{
 				if (filtr.Blokada == Blokada.Zablokowane)
 				{
-					text += " and (Blokada=1)";
+					warunek += " and (Blokada=1)";
 				}
 				if (filtr.Blokada == Blokada.Odblokowane)
 				{
 					// A NULL Blokada counts as not blocked.
-					text += " and ((Blokada=0) or (Blokada is NULL))";
+					warunek += " and ((Blokada=0) or (Blokada is NULL))";
 				}
 			}
 			// This part is always added, so the filter is never empty. Goods with bMachineCode 1
 			// show only on invoices whose Proforma is 0.
-			text += " and ((Towary.bMachineCode = 0) or (Towary.bMachineCode = 1 and DokumentyMarza.Proforma = 0))";
+			warunek += " and ((Towary.bMachineCode = 0) or (Towary.bMachineCode = 1 and DokumentyMarza.Proforma = 0))";
 			// Replace makes one pass, so only pairs of spaces are collapsed.
-			text = text.Trim().Replace("  ", " ");
-			if (text.StartsWith("and "))
+			warunek = warunek.Trim().Replace("  ", " ");
+			if (warunek.StartsWith("and "))
 			{
-				text = text.Substring(4);
+				warunek = warunek.Substring(4);
 			}
-			base.SetFilter(text);
+			base.SetFilter(warunek);
 		}
 
 		public void UstawDoZaplaty(int idFaktury)
@@ -343,14 +343,14 @@ namespace DatabaseLibraries
 					// A command on a connection with an open local transaction must be enlisted in
 					// it, or ADO.NET refuses to execute it.
 					this.m_Command.Transaction = sqlTransaction;
-					decimal rdiv = default(decimal);
+					decimal zaplacono = default(decimal);
 					this.m_Command.CommandText = string.Format(@"SELECT SUM(Zaplacono) FROM DokMarzaZaplaty WHERE IdDoc={0}", idFaktury);
-					rdiv = DataGettingHelper.ToDecimal(this.m_Command.ExecuteScalar(), Decimal.Zero, 2);
+					zaplacono = DataGettingHelper.ToDecimal(this.m_Command.ExecuteScalar(), Decimal.Zero, 2);
 					this.m_Command.CommandText = string.Format(@"SELECT Wartosc FROM DokMarzaZaplaty WHERE IdDoc={0}", idFaktury);
-					decimal num = DataGettingHelper.ToDecimal(this.m_Command.ExecuteScalar(), Decimal.Zero, 4);
+					decimal wartosc = DataGettingHelper.ToDecimal(this.m_Command.ExecuteScalar(), Decimal.Zero, 4);
 					// Remaining amount is the value minus payments so far: with Wartosc 100 and
 					// payments 30 this is 70.
-					decimal num2 = Zaokraglanie.DecimalRound(num - rdiv, 4);
+					decimal doZaplaty = Zaokraglanie.DecimalRound(wartosc - zaplacono, 4);
 					// The command object is shared by every method, so parameters left by an
 					// earlier call are cleared before new ones are added.
 					this.m_Command.Parameters.Clear();
@@ -360,7 +360,7 @@ namespace DatabaseLibraries
                         WHERE IdDoc={0}", idFaktury);
 					decimal sumaZaplat = DataGettingHelper.ToDecimalRounded(this.m_Command.ExecuteScalar(), Decimal.Zero, 2);
 					// The status is judged on the remaining amount, 70 in the example.
-					decimal num3 = num2;
+					decimal num3 = doZaplaty;
 					this.m_Command.Parameters.Clear();
 					this.m_Command.CommandText = string.Format(@"
                         SELECT SUM(ISNULL(KwotaPrzedplaty, 0)) 
@@ -369,26 +369,26 @@ namespace DatabaseLibraries
 					decimal przedplata = DataGettingHelper.ToDecimalRounded(this.m_Command.ExecuteScalar(), Decimal.Zero, 2);
 					// The ceiling for a part payment is the value plus any prepayment: value 100
 					// with prepayment 20 gives 120.
-					decimal num4 = num + przedplata;
+					decimal wartoscZPrzedplata = wartosc + przedplata;
 					// The status is 5 when the remaining amount is negative and 4 when it is zero.
 					// It is 2 when the remaining amount is positive, below value plus prepayment,
 					// and something has been paid. Otherwise it is 0. With value 100, payments 30
 					// and no prepayment, 70 is below 100, so the status is 2.
-					int num5 = 0;
+					int statusPlatnosci = 0;
 					if (num3 < Decimal.Zero)
 					{
-						num5 = 5;
+						statusPlatnosci = 5;
 					}
 					if (num3 == Decimal.Zero)
 					{
-						num5 = 4;
+						statusPlatnosci = 4;
 					}
-					if (num3 > Decimal.Zero && num3 < num4 && rdiv > Decimal.Zero)
+					if (num3 > Decimal.Zero && num3 < wartoscZPrzedplata && zaplacono > Decimal.Zero)
 					{
-						num5 = 2;
+						statusPlatnosci = 2;
 					}
-					this.m_Command.Parameters.AddWithValue("@Wartosc", num2);
-					this.m_Command.Parameters.AddWithValue("@StatusPlatnosci", num5);
+					this.m_Command.Parameters.AddWithValue("@Wartosc", doZaplaty);
+					this.m_Command.Parameters.AddWithValue("@StatusPlatnosci", statusPlatnosci);
 					this.m_Command.Parameters.AddWithValue("@IdDoc", idFaktury);
 					// Wartosc on the invoice is overwritten with the remaining amount, not the
 					// gross value.
@@ -496,10 +496,10 @@ namespace DatabaseLibraries
 		{
 			// GUIDs are kept as upper-case "D" text (hyphens, no braces); every GUID lookup in
 			// this class formats them the same way.
-			string text = Guid.NewGuid().ToString("D").ToUpper();
+			string guidFaktury = Guid.NewGuid().ToString("D").ToUpper();
 			DataSet emptyDataSet = GetEmptyDataSet();
 			DataRow dataRow = emptyDataSet.Tables[0].NewRow();
-			dataRow["GUIDFaktury"] = text;
+			dataRow["GUIDFaktury"] = guidFaktury;
 			// GUIDFaktury and GuidFaktury are separate columns that differ only in case. The first
 			// holds the invoice's own GUID text, the second the numbering line.
 			dataRow["GuidFaktury"] = Numeracja.LINIA_GLOWNA;
@@ -522,7 +522,7 @@ namespace DatabaseLibraries
 			emptyDataSet.Tables[0].Rows.Add(dataRow);
 			UpdateData();
 			// The fresh GUID is the only key known before saving, so it is used to reread the row.
-			return DajFakture(text);
+			return DajFakture(guidFaktury);
 		}
 
 		public void WyslanoPrzypomnienie(int idFaktury)
@@ -654,17 +654,17 @@ namespace DatabaseLibraries
  ((CHARINDEX(N'/2M/', NrDokumentu, 0) > 0) OR (CHARINDEX('/2M', NrDokumentu, 0) > 0)) and ISNUMERIC(NrDokumentu)=0 
  and (NrDokumentu NOT LIKE '%[^0-9]%')
 ORDER BY NrDokumentu DESC;", TableName, klucz.IDPodmiotu, klucz.GuidLiniiNumeracji);
-                object obj = this.m_Command.ExecuteScalar();
-                if (obj != null && obj != DBNull.Value)
+                object nrDokumentu = this.m_Command.ExecuteScalar();
+                if (nrDokumentu != null && nrDokumentu != DBNull.Value)
                 {
                     var num = klucz.IDPodmiotu;
                     // Only all-digit numbers pass the NOT LIKE test, so the BIGINT cast inside MAX
                     // cannot fail, and MAX over BIGINT comes back as long.
                     this.m_Command.CommandText = string.Format(@"select MAX(CAST(ISNULL(NrDokumentu,'') AS BIGINT)) from {0} WHERE NrDokumentu NOT LIKE '%[^0-9]%' and IdPodmiotu = {1} and DataDok >= CONVERT(VARCHAR(20),YEAR(GETDATE()))+'0101' and DataDok <= CONVERT(VARCHAR(20),YEAR(GETDATE()))+'1231';", TableName, num);
-                    object obj2 = this.m_Command.ExecuteScalar();
-                    if (obj2 != DBNull.Value)
+                    object numerGMR = this.m_Command.ExecuteScalar();
+                    if (numerGMR != DBNull.Value)
                     {
-                        this.UstawNumerGMR(@"2M", (long)obj2, klucz);
+                        this.UstawNumerGMR(@"2M", (long)numerGMR, klucz);
                     }
                 }
                 else

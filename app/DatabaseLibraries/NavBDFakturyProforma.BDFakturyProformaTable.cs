@@ -178,78 +178,78 @@ namespace DatabaseLibraries
 		}
 		public void SetFilter(CFiltrFaktur filtr)
 		{
-			string text = string.Empty;
+			string warunek = string.Empty;
 			if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
 			{
-				int num = DateTimeHelper.ToInt(filtr.DataOd);
-				int num2 = DateTimeHelper.ToInt(filtr.DataDo);
+				int dataOd = DateTimeHelper.ToInt(filtr.DataOd);
+				int dataDo = DateTimeHelper.ToInt(filtr.DataDo);
 				// DataWystawienia is turned into a yyyymmdd integer (style 112) so only the
 				// calendar day is compared and the time of day is ignored. A row issued late on
 				// the DataDo day still passes, because both bounds are whole days compared
 				// inclusively.
-				text = text + " AND CONVERT(INT, CONVERT(CHAR(8), DataWystawienia, 112)) >= " + num;
-				text = text + " AND CONVERT(INT, CONVERT(CHAR(8), DataWystawienia, 112)) <= " + num2;
+				warunek = warunek + " AND CONVERT(INT, CONVERT(CHAR(8), DataWystawienia, 112)) >= " + dataOd;
+				warunek = warunek + " AND CONVERT(INT, CONVERT(CHAR(8), DataWystawienia, 112)) <= " + dataDo;
 			}
 			if (filtr.StatusRozliczenie == Filtr.Status.Aktywny)
 			{
 				if (filtr.Rozliczenie == Filtr.Rozliczenie.Rozliczone)
 				{
-					text += " AND CzyJestRozliczona = 1 ";
+					warunek += " AND CzyJestRozliczona = 1 ";
 				}
 				if (filtr.Rozliczenie == Filtr.Rozliczenie.Nierozliczone)
 				{
-					text += " AND CzyJestRozliczona = 0 ";
+					warunek += " AND CzyJestRozliczona = 0 ";
 				}
 			}
 			if (filtr.StatusTerminowosc == Filtr.Status.Aktywny)
 			{
-				int num3 = DateTimeHelper.ToInt(DateTime.Today);
+				int dzisiaj = DateTimeHelper.ToInt(DateTime.Today);
 				if (filtr.Terminowosc == Filtr.Terminowosc.Przeterminowane)
 				{
 					// num3 is a yyyymmdd integer. Quoted, it becomes a string such as '20240131'
 					// that SQL Server casts to midnight of today, so "overdue" means a payment
 					// date before today.
-					text += string.Format(" AND DataZaplaty < CAST('{0}' as DateTime) ", num3);
+					warunek += string.Format(" AND DataZaplaty < CAST('{0}' as DateTime) ", dzisiaj);
 				}
 				if (filtr.Terminowosc == Filtr.Terminowosc.Terminowe)
 				{
-					text += string.Format(" AND DataZaplaty >= CAST('{0}' as DateTime) ", num3);
+					warunek += string.Format(" AND DataZaplaty >= CAST('{0}' as DateTime) ", dzisiaj);
 				}
 			}
 			if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
 			{
-				text = text + " AND IDKontrahenta=" + filtr.IdKontrahenta;
+				warunek = warunek + " AND IDKontrahenta=" + filtr.IdKontrahenta;
 			}
 			if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
 			{
-				text = text + " AND IDPodmiotu=" + filtr.IdPodmiotu;
+				warunek = warunek + " AND IDPodmiotu=" + filtr.IdPodmiotu;
 			}
 			if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
 			{
-				text = text + " AND IDOperatora=" + filtr.IdUzytkownika;
+				warunek = warunek + " AND IDOperatora=" + filtr.IdUzytkownika;
 			}
 			if (filtr.StatusBlokada == Filtr.Status.Aktywny)
 			{
 				if (filtr.Blokada == Filtr.Blokada.Zablokowane)
 				{
-					text += " AND CzyJestZapisana=1 ";
+					warunek += " AND CzyJestZapisana=1 ";
 				}
 				if (filtr.Blokada == Filtr.Blokada.Odblokowane)
 				{
-					text += " AND CzyJestZapisana=0 ";
+					warunek += " AND CzyJestZapisana=0 ";
 				}
 			}
 			// This condition is always appended, so the filter is never empty and rows with a zero
 			// total never appear.
-			text += " AND BDFakturyProforma.Razem<> 0 ";
+			warunek += " AND BDFakturyProforma.Razem<> 0 ";
 			// Every condition above starts with " AND ". Trimming and dropping the first "AND "
 			// leaves a valid WHERE fragment for base.SetFilter.
-			text = text.Trim().Replace("IDWersjaSchematu", "IDWersja");
-			if (text.StartsWith("AND "))
+			warunek = warunek.Trim().Replace("IDWersjaSchematu", "IDWersja");
+			if (warunek.StartsWith("AND "))
 			{
-				text = text.Substring(4);
+				warunek = warunek.Substring(4);
 			}
-			base.SetFilter(text);
+			base.SetFilter(warunek);
 		}
 		public void UstawNumerFaktury(int idProformy, int idFaktury)
 		{
@@ -295,33 +295,33 @@ namespace DatabaseLibraries
 					m_Command.Parameters.AddWithValue("@IDProformy", idProformy);
 					// A NULL SUM (no matching rows) is read as 0, rounded to 2 decimals.
 					m_Command.CommandText = "SELECT SUM(RazemZaplacono) FROM [BDFakturyProformaAudit] WHERE IDFakturyProformy = @IDProformy";
-					decimal d = DataGettingHelper.ToDecimalRounded(m_Command.ExecuteScalar(), decimal.Zero, 2);
+					decimal zaplacono = DataGettingHelper.ToDecimalRounded(m_Command.ExecuteScalar(), decimal.Zero, 2);
 					m_Command.Parameters.Clear();
 					m_Command.Parameters.AddWithValue("@IDProformy", idProformy);
 					m_Command.CommandText = "SELECT Razem FROM [BDFakturyProformaAudit] WHERE IDFakturyProformy = @IDProformy";
-					decimal num = DataGettingHelper.ToDecimalRounded(m_Command.ExecuteScalar(), decimal.Zero, 2);
+					decimal razem = DataGettingHelper.ToDecimalRounded(m_Command.ExecuteScalar(), decimal.Zero, 2);
 					// Due amount = total minus paid. For example, Razem 100.00 with 40.00 paid
 					// gives 60.00.
-					decimal value = Zaokraglanie.DecimalRound(num - d, 2);
-					int value2 = 0;
+					decimal doZaplaty = Zaokraglanie.DecimalRound(razem - zaplacono, 2);
+					int idStatusu = 0;
 					// Status rules: overpaid (negative due) gives 5 and fully paid gives 4. A
 					// partial payment (0 < due < total, with something paid) gives 2, as in the
 					// 60.00 example. When nothing is paid (due equals total), the status stays 0.
-					if (value < decimal.Zero)
+					if (doZaplaty < decimal.Zero)
 					{
-						value2 = 5;
+						idStatusu = 5;
 					}
-					else if (value == decimal.Zero)
+					else if (doZaplaty == decimal.Zero)
 					{
-						value2 = 4;
+						idStatusu = 4;
 					}
-					else if (value > decimal.Zero && value < num && d > decimal.Zero)
+					else if (doZaplaty > decimal.Zero && doZaplaty < razem && zaplacono > decimal.Zero)
 					{
-						value2 = 2;
+						idStatusu = 2;
 					}
 					m_Command.Parameters.Clear();
-					m_Command.Parameters.AddWithValue("@Ustaw", value);
-					m_Command.Parameters.AddWithValue("@IDStatusu", value2);
+					m_Command.Parameters.AddWithValue("@Ustaw", doZaplaty);
+					m_Command.Parameters.AddWithValue("@IDStatusu", idStatusu);
 					m_Command.CommandText = $"UPDATE BDFakturyProformaAudit SET DoZaplaty = @Ustaw,IDStatusuFaktury = @IDStatusu WHERE IDFakturyProformy = {idProformy}";
 					m_Command.ExecuteNonQuery();
 					sqlTransaction.Commit();

@@ -180,7 +180,7 @@ namespace DatabaseLibraries
         public void SetFilter(Filters.CFiltrFaktur filtr)
         {
             ClearUserParameters();
-            string text = string.Empty;
+            string warunek = string.Empty;
             if (filtr.StatusDatyOdDo == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 SetUserParameter("@pDataOd", filtr.DataOd.Date);
@@ -191,11 +191,11 @@ namespace DatabaseLibraries
                 // is active.
                 if (filtr.DataOd > DateTime.MinValue)
                 {
-                    text += string.Format("(FakturyRR.dDataWyst >= @pDataOd) AND ");
+                    warunek += string.Format("(FakturyRR.dDataWyst >= @pDataOd) AND ");
                 }
                 if (filtr.DataDo > DateTime.MinValue)
                 {
-                    text += string.Format("(FakturyRR.dDataWyst < @pDataDo) AND ");
+                    warunek += string.Format("(FakturyRR.dDataWyst < @pDataDo) AND ");
                 }
             }
             if (filtr.StatusRozliczenie == BaseClasses.Enums.Filtr.Status.Aktywny)
@@ -204,11 +204,11 @@ namespace DatabaseLibraries
                 {
                     // iWartoscSaldo = 1 is treated as settled here. Every other value counts as
                     // unsettled.
-                    text += "(FakturyRR.iWartoscSaldo = 1) AND ";
+                    warunek += "(FakturyRR.iWartoscSaldo = 1) AND ";
                 }
                 if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Nierozliczone)
                 {
-                    text += "(FakturyRR.iWartoscSaldo <> 1) AND ";
+                    warunek += "(FakturyRR.iWartoscSaldo <> 1) AND ";
                 }
             }
             if (filtr.StatusTerminowosc == BaseClasses.Enums.Filtr.Status.Aktywny)
@@ -220,43 +220,43 @@ namespace DatabaseLibraries
                 {
                     // Past due also requires the invoice to be unsettled. The within-term branch
                     // has no such condition.
-                    text += "((@pDataObliczen > FakturyRR.dDataTermin) AND (FakturyRR.iWartoscSaldo <> 1)) AND ";
+                    warunek += "((@pDataObliczen > FakturyRR.dDataTermin) AND (FakturyRR.iWartoscSaldo <> 1)) AND ";
                 }
                 if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Terminowe)
                 {
-                    text += "(FakturyRR.dDataTermin > @pDataObliczen) AND ";
+                    warunek += "(FakturyRR.dDataTermin > @pDataObliczen) AND ";
                 }
             }
             if (filtr.StatusKontrahent == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
-                text = text + "(FakturyRR.iIDKontrahenta = " + filtr.IdKontrahenta;
+                warunek = warunek + "(FakturyRR.iIDKontrahenta = " + filtr.IdKontrahenta;
             }
             if (filtr.StatusPodmiot == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
-                text = text + "(FakturyRR.iIDPodmiotu = " + filtr.IdPodmiotu;
+                warunek = warunek + "(FakturyRR.iIDPodmiotu = " + filtr.IdPodmiotu;
             }
             if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
-                text = text + "(FakturyRR.iIDUzytkownika_Wprowadzil = " + filtr.IdUzytkownika;
+                warunek = warunek + "(FakturyRR.iIDUzytkownika_Wprowadzil = " + filtr.IdUzytkownika;
             }
             if (filtr.StatusBlokada == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
                 if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Odblokowane)
                 {
-                    text += "(FakturyRR.bBlokada = 0) AND ";
+                    warunek += "(FakturyRR.bBlokada = 0) AND ";
                 }
                 if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Zablokowane)
                 {
-                    text += "(FakturyRR.bBlokada = 1) AND ";
+                    warunek += "(FakturyRR.bBlokada = 1) AND ";
                 }
             }
-            text += "(0 = 0)";
-            text = text.Trim().Replace("(Uzytkownicy.lFilterPrawa & #00000000) = #00000000", "(1 = 1)");
-            if (text.StartsWith(") And "))
+            warunek += "(0 = 0)";
+            warunek = warunek.Trim().Replace("(Uzytkownicy.lFilterPrawa & #00000000) = #00000000", "(1 = 1)");
+            if (warunek.StartsWith(") And "))
             {
-                text = text.Substring(4);
+                warunek = warunek.Substring(4);
             }
-            SetFilter(text);
+            SetFilter(warunek);
         }
 
         /// <summary>
@@ -274,27 +274,27 @@ namespace DatabaseLibraries
                 {
                     m_Command.Transaction = transaction;
                     m_Command.CommandText = $"SELECT CAST(dbo.FN_RR_Ile_Zaplacono ({idFaktury}) AS FLOAT)";
-                    decimal t = DataGettingHelper.ToDecimalRounded(m_Command.ExecuteScalar(), 0M, 2);
+                    decimal zaplacono = DataGettingHelper.ToDecimalRounded(m_Command.ExecuteScalar(), 0M, 2);
                     m_Command.CommandText = $"SELECT FakturyRR.cWartoscBrutto FROM dbo.FakturyRR WHERE iIDNaglowka = {idFaktury}";
-                    decimal x = DataGettingHelper.ToDecimalRounded(m_Command.ExecuteScalar(), 0M, 2);
-                    decimal num = Zaokraglanie.DecimalRound(x - t, 2);
-                    int num2 = 0;
-                    if (num < 0M)
+                    decimal wartoscBrutto = DataGettingHelper.ToDecimalRounded(m_Command.ExecuteScalar(), 0M, 2);
+                    decimal saldo = Zaokraglanie.DecimalRound(wartoscBrutto - zaplacono, 2);
+                    int kodSalda = 0;
+                    if (saldo < 0M)
                     {
-                        num2 = 5;
+                        kodSalda = 5;
                     }
-                    else if (num == 0M)
+                    else if (saldo == 0M)
                     {
-                        num2 = 4;
+                        kodSalda = 4;
                     }
-                    else if (num > 0M && num < x)
+                    else if (saldo > 0M && saldo < wartoscBrutto)
                     {
-                        num2 = 2;
+                        kodSalda = 2;
                     }
                     // Parameters are cleared only after a successful commit. On failure they stay
                     // on the shared command.
-                    m_Command.Parameters.AddWithValue("@pCSaldo", num);
-                    m_Command.Parameters.AddWithValue("@pISaldo", num2);
+                    m_Command.Parameters.AddWithValue("@pCSaldo", saldo);
+                    m_Command.Parameters.AddWithValue("@pISaldo", kodSalda);
                     m_Command.CommandText = $"UPDATE dbo.FakturyRR SET cSaldo = @pCSaldo, iWartoscSaldo = @pISaldo WHERE iIDNaglowka = {idFaktury}";
                     m_Command.ExecuteNonQuery();
                     transaction.Commit();
@@ -356,8 +356,8 @@ namespace DatabaseLibraries
         {
             try
             {
-                int num = -1;
-                Guid empty = Guid.Empty;
+                int idPodmiotu = -1;
+                Guid guidLiniiNumeracji = Guid.Empty;
                 OpenConnection();
                 using (SqlTransaction transaction = m_Connection.BeginTransaction("DELETE_RR_INVOICE"))
                 {
@@ -369,8 +369,8 @@ namespace DatabaseLibraries
                     {
                         if (sqlDataReader.Read())
                         {
-                            num = DataGettingHelper.ToInt(sqlDataReader["iIDPodmiotu"], -1);
-                            empty = DataGettingHelper.ToGuid(sqlDataReader["uIDLiniiNumeracji"], null);
+                            idPodmiotu = DataGettingHelper.ToInt(sqlDataReader["iIDPodmiotu"], -1);
+                            guidLiniiNumeracji = DataGettingHelper.ToGuid(sqlDataReader["uIDLiniiNumeracji"], null);
                         }
                     }
                     m_Command.CommandText = $"DELETE FROM {TableName} WHERE iIDNaglowka = {idFaktury}";
@@ -381,7 +381,7 @@ namespace DatabaseLibraries
                 }
                 // Renumbering runs after the commit and outside the transaction. A failure here
                 // leaves the invoice deleted.
-                this.UstawNumeracje(new KluczNumeracji (num, empty));
+                this.UstawNumeracje(new KluczNumeracji (idPodmiotu, guidLiniiNumeracji));
             }
             finally
             {

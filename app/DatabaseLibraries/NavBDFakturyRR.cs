@@ -256,30 +256,30 @@ namespace DatabaseLibraries
                     // READPAST skips a row locked by another transaction. In that case both reads
                     // fall back to 0 and the row is written with DoZaplaty 0 and status 4.
                     m_Command.CommandText = string.Format("SELECT KOP_Faktury.Zaplacono FROM KOP_Faktury WITH(READPAST) WHERE KOP_Faktury.ID_Faktury={0}", idFaktury);
-                    decimal d = DataGettingHelper.ToDecimalRounded(m_Command.ExecuteScalar(), decimal.Zero, 2);
+                    decimal zaplacono = DataGettingHelper.ToDecimalRounded(m_Command.ExecuteScalar(), decimal.Zero, 2);
                     m_Command.CommandText = string.Format("SELECT KOP_Faktury.Brutto FROM KOP_Faktury WITH(READPAST) WHERE KOP_Faktury.ID_Faktury={0}", idFaktury);
-                    decimal num = DataGettingHelper.ToDecimalRounded(m_Command.ExecuteScalar(), decimal.Zero, 2);
+                    decimal brutto = DataGettingHelper.ToDecimalRounded(m_Command.ExecuteScalar(), decimal.Zero, 2);
                     // The status follows from Brutto minus Zaplacono, both rounded to 2 places.
                     // With Brutto 100.00: paid 120.00 gives -20.00 and status 5; paid 100.00 gives
                     // 0 and status 4; paid 40.00 gives 60.00 and status 2; paid 0 gives 100.00,
                     // which is not below Brutto, so the status stays 0.
-                    decimal num2 = Zaokraglanie.DecimalRound(num - d, 2);
-                    int value = 0;
-                    if (num2 < decimal.Zero)
+                    decimal doZaplaty = Zaokraglanie.DecimalRound(brutto - zaplacono, 2);
+                    int status = 0;
+                    if (doZaplaty < decimal.Zero)
                     {
-                        value = 5;
+                        status = 5;
                     }
-                    else if (num2 == decimal.Zero)
+                    else if (doZaplaty == decimal.Zero)
                     {
-                        value = 4;
+                        status = 4;
                     }
-                    else if (num2 > decimal .Zero && num2 < num)
+                    else if (doZaplaty > decimal .Zero && doZaplaty < brutto)
                     {
-                        value = 2;
+                        status = 2;
                     }
                     
-                    m_Command.Parameters.AddWithValue("@doZaplaty", num2);
-                    m_Command.Parameters.AddWithValue("@status", value);
+                    m_Command.Parameters.AddWithValue("@doZaplaty", doZaplaty);
+                    m_Command.Parameters.AddWithValue("@status", status);
 
                     m_Command.CommandText = string.Format("UPDATE KOP_Faktury SET DoZaplaty=@doZaplaty, Status=@status WHERE ID_Faktury={0}", idFaktury);
                     m_Command.ExecuteNonQuery();
