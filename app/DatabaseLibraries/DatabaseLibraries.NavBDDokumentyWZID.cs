@@ -17,13 +17,13 @@ namespace DatabaseLibraries
 
 		public void SetFilter(CFiltrMagazynu filtr)
 		{
-			string str = string.Empty;
-			str += "WHERE";
+			string warunek = string.Empty;
+			warunek += "WHERE";
 			base.SetUserParameter("@MagazynID", filtr.IdMagazynu);
 			if (filtr.StatusDatyOdDo == Status.Aktywny)
 			{
-				str += "\n";
-				str += "(";
+				warunek += "\n";
+				warunek += "(";
 				base.SetUserParameter("@DataOd", filtr.DataOd.Date);
 				// Adding a day makes the upper bound exclusive, so the whole of DataDo is covered.
 				// A DataDo on day D at 14:00 becomes midnight starting D+1.
@@ -31,26 +31,26 @@ namespace DatabaseLibraries
 			}
 			if (filtr.StatusPodmiot == Status.Aktywny)
 			{
-				str += "\n AND ";
+				warunek += "\n AND ";
 				base.SetUserParameter("@PodmiotID", filtr.IdPodmiotu);
 			}
 			if (filtr.StatusKontrahent == Status.Aktywny)
 			{
-				str += "\n AND ";
+				warunek += "\n AND ";
 				base.SetUserParameter("@KontrahentID", filtr.IdKontrahenta);
 			}
 			if (filtr.StatusWaluta == Status.Aktywny)
 			{
-				str += "\n AND ";
+				warunek += "\n AND ";
 				base.SetUserParameter("@InicjalWaluty", filtr.SymbolWaluty);
 			}
-			str += "\n )";
-			str = str.Trim().Replace("WHERE\n (\n AND ", " WHERE");
-			if (str.StartsWith("WHERE"))
+			warunek += "\n )";
+			warunek = warunek.Trim().Replace("WHERE\n (\n AND ", " WHERE");
+			if (warunek.StartsWith("WHERE"))
 			{
-				str = str.Substring(4);
+				warunek = warunek.Substring(4);
 			}
-			base.SetFilter(str);
+			base.SetFilter(warunek);
 		}
 
 		/// <summary>
@@ -59,16 +59,16 @@ namespace DatabaseLibraries
 		/// </summary>
 		public void SetFilter(CFiltrDokumentowMagazynowych filtr)
 		{
-			string text = string.Empty;
+			string warunek = string.Empty;
 			if (filtr.StatusMagazyn == Status.Aktywny)
 			{
-				text = text + base.TableName + ".Lokalizacja=@MagazynID";
+				warunek = warunek + base.TableName + ".Lokalizacja=@MagazynID";
 				base.SetUserParameter("@MagazynID", filtr.IdMagazynu);
 			}
 			if (filtr.StatusDatyOdDo == Status.Aktywny)
 			{
-				text = text + " AND " + base.TableName + ".DataWystawienia>=@DataOd";
-				text = text + " AND " + base.TableName + ".DataWystawienia<@DataDo";
+				warunek = warunek + " AND " + base.TableName + ".DataWystawienia>=@DataOd";
+				warunek = warunek + " AND " + base.TableName + ".DataWystawienia<@DataDo";
 				base.SetUserParameter("@DataOd", filtr.DataOd.Date);
 				// The exclusive bound keeps every document issued on DataDo. The <@DataDo test
 				// relies on it, and without the extra day the last day would be cut off.
@@ -76,93 +76,93 @@ namespace DatabaseLibraries
 			}
 			if (filtr.StatusPodmiot == Status.Aktywny)
 			{
-				text = text + " AND " + base.TableName + ".IDPodmiotu=@PodmiotID";
+				warunek = warunek + " AND " + base.TableName + ".IDPodmiotu=@PodmiotID";
 				base.SetUserParameter("@PodmiotID", filtr.IdPodmiotu);
 			}
 			if (filtr.StatusKontrahent == Status.Aktywny)
 			{
-				text = text + " AND " + base.TableName + ".KontrahentID=@KontrahentID";
+				warunek = warunek + " AND " + base.TableName + ".KontrahentID=@KontrahentID";
 				base.SetUserParameter("@KontrahentID", filtr.IdKontrahenta);
 			}
 			if (filtr.StatusWaluta == Status.Aktywny)
 			{
-				text = text + " AND " + base.TableName + ".InicjalWaluty=@InicjalWaluty";
+				warunek = warunek + " AND " + base.TableName + ".InicjalWaluty=@InicjalWaluty";
 				base.SetUserParameter("@InicjalWaluty", filtr.SymbolWaluty);
 			}
 			// A Do* count above zero limits rows to those whose matching flag column is 1. Zero or
 			// less leaves that column unfiltered.
 			if (filtr.DoParagonu > 0)
 			{
-				text = text + " AND " + base.TableName + ".DoParagonu=1";
+				warunek = warunek + " AND " + base.TableName + ".DoParagonu=1";
 				base.SetUserParameter("@DoParagonu", filtr.DoParagonu);
 			}
 			if (filtr.DoRachunku > 0)
 			{
-				text = text + " AND " + base.TableName + ".DoRachunku=1";
+				warunek = warunek + " AND " + base.TableName + ".DoRachunku=1";
 				base.SetUserParameter("@DoRachunku", filtr.DoRachunku);
 			}
 			if (filtr.DoZlecenia > 0)
 			{
-				text = text + " AND " + base.TableName + ".DoZlecenia=1";
+				warunek = warunek + " AND " + base.TableName + ".DoZlecenia=1";
 				base.SetUserParameter("@DoZlecenia", filtr.DoZlecenia);
 			}
 			if (filtr.DoFaktury > 0)
 			{
-				text = text + " AND " + base.TableName + ".DoFaktury=1";
+				warunek = warunek + " AND " + base.TableName + ".DoFaktury=1";
 				base.SetUserParameter("@DoFaktury", filtr.DoFaktury);
 			}
 			if (filtr.DoFakturyMarza > 0)
 			{
-				text = text + " AND " + base.TableName + ".DoFakturyMarza=1";
+				warunek = warunek + " AND " + base.TableName + ".DoFakturyMarza=1";
 				base.SetUserParameter("@DoFakturyMarza", filtr.DoFakturyMarza);
 			}
 			if (filtr.DoFakturyZakupu > 0)
 			{
-				text = text + " AND " + base.TableName + ".DoFakturyZakupu=1";
+				warunek = warunek + " AND " + base.TableName + ".DoFakturyZakupu=1";
 				base.SetUserParameter("@DoFakturyZakupu", filtr.DoFakturyZakupu);
 			}
 			if (filtr.DoFakturyZaliczkowej > 0)
 			{
-				text = text + " AND " + base.TableName + ".DoFakturyZaliczkowej=1";
+				warunek = warunek + " AND " + base.TableName + ".DoFakturyZaliczkowej=1";
 				base.SetUserParameter("@DoFakturyZaliczkowej", filtr.DoFakturyZaliczkowej);
 			}
 			if (filtr.DoFakturyKoncowej > 0)
 			{
-				text = text + " AND " + base.TableName + ".DoFakturyKoncowej=1";
+				warunek = warunek + " AND " + base.TableName + ".DoFakturyKoncowej=1";
 				base.SetUserParameter("@DoFakturyKoncowej", filtr.DoFakturyKoncowej);
 			}
 			if (filtr.DoKorektyZakupu > 0)
 			{
-				text = text + " AND " + base.TableName + ".DoKorektyZakupu=1";
+				warunek = warunek + " AND " + base.TableName + ".DoKorektyZakupu=1";
 				base.SetUserParameter("@DoKorektyZakupu", filtr.DoKorektyZakupu);
 			}
 			if (filtr.DoKorektySprzedazy > 0)
 			{
-				text = text + " AND " + base.TableName + ".DoKorektySprzedazy=1";
+				warunek = warunek + " AND " + base.TableName + ".DoKorektySprzedazy=1";
 				base.SetUserParameter("@DoKorektySprzedazy", filtr.DoKorektySprzedazy);
 			}
 			if (filtr.DoZamowienia > 0)
 			{
-				text = text + " AND " + base.TableName + ".DoZamowienia=1";
+				warunek = warunek + " AND " + base.TableName + ".DoZamowienia=1";
 				base.SetUserParameter("@DoZamowienia", filtr.DoZamowienia);
 			}
 			if (filtr.DoZamowieniaPS > 0)
 			{
-				text = text + " AND " + base.TableName + ".DoZamowieniaPS=1";
+				warunek = warunek + " AND " + base.TableName + ".DoZamowieniaPS=1";
 				base.SetUserParameter("@DoZamowieniaPS", filtr.DoZamowieniaPS);
 			}
 			// Cancelled documents are always excluded, whatever the filter holds.
-			text = text + " AND " + base.TableName + ".Anulowany=0";
-			text = text.Trim().Replace("WHERE\n (\n AND ", " WHERE");
-			if (text.StartsWith("AND "))
+			warunek = warunek + " AND " + base.TableName + ".Anulowany=0";
+			warunek = warunek.Trim().Replace("WHERE\n (\n AND ", " WHERE");
+			if (warunek.StartsWith("AND "))
 			{
-				text = text.Substring(4);
+				warunek = warunek.Substring(4);
 			}
-			if (text.StartsWith("WHERE"))
+			if (warunek.StartsWith("WHERE"))
 			{
-				text = text.Substring(4);
+				warunek = warunek.Substring(4);
 			}
-			base.SetFilter(text);
+			base.SetFilter(warunek);
 		}
 	}
 }

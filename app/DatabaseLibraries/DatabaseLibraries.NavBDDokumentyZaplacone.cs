@@ -38,34 +38,34 @@ namespace DatabaseLibraries
 
 		public void SetFilter(CFiltrDokumentowNiezaplaconych filtr)
 		{
-			string text = string.Empty;
+			string warunek = string.Empty;
 			if (filtr.StatusDniPoTerminie == Status.Aktywny)
 			{
 				base.SetUserParameter("@DniPoTerminie", filtr.DniPoTerminie);
 				// In SQL Server the datetime difference is compared as a count of days. With
 				// DniPoTerminie 30, only documents more than 30 days past due match.
-				text = "GETDATE()-TerminPlatnosci>@DniPoTerminie";
+				warunek = "GETDATE()-TerminPlatnosci>@DniPoTerminie";
 			}
 			if (filtr.StatusPodmiot == Status.Aktywny)
 			{
-				text = text + " AND PodmiotID=" + filtr.IdPodmiotu;
+				warunek = warunek + " AND PodmiotID=" + filtr.IdPodmiotu;
 			}
 			if (filtr.StatusKontrahent == Status.Aktywny)
 			{
-				text = text + " AND KontrahentId=" + filtr.IdKontrahenta;
+				warunek = warunek + " AND KontrahentId=" + filtr.IdKontrahenta;
 			}
 			if (!string.IsNullOrEmpty(filtr.WalutaSymbol))
 			{
 				base.SetUserParameter("@InicjalWaluty", filtr.WalutaSymbol);
-				text += " AND InicjalWaluty=@InicjalWaluty";
+				warunek += " AND InicjalWaluty=@InicjalWaluty";
 			}
 			// When the days switch is off, the text starts with " AND ". Cutting four characters
 			// turns " AND PodmiotID=5" into " PodmiotID=5".
-			if (text.StartsWith(" AND "))
+			if (warunek.StartsWith(" AND "))
 			{
-				text = text.Substring(4);
+				warunek = warunek.Substring(4);
 			}
-			base.SetFilter(text);
+			base.SetFilter(warunek);
 		}
 	}
 }

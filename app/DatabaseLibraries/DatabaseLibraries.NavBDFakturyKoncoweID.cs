@@ -24,7 +24,7 @@ namespace DatabaseLibraries
 			// Parameters from a previous call are cleared first, so that none of them linger into
 			// this query.
 			base.ClearUserParameters();
-			string str = string.Empty;
+			string warunek = string.Empty;
 			if (filtr.StatusDatyOdDo == Status.Aktywny)
 			{
 				base.SetUserParameter("@DataOd", filtr.DataOd.Date);
@@ -35,24 +35,24 @@ namespace DatabaseLibraries
 				// WyborWedlugDaty sets the parameters but adds no date condition.
 				if (filtr.WyborWedlugDaty == DataRejestruVAT.DataSprzedazy)
 				{
-					str += "(_x.DataSprz>=@DataOd";
-					str += " AND _x.DataSprz<@DataDo)";
+					warunek += "(_x.DataSprz>=@DataOd";
+					warunek += " AND _x.DataSprz<@DataDo)";
 				}
 				else if (filtr.WyborWedlugDaty == DataRejestruVAT.DataWystawienia)
 				{
-					str += "(_x.DataWyst>=@DataOd";
-					str += " AND _x.DataWyst<@DataDo)";
+					warunek += "(_x.DataWyst>=@DataOd";
+					warunek += " AND _x.DataWyst<@DataDo)";
 				}
 			}
 			if (filtr.StatusRozliczenie == Status.Aktywny)
 			{
 				if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Rozliczone)
 				{
-					str += " AND _x.Rozliczona=1";
+					warunek += " AND _x.Rozliczona=1";
 				}
 				if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Nierozliczone)
 				{
-					str += " AND _x.Rozliczona=0";
+					warunek += " AND _x.Rozliczona=0";
 				}
 			}
 			if (filtr.StatusTerminZaplaty == Status.Aktywny)
@@ -63,11 +63,11 @@ namespace DatabaseLibraries
 				// Both parameters are set anyway.
 				if (filtr.TerminZaplatyOd > DateTime.MinValue)
 				{
-					str += string.Format(" AND _x.Termin>=@TerminOd", new object[0]);
+					warunek += string.Format(" AND _x.Termin>=@TerminOd", new object[0]);
 				}
 				if (filtr.TerminZaplatyDo > DateTime.MinValue)
 				{
-					str += string.Format(" AND _x.Termin<@TerminDo", new object[0]);
+					warunek += string.Format(" AND _x.Termin<@TerminDo", new object[0]);
 				}
 			}
 			if (filtr.StatusTerminowosc == Status.Aktywny)
@@ -77,54 +77,54 @@ namespace DatabaseLibraries
 				base.SetUserParameter("@Dzis", DateTime.Today);
 				if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Przeterminowane)
 				{
-					str += string.Format(" AND (_x.Rozliczona=0) AND (@Dzis>_x.Termin)", new object[0]);
+					warunek += string.Format(" AND (_x.Rozliczona=0) AND (@Dzis>_x.Termin)", new object[0]);
 				}
 				if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Terminowe)
 				{
-					str += string.Format(" AND (_x.Rozliczona=0) AND (@Dzis<=_x.Termin)", new object[0]);
+					warunek += string.Format(" AND (_x.Rozliczona=0) AND (@Dzis<=_x.Termin)", new object[0]);
 				}
 			}
 			if (filtr.StatusKontrahent == Status.Aktywny)
 			{
-				str = str + " AND _x.KontrAID=" + filtr.IdKontrahenta;
+				warunek = warunek + " AND _x.KontrAID=" + filtr.IdKontrahenta;
 			}
 			if (filtr.StatusPodmiot == Status.Aktywny)
 			{
-				str = str + " AND _x.PodAID=" + filtr.IdPodmiotu;
+				warunek = warunek + " AND _x.PodAID=" + filtr.IdPodmiotu;
 			}
 			if (filtr.StatusUzytkownik == Status.Aktywny)
 			{
-				str = str + " AND _x.UserID=" + filtr.IdUzytkownika;
+				warunek = warunek + " AND _x.UserID=" + filtr.IdUzytkownika;
 			}
 			if (filtr.StatusBlokada == Status.Aktywny)
 			{
 				if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Zablokowane)
 				{
-					str += " AND _x.Blokada=1";
+					warunek += " AND _x.Blokada=1";
 				}
 				if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Odblokowane)
 				{
-					str += " AND _x.Blokada=0";
+					warunek += " AND _x.Blokada=0";
 				}
 			}
 			if (filtr.StatusProceduraOSS == Status.Aktywny)
 			{
 				if (filtr.ProceduraOSS)
 				{
-					str += " AND _x.ProceduraOSS=1";
+					warunek += " AND _x.ProceduraOSS=1";
 				}
 				else
 				{
-					str += " AND _x.ProceduraOSS=0";
+					warunek += " AND _x.ProceduraOSS=0";
 				}
 			}
-			str = (str.Length > 0) ? "(" + str + " )" : str;
-			str = str.Trim().Replace("( AND ", "(");
-			if (str.StartsWith("WHERE"))
+			warunek = (warunek.Length > 0) ? "(" + warunek + " )" : warunek;
+			warunek = warunek.Trim().Replace("( AND ", "(");
+			if (warunek.StartsWith("WHERE"))
 			{
-				str = str.Substring(4);
+				warunek = warunek.Substring(4);
 			}
-			base.SetFilter(str);
+			base.SetFilter(warunek);
 		}
 	}
 }

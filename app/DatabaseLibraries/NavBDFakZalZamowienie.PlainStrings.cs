@@ -345,9 +345,9 @@ AND (FZP_Likwidacja IS NULL OR FZP_Likwidacja=0) AND FZP_AnulujacaPlatnosc = '00
 				{
 					m_Command.CommandText =
 						$@"SELECT MIN(ZAM_GMRGlownyNumer) FROM {TableName} WHERE {IdColumn} > {(int)id} GROUP BY ZAM_GMRGlownyNumer ORDER BY ZAM_GMRGlownyNumer";
-					var obj = m_Command.ExecuteScalar();
-					if (obj != null && obj != DBNull.Value)
-						PrzesunLinieNumeracjiWLewo((long)obj, klucz);
+					var glownyNumerGMR = m_Command.ExecuteScalar();
+					if (glownyNumerGMR != null && glownyNumerGMR != DBNull.Value)
+						PrzesunLinieNumeracjiWLewo((long)glownyNumerGMR, klucz);
 				}
 				else
 				{

@@ -21,12 +21,12 @@ namespace DatabaseLibraries
 		/// </summary>
 		public void SetFilter(CFiltrFaktur filtr)
 		{
-			string text = string.Empty;
+			string warunek = string.Empty;
 			if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
 			{
 				if (filtr.WyborWedlugDaty == DataRejestruVAT.DataWystawienia)
 				{
-					text += "    {{table}}.stan <> -1 AND {{table}}.x_edit {{>=}} {{data_od}} AND {{table}}.x_edit {{<}} {{data_do}}\r\n";
+					warunek += "    {{table}}.stan <> -1 AND {{table}}.x_edit {{>=}} {{data_od}} AND {{table}}.x_edit {{<}} {{data_do}}\r\n";
 					string name = "data_od";
 					DateTime date = filtr.DataOd;
 					this.SetUserParameter(name, date.Date);
@@ -39,7 +39,7 @@ namespace DatabaseLibraries
 				}
 				else if (filtr.WyborWedlugDaty == DataRejestruVAT.DataSprzedazy)
 				{
-					text += "    {{table}}.id_rodzaju_faktury <> 13 AND {{table}}.data_faktury {{>=}} {{data_od}} AND {{table}}.data_faktury {{<}} {{data_do}}\r\n";
+					warunek += "    {{table}}.id_rodzaju_faktury <> 13 AND {{table}}.data_faktury {{>=}} {{data_od}} AND {{table}}.data_faktury {{<}} {{data_do}}\r\n";
 					string name3 = "data_od";
 					DateTime date = filtr.DataOd;
 					this.SetUserParameter(name3, date.Date);
@@ -53,13 +53,13 @@ namespace DatabaseLibraries
 			{
 				if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Rozliczone)
 				{
-					text += "    AND {{table}}.kwota_faktury = {{table}}.kwota_zaplata\r\n";
+					warunek += "    AND {{table}}.kwota_faktury = {{table}}.kwota_zaplata\r\n";
 				}
 				if (filtr.Rozliczenie == BaseClasses.Enums.Filtr.Rozliczenie.Nierozliczone)
 				{
 					// Unsettled means the invoice amount exceeds the amount paid. A row paid
 					// beyond its amount matches neither choice.
-					text += "    AND {{table}}.kwota_faktury > {{table}}.kwota_zaplata\r\n";
+					warunek += "    AND {{table}}.kwota_faktury > {{table}}.kwota_zaplata\r\n";
 				}
 			}
 			if (filtr.StatusTerminZaplaty == Filtr.Status.Aktywny)
@@ -69,14 +69,14 @@ namespace DatabaseLibraries
 				{
 					// With no arguments, Format still halves the braces, so the quadruple braces
 					// become the double-brace tokens resolved later.
-					text += string.Format("    AND {{{{table}}}}.termin_zaplaty {{{{>=}}}} {{{{data_od_termin_zaplaty}}}}\r\n", Array.Empty<object>());
+					warunek += string.Format("    AND {{{{table}}}}.termin_zaplaty {{{{>=}}}} {{{{data_od_termin_zaplaty}}}}\r\n", Array.Empty<object>());
 					string name5 = "data_od_termin_zaplaty";
 					DateTime date = filtr.TerminZaplatyOd;
 					this.SetUserParameter(name5, date.Date);
 				}
 				if (filtr.TerminZaplatyDo > DateTime.MinValue)
 				{
-					text += string.Format("    AND {{{{table}}}}.termin_zaplaty {{{{<}}}} {{{{data_do_termin_zaplaty}}}}\r\n", Array.Empty<object>());
+					warunek += string.Format("    AND {{{{table}}}}.termin_zaplaty {{{{<}}}} {{{{data_do_termin_zaplaty}}}}\r\n", Array.Empty<object>());
 					string name6 = "data_do_termin_zaplaty";
 					DateTime date = filtr.TerminZaplatyDo;
 					this.SetUserParameter(name6, date.Date.AddDays(1.0));
@@ -92,56 +92,56 @@ namespace DatabaseLibraries
 					stringBuilder.Append(id);
 				}
 				stringBuilder.Append(')');
-				text += string.Format("    AND {{{{table}}}}.id_faktury_zakupu IN {0}\r\n", stringBuilder.ToString());
+				warunek += string.Format("    AND {{{{table}}}}.id_faktury_zakupu IN {0}\r\n", stringBuilder.ToString());
 			}
 			if (filtr.StatusTerminowosc == Filtr.Status.Aktywny)
 			{
-				int num = DateTimeHelper.ToInt(DateTime.Today);
+				int dzisiaj = DateTimeHelper.ToInt(DateTime.Today);
 				// A due date of today still counts as on time. Overdue means strictly before
 				// today.
 				if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Terminowe)
 				{
-					text += string.Format("    AND {{{{table}}}}.termin_platnosci >= {0}\r\n", num);
+					warunek += string.Format("    AND {{{{table}}}}.termin_platnosci >= {0}\r\n", dzisiaj);
 				}
 				if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Przeterminowane)
 				{
-					text += string.Format("    AND {{{{table}}}}.termin_platnosci < {0}\r\n", num);
+					warunek += string.Format("    AND {{{{table}}}}.termin_platnosci < {0}\r\n", dzisiaj);
 				}
 			}
 			if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
 			{
-				text = text + "    AND {{table}}.id_dostawcy = " + filtr.IdKontrahenta;
+				warunek = warunek + "    AND {{table}}.id_dostawcy = " + filtr.IdKontrahenta;
 			}
 			if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
 			{
-				text = text + "    AND {{table}}.id_firmy = " + filtr.IdPodmiotu;
+				warunek = warunek + "    AND {{table}}.id_firmy = " + filtr.IdPodmiotu;
 			}
 			if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
 			{
-				text = text + "    AND {{table}}.id_uzytkownika = " + filtr.IdUzytkownika;
+				warunek = warunek + "    AND {{table}}.id_uzytkownika = " + filtr.IdUzytkownika;
 			}
 			if (filtr.StatusBlokada == Filtr.Status.Aktywny)
 			{
 				if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Zablokowane)
 				{
-					text += "    AND {{table}}.blokada = 1\r\n";
+					warunek += "    AND {{table}}.blokada = 1\r\n";
 				}
 				if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Odblokowane)
 				{
-					text += "    AND {{table}}.blokada = 0\r\n";
+					warunek += "    AND {{table}}.blokada = 0\r\n";
 				}
 			}
-			text += "    ";
+			warunek += "    ";
 			// Only the table token becomes the alias odz. The other double-brace tokens reach the
 			// base unchanged.
-			text = text.Trim().Replace("{{table}}", "odz");
-			if (text.StartsWith("AND"))
+			warunek = warunek.Trim().Replace("{{table}}", "odz");
+			if (warunek.StartsWith("AND"))
 			{
 				// The text is already trimmed, so a leading AND is exactly "AND ", four
 				// characters.
-				text = text.Substring(4);
+				warunek = warunek.Substring(4);
 			}
-			base.SetFilter(text);
+			base.SetFilter(warunek);
 		}
 	}
 }

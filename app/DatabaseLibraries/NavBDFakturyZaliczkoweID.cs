@@ -17,7 +17,7 @@ namespace DatabaseLibraries
 		{
 			// Parameters from an earlier call are dropped before new ones are set.
 			this.ClearUserParameters();
-			string text = string.Empty;
+			string warunek = string.Empty;
 			if (filtr.StatusDatyOdDo == Filtr.Status.Aktywny)
 			{
 				// Both date parameters are set before the branch, whichever date field is chosen.
@@ -30,37 +30,37 @@ namespace DatabaseLibraries
 				this.SetUserParameter(name2, date.AddDays(1.0));
 				if (filtr.WyborWedlugDaty == DataRejestruVAT.DataWystawienia)
 				{
-					text += "    {{table}}.x_edit {{>=}} {data_od} AND {{table}}.x_edit {{<}} {data_do}\r\n";
+					warunek += "    {{table}}.x_edit {{>=}} {data_od} AND {{table}}.x_edit {{<}} {data_do}\r\n";
 					// Kind 12 is left out under both date choices.
-					text += "    AND {{table}}.id_rodzaju_faktury <> 12\r\n";
+					warunek += "    AND {{table}}.id_rodzaju_faktury <> 12\r\n";
 				}
 				else if (filtr.WyborWedlugDaty == DataRejestruVAT.DataSprzedazy)
 				{
-					text += "     {{table}}.data_faktury {{>=}} {data_od} AND {{table}}.data_faktury {{<}} {data_do}\r\n";
-					text += "     AND {{table}}.id_rodzaju_faktury <> 12\r\n";
+					warunek += "     {{table}}.data_faktury {{>=}} {data_od} AND {{table}}.data_faktury {{<}} {data_do}\r\n";
+					warunek += "     AND {{table}}.id_rodzaju_faktury <> 12\r\n";
 				}
 			}
 			if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
 			{
-				text = text + "    AND {{table}}.id_dostawcy = " + filtr.IdKontrahenta;
+				warunek = warunek + "    AND {{table}}.id_dostawcy = " + filtr.IdKontrahenta;
 			}
 			if (filtr.StatusPodmiot == Filtr.Status.Aktywny)
 			{
-				text = text + "    AND {{table}}.id_firmy = " + filtr.IdPodmiotu;
+				warunek = warunek + "    AND {{table}}.id_firmy = " + filtr.IdPodmiotu;
 			}
 			if (filtr.StatusUzytkownik == Filtr.Status.Aktywny)
 			{
-				text = text + "    AND {{table}}.id_uzytkownika = " + filtr.IdUzytkownika;
+				warunek = warunek + "    AND {{table}}.id_uzytkownika = " + filtr.IdUzytkownika;
 			}
 			if (filtr.StatusBlokada == Filtr.Status.Aktywny)
 			{
 				if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Zablokowane)
 				{
-					text += "    AND {{table}}.blokada = 1\r\n";
+					warunek += "    AND {{table}}.blokada = 1\r\n";
 				}
 				if (filtr.Blokada == BaseClasses.Enums.Filtr.Blokada.Odblokowane)
 				{
-					text += "    AND {{table}}.blokada = 0\r\n";
+					warunek += "    AND {{table}}.blokada = 0\r\n";
 				}
 			}
 			if (filtr.StatusProceduraOSS == Filtr.Status.Aktywny)
@@ -69,22 +69,22 @@ namespace DatabaseLibraries
 				// 0.
 				if (filtr.ProceduraOSS)
 				{
-					text += "    AND {{table}}.procedura_oss = 1\r\n";
+					warunek += "    AND {{table}}.procedura_oss = 1\r\n";
 				}
 				else
 				{
-					text += "    AND {{table}}.procedura_oss = 0\r\n";
+					warunek += "    AND {{table}}.procedura_oss = 0\r\n";
 				}
 			}
-			text += "    ";
+			warunek += "    ";
 			// The alias odz replaces the table token, and the leading AND is cut when the date
 			// section is off.
-			text = text.Trim().Replace("{{table}}", "odz");
-			if (text.StartsWith("AND"))
+			warunek = warunek.Trim().Replace("{{table}}", "odz");
+			if (warunek.StartsWith("AND"))
 			{
-				text = text.Substring(4);
+				warunek = warunek.Substring(4);
 			}
-			base.SetFilter(text);
+			base.SetFilter(warunek);
 		}
 	}
 }

@@ -71,10 +71,10 @@ namespace DatabaseLibraries
 					{
 						foreach (DataRow row in mail.Rows)
 						{
-							var text = row["Tresc"].ToString();
+							var tresc = row["Tresc"].ToString();
 							// Stored content is read as Base64 and decoded before zipping, so
 							// Tresc holds zipped text afterwards, not Base64.
-							var decoded = StreamHelper.Base64StringToString(text);
+							var decoded = StreamHelper.Base64StringToString(tresc);
 
 							var compressed = ZipHelper.ZipToString(decoded);
 							row["Tresc"] = compressed;

@@ -398,11 +398,11 @@ namespace DatabaseLibraries
 					// This takes the number of the newest receipt that has a smaller number,
 					// within this partner and numbering line only.
 					this.m_Command.CommandText = $"SELECT {"nNumerGMR"} FROM {this.TableName} WHERE {"nIDParagonu"} = (SELECT MAX({"nIDParagonu"}) FROM {this.TableName} WHERE {"nNumerGMR"}<{value} AND nIDPodmiotu = {kluczNumeracji.IDPodmiotu} AND uGuidLiniiNumeracji = '{kluczNumeracji.GuidLiniiNumeracji}')";
-					object obj = this.m_Command.ExecuteScalar();
-					if (obj != null && obj != DBNull.Value)
+					object numerGMR = this.m_Command.ExecuteScalar();
+					if (numerGMR != null && numerGMR != DBNull.Value)
 					{
 						// When no smaller number exists, the counter is left unchanged.
-						this.UstawNumerGMR(this.TableName, Convert.ToInt64(obj), kluczNumeracji);
+						this.UstawNumerGMR(this.TableName, Convert.ToInt64(numerGMR), kluczNumeracji);
 					}
 				}
 				else

@@ -426,20 +426,20 @@ namespace DatabaseLibraries
                 // with the highest idtab. For example, if that receipt has PelnyNumer 4, the
                 // counter becomes 4. When no rows are left, the counter is reset to 0.
                 m_Command.CommandText = string.Format("SELECT MAX(idtab) FROM {0} WHERE IDPodmiotu = {1} AND GUIDLiniiNumeracji = '{2}' ", TableName, klucz.IDPodmiotu, klucz.GuidLiniiNumeracji);
-                var obj = m_Command.ExecuteScalar();
-                if ( obj != DBNull.Value )
+                var ostatnieId = m_Command.ExecuteScalar();
+                if ( ostatnieId != DBNull.Value )
                 {
                     // These casts require idtab to be int and PelnyNumer to be bigint in the
                     // database; any other type throws InvalidCastException.
-                    var idparagon = (int) obj;
+                    var idparagon = (int) ostatnieId;
 
                     m_Command.CommandText = string.Format("SELECT PelnyNumer FROM {0} WHERE idtab = {1}", TableName, idparagon);
-                    var obj1 = m_Command.ExecuteScalar();
+                    var pelnyNumer = m_Command.ExecuteScalar();
 
                     // A null PelnyNumer on that row leaves the counter unchanged.
-                    if ( obj1 != DBNull.Value )
+                    if ( pelnyNumer != DBNull.Value )
                     {
-                        UstawNumerGMR(Parok.Firma.TableParagony, ( long ) obj1, klucz);
+                        UstawNumerGMR(Parok.Firma.TableParagony, ( long ) pelnyNumer, klucz);
                     }
                 }
                 else

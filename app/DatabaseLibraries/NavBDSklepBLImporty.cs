@@ -23,10 +23,10 @@ namespace DatabaseLibraries
             try
             {
                 this.m_Command.CommandText = string.Format(@"SELECT MAX(id) FROM BDSklepBLImporty U WHERE U.TypImportu = {0}", typImportu);
-                object obj = this.m_Command.ExecuteScalar();
-                if (obj == System.DBNull.Value)
+                object ostatnieId = this.m_Command.ExecuteScalar();
+                if (ostatnieId == System.DBNull.Value)
                     return null;
-                return (int?)((int)obj);
+                return (int?)((int)ostatnieId);
             }
             finally
             {

@@ -56,11 +56,11 @@ namespace DatabaseLibraries
 
     public void SetFilter(CFiltrUslug filtr)
     {
-      string str = string.Empty;
+      string warunek = string.Empty;
       // Parameters from an earlier filter are dropped, since this filter binds none.
       this.ClearUserParameters();
       if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Aktywny)
-        str = str + "\r\n           AND " + this.TableName + ".IDUzytkownika = " + filtr.IdUzytkownika;
+        warunek = warunek + "\r\n           AND " + this.TableName + ".IDUzytkownika = " + filtr.IdUzytkownika;
       if (filtr.StatusIdMagazynow == BaseClasses.Enums.Filtr.Status.Aktywny)
       {
         StringBuilder stringBuilder = new StringBuilder();
@@ -73,13 +73,13 @@ namespace DatabaseLibraries
         // With no warehouse ids, the condition only requires IDMagazynu to match an existing
         // warehouse.
         if (string.IsNullOrWhiteSpace(stringBuilder.ToString()))
-          str = str + "\r\n           AND " + this.TableName + ".IDMagazynu IN (SELECT Magazyny.ID FROM Magazyny WHERE Uslugi.IDMagazynu = Magazyny.ID)";
+          warunek = warunek + "\r\n           AND " + this.TableName + ".IDMagazynu IN (SELECT Magazyny.ID FROM Magazyny WHERE Uslugi.IDMagazynu = Magazyny.ID)";
         else
-          str = str + "\r\n           AND " + this.TableName + ".IDMagazynu IN (SELECT Magazyny.ID FROM Magazyny WHERE " + this.TableName + ".IDMagazynu = Magazyny.ID" + "\r\n                                                                              AND Magazyny.ID IN (" + stringBuilder.ToString() + "))";
+          warunek = warunek + "\r\n           AND " + this.TableName + ".IDMagazynu IN (SELECT Magazyny.ID FROM Magazyny WHERE " + this.TableName + ".IDMagazynu = Magazyny.ID" + "\r\n                                                                              AND Magazyny.ID IN (" + stringBuilder.ToString() + "))";
       }
       // Line breaks become spaces. ORDER BY Nazwa is always appended, so results are sorted even
       // when no condition is set.
-      string filter = (str + "\r\n        ORDER BY " + this.TableName + ".Nazwa").Trim().Replace("\r\n", " ");
+      string filter = (warunek + "\r\n        ORDER BY " + this.TableName + ".Nazwa").Trim().Replace("\r\n", " ");
       if (filter.StartsWith("AND"))
         filter = filter.Substring(3);
       this.SetFilter(filter);

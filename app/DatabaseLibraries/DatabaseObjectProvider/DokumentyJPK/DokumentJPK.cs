@@ -52,9 +52,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyJPK
                 }
                 // History is taken from a fresh reload rather than from the caller's object, so it
                 // records what was stored; callers should use the returned instance.
-                var obj = DokumentJPK.WczytajDokument(dokument.Dokument.ID);
-                AuditorHolder.Auditor.SaveHistory(obj, BaseClasses.Enums.HistoryOfChangesOperation.Update);
-                return obj;
+                var zapisanyDokument = DokumentJPK.WczytajDokument(dokument.Dokument.ID);
+                AuditorHolder.Auditor.SaveHistory(zapisanyDokument, BaseClasses.Enums.HistoryOfChangesOperation.Update);
+                return zapisanyDokument;
             }
             else
             {
@@ -68,9 +68,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.DokumentyJPK
                     CDokumentJPK.WriteRow(dokument.Dokument, row);
                     nav.UpdateData();
                 }
-                var obj = DokumentJPK.WczytajDokument(dokument.Dokument.ID);
-                AuditorHolder.Auditor.SaveHistory(obj, BaseClasses.Enums.HistoryOfChangesOperation.Create);
-                return obj;
+                var zapisanyDokument = DokumentJPK.WczytajDokument(dokument.Dokument.ID);
+                AuditorHolder.Auditor.SaveHistory(zapisanyDokument, BaseClasses.Enums.HistoryOfChangesOperation.Create);
+                return zapisanyDokument;
             }
         }
  

@@ -93,14 +93,14 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
       var stawki = licznik.StawkiVAT.ToArray();
       // Start from the full gross amount; each earlier rate's rounded share is subtracted, so the
       // last rate takes the remainder and the parts always sum to the advance's gross.
-      var num = zaliczka.WartoscBrutto;
+      var pozostaloBrutto = zaliczka.WartoscBrutto;
       foreach (var stawka in stawki.SkipLast(1))
       {
         // Share in proportion to gross per rate, rounded to 2 places. Example: rate gross 600 of
         // total 1000, advance 100 gives 60.00; rounding drift lands on the last rate.
         var wartB =
           Zaokraglanie.DecimalRound(stawka.WartoscBrutto / licznik.SumaBruttoPoRabacie * zaliczka.WartoscBrutto, 2);
-        num -= wartB;
+        pozostaloBrutto -= wartB;
         res.Add(new CZaliczkaPlatnoscZaliczkowa
         {
           Tytul = $"Przedpłata do faktury {zaliczka.NrDokumentu}",          
@@ -124,8 +124,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
         WalutaSymbol = zaliczka.WalutaSymbol,
         WalutaKurs = zaliczka.WalutaKurs,
         StawkaVAT = stawki.Last().StawkaVat,
-        WartoscBrutto = num,
-        WartoscNetto = LicznikCen.PrzeliczCeny(SposobLiczenia.OdBruttoTrzyKolumny, decimal.Zero, num,
+        WartoscBrutto = pozostaloBrutto,
+        WartoscNetto = LicznikCen.PrzeliczCeny(SposobLiczenia.OdBruttoTrzyKolumny, decimal.Zero, pozostaloBrutto,
           stawki.Last().StawkaVat, decimal.Zero).Netto
       });
       return res.ToArray();
