@@ -107,13 +107,13 @@ namespace FormMain
             timerAnaliz.Stop();
 
             var textBox = (ButtonEdit) sender;
-            var text = textBox.Text;
+            var wpisanyTekst = textBox.Text;
 
             // The text must be non-blank, must not begin with the no-data placeholder, and must be
             // longer than 3 characters. For example, "1234" passes and "123" does not.
-            if ((!string.IsNullOrWhiteSpace(text)) && (!text.StartsWith(GlobalHelper.BrakDanychText)) && (text.Length > 3))
+            if ((!string.IsNullOrWhiteSpace(wpisanyTekst)) && (!wpisanyTekst.StartsWith(GlobalHelper.BrakDanychText)) && (wpisanyTekst.Length > 3))
             {
-                tekstPomocniczy = text;
+                tekstPomocniczy = wpisanyTekst;
                 timerAnaliz.Start();
             }
         }

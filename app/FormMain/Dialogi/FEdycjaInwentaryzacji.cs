@@ -198,12 +198,12 @@ namespace FormMain.Dialogi
                     }
                     if (e.SummaryProcess == CustomSummaryProcess.Calculate)
                     {
-                        decimal num = DataGettingHelper.ToDecimal(view.GetRowCellValue(e.RowHandle, DataColumnsNames.Inwentaryzacja.IloscNadwyzkaMalejaca), 4);
-                        decimal num2 = DataGettingHelper.ToDecimal(view.GetRowCellValue(e.RowHandle, CommonClasses.Enums.DatabaseColumnsNames.MaterialsDictionary.CenaNetto), 2);
+                        decimal ilosc = DataGettingHelper.ToDecimal(view.GetRowCellValue(e.RowHandle, DataColumnsNames.Inwentaryzacja.IloscNadwyzkaMalejaca), 4);
+                        decimal cenaNetto = DataGettingHelper.ToDecimal(view.GetRowCellValue(e.RowHandle, CommonClasses.Enums.DatabaseColumnsNames.MaterialsDictionary.CenaNetto), 2);
                         // Each line value is rounded to 2 decimals before it is added, so the
                         // total is a sum of rounded lines. Three lines of 1.003 at 1.00 give 3.00,
                         // not 3.01.
-                        this.sumaNadwyzek = Zaokraglanie.DecimalRound(this.sumaNadwyzek + Zaokraglanie.DecimalRound((num2 * num), 2), 2);
+                        this.sumaNadwyzek = Zaokraglanie.DecimalRound(this.sumaNadwyzek + Zaokraglanie.DecimalRound((cenaNetto * ilosc), 2), 2);
                     }
                     if (e.SummaryProcess == CustomSummaryProcess.Finalize)
                     {
@@ -220,9 +220,9 @@ namespace FormMain.Dialogi
                         }
                         if (e.SummaryProcess == CustomSummaryProcess.Calculate)
                         {
-                            decimal num3 = DataGettingHelper.ToDecimal(view.GetRowCellValue(e.RowHandle, DataColumnsNames.Inwentaryzacja.IloscNadwyzkaMrosnaca), 4);
-                            decimal num4 = DataGettingHelper.ToDecimal(view.GetRowCellValue(e.RowHandle, CommonClasses.Enums.DatabaseColumnsNames.MaterialsDictionary.CenaNetto), 2);
-                            this.sumaUbytkow = Zaokraglanie.DecimalRound(this.sumaUbytkow + Zaokraglanie.DecimalRound((num4 * num3), 2), 2);
+                            decimal ilosc = DataGettingHelper.ToDecimal(view.GetRowCellValue(e.RowHandle, DataColumnsNames.Inwentaryzacja.IloscNadwyzkaMrosnaca), 4);
+                            decimal cenaNetto = DataGettingHelper.ToDecimal(view.GetRowCellValue(e.RowHandle, CommonClasses.Enums.DatabaseColumnsNames.MaterialsDictionary.CenaNetto), 2);
+                            this.sumaUbytkow = Zaokraglanie.DecimalRound(this.sumaUbytkow + Zaokraglanie.DecimalRound((cenaNetto * ilosc), 2), 2);
                         }
                         if (e.SummaryProcess == CustomSummaryProcess.Finalize)
                         {
@@ -304,11 +304,11 @@ namespace FormMain.Dialogi
                 {
                     // A new header has no id until the database assigns one, so it gets a fresh
                     // GUID, which is used to find the id after the insert.
-                    string str = GlobalHelper.GetNewGuidAsString();
-                    this._dataRow[DataColumnsNames.Inwentaryzacja.SystemSyncGuid] = str;
+                    string guidInwentaryzacji = GlobalHelper.GetNewGuidAsString();
+                    this._dataRow[DataColumnsNames.Inwentaryzacja.SystemSyncGuid] = guidInwentaryzacji;
                     this.ZapiszDane();
                     this.navInwentaryzacja.UpdateData();
-                    this.idInwentaryzacji = this.navInwentaryzacja.DajId(str);
+                    this.idInwentaryzacji = this.navInwentaryzacja.DajId(guidInwentaryzacji);
                     foreach (DataRow row in this.dtWiersze.Rows)
                     {
                         row[DataColumnsNames.Inwentaryzacja.InwentaryzacjaId] = this.idInwentaryzacji;

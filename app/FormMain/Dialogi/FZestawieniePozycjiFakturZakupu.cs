@@ -513,22 +513,22 @@ this.dtDataDo.DateTime = new DateTime(DateTime.Today.Year, DateTime.Today.Month,
 private void UstawBiezacyTydzien()
 {
 DateTime today = DateTime.Today;
-int num = 0;
+int przesuniecie = 0;
 if (today.DayOfWeek == DayOfWeek.Monday)
-num = 0;
+przesuniecie = 0;
 if (today.DayOfWeek == DayOfWeek.Tuesday)
-num = -1;
+przesuniecie = -1;
 if (today.DayOfWeek == DayOfWeek.Wednesday)
-num = -2;
+przesuniecie = -2;
 if (today.DayOfWeek == DayOfWeek.Thursday)
-num = -3;
+przesuniecie = -3;
 if (today.DayOfWeek == DayOfWeek.Friday)
-num = -4;
+przesuniecie = -4;
 if (today.DayOfWeek == DayOfWeek.Saturday)
-num = -5;
+przesuniecie = -5;
 if (today.DayOfWeek == DayOfWeek.Sunday)
-num = -6;
-this.dtDataOd.DateTime = today.AddDays((double) num);
+przesuniecie = -6;
+this.dtDataOd.DateTime = today.AddDays((double) przesuniecie);
 // Date is taken so that the end of the week has no time part.
 this.dtDataDo.DateTime = this.dtDataOd.DateTime.Date.AddDays(6.0);
 }

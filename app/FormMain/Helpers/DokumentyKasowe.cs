@@ -279,43 +279,43 @@ namespace FormMain.Helpers
         /// </summary>
         public static DokumentKP UtworzKP(Rozliczenie r)
         {
-            var obj = DokumentKP.UtworzNowy();
-            obj.Dokument.IDPodmiotu = r.IDPodmiotu;
-            obj.Dokument.IDKasy = r.KasaID;
-            obj.Dokument.DataWplaty = r.Data;
-            obj.Dokument.DataUtworzenia = System.DateTime.Now;
-            obj.Dokument.DoFaktury = r.DoFaktury;
-            obj.Dokument.DoKorekty = r.DoKorekty;
-            obj.Dokument.DoKorektyZakupu = r.DoKorektyZakupu;
-            obj.Dokument.DoFakturyZakupu = r.DoFakturyZakupu;
-            obj.Dokument.DoFakturyMarza = r.DoFakturyMarza;
-            obj.Dokument.DoFakturyRR = r.DoFakturyRR;
-            obj.Dokument.DoKoncowej = r.DoFakturyKoncowej;
-            obj.Dokument.DoZaliczki = r.DoFakturyZaliczkowej;
-            obj.Dokument.DoRachunku = r.DoRachunku;
-            obj.Dokument.DoProformy = r.DoProformy;
-            obj.Dokument.DoParagonu = r.DoParagonu;
-            obj.Dokument.KtoWystawilID = r.DokumentWystawilID;
-            obj.Dokument.KtoWystawil = r.DokumentWystawil;
+            var dokumentKP = DokumentKP.UtworzNowy();
+            dokumentKP.Dokument.IDPodmiotu = r.IDPodmiotu;
+            dokumentKP.Dokument.IDKasy = r.KasaID;
+            dokumentKP.Dokument.DataWplaty = r.Data;
+            dokumentKP.Dokument.DataUtworzenia = System.DateTime.Now;
+            dokumentKP.Dokument.DoFaktury = r.DoFaktury;
+            dokumentKP.Dokument.DoKorekty = r.DoKorekty;
+            dokumentKP.Dokument.DoKorektyZakupu = r.DoKorektyZakupu;
+            dokumentKP.Dokument.DoFakturyZakupu = r.DoFakturyZakupu;
+            dokumentKP.Dokument.DoFakturyMarza = r.DoFakturyMarza;
+            dokumentKP.Dokument.DoFakturyRR = r.DoFakturyRR;
+            dokumentKP.Dokument.DoKoncowej = r.DoFakturyKoncowej;
+            dokumentKP.Dokument.DoZaliczki = r.DoFakturyZaliczkowej;
+            dokumentKP.Dokument.DoRachunku = r.DoRachunku;
+            dokumentKP.Dokument.DoProformy = r.DoProformy;
+            dokumentKP.Dokument.DoParagonu = r.DoParagonu;
+            dokumentKP.Dokument.KtoWystawilID = r.DokumentWystawilID;
+            dokumentKP.Dokument.KtoWystawil = r.DokumentWystawil;
             // The payer id comes from IDKontrahenta, while the payer name comes from
             // DokumentOdebral.
-            obj.Dokument.KtoWplacilID = r.IDKontrahenta;
-            obj.Dokument.KtoWplacil = r.DokumentOdebral;
-            obj.Dokument.Wartosc = r.Wplata;
-            obj.Dokument.SymbolWaluty = r.SymbolWaluty;
-            obj.Dokument.KursWaluty = r.KursWaluty;
-            obj.Dokument.TytulWplaty = r.Tytul;
-            obj.Dokument.SzablonWydruku = CCommonSettings.DomyslnySzablonKP;
-            obj.Dokument.Usuniety = false;
-            obj.Dokument.Wydrukowany = false;
-            obj.Dokument.Typ = 1;
-            obj.Dokument.DCDate = System.DateTime.Now;
-            obj.Dokument.DCUserID = CCommonSettings.CurrentUserProfile.Id;
-            obj.Dokument.DCUserName = CCommonSettings.CurrentUserProfile.Nazwa;
-            obj.Dokument.DMDate = System.DateTime.Now;
-            obj.Dokument.DMUserID = CCommonSettings.CurrentUserProfile.Id;
-            obj.Dokument.DMUserName = CCommonSettings.CurrentUserProfile.Nazwa;
-            return DokumentKP.Zapisz(obj);
+            dokumentKP.Dokument.KtoWplacilID = r.IDKontrahenta;
+            dokumentKP.Dokument.KtoWplacil = r.DokumentOdebral;
+            dokumentKP.Dokument.Wartosc = r.Wplata;
+            dokumentKP.Dokument.SymbolWaluty = r.SymbolWaluty;
+            dokumentKP.Dokument.KursWaluty = r.KursWaluty;
+            dokumentKP.Dokument.TytulWplaty = r.Tytul;
+            dokumentKP.Dokument.SzablonWydruku = CCommonSettings.DomyslnySzablonKP;
+            dokumentKP.Dokument.Usuniety = false;
+            dokumentKP.Dokument.Wydrukowany = false;
+            dokumentKP.Dokument.Typ = 1;
+            dokumentKP.Dokument.DCDate = System.DateTime.Now;
+            dokumentKP.Dokument.DCUserID = CCommonSettings.CurrentUserProfile.Id;
+            dokumentKP.Dokument.DCUserName = CCommonSettings.CurrentUserProfile.Nazwa;
+            dokumentKP.Dokument.DMDate = System.DateTime.Now;
+            dokumentKP.Dokument.DMUserID = CCommonSettings.CurrentUserProfile.Id;
+            dokumentKP.Dokument.DMUserName = CCommonSettings.CurrentUserProfile.Nazwa;
+            return DokumentKP.Zapisz(dokumentKP);
         }
 
         /// <summary>
@@ -324,41 +324,41 @@ namespace FormMain.Helpers
         /// </summary>
         public static DokumentKW UtworzKW(Rozliczenie r)
         {
-            var obj = DokumentKW.UtworzNowy();
-            obj.Dokument.IDPodmiotu = r.IDPodmiotu;
-            obj.Dokument.IDKasy = r.KasaID;
-            obj.Dokument.DataWyplaty = r.Data;
-            obj.Dokument.DataUtworzenia = System.DateTime.Now;
-            obj.Dokument.DoFaktury = r.DoFaktury;
-            obj.Dokument.DoKorekty = r.DoKorekty;
-            obj.Dokument.DoKorektyZakupu = r.DoKorektyZakupu;
-            obj.Dokument.DoFakturyZakupu = r.DoFakturyZakupu;
-            obj.Dokument.DoFakturyMarza = r.DoFakturyMarza;
-            obj.Dokument.DoFakturyRR = r.DoFakturyRR;
-            obj.Dokument.DoKoncowej = r.DoFakturyKoncowej;
-            obj.Dokument.DoZaliczki = r.DoFakturyZaliczkowej;
-            obj.Dokument.DoRachunku = r.DoRachunku;
-            obj.Dokument.KtoWystawilID = r.DokumentWystawilID;
-            obj.Dokument.KtoWystawil = r.DokumentWystawil;
+            var dokumentKW = DokumentKW.UtworzNowy();
+            dokumentKW.Dokument.IDPodmiotu = r.IDPodmiotu;
+            dokumentKW.Dokument.IDKasy = r.KasaID;
+            dokumentKW.Dokument.DataWyplaty = r.Data;
+            dokumentKW.Dokument.DataUtworzenia = System.DateTime.Now;
+            dokumentKW.Dokument.DoFaktury = r.DoFaktury;
+            dokumentKW.Dokument.DoKorekty = r.DoKorekty;
+            dokumentKW.Dokument.DoKorektyZakupu = r.DoKorektyZakupu;
+            dokumentKW.Dokument.DoFakturyZakupu = r.DoFakturyZakupu;
+            dokumentKW.Dokument.DoFakturyMarza = r.DoFakturyMarza;
+            dokumentKW.Dokument.DoFakturyRR = r.DoFakturyRR;
+            dokumentKW.Dokument.DoKoncowej = r.DoFakturyKoncowej;
+            dokumentKW.Dokument.DoZaliczki = r.DoFakturyZaliczkowej;
+            dokumentKW.Dokument.DoRachunku = r.DoRachunku;
+            dokumentKW.Dokument.KtoWystawilID = r.DokumentWystawilID;
+            dokumentKW.Dokument.KtoWystawil = r.DokumentWystawil;
             // The recipient id comes from IDKontrahenta, while the recipient name comes from
             // DokumentOdebral.
-            obj.Dokument.KtoOtrzymalID = r.IDKontrahenta;
-            obj.Dokument.KtoOtrzymal = r.DokumentOdebral;
-            obj.Dokument.Wartosc = r.Wplata;
-            obj.Dokument.SymbolWaluty = r.SymbolWaluty;
-            obj.Dokument.KursWaluty = r.KursWaluty;
-            obj.Dokument.TytulWyplaty = r.Tytul;
-            obj.Dokument.SzablonWydruku = CCommonSettings.DomyslnySzablonKW;
-            obj.Dokument.Usuniety = false;
-            obj.Dokument.Wydrukowany = false;
-            obj.Dokument.Typ = 1;
-            obj.Dokument.DCDate = System.DateTime.Now;
-            obj.Dokument.DCUserID = CCommonSettings.CurrentUserProfile.Id;
-            obj.Dokument.DCUserName = CCommonSettings.CurrentUserProfile.Nazwa;
-            obj.Dokument.DMDate = System.DateTime.Now;
-            obj.Dokument.DMUserID = CCommonSettings.CurrentUserProfile.Id;
-            obj.Dokument.DMUserName = CCommonSettings.CurrentUserProfile.Nazwa;
-            return DokumentKW.Zapisz(obj);
+            dokumentKW.Dokument.KtoOtrzymalID = r.IDKontrahenta;
+            dokumentKW.Dokument.KtoOtrzymal = r.DokumentOdebral;
+            dokumentKW.Dokument.Wartosc = r.Wplata;
+            dokumentKW.Dokument.SymbolWaluty = r.SymbolWaluty;
+            dokumentKW.Dokument.KursWaluty = r.KursWaluty;
+            dokumentKW.Dokument.TytulWyplaty = r.Tytul;
+            dokumentKW.Dokument.SzablonWydruku = CCommonSettings.DomyslnySzablonKW;
+            dokumentKW.Dokument.Usuniety = false;
+            dokumentKW.Dokument.Wydrukowany = false;
+            dokumentKW.Dokument.Typ = 1;
+            dokumentKW.Dokument.DCDate = System.DateTime.Now;
+            dokumentKW.Dokument.DCUserID = CCommonSettings.CurrentUserProfile.Id;
+            dokumentKW.Dokument.DCUserName = CCommonSettings.CurrentUserProfile.Nazwa;
+            dokumentKW.Dokument.DMDate = System.DateTime.Now;
+            dokumentKW.Dokument.DMUserID = CCommonSettings.CurrentUserProfile.Id;
+            dokumentKW.Dokument.DMUserName = CCommonSettings.CurrentUserProfile.Nazwa;
+            return DokumentKW.Zapisz(dokumentKW);
         }
 
         /// <summary>
@@ -368,10 +368,10 @@ namespace FormMain.Helpers
         /// </summary>
         public static void ZapiszKPDoPDF(int idKP)
         {
-            var obj = DokumentKP.WczytajDokument(idKP);
+            var dokumentKP = DokumentKP.WczytajDokument(idKP);
             using (var saveFileDialog = new SavePdfFileDialog())
             {
-                saveFileDialog.FileName = @"KP_" + obj.Dokument.NrDokumentu + @".pdf";
+                saveFileDialog.FileName = @"KP_" + dokumentKP.Dokument.NrDokumentu + @".pdf";
                 if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     using (var drukarnia = new Drukarnia(WaitMessage.WindowsZamiastHourglass))
@@ -388,10 +388,10 @@ namespace FormMain.Helpers
         /// </summary>
         public static void ZapiszKWDoPDF(int idKW)
         {
-            var obj = DokumentKW.WczytajDokument(idKW);
+            var dokumentKW = DokumentKW.WczytajDokument(idKW);
             using (var saveFileDialog = new SavePdfFileDialog())
             {
-                saveFileDialog.FileName = @"KW_" + obj.Dokument.NrDokumentu + @".pdf";
+                saveFileDialog.FileName = @"KW_" + dokumentKW.Dokument.NrDokumentu + @".pdf";
                 if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     using (var drukarnia = new Drukarnia(WaitMessage.WindowsZamiastHourglass))

@@ -876,36 +876,36 @@ namespace FormMain.Tabs.Kontrahenci
 			DateTime today = DateTime.Today;
 			// The week runs Monday to Sunday. The offset moves back to Monday, so on a Wednesday
 			// it is -2 and on a Sunday -6, and the end is six days after that Monday.
-			int num = 0;
+			int przesuniecie = 0;
 			if (today.DayOfWeek == DayOfWeek.Monday)
 			{
-				num = 0;
+				przesuniecie = 0;
 			}
 			if (today.DayOfWeek == DayOfWeek.Tuesday)
 			{
-				num = -1;
+				przesuniecie = -1;
 			}
 			if (today.DayOfWeek == DayOfWeek.Wednesday)
 			{
-				num = -2;
+				przesuniecie = -2;
 			}
 			if (today.DayOfWeek == DayOfWeek.Thursday)
 			{
-				num = -3;
+				przesuniecie = -3;
 			}
 			if (today.DayOfWeek == DayOfWeek.Friday)
 			{
-				num = -4;
+				przesuniecie = -4;
 			}
 			if (today.DayOfWeek == DayOfWeek.Saturday)
 			{
-				num = -5;
+				przesuniecie = -5;
 			}
 			if (today.DayOfWeek == DayOfWeek.Sunday)
 			{
-				num = -6;
+				przesuniecie = -6;
 			}
-			dceDataOd.DateTime = today.AddDays(num);
+			dceDataOd.DateTime = today.AddDays(przesuniecie);
 			// .Date keeps the end at midnight, so the range holds whole days.
 			dceDataDo.DateTime = dceDataOd.DateTime.Date.AddDays(6.0);
 		}
