@@ -121,22 +121,22 @@ namespace Wydruki.Dokumenty
             {
                 // These are direct casts, so the columns must hold double and byte values; a
                 // DBNull or another type throws InvalidCastException.
-                double param2 = (double)wierszeFaktury[y]["ZS_ILOSC"];
-                double param3 = 0.0;
-                double param4 = 0.0;
+                double ilosc = (double)wierszeFaktury[y]["ZS_ILOSC"];
+                double cenaNetto = 0.0;
+                double cenaBrutto = 0.0;
                 if (gh)
                 {
                     // In gross mode the ZS_CENA_NETTO column holds the gross price, so it is
                     // passed in the gross slot and the net slot stays zero.
-                    param4 = (double)wierszeFaktury[y]["ZS_CENA_NETTO"];
+                    cenaBrutto = (double)wierszeFaktury[y]["ZS_CENA_NETTO"];
                 }
                 else
                 {
-                    param3 = (double)wierszeFaktury[y]["ZS_CENA_NETTO"];
+                    cenaNetto = (double)wierszeFaktury[y]["ZS_CENA_NETTO"];
                 }
-                decimal num = DataGettingHelper.ToDecimal(wierszeFaktury[y]["ZS_RABAT"]);
-                byte param5 = (byte)wierszeFaktury[y]["ZS_STVAT"];
-                LicznikFaktury.DodajWierszDoSumy(param3, param4, param5, param2, Convert.ToDouble(num));
+                decimal rabat = DataGettingHelper.ToDecimal(wierszeFaktury[y]["ZS_RABAT"]);
+                byte stawkaVat = (byte)wierszeFaktury[y]["ZS_STVAT"];
+                LicznikFaktury.DodajWierszDoSumy(cenaNetto, cenaBrutto, stawkaVat, ilosc, Convert.ToDouble(rabat));
             }
             // The paid amount defaults to 0 when missing and is rounded to 2 places. It is set
             // before the VAT rates are computed.

@@ -109,11 +109,11 @@ namespace Wydruki.Dokumenty
             {
                 // These are direct casts, so ZS_ILOSC and ZS_CENA_BRUTTO must hold double values;
                 // a DBNull throws InvalidCastException.
-                double param2 = (double)wierszeFaktury[i]["ZS_ILOSC"];
-                double value = (double)wierszeFaktury[i]["ZS_CENA_BRUTTO"];
-                decimal num = DataGettingHelper.ToDecimal(wierszeFaktury[i]["ZS_RABAT"]);
+                double ilosc = (double)wierszeFaktury[i]["ZS_ILOSC"];
+                double cenaBrutto = (double)wierszeFaktury[i]["ZS_CENA_BRUTTO"];
+                decimal rabat = DataGettingHelper.ToDecimal(wierszeFaktury[i]["ZS_RABAT"]);
                 // Net price 0 and VAT rate 0 make the counter work from the gross price alone.
-                LicznikFaktury.DodajWierszDoSumy(0.0, value, 0, param2, Convert.ToDouble(num));
+                LicznikFaktury.DodajWierszDoSumy(0.0, cenaBrutto, 0, ilosc, Convert.ToDouble(rabat));
             }
             LicznikFaktury.Zaplacono = DataGettingHelper.ToDecimalRounded(opisFaktury["FS_ZAPLACONO"], 0M, 2);
             LicznikFaktury.ObliczStawkiVAT();

@@ -108,17 +108,17 @@ namespace Wydruki.RaportyPDF
             SetFooterData(rachunek);
             SetHeaderPlatnosci(rachunek);
 
-            string str1 = rachunek.OpisRachunku["TextPodPozycjami"].ToString();
+            string tekstPodPozycjami = rachunek.OpisRachunku["TextPodPozycjami"].ToString();
             string str2 = rachunek.OpisRachunku["TextStopka"].ToString();
 
-            lblInfoZDnia.Text = str1;
+            lblInfoZDnia.Text = tekstPodPozycjami;
             label8.Text = str2;
 
             // If any non-empty line of the under-items text is recognised as a first and last
             // name, the seller signature caption is replaced.
-            if (!string.IsNullOrEmpty(str1))
+            if (!string.IsNullOrEmpty(tekstPodPozycjami))
             {
-                if (str1.Split(new string[] { GlobalHelper.AddNewLine }, StringSplitOptions.RemoveEmptyEntries)
+                if (tekstPodPozycjami.Split(new string[] { GlobalHelper.AddNewLine }, StringSplitOptions.RemoveEmptyEntries)
                     .Any(x => GlobalHelper.RozpoznajImie(x) == GlobalHelper.TypImienia.imieNazwisko))
                 {
                     label2.Text = "Dziękujemy za Twoje zakupy i zapraszamy ponownie!";

@@ -322,17 +322,17 @@ namespace Wydruki.RaportyPDF.Nowe
 			FillTotals(faktura);
 			FillCurrencyExchange(faktura);
 			FillNotes(faktura);
-			string text = faktura.OpisFaktury[FakturaMarzaStale.dStubenpjJBl9].ToString();
-			string text2 = faktura.OpisFaktury[FakturaMarzaStale.gkoFgYcv5KdFx].ToString();
-			leftSignatureNameLabel.Text = text;
-			rightSignatureNameLabel.Text = text2;
+			string leftSignatureName = faktura.OpisFaktury[FakturaMarzaStale.dStubenpjJBl9].ToString();
+			string rightSignatureName = faktura.OpisFaktury[FakturaMarzaStale.gkoFgYcv5KdFx].ToString();
+			leftSignatureNameLabel.Text = leftSignatureName;
+			rightSignatureNameLabel.Text = rightSignatureName;
 			// The caption is replaced only if at least one space-separated word of the name is
 			// recognised as a person's name. An empty name keeps the designer caption.
-			if (!string.IsNullOrEmpty(text) && text.Split(new string[1] { FakturaMarzaStale.wrPBdiexN77Xa }, StringSplitOptions.RemoveEmptyEntries).Any((string word) => GlobalHelper.RozpoznajImie(word) == GlobalHelper.TypImienia.Osoba))
+			if (!string.IsNullOrEmpty(leftSignatureName) && leftSignatureName.Split(new string[1] { FakturaMarzaStale.wrPBdiexN77Xa }, StringSplitOptions.RemoveEmptyEntries).Any((string word) => GlobalHelper.RozpoznajImie(word) == GlobalHelper.TypImienia.Osoba))
 			{
 				leftSignatureCaptionLabel.Text = FakturaMarzaStale.ihoSoCHxYuqKh;
 			}
-			if (!string.IsNullOrEmpty(text2) && text2.Split(new string[1] { FakturaMarzaStale.wrPBdiexN77Xa }, StringSplitOptions.RemoveEmptyEntries).Any((string word) => GlobalHelper.RozpoznajImie(word) == GlobalHelper.TypImienia.Osoba))
+			if (!string.IsNullOrEmpty(rightSignatureName) && rightSignatureName.Split(new string[1] { FakturaMarzaStale.wrPBdiexN77Xa }, StringSplitOptions.RemoveEmptyEntries).Any((string word) => GlobalHelper.RozpoznajImie(word) == GlobalHelper.TypImienia.Osoba))
 			{
 				rightSignatureCaptionLabel.Text = FakturaMarzaStale.gIlo05C4LPCr2;
 			}
@@ -416,15 +416,15 @@ namespace Wydruki.RaportyPDF.Nowe
 					string value = Convert.ToInt32(BaseClasses.PriceComputator.Zaokraglanie.DecimalRound(faktura.LicznikFaktury.SumaBruttoPoRabacie, 2) * 100m).ToString(FakturaMarzaStale.rYKgbSmBkrW5h);
 					stringBuilder.Append(value);
 					stringBuilder.Append('|');
-					string text3 = faktura.OpisFaktury[FakturaMarzaStale.xKkXpg7DYO2bv].ToString();
+					string sellerName = faktura.OpisFaktury[FakturaMarzaStale.xKkXpg7DYO2bv].ToString();
 					// Only the first line of the seller name is used. A name that starts with a
 					// line break (index 0) is kept whole, because the check requires index > 0.
-					int num = text3.IndexOf(Environment.NewLine);
-					if (num > 0)
+					int lineBreakIndex = sellerName.IndexOf(Environment.NewLine);
+					if (lineBreakIndex > 0)
 					{
-						text3 = text3.Substring(0, num);
+						sellerName = sellerName.Substring(0, lineBreakIndex);
 					}
-					stringBuilder.Append(text3);
+					stringBuilder.Append(sellerName);
 					stringBuilder.Append('|');
 					stringBuilder.AppendFormat(FakturaMarzaStale.Ls2xsENLCc1Jn, faktura.OpisFaktury[FakturaMarzaStale.GswPpVslvBTqV]);
 					stringBuilder.Append('|');
@@ -482,7 +482,7 @@ namespace Wydruki.RaportyPDF.Nowe
 			// Every cell binds to this same source object. Rebinding after this call would add a
 			// second binding to each cell.
 			itemsReport.DataSource = new CFakturaMarzaDataSource(faktura);
-			string text = FakturaMarzaStale.akYgbEOSpxrXo;
+			string priceFormat = FakturaMarzaStale.akYgbEOSpxrXo;
 			// The quantity format is built from the invoice's configured number of decimal places
 			// for quantity, so quantities are not cut to the price format.
 			string format = FakturaMarzaStale.UhqIbGEBA8uZY + DajFormatLiczby(faktura.LiczbaMiejscPPIlosc) + FakturaMarzaStale.UEmrbfKRbalrN;
@@ -490,16 +490,16 @@ namespace Wydruki.RaportyPDF.Nowe
 			nameCell.DataBindings.Add(FakturaMarzaStale.SCEr4bc9E4mqd, itemsReport.DataSource, FakturaMarzaStale.YeubambK6uynu);
 			unitCell.DataBindings.Add(FakturaMarzaStale.SCEr4bc9E4mqd, itemsReport.DataSource, FakturaMarzaStale.m5nLbBfJk3fTU);
 			quantityCell.DataBindings.Add(FakturaMarzaStale.SCEr4bc9E4mqd, itemsReport.DataSource, FakturaMarzaStale.eEvYbgXySPKgv, format);
-			priceCell.DataBindings.Add(FakturaMarzaStale.SCEr4bc9E4mqd, itemsReport.DataSource, FakturaMarzaStale.ltO0b5R6QNwUb, text);
-			valueCell.DataBindings.Add(FakturaMarzaStale.SCEr4bc9E4mqd, itemsReport.DataSource, FakturaMarzaStale.kbgiVDFDeEJpn, text);
+			priceCell.DataBindings.Add(FakturaMarzaStale.SCEr4bc9E4mqd, itemsReport.DataSource, FakturaMarzaStale.ltO0b5R6QNwUb, priceFormat);
+			valueCell.DataBindings.Add(FakturaMarzaStale.SCEr4bc9E4mqd, itemsReport.DataSource, FakturaMarzaStale.kbgiVDFDeEJpn, priceFormat);
 		}
 
 		private void FillNotes(CFakturaMarza faktura)
 		{
-			string text = DataGettingHelper.ToString(faktura.OpisFaktury[FakturaMarzaStale.VaOZbI1N4j6nD]);
-			if (!string.IsNullOrEmpty(text))
+			string notes = DataGettingHelper.ToString(faktura.OpisFaktury[FakturaMarzaStale.VaOZbI1N4j6nD]);
+			if (!string.IsNullOrEmpty(notes))
 			{
-				notesRichText.Text = text;
+				notesRichText.Text = notes;
 				notesRichText.Visible = true;
 			}
 			else
@@ -544,27 +544,27 @@ namespace Wydruki.RaportyPDF.Nowe
 			buyerAddressLabel.Text = DataGettingHelper.ToString(opisFaktury[FakturaMarzaStale.mDc0NSMBBhkHi]);
 			buyerNipLabel.Text = string.Format(FakturaMarzaStale.fCD81pIHJTSiN, DataGettingHelper.ToString(opisFaktury[FakturaMarzaStale.o3roZqEBBW9NI]));
 			issueDateValueLabel.Text = DataGettingHelper.ToDateTimeShortString(opisFaktury[FakturaMarzaStale.VttLC1rKVijli]);
-			string text = opisFaktury[FakturaMarzaStale.uFIECWoJ5t8ha].ToString();
+			string issuePlace = opisFaktury[FakturaMarzaStale.uFIECWoJ5t8ha].ToString();
 			// The issue-place suffix is appended only when the field is non-empty, so the label
 			// holds just the date otherwise.
-			if (text.Length > 0)
+			if (issuePlace.Length > 0)
 			{
-				issueDateValueLabel.Text += string.Format(FakturaMarzaStale.ndiOkdRgGM4rA, text);
+				issueDateValueLabel.Text += string.Format(FakturaMarzaStale.ndiOkdRgGM4rA, issuePlace);
 			}
 			saleDateValueLabel.Text = DataGettingHelper.ToDateTimeShortString(opisFaktury[FakturaMarzaStale.e2P319bmRENp9]);
 			dueDateValueLabel.Text = DataGettingHelper.ToDateTimeShortString(opisFaktury[FakturaMarzaStale.ZkXte3ZOhg2WT]);
 			paymentMethodValueLabel.Text = DataGettingHelper.ToString(opisFaktury[FakturaMarzaStale.S2aYHf4hC2ybD]);
-			string text2 = DataGettingHelper.ToString(opisFaktury[FakturaMarzaStale.XxXEbD0Xhj1wU]);
+			string bankAccount = DataGettingHelper.ToString(opisFaktury[FakturaMarzaStale.XxXEbD0Xhj1wU]);
 			// Without an account, both the caption and the value hide. The QR step later finds no
 			// account to match in this case.
-			if (string.IsNullOrEmpty(text2))
+			if (string.IsNullOrEmpty(bankAccount))
 			{
 				bankAccountValueLabel.Visible = false;
 				bankAccountCaptionLabel.Visible = false;
 			}
 			else
 			{
-				bankAccountValueLabel.Text = text2;
+				bankAccountValueLabel.Text = bankAccount;
 			}
 			// The second argument is the fallback text used when the field is null, so the label
 			// never shows empty.
@@ -594,13 +594,13 @@ namespace Wydruki.RaportyPDF.Nowe
 			decimal brutto = faktura.LicznikFaktury.SumaBruttoPoRabacie;
 			decimal paid = faktura.LicznikFaktury.Zaplacono;
 			decimal toPay = faktura.LicznikFaktury.DoZaplaty;
-			string text = faktura.OpisFaktury[FakturaMarzaStale.MFAXbzSWylbUE].ToString();
-			currencyLabel.Text = text;
-			totalCaptionCell.Text = string.Format(FakturaMarzaStale.bhSIB48OEoX0h, text);
+			string currency = faktura.OpisFaktury[FakturaMarzaStale.MFAXbzSWylbUE].ToString();
+			currencyLabel.Text = currency;
+			totalCaptionCell.Text = string.Format(FakturaMarzaStale.bhSIB48OEoX0h, currency);
 			totalValueCell.Text = brutto.ToString(FakturaMarzaStale.dgXlbteqNh0Va);
 			// The amount in words is built from the same gross after discount as the total cell,
 			// so the two always agree.
-			string text2 = string.Format(FakturaMarzaStale.zdwOV788Gq9vN, Liczby.Slownie(brutto), text);
+			string text2 = string.Format(FakturaMarzaStale.zdwOV788Gq9vN, Liczby.Slownie(brutto), currency);
 			amountInWordsCell.Text = text2;
 			paidValueLabel.Text = paid.ToString(FakturaMarzaStale.dgXlbteqNh0Va);
 			dueValueLabel.Text = toPay.ToString(FakturaMarzaStale.dgXlbteqNh0Va);
