@@ -400,7 +400,7 @@ namespace FormEditCommon
 
         protected void SprawdzRzetelnoscKontrahenta(CKontrahent kontrahent)
         {
-            string text = string.Empty;
+            string informacja = string.Empty;
             bool agreement = false;
             Task.Factory.StartNew(delegate
             {
@@ -409,11 +409,11 @@ namespace FormEditCommon
                 agreement = CCommonSettings.IntegrationAllowCore && CCommonSettings.IntegrationSettings.Firma_i_kontrahenci.Zatwierdz_wszystko;
                 if (agreement)
                 {
-                    text = CommonClasses.Models.CreditInformation.GetCreditInformation(CCommonSettings.IntegrationSettings.FormatKontrahentaDlaCore(kontrahent));
+                    informacja = CommonClasses.Models.CreditInformation.GetCreditInformation(CCommonSettings.IntegrationSettings.FormatKontrahentaDlaCore(kontrahent));
                 }
             }).ContinueWith((Task task) => agreement ? Invoke((Action)delegate
             {
-                InfoAdd(text, InfoType.Notice, "KONTRAHENT_RZETELNOSC", 0);
+                InfoAdd(informacja, InfoType.Notice, "KONTRAHENT_RZETELNOSC", 0);
             }) : null);
         }
 
@@ -480,11 +480,11 @@ namespace FormEditCommon
 
         protected MarzaWyceny WyznaczMarze(CNowaWycenaFaktury wycena)
         {
-            // d is total purchase cost, d2 total sale value after discount, value the margin
-            // between them.
-            decimal d = default(decimal);
-            decimal d2 = default(decimal);
-            decimal value = default(decimal);
+            // kosztZakupu is total purchase cost, wartoscSprzedazy total sale value after
+            // discount, marza the margin between them.
+            decimal kosztZakupu = default(decimal);
+            decimal wartoscSprzedazy = default(decimal);
+            decimal marza = default(decimal);
             foreach (CWierszWycenyFaktury item in wycena)
             {
                 // Rows without a material, and materials the provider cannot find, are left out of
@@ -498,11 +498,11 @@ namespace FormEditCommon
                 {
                     decimal cenaZakupuNetto = cMaterial.CenaZakupuNetto;
                     decimal cenaNettoPoRabacie = item.CenaNettoPoRabacie;
-                    decimal num = cenaZakupuNetto * item.Ilosc;
-                    decimal num2 = cenaNettoPoRabacie * item.Ilosc;
-                    d += num;
-                    d2 += num2;
-                    value += num2 - num;
+                    decimal kosztZakupuWiersza = cenaZakupuNetto * item.Ilosc;
+                    decimal wartoscSprzedazyWiersza = cenaNettoPoRabacie * item.Ilosc;
+                    kosztZakupu += kosztZakupuWiersza;
+                    wartoscSprzedazy += wartoscSprzedazyWiersza;
+                    marza += wartoscSprzedazyWiersza - kosztZakupuWiersza;
                 }
             }
             // Example: cost 80, sale 100 gives a margin of 20, ProcentHan 0.20 of the sale and
@@ -510,9 +510,9 @@ namespace FormEditCommon
             // gives 0.
             return new MarzaWyceny
             {
-                HanWartosc = value,
-                ProcentHan = ((d2 == 0m) ? 0m : (value / d2)),
-                ProcentHzo = ((d == 0m) ? 0m : (value / d))
+                HanWartosc = marza,
+                ProcentHan = ((wartoscSprzedazy == 0m) ? 0m : (marza / wartoscSprzedazy)),
+                ProcentHzo = ((kosztZakupu == 0m) ? 0m : (marza / kosztZakupu))
             };
         }
 
@@ -537,17 +537,17 @@ namespace FormEditCommon
         {
             // Visible buttons are packed left to right from the first button's position with a 3
             // px gap; hidden ones take no space.
-            int num = _actionButtons[0].ButtonControl.Left;
-            int num2 = _actionButtons[0].ButtonControl.Top;
+            int left = _actionButtons[0].ButtonControl.Left;
+            int top = _actionButtons[0].ButtonControl.Top;
             for (int i = 0; i < _actionButtons.Count; i++)
             {
                 ActionButton actionButton = _actionButtons[i];
                 if (actionButton.Visible)
                 {
                     actionButton.ButtonControl.Visible = true;
-                    actionButton.ButtonControl.Left = num;
-                    actionButton.ButtonControl.Top = num2;
-                    num = actionButton.ButtonControl.Right + 3;
+                    actionButton.ButtonControl.Left = left;
+                    actionButton.ButtonControl.Top = top;
+                    left = actionButton.ButtonControl.Right + 3;
                 }
                 else
                 {

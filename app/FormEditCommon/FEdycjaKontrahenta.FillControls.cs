@@ -120,11 +120,11 @@ namespace FormEditCommon
             // The stored Regon may hold two values split by the first space. The part before it
             // goes to bdy and the rest to bdz, e.g. "123 456" gives "123" and "456". Regon must
             // not be null here.
-            int num = regon.IndexOf(' ');
-            if (num >= 0)
+            int indeksSpacji = regon.IndexOf(' ');
+            if (indeksSpacji >= 0)
             {
-                bdy.Text = regon.Substring(0, num);
-                bdz.Text = regon.Substring(num + 1);
+                bdy.Text = regon.Substring(0, indeksSpacji);
+                bdz.Text = regon.Substring(indeksSpacji + 1);
             }
             else
             {

@@ -91,8 +91,8 @@ namespace FormEditReceipt
    // Cleared first so each save rebuilds the items from the panel instead of appending to earlier
    // ones.
    paragon.Pozycje.Clear();
-   int num = cpanel_DokPlatOpcjonalnaPlatnosc.LiczbaWierszy;
-   for (int index = 0; index < num; ++index)
+   int liczbaWierszy = cpanel_DokPlatOpcjonalnaPlatnosc.LiczbaWierszy;
+   for (int index = 0; index < liczbaWierszy; ++index)
    {
     PozycjaParagonu pozycjaParagonu = new PozycjaParagonu();
     // Only LiczCenyBrutto marks an item as gross, while the header test treats every mode except

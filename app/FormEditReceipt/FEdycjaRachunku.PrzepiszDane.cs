@@ -100,8 +100,8 @@ namespace FormEditReceipt
 			// The lines are rebuilt from the panel on every call. Clearing first keeps a second
 			// call from doubling them.
 			this._rachunek.Pozycje.Clear();
-			int num = ((CPanelWycena)this.PanelWycena).LiczbaWierszy;
-			for (int i = 0; i < num; i++)
+			int liczbaWierszy = ((CPanelWycena)this.PanelWycena).LiczbaWierszy;
+			for (int i = 0; i < liczbaWierszy; i++)
 			{
 				// Every line gets the zero VAT rate, whatever rate the pricing panel shows.
 				// Amounts are computed from gross prices.
