@@ -41,9 +41,9 @@ internal static class AssemblyResolver
 				if (assemblies == null)
 				{
 					string[] resources = "DevExpress.Sparkline.v18.1,PublicKeyToken=B88D1754D700E49A|DevExpress.Sparkline.v18.1;DevExpress.Utils.v18.1,PublicKeyToken=B88D1754D700E49A|DevExpress.Utils.v18.1;DevExpress.Data.v18.1,PublicKeyToken=B88D1754D700E49A|DevExpress.Data.v18.1;DevExpress.RichEdit.v18.1.Core,PublicKeyToken=B88D1754D700E49A|DevExpress.RichEdit.v18.1.Core;DevExpress.XtraBars.v18.1,PublicKeyToken=B88D1754D700E49A|DevExpress.XtraBars.v18.1;DevExpress.XtraPrinting.v18.1,PublicKeyToken=B88D1754D700E49A|DevExpress.Printing.v18.1.Core;DevExpress.XtraEditors.v18.1,PublicKeyToken=B88D1754D700E49A|DevExpress.XtraEditors.v18.1;DevExpress.Images.v18.1,PublicKeyToken=B88D1754D700E49A|DevExpress.Images.v18.1;DevExpress.XtraGrid.v18.1,PublicKeyToken=B88D1754D700E49A|DevExpress.XtraGrid.v18.1;DevExpress.XtraTreeList.v18.1,PublicKeyToken=B88D1754D700E49A|DevExpress.XtraTreeList.v18.1;DevExpress.XtraRichEdit.v18.1,PublicKeyToken=B88D1754D700E49A|DevExpress.XtraRichEdit.v18.1".Split(';');
-					int num = resources.Length;
+					int count = resources.Length;
 					Dictionary<string, LazyAssembly> assembliesNew = new Dictionary<string, LazyAssembly>(22, StringComparer.Ordinal);
-					for (int i = 0; i != num; i++)
+					for (int i = 0; i != count; i++)
 					{
 						string[] set = resources[i].Split('|');
 						LazyAssembly ra = new LazyAssembly(set[0]);

@@ -68,17 +68,17 @@ namespace DialogsMenu
 			{
 				// Row position within its column: i % 10 restarts each column, e.g. i = 13 gives 3
 				// * 24 + 20 = 92, the same height as i = 3.
-				int num = checked(i % 10 * 24 + 20);
+				int przesuniecieY = checked(i % 10 * 24 + 20);
 				this.aIndeksy[i] = new TortazoLabel()
 				{
-					Location = new Point(6, 24 + num),
+					Location = new Point(6, 24 + przesuniecieY),
 					Size = new Size(20, 32),
 					Text = (i + 1).ToString(),
 					TextAlign = ContentAlignment.MiddleRight
 				};
 				this.aNazwa[i] = new TextBox()
 				{
-					Location = new Point(32, 32 + num),
+					Location = new Point(32, 32 + przesuniecieY),
 					MaxLength = 50,
 					Size = new Size(125, 20),
 					TabIndex = checked(i * 2),
@@ -87,7 +87,7 @@ namespace DialogsMenu
 				this.aNazwa[i].Leave += new EventHandler(this.NazwaLeave);
 				this.aDzial[i] = new CheckBox()
 				{
-					Location = new Point(170, 35 + num),
+					Location = new Point(170, 35 + przesuniecieY),
 					Size = new Size(16, 16),
 					TabIndex = checked(i * 2 + 1),
 					Tag = i

@@ -289,12 +289,12 @@ namespace DialogsMenu
                foreach (DataRow row in this.usersView.Table.Rows)
                {
                   // This unboxing cast needs the column to hold Int32 values.
-                  int num = (int) row["IDADMUZYTKOWNICY"];
-                  if (num < 0)
+                  int userId = (int) row["IDADMUZYTKOWNICY"];
+                  if (userId < 0)
                   {
                      // Ids are the table's primary key, so each negative id occurs once and Add
                      // cannot meet a duplicate.
-                     dictionary.Add(num, nextId);
+                     dictionary.Add(userId, nextId);
                      row["IDADMUZYTKOWNICY"] = nextId;
                      nextId++;
                   }
@@ -350,7 +350,7 @@ namespace DialogsMenu
       {
          CBDAdmAccessRights cbdAdmAccessRights = new CBDAdmAccessRights(CBDPolaczenie.Connection);
          DataTable table = cbdAdmAccessRights.DajUprawnienia();
-         int num1 = 0;
+         int rowIndex = 0;
          // Rows are filled in the order the dictionaries enumerate. No stored row is matched to a
          // pair by key.
          foreach (KeyValuePair<int, PluginAccessLevel> keyValuePair in RightsManager.UserPluginAccessLevel.InternalDictionary)
@@ -365,7 +365,7 @@ namespace DialogsMenu
 
             foreach (KeyValuePair<Guid, AccessLevel> internalDictionary in keyValuePair.Value.InternalDictionary)
             {
-               int num2 = 0;
+               int level = 0;
                Guid guid = internalDictionary.Key;
                // Stored level: Deny and AllowForFocused give 0, Default gives 1, Allow gives 2.
                // Any other value keeps the initial 0.
@@ -373,20 +373,20 @@ namespace DialogsMenu
                {
                   case AccessLevel.Deny:
                   case AccessLevel.AllowForFocused:
-                     num2 = 0;
+                     level = 0;
                      break;
                   case AccessLevel.Default:
-                     num2 = 1;
+                     level = 1;
                      break;
                   case AccessLevel.Allow:
-                     num2 = 2;
+                     level = 2;
                      break;
                }
 
                DataRow row;
-               if (num1 < table.Rows.Count)
+               if (rowIndex < table.Rows.Count)
                {
-                  row = table.Rows[num1];
+                  row = table.Rows[rowIndex];
                }
                else
                {
@@ -398,13 +398,13 @@ namespace DialogsMenu
                // Guid.ToString() uses the "D" format, 36 characters with hyphens, here in upper
                // case. BuildSequenceItems creates warehouse items with the same text form.
                row["IDPLUGIN"] = guid.ToString().ToUpperInvariant();
-               row["POZIOM"] = num2;
+               row["POZIOM"] = level;
                // Built from the values as stored in the row, after column conversion, not from the
                // locals. For user 12 at level 2 the text is "12;" followed by the upper-case
                // plugin text, then ";2".
                string aText = string.Format("{0};{1};{2}", row["IDADMUZYTKOWNICY"], row["IDPLUGIN"], row["POZIOM"]);
                row["KLUCZ"] = GlobalHelper.HashString(aText);
-               ++num1;
+               ++rowIndex;
             }
          }
 
@@ -419,33 +419,33 @@ namespace DialogsMenu
       {
          CBDAdmAccessRights cbdAdmAccessRights = new CBDAdmAccessRights(CBDPolaczenie.Connection);
          DataTable table = cbdAdmAccessRights.DajUprawnienia();
-         int num1 = 0;
+         int rowIndex = 0;
          // Rows are reused by position in enumeration order, as in the overload with the id map.
          foreach (KeyValuePair<int, PluginAccessLevel> keyValuePair in RightsManager.UserPluginAccessLevel.InternalDictionary)
          {
             int key = keyValuePair.Key;
             foreach (KeyValuePair<Guid, AccessLevel> internalDictionary in keyValuePair.Value.InternalDictionary)
             {
-               int num2 = 0;
+               int level = 0;
                Guid guid = internalDictionary.Key;
                switch (internalDictionary.Value)
                {
                   case AccessLevel.Deny:
                   case AccessLevel.AllowForFocused:
-                     num2 = 0;
+                     level = 0;
                      break;
                   case AccessLevel.Default:
-                     num2 = 1;
+                     level = 1;
                      break;
                   case AccessLevel.Allow:
-                     num2 = 2;
+                     level = 2;
                      break;
                }
 
                DataRow row;
-               if (num1 < table.Rows.Count)
+               if (rowIndex < table.Rows.Count)
                {
-                  row = table.Rows[num1];
+                  row = table.Rows[rowIndex];
                }
                else
                {
@@ -455,10 +455,10 @@ namespace DialogsMenu
 
                row["IDADMUZYTKOWNICY"] = key;
                row["IDPLUGIN"] = guid.ToString().ToUpperInvariant();
-               row["POZIOM"] = num2;
+               row["POZIOM"] = level;
                string aText = string.Format("{0};{1};{2}", row["IDADMUZYTKOWNICY"], row["IDPLUGIN"], row["POZIOM"]);
                row["KLUCZ"] = GlobalHelper.HashString(aText);
-               ++num1;
+               ++rowIndex;
             }
          }
 
@@ -1322,15 +1322,15 @@ namespace DialogsMenu
          FEdycjaUzytkownika fedycjaUzytkownika = new FEdycjaUzytkownika(this.userProfiles);
          try
          {
-            int num = DataGettingHelper.ToInt(this.usersGridView.GetFocusedDataRow()["IDADMUZYTKOWNICY"]);
-            fedycjaUzytkownika.EdytujUzytkownika(this.userProfiles[num]);
+            int userId = DataGettingHelper.ToInt(this.usersGridView.GetFocusedDataRow()["IDADMUZYTKOWNICY"]);
+            fedycjaUzytkownika.EdytujUzytkownika(this.userProfiles[userId]);
             if (fedycjaUzytkownika.ShowDialog() != DialogResult.OK)
             {
                return;
             }
 
             // Rows.Find needs the primary key set in LoadUsersView.
-            DataRow dataRow = this.usersView.Table.Rows.Find(num);
+            DataRow dataRow = this.usersView.Table.Rows.Find(userId);
             dataRow["NAZWA"] = fedycjaUzytkownika.Uzytkownik.Nazwa;
             dataRow["HASLO"] = fedycjaUzytkownika.Uzytkownik.Haslo;
             dataRow["OPIS"] = fedycjaUzytkownika.Uzytkownik.Opis;
@@ -1401,34 +1401,34 @@ namespace DialogsMenu
          }
 
          DataRow focusedDataRow = this.usersGridView.GetFocusedDataRow();
-         int num = DataGettingHelper.ToInt(focusedDataRow["IDADMUZYTKOWNICY"]);
+         int userId = DataGettingHelper.ToInt(focusedDataRow["IDADMUZYTKOWNICY"]);
          // Only the account with id 1 and this exact name is protected. A different name on id 1
          // does not block deletion.
-         if (num == 1 && DataGettingHelper.ToString(focusedDataRow["NAZWA"]) == StringTable.a(-1229246359))
+         if (userId == 1 && DataGettingHelper.ToString(focusedDataRow["NAZWA"]) == StringTable.a(-1229246359))
          {
             DH.ShowInfo("Tego kasjera nie można usunąć!");
          }
-         else if (this.IsLastAdmin(num))
+         else if (this.IsLastAdmin(userId))
          {
             DH.ShowInfo($"Nie można usunąć ostatniego uprawnionego administratora!{Environment.NewLine}Usunięcie nie powiodło się.");
          }
-         else if (num < 0)
+         else if (userId < 0)
          {
-            this.userProfiles.Remove(num);
-            this.usersView.Table.Rows.Find(num).Delete();
-            RightsManager.UserPluginAccessLevel.InternalDictionary.Remove(num);
+            this.userProfiles.Remove(userId);
+            this.usersView.Table.Rows.Find(userId).Delete();
+            RightsManager.UserPluginAccessLevel.InternalDictionary.Remove(userId);
          }
          else
          {
             // A saved user is only flagged. The row then drops out of the grid through the view's
             // filter but stays in the table, so the flag is saved with the other users.
-            this.userProfiles[num].DoUsuniecia = true;
+            this.userProfiles[userId].DoUsuniecia = true;
             // The key is regenerated after the flag is set, then copied to the row, so the profile
             // and the row carry the same KLUCZ.
-            this.userProfiles[num].GenerujKlucz();
-            DataRow dataRow = this.usersView.Table.Rows.Find(num);
+            this.userProfiles[userId].GenerujKlucz();
+            DataRow dataRow = this.usersView.Table.Rows.Find(userId);
             dataRow["DOUSUNIECIA"] = 1;
-            dataRow["KLUCZ"] = this.userProfiles[num].Klucz;
+            dataRow["KLUCZ"] = this.userProfiles[userId].Klucz;
          }
       }
 
@@ -1463,10 +1463,10 @@ namespace DialogsMenu
       /// </summary>
       private void LoadUsersView()
       {
-         string str = null;
+         string previousSort = null;
          if (this.usersGrid.DataSource != null)
          {
-            str = ((DataView)this.usersGrid.DataSource).Sort;
+            previousSort = ((DataView)this.usersGrid.DataSource).Sort;
          }
 
          this.usersView = this.usersData.DajUzytkownikow();
@@ -1478,9 +1478,9 @@ namespace DialogsMenu
          };
          // Hides users flagged for deletion, but leaves them in the table so their flag is saved.
          this.usersView.RowFilter = "DOUSUNIECIA = 0";
-         if (!string.IsNullOrEmpty(str))
+         if (!string.IsNullOrEmpty(previousSort))
          {
-            this.usersView.Sort = str;
+            this.usersView.Sort = previousSort;
          }
 
          if (!string.IsNullOrEmpty(this.pendingSort))
