@@ -354,9 +354,9 @@ namespace CommonControls
 							decimal num = this.reader.Calculate(text);
 							return Math.Round(Convert.ToDecimal(num), PamietajCyfr);
 						}
-						decimal num2 = this.reader.Calculate(text);
-						num2 = Math.Round(num2, PamietajCyfr);
-						return num2;
+						decimal wynik = this.reader.Calculate(text);
+						wynik = Math.Round(wynik, PamietajCyfr);
+						return wynik;
 					}
 					return 0m;
 				}
@@ -397,7 +397,7 @@ namespace CommonControls
 			}
 			else
 			{
-				bool flag = false;
+				bool czyOperator = false;
 				// Every non-digit is blocked first; the checks below re-allow separators,
 				// backspace, operators and "=".
 				if (!char.IsDigit(e.KeyChar))
@@ -406,7 +406,7 @@ namespace CommonControls
 				}
 				if (e.KeyChar == '-' || e.KeyChar == '+' || e.KeyChar == '*' || e.KeyChar == '/' || e.KeyChar == '(' || e.KeyChar == ')' || e.KeyChar == '=')
 				{
-					flag = true;
+					czyOperator = true;
 				}
 				if ((e.KeyChar == ',' || e.KeyChar == '.') && !IntegerOnly)
 				{
@@ -421,7 +421,7 @@ namespace CommonControls
 				{
 					e.Handled = false;
 				}
-				if (flag)
+				if (czyOperator)
 				{
 					e.Handled = false;
 				}

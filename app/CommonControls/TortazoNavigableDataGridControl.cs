@@ -1384,9 +1384,9 @@ namespace CommonControls
       //obsługa kopiowania do schowka
       if (e.Control && e.KeyCode == Keys.C)
       {
-        string text = GridView.GetFocusedDisplayText();
-        if (!string.IsNullOrEmpty(text))
-          Clipboard.SetText( text );
+        string displayText = GridView.GetFocusedDisplayText();
+        if (!string.IsNullOrEmpty(displayText))
+          Clipboard.SetText( displayText );
         e.Handled = true;
         return;
       }
