@@ -353,9 +353,9 @@ namespace CommonControls
 						{
 							return Math.Round(Convert.ToDecimal(this.reader.Calculate(text)), PamietajCyfr);
 						}
-						decimal num2 = this.reader.Calculate(text);
-						num2 = Math.Round(num2, PamietajCyfr);
-						return num2;
+						decimal wynik = this.reader.Calculate(text);
+						wynik = Math.Round(wynik, PamietajCyfr);
+						return wynik;
 					}
 					return 0m;
 				}
@@ -396,7 +396,7 @@ namespace CommonControls
 			}
 			else
 			{
-				bool flag = false;
+				bool czyOperator = false;
 				// Every non-digit is blocked first; the checks below re-allow separators,
 				// backspace, operators and "=".
 				if (!char.IsDigit(e.KeyChar))
@@ -405,7 +405,7 @@ namespace CommonControls
 				}
 				if (e.KeyChar == '-' || e.KeyChar == '+' || e.KeyChar == '*' || e.KeyChar == '/' || e.KeyChar == '(' || e.KeyChar == ')' || e.KeyChar == '=')
 				{
-					flag = true;
+					czyOperator = true;
 				}
 				if ((e.KeyChar == ',' || e.KeyChar == '.') && !IntegerOnly)
 				{
@@ -420,7 +420,7 @@ namespace CommonControls
 				{
 					e.Handled = false;
 				}
-				if (flag)
+				if (czyOperator)
 				{
 					e.Handled = false;
 				}
