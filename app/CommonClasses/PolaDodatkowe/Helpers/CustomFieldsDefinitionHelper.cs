@@ -76,7 +76,7 @@ namespace CommonClasses.PolaDodatkowe.Helpers
             // case therefore produce the same alias.
             string customColumnName = CustomFieldsDefinitionHelper.GetCustomColumnName(info);
             string columnAlias = CustomFieldsDefinitionHelper.GetColumnAlias(info);
-            string str = CustomFieldsDefinitionHelper.GetJoinTableName(info);
+            string joinTableName = CustomFieldsDefinitionHelper.GetJoinTableName(info);
             CustomColumnInfo customColumnInfo = new CustomColumnInfo();
             customColumnInfo.Name = CustomFieldsDefinitionHelper.GetFieldNameFromControlName(info);
             customColumnInfo.Caption = info.Description;
@@ -86,7 +86,7 @@ namespace CommonClasses.PolaDodatkowe.Helpers
             // The join keys on document id plus the field name as a quoted literal. The raw name,
             // not the upper-cased one, goes into the literal, and its quotes are doubled, so "o'k"
             // becomes 'o''k'.
-            customColumnInfo.QueryJoinCondition = "LEFT JOIN " + str + " AS " + columnAlias + " ON " + documentsTable + ".id_dokumentu = " + columnAlias + ".id_dokumentu AND " + columnAlias + ".nazwa_kolumny = '" + CustomFieldsDefinitionHelper.EscapeSqlLiteral(info.Name) + "'";
+            customColumnInfo.QueryJoinCondition = "LEFT JOIN " + joinTableName + " AS " + columnAlias + " ON " + documentsTable + ".id_dokumentu = " + columnAlias + ".id_dokumentu AND " + columnAlias + ".nazwa_kolumny = '" + CustomFieldsDefinitionHelper.EscapeSqlLiteral(info.Name) + "'";
             customColumnInfo.ColumnStyle = CustomFieldsDefinitionHelper.GetColumnStyle(info);
             // Check and time columns select a joined table column instead of a "dbo." column, and
             // are flagged so the grid treats them differently.
@@ -173,7 +173,7 @@ namespace CommonClasses.PolaDodatkowe.Helpers
         {
             string customColumnName = CustomFieldsDefinitionHelper.GetCustomColumnName(info);
             string columnAlias = CustomFieldsDefinitionHelper.GetColumnAlias(info);
-            string str = "CCommonRefs";
+            string joinTableName = "CCommonRefs";
             // Flag references select the flag GUID and use the flag style; every other reference
             // target selects the stored id.
             if (info.ReferenceTarget == ReferenceTarget.Flaga)
@@ -184,7 +184,7 @@ namespace CommonClasses.PolaDodatkowe.Helpers
                     SqlType = SqlDbType.NVarChar,
                     QueryColumn = columnAlias + ".GUID_Flagi",
                     QueryTableName = columnAlias,
-                    QueryJoinCondition = "LEFT JOIN " + str + " AS " + columnAlias + " ON " + documentsTable + ".id_dokumentu = " + columnAlias + ".id_dokumentu AND " + columnAlias + ".nazwa_kolumny = '" + CustomFieldsDefinitionHelper.EscapeSqlLiteral(info.Name) + "'",
+                    QueryJoinCondition = "LEFT JOIN " + joinTableName + " AS " + columnAlias + " ON " + documentsTable + ".id_dokumentu = " + columnAlias + ".id_dokumentu AND " + columnAlias + ".nazwa_kolumny = '" + CustomFieldsDefinitionHelper.EscapeSqlLiteral(info.Name) + "'",
                     ColumnStyle = ColumnStyle.Flaga
                 };
             return new CustomColumnInfo()
@@ -194,7 +194,7 @@ namespace CommonClasses.PolaDodatkowe.Helpers
                 SqlType = SqlDbType.NVarChar,
                 QueryColumn = columnAlias + ".wartosc_id",
                 QueryTableName = columnAlias,
-                QueryJoinCondition = "LEFT JOIN " + str + " AS " + columnAlias + " ON " + documentsTable + ".id_dokumentu = " + columnAlias + ".id_dokumentu AND " + columnAlias + ".nazwa_kolumny = '" + CustomFieldsDefinitionHelper.EscapeSqlLiteral(info.Name) + "'",
+                QueryJoinCondition = "LEFT JOIN " + joinTableName + " AS " + columnAlias + " ON " + documentsTable + ".id_dokumentu = " + columnAlias + ".id_dokumentu AND " + columnAlias + ".nazwa_kolumny = '" + CustomFieldsDefinitionHelper.EscapeSqlLiteral(info.Name) + "'",
                 ColumnStyle = ColumnStyle.None
             };
         }
