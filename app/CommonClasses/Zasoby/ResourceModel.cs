@@ -125,8 +125,8 @@ namespace CommonClasses.Zasoby
             var json = JObject.Parse(value.JsonValue);
             var parts = VisibleProperties.Select(p =>
             {
-                var text = FormatValue(p.Type, json[p.Name]);
-                return p.DisplayLabel ? p.Label + ": " + text : text;
+                var formattedValue = FormatValue(p.Type, json[p.Name]);
+                return p.DisplayLabel ? p.Label + ": " + formattedValue : formattedValue;
             });
             return string.Join(", ", parts);
         }

@@ -25,18 +25,18 @@ namespace DialogsCommon.Helpers
             var controls = findLayout.GetType().InvokeMember("Controls", BindingFlags.Public | BindingFlags.Instance | BindingFlags.GetProperty, null, findLayout, new object[] { });
 
             // First throws if no control named "TxtFind" exists in the find panel layout.
-            var text = (TextEdit)((System.Collections.IEnumerable)controls).OfType<Control>()
+            var findTextEdit = (TextEdit)((System.Collections.IEnumerable)controls).OfType<Control>()
                 .First(a => a.Name == "TxtFind");
 
             // Clears the mask box's private SaveText flag before focusing the box.
             typeof(DevExpress.XtraEditors.Mask.MaskBox)
-                .InvokeMember("SaveText", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.SetField, null, text.MaskBox, new object[] { false });
+                .InvokeMember("SaveText", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.SetField, null, findTextEdit.MaskBox, new object[] { false });
 
-            text.Focus();
+            findTextEdit.Focus();
 
             // Deferred with BeginInvoke so the caret moves to the end after focus handling has
             // finished.
-            form.BeginInvoke(new Action(() => { text.SelectionStart = text.Text.Length; }));
+            form.BeginInvoke(new Action(() => { findTextEdit.SelectionStart = findTextEdit.Text.Length; }));
         }
     }
 }

@@ -43,10 +43,10 @@ namespace FormEditCommon.Helpers.BankStatements
                 {
                     fileData.Position = 0;
 
-                    var text = encodings[ii].GetString(fileData.ToArray());
+                    var decodedText = encodings[ii].GetString(fileData.ToArray());
 
                     for (var jj = 0; jj < checkData.Length; jj++)
-                        scores[ii] += text.Any(c => c == checkData[jj]) ? 1 : 0;
+                        scores[ii] += decodedText.Any(c => c == checkData[jj]) ? 1 : 0;
                 }
 
                 var charsIndex = 0;
