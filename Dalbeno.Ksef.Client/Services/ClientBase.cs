@@ -69,8 +69,8 @@ namespace Dalbeno.Ksef.Client.Services
             {
                 if (ReadResponseAsString)
                 {
-                    var text = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
-                    return JsonConvert.DeserializeObject<T>(text, JsonSettings);
+                    var responseText = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
+                    return JsonConvert.DeserializeObject<T>(responseText, JsonSettings);
                 }
                 using (var stream = await response.Content.ReadAsStreamAsync().ConfigureAwait(false))
                 using (var reader = new JsonTextReader(new StreamReader(stream)))
@@ -111,19 +111,19 @@ namespace Dalbeno.Ksef.Client.Services
             using (response)
             {
                 var status = (int)response.StatusCode;
-                var text = response.Content == null ? null : await response.Content.ReadAsStringAsync().ConfigureAwait(false);
+                var responseText = response.Content == null ? null : await response.Content.ReadAsStringAsync().ConfigureAwait(false);
                 var headers = GetHeaders(response);
                 ExceptionResponse exceptionResponse = null;
                 try
                 {
-                    exceptionResponse = text == null ? null : JsonConvert.DeserializeObject<ExceptionResponse>(text, JsonSettings);
+                    exceptionResponse = responseText == null ? null : JsonConvert.DeserializeObject<ExceptionResponse>(responseText, JsonSettings);
                 }
                 catch (JsonException)
                 {
                 }
                 if (exceptionResponse?.Exception != null)
-                    throw new ApiException<ExceptionResponse>("Nieprawidłowe wywołanie", status, text, headers, exceptionResponse, null);
-                throw new ApiException("The HTTP status code of the response was not expected (" + status + ").", status, text, headers, null);
+                    throw new ApiException<ExceptionResponse>("Nieprawidłowe wywołanie", status, responseText, headers, exceptionResponse, null);
+                throw new ApiException("The HTTP status code of the response was not expected (" + status + ").", status, responseText, headers, null);
             }
         }
 

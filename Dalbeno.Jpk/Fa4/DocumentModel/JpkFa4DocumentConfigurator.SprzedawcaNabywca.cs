@@ -66,8 +66,8 @@ namespace Dalbeno.Jpk.Fa4.DocumentModel
 					string[] names = System.Enum.GetNames(typeof(Dalbeno.Jpk.Fa4.Schema.TKodyKrajowUE));
 					// Any non-string field value becomes null through "as" and so passes the
 					// check.
-					var text = o.Field.Value as string;
-					if (!string.IsNullOrEmpty(text) && !System.Linq.Enumerable.Contains(names, text))
+					var countryCode = o.Field.Value as string;
+					if (!string.IsNullOrEmpty(countryCode) && !System.Linq.Enumerable.Contains(names, countryCode))
 					{
 						// The message lists every allowed name joined by ", ". Its length
 						// therefore grows with the size of the enum.
@@ -156,8 +156,8 @@ namespace Dalbeno.Jpk.Fa4.DocumentModel
 				column.Validate(delegate(Dalbeno.Jpk.Common.DocumentModel.Configurators.JpkTableFieldValidationContext<Dalbeno.Jpk.Fa4.Model.JpkFa4, Dalbeno.Jpk.Fa4.Schema.JPK, Dalbeno.Jpk.Fa4.DocumentModel.JpkFa4Document> o)
 				{
 					string[] names = System.Enum.GetNames(typeof(Dalbeno.Jpk.Fa4.Schema.TKodyKrajowUE));
-					var text = o.Field.Value as string;
-					if (!string.IsNullOrEmpty(text) && !System.Linq.Enumerable.Contains(names, text))
+					var countryCode = o.Field.Value as string;
+					if (!string.IsNullOrEmpty(countryCode) && !System.Linq.Enumerable.Contains(names, countryCode))
 					{
 						o.SetError("Wartość nie jest jednym z dozwolonych wyliczeń: " + string.Join(", ", names));
 					}
