@@ -111,16 +111,16 @@ namespace Dalbeno.PrestaShop.Client.FluentQueries
 
         internal Query<T> AddIn(string field, IEnumerable<string> values)
         {
-            var list = values.Distinct().ToList();
-            if (list.Count == 0)
+            var distinctValues = values.Distinct().ToList();
+            if (distinctValues.Count == 0)
                 m_Empty = true;
             else if (m_ChunkedValues == null)
             {
                 m_ChunkedField = field;
-                m_ChunkedValues = list;
+                m_ChunkedValues = distinctValues;
             }
             else
-                m_Parameters.Filters.Add(new KeyValuePair<string, string>(field, "[" + string.Join("|", list) + "]"));
+                m_Parameters.Filters.Add(new KeyValuePair<string, string>(field, "[" + string.Join("|", distinctValues) + "]"));
             return this;
         }
 

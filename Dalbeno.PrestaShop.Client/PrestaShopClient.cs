@@ -154,8 +154,8 @@ namespace Dalbeno.PrestaShop.Client.ApiClient
                 XElement answer = null;
                 try { answer = Parse(response, method, url); } catch (RequestFailedException) { }
                 var messages = answer?.Descendants("error").Select(x => (string)x.Element("message")).Where(m => !string.IsNullOrEmpty(m)).ToList();
-                var text = messages != null && messages.Any() ? string.Join("; ", messages) : e.Message;
-                throw new RequestFailedException($"{method} {path}: {(int)response.StatusCode} {text}", method, url, response.StatusCode, e);
+                var errorMessage = messages != null && messages.Any() ? string.Join("; ", messages) : e.Message;
+                throw new RequestFailedException($"{method} {path}: {(int)response.StatusCode} {errorMessage}", method, url, response.StatusCode, e);
             }
         }
 
@@ -163,10 +163,10 @@ namespace Dalbeno.PrestaShop.Client.ApiClient
         {
             using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
             {
-                var text = reader.ReadToEnd();
+                var responseText = reader.ReadToEnd();
                 try
                 {
-                    return XDocument.Parse(text).Root;
+                    return XDocument.Parse(responseText).Root;
                 }
                 catch (System.Xml.XmlException e)
                 {

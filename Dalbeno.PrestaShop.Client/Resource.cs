@@ -55,8 +55,8 @@ namespace Dalbeno.PrestaShop.Client.ApiClient
 
         private List<T> ReadList(XElement root)
         {
-            var list = root.Element(Name);
-            return list == null ? new List<T>() : list.Elements(ElementName).Select(XmlMapper.Read<T>).ToList();
+            var listElement = root.Element(Name);
+            return listElement == null ? new List<T>() : listElement.Elements(ElementName).Select(XmlMapper.Read<T>).ToList();
         }
 
         private T ReadOne(XElement root)
