@@ -101,13 +101,13 @@ namespace DatabaseLibraries
 				return new List<DataRow>();
 			}
 			StringBuilder stringBuilder = new StringBuilder();
-			foreach (int arg in identyfikatory)
+			foreach (int id in identyfikatory)
 			{
-				stringBuilder.AppendFormat("[ID] = {0} OR ", arg);
+				stringBuilder.AppendFormat("[ID] = {0} OR ", id);
 			}
-			string text = stringBuilder.ToString(0, stringBuilder.Length - 4);
+			string warunek = stringBuilder.ToString(0, stringBuilder.Length - 4);
 			base.PageSize = int.MaxValue;
-			base.SetFilter(string.Format("{0}", text));
+			base.SetFilter(string.Format("{0}", warunek));
 			return base.FirstPage().Rows.OfType<DataRow>().ToList<DataRow>();
 		}
 	}

@@ -56,11 +56,11 @@ namespace DatabaseLibraries
       StringBuilder builder = new StringBuilder();
       // For example, ids 4 and 9 build "4,9,", and the trailing comma is cut off on the next line
       // to give "4,9".
-      foreach (int num in idPozycji)
-        builder.AppendFormat("{0},", num);
-      string str = builder.ToString(0, builder.Length - 1);
+      foreach (int id in idPozycji)
+        builder.AppendFormat("{0},", id);
+      string listaId = builder.ToString(0, builder.Length - 1);
       this.PageSize = int.MaxValue;
-      this.SetFilter(string.Format("AND WierszeDokumentuCyklicznego.ID IN ({0})", str));
+      this.SetFilter(string.Format("AND WierszeDokumentuCyklicznego.ID IN ({0})", listaId));
       return this.FirstPage().Rows.OfType<DataRow>().ToList<DataRow>();
     }
   }
