@@ -107,9 +107,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Paragony
 			if (IdMaterialu.HasValue)
 			{
 				int? idMaterialu = IdMaterialu;
-				int num = 0;
 				// A material id of zero or less is stored as NULL, the same as no value.
-				obj2 = ((!(idMaterialu.GetValueOrDefault() > num) || !idMaterialu.HasValue) ? ((object)DBNull.Value) : ((object)IdMaterialu));
+				obj2 = ((!(idMaterialu.GetValueOrDefault() > 0) || !idMaterialu.HasValue) ? ((object)DBNull.Value) : ((object)IdMaterialu));
 			}
 			else
 			{

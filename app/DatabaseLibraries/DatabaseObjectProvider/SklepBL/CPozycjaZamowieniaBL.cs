@@ -102,10 +102,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.SklepBL
             DataRow dataRow2 = row;
             string index1 = "WWW_TW_ID";
             idZamowieniaBl = this.IdMaterialu;
-            int num = 0;
             // The material id is written only when it has a value above zero; null, 0 and
             // negatives become DBNull.
-            dataRow2[index1] = idZamowieniaBl.GetValueOrDefault() > num & idZamowieniaBl.HasValue ? (object)this.IdMaterialu : (object)DBNull.Value;
+            dataRow2[index1] = idZamowieniaBl.GetValueOrDefault() > 0 & idZamowieniaBl.HasValue ? (object)this.IdMaterialu : (object)DBNull.Value;
             row["WWW_CZYTOWAR"] = (object)this.CzyTowar;
             row["WWW_NAZWA"] = (object)this.NazwaTowaru;
             row["WWW_KOD"] = (object)this.KodTowaru;
