@@ -657,10 +657,9 @@ ORDER BY NrDokumentu DESC;", TableName, klucz.IDPodmiotu, klucz.GuidLiniiNumerac
                 object nrDokumentu = this.m_Command.ExecuteScalar();
                 if (nrDokumentu != null && nrDokumentu != DBNull.Value)
                 {
-                    var num = klucz.IDPodmiotu;
                     // Only all-digit numbers pass the NOT LIKE test, so the BIGINT cast inside MAX
                     // cannot fail, and MAX over BIGINT comes back as long.
-                    this.m_Command.CommandText = string.Format(@"select MAX(CAST(ISNULL(NrDokumentu,'') AS BIGINT)) from {0} WHERE NrDokumentu NOT LIKE '%[^0-9]%' and IdPodmiotu = {1} and DataDok >= CONVERT(VARCHAR(20),YEAR(GETDATE()))+'0101' and DataDok <= CONVERT(VARCHAR(20),YEAR(GETDATE()))+'1231';", TableName, num);
+                    this.m_Command.CommandText = string.Format(@"select MAX(CAST(ISNULL(NrDokumentu,'') AS BIGINT)) from {0} WHERE NrDokumentu NOT LIKE '%[^0-9]%' and IdPodmiotu = {1} and DataDok >= CONVERT(VARCHAR(20),YEAR(GETDATE()))+'0101' and DataDok <= CONVERT(VARCHAR(20),YEAR(GETDATE()))+'1231';", TableName, klucz.IDPodmiotu);
                     object numerGMR = this.m_Command.ExecuteScalar();
                     if (numerGMR != DBNull.Value)
                     {
