@@ -109,10 +109,10 @@ namespace Wydruki.RaportyPDF
             SetHeaderPlatnosci(rachunek);
 
             string tekstPodPozycjami = rachunek.OpisRachunku["TextPodPozycjami"].ToString();
-            string str2 = rachunek.OpisRachunku["TextStopka"].ToString();
+            string tekstStopki = rachunek.OpisRachunku["TextStopka"].ToString();
 
             lblInfoZDnia.Text = tekstPodPozycjami;
-            label8.Text = str2;
+            label8.Text = tekstStopki;
 
             // If any non-empty line of the under-items text is recognised as a first and last
             // name, the seller signature caption is replaced.
@@ -127,9 +127,9 @@ namespace Wydruki.RaportyPDF
 
             // The same name check on the footer text swaps the buyer-side caption for a
             // confirmation-of-receipt sentence.
-            if (!string.IsNullOrEmpty(str2))
+            if (!string.IsNullOrEmpty(tekstStopki))
             {
-                if (str2.Split(new string[] { GlobalHelper.AddNewLine }, StringSplitOptions.RemoveEmptyEntries)
+                if (tekstStopki.Split(new string[] { GlobalHelper.AddNewLine }, StringSplitOptions.RemoveEmptyEntries)
                     .Any(x => GlobalHelper.RozpoznajImie(x) == GlobalHelper.TypImienia.imieNazwisko))
                 {
                     lblTextPayment.Text = "Zaświadczam, że otrzymałem odpowiednio powyżej wymienione towary lub usługi";
