@@ -784,10 +784,9 @@ namespace CommonControls
                     CollectGroupRows(grid, childRowHandle, list);
                     continue;
                 }
-                object obj = grid.GetRow(childRowHandle);
                 // The cast yields null for entities that are not IdentifiableEntity; one such null
                 // is kept because Contains filters later duplicates only.
-                IdentifiableEntity wiersz = ((dynamic)obj).Entity as IdentifiableEntity;
+                IdentifiableEntity wiersz = ((dynamic)grid.GetRow(childRowHandle)).Entity as IdentifiableEntity;
                 if (!list.Contains(wiersz))
                 {
                     list.Add(wiersz);

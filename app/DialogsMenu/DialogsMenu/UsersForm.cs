@@ -167,8 +167,7 @@ namespace DialogsMenu
          try
          {
             this.focusChanging = true;
-            int num = DataGettingHelper.ToInt(this.usersGridView.GetFocusedDataRow()["IDADMUZYTKOWNICY"]);
-            this.currentUserId = num;
+            this.currentUserId = DataGettingHelper.ToInt(this.usersGridView.GetFocusedDataRow()["IDADMUZYTKOWNICY"]);
             // The assignments to Checked below must not be taken as user checks, or every stored
             // level would be written back through SetAccessLevel.
             this.loadingRights = true;

@@ -229,8 +229,7 @@ namespace FormEditCommon.JPK
             // to the base description.
             if (fieldName == "Miesiac")
             {
-                var e = value?.ToString();
-                switch (e)
+                switch (value?.ToString())
                 {
                     case "1": return "Styczeń";
                     case "2": return "Luty";
