@@ -654,34 +654,34 @@ namespace CommonPanels
 			using (NavBDDokumentyKW navBDDokumentyKW = new NavBDDokumentyKW())
 			{
 				DataSet newRow = navBDDokumentyKW.DajNowyKW(aktualnyDokument.IDKontrahenta, aktualnyDokument.IDKasy, aktualnyDokument.IDPodmiotu, aktualnyDokument.GuidLiniiNumeracji);
-				DataRow obj = newRow.Tables[0].Rows[0];
-				obj[TextResources.a(2084358781)] = aktualnyDokument.GuidLiniiNumeracji;
-				obj[TextResources.a(2084358803)] = DateTime.Now;
-				obj[TextResources.a(2084357689)] = aktualnyDokument.DataWystawienia;
-				obj[TextResources.a(2084358429)] = 0;
-				obj["KtoWystawil"] = aktualnyDokument.DokumentWystawil;
-				obj["IDKontrahenta"] = aktualnyDokument.IDKontrahenta;
-				obj["KtoOtrzymal"] = aktualnyDokument.DokumentOdebral;
-				obj[TextResources.a(2084359066)] = aktualnyDokument.WartoscZaplacona;
-				obj[TextResources.a(2084359038)] = aktualnyDokument.WalutaSymbol;
-				obj[TextResources.a(2084359053)] = aktualnyDokument.WalutaKurs;
-				obj[TextResources.a(2084358497)] = 0;
-				obj["Typ"] = noweKWDoSkojarzenia.Typ;
-				obj["IDPodmiotu"] = aktualnyDokument.IDPodmiotu;
-				obj["IDKasy"] = aktualnyDokument.IDKasy;
+				DataRow wierszKW = newRow.Tables[0].Rows[0];
+				wierszKW[TextResources.a(2084358781)] = aktualnyDokument.GuidLiniiNumeracji;
+				wierszKW[TextResources.a(2084358803)] = DateTime.Now;
+				wierszKW[TextResources.a(2084357689)] = aktualnyDokument.DataWystawienia;
+				wierszKW[TextResources.a(2084358429)] = 0;
+				wierszKW["KtoWystawil"] = aktualnyDokument.DokumentWystawil;
+				wierszKW["IDKontrahenta"] = aktualnyDokument.IDKontrahenta;
+				wierszKW["KtoOtrzymal"] = aktualnyDokument.DokumentOdebral;
+				wierszKW[TextResources.a(2084359066)] = aktualnyDokument.WartoscZaplacona;
+				wierszKW[TextResources.a(2084359038)] = aktualnyDokument.WalutaSymbol;
+				wierszKW[TextResources.a(2084359053)] = aktualnyDokument.WalutaKurs;
+				wierszKW[TextResources.a(2084358497)] = 0;
+				wierszKW["Typ"] = noweKWDoSkojarzenia.Typ;
+				wierszKW["IDPodmiotu"] = aktualnyDokument.IDPodmiotu;
+				wierszKW["IDKasy"] = aktualnyDokument.IDKasy;
 				switch (aktualnyDokument.RodzajDokumentu)
 				{
 				case RodzajDokumentu.FakturaZakupu:
-					obj["IDFakturyZakupu"] = aktualnyDokument.ID;
-					obj[TextResources.a(2084357674)] = TextResources.a(2084358064) + aktualnyDokument.NrDokumentu;
+					wierszKW["IDFakturyZakupu"] = aktualnyDokument.ID;
+					wierszKW[TextResources.a(2084357674)] = TextResources.a(2084358064) + aktualnyDokument.NrDokumentu;
 					break;
 				case RodzajDokumentu.FakturaRR:
-					obj["IDFakturyRRZakupu"] = aktualnyDokument.ID;
-					obj[TextResources.a(2084357674)] = TextResources.a(2084358131) + aktualnyDokument.NrDokumentu;
+					wierszKW["IDFakturyRRZakupu"] = aktualnyDokument.ID;
+					wierszKW[TextResources.a(2084357674)] = TextResources.a(2084358131) + aktualnyDokument.NrDokumentu;
 					break;
 				}
 				// The ID is read from the new row before UpdateData writes it.
-				int result = DataGettingHelper.ToInt(obj["IDKW"]);
+				int result = DataGettingHelper.ToInt(wierszKW["IDKW"]);
 				navBDDokumentyKW.UpdateData(newRow);
 				return result;
 			}
