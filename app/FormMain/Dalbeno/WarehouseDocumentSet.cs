@@ -23,13 +23,13 @@ namespace Dalbeno
       // before any WZ. With no rows the list stays empty, never null.
       foreach (DataRow row in this.LoadPzTable(filter).Rows.OfType<DataRow>())
       {
-        int num = DataGettingHelper.ToInt(row[r.a(-1386863799)]);
-        this.PzDocuments().Add(DokumentPZ.WczytajDokument(num));
+        int idPZ = DataGettingHelper.ToInt(row[r.a(-1386863799)]);
+        this.PzDocuments().Add(DokumentPZ.WczytajDokument(idPZ));
       }
       foreach (DataRow row in this.LoadWzTable(filter).Rows.OfType<DataRow>())
       {
-        int num = DataGettingHelper.ToInt(row[r.a(-1386863799)]);
-        this.WzDocuments().Add(DokumentWZ.WczytajDokument(num));
+        int idWZ = DataGettingHelper.ToInt(row[r.a(-1386863799)]);
+        this.WzDocuments().Add(DokumentWZ.WczytajDokument(idWZ));
       }
     }
 

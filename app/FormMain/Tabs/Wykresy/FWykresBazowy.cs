@@ -91,17 +91,17 @@ namespace FormMain.Tabs.Wykresy
 		/// </summary>
 		protected double GetMaxDoubleValue(string columnName)
 		{
-			double num = 1.0;
+			double max = 1.0;
 			foreach (DataRow row in chartTable.Rows)
 			{
-				double num2 = Convert.ToDouble(row[columnName]);
-				if (num2 > num)
+				double value = Convert.ToDouble(row[columnName]);
+				if (value > max)
 				{
-					num = num2;
+					max = value;
 				}
 			}
 
-			return num;
+			return max;
 		}
 
 		/// <summary>
@@ -109,37 +109,37 @@ namespace FormMain.Tabs.Wykresy
 		/// </summary>
 		protected double GetMaxDoubleValue()
 		{
-			double num = 1.0;
+			double max = 1.0;
 			foreach (DataColumn column in chartTable.Columns)
 			{
 				foreach (DataRow row in chartTable.Rows)
 				{
-					double num2 = Convert.ToDouble(row[column]);
-					if (num2 > num)
+					double value = Convert.ToDouble(row[column]);
+					if (value > max)
 					{
-						num = num2;
+						max = value;
 					}
 				}
 			}
 
-			return num;
+			return max;
 		}
 
 		protected int GetMaxValue(string columnName)
 		{
-			int n = 1;
+			int max = 1;
 			foreach (DataRow row in chartTable.Rows)
 			{
 				// This is an unboxing cast, so the column must hold Int32 values. Any other
 				// numeric type throws InvalidCastException.
-				int maximum = (int)row[columnName];
-				if (maximum > n)
+				int value = (int)row[columnName];
+				if (value > max)
 				{
-					n = maximum;
+					max = value;
 				}
 			}
 
-			return n;
+			return max;
 		}
 
 		/// <summary>
