@@ -136,8 +136,7 @@ namespace DialogsMenu
                 this.aDaneDzialy = this.aCBDDzialy.DajDzialy();
                 if (this.aDaneDzialy != null)
                 {
-                    int num = 29;
-                    for (int i = 0; i <= num; i = checked(i + 1))
+                    for (int i = 0; i <= 29; i = checked(i + 1))
                     {
                         // Rows 0–29 of the view map one-to-one onto the thirty text boxes and
                         // check boxes, so the view must hold at least thirty rows or indexing
@@ -196,8 +195,7 @@ namespace DialogsMenu
 				base.Close();
 				return;
 			}
-			int num = 29;
-			for (int i = 0; i <= num; i = checked(i + 1))
+			for (int i = 0; i <= 29; i = checked(i + 1))
 			{
 				// Writes every row back regardless of edits; this depends on the load having
 				// filled the view, so without a view the form only closes.
