@@ -110,9 +110,9 @@ namespace DatabaseLibraries
                     // The next ID is read and then used inside the same transaction, so the new
                     // row's key is one above the value returned, or 1 when the table is empty and
                     // the scalar is DBNull.
-                    var obj = m_Command.ExecuteScalar();
-                    if (obj != DBNull.Value)
-                        idNowejNotaObciazeniowej = ((int)obj) + 1;
+                    var ostatnieId = m_Command.ExecuteScalar();
+                    if (ostatnieId != DBNull.Value)
+                        idNowejNotaObciazeniowej = ((int)ostatnieId) + 1;
                     else
                         idNowejNotaObciazeniowej = 1;
 

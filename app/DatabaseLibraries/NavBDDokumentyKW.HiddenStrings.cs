@@ -263,9 +263,9 @@ namespace DatabaseLibraries
                     m_Command.Transaction = transaction;
                     m_Command.CommandText = m.a(-602003719);
                     // A DBNull maximum means the table is empty, so numbering starts at 1.
-                    var obj = m_Command.ExecuteScalar();
-                    if (obj != DBNull.Value)
-                        idNowejNotaObciazeniowej = ((int)obj) + 1;
+                    var ostatnieId = m_Command.ExecuteScalar();
+                    if (ostatnieId != DBNull.Value)
+                        idNowejNotaObciazeniowej = ((int)ostatnieId) + 1;
                     else
                         idNowejNotaObciazeniowej = 1;
 

@@ -282,8 +282,8 @@ namespace DatabaseLibraries
             {
                 // Filtering is skipped only for Wszyscy. Every other value maps to the 1 or 0
                 // stored in Zaksiegowanie.
-                string text = (filtr.StatusZaksiegowania == Filtr.StatusZaksiegowania.Zaksiegowano) ? "1" : "0";
-                warunek = warunek + " AND FakturaZaliczkowa.Zaksiegowanie = " + text;
+                string zaksiegowanie = (filtr.StatusZaksiegowania == Filtr.StatusZaksiegowania.Zaksiegowano) ? "1" : "0";
+                warunek = warunek + " AND FakturaZaliczkowa.Zaksiegowanie = " + zaksiegowanie;
             }
 
             if (filtr.StatusProceduraOSS == Filtr.Status.Uzytkownik)
