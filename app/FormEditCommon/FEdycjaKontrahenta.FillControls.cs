@@ -336,10 +336,10 @@ namespace FormEditCommon
                     DataTable dataTable = nav2.DajRejestrKontrahenta(DocumentID);
                     // Links are matched by DO_ID with FirstOrDefault, so a duplicate link uses the
                     // first row. An activity without a link keeps null flags and dates.
-                    var list2 = dataTable.Rows.OfType<DataRow>().Select(ejn).ToList();
+                    var czynnosciKontrahenta = dataTable.Rows.OfType<DataRow>().Select(ejn).ToList();
                     azq = list.Select(x =>
                     {
-                        CzynnosciDoKartoteki czynnosciDoKartoteki = list2.FirstOrDefault(y => y.DO_ID == x.DO_ID);
+                        CzynnosciDoKartoteki czynnosciDoKartoteki = czynnosciKontrahenta.FirstOrDefault(y => y.DO_ID == x.DO_ID);
                         return new PrzetwarzanieDanych
                         {
                             DO_ID = x.DO_ID,
