@@ -25,8 +25,8 @@ namespace Dalbeno.Jpk.V7K.DocumentModel
     {
         private void ConfigureNaglowekGroup(GroupConfigurator<JpkV7K, JPK, JpkV7KDocument> groupConfigurator)
         {
-            groupConfigurator.DefineSection(Properties.Resources.OkresSekcja, (string)null, ConfigureNaglowekSection);
-            groupConfigurator.DefineSection(JpkV7KDocument.SectionNames.Podmiot1, (string)null, ConfigurePodmiot1Section);
+            groupConfigurator.DefineSection(Properties.Resources.OkresSekcja, null, ConfigureNaglowekSection);
+            groupConfigurator.DefineSection(JpkV7KDocument.SectionNames.Podmiot1, null, ConfigurePodmiot1Section);
         }
 
         private void ConfigureNaglowekSection(SectionConfigurator<JpkV7K, JPK, JpkV7KDocument> s)
@@ -106,7 +106,7 @@ namespace Dalbeno.Jpk.V7K.DocumentModel
 
         private void ConfigureKodFormularzaGroup(GroupConfigurator<JpkV7K, JPK, JpkV7KDocument> groupConfigurator)
         {
-            groupConfigurator.DefineSection(JpkV7KDocument.FieldNames.KodFormularza, (string)null, s =>
+            groupConfigurator.DefineSection(JpkV7KDocument.FieldNames.KodFormularza, null, s =>
             {
                 s.DefineField(JpkV7KDocument.FieldNames.KodSystemowy, typeof(string), f =>
                 {
@@ -125,7 +125,7 @@ namespace Dalbeno.Jpk.V7K.DocumentModel
 
         private void ConfigureTrybPracGroup(GroupConfigurator<JpkV7K, JPK, JpkV7KDocument> groupConfigurator)
         {
-            groupConfigurator.DefineSection(Properties.Resources.PolaDodatkowe, (string)null, s =>
+            groupConfigurator.DefineSection(Properties.Resources.PolaDodatkowe, null, s =>
                 s.DefineField(Properties.Resources.NowyWzorFormularza, typeof(string), f => { }));
         }
 
@@ -1228,7 +1228,7 @@ namespace Dalbeno.Jpk.V7K.DocumentModel
             this.DefineGroup(JpkV7KDocument.GroupNames.Ewidencja_Sprzedaz, null, g =>
             {
                 g.Table(JpkV7KDocument.GroupNames.Ewidencja_Sprzedaz, null, ConfigureSprzedazTable);
-                g.DefineSection(JpkV7KDocument.SectionNames.Ewidencja_SprzedazCtrl, (string)null, s =>
+                g.DefineSection(JpkV7KDocument.SectionNames.Ewidencja_SprzedazCtrl, null, s =>
                 {
                     s.DefineField(JpkV7KDocument.FieldNames.LiczbaWierszySprzedazy, typeof(int), f =>
                     {
@@ -1245,7 +1245,7 @@ namespace Dalbeno.Jpk.V7K.DocumentModel
             this.DefineGroup(JpkV7KDocument.GroupNames.Ewidencja_Zakup, null, g =>
             {
                 g.Table(JpkV7KDocument.GroupNames.Ewidencja_Zakup, null, ConfigureZakupTable);
-                g.DefineSection(JpkV7KDocument.SectionNames.Ewidencja_ZakupCtrl, (string)null, s =>
+                g.DefineSection(JpkV7KDocument.SectionNames.Ewidencja_ZakupCtrl, null, s =>
                 {
                     s.DefineField(JpkV7KDocument.FieldNames.LiczbaWierszyZakupow, typeof(int), f =>
                     {

@@ -118,12 +118,12 @@ namespace Dalbeno.Jpk.V7K.DocumentModel
         {
             // Sections appear in the order they are defined. A null description is cast to string
             // to choose the overload without a layout.
-            innerConfigurator.DefineSection(Properties.Resources.PozycjeNaglowek, (string)null, ConfigurePozycjeNaglowekSection);
+            innerConfigurator.DefineSection(Properties.Resources.PozycjeNaglowek, null, ConfigurePozycjeNaglowekSection);
 
             // The items section is laid out as a table, unlike the sections around it.
             innerConfigurator.DefineSection(Properties.Resources.Pozycje, Properties.Resources.PozycjeOpis, JpkSectionLayout.Table, ConfigurePozycjeSection);
 
-            innerConfigurator.DefineSection("Wypełnij wszystkie pola", (string)null, ConfigureWypelnijWszystkiePolaSection);
+            innerConfigurator.DefineSection("Wypełnij wszystkie pola", null, ConfigureWypelnijWszystkiePolaSection);
         }
 
         /// <summary>
