@@ -17,7 +17,7 @@ namespace Dalbeno.Jpk.Mag.DocumentModel
             Sections.Add(new JpkTable("WZWartosc", "Wydanie zewnętrzne - wiersze nagłówka"));
             // Hidden, optional first column with no caption; the same column leads PZWartosc and
             // PZWiersz, so all three tables keep the same column layout.
-            WZWartosc.ColumnHeaders.Add(new JpkColumnHeader("WZWartosc_Col1", typeof(string), (string)null) { IsVisible = false, IsRequired = false });
+            WZWartosc.ColumnHeaders.Add(new JpkColumnHeader("WZWartosc_Col1", typeof(string), null) { IsVisible = false, IsRequired = false });
             WZWartosc.ColumnHeaders.Add(new JpkColumnHeader("WZWartosc_Col2", typeof(string), "WZWartosc column 2"));
             WZWartosc.ColumnHeaders.Add(new JpkColumnHeader("WZWartosc_Col3", typeof(DateTime), "WZWartosc column 3"));
             WZWartosc.ColumnHeaders.Add(new JpkColumnHeader("WZWartosc_Col4", typeof(decimal), "WZWartosc column 4"));
@@ -48,7 +48,7 @@ namespace Dalbeno.Jpk.Mag.DocumentModel
         private void InitializePZWiersz()
         {
             Sections.Add(new JpkTable("PZWiersz", "Przyjęcie zewnętrzne - wiersze dokumentu"));
-            PZWiersz.ColumnHeaders.Add(new JpkColumnHeader("PZWiersz_Col1", typeof(string), (string)null) { IsVisible = false, IsRequired = false });
+            PZWiersz.ColumnHeaders.Add(new JpkColumnHeader("PZWiersz_Col1", typeof(string), null) { IsVisible = false, IsRequired = false });
             PZWiersz.ColumnHeaders.Add(new JpkColumnHeader("PZWiersz_Col2", typeof(string), "Column header C"));
             PZWiersz.ColumnHeaders.Add(new JpkColumnHeader("PZWiersz_Col3", typeof(string), "PZWiersz column 3"));
             PZWiersz.ColumnHeaders.Add(new JpkColumnHeader("PZWiersz_Col4", typeof(string), "PZWiersz column 4"));
@@ -65,7 +65,7 @@ namespace Dalbeno.Jpk.Mag.DocumentModel
         private void InitializePZWartosc()
         {
             Sections.Add(new JpkTable("PZWartosc", "Przyjęcie zewnętrzne - wiersze nagłówka"));
-            PZWartosc.ColumnHeaders.Add(new JpkColumnHeader("PZWartosc_Col1", typeof(string), (string)null) { IsVisible = false, IsRequired = false });
+            PZWartosc.ColumnHeaders.Add(new JpkColumnHeader("PZWartosc_Col1", typeof(string), null) { IsVisible = false, IsRequired = false });
             PZWartosc.ColumnHeaders.Add(new JpkColumnHeader("PZWartosc_Col2", typeof(string), "Column header C"));
             PZWartosc.ColumnHeaders.Add(new JpkColumnHeader("PZWartosc_Col3", typeof(DateTime), "PZWartosc column 3"));
             PZWartosc.ColumnHeaders.Add(new JpkColumnHeader("PZWartosc_Col4", typeof(decimal), "PZWartosc column 4"));

@@ -47,7 +47,7 @@ namespace Dalbeno.Jpk.Mag.DocumentModel
         {
             var table = new JpkTable(name, description);
             Sections.Add(table);
-            table.ColumnHeaders.Add(new JpkColumnHeader(name + "_Col1", typeof(string), (string)null) { IsVisible = false, IsRequired = false });
+            table.ColumnHeaders.Add(new JpkColumnHeader(name + "_Col1", typeof(string), null) { IsVisible = false, IsRequired = false });
             table.ColumnHeaders.Add(new JpkColumnHeader(name + "_Col2", typeof(string), numberCaption));
             table.ColumnHeaders.Add(new JpkColumnHeader(name + "_Col3", typeof(string), "Kod towaru"));
             table.ColumnHeaders.Add(new JpkColumnHeader(name + "_Col4", typeof(string), "Nazwa towaru"));
@@ -65,7 +65,7 @@ namespace Dalbeno.Jpk.Mag.DocumentModel
         {
             var table = new JpkTable(name, description);
             Sections.Add(table);
-            table.ColumnHeaders.Add(new JpkColumnHeader(name + "_Col1", typeof(string), (string)null) { IsVisible = false, IsRequired = false });
+            table.ColumnHeaders.Add(new JpkColumnHeader(name + "_Col1", typeof(string), null) { IsVisible = false, IsRequired = false });
             table.ColumnHeaders.Add(new JpkColumnHeader(name + "_Col2", typeof(string), numberCaption));
             table.ColumnHeaders.Add(new JpkColumnHeader(name + "_Col3", typeof(DateTime), "Data dokumentu"));
             table.ColumnHeaders.Add(new JpkColumnHeader(name + "_Col4", typeof(decimal), "Wartość dokumentu"));
