@@ -65,7 +65,7 @@ namespace Dalbeno.Jpk.Fa3.DocumentModel {
         /// </summary>
         void ConfigureEntityGroup(GroupConfigurator<JpkFa3, JPK, JpkFa3Document> group) {
             group.Section(StringResources.Get(-1483531509), StringResources.Get(-1483502452), ConfigureIdentificationSection);
-            group.Section(StringResources.Get(-1483532697), (string)null, ConfigureEntitySection);
+            group.Section(StringResources.Get(-1483532697), null, ConfigureEntitySection);
         }
 
         /// <summary>

@@ -77,7 +77,7 @@ namespace Dalbeno.Jpk.Fa4.DocumentModel
                 configureSection: JPK_NAGLOWEK_Section);
             // BaseSection looks this section up by the same "J_P_K" name, so renaming it here
             // means renaming it there too.
-            o.Section("J_P_K", (string) null, configureSection: Base_Section);
+            o.Section("J_P_K", null, configureSection: Base_Section);
         }
 
         private void Base_Section([NotNull] SectionConfigurator<JpkFa4, JPK, JpkFa4Document> o)
