@@ -165,11 +165,11 @@ namespace Dalbeno.Jpk.Vat2.DocumentModel
             // Groups are created before any AddSectionToGroup call, since each call names its
             // group by this same resource text.
             Groups.Add(new JpkSectionGroup(PropLangPolski.JPKV7_2_Naglowek_grupy_Sekcja_Info_grupa,
-                (string)null));
+                null));
             Groups.Add(new JpkSectionGroup(PropLangPolski.JPKV7_2_Sekcja_Metoda_I_II_nazwaSekcji,
-                (string)null));
+                null));
             Groups.Add(new JpkSectionGroup(PropLangPolski.JPKV7_2_Sekcja_Metoda_Ogolna_nazwaSekcji,
-                (string)null));
+                null));
             // Detail tables are added before being assigned to groups, so each name passed to
             // AddSectionToGroup must match a section already in Sections.
             Sections.Add(GetTable_Info());
