@@ -108,7 +108,7 @@ namespace Dalbeno.Jpk.Common.Mapping
 			{
 				// With no converter the raw property value is returned, boxed to object.
 				var converterExpr = valueConverter != null ? (Expression)Expression.Invoke(Expression.Constant(valueConverter), propertyExpr) : propertyExpr;
-				var conditionExpr = Expression.Condition(Expression.Equal(Expression.Property(instanceExpr, propertySpecifiedPropertyInfo), Expression.Constant(true)), Expression.Convert(converterExpr, typeof(object)), Expression.Convert(Expression.Constant((object)null), typeof(object)));
+				var conditionExpr = Expression.Condition(Expression.Equal(Expression.Property(instanceExpr, propertySpecifiedPropertyInfo), Expression.Constant(true)), Expression.Convert(converterExpr, typeof(object)), Expression.Convert(Expression.Constant(null), typeof(object)));
 
 				var returnLabelTarget = Expression.Label(typeof(object));
 				var returnExpr = Expression.Return(returnLabelTarget, conditionExpr, typeof(object));
