@@ -540,7 +540,7 @@ namespace Dalbeno.Jpk.V7M.DocumentModel
         private void CalculateRightTableChecksums()
         {
             var rightTable = (JpkTable)this[SectionNames.Ewidencja_ZakupWiersz];
-            var writer = (JpkSection)this[SectionNames.Ewidencja_ZakupCtrl];
+            var writer = this[SectionNames.Ewidencja_ZakupCtrl];
 
             // The count covers every purchase row; unlike the sales side, no rows are excluded
             // from the input tax sum.
