@@ -20,7 +20,7 @@ namespace Dalbeno.Ksef.DocumentModel.Helpers
             {
                 XmlSerializerNamespaces xmlNamespaces = new XmlSerializerNamespaces();
                 string defaultNamespace = string.Empty;
-                foreach (XmlNamespaceDeclaration xmlNamespace in (data as IXmlSchemaInfo).GetXmlNamespaceDeclarations())
+                foreach (XmlNamespaceDeclaration xmlNamespace in data.GetXmlNamespaceDeclarations())
                 {
                     // The declaration with an empty prefix becomes the serializer's default
                     // namespace.
