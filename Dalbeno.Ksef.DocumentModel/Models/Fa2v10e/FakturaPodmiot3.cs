@@ -409,7 +409,7 @@ namespace Dalbeno.Ksef.DocumentModel.Models.Fa2v10e {
                     {
                         return (TRolaPodmiotu3Ex)Rola.Value;
                     }
-                    return (TRolaPodmiotu3Ex)0;
+                    return TRolaPodmiotu3Ex.BrakWyboru;
                 }
                 return _rolaPodmiotu3.Value;
             }
@@ -417,7 +417,7 @@ namespace Dalbeno.Ksef.DocumentModel.Models.Fa2v10e {
             {
                 switch (value)
                 {
-                    case (TRolaPodmiotu3Ex)0:
+                    case TRolaPodmiotu3Ex.BrakWyboru:
                         {
                             Rola = null;
                             RolaInna = null;
