@@ -30,11 +30,11 @@ namespace Dalbeno.Jpk.V7K2.DocumentModel
                 f.Required(true);
                 // The variant is fixed to 16 both as the field value and in the mapping. Keep the
                 // two in step.
-                f.Constant(16);
+                f.Constant(JpkV7K2.WariantFormularzaDekl);
                 // The schema stores the variant as a signed byte, so the int 16 is converted on
                 // the way out. It stays well inside the -128..127 range.
                 f.Mapping(
-                    m => m.Constant(16),
+                    m => m.Constant(JpkV7K2.WariantFormularzaDekl),
                     s => s
                     .Property(y => y.Deklaracja.Naglowek.WariantFormularzaDekl)
                     .ConvertUsing<Int32ToSByteConverter>());

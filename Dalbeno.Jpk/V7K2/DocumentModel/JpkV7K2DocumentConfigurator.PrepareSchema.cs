@@ -72,10 +72,10 @@ namespace Dalbeno.Jpk.V7K2.DocumentModel
 				section.Field("Naglowek/WariantFormularza", typeof(int), field =>
 				{
 					field.Required(true);
-					field.Constant(2);
+					field.Constant(JpkV7K2.WariantFormularza);
 					// The schema holds the variant as a signed byte, hence the converter; 2 fits
 					// its range.
-					field.Mapping(mapper => mapper.Constant(2), mapper => mapper.Property(i => i.Naglowek.WariantFormularza).ConvertUsing<Int32ToSByteConverter>());
+					field.Mapping(mapper => mapper.Constant(JpkV7K2.WariantFormularza), mapper => mapper.Property(i => i.Naglowek.WariantFormularza).ConvertUsing<Int32ToSByteConverter>());
 				});
 				section.Field("Naglowek/DataWytworzeniaJPK", typeof(DateTime), field =>
 				{
