@@ -1134,30 +1134,28 @@ namespace Wydruki
                     switch (idSzablonuWydruku)
                     {
                         case 9991:
-                            // Each explicit cast requires the model to be a CFaktura; otherwise it
-                            // throws InvalidCastException.
-                            using (XtraReport xrFakturaProforma = new XrFakturaProForma1((CFaktura)model))
-                            using (var xrPrzelew = new XrDrukPrzelewu((CFaktura)model))
+                            using (XtraReport xrFakturaProforma = new XrFakturaProForma1(model))
+                            using (var xrPrzelew = new XrDrukPrzelewu(model))
                             {
                                 xrPrzelew.CreateDocument();
                                 return _print(xrFakturaProforma, printAction, xrPrzelew, duplikat);
                             }
                         case 9992:
-                            using (XtraReport xrFakturaProforma = new XrFakturaProForma2((CFaktura)model))
-                            using (var xrPrzelew = new XrDrukPrzelewu((CFaktura)model))
+                            using (XtraReport xrFakturaProforma = new XrFakturaProForma2(model))
+                            using (var xrPrzelew = new XrDrukPrzelewu(model))
                             {
                                 xrPrzelew.CreateDocument();
                                 return _print(xrFakturaProforma, printAction, xrPrzelew, duplikat);
                             }
                         case 9993:
-                            using (XtraReport xrFakturaProforma = new XrFakturaProForma3((CFaktura)model))
-                            using (var xrPrzelew = new XrDrukPrzelewu((CFaktura)model))
+                            using (XtraReport xrFakturaProforma = new XrFakturaProForma3(model))
+                            using (var xrPrzelew = new XrDrukPrzelewu(model))
                             {
                                 xrPrzelew.CreateDocument();
                                 return _print(xrFakturaProforma, printAction, xrPrzelew, duplikat);
                             }
                         default:
-                            using (XtraReport xrFakturaProforma = new XrFakturaProForma1((CFaktura)model))
+                            using (XtraReport xrFakturaProforma = new XrFakturaProForma1(model))
                             {
                                 return _print(xrFakturaProforma, printAction);
                             }
