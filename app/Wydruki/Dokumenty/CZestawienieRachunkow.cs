@@ -22,7 +22,7 @@ namespace Wydruki.Dokumenty
         {
             // Reads the main entity from the provider at construction; later changes there are not
             // picked up.
-            IdPodmiotu = ((IdentifiableEntity)CDatabaseObjectProvider.PodmiotGlowny).ID;
+            IdPodmiotu = CDatabaseObjectProvider.PodmiotGlowny.ID;
         }
 
         #region Properties
