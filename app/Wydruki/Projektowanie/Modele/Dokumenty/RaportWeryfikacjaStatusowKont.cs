@@ -15,8 +15,8 @@ namespace Wydruki.Projektowanie.Modele.Dokumenty
         {
             // A null bound means the range is open on that side; neither bound is checked against
             // the other.
-            this.DataOd = (DateTime?)null;
-            this.DataDo = (DateTime?)null;
+            this.DataOd = null;
+            this.DataDo = null;
             this.Pozycje = new PozycjeRaportuStatusKonta();
         }
 

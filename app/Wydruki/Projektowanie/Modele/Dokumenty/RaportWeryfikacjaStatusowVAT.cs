@@ -14,8 +14,8 @@ namespace Wydruki.Projektowanie.Modele.Dokumenty
         public RaportWeryfikacjaStatusowVAT()
         {
             // Null leaves the range unbounded; no ordering between DataOd and DataDo is enforced.
-            this.DataOd = (DateTime?)null;
-            this.DataDo = (DateTime?)null;
+            this.DataOd = null;
+            this.DataDo = null;
             this.Pozycje = new PozycjeRaportuStatusVAT();
         }
 
