@@ -42,6 +42,8 @@ namespace Faktury.Tests
 				CBDPolaczenie.Connection = new CBDPolaczenie();
 				CBDPolaczenie.Connection.Initialize();
 				Assert.Equal(UserHelper.UserValidationResult.ValidationResult.OK, UserHelper.ValidateUser("Administrator", "", null).Result);
+				// The built-in integration account is accepted only once its hash is set on the machine.
+				Assert.Equal(UserHelper.UserValidationResult.ValidationResult.WrongUserName, UserHelper.ValidateUserHash("entity-manager-integration-admin", "22222222222222222222222222222222", null).Result);
 			}
 			finally
 			{

@@ -58,7 +58,11 @@ namespace DatabaseLibraries.Helpers
             EntityAdmin.Id = 0;
             EntityAdmin.Nazwa = "entity-manager-integration-admin";
             EntityAdmin.Opis = "Fikcyjny adminsitrator dla Entity-Managera";
-            EntityAdmin.Haslo = "22222222222222222222222222222222";
+            // Its password hash is a machine setting; with none set, the account is not added.
+            using (Registry.VirtualRegistry registry = new Registry.VirtualRegistry(Registry.RegistryLocation.LocalMachine))
+            {
+                EntityAdmin.Haslo = registry.GetString("EntityManager.HasloAdministratora", string.Empty);
+            }
             EntityAdmin.DataUtworzenia = new DateTime(2008, 3, 16);
             EntityAdmin.DataWaznosci = new DateTime(2100, 1, 1);
             EntityAdmin.Klucz = "";
@@ -77,7 +81,8 @@ namespace DatabaseLibraries.Helpers
                     DateTimeHelper.ToInvariantDateString(EntityAdmin.DataWaznosci),
                     EntityAdmin.Admin == true ? "1" : "0");
             EntityAdmin.Klucz = s.HashString();
-            users.Add(EntityAdmin);
+            if (StringHelper.IsNonEmptyString(EntityAdmin.Haslo))
+                users.Add(EntityAdmin);
             //dodanie fikcyjnego administratora na potrzebę działania Entity-Managera
             
             UserProfile up2 = users.FirstOrDefault(x => x.Nazwa.Equals(userName));
