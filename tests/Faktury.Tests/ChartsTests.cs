@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using DevExpress.Spreadsheet;
 using FormMain.Tabs.Wykresy;
 using Xunit;
@@ -33,6 +34,17 @@ namespace Faktury.Tests
 				Assert.Equal(12.5, sheet.Cells[1, 0].Value.NumericValue);
 				Assert.Equal("ACME", sheet.Cells[1, 1].Value.TextValue);
 			}
+		}
+
+		[Fact]
+		public void EveryChartHasItsOwnReadableGuid()
+		{
+			var guids = typeof(FWykres).Assembly.GetTypes()
+				.Where(t => typeof(IChartDrawer).IsAssignableFrom(t) && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null)
+				.Select(t => ((IChartDrawer)Activator.CreateInstance(t)).ChartGuid)
+				.ToList();
+			Assert.Contains(new Guid("BE1819F1-C933-441B-9AE3-07100092489D"), guids);
+			Assert.Equal(guids.Count, guids.Distinct().Count());
 		}
 	}
 }

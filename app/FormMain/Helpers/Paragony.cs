@@ -26,9 +26,9 @@ namespace FormMain.Helpers
                 if (raportFiskalny.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     switch (raportFiskalny.RodzajRaportu)
                     {
-                        case TypRaportu.RaportX:
-                            // RaportX prints the daily report. It and the monthly report use only
-                            // DataPoczatkowa; DataKoncowa is ignored.
+                        case TypRaportu.RaportDobowy:
+                            // The daily report and the monthly report use only DataPoczatkowa;
+                            // DataKoncowa is ignored.
                             DrukujRaportDobowy(raportFiskalny.DataPoczatkowa);
                             break;
                         case TypRaportu.RaportMiesieczny:

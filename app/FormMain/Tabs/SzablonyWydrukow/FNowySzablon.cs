@@ -197,9 +197,8 @@ namespace FormMain.Tabs.SzablonyWydrukow
 				}
 				else if (BaseSchemaRow != null)
 				{
-					// Both columns take the base row's SchemaDataLogo value; the base row's
-					// SchemaData is not read here.
-					row[DatabaseLibraries.NavBDSzablonyWydrukow.Columns.SchemaData] = baseSchemaRow[DatabaseLibraries.NavBDSzablonyWydrukow.Columns.SchemaDataLogo];
+					// Each column takes the base row's value of the same column.
+					row[DatabaseLibraries.NavBDSzablonyWydrukow.Columns.SchemaData] = baseSchemaRow[DatabaseLibraries.NavBDSzablonyWydrukow.Columns.SchemaData];
 					row[DatabaseLibraries.NavBDSzablonyWydrukow.Columns.SchemaDataLogo] = baseSchemaRow[DatabaseLibraries.NavBDSzablonyWydrukow.Columns.SchemaDataLogo];
 				}
 				else

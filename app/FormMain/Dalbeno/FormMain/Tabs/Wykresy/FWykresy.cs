@@ -269,7 +269,7 @@ namespace FormMain.Tabs.Wykresy
 
     public Guid ChartGuid
     {
-      get { return new Guid("BE1819F1-C933-441B-9AE3-7100092489D"); }
+      get { return new Guid("BE1819F1-C933-441B-9AE3-07100092489D"); }
     }
 
     public string ChartName
