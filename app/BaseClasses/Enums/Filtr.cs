@@ -38,8 +38,9 @@ namespace BaseClasses.Enums
             Nieaktywny = Off,
             Enabled = Aktywny,
             Disabled = Off,
-            // The JPK_FA editor's name for a criterion left out.
-            Nieokreslony = Off,
+            // The JPK_FA editor's name for a criterion that is applied (its dates, company and
+            // customer, as in the JPK_FA(4) editor).
+            Nieokreslony = Aktywny,
             Wylaczony = Off,
             // The statement and mail lists: a condition that is applied, the current month's dates.
             Brak = Aktywny,
