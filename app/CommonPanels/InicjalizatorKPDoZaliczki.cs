@@ -49,8 +49,7 @@ namespace CommonPanels
 
             if (tbWartoscZaliczki != null)
             {
-                // When the advance value changes, the paid amount is set again; with a null amount
-                // box WartoscZaliczki is never called.
+                // When the advance value changes, the paid amount is set again.
                 tbWartoscZaliczki.EditValueChanged += (sender, args) => panelKP.SetDocumentSum(WartoscZaliczki());
                 // After a link is copied from a document, the advance value takes the full receipt
                 // total, which in turn resets the paid amount through the handler above.
@@ -73,8 +72,8 @@ namespace CommonPanels
         private decimal WartoscZaliczki()
         {
             // Rounds to two decimal places; for example, 123.456 becomes 123.46 if the helper
-            // rounds half up.
-            return DataGettingHelper.ToDecimalRounded(tbWartoscZaliczki.EditValue, 2);
+            // rounds half up. Without an amount box the advance value is 0.
+            return DataGettingHelper.ToDecimalRounded(tbWartoscZaliczki?.EditValue, 2);
         }
     }
 }

@@ -1,10 +1,15 @@
+using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BaseClasses;
 using BaseClasses.Enums;
+using BaseClasses.Models;
 using CommonPanels;
 using DatabaseLibraries.DatabaseObjectProvider.Projekty;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using Xunit;
@@ -59,6 +64,27 @@ namespace Faktury.Tests
 				Assert.Equal(new[] { 433.33m, 99.67m, 533.00m }, new[] { row.KwotaNettoPLN, row.KwotaVatPLN, row.KwotaBruttoPLN });
 			}
 			finally { CCommonSettings.SposobPrzeliczeniaNaPLN = saved; }
+		}
+
+		/// <summary>
+		/// The receipt panel linked to an advance invoice with a paid box but no amount box: the
+		/// document sum starts at 0.
+		/// </summary>
+		[Fact]
+		public void ReceiptPanel_AdvanceWithoutAmountBox_StartsAtZero()
+		{
+			using (var panel = new PanelDokumentowKP())
+			using (var zaplacono = new TextEdit())
+			{
+				var dokument = new DokumentKupnaSprzedazyBase { WalutaSymbol = "PLN", WalutaKurs = 1m };
+				const BindingFlags pole = BindingFlags.Instance | BindingFlags.NonPublic;
+				typeof(PanelDokumentowKP).GetField("_dokumentAccessor", pole).SetValue(panel, new Func<DokumentKupnaSprzedazyBase>(() => dokument));
+				typeof(PanelDokumentowKP).GetField("kpLista", pole).SetValue(panel, new ObservableCollection<DokumentPaneluKP>());
+
+				new InicjalizatorKPDoZaliczki(null, zaplacono, null).Inicjalizuj(panel, dokument);
+
+				Assert.Equal(0m, panel.SumaFaktury);
+			}
 		}
 	}
 }

@@ -1,5 +1,12 @@
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using BaseClasses.Filters;
+using BaseClasses.Models.JPK;
 using Dalbeno.Jpk.Common.DocumentModel;
 using Dalbeno.Jpk.Fa3.DocumentModel;
+using DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe;
+using FormEditCommon.JPK;
 using Xunit;
 using Faktura = Dalbeno.Jpk.Fa3.DocumentModel.JpkFa3Document.FakturaColumnNames;
 using Wiersz = Dalbeno.Jpk.Fa3.DocumentModel.JpkFa3Document.FakturaWierszColumnNames;
@@ -43,6 +50,22 @@ namespace Faktury.Tests
 			var wierszCtrl = document[Sekcja.FakturaWierszCtrl];
 			Assert.Equal(2, wierszCtrl[JpkFa3Document.FakturaWierszCtrlFieldNames.LiczbaWierszyFaktur].Value);
 			Assert.Equal(99.10m, wierszCtrl[JpkFa3Document.FakturaWierszCtrlFieldNames.WartoscWierszyFaktur].Value);
+		}
+
+		/// <summary>The FA(3) editor files an advance invoice under the schema's advance kind.</summary>
+		[Fact]
+		public void AdvanceInvoice_TakesTheSchemasAdvanceKind()
+		{
+			var dokumenty = new CDokumentySprzedazy(null, null, null, null, null, null, new CFiltrDokumentowSprzedazy());
+			dokumenty.AdvanceInvoices.Add(new FakturaZaliczkowa(new CFakturaZaliczkowa
+				{ SprzedawcaAdres = "", SprzedawcaNIP = "", NabywcaAdres = "", NabywcaNIP = "", WalutaSymbol = "PLN", WalutaKurs = 1m }));
+			var model = new Dalbeno.Jpk.Fa3.Model.JpkFa3();
+			var form = FormatterServices.GetUninitializedObject(typeof(FEdycjaJpkFa3));
+
+			typeof(FEdycjaJpkFa3).GetMethod("UtworzFakturyZaliczkowe", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(form, new object[] { model, dokumenty, new ParametryJPK() });
+
+			Assert.Equal("ZAL", model.Faktury.Single().RodzajFaktury);
 		}
 
 		private static JpkTable Table(string name, params string[] columns)

@@ -119,5 +119,12 @@ namespace Faktury.Tests
 			Assert.Null(23.AsStawkaPodatkuOSS(false));
 			Assert.NotNull(23.AsStawkaPodatkuOSS(true));
 		}
+
+		[Fact]
+		public void PaymentForms_MapToTheirSchemaCodes()
+		{
+			Assert.Equal(TFormaPlatnosciEx.PłatnośćMobilna, "Płatność mobilna".AsFormaPlatnosciEx());
+			Assert.Equal(TFormaPlatnosciEx.Kredyt, "Kredyt kupiecki".AsFormaPlatnosciEx());
+		}
 	}
 }

@@ -32,7 +32,7 @@ namespace DokumentyKSeF.V2
                 return TFormaPlatnosciEx.PłatnośćMobilna;
 
             if (value.ToLower().Contains("kredyt"))
-                return TFormaPlatnosciEx.PłatnośćMobilna;
+                return TFormaPlatnosciEx.Kredyt;
 
             return TFormaPlatnosciEx.Inna;
         }

@@ -999,8 +999,8 @@ namespace FormEditCommon.JPK
         }
         
         /// <summary>
-        /// Advance invoices keep their own kind name as the invoice type and use the advance date
-        /// as the service date.
+        /// Advance invoices take the schema's advance kind (ZAL) as the invoice type and use the
+        /// advance date as the service date.
         /// </summary>
         private void UtworzFakturyZaliczkowe(JpkFa3 jpkModel, CDokumentySprzedazy faktury, ParametryJPK parameters)
         {
@@ -1009,7 +1009,7 @@ namespace FormEditCommon.JPK
                 var jpkFaktura = new Faktura();
 
                 jpkFaktura.DalbenoID = $"{FormEditCommon.Helpers.FakturyZaliczkowe.Nazwa}#{faktura.Dokument.ID}";
-                jpkFaktura.RodzajFaktury = FormEditCommon.Helpers.FakturyZaliczkowe.Nazwa;
+                jpkFaktura.RodzajFaktury = "ZAL";
                 
                 jpkFaktura.IsSplitPayment = faktura.Dokument.SplitPayment;
                 jpkFaktura.NrFaktury = faktura.Dokument.NrDokumentu;
