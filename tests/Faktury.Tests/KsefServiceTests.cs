@@ -112,9 +112,9 @@ namespace Faktury.Tests
 		public void VatRates_MapToTheSchemaRate_SpecialCodesByTheirKind_AndOssLeavesOnlyTheNumber()
 		{
 			Assert.Equal(TStawkaPodatku.Item23, 23.AsStawkaPodatku(false));
-			Assert.Equal(TStawkaPodatku.Zw, ((int)StawkiVAT.ZeroProcentWDT).AsStawkaPodatku(false));
+			Assert.Equal(TStawkaPodatku.Item0, ((int)StawkiVAT.ZeroProcentWDT).AsStawkaPodatku(false));
 			Assert.Equal(TStawkaPodatku.Item0, ((int)StawkiVAT.ZeroProcentEksport).AsStawkaPodatku(false));
-			Assert.Null(((int)StawkiVAT.ZW).AsStawkaPodatku(false));
+			Assert.Equal(TStawkaPodatku.Zw, ((int)StawkiVAT.ZW).AsStawkaPodatku(false));
 			Assert.Null(23.AsStawkaPodatku(true));
 			Assert.Null(23.AsStawkaPodatkuOSS(false));
 			Assert.NotNull(23.AsStawkaPodatkuOSS(true));

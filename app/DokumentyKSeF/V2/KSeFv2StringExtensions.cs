@@ -78,14 +78,14 @@ namespace DokumentyKSeF.V2
                     switch ((BaseClasses.StawkiVAT)value)
                     {
                         case StawkiVAT.ZeroProcentWDT:
-                            return TStawkaPodatku.Zw;
+                            return TStawkaPodatku.Item0;
                         case StawkiVAT.ZeroProcentEksport:
                             return TStawkaPodatku.Item0;
 
-                        // Zwolniona and unknown codes yield no schema rate, so callers must handle
-                        // null.
+                        // Zwolniona is the schema's exempt rate; unknown codes yield no schema rate,
+                        // so callers must handle null.
                         case StawkiVAT.ZW:
-                            return null;
+                            return TStawkaPodatku.Zw;
 
                         default:
                             return null;
