@@ -242,8 +242,8 @@ namespace FormEditOrder {
 
 			DialogsCommon.FDictionaryContentSelector.OpenDictionary(
 				new DictionaryDescription {
-					Assembly = "DatabaseLibraries",
-					FullTypeName = "DatabaseLibraries.DatabaseObjectProvider.NumeryDokumentow.LinieNumeracji"
+					Assembly = typeof(Dictionaries.Definitions.DBanki).Assembly.GetName().Name,
+					FullTypeName = typeof(Dictionaries.Definitions.DBanki).FullName
 				},
 				this.AccountDictionary_RowSelected);
 
@@ -2644,7 +2644,12 @@ namespace FormEditOrder {
 		/// </summary>
 		private void AccountDictionary_RowSelected(object sender, DialogsCommon.DictionaryRowSelectedEventArgs e) {
 
-			this.SetBankAccount((IKontoBankowe) DatabaseLibraries.DatabaseObjectProvider.KontaBankowe.CKontoBankowe.UtworzDokument(e.SelectedRow));
+			// The bank dictionary's row (table Banki) gives the bank's name, SWIFT code and account number.
+			this.SetBankAccount(new DatabaseLibraries.DatabaseObjectProvider.KontaBankowe.CKontoBankowe {
+				NazwaBanku = DataGettingHelper.ToString(e.SelectedRow["NazwaBanku"]),
+				KodSWIFT = DataGettingHelper.ToString(e.SelectedRow["Swift"]),
+				NrKonta = DataGettingHelper.ToString(e.SelectedRow["NumerKonta"])
+			});
 
 		} // AccountDictionary_RowSelected
 

@@ -321,10 +321,9 @@ namespace FormEditOrder
 
         private void OnWyborKontaBankowego(object sender, DictionaryRowSelectedEventArgs e)
         {
-            CKontoBankowe kb = CKontoBankowe.UtworzDokument(e.SelectedRow);
-
-            wezwanie.Dokument.NazwaBanku = kb.NazwaBanku;
-            wezwanie.Dokument.NumerKonta = kb.NrKonta;
+            // The bank dictionary's row (table Banki) gives the bank's name and account number.
+            wezwanie.Dokument.NazwaBanku = DataGettingHelper.ToString(e.SelectedRow["NazwaBanku"]);
+            wezwanie.Dokument.NumerKonta = DataGettingHelper.ToString(e.SelectedRow["NumerKonta"]);
 
             txtNazwaBanku.Text = wezwanie.Dokument.NazwaBanku;
             btnNumerKonta.Text = wezwanie.Dokument.NumerKonta;

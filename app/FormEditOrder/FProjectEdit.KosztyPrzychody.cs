@@ -145,6 +145,7 @@ namespace FormEditOrder
         private void btPracownikSelect_Event(object sender, WyborPracownikaEventArgs e)
         {
             zq.Dokument.IDPracownika = e.Pracownik.Id;
+            zq.Dokument.Kierownik = e.Pracownik.ImieNazwisko;
             aad.Text = e.Pracownik.ImieNazwisko;
         }
 

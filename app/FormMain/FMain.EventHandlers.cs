@@ -483,12 +483,12 @@ namespace FormMain
                 }
                 else if (e.Control && !e.Alt && e.KeyCode == Keys.F)
                 {
-                    if (fineDocumentManager1.ActiveDocument.Instance.Form is CommonClasses.Interfaces.ISearchable SB)
+                    if (fineDocumentManager1.ActiveDocument?.Instance.Form is CommonClasses.Interfaces.ISearchable SB)
                         SB.Search ();
                 }
                 else if (e.Control && !e.Alt && e.KeyCode == Keys.N)
                 {
-                    if (fineDocumentManager1.ActiveDocument.Instance.Form is CommonClasses.Interfaces.INewDocument ND)
+                    if (fineDocumentManager1.ActiveDocument?.Instance.Form is CommonClasses.Interfaces.INewDocument ND)
                         ND.CallNewDocument ();
                 }
                 else if (e.Control && !e.Alt && e.KeyCode == Keys.G)

@@ -1,17 +1,70 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Runtime.Serialization;
 using BaseClasses;
+using BaseClasses.Database;
 using BaseClasses.PriceComputator;
 using DatabaseLibraries.DatabaseObjectProvider.FakturyZaliczkowe;
+using DatabaseLibraries.DatabaseObjectProvider.Projekty;
+using DatabaseLibraries.DatabaseObjectProvider.Wezwania;
+using DevExpress.XtraEditors;
+using DialogsCommon;
+using FormEditOrder;
 using Xunit;
 
 namespace Faktury.Tests
 {
 	/// <summary>
-	/// Parts 013, 032 and 036 (order, receipt and invoice editors). Their forms do not build yet
-	/// (they wait for 011, 024, 039 and 041); these tests hold the rules their jobs rest on.
+	/// Parts 013, 032 and 036 (order, receipt and invoice editors): the rules their jobs rest on, and
+	/// handlers of their forms run on a form built without its designer.
 	/// </summary>
 	[Collection("CCommonSettings")]
 	public class InvoiceEditorsTests
 	{
+		/// <summary>An editor built without its designer, holding only the fields its handler uses.</summary>
+		static T Editor<T>(params (string Name, object Value)[] fields)
+		{
+			var form = (T)FormatterServices.GetUninitializedObject(typeof(T));
+			GC.SuppressFinalize(form);
+			foreach (var field in fields)
+				typeof(T).GetField(field.Name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, field.Value);
+			return form;
+		}
+
+		static void Run(object form, string handler, EventArgs e) =>
+			form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, e });
+
+		[Fact]
+		public void BankPickedFromTheBankDictionary_FillsTheCyclicDocumentAndTheSummons()
+		{
+			// FCycleEdit and FEdycjaWezwania open DBanki, whose rows are table Banki's.
+			var banki = new DataTable();
+			foreach (var kolumna in new[] { "ID", "NazwaBanku", "Adres1", "Adres2", "NumerKonta", "Swift", "Uwagi" })
+				banki.Columns.Add(kolumna);
+			var wybrany = new DictionaryRowSelectedEventArgs(banki.Rows.Add(1, "mBank", null, null, "PL61109010140000071219812874", "BREXPLPW", null));
+
+			var konto = new MemoEdit();
+			Run(Editor<FCycleEdit>(("accountMemo", konto)), "AccountDictionary_RowSelected", wybrany);
+			Assert.Equal("mBank" + Environment.NewLine + "SWIFT: BREXPLPW" + Environment.NewLine + "PL61109010140000071219812874", konto.Text);
+
+			var wezwanie = new Wezwanie();
+			Run(Editor<FEdycjaWezwania>(("wezwanie", wezwanie), ("txtNazwaBanku", new TextEdit()), ("btnNumerKonta", new ButtonEdit())), "OnWyborKontaBankowego", wybrany);
+			Assert.Equal("mBank", wezwanie.Dokument.NazwaBanku);
+			Assert.Equal("PL61109010140000071219812874", wezwanie.Dokument.NumerKonta);
+		}
+
+		[Fact]
+		public void ProjectManagerPicked_IsKeptOnTheProject()
+		{
+			// FProjectEdit shows the stored Kierownik in the manager box when the project is opened again.
+			var projekt = new Projekt();
+			var wybor = new WyborPracownikaEventArgs { Pracownik = new CPracownik { Id = 7, Imie = "Jan", Nazwisko = "Nowak" } };
+			Run(Editor<FProjectEdit>(("zq", projekt), ("aad", new ButtonEdit())), "btPracownikSelect_Event", wybor);
+			Assert.Equal(7, projekt.Dokument.IDPracownika);
+			Assert.Equal("Jan Nowak", projekt.Dokument.Kierownik);
+		}
+
 		[Fact]
 		public void PriceChange_ScalesTheNetPriceHalfAwayFromZero_AndRecountsTheGross()
 		{

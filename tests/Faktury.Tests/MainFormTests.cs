@@ -70,5 +70,23 @@ namespace Faktury.Tests
 			var other = SerweryMailowe.PobierzMetodyAutoryzacji("firma.pl");
 			Assert.True(other.UserPass && other.GoogleToken && other.MsToken);
 		}
+
+		[Fact]
+		public void SearchAndNewKeysWithNoTabActiveDoNothing()
+		{
+			// FMain built without its designer: its key handler, its bar-code reader and a tab manager with no tab.
+			var main = (FormMain.FMain)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(FormMain.FMain));
+			var tabs = (DocumentManager.FineDocumentManager)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(DocumentManager.FineDocumentManager));
+			GC.SuppressFinalize(main);
+			GC.SuppressFinalize(tabs);
+			typeof(FormMain.FMain).GetField("fineDocumentManager1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, tabs);
+			typeof(FormMain.FMain).GetField("barCodeResolver", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, new CommonClasses.BarCode.BarCodeResolver());
+			foreach (var key in new[] { Keys.Control | Keys.F, Keys.Control | Keys.N })
+			{
+				var e = new KeyEventArgs(key);
+				typeof(FormMain.FMain).GetMethod("OnMainFormKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, e });
+				Assert.False(e.Handled);
+			}
+		}
 	}
 }
