@@ -242,8 +242,8 @@ namespace FormEditOrder {
 
 			DialogsCommon.FDictionaryContentSelector.OpenDictionary(
 				new DictionaryDescription {
-					Assembly = typeof(Dictionaries.Definitions.DBanki).Assembly.GetName().Name,
-					FullTypeName = typeof(Dictionaries.Definitions.DBanki).FullName
+					Assembly = CAccesses.AssemblyDatabaseLibraries,
+					FullTypeName = CAccesses.TypeDictionaryBanki
 				},
 				this.AccountDictionary_RowSelected);
 
