@@ -127,12 +127,23 @@ namespace Dalbeno.Jpk.V7K2.DocumentModel
                 d => d.Property(d2 => d2.Deklaracja.Naglowek.KodFormularzaDekl.rodzajZobowiazania));
         }
 
+        private void ConfigureWersjaSchemyDekl(FieldConfigurator<JpkV7K2, JPK, JpkV7K2Document> r)
+        {
+            r.ReadOnly = true;
+            // The default must match the constant written to wersjaSchemy below.
+            r.DefaultValue = "1-2E";
+            r.Map(
+                d => d.Constant("1-2E"),
+                d => d.Property(d2 => d2.Deklaracja.Naglowek.KodFormularzaDekl.wersjaSchemy));
+        }
+
         private void ConfigureNaglowek(SectionConfigurator<JpkV7K2, JPK, JpkV7K2Document> s)
         {
-            s.Field("KodFormularzaDekl.kodSystemowy", typeof(string), ConfigureKodFormularza);
-            s.Field("KodFormularzaDekl.kodPodatku", typeof(string), ConfigureKodSystemowy);
-            s.Field("KodFormularzaDekl.rodzajZobowiazania", typeof(string), ConfigureKodPodatku);
-            s.Field("KodFormularzaDekl.wersjaSchemy", typeof(string), ConfigureRodzajZobowiazania);
+            s.Field("KodFormularzaDekl", typeof(string), ConfigureKodFormularza);
+            s.Field("KodFormularzaDekl.kodSystemowy", typeof(string), ConfigureKodSystemowy);
+            s.Field("KodFormularzaDekl.kodPodatku", typeof(string), ConfigureKodPodatku);
+            s.Field("KodFormularzaDekl.rodzajZobowiazania", typeof(string), ConfigureRodzajZobowiazania);
+            s.Field("KodFormularzaDekl.wersjaSchemy", typeof(string), ConfigureWersjaSchemyDekl);
             s.Field("Naglowek.KodUrzedu", typeof(string), ConfigureKodUrzedu);
             s.Field("Naglowek.NrRejestruUrzeduSkarbowego", typeof(int), ConfigureNrRejestruUrzeduSkarbowego);
             s.Field("Naglowek.GroupByNaglowek", typeof(int), ConfigureGroupByNaglowek);
