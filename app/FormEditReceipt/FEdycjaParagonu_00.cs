@@ -254,7 +254,7 @@ namespace FormEditReceipt
 			cpanel_DokPlatOpcjonalnaPlatnosc.DokladnoscPolCen = 2;
 			cpanel_DokPlatOpcjonalnaPlatnosc.DokladnoscPolIlosc = CCommonSettings.MiejscPoPrzecinkuIlosc;
 			cpanel_DokPlatOpcjonalnaPlatnosc.Zaplacono = 0;
-			cpanel_DokPlatOpcjonalnaPlatnosc.SposobLiczenia = SposobLiczenia.PoCenachNetto;
+			cpanel_DokPlatOpcjonalnaPlatnosc.SposobLiczenia = SposobLiczenia.PoCenachBrutto;
 			cpanel_DokPlatOpcjonalnaPlatnosc.Waluta = CCommonSettings.WalutaKrajowaAktualna;
 			var magazyny = DatabaseCache.Cache.Magazyny;
 			IMagazyn magazyn = magazyny.SingleOrDefault(x => x.Domyslny);
