@@ -68,5 +68,18 @@ namespace Faktury.Tests
 			// and logs its pass over it.
 			Assert.Contains("DEBUG Rozpoczynam przetwarzanie 1 kompatybilnych konfiguracji z 1 dostępnych.", lines);
 		}
+
+		[Fact]
+		public void UpoStage_CountsTheDocumentsStillWithoutUpo_BesideThoseStillProcessing()
+		{
+			var builder = new SendDocumentsSessionStatusBuilder();
+			builder.SessionStart();
+			builder.SetStillProcessingDocumentsCount(3);
+			builder.SetStillUpoLessDocumentsCount(2);
+
+			var status = builder.Build();
+			Assert.Equal(3, status.PrzetwarzanieIleNadalWTrakcie);
+			Assert.Equal(2, status.UpoIleNadalOczekujacych);
+		}
 	}
 }

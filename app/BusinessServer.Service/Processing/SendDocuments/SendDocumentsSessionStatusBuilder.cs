@@ -124,7 +124,7 @@ namespace BusinessServer.Service.Processing.SendDocuments
 
         public void SetStillUpoLessDocumentsCount(int count)
         {
-            m_Status.PrzetwarzanieIleNadalWTrakcie = count;
+            m_Status.UpoIleNadalOczekujacych = count;
         }
 
         /// <summary>
