@@ -341,9 +341,9 @@ namespace FormEditInvoice
         }
         private void UstawMnoznikZSuwaka()
         {
-            // Each slider step is 5 percent. A slider value of 4 gives 1 + 4 × 5 / 100 = 1.20, and
-            // -20 gives 0, which zeroes the prices.
-            Decimal mnoznik = 1 + (DataGettingHelper.ToDecimalRounded(trackBarZmiana.EditValue, 0m, 2) * 5 / 100);
+            // Each slider step is 1 percent, as its labels read. A slider value of 20 gives
+            // 1 + 20 / 100 = 1.20, and -20 gives 0.80.
+            Decimal mnoznik = 1 + (DataGettingHelper.ToDecimalRounded(trackBarZmiana.EditValue, 0m, 2) / 100);
             txtMnoznik.EditValue = DataGettingHelper.ToDecimalRounded(mnoznik, 0, 2);
             // The direction is forced to Netto, so the slider's multiplier is only ever multiplied
             // and never divided by.

@@ -78,6 +78,21 @@ namespace Faktury.Tests
 		}
 
 		[Fact]
+		public void PriceChangeSlider_AtItsTwentyPercentLabel_RaisesThePricesByTwentyPercent()
+		{
+			var suwak = new TrackBarControl();
+			suwak.Properties.Maximum = 20;
+			suwak.EditValue = 20;
+			var pozycja = new FormEditInvoice.FZmianaCen.PozycjaPrzeliczeniaCen { CenaPrzed = new CWierszPrzeliczalny { CenaNetto = 100m, VAT = 23, CenaBrutto = 123m, Ilosc = 1m }, CenaPo = new CWierszPrzeliczalny { Ilosc = 1m } };
+			var form = Editor<FormEditInvoice.FZmianaCen>(("trackBarZmiana", suwak), ("txtMnoznik", new TextEdit()), ("cbKierunek", new ImageComboBoxEdit()), ("cbSposobLiczenia", new ImageComboBoxEdit()),
+				("pozycjePrzeliczenia", new System.Collections.ObjectModel.ObservableCollection<FormEditInvoice.FZmianaCen.PozycjaPrzeliczeniaCen> { pozycja }), ("gridControl", new DevExpress.XtraGrid.GridControl()));
+			form.GetType().GetMethod("UstawMnoznikZSuwaka", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+
+			Assert.Equal(1.20m, form.GetType().GetField("aktualnyMnoznik", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+			Assert.Equal(120.00m, pozycja.CenaPo.CenaNetto);
+		}
+
+		[Fact]
 		public void AdvanceInvoiceOverADocument_AddsItsLinesOneByOne_AndCountsEachLineOnce()
 		{
 			// FEdycjaFakturyZaliczkowej.ZaliczkaDo adds the source document's lines one call at a time.
