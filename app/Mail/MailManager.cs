@@ -262,15 +262,21 @@ namespace Mail
                             break;
                         }
 
-                        if (!_mailQueue.TryDequeue(out var mailMessageContainer))
+                        MailMessageContainer mailMessageContainer;
+                        lock (_mailQueue)
                         {
-                            continue;
+                            // Dequeued and marked as one step under the refill's lock, so the refill
+                            // finds the message either still queued or marked as being sent.
+                            if (!_mailQueue.TryDequeue(out mailMessageContainer))
+                            {
+                                continue;
+                            }
+
+                            _lastSendedMailId = mailMessageContainer.Mail.ID;
                         }
 
                         try
                         {
-                            _lastSendedMailId = mailMessageContainer.Mail.ID;
-
                             MainFormHolder.MainFormInterface.ShowStatusMessage("Wysyłanie emaila o temacie '" + mailMessageContainer.Mail.Temat + "' do '" + mailMessageContainer.Mail.Do + "'");
 
                             var exporter = new DocumentServerMailMessageExporter(mailMessageContainer.MailMessage);
@@ -411,10 +417,15 @@ namespace Mail
 
                     lock (_mailQueue)
                     {
-                        if (_mailQueue.All(m => m.Mail.ID != mailId))
+                        // The id is checked again under the lock the sender dequeues under, and the
+                        // status is read afresh, as the page may predate a send that has ended since.
+                        if (mailId != _lastSendedMailId && _mailQueue.All(m => m.Mail.ID != mailId))
                         {
                             var mailMessageContainer = AddToQueue(mailRowData);
-                            _mailQueue.Enqueue(mailMessageContainer);
+                            if (mailMessageContainer.Mail.Status == MailStatus.Unsent)
+                            {
+                                _mailQueue.Enqueue(mailMessageContainer);
+                            }
                         }
                     }
                 }
