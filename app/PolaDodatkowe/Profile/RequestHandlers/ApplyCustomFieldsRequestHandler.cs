@@ -74,7 +74,7 @@ namespace PolaDodatkowe.Profile.RequestHandlers
 			var currentNodes = GetCurrentNodes(currentDefinition, documentType);
 			var newNodes = CustomFieldsConverter.ConvertToCustomFieldNodeModels(newDefinition, documentType);
 			ApplyChanges(currentNodes, newNodes, newDefinition);
-			InsertImportedNodes(currentDefinition, newDefinition, newNodes);
+			InsertImportedNodes(currentDefinition ?? new CPolaDodatkoweDefinicja { TypDokumentu = documentType }, newDefinition, newNodes);
 		}
 
 		private CPolaDodatkoweDefinicja GetCurrentCustomFieldsDefinition(PolaDodatkoweTypDokumentu documentType)
@@ -106,8 +106,8 @@ namespace PolaDodatkowe.Profile.RequestHandlers
 		private void InsertImportedNodes(CPolaDodatkoweDefinicja currentDefinition, CustomFieldsDefinition newDefinition, ObservableCollection<CustomFieldNodeModel> nodes)
 		{
 			newDefinition.SetTabPages(CustomFieldsConverter.ConvertToCustomFieldsDefinition(nodes));
-			// The loaded current definition is reused as the record to save, so it must not be
-			// null here.
+			// The loaded current definition is reused as the record to save; a type with none
+			// stored yet gets a new record, which is inserted.
 			currentDefinition.Zawartosc = DefinitionToJsonContent(newDefinition);
 			PolaDodatkoweDefinicja.ZapiszDefinicje(currentDefinition);
 			// Caches are refreshed after each type is saved so grids show the new columns.
