@@ -357,10 +357,11 @@ namespace Wydruki.RaportyPDF.Nowe
          this.InitCeny(korekta);
          this.InitNaglowekDokumentu(korekta);
          this.InitStawki(korekta);
-         this.InitOpis(korekta);
 
-         // The entity id falls back to 1 when the value cannot be read as an integer.
+         // The entity id falls back to 1 when the value cannot be read as an integer. It is set
+         // before InitOpis, which builds the footer setting key from it.
          this.IdPodmiotu = DataGettingHelper.ToInt(korekta.OpisKorekty[ResourceStrings.a(1740410587)], 1);
+         this.InitOpis(korekta);
 
          //w celu uniknięcia problemów z formatowaniem
          this.NIPFirmy = ValidationHelper.ExtractDigits(korekta.OpisKorekty[ResourceStrings.a(1740410676)].ToString());
