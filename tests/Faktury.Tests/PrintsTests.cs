@@ -77,6 +77,7 @@ namespace Faktury.Tests
 			Assert.Equal("dwanaście tysięcy, sto 00/100", Liczby.Slownie(12100m));
 			Assert.Equal("zero 50/100", Liczby.Slownie(0.5m));
 			Assert.Equal("minus dwanaście 99/100", Liczby.Slownie(-12.99m));
+			Assert.Equal("minus zero 50/100", Liczby.Slownie(-0.5m));
 		}
 
 		[Fact]

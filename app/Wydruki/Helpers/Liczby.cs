@@ -86,7 +86,7 @@ namespace Wydruki.Helpers
             }
             else
                 if (lPelne == 0)
-                sLiczba = "zero";
+                sLiczba += "zero";
 
             //dodajemy końcówkę groszowa
             sLiczba += string.Format(" {0:00}/100", gMl);
