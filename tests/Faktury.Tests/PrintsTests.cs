@@ -81,6 +81,28 @@ namespace Faktury.Tests
 		}
 
 		[Fact]
+		public void PurchaseInvoiceSpellsOutTheAmountStillDueAfterAPartialPayment()
+		{
+			var licznik = new LicznikCen(2, 3);
+			licznik.DodajWierszDoSumy(100.0, 0.0, (byte)23, 1.0, 0.0);
+			licznik.Zaplacono = 23m;
+			licznik.ObliczStawkiVAT();
+			var opis = new System.Data.DataTable();
+			opis.Columns.Add("Waluta");
+			var faktura = (CFaktura)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CFaktura));
+			typeof(CFaktura).GetField("j", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(faktura, licznik);
+			typeof(CFaktura).GetField("l", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(faktura, opis.Rows.Add("PLN"));
+
+			using (var report = new Wydruki.RaportyPDF.Nowe.XrFakturaZakupu())
+			{
+				report.GetType().GetMethod("StopkaFaktury", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(report, new object[] { faktura });
+
+				Assert.Equal(123m, licznik.SumaBruttoPoRabacie);
+				Assert.Equal("Do zapłaty sto 00/100PLN", ((XRLabel)report.GetType().GetField("mniSlownie", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(report)).Text);
+			}
+		}
+
+		[Fact]
 		public void CorrectionDifferenceRowSubtractsTheInvoiceLineAndCountsExemptRatesAsZero()
 		{
 			var faktura = new CWierszWyceny { Ilosc = 5m, Vat = 253 /* zw. */, WartoscNetto = 100m, WartoscBrutto = 100m };

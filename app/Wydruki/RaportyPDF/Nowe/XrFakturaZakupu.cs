@@ -174,12 +174,12 @@ namespace Wydruki.RaportyPDF.Nowe
 
 			mniRazem.Text = wartoscNetto.ToString("c2");
 			mniNetto.Text = wartoscBrutto.ToString("c2");
-			// The amount in words is the gross total, not the remaining amount shown in
-			// mniDoZaplaty. The two differ after a partial payment. For example, gross 100.00 with
-			// 40.00 paid gives 60.00 due, but the words still give 100.
+			// The amount in words is the remaining amount shown in mniDoZaplaty, not the gross
+			// total. The two differ after a partial payment. For example, gross 100.00 with
+			// 40.00 paid gives 60.00 due, and the words give 60.
 			var slownie = string.Format(
 				@"Do zapłaty {0}{1}",
-				Liczby.Slownie(wartoscBrutto),
+				Liczby.Slownie(doZaplaty),
 				waluta);
 			mniSlownie.Text = slownie;
 			mniCentralnyN27.Text = kwotaZaplacona.ToString("c2");
