@@ -228,7 +228,7 @@ namespace DatabaseLibraries
           NazwaMagazynu = DataGettingHelper.ToString( row[ "NazwaMagazynu" ], String.Empty ),
           NumerDokumentu = DataGettingHelper.ToString( row[ "NumerDokumentu" ] ),
           Rabat = DataGettingHelper.ToDecimal( row[ "Rabat" ], Decimal.Zero, 4 ),
-          StanNarastajaco = DataGettingHelper.ToDecimal( row[ "StanNarastajaco" ] ),
+          StanNarastajaco = DataGettingHelper.ToDecimal( row[ "StanNarastajaco" ], Decimal.Zero ),
           Typ = DataGettingHelper.ToString( row[ "Symbol" ] ),
           TypOrder = DataGettingHelper.ToInt( row[ "TypOrder" ] ),
           Tytul = DataGettingHelper.ToString( row[ "Tytul" ] ),
@@ -250,7 +250,8 @@ namespace DatabaseLibraries
       DataSet ds = DajHistorieMaterialow( idMagazynu, minDataDokumentu, maxDataDokumentu );
       DataTable dataTable = ds.Tables[ "Table" ];
       // This mapping repeats UtworzPozycjeHistorii field for field and adds Operacja. A change to
-      // one should be made in both.
+      // one should be made in both. A row the loop left unset maps to a zero balance and to
+      // OperacjaMagazynowa.Null.
       foreach ( DataRow row in dataTable.Rows )
         result.Add(new PozycjaHistoriiTowaru
         {
@@ -268,12 +269,12 @@ namespace DatabaseLibraries
           NazwaMagazynu = DataGettingHelper.ToString(row["NazwaMagazynu"], String.Empty),
           NumerDokumentu = DataGettingHelper.ToString(row["NumerDokumentu"]),
           Rabat = DataGettingHelper.ToDecimal(row["Rabat"], Decimal.Zero, 4),
-          StanNarastajaco = DataGettingHelper.ToDecimal(row["StanNarastajaco"]),
+          StanNarastajaco = DataGettingHelper.ToDecimal(row["StanNarastajaco"], Decimal.Zero),
           Typ = DataGettingHelper.ToString(row["Symbol"]),
           TypOrder = DataGettingHelper.ToInt(row["TypOrder"]),
           Tytul = DataGettingHelper.ToString(row["Tytul"]),
           VAT = DataGettingHelper.ToInt(row["VAT"]),
-          Operacja = (OperacjaMagazynowa) row["OperacjaMagazynowa"]
+          Operacja = DataGettingHelper.ToEnumFromInt<OperacjaMagazynowa>(row["OperacjaMagazynowa"])
         });
       #endregion
       return result;

@@ -9,6 +9,7 @@ using CommonClasses;
 using CommonClasses.Enums;
 using DatabaseLibraries;
 using DatabaseLibraries.DatabaseObjectProvider.NumeryDokumentow;
+using BaseClasses.Enums;
 using BaseClasses.Models;
 using Xunit;
 
@@ -328,6 +329,24 @@ namespace Faktury.Tests
 				Assert.Equal(7, zamowienie["IdJednostki"]);
 				Assert.Equal(DBNull.Value, zamowienie["IdSposobuPlatnosci"]);
 			}
+		}
+
+		[Fact]
+		public void GoodsHistory_WithARecordOfAKindItDoesNotCount_ListsItWithNoOperation()
+		{
+			CreateDatabase("FakturyHistoryTests");
+			// The schema types Symbol as int and TypOrder as text; the history compares the document
+			// number's prefix with Symbol and TypOrder with 0.
+			Scalar("DROP TABLE M_TYPYDOKUMENTU");
+			Scalar("CREATE TABLE M_TYPYDOKUMENTU (TypOrder int NULL, Symbol nvarchar(10) NULL)");
+			// A record of kind 5 with no symbol in M_TYPKARTOTEKI, on an approved document.
+			Scalar("INSERT INTO M_TYPYDOKUMENTU (TypOrder, Symbol) VALUES (1, 'RW'); INSERT INTO M_MAGAZYNY (Skrot, IdMagazynu) VALUES ('GL', 1);"
+				+ "INSERT INTO FA_DOKUMENTY (NumerEwidencji, Data, IdDokumentu, Zatwierdzony) VALUES ('RW/1', '2026-01-10', 1, 1);"
+				+ "INSERT INTO MA_REKORDY (IdRekordu, Idmaterialu, Idmagazynu, Ilosc, CenaNetto, CenaBrutto, Vat, IdDokumentu, IdTypu) VALUES (1, 3, 1, 2, 10, 12.3, '23', 1, 5)");
+
+			var historia = new CBDObliczeniaMagazynowe().DajHistorieTowarow(null, new DateTime(2026, 1, 1), new DateTime(2026, 1, 31));
+
+			Assert.Equal(OperacjaMagazynowa.Null, Assert.Single(historia).Operacja);
 		}
 
 		[Fact]
