@@ -116,7 +116,7 @@ namespace DatabaseLibraries
 
         public CBDProduktySkladoweMaterialy()
         {
-            tableName = "GrupyCenowe";
+            tableName = "ProduktySkladoweMaterialy";
             m_Connection = CBDPolaczenie.Connection.GetConnection();
             m_Command = CBDPolaczenie.Connection.GetCommand();
             m_Adapter = new SqlDataAdapter();
@@ -128,8 +128,7 @@ namespace DatabaseLibraries
             sqlAdapter.CommandTimeout = m_Command.CommandTimeout;
 
 
-            // Insert, update and delete target ProduktySkladoweMaterialy, whatever tableName is
-            // set to.
+            // Insert, update and delete target ProduktySkladoweMaterialy, the table read above.
             m_Adapter.InsertCommand = new SqlCommand(
                 "INSERT INTO ProduktySkladoweMaterialy (IDProduktu, IDMaterialu, IloscNaProdukt) VALUES (@IdProduktu, @IdMaterialu, @IloscNaProdukt)",
                 m_Connection);

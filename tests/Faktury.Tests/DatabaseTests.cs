@@ -350,6 +350,22 @@ namespace Faktury.Tests
 		}
 
 		[Fact]
+		public void ProductMaterials_NewRowSaved_LandsInTheProductsMaterialsTable()
+		{
+			CreateDatabase("FakturyProductMaterialsTests");
+			CBDPolaczenie.Connection = new CBDPolaczenie();
+			CBDPolaczenie.Connection.Initialize();
+			var materialy = new CBDProduktySkladoweMaterialy();
+			DataRow row = materialy.GetNew();
+			row["IDProduktu"] = 4;
+			row["IDMaterialu"] = 9;
+			row["IloscNaProdukt"] = 2.5;
+			materialy.SaveChanges();
+
+			Assert.Equal(9, Scalar("SELECT IDMaterialu FROM ProduktySkladoweMaterialy WHERE IDProduktu = 4"));
+		}
+
+		[Fact]
 		public void CreateFormattedNumber_ResolvesTheDayOfYearAndChecksumTokens()
 		{
 			var opcje = OpcjeNumeracji.UtworzPrzykladowe(1, Guid.Empty, string.Empty, null, null);
