@@ -719,7 +719,8 @@ namespace DatabaseLibraries
                 // string.Format does not treat % as special, and it matches any Symbol starting
                 // with DORozl. The entity and flag filters appear twice: through {0} {1} in the
                 // subquery and through concatenation in the outer query. Both parts share the same
-                // @Od and @Do.
+                // @Od and @Do. The subquery counts the invoices of the row's own region; the outer
+                // GROUP BY also lists DP's and DP2's region so that the subquery may refer to them.
                 string query = string.Format(@"SELECT P.ID,
                                                 ISNULL(DP.Wojewodztwo,DP2.Wojewodztwo) AS Wojewodztwo,
                                                 SUM(ISNULL(FR.WartoscBrutto,0)) AS Wartosc,
@@ -736,11 +737,11 @@ namespace DatabaseLibraries
 													          AND P.RodzajDokumentu IN (114,4)
                                                               AND FR.Symbol LIKE 'DORozl%%'
                                                               AND P.FlagaDodatkowa=0 {0} {1} AND CAST(REPLACE(STR(P.Data,8),' ','0') AS DATE) >= @Od AND CAST(REPLACE(STR(P.Data,8),' ','0') AS DATE) <= @Do"
-                                                        + " group BY P.ID, ISNULL(DP.Wojewodztwo,DP2.Wojewodztwo))WOJAA group by wojewodztwo) AS ILosc"
+                                                        + " group BY P.ID, ISNULL(DP.Wojewodztwo,DP2.Wojewodztwo))WOJAA WHERE WOJAA.Wojewodztwo = ISNULL(DP.Wojewodztwo,DP2.Wojewodztwo)) AS ILosc"
                                                 + " FROM Podmioty P LEFT OUTER JOIN Podmioty F ON P.PodmiotNadrzednyId=F.ID LEFT OUTER JOIN Dostawcy DP ON DP.EntId=F.PetentEntId AND DP.Id=F.PetentId LEFT OUTER JOIN Dostawcy DP2 ON DP2.EntId=P.PetentEntId AND DP2.Id=P.PetentId LEFT OUTER JOIN FormyRozliczen FR ON FR.PodmiotId=P.Id"
                                                 + " WHERE P.Anulowany=0 AND P.RodzajDokumentu IN (14,114,4) AND FR.Symbol LIKE 'DORozl%%' AND P.FlagaDodatkowa=0 "
                                                 + podmiot + flaga + " AND CAST(REPLACE(STR(P.Data,8),' ','0') AS DATE) >= @Od AND CAST(REPLACE(STR(P.Data,8),' ','0') AS DATE) <= @Do"
-                                                + " GROUP BY P.ID,ISNULL(DP.Wojewodztwo,DP2.Wojewodztwo) ,P.Data", podmiot, flaga);
+                                                + " GROUP BY P.ID,ISNULL(DP.Wojewodztwo,DP2.Wojewodztwo),DP.Wojewodztwo,DP2.Wojewodztwo,P.Data", podmiot, flaga);
                 m_Adapter.SelectCommand = new SqlCommand(query, m_Connection);
                 m_Adapter.SelectCommand.CommandTimeout = m_Command.CommandTimeout;
                 m_Adapter.SelectCommand.Parameters.Add("Od", System.Data.SqlDbType.DateTime).Value = filtr.DataPoczatek.Date;
