@@ -363,33 +363,34 @@ namespace DatabaseLibraries
 		}
 
 		/// <summary>
-		/// Reads price, currency, company, name, document number and VAT columns that
-		/// DajHistorieMaterialu never selects. Reading a missing column from the DataRow throws, so
-		/// this works only on rows from a query that supplies them.
+		/// Reads the price, currency, company, name, document number and VAT columns, which
+		/// DajHistorieMaterialu never selects, only when the row has them; otherwise those fields
+		/// get the defaults.
 		/// </summary>
 		public static PozycjaHistoriiTowaru UtworzPozycjeHistorii(DataRow row)
 		{
+			Func<string, object> kolumna = nazwa => row.Table.Columns.Contains(nazwa) ? row[nazwa] : DBNull.Value;
 			var item = new PozycjaHistoriiTowaru
 			{
-				CenaNetto = DataGettingHelper.ToDecimal(row["CenaNetto"]),
-				CenaBrutto = DataGettingHelper.ToDecimal(row["CenaBrutto"]),
-				WalutaSymbol = DataGettingHelper.ToString(row["WalutaSymbol"], "PLN"),
-				WalutaKurs = DataGettingHelper.ToDecimal(row["WalutaKurs"], Decimal.One, 6),
+				CenaNetto = DataGettingHelper.ToDecimal(kolumna("CenaNetto"), Decimal.Zero),
+				CenaBrutto = DataGettingHelper.ToDecimal(kolumna("CenaBrutto"), Decimal.Zero),
+				WalutaSymbol = DataGettingHelper.ToString(kolumna("WalutaSymbol"), "PLN"),
+				WalutaKurs = DataGettingHelper.ToDecimal(kolumna("WalutaKurs"), Decimal.One, 6),
 				Data = DataGettingHelper.ToDateTime(row["DataDokumentu"]),
 				IdDokumentu = DataGettingHelper.ToInt(row["IdDokumentu"]),
 				IdMagazynu = DataGettingHelper.ToInt(row["IdMagazynu"]),
 				IdMaterialu = DataGettingHelper.ToInt(row["IdMateriau"]),
 				IdWiersza = DataGettingHelper.ToInt(row["Lp"]),
 				Ilosc = DataGettingHelper.ToDecimal(row["Ilosc"]),
-				NazwaFirmy = DataGettingHelper.ToString(row["NazwaFirmy"], string.Empty),
-				NazwaMagazynu = DataGettingHelper.ToString(row["NazwaMagazynu"], string.Empty),
-				NumerDokumentu = DataGettingHelper.ToString(row["NumerDokumentu"]),
-				Rabat = DataGettingHelper.ToDecimal(row["Rabat"], Decimal.Zero, 4),
+				NazwaFirmy = DataGettingHelper.ToString(kolumna("NazwaFirmy"), string.Empty),
+				NazwaMagazynu = DataGettingHelper.ToString(kolumna("NazwaMagazynu"), string.Empty),
+				NumerDokumentu = DataGettingHelper.ToString(kolumna("NumerDokumentu")),
+				Rabat = DataGettingHelper.ToDecimal(kolumna("Rabat"), Decimal.Zero, 4),
 				StanNarastajaco = DataGettingHelper.ToDecimal(row["Stan"]),
 				Typ = DataGettingHelper.ToString(row["OperacjaMagazynowa"]),
 				TypOrder = DataGettingHelper.ToInt(row["TrzeciOrder"]),
-				Tytul = DataGettingHelper.ToString(row["Tytul"]),
-				VAT = DataGettingHelper.ToInt(row["VAT"])
+				Tytul = DataGettingHelper.ToString(kolumna("Tytul")),
+				VAT = DataGettingHelper.ToInt(kolumna("VAT"), 0)
 			};
 			return item;
 		}
@@ -407,27 +408,28 @@ namespace DatabaseLibraries
             var pozycjeHistorii = new List<PozycjaHistoriiTowaru>();
             foreach (DataRow row in dataSet.Tables["HistoriaMagazynowa"].Rows)
             {
+                Func<string, object> kolumna = nazwa => row.Table.Columns.Contains(nazwa) ? row[nazwa] : DBNull.Value;
                 pozycjeHistorii.Add(new PozycjaHistoriiTowaru
                 {
-                    CenaNetto = DataGettingHelper.ToDecimal(row["CenaNetto"]),
-                    CenaBrutto = DataGettingHelper.ToDecimal(row["CenaBrutto"]),
-                    WalutaSymbol = DataGettingHelper.ToString(row["WalutaSymbol"], "PLN"),
-                    WalutaKurs = DataGettingHelper.ToDecimal(row["WalutaKurs"], Decimal.One, 6),
+                    CenaNetto = DataGettingHelper.ToDecimal(kolumna("CenaNetto"), Decimal.Zero),
+                    CenaBrutto = DataGettingHelper.ToDecimal(kolumna("CenaBrutto"), Decimal.Zero),
+                    WalutaSymbol = DataGettingHelper.ToString(kolumna("WalutaSymbol"), "PLN"),
+                    WalutaKurs = DataGettingHelper.ToDecimal(kolumna("WalutaKurs"), Decimal.One, 6),
                     Data = DataGettingHelper.ToDateTime(row["DataDokumentu"]),
                     IdDokumentu = DataGettingHelper.ToInt(row["IdDokumentu"]),
                     IdMagazynu = DataGettingHelper.ToInt(row["IdMagazynu"]),
                     IdMaterialu = DataGettingHelper.ToInt(row["IdMateriau"]),
                     IdWiersza = DataGettingHelper.ToInt(row["Lp"]),
                     Ilosc = DataGettingHelper.ToDecimal(row["Ilosc"]),
-                    NazwaFirmy = DataGettingHelper.ToString(row["NazwaFirmy"], string.Empty),
-                    NazwaMagazynu = DataGettingHelper.ToString(row["NazwaMagazynu"], string.Empty),
-                    NumerDokumentu = DataGettingHelper.ToString(row["NumerDokumentu"]),
-                    Rabat = DataGettingHelper.ToDecimal(row["Rabat"], Decimal.Zero, 4),
+                    NazwaFirmy = DataGettingHelper.ToString(kolumna("NazwaFirmy"), string.Empty),
+                    NazwaMagazynu = DataGettingHelper.ToString(kolumna("NazwaMagazynu"), string.Empty),
+                    NumerDokumentu = DataGettingHelper.ToString(kolumna("NumerDokumentu")),
+                    Rabat = DataGettingHelper.ToDecimal(kolumna("Rabat"), Decimal.Zero, 4),
                     StanNarastajaco = DataGettingHelper.ToDecimal(row["Stan"]),
                     Typ = DataGettingHelper.ToString(row["OperacjaMagazynowa"]),
                     TypOrder = DataGettingHelper.ToInt(row["TrzeciOrder"]),
-                    Tytul = DataGettingHelper.ToString(row["Tytul"]),
-                    VAT = DataGettingHelper.ToInt(row["VAT"]),
+                    Tytul = DataGettingHelper.ToString(kolumna("Tytul")),
+                    VAT = DataGettingHelper.ToInt(kolumna("VAT"), 0),
 					Operacja = (OperacjaMagazynowa)row["Operacja"],
                 });
             }
