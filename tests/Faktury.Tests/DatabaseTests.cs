@@ -335,10 +335,6 @@ namespace Faktury.Tests
 		public void GoodsHistory_WithARecordOfAKindItDoesNotCount_ListsItWithNoOperation()
 		{
 			CreateDatabase("FakturyHistoryTests");
-			// The schema types Symbol as int and TypOrder as text; the history compares the document
-			// number's prefix with Symbol and TypOrder with 0.
-			Scalar("DROP TABLE M_TYPYDOKUMENTU");
-			Scalar("CREATE TABLE M_TYPYDOKUMENTU (TypOrder int NULL, Symbol nvarchar(10) NULL)");
 			// A record of kind 5 with no symbol in M_TYPKARTOTEKI, on an approved document.
 			Scalar("INSERT INTO M_TYPYDOKUMENTU (TypOrder, Symbol) VALUES (1, 'RW'); INSERT INTO M_MAGAZYNY (Skrot, IdMagazynu) VALUES ('GL', 1);"
 				+ "INSERT INTO FA_DOKUMENTY (NumerEwidencji, Data, IdDokumentu, Zatwierdzony) VALUES ('RW/1', '2026-01-10', 1, 1);"

@@ -9957,11 +9957,11 @@ CREATE TABLE [KA_FIRMA] (
   [IdFirmy] int NULL
 );
 CREATE TABLE [M_TYPYDOKUMENTU] (
-  [TypOrder] nvarchar(max) NULL,
-  [Symbol] int NULL
+  [TypOrder] int NULL,
+  [Symbol] nvarchar(10) NULL
 );
 CREATE TABLE [M_TYPKARTOTEKI] (
-  [Symbol] int NULL,
+  [Symbol] nvarchar(10) NULL,
   [IdTypu] int NULL
 );
 CREATE TABLE [MA_KARTOTEKA] (
