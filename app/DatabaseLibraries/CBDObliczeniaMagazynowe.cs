@@ -51,7 +51,7 @@ namespace DatabaseLibraries
         // warehouse, type 1 rows count only in their own warehouse. Other types also count when
         // the paired record lies in that warehouse.
         string cmdText =
-          @"SELECT MA_REKORDY.IdRekordu, M_TYPKARTOTEKI.Symbol, MA_REKORDY.Idmaterialu, MA_REKORDY.Idmagazynu AS [IdMagazynuDo], ( CASE WHEN M_TYPKARTOTEKI.IdTypu IN ( 2,5,9 ) THEN MA_REKORDY.IdmagazynuPrzychodzacego ELSE NULL END ) AS [IdMagazynuOd], TableGuziec.Idmagazynu AS [IdMagazynuPrzychodzacego], ( CASE WHEN M_TYPKARTOTEKI.IdTypu IN ( 8 ) THEN M_MAGAZYNY.Skrot ELSE NULL END ) AS NazwaMagazynu, M_MAGAZYNY.IdMagazynu, KA_FIRMA.Skrot AS NazwaFirmy, MA_REKORDY.Ilosc AS Ilosc, FA_DOKUMENTY.NumerEwidencji AS NumerDokumentu, FA_DOKUMENTY.Tytul, FA_DOKUMENTY.Data, MA_REKORDY.CenaNetto, MA_REKORDY.CenaBrutto, MA_REKORDY.Rabat, MA_REKORDY.Vat, M_TYPYDOKUMENTU.TypOrder, FA_DOKUMENTY.IdDokumentu, MA_REKORDY.DataGodzina, MA_REKORDY.WartoscCenaZakupu, FA_DOKUMENTY.WalutaSymbol, FA_DOKUMENTY.WalutaKurs FROM MA_REKORDY LEFT OUTER JOIN M_MAGAZYNY ON MA_REKORDY.IdMagazynu = M_MAGAZYNY.IdMagazynu LEFT OUTER JOIN FA_DOKUMENTY LEFT OUTER JOIN KA_FIRMA ON FA_DOKUMENTY.IdFirmy = KA_FIRMA.IdFirmy LEFT OUTER JOIN M_TYPYDOKUMENTU ON LEFT(FA_DOKUMENTY.NumerEwidencji, 2) = M_TYPYDOKUMENTU.Symbol ON MA_REKORDY.IdDokumentu = FA_DOKUMENTY.IdDokumentu ON MA_REKORDY.IdWiersza = FA_DOKUMENTY.IdDokumentu AND FA_DOKUMENTY.Zatwierdzony = 1 LEFT OUTER JOIN M_TYPKARTOTEKI ON MA_REKORDY.IdTypu = M_TYPKARTOTEKI.IdTypu CROSS JOIN (SELECT MA_REKORDY.Idrekordu, MA_REKORDY.Idmaterialu,MA_REKORDY.Ilosc,MA_REKORDY.Idmagazynu FROM  MA_REKORDY  WHERE MA_REKORDY.idTypu IN (5, 6, 2, 4, 7, 9)) AS TableGuziec WHERE ( ( MA_REKORDY.IdTypu = 8 AND TableGuziec.Idrekordu = MA_REKORDY.IdWiersza ) OR MA_REKORDY.IdTypu <> 8) AND MA_REKORDY.Idmaterialu = {0}"
+          @"SELECT MA_REKORDY.IdRekordu, M_TYPKARTOTEKI.Symbol, MA_REKORDY.Idmaterialu, MA_REKORDY.Idmagazynu AS [IdMagazynuDo], ( CASE WHEN M_TYPKARTOTEKI.IdTypu IN ( 2,5,9 ) THEN MA_REKORDY.IdmagazynuPrzychodzacego ELSE NULL END ) AS [IdMagazynuOd], TableGuziec.Idmagazynu AS [IdMagazynuPrzychodzacego], ( CASE WHEN M_TYPKARTOTEKI.IdTypu IN ( 8 ) THEN M_MAGAZYNY.Skrot ELSE NULL END ) AS NazwaMagazynu, M_MAGAZYNY.IdMagazynu, KA_FIRMA.Skrot AS NazwaFirmy, MA_REKORDY.Ilosc AS Ilosc, FA_DOKUMENTY.NumerEwidencji AS NumerDokumentu, FA_DOKUMENTY.Tytul, FA_DOKUMENTY.Data, MA_REKORDY.CenaNetto, MA_REKORDY.CenaBrutto, MA_REKORDY.Rabat, MA_REKORDY.Vat, M_TYPYDOKUMENTU.TypOrder, FA_DOKUMENTY.IdDokumentu, MA_REKORDY.DataGodzina, MA_REKORDY.WartoscCenaZakupu, FA_DOKUMENTY.WalutaSymbol, FA_DOKUMENTY.WalutaKurs FROM MA_REKORDY LEFT OUTER JOIN M_MAGAZYNY ON MA_REKORDY.IdMagazynu = M_MAGAZYNY.IdMagazynu LEFT OUTER JOIN FA_DOKUMENTY LEFT OUTER JOIN KA_FIRMA ON FA_DOKUMENTY.IdFirmy = KA_FIRMA.IdFirmy LEFT OUTER JOIN M_TYPYDOKUMENTU ON LEFT(FA_DOKUMENTY.NumerEwidencji, 2) = M_TYPYDOKUMENTU.Symbol ON MA_REKORDY.IdDokumentu = FA_DOKUMENTY.IdDokumentu AND FA_DOKUMENTY.Zatwierdzony = 1 LEFT OUTER JOIN M_TYPKARTOTEKI ON MA_REKORDY.IdTypu = M_TYPKARTOTEKI.IdTypu CROSS JOIN (SELECT MA_REKORDY.Idrekordu, MA_REKORDY.Idmaterialu,MA_REKORDY.Ilosc,MA_REKORDY.Idmagazynu FROM  MA_REKORDY  WHERE MA_REKORDY.idTypu IN (5, 6, 2, 4, 7, 9)) AS TableGuziec WHERE ( ( MA_REKORDY.IdTypu = 8 AND TableGuziec.Idrekordu = MA_REKORDY.IdWiersza ) OR MA_REKORDY.IdTypu <> 8) AND MA_REKORDY.Idmaterialu = {0}"
           + ( idMagazynu.HasValue ? String.Format( " AND ( ( ( MA_REKORDY.IdMagazynu = {0} OR TableGuziec.Idmagazynu = {0} ) AND MA_REKORDY.IdTypu <> 1 ) OR ( MA_REKORDY.IdMagazynu = {0} AND MA_REKORDY.IdTypu = 1 ) )", idMagazynu.Value ) : String.Empty )
           + @" ORDER BY MA_REKORDY.IdMaterialu, ( CASE WHEN M_TYPYDOKUMENTU.TypOrder = 0 THEN MA_REKORDY.DataGodzina ELSE FA_DOKUMENTY.Data END ), MA_REKORDY.DataGodzina, MA_REKORDY.IdRekordu";
         #endregion
@@ -126,7 +126,7 @@ namespace DatabaseLibraries
         #region Składanie kwerendy
         // Rows with no approved document have a NULL Data and pass both date tests.
         string cmdText =
-@"SELECT MA_REKORDY.IdRekordu, M_TYPKARTOTEKI.Symbol, MA_REKORDY.Idmaterialu, MA_REKORDY.Idmagazynu AS [IdMagazynuDo], ( CASE WHEN M_TYPKARTOTEKI.IdTypu IN ( 2,5,9 ) THEN MA_REKORDY.IdmagazynuPrzychodzacego ELSE NULL END ) AS [IdMagazynuOd], TableGuziec.Idmagazynu AS [IdMagazynuPrzychodzacego], ( CASE WHEN M_TYPKARTOTEKI.IdTypu IN ( 8 ) THEN M_MAGAZYNY.Skrot ELSE NULL END ) AS NazwaMagazynu, M_MAGAZYNY.IdMagazynu, KA_FIRMA.Skrot AS NazwaFirmy, MA_REKORDY.Ilosc AS Ilosc, FA_DOKUMENTY.NumerEwidencji AS NumerDokumentu, FA_DOKUMENTY.Tytul, FA_DOKUMENTY.Data, MA_REKORDY.CenaNetto, MA_REKORDY.CenaBrutto, MA_REKORDY.Rabat, MA_REKORDY.Vat, M_TYPYDOKUMENTU.TypOrder, FA_DOKUMENTY.IdDokumentu, MA_REKORDY.DataGodzina, MA_REKORDY.WartoscCenaZakupu, FA_DOKUMENTY.WalutaSymbol, FA_DOKUMENTY.WalutaKurs FROM MA_REKORDY LEFT OUTER JOIN M_MAGAZYNY ON MA_REKORDY.IdMagazynu = M_MAGAZYNY.IdMagazynu LEFT OUTER JOIN FA_DOKUMENTY LEFT OUTER JOIN KA_FIRMA ON FA_DOKUMENTY.IdFirmy = KA_FIRMA.IdFirmy LEFT OUTER JOIN M_TYPYDOKUMENTU ON LEFT(FA_DOKUMENTY.NumerEwidencji, 2) = M_TYPYDOKUMENTU.Symbol ON MA_REKORDY.IdDokumentu = FA_DOKUMENTY.IdDokumentu ON MA_REKORDY.IdWiersza = FA_DOKUMENTY.IdDokumentu AND FA_DOKUMENTY.Zatwierdzony = 1 LEFT OUTER JOIN M_TYPKARTOTEKI ON MA_REKORDY.IdTypu = M_TYPKARTOTEKI.IdTypu CROSS JOIN (SELECT MA_REKORDY.Idrekordu, MA_REKORDY.Idmaterialu,MA_REKORDY.Ilosc,MA_REKORDY.Idmagazynu FROM  MA_REKORDY  WHERE MA_REKORDY.idTypu IN (5, 6, 2, 4, 7, 9)) AS TableGuziec WHERE ( ( MA_REKORDY.IdTypu = 8 AND TableGuziec.Idrekordu = MA_REKORDY.IdWiersza ) OR MA_REKORDY.IdTypu <> 8) AND (FA_DOKUMENTY.Data IS NULL OR FA_DOKUMENTY.Data >= @minData) AND ((FA_DOKUMENTY.Data IS NULL OR FA_DOKUMENTY.Data <= @maxData))";
+@"SELECT MA_REKORDY.IdRekordu, M_TYPKARTOTEKI.Symbol, MA_REKORDY.Idmaterialu, MA_REKORDY.Idmagazynu AS [IdMagazynuDo], ( CASE WHEN M_TYPKARTOTEKI.IdTypu IN ( 2,5,9 ) THEN MA_REKORDY.IdmagazynuPrzychodzacego ELSE NULL END ) AS [IdMagazynuOd], TableGuziec.Idmagazynu AS [IdMagazynuPrzychodzacego], ( CASE WHEN M_TYPKARTOTEKI.IdTypu IN ( 8 ) THEN M_MAGAZYNY.Skrot ELSE NULL END ) AS NazwaMagazynu, M_MAGAZYNY.IdMagazynu, KA_FIRMA.Skrot AS NazwaFirmy, MA_REKORDY.Ilosc AS Ilosc, FA_DOKUMENTY.NumerEwidencji AS NumerDokumentu, FA_DOKUMENTY.Tytul, FA_DOKUMENTY.Data, MA_REKORDY.CenaNetto, MA_REKORDY.CenaBrutto, MA_REKORDY.Rabat, MA_REKORDY.Vat, M_TYPYDOKUMENTU.TypOrder, FA_DOKUMENTY.IdDokumentu, MA_REKORDY.DataGodzina, MA_REKORDY.WartoscCenaZakupu, FA_DOKUMENTY.WalutaSymbol, FA_DOKUMENTY.WalutaKurs FROM MA_REKORDY LEFT OUTER JOIN M_MAGAZYNY ON MA_REKORDY.IdMagazynu = M_MAGAZYNY.IdMagazynu LEFT OUTER JOIN FA_DOKUMENTY LEFT OUTER JOIN KA_FIRMA ON FA_DOKUMENTY.IdFirmy = KA_FIRMA.IdFirmy LEFT OUTER JOIN M_TYPYDOKUMENTU ON LEFT(FA_DOKUMENTY.NumerEwidencji, 2) = M_TYPYDOKUMENTU.Symbol ON MA_REKORDY.IdDokumentu = FA_DOKUMENTY.IdDokumentu AND FA_DOKUMENTY.Zatwierdzony = 1 LEFT OUTER JOIN M_TYPKARTOTEKI ON MA_REKORDY.IdTypu = M_TYPKARTOTEKI.IdTypu CROSS JOIN (SELECT MA_REKORDY.Idrekordu, MA_REKORDY.Idmaterialu,MA_REKORDY.Ilosc,MA_REKORDY.Idmagazynu FROM  MA_REKORDY  WHERE MA_REKORDY.idTypu IN (5, 6, 2, 4, 7, 9)) AS TableGuziec WHERE ( ( MA_REKORDY.IdTypu = 8 AND TableGuziec.Idrekordu = MA_REKORDY.IdWiersza ) OR MA_REKORDY.IdTypu <> 8) AND (FA_DOKUMENTY.Data IS NULL OR FA_DOKUMENTY.Data >= @minData) AND ((FA_DOKUMENTY.Data IS NULL OR FA_DOKUMENTY.Data <= @maxData))";
         #endregion
         // The warehouse filter follows the same rules as in DajHistorieMaterialu. The ORDER BY
         // must stay last, after all filters.
@@ -228,7 +228,7 @@ namespace DatabaseLibraries
           NazwaMagazynu = DataGettingHelper.ToString( row[ "NazwaMagazynu" ], String.Empty ),
           NumerDokumentu = DataGettingHelper.ToString( row[ "NumerDokumentu" ] ),
           Rabat = DataGettingHelper.ToDecimal( row[ "Rabat" ], Decimal.Zero, 4 ),
-          StanNarastajaco = DataGettingHelper.ToDecimal( row[ "StanNarastajaco" ] ),
+          StanNarastajaco = DataGettingHelper.ToDecimal( row[ "StanNarastajaco" ], Decimal.Zero ),
           Typ = DataGettingHelper.ToString( row[ "Symbol" ] ),
           TypOrder = DataGettingHelper.ToInt( row[ "TypOrder" ] ),
           Tytul = DataGettingHelper.ToString( row[ "Tytul" ] ),
@@ -250,7 +250,8 @@ namespace DatabaseLibraries
       DataSet ds = DajHistorieMaterialow( idMagazynu, minDataDokumentu, maxDataDokumentu );
       DataTable dataTable = ds.Tables[ "Table" ];
       // This mapping repeats UtworzPozycjeHistorii field for field and adds Operacja. A change to
-      // one should be made in both.
+      // one should be made in both. A row the loop left unset maps to a zero balance and to
+      // OperacjaMagazynowa.Null.
       foreach ( DataRow row in dataTable.Rows )
         result.Add(new PozycjaHistoriiTowaru
         {
@@ -268,12 +269,12 @@ namespace DatabaseLibraries
           NazwaMagazynu = DataGettingHelper.ToString(row["NazwaMagazynu"], String.Empty),
           NumerDokumentu = DataGettingHelper.ToString(row["NumerDokumentu"]),
           Rabat = DataGettingHelper.ToDecimal(row["Rabat"], Decimal.Zero, 4),
-          StanNarastajaco = DataGettingHelper.ToDecimal(row["StanNarastajaco"]),
+          StanNarastajaco = DataGettingHelper.ToDecimal(row["StanNarastajaco"], Decimal.Zero),
           Typ = DataGettingHelper.ToString(row["Symbol"]),
           TypOrder = DataGettingHelper.ToInt(row["TypOrder"]),
           Tytul = DataGettingHelper.ToString(row["Tytul"]),
           VAT = DataGettingHelper.ToInt(row["VAT"]),
-          Operacja = (OperacjaMagazynowa) row["OperacjaMagazynowa"]
+          Operacja = DataGettingHelper.ToEnumFromInt<OperacjaMagazynowa>(row["OperacjaMagazynowa"])
         });
       #endregion
       return result;
