@@ -429,7 +429,9 @@ namespace DatabaseLibraries
             var dtStart = DateTime.Now;
             var columnsSelectionString = GetColumnsSelectionString();
             var joinConditionsString = GetJoinConditionsString();
-            var commandText = $@"SELECT {columnsSelectionString} FROM {joinConditionsString} WHERE {_tableName}.{foreignKeyColumnName} = @foreignKeyValue {GetWhereCondition()}";
+            var whereCondition = GetWhereCondition();
+            whereCondition = whereCondition.Trim().StartsWith("WHERE") ? " AND " + whereCondition.Trim().Substring(5) : whereCondition;
+            var commandText = $@"SELECT {columnsSelectionString} FROM {joinConditionsString} WHERE {_tableName}.{foreignKeyColumnName} = @foreignKeyValue {whereCondition}";
             m_Adapter.SelectCommand = new SqlCommand(commandText);
             m_Adapter.SelectCommand.Connection = m_Connection;
             m_Adapter.SelectCommand.Parameters.Clear();
@@ -993,6 +995,7 @@ namespace DatabaseLibraries
                 else
                 {
                     string whereCondition = GetWhereCondition();
+                    whereCondition = whereCondition.Trim().StartsWith("WHERE") ? " AND " + whereCondition.Trim().Substring(5) : whereCondition;
                     string movingCondition =
                         $" (CONVERT(BINARY, {orderByColumnRealName}) >= CONVERT(BINARY, @foreignKeyValue) AND {idColumnRealName} >= @idValue)";
 
@@ -1022,6 +1025,7 @@ namespace DatabaseLibraries
                 else
                 {
                     string whereCondition = GetWhereCondition();
+                    whereCondition = whereCondition.Trim().StartsWith("WHERE") ? " AND " + whereCondition.Trim().Substring(5) : whereCondition;
                     string movingCondition =
                         $" (CONVERT(BINARY, {orderByColumnRealName}) <= CONVERT(BINARY, @foreignKeyValue) AND {idColumnRealName} <= @idValue)";
 
@@ -1256,6 +1260,7 @@ namespace DatabaseLibraries
                 else
                 {
                     string whereCondition = GetWhereCondition();
+                    whereCondition = whereCondition.Trim().StartsWith("WHERE") ? " AND " + whereCondition.Trim().Substring(5) : whereCondition;
                     string movingCondition =
                        $" (CONVERT(BINARY, {orderByColumnRealName}) >= CONVERT(BINARY, @foreignKeyValue) AND {idColumnRealName} >= @idValue)";
 
@@ -1286,6 +1291,7 @@ namespace DatabaseLibraries
                 else
                 {
                     string whereCondition = GetWhereCondition();
+                    whereCondition = whereCondition.Trim().StartsWith("WHERE") ? " AND " + whereCondition.Trim().Substring(5) : whereCondition;
                     string movingCondition =
                         $" (CONVERT(BINARY, {orderByColumnRealName}) <= CONVERT(BINARY, @foreignKeyValue) AND {idColumnRealName} <= @idValue)";
 
@@ -1357,6 +1363,7 @@ namespace DatabaseLibraries
                     string idColumnRealName = GetColumnRealName(_idColumn);
 
                     string whereCondition = GetWhereCondition();
+                    whereCondition = whereCondition.Trim().StartsWith("WHERE") ? " AND " + whereCondition.Trim().Substring(5) : whereCondition;
                     string movingCondition =
                           $" (CONVERT(BINARY, {orderByColumnRealName}) <= CONVERT(BINARY, @foreignKeyValue) AND {idColumnRealName} <= @idValue)";
 
@@ -1394,6 +1401,7 @@ namespace DatabaseLibraries
                     string idColumnRealName = GetColumnRealName(_idColumn);
 
                     string whereCondition = GetWhereCondition();
+                    whereCondition = whereCondition.Trim().StartsWith("WHERE") ? " AND " + whereCondition.Trim().Substring(5) : whereCondition;
                     string movingCondition =
                         $" (CONVERT(BINARY, {orderByColumnRealName}) >= CONVERT(BINARY, @foreignKeyValue) AND {idColumnRealName} >= @idValue)";
 

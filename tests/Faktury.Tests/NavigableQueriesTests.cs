@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using BaseClasses.Enums;
 using BaseClasses.Filters;
+using CommonClasses.Interfaces;
 using DatabaseLibraries;
 using DatabaseLibraries.DatabaseObjectProvider.Remanent;
 using Xunit;
@@ -94,6 +95,20 @@ namespace Faktury.Tests
 				kolejka.CommitEntry(processingId);
 			}
 			Assert.Equal(0, RemanentIlosciProcessor.GetNumberOfItemsToProcess());
+		}
+
+		[Fact]
+		public void CashRegisters_PageForwardByName_AndAreReadByAColumn()
+		{
+			DatabaseTests.CreateDatabase("FakturyKasaPagingTests");
+			DatabaseTests.Scalar("INSERT INTO BDKasa (BDKS_Nazwa, BDKS_Opis) VALUES ('A', 'x'), ('B', 'x'), ('C', 'y')");
+			// NavBDKasa keeps the default delete flag, so its filter starts with its own WHERE.
+			using (var kasy = new NavBDKasa { PageSize = 2 })
+			{
+				kasy.FirstPage("BDKS_Nazwa", SortingDirection.Ascending);
+				Assert.Equal("C", kasy.NextPage("BDKS_Nazwa", SortingDirection.Ascending).Rows.Cast<DataRow>().Last()["BDKS_Nazwa"]);
+				Assert.Equal(2, kasy.GetRowsWithWhereConditionApplied("BDKS_Opis", "x").Tables[0].Rows.Count);
+			}
 		}
 
 		[Fact]
