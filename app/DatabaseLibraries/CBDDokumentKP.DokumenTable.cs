@@ -35,6 +35,7 @@ namespace DatabaseLibraries
             // DataTable column stops being written without any compile error. The size is the
             // maximum length sent, so longer text is cut to 50, 200 or 4 characters.
             m_Adapter.UpdateCommand.Parameters.Add("@Id", SqlDbType.Int, 4, "Id");
+            m_Adapter.UpdateCommand.Parameters.Add("@Original_Id", SqlDbType.Int, 4, "Id").SourceVersion = DataRowVersion.Original;
             m_Adapter.UpdateCommand.Parameters.Add("@NrDokumentu", SqlDbType.VarChar, 50, "NrDokumentu");
             m_Adapter.UpdateCommand.Parameters.Add("@DataSys", SqlDbType.DateTime, 8, "DataSys");
             m_Adapter.UpdateCommand.Parameters.Add("@data", SqlDbType.DateTime, 8, "Data");
@@ -52,6 +53,7 @@ namespace DatabaseLibraries
             m_Adapter.UpdateCommand.Parameters.Add("@IdPowiazanyPrzelew", SqlDbType.VarChar, 50, "IdPowiazanyPrzelew");
             m_Adapter.UpdateCommand.Parameters.Add("@IdPowiazanyPrzelewPlatnosc", SqlDbType.Int, 4, "IdPowiazanyPrzelewDefinicja");
             m_Adapter.UpdateCommand.Parameters.Add("@IdDokumentuEE", SqlDbType.VarChar, 50, "IdDokumentuEE");
+            m_Adapter.UpdateCommand.Parameters.Add("@IdOperator", SqlDbType.Int, 4, "IdOperator");
             // Wartosc goes out as a double, so amounts are not stored as exact decimals.
             m_Adapter.UpdateCommand.Parameters.Add("@Wartosc", SqlDbType.Float, 8, "Wartosc");
             m_Adapter.UpdateCommand.Parameters.Add("@WalutaDokumentu", SqlDbType.VarChar, 4, "WalutaDokumentu");
@@ -83,12 +85,14 @@ namespace DatabaseLibraries
             m_Adapter.InsertCommand.Parameters.Add("@IdPowiazanyPrzelew", SqlDbType.VarChar, 50, "IdPowiazanyPrzelew");
             m_Adapter.InsertCommand.Parameters.Add("@IdPowiazanyPrzelewPlatnosc", SqlDbType.Int, 4, "IdPowiazanyPrzelewDefinicja");
             m_Adapter.InsertCommand.Parameters.Add("@IdDokumentuEE", SqlDbType.VarChar, 50, "IdDokumentuEE");
+            m_Adapter.InsertCommand.Parameters.Add("@IdOperator", SqlDbType.Int, 4, "IdOperator");
             m_Adapter.InsertCommand.Parameters.Add("@Wartosc", SqlDbType.Float, 8, "Wartosc");
             m_Adapter.InsertCommand.Parameters.Add("@WalutaDokumentu", SqlDbType.VarChar, 4, "WalutaDokumentu");
             m_Adapter.InsertCommand.Parameters.Add("@NazwaContrahenta", SqlDbType.VarChar, 200, "NazwaContrahenta");
             m_Adapter.InsertCommand.Parameters.Add("@IdFormyPlatnosci", SqlDbType.Int, 4, "IdFormyPlatnosci");
             m_Adapter.InsertCommand.Parameters.Add("@CzyEksport", SqlDbType.Bit, 1, "CzyEksport");
             m_Adapter.InsertCommand.Parameters.Add("@CzyKorekta", SqlDbType.Bit, 1, "CzyKorekta");
+            m_Adapter.InsertCommand.Parameters.Add("@Symbol", SqlDbType.Int, 4, "Symbol");
             m_Adapter.InsertCommand.CommandTimeout = m_Command.CommandTimeout;
         }
         /// <summary>
