@@ -23,20 +23,24 @@ namespace DatabaseLibraries
             m_Adapter.SelectCommand = new SqlCommand(strSQLCommand, m_Connection);
             m_Adapter.SelectCommand.CommandTimeout = m_Command.CommandTimeout;
 
-            // The update parameters are bound by DataRow column name. The @Original_Id value used
-            // in the WHERE clause is taken from what the command carries when the adapter runs.
+            // The update parameters are bound by DataRow column name; @Original_Id, in the WHERE
+            // clause, takes the row's original Id.
             string strSqlCommand = "UPDATE DOKUMEN SET NrDokumentu = @NrDokumentu, DataSys = @DataSys, IdRodzajuDokumentu = @IdRodzajuDokumentu, IdDefinicjiPlatnosci = @IdDefinicjiPlatnosci, IdPodmiotu = @IdPodmiotu, IdKasy = @IdKasy, IdOperatora = @IdOperatora, IdOperatoraSys = @IdOperatoraSys, IdZakupu = @IdZakupu, IdSprzedazy = @IdSprzedazy, IdVAT = @IdVAT, IdZAKUPKASA = @IdZAKUPKASA, IdSprzedazyKASA = @IdSprzedazyKASA, IdPowiazanegoPanelu = @IdPowiazanegoPanelu, IdPowiazanyPrzelew = @IdPowiazanyPrzelew, IdPowiazanyPrzelewDefinicja = @IdPowiazanyPrzelewPlatnosc, IdDokumentuEE = @IdDokumentuEE, Wartosc = @Wartosc, WalutaDokumentu = @WalutaDokumentu, NazwaContrahenta = @NazwaContrahenta, data = @data, Symbol = @Symbol, IdFormyPlatnosci = @IdFormyPlatnosci, CzyEksport = @CzyEksport, CzyKorekta = @CzyKorekta WHERE (Id = @Original_Id)";
             m_Adapter.UpdateCommand = new SqlCommand(strSqlCommand, m_Connection);
             m_Adapter.UpdateCommand.Parameters.Add("@Id", System.Data.SqlDbType.Int, 4, "Id");
+            m_Adapter.UpdateCommand.Parameters.Add("@Original_Id", System.Data.SqlDbType.Int, 4, "Id").SourceVersion = DataRowVersion.Original;
             m_Adapter.UpdateCommand.Parameters.Add("@NrDokumentu", System.Data.SqlDbType.VarChar, 50, "NrDokumentu");
             m_Adapter.UpdateCommand.Parameters.Add("@DataSys", System.Data.SqlDbType.DateTime, 8, "DataSys");
             m_Adapter.UpdateCommand.Parameters.Add("@data", System.Data.SqlDbType.DateTime, 8, "Data");
             m_Adapter.UpdateCommand.Parameters.Add("@IdRodzajuDokumentu", System.Data.SqlDbType.Int, 4, "IdRodzajuDokumentu");
+            m_Adapter.UpdateCommand.Parameters.Add("@IdDefinicjiPlatnosci", System.Data.SqlDbType.Int, 4, "IdDefinicjiPlatnosci");
             m_Adapter.UpdateCommand.Parameters.Add("@IdPodmiotu", System.Data.SqlDbType.Int, 4, "IdPodmiotu");
             m_Adapter.UpdateCommand.Parameters.Add("@IdKasy", System.Data.SqlDbType.Int, 4, "IdKasy");
+            m_Adapter.UpdateCommand.Parameters.Add("@IdOperatora", System.Data.SqlDbType.Int, 4, "IdOperatora");
             m_Adapter.UpdateCommand.Parameters.Add("@IdOperatorasys", System.Data.SqlDbType.Int, 4, "IdOperatorasys");
             m_Adapter.UpdateCommand.Parameters.Add("@IdZakupu", System.Data.SqlDbType.Int, 4, "IdZakupu");
             m_Adapter.UpdateCommand.Parameters.Add("@IdSprzedazy", System.Data.SqlDbType.Int, 4, "IdSprzedazy");
+            m_Adapter.UpdateCommand.Parameters.Add("@IdVAT", System.Data.SqlDbType.Int, 4, "IdVAT");
             m_Adapter.UpdateCommand.Parameters.Add("@IdZAKUPKASA", System.Data.SqlDbType.Int, 4, "IdZAKUPKASA");
             m_Adapter.UpdateCommand.Parameters.Add("@IdSprzedazyKASA", System.Data.SqlDbType.Int, 4, "IdSprzedazyKASA");
             m_Adapter.UpdateCommand.Parameters.Add("@IdPowiazanegoPanelu", System.Data.SqlDbType.Int, 4, "IdPowiazanegoPanelu");
@@ -49,6 +53,7 @@ namespace DatabaseLibraries
             m_Adapter.UpdateCommand.Parameters.Add("@IdFormyPlatnosci", System.Data.SqlDbType.Int, 4, "IdFormyPlatnosci");
             m_Adapter.UpdateCommand.Parameters.Add("@CzyEksport", System.Data.SqlDbType.Bit, 1, "CzyEksport");
             m_Adapter.UpdateCommand.Parameters.Add("@CzyKorekta", System.Data.SqlDbType.Bit, 1, "CzyKorekta");
+            m_Adapter.UpdateCommand.Parameters.Add("@Symbol", System.Data.SqlDbType.Int, 4, "Symbol");
             m_Adapter.UpdateCommand.Parameters.Add("@IdOperator", System.Data.SqlDbType.Int, 4, "IdOperator");
             m_Adapter.UpdateCommand.CommandTimeout = m_Command.CommandTimeout;
 
@@ -60,11 +65,13 @@ namespace DatabaseLibraries
             m_Adapter.InsertCommand.Parameters.Add("@DataSys", System.Data.SqlDbType.DateTime, 8, "DataSys");
             m_Adapter.InsertCommand.Parameters.Add("@data", System.Data.SqlDbType.DateTime, 8, "Data");
             m_Adapter.InsertCommand.Parameters.Add("@IdRodzajuDokumentu", System.Data.SqlDbType.Int, 4, "IdRodzajuDokumentu");
+            m_Adapter.InsertCommand.Parameters.Add("@IdDefinicjiPlatnosci", System.Data.SqlDbType.Int, 4, "IdDefinicjiPlatnosci");
             m_Adapter.InsertCommand.Parameters.Add("@IdPodmiotu", System.Data.SqlDbType.Int, 4, "IdPodmiotu");
             m_Adapter.InsertCommand.Parameters.Add("@IdKasy", System.Data.SqlDbType.Int, 4, "IdKasy");
             m_Adapter.InsertCommand.Parameters.Add("@IdOperatorasys", System.Data.SqlDbType.Int, 4, "IdOperatorasys");
             m_Adapter.InsertCommand.Parameters.Add("@IdZakupu", System.Data.SqlDbType.Int, 4, "IdZakupu");
             m_Adapter.InsertCommand.Parameters.Add("@IdSprzedazy", System.Data.SqlDbType.Int, 4, "IdSprzedazy");
+            m_Adapter.InsertCommand.Parameters.Add("@IdVAT", System.Data.SqlDbType.Int, 4, "IdVAT");
             m_Adapter.InsertCommand.Parameters.Add("@IdZAKUPKASA", System.Data.SqlDbType.Int, 4, "IdZAKUPKASA");
             m_Adapter.InsertCommand.Parameters.Add("@IdSprzedazyKASA", System.Data.SqlDbType.Int, 4, "IdSprzedazyKASA");
             m_Adapter.InsertCommand.Parameters.Add("@IdPowiazanegoPanelu", System.Data.SqlDbType.Int, 4, "IdPowiazanegoPanelu");
@@ -77,6 +84,7 @@ namespace DatabaseLibraries
             m_Adapter.InsertCommand.Parameters.Add("@IdFormyPlatnosci", System.Data.SqlDbType.Int, 4, "IdFormyPlatnosci");
             m_Adapter.InsertCommand.Parameters.Add("@CzyEksport", System.Data.SqlDbType.Bit, 1, "CzyEksport");
             m_Adapter.InsertCommand.Parameters.Add("@CzyKorekta", System.Data.SqlDbType.Bit, 1, "CzyKorekta");
+            m_Adapter.InsertCommand.Parameters.Add("@Symbol", System.Data.SqlDbType.Int, 4, "Symbol");
 
             m_Adapter.InsertCommand.CommandTimeout = m_Command.CommandTimeout;
         }

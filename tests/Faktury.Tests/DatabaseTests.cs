@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
+using System.Reflection;
 using CommonClasses;
 using CommonClasses.Enums;
 using DatabaseLibraries;
@@ -328,6 +329,25 @@ namespace Faktury.Tests
 				Assert.Equal(7, zamowienie["IdJednostki"]);
 				Assert.Equal(DBNull.Value, zamowienie["IdSposobuPlatnosci"]);
 			}
+		}
+
+		[Fact]
+		public void CashInAndOutDocuments_SaveAChangedRowAndANewOne()
+		{
+			CreateDatabase("FakturyKasaTests");
+			Scalar("INSERT INTO DOKUMEN (NrDokumentu) VALUES ('KP/1')");
+			foreach (CBDBase kasa in new CBDBase[] { new CBDDokumentKP(), new CBDDokumentKW() })
+			{
+				var dokumenty = new DataTable();
+				using (var c = CBDPolaczenie.GetNewConnection())
+					new SqlDataAdapter("SELECT * FROM DOKUMEN ORDER BY Id", c).Fill(dokumenty);
+				dokumenty.Rows[0]["NrDokumentu"] = kasa.GetType().Name;
+				dokumenty.Rows.Add(dokumenty.NewRow());
+				((SqlDataAdapter)typeof(CBDBase).GetProperty("Adapter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(kasa)).Update(dokumenty);
+				Assert.Equal(kasa.GetType().Name, Scalar("SELECT NrDokumentu FROM DOKUMEN WHERE Id = 1"));
+				kasa.Dispose();
+			}
+			Assert.Equal(3, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM DOKUMEN")));
 		}
 
 		[Fact]
