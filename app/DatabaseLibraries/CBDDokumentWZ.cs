@@ -536,9 +536,9 @@ namespace DatabaseLibraries
 			{
 				OpenConnection();
 
-				// idWZ is argument 0 and the flag is argument 1, written as 1 or 0. Their place in
-				// the query is set by the resource text.
-				string zapytanie = string.Format(Tekst.A_CBD_51__UPDATE_DB_Dokumenty_WZ_SET_Wydruk_cmWydrukowany_0___WHERE_ID___1, idWZ, wydrukowany ? 1 : 0);
+				// The flag is argument 0, written as 1 or 0, and idWZ is argument 1, as the resource
+				// text places them.
+				string zapytanie = string.Format(Tekst.A_CBD_51__UPDATE_DB_Dokumenty_WZ_SET_Wydruk_cmWydrukowany_0___WHERE_ID___1, wydrukowany ? 1 : 0, idWZ);
 				m_Command.CommandText = zapytanie;
 				m_Command.ExecuteNonQuery();
 			}
