@@ -42,5 +42,17 @@ namespace Faktury.Tests
 			pozycja.Ilosc( 2m, "m³" );
 			Assert.Equal( "m³", pozycja.InvoicedQuantity.unitCode );
 		}
+
+		[Fact]
+		public void Nip_goes_to_the_endpoint_under_the_polish_vat_scheme()
+		{
+			var sprzedawca = new F.PartyType();
+			sprzedawca.Nip( "1234563218" );
+			Assert.Equal( "9945", sprzedawca.EndpointID.schemeID );
+
+			var nabywca = new Dalbeno.Pef.FakturaKorekta_2_7.PartyType();
+			nabywca.Nip( "1234563218" );
+			Assert.Equal( "9945", nabywca.EndpointID.schemeID );
+		}
 	}
 }

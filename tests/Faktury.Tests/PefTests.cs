@@ -27,7 +27,7 @@ namespace Faktury.Tests
 
 		static F.PartyType Party( string nip, string nazwa ) => new F.PartyType
 		{
-			EndpointID = new F.EndpointIDType { schemeID = "9948", Value = nip },
+			EndpointID = new F.EndpointIDType { schemeID = "9945", Value = nip },
 			PartyName = new List<F.PartyNameType> { new F.PartyNameType { Name = new F.NameType1 { Value = nazwa } } },
 			PartyTaxScheme = new List<F.PartyTaxSchemeType> { new F.PartyTaxSchemeType { CompanyID = new F.CompanyIDType { Value = "PL" + nip }, TaxScheme = new F.TaxSchemeType { ID = new F.IDType { Value = "VAT" } } } },
 		};
@@ -70,7 +70,7 @@ namespace Faktury.Tests
 
 			var odczytana = Deserialize<F.InvoiceType>( xml );
 			Assert.Equal( "PL5260250274", odczytana.AccountingCustomerParty.Party.PartyTaxScheme[0].CompanyID.Value );
-			Assert.Equal( "9948", odczytana.AccountingSupplierParty.Party.EndpointID.schemeID );
+			Assert.Equal( "9945", odczytana.AccountingSupplierParty.Party.EndpointID.schemeID );
 			Assert.Equal( 100.50m, odczytana.InvoiceLine.Single().LineExtensionAmount.Value );
 			Assert.Equal( 23m, odczytana.InvoiceLine[0].Item.ClassifiedTaxCategory[0].Percent.Value );
 			Assert.Equal( new DateTime( 2024, 5, 1 ), odczytana.IssueDate.Value );

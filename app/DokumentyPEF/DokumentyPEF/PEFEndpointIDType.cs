@@ -5,6 +5,6 @@ namespace DokumentyPEF
     /// </summary>
     public static class PEFEndpointIDType
     {
-        public const string NIP = "9948";
+        public const string NIP = "9945";
     }
 }

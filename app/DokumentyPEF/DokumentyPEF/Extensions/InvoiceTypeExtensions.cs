@@ -119,7 +119,7 @@ namespace DokumentyPEF.Extensions
             var temp = party.PelnyNip();
             return temp.Substring(2, temp.Length - 2);
         }
-        public static void Nip(this PartyType party, String nip) => party.EndpointID = new EndpointIDType() { schemeID = "9948", Value = nip };
+        public static void Nip(this PartyType party, String nip) => party.EndpointID = new EndpointIDType() { schemeID = "9945", Value = nip };
 
         public static String NipKraj(this PartyType party) => party.PelnyNip().Substring(0, 2);
 
