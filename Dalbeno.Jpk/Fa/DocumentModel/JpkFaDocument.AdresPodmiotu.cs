@@ -13,13 +13,12 @@ namespace Dalbeno.Jpk.Fa.DocumentModel
     public partial class JpkFaDocument : JpkDocument<JpkFaktury, JPK>
     {
 		/// <summary>
-		/// Registers the schema fields of Podmiot1's identification and address. From Gmina on,
-		/// they run in the same order as the model list in ModelSchemaMapConfiguration.
+		/// Registers the schema fields of Podmiot1's identification and address. They run in the
+		/// same order as the model list in ModelSchemaMapConfiguration.
 		/// </summary>
 		protected override void ConfigureDocument(IConfigureSchemaMapper<JPK> config)
 		{
-			// REGON is the only identifier registered here, and the model list below has no
-			// matching Podmiot property.
+			// REGON is the only identifier registered here; it pairs with Podmiot.Regon below.
 			config.Property(t => t.Podmiot1.IdentyfikatorPodmiotu.REGON);
 			
 			config.Property(t => t.Podmiot1.AdresPodmiotu.Gmina);
@@ -46,10 +45,12 @@ namespace Dalbeno.Jpk.Fa.DocumentModel
 		}
 
 		/// <summary>
-		/// Lists the Podmiot.Adres properties that feed the export.
+		/// Lists the Podmiot REGON and Podmiot.Adres properties that feed the export.
 		/// </summary>
 		protected override void ModelSchemaMapConfiguration(IConfigureModelMapper<JpkFaktury> config)
 		{
+			config.Property(t => t.Podmiot.Regon);
+
 			config.Property(t => t.Podmiot.Adres.Gmina);
 
 			// A fixed value takes the place that KodKraju holds on the schema side, so the model
