@@ -43,7 +43,7 @@ namespace Dalbeno.Jpk.Fa3.DocumentModel
                 column.Name($"{nameof(JpkFa3Document.P_16)}");
                 column.Map(
                     (m => m.ForEach(x => x.Faktury)
-                        .Property(faktura => faktura.IsSplitPayment)),
+                        .Property(faktura => faktura.IsMetodaKasowa)),
                     (schema => schema.ForEach(x => x.Faktura)
                         .Property(faktura => faktura.P_16)));
             });
@@ -53,7 +53,7 @@ namespace Dalbeno.Jpk.Fa3.DocumentModel
                 column.Name($"{nameof(JpkFa3Document.P_17)}");
                 column.Map(
                     (m => m.ForEach(x => x.Faktury)
-                        .Property(faktura => faktura.IsSplitPayment)),
+                        .Property(faktura => faktura.IsSamofakturowanie)),
                     (schema => schema.ForEach(x => x.Faktura)
                         .Property(faktura => faktura.P_17)));
             });
@@ -63,7 +63,7 @@ namespace Dalbeno.Jpk.Fa3.DocumentModel
                 column.Name($"{nameof(JpkFa3Document.P_18)}");
                 column.Map(
                     (m => m.ForEach(x => x.Faktury)
-                        .Property(faktura => faktura.IsSplitPayment)),
+                        .Property(faktura => faktura.IsOdwrotneObciazenie)),
                     (schema => schema.ForEach(x => x.Faktura)
                         .Property(faktura => faktura.P_18)));
             });
@@ -83,7 +83,7 @@ namespace Dalbeno.Jpk.Fa3.DocumentModel
                 column.Name($"{nameof(JpkFa3Document.P_19)}");
                 column.Map(
                     m => m.ForEach(x => x.Faktury)
-                        .Property(faktura => faktura.IsSplitPayment),
+                        .Property(faktura => faktura.PodstawaZwolnieniaA != null || faktura.PodstawaZwolnieniaB != null || faktura.PodstawaZwolnieniaC != null),
                     schema => schema.ForEach(x => x.Faktura)
                         .Property(faktura => faktura.P_19));
             });
