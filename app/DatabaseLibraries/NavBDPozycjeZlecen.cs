@@ -236,7 +236,7 @@ namespace DatabaseLibraries {
             }
             if (filtr.StatusUzytkownik == BaseClasses.Enums.Filtr.Status.Aktywny)
             {
-                warunki += " AND BD.PozycjeZlecen.Uzytkownik = " + filtr.IdUzytkownika;
+                warunki += " AND BD.PozycjeZlecen.IDUzytkownika = " + filtr.IdUzytkownika;
             }
             // This part is always appended. With no filter active it is the whole condition.
             warunki += @" AND DeleteFlag IS NULL";

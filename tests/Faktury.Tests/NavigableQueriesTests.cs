@@ -55,6 +55,18 @@ namespace Faktury.Tests
 		}
 
 		[Fact]
+		public void OrderLines_FilteredByUser_CompareTheUsersId()
+		{
+			// Its table is schema-qualified, which the base class writes as one bracketed name, so
+			// only its query's filter is checked.
+			using (var pozycje = new NavBDPozycjeZlecen())
+			{
+				pozycje.SetFilter(new CFiltrZlecen { IdUzytkownika = 7, StatusUzytkownik = Filtr.Status.Aktywny });
+				Assert.Contains("BD.PozycjeZlecen.IDUzytkownika = 7", DataQuery(pozycje));
+			}
+		}
+
+		[Fact]
 		public void KsefSalesSynchronisationStatuses_FilterTheCompanyByAnSqlClientParameter()
 		{
 			DatabaseTests.CreateDatabase("FakturyKsefStatusTests");
