@@ -62,14 +62,16 @@ namespace DatabaseLibraries
         }
 
         /// <summary>
-        /// Resets every NumerTemporary to null, reads up to 100 unmarked rows, then marks the ones
-        /// that have a DormitorGuiId. Returns the C.IdGuid value of every row read.
+        /// Resets every NumerTemporary to null once no row is left unmarked, reads up to 100
+        /// unmarked rows, then marks the ones that have a DormitorGuiId, so the next call reads the
+        /// next ones. Returns the C.IdGuid value of every row read.
         /// </summary>
         public List<Guid> DajDokumentyDoPrzetworzenia()
         {
             this.PageSize = 100;
-            // This reset clears marks from earlier calls, so each call sees all rows again.
-            this.ExecuteQuery("Update " + this.TableName + " Set NumerTemporary=Null");
+            // The marks from earlier calls are cleared only when every row is marked, so a new
+            // round starts after the last batch.
+            this.ExecuteQuery("Update " + this.TableName + " Set NumerTemporary=Null Where Not Exists (Select 1 From " + this.TableName + " Where NumerTemporary is null)");
             this.SetPermanentUserFilter(" NumerTemporary is null");
             var dokumenty = this.FirstPage().Rows.OfType<DataRow>().ToList();
             var lstidDokumenty = dokumenty.Select(x => DataGettingHelper.ToInt(x[Columns.Identifier])).ToList();
