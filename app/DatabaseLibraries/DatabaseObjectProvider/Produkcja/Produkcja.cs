@@ -24,7 +24,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Produkcja
 		{
 			if (material.Composed)
 			{
-				var operacje = IteratorOperacjiProdukcji(material, ilosc);
+				var operacje = IteratorOperacjiProdukcji(material, idMagazynu, ilosc);
 				var wynik = operacje.OfType<ProdukcjaBrakTowaru>().ToList();
 				// The shortage list is returned so the caller can show the missing quantities.
 				if (wynik.Any()) return new ProdukcjaWynik { Success = false, Message = "nie można wyprodukować towaru - brak towaru", BrakiTowarow = wynik };
@@ -37,7 +37,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Produkcja
 		{
 			if (material.Composed)
 			{
-				var wynik = IteratorOperacjiProdukcji(material, ilosc);
+				var wynik = IteratorOperacjiProdukcji(material, idMagazynu, ilosc);
 				var brakujace = wynik.OfType<ProdukcjaBrakTowaru>().ToList();
 				if (brakujace.Any()) return new ProdukcjaWynik { Success = false, Message = "nie można wyprodukować towaru - brak towaru", BrakiTowarow = brakujace };
 				var towary = wynik.OfType<ProdukcjaTowaru>().Select(t => t.IdTowaru).Distinct().ToList();
@@ -132,7 +132,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Produkcja
 		/// sub-assemblies appear before the product that consumes them. Produkuj depends on this
 		/// order to split the list into documents.
 		/// </summary>
-		private static List<OperacjaProdukcji> IteratorOperacjiProdukcji(CMaterial material, decimal ilosc = 1, List<OperacjaProdukcji> wynik = null, Dictionary<int, decimal> podzialSkladnikowPierwszegoPoziomu = null)
+		private static List<OperacjaProdukcji> IteratorOperacjiProdukcji(CMaterial material, int idMagazynu, decimal ilosc = 1, List<OperacjaProdukcji> wynik = null, Dictionary<int, decimal> podzialSkladnikowPierwszegoPoziomu = null)
 		{
 			if (wynik == null) wynik = new List<OperacjaProdukcji>();
 			if (podzialSkladnikowPierwszegoPoziomu == null) podzialSkladnikowPierwszegoPoziomu = new Dictionary<int, decimal>();
@@ -142,9 +142,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Produkcja
 			{
 				MaterialHelper.WczytajSkladniki(material);
 			}
-			// Stock is read by component ids and today's date only; the warehouse id is not part
-			// of this query.
-			var stanTowaru = DatabaseLibraries.Helpers.RemanentMagazynu.DajStanSzczegolowyTowarow(null, material.Skladniki.Select(t => t.Material.Id).ToList(), DateTime.Today);
+			// Stock is read in the chosen warehouse, by component ids and today's date.
+			var stanTowaru = DatabaseLibraries.Helpers.RemanentMagazynu.DajStanSzczegolowyTowarow(idMagazynu, material.Skladniki.Select(t => t.Material.Id).ToList(), DateTime.Today);
 			foreach (var skladnik in material.Skladniki)
 			{
 				var stanTowaruPojedynczyTowar = stanTowaru.Where(t => t.ID == skladnik.Material.Id).ToList();
@@ -165,7 +164,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Produkcja
 						// Only the missing part of a composed component is produced; the rest is
 						// taken from stock. Example: need 10, stock 4, so 6 are built recursively.
 						var brakuje = zapotrzebowania - stan;
-						IteratorOperacjiProdukcji(skladnik.Material, brakuje, wynik, podzialSkladnikowPierwszegoPoziomu);
+						IteratorOperacjiProdukcji(skladnik.Material, idMagazynu, brakuje, wynik, podzialSkladnikowPierwszegoPoziomu);
 					}
 					else
 					{
