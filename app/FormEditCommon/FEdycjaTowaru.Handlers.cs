@@ -276,16 +276,15 @@ namespace FormEditCommon
                 decimal i = (decimal)o.TotalValue;
                 string ryp = o.GetValue("Typ").ToString();
 
-                // PR+, PZ+ and ZP+ add to the total, and PR-, PZ- and ZS+ subtract from it. Any
-                // other type leaves the total unchanged. ZP+ and ZS+ share a colour in the grid
-                // but move the total in opposite directions.
-                if (ryp == "PR+" || ryp == "PZ+" || ryp == "ZP+")
+                // PR+ and PZ+ add to the total, and PR-, PZ-, ZS+ and ZP+ subtract from it. Any
+                // other type leaves the total unchanged.
+                if (ryp == "PR+" || ryp == "PZ+")
                 {
                     // Rounding to 6 places on every row keeps the running total from collecting
                     // long decimal fractions.
                     i = Math.Round(i + Convert.ToDecimal(o.GetValue("WartoscOperacji")), 6);
                 }
-                else if (ryp == "PR-" || ryp == "PZ-" || ryp == "ZS+")
+                else if (ryp == "PR-" || ryp == "PZ-" || ryp == "ZS+" || ryp == "ZP+")
                 {
                     i = Math.Round(i - Convert.ToDecimal(o.GetValue("WartoscOperacji")), 6);
                 }

@@ -92,6 +92,25 @@ namespace Faktury.Tests
 		}
 
 		[Fact]
+		public void HistorySummary_TakesZpSalesOffLikeZsSales()
+		{
+			CCommonSettings.CurrentUserProfile = new UserProfile { Id = 1, Nazwa = "admin", Admin = true };
+			TestContainer.Register();
+			using (var form = new FEdycjaTowaru())
+			{
+				// The history grid's custom total over the operations' values.
+				var suma = Control<GridColumn>(form, "gridColumn15").Summary.Add(DevExpress.Data.SummaryItemType.Custom, "WartoscOperacji");
+				Control<DevExpress.XtraGrid.GridControl>(form, "gridControl2").DataSource = new List<BaseClasses.Database.PozycjaHistoriiTowaru>
+				{
+					new BaseClasses.Database.PozycjaHistoriiTowaru { Typ = "PZ+", Ilosc = 10, CenaNetto = 5m },
+					new BaseClasses.Database.PozycjaHistoriiTowaru { Typ = "ZS+", Ilosc = 2, CenaNetto = 5m },
+					new BaseClasses.Database.PozycjaHistoriiTowaru { Typ = "ZP+", Ilosc = 3, CenaNetto = 5m },
+				};
+				Assert.Equal(25m, suma.SummaryValue);
+			}
+		}
+
+		[Fact]
 		public void PricesOfOnePriceType_AreReadForTheGoods()
 		{
 			DatabaseTests.CreateDatabase("FakturyGoodsPricesTests");
