@@ -29,5 +29,22 @@ namespace Faktury.Tests
 			Assert.NotEmpty(modules);
 			Assert.All(modules, a => Assert.Contains(a.Guid, guids));
 		}
+
+		[Fact]
+		public void StockCountEditLink_OpensTheCountForWhoMayEditIt()
+		{
+			// A user who may edit counts but not delete them.
+			var profil = new BaseClasses.Administracja.UserProfile { Id = 2, Nazwa = "magazyn" };
+			profil.PluginAccessLevel["USUN_INWENTARYZACJE"] = BaseClasses.Administracja.AccessLevel.None;
+			BaseClasses.CCommonSettings.CurrentUserProfile = profil;
+			using (var tab = new FormMain.Tabs.Magazyn.FInwentaryzacja())
+			{
+				var link = (CommonControls.TortazoLinkLabelIcon)typeof(FormMain.Tabs.Magazyn.FInwentaryzacja).GetField("linkEdytujInwentaryzacje", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tab);
+				var click = (Delegate)typeof(CommonControls.TortazoLinkLabelIcon).GetField("onClick", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(link);
+				Assert.Equal("Więcej informacji / Poprawa", link.LinkText);
+				Assert.True(link.Enabled);
+				Assert.Equal("linkEdytujInwentaryzacje_LinkClicked", click.Method.Name);
+			}
+		}
 	}
 }

@@ -40,7 +40,7 @@ namespace FormMain.Tabs.Magazyn
 			// Each link is enabled by the same right that its handler checks again when clicked.
 			this.linkNowaInwentaryzacja.Enabled = BaseClasses.CCommonSettings.CurrentUserProfile.HasAccessTo("AKTUALIZACJA");
 			this.linkZakonczInwentaryzacje.Enabled = BaseClasses.CCommonSettings.CurrentUserProfile.HasAccessTo("EDYCJA");
-			this.linkEdytujInwentaryzacje.Enabled = BaseClasses.CCommonSettings.CurrentUserProfile.HasAccessTo("USUN_INWENTARYZACJE");
+			this.linkEdytujInwentaryzacje.Enabled = BaseClasses.CCommonSettings.CurrentUserProfile.HasAccessTo("EDYCJA");
 		}
 
 		private void linkDrukujRemanent_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -70,8 +70,7 @@ namespace FormMain.Tabs.Magazyn
 		}
 
 		/// <summary>
-		/// Deletion needs the USUN_INWENTARYZACJE right, checked here again even though the link is
-		/// already disabled without it. Nothing happens when no row is selected.
+		/// Deletion needs the USUN_INWENTARYZACJE right. Nothing happens when no row is selected.
 		/// </summary>
 		private void UsunInwentaryzacje()
 		{
@@ -482,7 +481,7 @@ namespace FormMain.Tabs.Magazyn
 			this.linkEdytujInwentaryzacje.Name = "linkEdytujInwentaryzacje";
 			this.linkEdytujInwentaryzacje.Size = new System.Drawing.Size(192, 30);
 			this.linkEdytujInwentaryzacje.TabIndex = 6;
-			this.linkEdytujInwentaryzacje.LinkClicked += this.linkUsunInwentaryzacje_LinkClicked;
+			this.linkEdytujInwentaryzacje.LinkClicked += this.linkEdytujInwentaryzacje_LinkClicked;
 			// linkZakonczInwentaryzacje
 			this.linkZakonczInwentaryzacje.Dock = DockStyle.Top;
 			this.linkZakonczInwentaryzacje.IconMargin = 0;
