@@ -19,11 +19,12 @@ namespace DatabaseLibraries
 		{
 			string warunek = string.Empty;
 			warunek += "WHERE";
+			warunek += "\n (" + base.TableName + ".Lokalizacja=@MagazynID";
 			base.SetUserParameter("@MagazynID", filtr.IdMagazynu);
 			if (filtr.StatusDatyOdDo == Status.Aktywny)
 			{
-				warunek += "\n";
-				warunek += "(";
+				warunek += "\n AND ";
+				warunek += base.TableName + ".DataWystawienia>=@DataOd AND " + base.TableName + ".DataWystawienia<@DataDo";
 				base.SetUserParameter("@DataOd", filtr.DataOd.Date);
 				// Adding a day makes the upper bound exclusive, so the whole of DataDo is covered.
 				// A DataDo on day D at 14:00 becomes midnight starting D+1.
@@ -31,24 +32,24 @@ namespace DatabaseLibraries
 			}
 			if (filtr.StatusPodmiot == Status.Aktywny)
 			{
-				warunek += "\n AND ";
+				warunek += "\n AND " + base.TableName + ".IDPodmiotu=@PodmiotID";
 				base.SetUserParameter("@PodmiotID", filtr.IdPodmiotu);
 			}
 			if (filtr.StatusKontrahent == Status.Aktywny)
 			{
-				warunek += "\n AND ";
+				warunek += "\n AND " + base.TableName + ".KontrahentID=@KontrahentID";
 				base.SetUserParameter("@KontrahentID", filtr.IdKontrahenta);
 			}
 			if (filtr.StatusWaluta == Status.Aktywny)
 			{
-				warunek += "\n AND ";
+				warunek += "\n AND " + base.TableName + ".InicjalWaluty=@InicjalWaluty";
 				base.SetUserParameter("@InicjalWaluty", filtr.SymbolWaluty);
 			}
 			warunek += "\n )";
 			warunek = warunek.Trim().Replace("WHERE\n (\n AND ", " WHERE");
 			if (warunek.StartsWith("WHERE"))
 			{
-				warunek = warunek.Substring(4);
+				warunek = warunek.Substring(5);
 			}
 			base.SetFilter(warunek);
 		}

@@ -55,6 +55,17 @@ namespace Faktury.Tests
 		}
 
 		[Fact]
+		public void WzDocumentIds_FilteredByWarehouseAndContractor_NameTheirColumns()
+		{
+			// Its table has none of the document's columns in the schema, so only its query text is checked.
+			using (var wz = new NavBDDokumentyWZID())
+			{
+				wz.SetFilter(new CFiltrMagazynu { IdMagazynu = 1, IdKontrahenta = 7, StatusKontrahent = Filtr.Status.Aktywny });
+				Assert.Contains("WHERE (\n (Magazyn.DokumentyUszczegolowienie.Lokalizacja=@MagazynID\n AND Magazyn.DokumentyUszczegolowienie.KontrahentID=@KontrahentID\n ))", DataQuery(wz));
+			}
+		}
+
+		[Fact]
 		public void KsefSalesSynchronisationStatuses_FilterTheCompanyByAnSqlClientParameter()
 		{
 			DatabaseTests.CreateDatabase("FakturyKsefStatusTests");
