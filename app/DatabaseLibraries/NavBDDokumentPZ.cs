@@ -230,7 +230,7 @@ namespace DatabaseLibraries
                 DateTime dataDo = filtr.DataDo.Date.AddDays( 1 );
                 
                 currentFilter += " AND " + TableName + ".DataPZ >= @dataOd";
-                currentFilter += " AND " + TableName + ".DataPZ <= @dataDo";
+                currentFilter += " AND " + TableName + ".DataPZ < @dataDo";
 
                 SetUserParameter( "@dataOd", dataOd );
                 SetUserParameter( "@dataDo", dataDo );
@@ -256,11 +256,11 @@ namespace DatabaseLibraries
             {
                 if ( filtr.Przypisanie == Filtr.StatusPrzypisania.Przypisany )
                 {
-                    currentFilter = currentFilter + " AND" + TableName + ".IDFKZ IS NOT NULL OR " + TableName + ".WPISPRZEZ IS NOT NULL OR " + TableName + ".IDZWR IS NOT NULL OR " + TableName + ".IDZWR IS NOT NULL OR " + TableName + ".IDFKS IS NOT NULL OR " + TableName + ".IDFKS IS NOT NULL OR " + TableName + ".IDWZ IS NOT NULL OR " + TableName + ".IDWZ IS NOT NULL";
+                    currentFilter = currentFilter + " AND (" + TableName + ".IDFKZ IS NOT NULL OR " + TableName + ".WPISPRZEZ IS NOT NULL OR " + TableName + ".IDZWR IS NOT NULL OR " + TableName + ".IDZWR IS NOT NULL OR " + TableName + ".IDFKS IS NOT NULL OR " + TableName + ".IDFKS IS NOT NULL OR " + TableName + ".IDWZ IS NOT NULL OR " + TableName + ".IDWZ IS NOT NULL)";
                 }
                 else if ( filtr.Przypisanie == Filtr.StatusPrzypisania.Nieprzypisany )
                 {
-                    currentFilter = currentFilter + " AND" + TableName + ".IDFKZ IS NULL AND " + TableName + ".WPISPRZEZ IS NULL AND " + TableName + ".IDZWR IS NULL AND " + TableName + ".IDZWR IS NULL AND " + TableName + ".IDFKS IS NULL AND " + TableName + ".IDFKS IS NULL AND " + TableName + ".IDWZ IS NULL AND " + TableName + ".IDWZ IS NULL";
+                    currentFilter = currentFilter + " AND " + TableName + ".IDFKZ IS NULL AND " + TableName + ".WPISPRZEZ IS NULL AND " + TableName + ".IDZWR IS NULL AND " + TableName + ".IDZWR IS NULL AND " + TableName + ".IDFKS IS NULL AND " + TableName + ".IDFKS IS NULL AND " + TableName + ".IDWZ IS NULL AND " + TableName + ".IDWZ IS NULL";
                 }
             }
 
@@ -272,9 +272,9 @@ namespace DatabaseLibraries
             // Rows with RACHNABYWCY set are never listed, whatever the other filter parts say.
             currentFilter += " AND " + TableName + ".RACHNABYWCY = 0";
 
-            currentFilter = currentFilter.Trim().Replace( "AND", " WHERE" );
+            currentFilter = currentFilter.Trim();
 
-            if ( currentFilter.StartsWith( " WHERE" ) )
+            if ( currentFilter.StartsWith( "AND " ) )
             {
                 currentFilter = currentFilter.Substring( 4 );
             }
