@@ -120,7 +120,7 @@ namespace DatabaseLibraries
                 // delete throws.
                 OpenConnection();
 
-                m_Command.CommandText = string.Format("DELETE FROM {0} WHERE DWZ_DWId={1}", TableName, idDokumentu);
+                m_Command.CommandText = string.Format("DELETE FROM WierszeDokumentuCyklicznego WHERE IDDokumentu={0}", idDokumentu);
                 m_Command.ExecuteNonQuery();
 
                 m_Command.CommandText = string.Format("DELETE FROM DokumentyCykliczne WHERE DOC_DOCId={0}", idDokumentu);

@@ -66,6 +66,19 @@ namespace Faktury.Tests
 		}
 
 		[Fact]
+		public void RecurringDocument_Deleted_TakesItsLinesAlong()
+		{
+			DatabaseTests.CreateDatabase("FakturyRecurringDeleteTests");
+			DatabaseTests.Scalar("INSERT INTO DokumentyCykliczne (DOC_DOCId) VALUES (1), (2); INSERT INTO WierszeDokumentuCyklicznego (IDDokumentu, Nazwa) VALUES (1, 'Śruba'), (2, 'Nakrętka')");
+			using (var dokumenty = new NavBDDokumentyCykliczne())
+			{
+				dokumenty.UsunDokument(1);
+			}
+			Assert.Equal(2, DatabaseTests.Scalar("SELECT MIN(DOC_DOCId) FROM DokumentyCykliczne"));
+			Assert.Equal("Nakrętka", DatabaseTests.Scalar("SELECT MIN(Nazwa) FROM WierszeDokumentuCyklicznego"));
+		}
+
+		[Fact]
 		public void KsefSalesSynchronisationStatuses_FilterTheCompanyByAnSqlClientParameter()
 		{
 			DatabaseTests.CreateDatabase("FakturyKsefStatusTests");
