@@ -22,6 +22,7 @@ namespace DatabaseLibraries
             // Cancelled documents are always excluded. Since this condition comes first, the
             // string never starts empty.
             filterString += "MagzSysDataAnulowania IS NULL";
+            filterString += ";MagzSysMagazyn_IdCentrumUzytkownika = @IdMagazynu";
             this.SetUserParameter("@IdMagazynu", filtr.IdMagazynu);
             
             if (filtr.StatusDatyOdDo == Status.Aktywny)
@@ -50,8 +51,8 @@ namespace DatabaseLibraries
                 filterString += ";MagzSysWaluta_Symbol = @Waluta";
                 this.SetUserParameter("@Waluta", filtr.SymbolWaluty);
             }
-            filterString += ";MagzSysDokumentRodzaj_Typ = \"PW\"";          
-            filterString = filterString.Trim().Replace(";;", ";");
+            filterString += ";MagzSysDokumentRodzaj_Typ = 'PW'";          
+            filterString = filterString.Trim().Replace(";", " AND ");
             if (filterString.StartsWith(";"))
                 filterString = filterString.Substring(4);
             this.SetFilter(filterString);

@@ -21,6 +21,7 @@ namespace DatabaseLibraries
             string filterString = string.Empty;
             // Cancelled documents are always excluded, and this condition starts the string.
             filterString += "MagzSysDataAnulowania IS NULL";
+            filterString += ";MagzSysMagazyn_IdCentrumUzytkownika = @IdMagazynu";
             this.SetUserParameter("@IdMagazynu", filtr.IdMagazynu);
             
             if (filtr.StatusDatyOdDo == Status.Aktywny)
@@ -49,8 +50,8 @@ namespace DatabaseLibraries
                 filterString += ";MagzSysWaluta_Symbol = @Waluta";
                 this.SetUserParameter("@Waluta", filtr.SymbolWaluty);
             }
-            filterString += ";MagzSysDokumentRodzaj_Typ = \"PZ\"";          
-            filterString = filterString.Trim().Replace(";;", ";");
+            filterString += ";MagzSysDokumentRodzaj_Typ = 'PZ'";          
+            filterString = filterString.Trim().Replace(";", " AND ");
             if (filterString.StartsWith(";"))
                 filterString = filterString.Substring(4);
             this.SetFilter(filterString);

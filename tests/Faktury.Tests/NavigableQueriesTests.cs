@@ -55,6 +55,31 @@ namespace Faktury.Tests
 		}
 
 		[Fact]
+		public void WarehouseDocumentIds_KeepToTheFiltersWarehouse()
+		{
+			DatabaseTests.CreateDatabase("FakturyWarehouseDocumentIdsTests");
+			DatabaseTests.Scalar("INSERT INTO DokumentyMagazynowe (NumerOdwolujacy, MagzSysDokumentRodzaj_Typ, MagzSysDataDokumentu, MagzSysMagazyn_IdCentrumUzytkownika) VALUES"
+				+ " (1, 'RW', '2026-03-05', 1), (2, 'RW', '2026-03-05', 2), (3, 'PW', '2026-03-05', 1), (4, 'PZ', '2026-03-05', 1), (5, 'PZ', '2026-03-05', 2)");
+			var filtr = new CFiltrMagazynu { IdMagazynu = 1, StatusDatyOdDo = Filtr.Status.Aktywny, DataOd = new DateTime(2026, 3, 1), DataDo = new DateTime(2026, 3, 31) };
+
+			using (var rw = new NavBDDokumentyRWID { PageSize = int.MaxValue })
+			{
+				rw.SetFilter(filtr);
+				Assert.Equal(1, Assert.Single(rw.FirstPage().Rows.Cast<DataRow>())["NumerOdwolujacy"]);
+			}
+			using (var pw = new NavBDDokumentyPWID { PageSize = int.MaxValue })
+			{
+				pw.SetFilter(filtr);
+				Assert.Equal(3, Assert.Single(pw.FirstPage().Rows.Cast<DataRow>())["NumerOdwolujacy"]);
+			}
+			using (var pz = new NavBDDokumentyPZID { PageSize = int.MaxValue })
+			{
+				pz.SetFilter(filtr);
+				Assert.Equal(4, Assert.Single(pz.FirstPage().Rows.Cast<DataRow>())["NumerOdwolujacy"]);
+			}
+		}
+
+		[Fact]
 		public void WzDocumentIds_FilteredByWarehouseAndContractor_NameTheirColumns()
 		{
 			// Its table has none of the document's columns in the schema, so only its query text is checked.
