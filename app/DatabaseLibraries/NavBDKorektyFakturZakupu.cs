@@ -92,8 +92,8 @@ namespace DatabaseLibraries
             AddColumn("guid_wybranego_dokumentu", SqlDbType.UniqueIdentifier);
 
             // The expression turns a NULL uwagi into an empty string before the cast.
-            AddColumn("szczegoly_pelne", "CAST(ISNULL(uwagi, '') AS VARCHAR(MAX))", SqlDbType.Bit, true, null, "DalbeNo.Ustawienia.RozniceKorekty", false);
-            AddJoinCondition("INNER JOIN", false);
+            AddColumn("szczegoly_pelne", "CAST(ISNULL(Korekty_faktur_zakupu.uwagi, '') AS VARCHAR(MAX))", SqlDbType.Bit, true, null, "DalbeNo.Ustawienia.RozniceKorekty", false);
+            AddJoinCondition("LEFT JOIN Kontrahenci ON Korekty_faktur_zakupu.Id_kontrahenta = Kontrahenci.IDKontrahenta", false);
             AddJoinCondition("INNER JOIN Korekty_faktur_info ON Korekty_faktur_zakupu.dokument_id = Korekty_faktur_info.dokument_id", false);
         }
 
@@ -124,8 +124,8 @@ namespace DatabaseLibraries
 
         /// <summary>
         /// Builds the WHERE fragment for the list. Each optional clause starts with " AND ", the
-        /// date clause opens "((", and one ")" is appended at the end. The cleanup below removes
-        /// the dangling ANDs.
+        /// date clause opens "((", and when it does one ")" is appended at the end. The cleanup
+        /// below removes the dangling ANDs.
         /// </summary>
         public void SetFilter(CFiltrFaktur filtr)
         {
@@ -140,7 +140,7 @@ namespace DatabaseLibraries
                 if (filtr.WyborWedlugDaty == DataRejestruVAT.DataSprzedazy)
                 {
                     wyrazenie += "((data_dostawy >= @data_od";
-                    wyrazenie += " AND data_dostawy <= @data_do)";
+                    wyrazenie += " AND data_dostawy < @data_do)";
 
                     SetUserParameter("@data_od", filtr.DataOd.Date);
                     // The upper bound is midnight after DataDo, so the whole last day is included.
@@ -150,7 +150,7 @@ namespace DatabaseLibraries
                 else if (filtr.WyborWedlugDaty == DataRejestruVAT.DataWystawienia)
                 {
                     wyrazenie += "((DataRejestruVAT >= @data_od";
-                    wyrazenie += " AND DataRejestruVAT <= @data_do)";
+                    wyrazenie += " AND DataRejestruVAT < @data_do)";
 
                     SetUserParameter("@data_od", filtr.DataOd.Date);
                     SetUserParameter("@data_do", filtr.DataDo.Date.AddDays(1));
@@ -178,7 +178,7 @@ namespace DatabaseLibraries
 
             if (filtr.StatusKontrahent == Filtr.Status.Aktywny)
             {
-                wyrazenie += " AND Id_kontrahenta = " + filtr.IdKontrahenta;
+                wyrazenie += " AND Korekty_faktur_zakupu.Id_kontrahenta = " + filtr.IdKontrahenta;
             }
 
             if (filtr.StatusKontrahentPanstwo == Filtr.Status.Aktywny)
@@ -216,11 +216,14 @@ namespace DatabaseLibraries
                 }
             }
 
-            wyrazenie += @")";
+            if (wyrazenie.StartsWith("(("))
+            {
+                wyrazenie += @")";
+            }
 
             // The Replace removes an AND left directly before the closing parenthesis. A leading
-            // "AND " is four characters, so Substring(4) drops it. For example, " AND x = 1)"
-            // becomes "x = 1)".
+            // "AND " is four characters, so Substring(4) drops it. For example, " AND x = 1"
+            // becomes "x = 1".
             wyrazenie = wyrazenie.Trim().Replace("AND )", ")");
 
             if (wyrazenie.StartsWith("AND"))

@@ -104,6 +104,23 @@ namespace Faktury.Tests
 		}
 
 		[Fact]
+		public void PurchaseCorrections_ListByContractorDateOrCountry()
+		{
+			DatabaseTests.CreateDatabase("FakturyPurchaseCorrectionsTests");
+			DatabaseTests.Scalar("INSERT INTO Korekty_faktur_zakupu (dokument_id, Id_kontrahenta, DataRejestruVAT) VALUES (1, 7, '2026-03-31'), (2, 8, '2026-04-01');"
+				+ "INSERT INTO Korekty_faktur_info (dokument_id) VALUES (1), (2); INSERT INTO Kontrahenci (IDKontrahenta, Panstwo) VALUES (7, 'PL'), (8, 'DE')");
+			using (var korekty = new NavBDKorektyFakturZakupu { PageSize = 100 })
+			{
+				korekty.SetFilter(new CFiltrFaktur { IdKontrahenta = 7, StatusKontrahent = Filtr.Status.Aktywny });
+				Assert.Equal(1, Assert.Single(korekty.FirstPage().Rows.Cast<DataRow>())["dokument_id"]);
+				korekty.SetFilter(new CFiltrFaktur { StatusDatyOdDo = Filtr.Status.Aktywny, DataOd = new DateTime(2026, 3, 1), DataDo = new DateTime(2026, 3, 31) });
+				Assert.Equal(1, Assert.Single(korekty.FirstPage().Rows.Cast<DataRow>())["dokument_id"]);
+				korekty.SetFilter(new CFiltrFaktur { KontrahentPanstwo = "DE", StatusKontrahentPanstwo = Filtr.Status.Aktywny });
+				Assert.Equal(2, Assert.Single(korekty.FirstPage().Rows.Cast<DataRow>())["dokument_id"]);
+			}
+		}
+
+		[Fact]
 		public void KsefSalesSynchronisationStatuses_FilterTheCompanyByAnSqlClientParameter()
 		{
 			DatabaseTests.CreateDatabase("FakturyKsefStatusTests");
