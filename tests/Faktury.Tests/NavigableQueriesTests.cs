@@ -67,6 +67,72 @@ namespace Faktury.Tests
 		}
 
 		[Fact]
+		public void WarehouseDocumentIds_KeepToTheFiltersWarehouse()
+		{
+			DatabaseTests.CreateDatabase("FakturyWarehouseDocumentIdsTests");
+			DatabaseTests.Scalar("INSERT INTO DokumentyMagazynowe (NumerOdwolujacy, MagzSysDokumentRodzaj_Typ, MagzSysDataDokumentu, MagzSysMagazyn_IdCentrumUzytkownika) VALUES"
+				+ " (1, 'RW', '2026-03-05', 1), (2, 'RW', '2026-03-05', 2), (3, 'PW', '2026-03-05', 1), (4, 'PZ', '2026-03-05', 1), (5, 'PZ', '2026-03-05', 2)");
+			var filtr = new CFiltrMagazynu { IdMagazynu = 1, StatusDatyOdDo = Filtr.Status.Aktywny, DataOd = new DateTime(2026, 3, 1), DataDo = new DateTime(2026, 3, 31) };
+
+			using (var rw = new NavBDDokumentyRWID { PageSize = int.MaxValue })
+			{
+				rw.SetFilter(filtr);
+				Assert.Equal(1, Assert.Single(rw.FirstPage().Rows.Cast<DataRow>())["NumerOdwolujacy"]);
+			}
+			using (var pw = new NavBDDokumentyPWID { PageSize = int.MaxValue })
+			{
+				pw.SetFilter(filtr);
+				Assert.Equal(3, Assert.Single(pw.FirstPage().Rows.Cast<DataRow>())["NumerOdwolujacy"]);
+			}
+			using (var pz = new NavBDDokumentyPZID { PageSize = int.MaxValue })
+			{
+				pz.SetFilter(filtr);
+				Assert.Equal(4, Assert.Single(pz.FirstPage().Rows.Cast<DataRow>())["NumerOdwolujacy"]);
+			}
+		}
+
+		[Fact]
+		public void WzDocumentIds_FilteredByWarehouseAndContractor_NameTheirColumns()
+		{
+			// Its table has none of the document's columns in the schema, so only its query text is checked.
+			using (var wz = new NavBDDokumentyWZID())
+			{
+				wz.SetFilter(new CFiltrMagazynu { IdMagazynu = 1, IdKontrahenta = 7, StatusKontrahent = Filtr.Status.Aktywny });
+				Assert.Contains("WHERE (\n (Magazyn.DokumentyUszczegolowienie.Lokalizacja=@MagazynID\n AND Magazyn.DokumentyUszczegolowienie.KontrahentID=@KontrahentID\n ))", DataQuery(wz));
+			}
+		}
+
+		[Fact]
+		public void RecurringDocument_Deleted_TakesItsLinesAlong()
+		{
+			DatabaseTests.CreateDatabase("FakturyRecurringDeleteTests");
+			DatabaseTests.Scalar("INSERT INTO DokumentyCykliczne (DOC_DOCId) VALUES (1), (2); INSERT INTO WierszeDokumentuCyklicznego (IDDokumentu, Nazwa) VALUES (1, 'Śruba'), (2, 'Nakrętka')");
+			using (var dokumenty = new NavBDDokumentyCykliczne())
+			{
+				dokumenty.UsunDokument(1);
+			}
+			Assert.Equal(2, DatabaseTests.Scalar("SELECT MIN(DOC_DOCId) FROM DokumentyCykliczne"));
+			Assert.Equal("Nakrętka", DatabaseTests.Scalar("SELECT MIN(Nazwa) FROM WierszeDokumentuCyklicznego"));
+		}
+
+		[Fact]
+		public void PurchaseCorrections_ListByContractorDateOrCountry()
+		{
+			DatabaseTests.CreateDatabase("FakturyPurchaseCorrectionsTests");
+			DatabaseTests.Scalar("INSERT INTO Korekty_faktur_zakupu (dokument_id, Id_kontrahenta, DataRejestruVAT) VALUES (1, 7, '2026-03-31'), (2, 8, '2026-04-01');"
+				+ "INSERT INTO Korekty_faktur_info (dokument_id) VALUES (1), (2); INSERT INTO Kontrahenci (IDKontrahenta, Panstwo) VALUES (7, 'PL'), (8, 'DE')");
+			using (var korekty = new NavBDKorektyFakturZakupu { PageSize = 100 })
+			{
+				korekty.SetFilter(new CFiltrFaktur { IdKontrahenta = 7, StatusKontrahent = Filtr.Status.Aktywny });
+				Assert.Equal(1, Assert.Single(korekty.FirstPage().Rows.Cast<DataRow>())["dokument_id"]);
+				korekty.SetFilter(new CFiltrFaktur { StatusDatyOdDo = Filtr.Status.Aktywny, DataOd = new DateTime(2026, 3, 1), DataDo = new DateTime(2026, 3, 31) });
+				Assert.Equal(1, Assert.Single(korekty.FirstPage().Rows.Cast<DataRow>())["dokument_id"]);
+				korekty.SetFilter(new CFiltrFaktur { KontrahentPanstwo = "DE", StatusKontrahentPanstwo = Filtr.Status.Aktywny });
+				Assert.Equal(2, Assert.Single(korekty.FirstPage().Rows.Cast<DataRow>())["dokument_id"]);
+			}
+		}
+
+		[Fact]
 		public void KsefSalesSynchronisationStatuses_FilterTheCompanyByAnSqlClientParameter()
 		{
 			DatabaseTests.CreateDatabase("FakturyKsefStatusTests");
