@@ -30,6 +30,16 @@ namespace DatabaseLibraries
             AddColumn("CenaNettoWaluta", SqlDbType.Decimal, false, null, null);
             AddColumn("KursWaluty", SqlDbType.Decimal, false, null, null);
             AddColumn("CzyPozycja", SqlDbType.Bit, false, null, null);
+            // CenaTowaru keeps its kind, rate and markup in these, as in NavBDMaterialyCeny.
+            AddColumn("cen_lp", SqlDbType.Int, false, null, null);
+            AddColumn("cen_aktywny", SqlDbType.Bit, false, null, null);
+            AddColumn("cen_id_rc", SqlDbType.UniqueIdentifier, false, null, null);
+            AddColumn("cen_grupa", SqlDbType.NVarChar, false, null, null);
+            AddColumn("cen_rodzaj", SqlDbType.NVarChar, false, null, null);
+            AddColumn("cen_stawka_vat", SqlDbType.Int, false, null, null);
+            AddColumn("cen_narzut", SqlDbType.Decimal, false, null, null);
+            AddColumn("cen_marza", SqlDbType.Decimal, false, null, null);
+            AddColumn("cen_aktual", SqlDbType.Bit, false, null, null);
         }
 
         /// <summary>
