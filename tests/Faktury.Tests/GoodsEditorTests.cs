@@ -106,5 +106,25 @@ namespace Faktury.Tests
 			using (var ceny = new NavBDMaterialyCeny())
 				Assert.Single(ceny.DajCenyDoTowarow(new List<int> { 7 }, rodzaj).Rows);
 		}
+
+		[Fact]
+		public void PurchasePricesFromAnInvoice_StayWithTheirPriceTypes()
+		{
+			DatabaseTests.CreateDatabase("FakturyPurchasePricesTests");
+			var zakup = Guid.NewGuid();
+			var detal = Guid.NewGuid();
+			// The purchase price's row is stored first, the retail type comes first in the list.
+			DatabaseTests.Scalar("INSERT INTO RodzajeCen (Guid, OrdinalNumber, Nazwa, Aktywny) VALUES ('" + detal + "', 0, N'Detaliczna', 1), ('" + zakup + "', 1, N'Zakupu', 1);"
+				+ "INSERT INTO Ceny (IdTowaru, CenaNetto, cen_id_rc, cen_lp, cen_aktywny, cen_stawka_vat, CzyPozycja) VALUES (7, 80, '" + zakup + "', 1, 1, 23, 0), (7, 120, '" + detal + "', 0, 1, 23, 0)");
+			CCommonSettings.DomyslnyRodzajCenyZakupu = zakup;
+
+			var wiersz = new BaseClasses.CWierszWycenyFaktury { CenaNettoPoRabacie = 100m, CenaBruttoPoRabacie = 123m, VAT = 23 };
+			wiersz.NumeryId.IdMaterialu = 7;
+			DatabaseLibraries.DatabaseObjectProvider.Helpers.MagazynHelper.MagazynAktualizujCenyZakupu(new[] { wiersz }, null);
+
+			Assert.Equal(100m, Convert.ToDecimal(DatabaseTests.Scalar("SELECT CenaNetto FROM Ceny WHERE IdCeny = 1")));
+			Assert.Equal(120m, Convert.ToDecimal(DatabaseTests.Scalar("SELECT CenaNetto FROM Ceny WHERE IdCeny = 2")));
+			Assert.Equal(2, Convert.ToInt32(DatabaseTests.Scalar("SELECT COUNT(*) FROM Ceny")));
+		}
 	}
 }

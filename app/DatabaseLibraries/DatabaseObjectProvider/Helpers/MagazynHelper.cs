@@ -119,13 +119,17 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
                         var pozycjaWyceny = przyjecieWyceny.First(t => t.NumeryId.IdMaterialu == idTowaru);
                         DataTable dt = cenyTowarow.DajCenyDoTowarow(new List<int>() { idTowaru });
                         List<CenaTowaru> ceny = dt.Rows.OfType<DataRow>().Select(CenaTowaru.UtworzDokument).ToList();
-                        // Pads the table to one row per price kind; row i then holds the price for
-                        // kind i.
-                        DataTableHelper.WyrownajLiczbeWierszy(dt, rodzajeCen.Count);
+                        // Pads the table with one new row for each price kind the product has no
+                        // price of yet; the loaded rows stay as they are.
+                        int nowyWiersz = ceny.Count;
+                        DataTableHelper.WyrownajLiczbeWierszy(dt, nowyWiersz + rodzajeCen.Count(rc => ceny.All(c => c.GuidRodzajuCeny != rc.Guid)));
                         for (int i = 0; i < rodzajeCen.Count; i++)
                         {
                             var rc = rodzajeCen[i];
                             var cena = ceny.FirstOrDefault(c => c.GuidRodzajuCeny == rc.Guid);
+                            // A loaded price goes back to the row it was read from, a new one to
+                            // the next added row.
+                            var wiersz = dt.Rows[cena != null ? ceny.IndexOf(cena) : nowyWiersz++];
                             if (cena == null)
                             {
                                 // A missing price kind starts at zero with a fixed VAT rate of 23.
@@ -160,9 +164,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
                                 }
                                 cena.WyznaczNarzutIMarze(pozycjaWyceny.CenaNettoPoRabacie);
                             }
-                            // Row i need not hold the same kind it held when loaded, because rows
-                            // are written in price-kind order.
-                            cena.SaveToRow(dt.Rows[i]);
+                            cena.SaveToRow(wiersz);
                         }
                         cenyTowarow.UpdateData();
                     }
