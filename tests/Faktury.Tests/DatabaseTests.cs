@@ -391,5 +391,16 @@ namespace Faktury.Tests
 			Assert.Equal("FV/7/" + dzien + "/" + CNumeryDokumentow.WyznaczSumeKontrolna("FV/7/" + dzien + "/"),
 				CNumeryDokumentow.CreateFormattedNumber("FV/#/!#D/###SUM###", 7, opcje));
 		}
+
+		[Fact]
+		public void VatRateLabels_FindTheRatesTheyName()
+		{
+			var osiem = new BaseClasses.PozycjaStawkiVAT { StopaProcentowa = 8 };
+			var zwolniona = new BaseClasses.PozycjaStawkiVAT { StopaProcentowa = (int)BaseClasses.StawkiVAT.ZW };
+			var stawki = new[] { osiem, zwolniona };
+
+			Assert.Same(osiem, DatabaseLibraries.DatabaseObjectProvider.Helpers.StawkiVATHelper.Stawka(stawki, "8%"));
+			Assert.Same(zwolniona, DatabaseLibraries.DatabaseObjectProvider.Helpers.StawkiVATHelper.Stawka(stawki, "ZW"));
+		}
 	}
 }

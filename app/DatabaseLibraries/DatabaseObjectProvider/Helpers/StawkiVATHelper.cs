@@ -38,8 +38,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
         }
 
         /// <summary>
-        /// Each label maps to a fixed code between 250 and 255, not to the percentage it names. Any
-        /// other label, including null, reaches the default branch and throws ArgumentException.
+        /// A percentage label maps to the percentage it names, the empty, ZW and NP labels to their
+        /// StawkiVAT codes. Any other label, including null, reaches the default branch and throws
+        /// ArgumentException.
         /// </summary>
         public static PozycjaStawkiVAT Stawka(this IEnumerable<PozycjaStawkiVAT> stawki, string oznaczenieStawki)
         {
@@ -47,22 +48,22 @@ namespace DatabaseLibraries.DatabaseObjectProvider.Helpers
             switch (oznaczenieStawki)
             {
                 case "0%":
-                    stopaProcentowa = 255;
+                    stopaProcentowa = 0;
                     break;
                 case "5%":
-                    stopaProcentowa = 254;
+                    stopaProcentowa = 5;
                     break;
                 case "8%":
-                    stopaProcentowa = 253;
+                    stopaProcentowa = 8;
                     break;
                 case "":
                     stopaProcentowa = 252;
                     break;
                 case "ZW":
-                    stopaProcentowa = 251;
+                    stopaProcentowa = (int)StawkiVAT.ZW;
                     break;
                 case "NP":
-                    stopaProcentowa = 250;
+                    stopaProcentowa = (int)StawkiVAT.NP;
                     break;
                 default: throw new ArgumentException($"{oznaczenieStawki} nie jest prawidłową oznaczeniem stawki");
             }
