@@ -10,6 +10,7 @@ using CommonClasses;
 using CommonClasses.Enums;
 using DatabaseLibraries;
 using DatabaseLibraries.DatabaseObjectProvider.NumeryDokumentow;
+using DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow;
 using BaseClasses.Enums;
 using BaseClasses.Models;
 using Xunit;
@@ -330,6 +331,23 @@ namespace Faktury.Tests
 				Assert.Equal(7, zamowienie["IdJednostki"]);
 				Assert.Equal(DBNull.Value, zamowienie["IdSposobuPlatnosci"]);
 			}
+		}
+
+		[Fact]
+		public void GoodsOrder_WrittenToItsRowAndReadBack_KeepsItsContractorAndRecipient()
+		{
+			var zamowienia = new DataTable();
+			foreach (var kolumna in ("ID idp idk idodbiorcy idprac idflagi magazyn guid data tdostawy ddostawy nrdok formatnr globalnrost uwagi wartoscnetto wartoscbrutto walutakurs walutasymbol liczodzbrutto sprzedawcanazwa sprzedawcaadres sprzedawcanip nabywcanazwa nabywcaadres nabywcanip"
+				+ " przedstawicielnazwa przedstawicielemail przedstawicieltelefon WystawiajacyDokument OdbierajacyDokument wydrukowany wyslany WyslanyPoczta zamkniety kod KodSzablonuEtykiet stanrealiz opis szczegoly sqldodatkowe GuidLiniiNumeracji").Split(' '))
+				zamowienia.Columns.Add(kolumna, typeof(object));
+			DataRow row = zamowienia.Rows.Add();
+			row["ID"] = 1;
+
+			CZamowienieTowarow.WriteRow(new CZamowienieTowarow { IDKontrahenta = 5, IDOdbiorcy = 9 }, row);
+			var zamowienie = CZamowienieTowarow.UtworzDokument(row);
+
+			Assert.Equal(5, zamowienie.IDKontrahenta);
+			Assert.Equal(9, zamowienie.IDOdbiorcy);
 		}
 
 		[Fact]

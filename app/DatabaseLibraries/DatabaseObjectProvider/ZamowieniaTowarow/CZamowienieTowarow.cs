@@ -538,7 +538,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow
                     ID = DataGettingHelper.ToInt(row["ID"]),
                     IDPodmiotu = DataGettingHelper.ToInt(row["idp"]),
                     IDKontrahenta = DataGettingHelper.ToInt(row["idk"], 0),
-                    IDOdbiorcy = DataGettingHelper.ToNullableInt(row["IDK"]),
+                    IDOdbiorcy = DataGettingHelper.ToNullableInt(row["idodbiorcy"]),
                     IDPracownika = DataGettingHelper.ToNullableInt(row["idprac"]),
                     IDFlagi = DataGettingHelper.ToNullableInt(row["idflagi"]),
                     IDMagazynu = DataGettingHelper.ToInt(row["magazyn"]),
@@ -620,7 +620,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.ZamowieniaTowarow
             row["idk"] = zamowienieTowarow.IDKontrahenta;
             // IDOdbiorcy goes through ToNullableDatabase so that a null value becomes an empty
             // database value instead of a boxed null.
-            row["IDK"] = DataGettingHelper.ToNullableDatabase(zamowienieTowarow.IDOdbiorcy);
+            row["idodbiorcy"] = DataGettingHelper.ToNullableDatabase(zamowienieTowarow.IDOdbiorcy);
             // The cast to object is needed because ?? cannot mix int with DBNull. When the value
             // is null, the column gets DBNull.Value.
             row["idprac"] = zamowienieTowarow.IDPracownika ?? (object)DBNull.Value;
