@@ -448,8 +448,8 @@ namespace DatabaseLibraries
 					m_Command.Parameters.Add("@idFaktury", SqlDbType.Int).Value = idFaktury;
 					m_Command.Parameters.Add("@idKontrahenta", SqlDbType.Int).Value = idKontrahenta;
 					m_Command.Parameters.Add("@idPodmioty", SqlDbType.Int).Value = idPodmiotu;
-					// New rows take Numeracja.LINIA_GLOWNA as their GUID.
-					m_Command.Parameters.Add("@GUID", SqlDbType.UniqueIdentifier).Value = Numeracja.LINIA_GLOWNA;
+					// Each new row gets a GUID of its own, which DajId and DajFakture find it by.
+					m_Command.Parameters.Add("@GUID", SqlDbType.UniqueIdentifier).Value = Guid.NewGuid();
 					m_Command.ExecuteNonQuery();
 					trans.Commit();
 				}
