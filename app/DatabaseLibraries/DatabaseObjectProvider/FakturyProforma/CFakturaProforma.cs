@@ -685,7 +685,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyProforma
         }
 
         /// <summary>
-        /// Numbering options are requested with the FakturaSprzedazy document kind, the owner
+        /// Numbering options are requested with the FAKTURAPROFORMA document kind, the owner
         /// IDPodmiotu and GuidLiniiNumeracji. The last of these is loaded from and saved to the
         /// row.
         /// </summary>
