@@ -85,8 +85,8 @@ namespace Dalbeno.Jpk.Fa4.DocumentModel
                      {
                          x.Description("");
                          x.ReadOnly(true);
-                         // All three line columns read the model's P_2AZ, so each file line
-                         // repeats the parent key in a different field.
+                         // This line column reads the model's P_2AZ, so each file line carries
+                         // its parent order's key.
                          x.Mapping(f => f.Property(p => p.P_2AZ),
                              f => f.ForEach(p => p.WierszeZamowien).Property(p => p.NrFakturyZaliczkowej));
                      });
@@ -94,14 +94,14 @@ namespace Dalbeno.Jpk.Fa4.DocumentModel
                      s.Column("sprawsprawdzajacy", typeof(string), x =>
                      {
                          x.Description("");
-                         x.Mapping(f => f.Property(p => p.P_2AZ),
+                         x.Mapping(f => f.ForEach(p => p.WierszeZamowien).Property(p => p.NazwaTowaru),
                              f => f.ForEach(p => p.WierszeZamowien).Property(p => p.P_7Z));
                      });
 
                      s.Column("nr zam", typeof(string), x =>
                      {
                          x.Description("");
-                         x.Mapping(f => f.Property(p => p.P_2AZ),
+                         x.Mapping(f => f.ForEach(p => p.WierszeZamowien).Property(p => p.Jednostka),
                              f => f.ForEach(p => p.WierszeZamowien).Property(p => p.P_8AZ));
                      });
                  })
