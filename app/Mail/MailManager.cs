@@ -59,15 +59,25 @@ namespace Mail
 
         public void Dispose()
         {
+            // Cancelling stops both loops and turns a task never started into a cancelled one; a
+            // task still running cannot be disposed, so only a completed one is.
+            _cancellationTokenSourceMailStream.Cancel();
+
             if (_taskMailSender != null)
             {
-                _taskMailSender.Dispose();
+                if (_taskMailSender.IsCompleted)
+                {
+                    _taskMailSender.Dispose();
+                }
                 _taskMailSender = null;
             }
 
             if (_taskMailStream != null)
             {
-                _taskMailStream.Dispose();
+                if (_taskMailStream.IsCompleted)
+                {
+                    _taskMailStream.Dispose();
+                }
                 _taskMailStream = null;
             }
         }

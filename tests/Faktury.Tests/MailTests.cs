@@ -96,5 +96,16 @@ namespace Faktury.Tests
 			Assert.False(response.Succeed);
 			Assert.False(string.IsNullOrEmpty(response.ErrorMessage));
 		}
+
+		/// <summary>The queue manager disposes whether it was never started or its loops still run.</summary>
+		[Fact]
+		public void Mail_manager_disposes_before_start_and_while_its_loops_run()
+		{
+			new MailManager().Dispose();
+
+			var started = new MailManager();
+			started.StartManager();
+			started.Dispose();
+		}
 	}
 }
