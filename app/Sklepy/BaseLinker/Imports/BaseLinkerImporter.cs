@@ -1142,9 +1142,9 @@ namespace Sklepy.BaseLinker.Imports
                     };
                     magazyn = DatabaseLibraries.DatabaseObjectProvider.Magazyn.Magazyn.ZapiszMagazyn(m).Dokument;
                     logger.Log($"Nie dopasowano magazynu DALBENO wg nazwy magazynu BaseLinker, dodano nowy. ID_Magazynu={idMagazynu}, Nazwa=\"{nazwaMagazynu}\"");
-                    // The current user is given the Odmowa access level on the new warehouse, and
-                    // that is saved before the cache reload.
-                    CCommonSettings.CurrentUserProfile.PluginAccessLevel[magazyn.Guid] = BaseClasses.Administracja.AccessLevel.None;
+                    // The current user is given full access to the new warehouse, and that is
+                    // saved before the cache reload.
+                    CCommonSettings.CurrentUserProfile.PluginAccessLevel[magazyn.Guid] = BaseClasses.Administracja.AccessLevel.Full;
                     DatabaseLibraries.DatabaseObjectProvider.AccessRights.UserAccesRights.ZapiszUprawnienia(CCommonSettings.CurrentUserProfile.Id, CCommonSettings.CurrentUserProfile.PluginAccessLevel);
                     // Reloads the cache so the next line, or a later order, finds this warehouse
                     // by name and does not create it again.
