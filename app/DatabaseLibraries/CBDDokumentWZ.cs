@@ -647,8 +647,8 @@ namespace DatabaseLibraries
 		/// <param name="idFaktury">ID faktury</param>
 		public void UsunWZDoFakturySprzedazy(int idFaktury)
 		{
-			// Clears the invoice link, deletes the set and document-link rows for this invoice,
-			// returns ordered quantities and deletes the lines, all in one transaction.
+			// Deletes the set and document-link rows for this invoice, returns ordered quantities,
+			// deletes the lines and then clears the invoice link, all in one transaction.
 			try
 			{
 				OpenConnection();
@@ -659,13 +659,8 @@ namespace DatabaseLibraries
 					{
 						m_Command.Transaction = t;
 
-						// usuwamy powiązania
-						string zapytanie = string.Format(Tekst.A_CBD_51__UPDATE_DB_Dokumenty_WZ_SET_ID_FS_NULL_WHERE_ID_FS__0, idFaktury);
-						m_Command.CommandText = zapytanie;
-						m_Command.ExecuteNonQuery();
-
                         // usuwamy zestaw
-                        zapytanie = string.Format(Tekst.A_CBD_51__DELETE_FROM_EL_DOKUMENTY_ZESTAW_WHERE_ID_DOKUMENTU__0__AND_ID_RODZAJU_DOK__60, idFaktury);
+                        string zapytanie = string.Format(Tekst.A_CBD_51__DELETE_FROM_EL_DOKUMENTY_ZESTAW_WHERE_ID_DOKUMENTU__0__AND_ID_RODZAJU_DOK__60, idFaktury);
                         m_Command.CommandText = zapytanie;
                         m_Command.ExecuteNonQuery();
 
@@ -715,6 +710,11 @@ namespace DatabaseLibraries
 
 						// usuwamy fizycznie pozycje wz
 						zapytanie = string.Format(Tekst.A_CBD_51__DELETE_FROM_DB_Dokumenty_WZ_Wiersz_WHERE_ID_WZj__IN__SELECT_ID_FROM_DB_Dokumenty_WZ_WHERE_ID_FS___0, idFaktury);
+						m_Command.CommandText = zapytanie;
+						m_Command.ExecuteNonQuery();
+
+						// usuwamy powiązania
+						zapytanie = string.Format(Tekst.A_CBD_51__UPDATE_DB_Dokumenty_WZ_SET_ID_FS_NULL_WHERE_ID_FS__0, idFaktury);
 						m_Command.CommandText = zapytanie;
 						m_Command.ExecuteNonQuery();
 
@@ -988,13 +988,8 @@ namespace DatabaseLibraries
 					{
 						m_Command.Transaction = t;
 
-						// usuwamy powiązania
-						string zapytanie = string.Format(Tekst.A_CBD_51__UPDATE_DB_Dokumenty_WZ_SET_ID_FS_NULL_WHERE_ID_FS__0, idFaktury);
-						m_Command.CommandText = zapytanie;
-						m_Command.ExecuteNonQuery();
-
 						// usuwamy zestaw
-						zapytanie = string.Format(Tekst.A_CBD_51__DELETE_FROM_EL_DOKUMENTY_ZESTAW_WHERE_ID_DOKUMENTU__0__AND_ID_RODZAJU_DOK__60, idFaktury);
+						string zapytanie = string.Format(Tekst.A_CBD_51__DELETE_FROM_EL_DOKUMENTY_ZESTAW_WHERE_ID_DOKUMENTU__0__AND_ID_RODZAJU_DOK__60, idFaktury);
 						m_Command.CommandText = zapytanie;
 						m_Command.ExecuteNonQuery();
 
@@ -1042,6 +1037,11 @@ namespace DatabaseLibraries
 
 						// usuwamy fizycznie pozycje wz
 						zapytanie = string.Format(Tekst.A_CBD_51__DELETE_FROM_DB_Dokumenty_WZ_Wiersz_WHERE_ID_WZj__IN__SELECT_ID_FROM_DB_Dokumenty_WZ_WHERE_ID_FS___0, idFaktury);
+						m_Command.CommandText = zapytanie;
+						m_Command.ExecuteNonQuery();
+
+						// usuwamy powiązania
+						zapytanie = string.Format(Tekst.A_CBD_51__UPDATE_DB_Dokumenty_WZ_SET_ID_FS_NULL_WHERE_ID_FS__0, idFaktury);
 						m_Command.CommandText = zapytanie;
 						m_Command.ExecuteNonQuery();
 
