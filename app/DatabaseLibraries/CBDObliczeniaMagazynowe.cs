@@ -345,7 +345,7 @@ namespace DatabaseLibraries
         m_Adapter.Fill( m_DataSet, "DokumentyMagazynoweDokumentów" );
         #endregion
         // Each table given here gets new columns added without checks.
-        PrzeliczWierszeDokumentowMagazynowych( m_DataSet.Tables[ "Stan" ] );
+        PrzeliczWierszeDokumentowMagazynowych( m_DataSet.Tables[ "DokumentyMagazynoweDokumentów" ] );
         PrzeliczWierszeDokumentowMagazynowych( m_DataSet.Tables[ "DokumentyMagazynoweMaterialow" ] );
         return m_DataSet;
       }
@@ -421,6 +421,11 @@ namespace DatabaseLibraries
       dokumentyMagazynowe.Columns.Add( "WartoscPozycjiBruttoPrzeliczona", typeof( decimal ) );
       dokumentyMagazynowe.Columns.Add( "WartoscPozycjiNettoBezRabatuKursowa", typeof( decimal ) );
       dokumentyMagazynowe.Columns.Add( "WartoscPozycjiNettoKursowa", typeof( decimal ) );
+      // No query here returns the pricing mode or the currency. Added empty, these columns read
+      // as net pricing, the default currency and a rate of 1.
+      foreach ( string kolumna in new[] { "CenyBruttoIloscMiejscPoPrzecinku", "WalutaSymbol", "WalutaKurs" } )
+        if ( !dokumentyMagazynowe.Columns.Contains( kolumna ) )
+          dokumentyMagazynowe.Columns.Add( kolumna );
       foreach ( DataRow row in dokumentyMagazynowe.Rows )
       {
         BaseClasses.PriceComputator.LicznikCen licznik = new BaseClasses.PriceComputator.LicznikCen( 2, 6,

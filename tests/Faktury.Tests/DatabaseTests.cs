@@ -365,6 +365,21 @@ namespace Faktury.Tests
 		}
 
 		[Fact]
+		public void StockBalanceWithLaterMovements_RecalculatesTheMovementsNotTheBalance()
+		{
+			CreateDatabase("FakturyBalanceTests");
+			// A PW record before the day of the balance and an MM record after it.
+			Scalar("INSERT INTO M_TYPKARTOTEKI (Symbol, IdTypu) VALUES ('PW', 1), ('Mm', 8);"
+				+ "INSERT INTO FA_DOKUMENTY (NumerEwidencji, Data, IdDokumentu, Anulowany) VALUES ('PW/1', '2026-01-05', 1, 0), ('MM/1', '2026-01-20', 2, 0);"
+				+ "INSERT INTO MA_REKORDY (IdRekordu, Idmaterialu, Idmagazynu, Ilosc, CenaNetto, CenaBrutto, Rabat, Vat, IdDokumentu, IdTypu) VALUES (1, 3, 1, 5, 10, 12.3, 0, '23', 1, 1), (2, 3, 1, 2, 10, 12.3, 0, '23', 2, 8)");
+
+			DataSet dane = new CBDObliczeniaMagazynowe().DajPZiPWiWZiRW(new DateTime(2026, 1, 10));
+
+			Assert.Equal(5d, Convert.ToDouble(dane.Tables["Stan"].Rows[0]["Dokumenty"]));
+			Assert.IsType<decimal>(dane.Tables["DokumentyMagazynoweDokumentów"].Rows[0]["WartoscPozycjiBrutto"]);
+		}
+
+		[Fact]
 		public void ProductMaterials_NewRowSaved_LandsInTheProductsMaterialsTable()
 		{
 			CreateDatabase("FakturyProductMaterialsTests");
