@@ -829,7 +829,7 @@ namespace DatabaseLibraries
                             "select sum(Ilosc) from MagazynWMMM where IDDokumentuRW=0 and Data < @data and IDMaterialu = @idMaterialu and IDMM_PW > 0 and IDMM_RW = 0 and Rozchod = 0 and IDMagazynu = @idMagazynu",
                             date, idMaterialu, idMagazynu);
                         var iloscMM = Execute(
-                            "select sum(Ilosc) from MagazynWMMM where IDDokumentuRW=0 and Data < @data and IDMaterialu = @idMaterialu and IDMM_PW < 0 and IDMM_RW = 0 and Rozchod = false and IDMagazynu = @idMagazynu",
+                            "select sum(Ilosc) from MagazynWMMM where IDDokumentuRW=0 and Data < @data and IDMaterialu = @idMaterialu and IDMM_PW < 0 and IDMM_RW = 0 and Rozchod = 0 and IDMagazynu = @idMagazynu",
                             date, idMaterialu, idMagazynu);
                         if (WykluczWZ >= 0)
                         {
@@ -947,7 +947,7 @@ namespace DatabaseLibraries
                             "select Ilosc, Data, 0 AS Typ, WZNetto from MagazynWMMM where IDMMBazowy=0 and IDDokumentuRW>0 and Data >= @data and IDMaterialu = @idMaterialu and Rozchod = 1 and IDMagazynu = @idMagazynu union "
                             + "select Ilosc, DataDok AS Data, 1 AS Typ, 1 AS WZNetto from MagazynWMMM where IDDokumentuRW=0 and DataDok >= @data and IDMaterialu = @idMaterialu and IDMM > 0 and Rozchod = 0 and IDMagazynu = @idMagazynu union "
                             + "select Ilosc, DataDok AS Data, 0 AS Typ, 1 AS WZNetto from MagazynWMMM where IDDokumentuRW=0 and DataDok >= @data and IDMaterialu = @idMaterialu and IDMM < 0 and Rozchod = 1 and IDMagazynu = @idMagazynu union "
-                            + "select Ilosc, Data, 2 AS Typ, 1 AS WZNetto from MagazynWMMM where IDDokumentuRW=0 and Data >= @data and IDMaterialu = @idMaterialu and IDMM_PW < 0 and IDMM_RW = 0 and Rozchod = false and IDMagazynu = @idMagazynu "
+                            + "select Ilosc, Data, 2 AS Typ, 1 AS WZNetto from MagazynWMMM where IDDokumentuRW=0 and Data >= @data and IDMaterialu = @idMaterialu and IDMM_PW < 0 and IDMM_RW = 0 and Rozchod = 0 and IDMagazynu = @idMagazynu "
                             + "order by Data ASC, Typ ASC", m_Connection);
                         m_Adapter.SelectCommand.Transaction = sqlTransaction;
                         m_Adapter.SelectCommand.Parameters.Clear();
