@@ -553,12 +553,12 @@ namespace DatabaseLibraries
                 // Only rows with Rozchod = 0 are collected here, whereas CzyMoznaUsunacPZ takes
                 // every row of the document.
                 m_Command.CommandText = string.Format(
-                    "select Data, IDMaterialu, Ilosc  from MagazynWMMM where IDMM = {0} and Rozchod = 0", idPW);
+                    "select Data, IDMaterialu, Ilosc, IDMagazynu  from MagazynWMMM where IDMM = {0} and Rozchod = 0", idPW);
                 using (var sqlDataReader = m_Command.ExecuteReader())
                 {
                     while (sqlDataReader.Read())
                     {
-                        var dataIdIlosc = new DataIdIlosc(((DateTime) sqlDataReader["Data"]).Date, 0, sqlDataReader["IDMaterialu"].ToInt(), sqlDataReader["Ilosc"].ToDecimalRounded(6));
+                        var dataIdIlosc = new DataIdIlosc(((DateTime) sqlDataReader["Data"]).Date, sqlDataReader["IDMagazynu"].ToInt(), sqlDataReader["IDMaterialu"].ToInt(), sqlDataReader["Ilosc"].ToDecimalRounded(6));
                         list.Add(dataIdIlosc);
                     }
                     sqlDataReader.Close();
@@ -607,12 +607,12 @@ namespace DatabaseLibraries
             {
                 var list = new List<DataIdIlosc>();
                 OpenConnection();
-                m_Command.CommandText = "select Data, IDMaterialu, Ilosc  from MagazynWMMM where IDMM = " + idPZ;
+                m_Command.CommandText = "select Data, IDMaterialu, Ilosc, IDMagazynu  from MagazynWMMM where IDMM = " + idPZ;
                 using (var sqlDataReader = m_Command.ExecuteReader())
                 {
                     while (sqlDataReader.Read())
                     {
-                        var dataIdIlosc = new DataIdIlosc(((DateTime) sqlDataReader["Data"]).Date, 0, sqlDataReader["IDMaterialu"].ToInt(), sqlDataReader["Ilosc"].ToDecimalRounded(6));
+                        var dataIdIlosc = new DataIdIlosc(((DateTime) sqlDataReader["Data"]).Date, sqlDataReader["IDMagazynu"].ToInt(), sqlDataReader["IDMaterialu"].ToInt(), sqlDataReader["Ilosc"].ToDecimalRounded(6));
                         list.Add(dataIdIlosc);
                     }
                     sqlDataReader.Close();

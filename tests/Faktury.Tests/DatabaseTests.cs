@@ -380,6 +380,17 @@ namespace Faktury.Tests
 		}
 
 		[Fact]
+		public void InternalReceiptNothingWasIssuedFrom_CanBeDeleted()
+		{
+			CreateDatabase("FakturyStockCheckTests");
+			// PW 1: 10 pieces of material 3 in warehouse 1, nothing issued since.
+			Scalar("INSERT INTO MagazynWMMM (Data, DataDok, IDMaterialu, Ilosc, IDMM, Rozchod, IDDokumentuRW, IDMagazynu, IDMM_PW, IDMM_RW, IDMMBazowy, WZNetto) VALUES ('2026-01-05', '2026-01-05', 3, 10, 1, 0, 0, 1, 0, 0, 0, 0)");
+
+			using (var stany = new CBDStanyMagazynowe())
+				Assert.True(stany.CzyMoznaUsunacPW(1));
+		}
+
+		[Fact]
 		public void ProductMaterials_NewRowSaved_LandsInTheProductsMaterialsTable()
 		{
 			CreateDatabase("FakturyProductMaterialsTests");
