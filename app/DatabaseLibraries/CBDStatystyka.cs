@@ -121,9 +121,9 @@ namespace DatabaseLibraries
                 for (int y = rokOd; y <= rokDo; y++)
                 {
                     var kolumna = string.Format("{0}", y);
-                    var rwF = faktury.FirstOrDefault(p => DataGettingHelper.ToInt((p)["Rok"]) == y && DataGettingHelper.ToInt((p)["Miesiac"]) == i);
+                    var rwF = faktury.Where(p => DataGettingHelper.ToInt((p)["Rok"]) == y && DataGettingHelper.ToInt((p)["Miesiac"]) == i);
                     // A year and month with no invoice row gives 0 instead of DBNull.
-                    r[kolumna] = DataGettingHelper.IsNull(rwF) ? 0 : DataGettingHelper.ToDecimal((rwF)["WartoscNetto"]);
+                    r[kolumna] = rwF.Sum(p => DataGettingHelper.ToDecimal((p)["WartoscNetto"]));
                 }
 
                 tabela.Rows.Add(r);

@@ -391,6 +391,18 @@ namespace Faktury.Tests
 		}
 
 		[Fact]
+		public void IncomeByMonth_WithTwoInvoicesInAMonth_ShowsTheirSum()
+		{
+			CreateDatabase("FakturyIncomeTests");
+			Scalar("INSERT INTO Podmioty (Data, Anulowany, RodzajDokumentu, FlagaDodatkowa) VALUES ('2026-03-02', 0, 1, 0), ('2026-03-20', 0, 1, 0);"
+				+ "INSERT INTO FormyRozliczen (WartoscNetto, WartoscBrutto, PodmiotId, Symbol) VALUES (100, 123, 1, 'WartSpr'), (50, 61.5, 2, 'WartSpr')");
+
+			DataTable dochod = new CBDStatystyka().DajDochodMiesiacami(new BaseClasses.Filters.CFiltrStatystyki());
+
+			Assert.Equal(150m, dochod.Rows[2]["2026"]);
+		}
+
+		[Fact]
 		public void ProductMaterials_NewRowSaved_LandsInTheProductsMaterialsTable()
 		{
 			CreateDatabase("FakturyProductMaterialsTests");
