@@ -62,14 +62,16 @@ namespace DatabaseLibraries
         {
             // Every method here uses the DataSet key "wierszeKorektFakturSprzedazy" for rows read
             // from wierszeKorektFakturZakupu. Fill, NewRow, Select and Update must all keep the
-            // same key. The reload also clears unsaved edits.
+            // same key. The reload is skipped while edits are pending, so ZapiszZmiany still
+            // saves them.
             try
             {
                 //Otwieranie połączenia bazodanowego
                 SafeOpenConnection();
 
                 //Zapełnianie wierszami
-                ZapelnijWierszami();
+                if (!m_DataSet.HasChanges())
+                    ZapelnijWierszami();
 
                 //Przygotowywanie wiersza faktury
                 m_NewRow = m_DataSet.Tables["wierszeKorektFakturSprzedazy"].NewRow();

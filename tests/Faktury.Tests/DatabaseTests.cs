@@ -403,6 +403,22 @@ namespace Faktury.Tests
 		}
 
 		[Fact]
+		public void PurchaseCorrectionLines_EditedThenANewLineAsked_SaveBoth()
+		{
+			CreateDatabase("FakturyPurchaseCorrectionLinesTests");
+			Scalar("INSERT INTO wierszeKorektFakturZakupu (korektaFaktury_id, retencja) VALUES (1, 'a')");
+			var wiersze = new CBDWierszeKorektyFakturZakupu();
+			wiersze.DajWierszeDoKorekty(1)[0]["retencja"] = "b";
+			DataRow nowy = wiersze.DajNowyWierszKorekty();
+			nowy["korektaFaktury_id"] = 1;
+			nowy["retencja"] = "c";
+			wiersze.ZapiszZmiany();
+
+			Assert.Equal("b", Scalar("SELECT retencja FROM wierszeKorektFakturZakupu WHERE id = 1"));
+			Assert.Equal("c", Scalar("SELECT retencja FROM wierszeKorektFakturZakupu WHERE id = 2"));
+		}
+
+		[Fact]
 		public void ProductMaterials_NewRowSaved_LandsInTheProductsMaterialsTable()
 		{
 			CreateDatabase("FakturyProductMaterialsTests");
