@@ -783,28 +783,28 @@ namespace DatabaseLibraries
                         if (WykluczWZ >= 0)
                         {
                             m_Command.CommandText = string.Format(
-                                "update MagazynWMMM set Wykluczenie=@idWykluczenia where IDDokumentuRW>0 and WZNetto=1 and IDDokumentuRW in (select WZ.IDDokumentuRW from WMMM WZ where WZ.IDMM < 0 and WZ.WykluczenieStanow<@idWykluczenia)",
+                                "update MagazynWMMM set Wykluczenie={0} where IDDokumentuRW>0 and WZNetto=1 and IDDokumentuRW in (select WZ.IDDokumentuRW from WMMM WZ where WZ.IDMM < 0 and WZ.WykluczenieStanow<{0})",
                                 WykluczWZ);
                             m_Command.ExecuteNonQuery();
                         }
                         if (WykluczPZ >= 0)
                         {
                             m_Command.CommandText = string.Format(
-                                "update MagazynWMMM set Wykluczenie=@idWykluczenia where IDDokumentuRW>0 and WZNetto=0 and IDDokumentuRW in (select WZ.IDDokumentuRW from WMMM WZ where WZ.IDMM < 0 and WZ.WykluczenieStanow<@idWykluczenia)",
+                                "update MagazynWMMM set Wykluczenie={0} where IDDokumentuRW>0 and WZNetto=0 and IDDokumentuRW in (select WZ.IDDokumentuRW from WMMM WZ where WZ.IDMM < 0 and WZ.WykluczenieStanow<{0})",
                                 WykluczPZ);
                             m_Command.ExecuteNonQuery();
                         }
                         if (WykluczPW >= 0)
                         {
                             m_Command.CommandText = string.Format(
-                                "update MagazynWMMM set Wykluczenie=@idWykluczenia where IDDokumentuRW=0 and Wykluczenie=0 and IDMM in (select PW.IDMM from WMMM PW where (PW.IDMM > 0 and PW.WykluczenieStanow<@idWykluczenia) and PW.IDMMBazowy in (select RW.IDMM from WMMM RW where RW.IDMM < 0))",
+                                "update MagazynWMMM set Wykluczenie={0} where IDDokumentuRW=0 and Wykluczenie=0 and IDMM in (select PW.IDMM from WMMM PW where (PW.IDMM > 0 and PW.WykluczenieStanow<{0}) and PW.IDMMBazowy in (select RW.IDMM from WMMM RW where RW.IDMM < 0))",
                                 WykluczPW);
                             m_Command.ExecuteNonQuery();
                         }
                         if (WykluczRW >= 0)
                         {
                             m_Command.CommandText = string.Format(
-                                "update MagazynWMMM set Wykluczenie=@idWykluczenia where IDDokumentuRW=0 and Wykluczenie=0 and IDMM in (select RW.IDMM from WMMM RW where RW.IDMM < 0 and RW.WykluczenieStanow<@idWykluczenia)",
+                                "update MagazynWMMM set Wykluczenie={0} where IDDokumentuRW=0 and Wykluczenie=0 and IDMM in (select RW.IDMM from WMMM RW where RW.IDMM < 0 and RW.WykluczenieStanow<{0})",
                                 WykluczRW);
                             m_Command.ExecuteNonQuery();
                         }
@@ -909,31 +909,34 @@ namespace DatabaseLibraries
                     try
                     {
                         m_Command.Transaction = sqlTransaction;
+                        // The clearing steps below read @data on the shared command.
+                        m_Command.Parameters.Clear();
+                        m_Command.Parameters.Add("@data", SqlDbType.DateTime).Value = data.Date;
                         if (WykluczWZ >= 0)
                         {
                             m_Command.CommandText = string.Format(
-                                "update MagazynWMMM set Wykluczenie=@idWykluczenia where IDDokumentuRW>0 and WZNetto=1 and IDDokumentuRW in (select WZ.IDDokumentuRW from WMMM WZ where WZ.IDMM < 0 and WZ.WykluczenieStanow<@idWykluczenia)",
+                                "update MagazynWMMM set Wykluczenie={0} where IDDokumentuRW>0 and WZNetto=1 and IDDokumentuRW in (select WZ.IDDokumentuRW from WMMM WZ where WZ.IDMM < 0 and WZ.WykluczenieStanow<{0})",
                                 WykluczWZ);
                             m_Command.ExecuteNonQuery();
                         }
                         if (WykluczPZ >= 0)
                         {
                             m_Command.CommandText = string.Format(
-                                "update MagazynWMMM set Wykluczenie=@idWykluczenia where IDDokumentuRW>0 and WZNetto=0 and IDDokumentuRW in (select WZ.IDDokumentuRW from WMMM WZ where WZ.IDMM < 0 and WZ.WykluczenieStanow<@idWykluczenia)",
+                                "update MagazynWMMM set Wykluczenie={0} where IDDokumentuRW>0 and WZNetto=0 and IDDokumentuRW in (select WZ.IDDokumentuRW from WMMM WZ where WZ.IDMM < 0 and WZ.WykluczenieStanow<{0})",
                                 WykluczPZ);
                             m_Command.ExecuteNonQuery();
                         }
                         if (WykluczPW >= 0)
                         {
                             m_Command.CommandText = string.Format(
-                                "update MagazynWMMM set Wykluczenie=@idWykluczenia where IDDokumentuRW=0 and Wykluczenie=0 and IDMM in (select PW.IDMM from WMMM PW where (PW.IDMM > 0 and PW.WykluczenieStanow<@idWykluczenia) and PW.IDMMBazowy in (select RW.IDMM from WMMM RW where RW.IDMM < 0))",
+                                "update MagazynWMMM set Wykluczenie={0} where IDDokumentuRW=0 and Wykluczenie=0 and IDMM in (select PW.IDMM from WMMM PW where (PW.IDMM > 0 and PW.WykluczenieStanow<{0}) and PW.IDMMBazowy in (select RW.IDMM from WMMM RW where RW.IDMM < 0))",
                                 WykluczPW);
                             m_Command.ExecuteNonQuery();
                         }
                         if (WykluczRW >= 0)
                         {
                             m_Command.CommandText = string.Format(
-                                "update MagazynWMMM set Wykluczenie=@idWykluczenia where IDDokumentuRW=0 and Wykluczenie=0 and IDMM in (select RW.IDMM from WMMM RW where RW.IDMM < 0 and RW.WykluczenieStanow<@idWykluczenia)",
+                                "update MagazynWMMM set Wykluczenie={0} where IDDokumentuRW=0 and Wykluczenie=0 and IDMM in (select RW.IDMM from WMMM RW where RW.IDMM < 0 and RW.WykluczenieStanow<{0})",
                                 WykluczRW);
                             m_Command.ExecuteNonQuery();
                         }
