@@ -553,12 +553,12 @@ namespace DatabaseLibraries
                 // Only rows with Rozchod = 0 are collected here, whereas CzyMoznaUsunacPZ takes
                 // every row of the document.
                 m_Command.CommandText = string.Format(
-                    "select Data, IDMaterialu, Ilosc  from MagazynWMMM where IDMM = {0} and Rozchod = 0", idPW);
+                    "select Data, IDMaterialu, Ilosc, IDMagazynu  from MagazynWMMM where IDMM = {0} and Rozchod = 0", idPW);
                 using (var sqlDataReader = m_Command.ExecuteReader())
                 {
                     while (sqlDataReader.Read())
                     {
-                        var dataIdIlosc = new DataIdIlosc(((DateTime) sqlDataReader["Data"]).Date, 0, sqlDataReader["IDMaterialu"].ToInt(), sqlDataReader["Ilosc"].ToDecimalRounded(6));
+                        var dataIdIlosc = new DataIdIlosc(((DateTime) sqlDataReader["Data"]).Date, sqlDataReader["IDMagazynu"].ToInt(), sqlDataReader["IDMaterialu"].ToInt(), sqlDataReader["Ilosc"].ToDecimalRounded(6));
                         list.Add(dataIdIlosc);
                     }
                     sqlDataReader.Close();
@@ -607,12 +607,12 @@ namespace DatabaseLibraries
             {
                 var list = new List<DataIdIlosc>();
                 OpenConnection();
-                m_Command.CommandText = "select Data, IDMaterialu, Ilosc  from MagazynWMMM where IDMM = " + idPZ;
+                m_Command.CommandText = "select Data, IDMaterialu, Ilosc, IDMagazynu  from MagazynWMMM where IDMM = " + idPZ;
                 using (var sqlDataReader = m_Command.ExecuteReader())
                 {
                     while (sqlDataReader.Read())
                     {
-                        var dataIdIlosc = new DataIdIlosc(((DateTime) sqlDataReader["Data"]).Date, 0, sqlDataReader["IDMaterialu"].ToInt(), sqlDataReader["Ilosc"].ToDecimalRounded(6));
+                        var dataIdIlosc = new DataIdIlosc(((DateTime) sqlDataReader["Data"]).Date, sqlDataReader["IDMagazynu"].ToInt(), sqlDataReader["IDMaterialu"].ToInt(), sqlDataReader["Ilosc"].ToDecimalRounded(6));
                         list.Add(dataIdIlosc);
                     }
                     sqlDataReader.Close();
@@ -783,28 +783,28 @@ namespace DatabaseLibraries
                         if (WykluczWZ >= 0)
                         {
                             m_Command.CommandText = string.Format(
-                                "update MagazynWMMM set Wykluczenie=@idWykluczenia where IDDokumentuRW>0 and WZNetto=1 and IDDokumentuRW in (select WZ.IDDokumentuRW from WMMM WZ where WZ.IDMM < 0 and WZ.WykluczenieStanow<@idWykluczenia)",
+                                "update MagazynWMMM set Wykluczenie={0} where IDDokumentuRW>0 and WZNetto=1 and IDDokumentuRW in (select WZ.IDDokumentuRW from WMMM WZ where WZ.IDMM < 0 and WZ.WykluczenieStanow<{0})",
                                 WykluczWZ);
                             m_Command.ExecuteNonQuery();
                         }
                         if (WykluczPZ >= 0)
                         {
                             m_Command.CommandText = string.Format(
-                                "update MagazynWMMM set Wykluczenie=@idWykluczenia where IDDokumentuRW>0 and WZNetto=0 and IDDokumentuRW in (select WZ.IDDokumentuRW from WMMM WZ where WZ.IDMM < 0 and WZ.WykluczenieStanow<@idWykluczenia)",
+                                "update MagazynWMMM set Wykluczenie={0} where IDDokumentuRW>0 and WZNetto=0 and IDDokumentuRW in (select WZ.IDDokumentuRW from WMMM WZ where WZ.IDMM < 0 and WZ.WykluczenieStanow<{0})",
                                 WykluczPZ);
                             m_Command.ExecuteNonQuery();
                         }
                         if (WykluczPW >= 0)
                         {
                             m_Command.CommandText = string.Format(
-                                "update MagazynWMMM set Wykluczenie=@idWykluczenia where IDDokumentuRW=0 and Wykluczenie=0 and IDMM in (select PW.IDMM from WMMM PW where (PW.IDMM > 0 and PW.WykluczenieStanow<@idWykluczenia) and PW.IDMMBazowy in (select RW.IDMM from WMMM RW where RW.IDMM < 0))",
+                                "update MagazynWMMM set Wykluczenie={0} where IDDokumentuRW=0 and Wykluczenie=0 and IDMM in (select PW.IDMM from WMMM PW where (PW.IDMM > 0 and PW.WykluczenieStanow<{0}) and PW.IDMMBazowy in (select RW.IDMM from WMMM RW where RW.IDMM < 0))",
                                 WykluczPW);
                             m_Command.ExecuteNonQuery();
                         }
                         if (WykluczRW >= 0)
                         {
                             m_Command.CommandText = string.Format(
-                                "update MagazynWMMM set Wykluczenie=@idWykluczenia where IDDokumentuRW=0 and Wykluczenie=0 and IDMM in (select RW.IDMM from WMMM RW where RW.IDMM < 0 and RW.WykluczenieStanow<@idWykluczenia)",
+                                "update MagazynWMMM set Wykluczenie={0} where IDDokumentuRW=0 and Wykluczenie=0 and IDMM in (select RW.IDMM from WMMM RW where RW.IDMM < 0 and RW.WykluczenieStanow<{0})",
                                 WykluczRW);
                             m_Command.ExecuteNonQuery();
                         }
@@ -829,7 +829,7 @@ namespace DatabaseLibraries
                             "select sum(Ilosc) from MagazynWMMM where IDDokumentuRW=0 and Data < @data and IDMaterialu = @idMaterialu and IDMM_PW > 0 and IDMM_RW = 0 and Rozchod = 0 and IDMagazynu = @idMagazynu",
                             date, idMaterialu, idMagazynu);
                         var iloscMM = Execute(
-                            "select sum(Ilosc) from MagazynWMMM where IDDokumentuRW=0 and Data < @data and IDMaterialu = @idMaterialu and IDMM_PW < 0 and IDMM_RW = 0 and Rozchod = false and IDMagazynu = @idMagazynu",
+                            "select sum(Ilosc) from MagazynWMMM where IDDokumentuRW=0 and Data < @data and IDMaterialu = @idMaterialu and IDMM_PW < 0 and IDMM_RW = 0 and Rozchod = 0 and IDMagazynu = @idMagazynu",
                             date, idMaterialu, idMagazynu);
                         if (WykluczWZ >= 0)
                         {
@@ -909,31 +909,34 @@ namespace DatabaseLibraries
                     try
                     {
                         m_Command.Transaction = sqlTransaction;
+                        // The clearing steps below read @data on the shared command.
+                        m_Command.Parameters.Clear();
+                        m_Command.Parameters.Add("@data", SqlDbType.DateTime).Value = data.Date;
                         if (WykluczWZ >= 0)
                         {
                             m_Command.CommandText = string.Format(
-                                "update MagazynWMMM set Wykluczenie=@idWykluczenia where IDDokumentuRW>0 and WZNetto=1 and IDDokumentuRW in (select WZ.IDDokumentuRW from WMMM WZ where WZ.IDMM < 0 and WZ.WykluczenieStanow<@idWykluczenia)",
+                                "update MagazynWMMM set Wykluczenie={0} where IDDokumentuRW>0 and WZNetto=1 and IDDokumentuRW in (select WZ.IDDokumentuRW from WMMM WZ where WZ.IDMM < 0 and WZ.WykluczenieStanow<{0})",
                                 WykluczWZ);
                             m_Command.ExecuteNonQuery();
                         }
                         if (WykluczPZ >= 0)
                         {
                             m_Command.CommandText = string.Format(
-                                "update MagazynWMMM set Wykluczenie=@idWykluczenia where IDDokumentuRW>0 and WZNetto=0 and IDDokumentuRW in (select WZ.IDDokumentuRW from WMMM WZ where WZ.IDMM < 0 and WZ.WykluczenieStanow<@idWykluczenia)",
+                                "update MagazynWMMM set Wykluczenie={0} where IDDokumentuRW>0 and WZNetto=0 and IDDokumentuRW in (select WZ.IDDokumentuRW from WMMM WZ where WZ.IDMM < 0 and WZ.WykluczenieStanow<{0})",
                                 WykluczPZ);
                             m_Command.ExecuteNonQuery();
                         }
                         if (WykluczPW >= 0)
                         {
                             m_Command.CommandText = string.Format(
-                                "update MagazynWMMM set Wykluczenie=@idWykluczenia where IDDokumentuRW=0 and Wykluczenie=0 and IDMM in (select PW.IDMM from WMMM PW where (PW.IDMM > 0 and PW.WykluczenieStanow<@idWykluczenia) and PW.IDMMBazowy in (select RW.IDMM from WMMM RW where RW.IDMM < 0))",
+                                "update MagazynWMMM set Wykluczenie={0} where IDDokumentuRW=0 and Wykluczenie=0 and IDMM in (select PW.IDMM from WMMM PW where (PW.IDMM > 0 and PW.WykluczenieStanow<{0}) and PW.IDMMBazowy in (select RW.IDMM from WMMM RW where RW.IDMM < 0))",
                                 WykluczPW);
                             m_Command.ExecuteNonQuery();
                         }
                         if (WykluczRW >= 0)
                         {
                             m_Command.CommandText = string.Format(
-                                "update MagazynWMMM set Wykluczenie=@idWykluczenia where IDDokumentuRW=0 and Wykluczenie=0 and IDMM in (select RW.IDMM from WMMM RW where RW.IDMM < 0 and RW.WykluczenieStanow<@idWykluczenia)",
+                                "update MagazynWMMM set Wykluczenie={0} where IDDokumentuRW=0 and Wykluczenie=0 and IDMM in (select RW.IDMM from WMMM RW where RW.IDMM < 0 and RW.WykluczenieStanow<{0})",
                                 WykluczRW);
                             m_Command.ExecuteNonQuery();
                         }
@@ -947,7 +950,7 @@ namespace DatabaseLibraries
                             "select Ilosc, Data, 0 AS Typ, WZNetto from MagazynWMMM where IDMMBazowy=0 and IDDokumentuRW>0 and Data >= @data and IDMaterialu = @idMaterialu and Rozchod = 1 and IDMagazynu = @idMagazynu union "
                             + "select Ilosc, DataDok AS Data, 1 AS Typ, 1 AS WZNetto from MagazynWMMM where IDDokumentuRW=0 and DataDok >= @data and IDMaterialu = @idMaterialu and IDMM > 0 and Rozchod = 0 and IDMagazynu = @idMagazynu union "
                             + "select Ilosc, DataDok AS Data, 0 AS Typ, 1 AS WZNetto from MagazynWMMM where IDDokumentuRW=0 and DataDok >= @data and IDMaterialu = @idMaterialu and IDMM < 0 and Rozchod = 1 and IDMagazynu = @idMagazynu union "
-                            + "select Ilosc, Data, 2 AS Typ, 1 AS WZNetto from MagazynWMMM where IDDokumentuRW=0 and Data >= @data and IDMaterialu = @idMaterialu and IDMM_PW < 0 and IDMM_RW = 0 and Rozchod = false and IDMagazynu = @idMagazynu "
+                            + "select Ilosc, Data, 2 AS Typ, 1 AS WZNetto from MagazynWMMM where IDDokumentuRW=0 and Data >= @data and IDMaterialu = @idMaterialu and IDMM_PW < 0 and IDMM_RW = 0 and Rozchod = 0 and IDMagazynu = @idMagazynu "
                             + "order by Data ASC, Typ ASC", m_Connection);
                         m_Adapter.SelectCommand.Transaction = sqlTransaction;
                         m_Adapter.SelectCommand.Parameters.Clear();

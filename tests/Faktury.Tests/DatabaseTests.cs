@@ -365,6 +365,60 @@ namespace Faktury.Tests
 		}
 
 		[Fact]
+		public void StockBalanceWithLaterMovements_RecalculatesTheMovementsNotTheBalance()
+		{
+			CreateDatabase("FakturyBalanceTests");
+			// A PW record before the day of the balance and an MM record after it.
+			Scalar("INSERT INTO M_TYPKARTOTEKI (Symbol, IdTypu) VALUES ('PW', 1), ('Mm', 8);"
+				+ "INSERT INTO FA_DOKUMENTY (NumerEwidencji, Data, IdDokumentu, Anulowany) VALUES ('PW/1', '2026-01-05', 1, 0), ('MM/1', '2026-01-20', 2, 0);"
+				+ "INSERT INTO MA_REKORDY (IdRekordu, Idmaterialu, Idmagazynu, Ilosc, CenaNetto, CenaBrutto, Rabat, Vat, IdDokumentu, IdTypu) VALUES (1, 3, 1, 5, 10, 12.3, 0, '23', 1, 1), (2, 3, 1, 2, 10, 12.3, 0, '23', 2, 8)");
+
+			DataSet dane = new CBDObliczeniaMagazynowe().DajPZiPWiWZiRW(new DateTime(2026, 1, 10));
+
+			Assert.Equal(5d, Convert.ToDouble(dane.Tables["Stan"].Rows[0]["Dokumenty"]));
+			Assert.IsType<decimal>(dane.Tables["DokumentyMagazynoweDokumentów"].Rows[0]["WartoscPozycjiBrutto"]);
+		}
+
+		[Fact]
+		public void InternalReceiptNothingWasIssuedFrom_CanBeDeleted()
+		{
+			CreateDatabase("FakturyStockCheckTests");
+			// PW 1: 10 pieces of material 3 in warehouse 1, nothing issued since.
+			Scalar("INSERT INTO MagazynWMMM (Data, DataDok, IDMaterialu, Ilosc, IDMM, Rozchod, IDDokumentuRW, IDMagazynu, IDMM_PW, IDMM_RW, IDMMBazowy, WZNetto) VALUES ('2026-01-05', '2026-01-05', 3, 10, 1, 0, 0, 1, 0, 0, 0, 0)");
+
+			using (var stany = new CBDStanyMagazynowe())
+				Assert.True(stany.CzyMoznaUsunacPW(1));
+		}
+
+		[Fact]
+		public void IncomeByMonth_WithTwoInvoicesInAMonth_ShowsTheirSum()
+		{
+			CreateDatabase("FakturyIncomeTests");
+			Scalar("INSERT INTO Podmioty (Data, Anulowany, RodzajDokumentu, FlagaDodatkowa) VALUES ('2026-03-02', 0, 1, 0), ('2026-03-20', 0, 1, 0);"
+				+ "INSERT INTO FormyRozliczen (WartoscNetto, WartoscBrutto, PodmiotId, Symbol) VALUES (100, 123, 1, 'WartSpr'), (50, 61.5, 2, 'WartSpr')");
+
+			DataTable dochod = new CBDStatystyka().DajDochodMiesiacami(new BaseClasses.Filters.CFiltrStatystyki());
+
+			Assert.Equal(150m, dochod.Rows[2]["2026"]);
+		}
+
+		[Fact]
+		public void PurchaseCorrectionLines_EditedThenANewLineAsked_SaveBoth()
+		{
+			CreateDatabase("FakturyPurchaseCorrectionLinesTests");
+			Scalar("INSERT INTO wierszeKorektFakturZakupu (korektaFaktury_id, retencja) VALUES (1, 'a')");
+			var wiersze = new CBDWierszeKorektyFakturZakupu();
+			wiersze.DajWierszeDoKorekty(1)[0]["retencja"] = "b";
+			DataRow nowy = wiersze.DajNowyWierszKorekty();
+			nowy["korektaFaktury_id"] = 1;
+			nowy["retencja"] = "c";
+			wiersze.ZapiszZmiany();
+
+			Assert.Equal("b", Scalar("SELECT retencja FROM wierszeKorektFakturZakupu WHERE id = 1"));
+			Assert.Equal("c", Scalar("SELECT retencja FROM wierszeKorektFakturZakupu WHERE id = 2"));
+		}
+
+		[Fact]
 		public void ProductMaterials_NewRowSaved_LandsInTheProductsMaterialsTable()
 		{
 			CreateDatabase("FakturyProductMaterialsTests");
