@@ -47,8 +47,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyMarza
 
             // Not stored in the row; always reset to 0 on load.
             IdZlecenia = 0;
-            IdWZ = row["IDWZ"].ToInt();
-            IdWWZ = row["IDWWZ"].ToInt();
+            IdWZ = row["IDWZ"].ToInt(0);
+            IdWWZ = row["IDWWZ"].ToInt(0);
             // A missing warehouse defaults to 1.
             this.IdMagazynu = row["IDMagazynu"].ToInt(1);
 
