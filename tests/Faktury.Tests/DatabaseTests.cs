@@ -420,5 +420,24 @@ namespace Faktury.Tests
 			Assert.Same(osiem, DatabaseLibraries.DatabaseObjectProvider.Helpers.StawkiVATHelper.Stawka(stawki, "8%"));
 			Assert.Same(zwolniona, DatabaseLibraries.DatabaseObjectProvider.Helpers.StawkiVATHelper.Stawka(stawki, "ZW"));
 		}
+
+		[Fact]
+		public void MarginInvoiceLine_LoadedFromARowWithNoWzLink_TakesTheRateTheInvoiceMapsForKsef()
+		{
+			var table = new DataTable();
+			foreach (var kolumna in new[] { "ID", "IDFaktury", "IDWZ", "IDWWZ", "IDMagazynu", "IDMaterialu", "Nazwa", "NazwaFVDodatkowa", "NumerKat", "Jednostka", "Ilosc", "Rabat", "GTUSymbol", "PKWiUSymbol", "CNSymbol", "CenaZakupu" })
+				table.Columns.Add(kolumna);
+			var row = table.NewRow();
+			row["Nazwa"] = "Rower używany";
+			row["Ilosc"] = "1";
+			row["Rabat"] = "0";
+			row["CenaZakupu"] = "123.45";
+
+			var faktura = new DatabaseLibraries.DatabaseObjectProvider.FakturyMarza.FakturaMarza();
+			faktura.Pozycje.Add(DatabaseLibraries.DatabaseObjectProvider.FakturyMarza.PozycjaFakturyMarza.UtworzDokument(row));
+			faktura.Przelicz();
+
+			Assert.Equal(faktura.MapowanieTransakcji.Single().StawkaVAT, faktura.StawkiDoKSeF.Single().StawkaVat);
+		}
 	}
 }

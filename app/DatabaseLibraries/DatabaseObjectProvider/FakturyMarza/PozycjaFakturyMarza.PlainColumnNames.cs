@@ -60,7 +60,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyMarza
             this.Jednostka = row["Jednostka"].ToString();
             // Quantity is rounded to 6 decimals, and a missing value becomes 0.
             this.Ilosc = row["Ilosc"].ToDecimalRounded(0M, 6);
-            this.VAT = StawkiVATHelper.ToInt(StawkiVAT.ZW);
+            this.VAT = StawkiVATHelper.ToInt(StawkiVAT.Pusta);
             this.Rabat = row["Rabat"].ToDecimal();
             this.KodGTU = row["GTUSymbol"].ToString();
             this.KodPKWiU = row["PKWiUSymbol"].ToString();

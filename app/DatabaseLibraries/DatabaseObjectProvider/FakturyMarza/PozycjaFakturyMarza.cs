@@ -7,8 +7,8 @@ using System.Data;
 namespace DatabaseLibraries.DatabaseObjectProvider.FakturyMarza
 {
     /// <summary>
-    /// One line of a margin-scheme invoice, mapped to and from a DataRow. VAT is always exempt, and
-    /// the row's CenaNetto column holds the gross price.
+    /// One line of a margin-scheme invoice, mapped to and from a DataRow. VAT is always the margin
+    /// rate, and the row's CenaNetto column holds the gross price.
     /// </summary>
     public class PozycjaFakturyMarza:INumeryIdMagazynowe, IWierszPrzeliczalny
     {
@@ -142,9 +142,9 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyMarza
             Jednostka = DataGettingHelper.ToString(row[PozycjaFakturyMarzaProvider.Jednostka]);
             Ilosc = DataGettingHelper.ToDecimalRounded(row[PozycjaFakturyMarzaProvider.Ilosc], 0, 6);
 
-            // The rate is fixed to exempt, whatever the row holds. SaveToRow does not write VAT
-            // either.
-            VAT = StawkiVATHelper.ToInt(StawkiVAT.StawkaZwolnione);
+            // The rate is fixed to the margin rate (the empty one), whatever the row holds.
+            // SaveToRow does not write VAT either.
+            VAT = StawkiVATHelper.ToInt(StawkiVAT.Pusta);
             Rabat = DataGettingHelper.ToDecimal(row[PozycjaFakturyMarzaProvider.Rabat]);
 
             KodGTU = DataGettingHelper.ToString(row[PozycjaFakturyMarzaProvider.KodGTU]);
