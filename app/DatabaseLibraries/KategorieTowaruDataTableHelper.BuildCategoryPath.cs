@@ -82,12 +82,13 @@ namespace DatabaseLibraries
             // Parts are trimmed, so " A / B " looks up the parent "A".
             string[] categoryPath = SplitCategoryPath(DataGettingHelper.ToString(row["Path"])).Select(c => c.Trim()).ToArray();
             string parentPath = string.Join("/", categoryPath.Take(categoryPath.Length - 1));
-            string nazwa = categoryPath.Last();
+            string nazwa = categoryPath.LastOrDefault() ?? string.Empty;
 
 
-            // An empty parentPath never matches, so a one-part path gets Guid.Empty as its parent.
+            // An empty parentPath never matches and gets no row, so a one-part path, or one such as
+            // "/A", gets Guid.Empty as its parent. An empty path gets an empty name.
             DataRow parentRow = table.Rows.Cast<DataRow>().FirstOrDefault(pRow => pRow.RowState != DataRowState.Deleted && DataGettingHelper.ToString(pRow["Path"]) == parentPath && !string.IsNullOrEmpty(parentPath));
-            bool hasParent = categoryPath.Length > 1;
+            bool hasParent = !string.IsNullOrEmpty(parentPath);
             if (parentRow == null & hasParent)
             {
                 // The new parent gets its parent id and name in the recursive call below, which

@@ -80,8 +80,8 @@ namespace DatabaseLibraries
             // Trimmed segments are re-joined with single slashes: " A / B /C" gives parent "A/B"
             // and name "C".
             var parent = String.Join("/", categories.Take(categories.Length - 1));
-            // An empty path yields no segments, and Last throws.
-            var name = categories.Last();
+            // An empty path yields no segments and an empty name.
+            var name = categories.LastOrDefault() ?? string.Empty;
             DataRow parentRow =
                         table.Rows
                             .Cast<DataRow>()
@@ -91,8 +91,9 @@ namespace DatabaseLibraries
                                     && DataGettingHelper.ToString(c["PeˆnaSciezka"]) == parent
                                     && !String.IsNullOrEmpty(parent) );
 
-            // An empty parent never matches, so a one-segment path is linked to Guid.Empty.
-            if (parentRow == null && categories.Length > 1)
+            // An empty parent never matches and gets no row, so a one-segment path, or one such as
+            // "/A", is linked to Guid.Empty.
+            if (parentRow == null && !String.IsNullOrEmpty(parent))
             {
                 parentRow = table.NewRow();
                 parentRow["Id"] = Guid.NewGuid();

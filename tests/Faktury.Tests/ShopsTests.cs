@@ -119,5 +119,24 @@ namespace Faktury.Tests
 			Assert.Equal("Wkrętarki/Narzędzia", table.Rows[0]["PeˆnaSciezka"]);
 			Assert.Equal("Narzędzia/Wkrętarki", table.Rows[1]["PeˆnaSciezka"]);
 		}
+
+		[Fact]
+		public void CategoriesWithAnEmptyPathOrOneStartingWithASlash_GetTheirNames_AndNoParentRow()
+		{
+			var table = new System.Data.DataTable();
+			table.Columns.Add("Id", typeof(Guid));
+			table.Columns.Add("ProdId", typeof(Guid));
+			table.Columns.Add("Nazwa", typeof(string));
+			table.Columns.Add("PeˆnaSciezka", typeof(string));
+			table.Rows.Add(Guid.NewGuid(), Guid.Empty, null, "");
+			table.Rows.Add(Guid.NewGuid(), Guid.Empty, null, "/Wkrętarki");
+
+			KategorieTowaruDataTableHelper.AddMissingParentCategories(table);
+
+			Assert.Equal(2, table.Rows.Count);
+			Assert.Equal("", table.Rows[0]["Nazwa"]);
+			Assert.Equal("Wkrętarki", table.Rows[1]["Nazwa"]);
+			Assert.Equal(Guid.Empty, table.Rows[1]["ProdId"]);
+		}
 	}
 }
