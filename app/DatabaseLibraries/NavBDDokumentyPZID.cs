@@ -164,7 +164,7 @@ namespace DatabaseLibraries
             filterString = filterString.Trim().Replace(";;", ";");
             if (filterString.StartsWith(";"))
                 filterString = filterString.Substring(1);
-            this.SetFilter(filterString);
+            this.SetFilter(filterString.Replace(";", " AND "));
         }
 
     }

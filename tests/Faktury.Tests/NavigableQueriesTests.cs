@@ -89,6 +89,13 @@ namespace Faktury.Tests
 				pz.SetFilter(filtr);
 				Assert.Equal(4, Assert.Single(pz.FirstPage().Rows.Cast<DataRow>())["NumerOdwolujacy"]);
 			}
+			using (var pz = new NavBDDokumentyPZID { PageSize = int.MaxValue })
+			{
+				pz.SetFilter(new CFiltrDokumentowMagazynowych { IdMagazynu = 2, StatusMagazyn = Filtr.Status.Aktywny, DataOd = filtr.DataOd, DataDo = filtr.DataDo, StatusDatyOdDo = Filtr.Status.Aktywny });
+				var numery = pz.FirstPage().Rows.Cast<DataRow>().Select(r => (int)r["NumerOdwolujacy"]).ToList();
+				Assert.Contains(5, numery);
+				Assert.DoesNotContain(4, numery);
+			}
 		}
 
 		[Fact]
