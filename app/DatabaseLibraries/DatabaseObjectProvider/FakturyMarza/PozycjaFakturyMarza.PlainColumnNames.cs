@@ -47,8 +47,8 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyMarza
 
             // Not stored in the row; always reset to 0 on load.
             IdZlecenia = 0;
-            IdWZ = row["IDWZ"].ToInt();
-            IdWWZ = row["IDWWZ"].ToInt();
+            IdWZ = row["IDWZ"].ToInt(0);
+            IdWWZ = row["IDWWZ"].ToInt(0);
             // A missing warehouse defaults to 1.
             this.IdMagazynu = row["IDMagazynu"].ToInt(1);
 
@@ -60,7 +60,7 @@ namespace DatabaseLibraries.DatabaseObjectProvider.FakturyMarza
             this.Jednostka = row["Jednostka"].ToString();
             // Quantity is rounded to 6 decimals, and a missing value becomes 0.
             this.Ilosc = row["Ilosc"].ToDecimalRounded(0M, 6);
-            this.VAT = StawkiVATHelper.ToInt(StawkiVAT.ZW);
+            this.VAT = StawkiVATHelper.ToInt(StawkiVAT.Pusta);
             this.Rabat = row["Rabat"].ToDecimal();
             this.KodGTU = row["GTUSymbol"].ToString();
             this.KodPKWiU = row["PKWiUSymbol"].ToString();
