@@ -276,9 +276,9 @@ namespace DatabaseLibraries
             if (filtr.StatusTerminowosc == Status.Widoczny)
             {
                 int DataNum = DateTimeHelper.ToInt(DateTime.Today);
-                // With Wszystkie the filter keeps only invoices due today or later;
-                // Przeterminowane keeps those due before today.
-                if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Wszystkie)
+                // Terminowe keeps only invoices due today or later; Przeterminowane keeps those
+                // due before today.
+                if (filtr.Terminowosc == BaseClasses.Enums.Filtr.Terminowosc.Terminowe)
                 {
                     filter += $" AND [FakturyMarza].[TerminZaplaty] >= {DataNum}";
                 }
