@@ -661,8 +661,9 @@ namespace DatabaseLibraries
                     m_Command.Transaction = transaction;
 
                     // The new ID is the stored LastID plus 1. It is read and then written back
-                    // inside the same transaction that inserts the row.
-                    m_Command.CommandText = "SELECT LastID FROM IndeksyCiagle WITH (NOLOCK) WHERE Nazwa = 'Faktury'";
+                    // inside the same transaction that inserts the row; UPDLOCK holds the counter
+                    // until commit, so two concurrent callers cannot read the same LastID.
+                    m_Command.CommandText = "SELECT LastID FROM IndeksyCiagle WITH (UPDLOCK) WHERE Nazwa = 'Faktury'";
                     nowyIdFaktury = DataGettingHelper.ToInt(m_Command.ExecuteScalar(), 0) + 1;
 
                     m_Command.CommandText = String.Format("UPDATE IndeksyCiagle SET LastID = '{0}' WHERE Nazwa = 'Faktury'", (nowyIdFaktury + 1));
