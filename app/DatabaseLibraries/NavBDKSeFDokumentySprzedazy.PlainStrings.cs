@@ -138,9 +138,8 @@ namespace DatabaseLibraries
         {
             ClearUserParameters();
 
-            // The status is passed as the enum's name text, so the column comparison works on that
-            // text form.
-            SetUserParameter("Status", StatusWysylkiDokumentuKSeF.Sent.ToString());
+            // The status is passed as the enum's number, the form the Int status column holds.
+            SetUserParameter("Status", (int)StatusWysylkiDokumentuKSeF.Sent);
             SetUserParameter("IloscRekordow", 200);
             SetUserParameter("IdentyfikatorBdkPodatnika", idPodmiotu);
             // Rows with no status at all are grouped with sent documents that still have no
@@ -154,9 +153,9 @@ namespace DatabaseLibraries
         {
             ClearUserParameters();
 
-            SetUserParameter("Status", StatusWysylkiDokumentuKSeF.Pending.ToString());
-            SetUserParameter("Status1", StatusWysylkiDokumentuKSeF.Sending.ToString());
-            SetUserParameter("Status2", StatusWysylkiDokumentuKSeF.Error.ToString());
+            SetUserParameter("Status", (int)StatusWysylkiDokumentuKSeF.Pending);
+            SetUserParameter("Status1", (int)StatusWysylkiDokumentuKSeF.Sending);
+            SetUserParameter("Status2", (int)StatusWysylkiDokumentuKSeF.Error);
             SetUserParameter("IloscRekordow1", 400);
             SetUserParameter("IdentyfikatorBdkPodatnika", idPodmiotu);
             // Documents waiting, being sent or failed are all returned, so a failed send is
@@ -171,8 +170,8 @@ namespace DatabaseLibraries
         {
             ClearUserParameters();
 
-            SetUserParameter("Status1", StatusWysylkiDokumentuKSeF.Sending.ToString());
-            SetUserParameter("Status2", StatusWysylkiDokumentuKSeF.Error.ToString());
+            SetUserParameter("Status1", (int)StatusWysylkiDokumentuKSeF.Sending);
+            SetUserParameter("Status2", (int)StatusWysylkiDokumentuKSeF.Error);
             SetUserParameter("IloscRekordow1", 400);
             SetUserParameter("IdentyfikatorBdkPodatnika", idPodmiotu);
             SetFilter("DokumentPorzyczony = 0 AND (KSeF_Status_StatusId = @Status1 OR KSeF_Status_StatusId = @Status2) AND IdentyfikatorBdkPodatnika = @IdentyfikatorBdkPodatnika");
@@ -186,7 +185,7 @@ namespace DatabaseLibraries
 
             SetUserParameter("IloscRekordow", 200);
             SetUserParameter("IloscRekordow1", 400);
-            SetUserParameter("Status", StatusWysylkiDokumentuKSeF.Sent.ToString());
+            SetUserParameter("Status", (int)StatusWysylkiDokumentuKSeF.Sent);
             SetUserParameter("IdentyfikatorBdkPodatnika", idPodmiotu);
             SetFilter("DokumentPorzyczony = 0 AND (KSeF_Status_StatusId = @Status OR KSeF_Status_StatusId = IsNull(Null, 0)) "
                 + "AND IdentyfikatorBdkPodatnika = @IdentyfikatorBdkPodatnika");
