@@ -121,7 +121,7 @@ namespace DatabaseLibraries
 				{
 					m_Command.Transaction = transaction;
 
-					m_Command.CommandText = "DELETE FROM Maile WHERE IdMaila = @Guid";
+					m_Command.CommandText = "DELETE FROM Maile WHERE Guid = @Guid";
 					m_Command.Parameters.Clear();
 					m_Command.Parameters.Add("@Guid", SqlDbType.UniqueIdentifier).Value = guid;
 					m_Command.ExecuteNonQuery();
@@ -152,7 +152,7 @@ namespace DatabaseLibraries
 
 		public DataSet GetRow(Guid guidMaila)
 		{
-			SetFilter("Maile.IdMaila = @Guid");
+			SetFilter("Maile.Guid = @Guid");
 
 			SetUserParameter("@Guid", guidMaila);
 

@@ -133,6 +133,21 @@ namespace Faktury.Tests
 		}
 
 		[Fact]
+		public void Mail_DeletedByItsGuid_TakesItsAttachmentsAlong()
+		{
+			DatabaseTests.CreateDatabase("FakturyMailDeleteTests");
+			Guid usuwany = Guid.NewGuid(), zostaje = Guid.NewGuid();
+			DatabaseTests.Scalar($"INSERT INTO Maile (Guid, Tytul) VALUES ('{usuwany}', 'A'), ('{zostaje}', 'B');"
+				+ $"INSERT INTO MaileZalaczniki (IdMaila, Nazwa) VALUES ('{usuwany}', 'a.pdf'), ('{zostaje}', 'b.pdf')");
+			using (var maile = new NavBDMaile())
+			{
+				maile.DeleteRow(usuwany);
+			}
+			Assert.Equal("B", DatabaseTests.Scalar("SELECT MIN(Tytul) FROM Maile"));
+			Assert.Equal("b.pdf", DatabaseTests.Scalar("SELECT MIN(Nazwa) FROM MaileZalaczniki"));
+		}
+
+		[Fact]
 		public void KsefSalesSynchronisationStatuses_FilterTheCompanyByAnSqlClientParameter()
 		{
 			DatabaseTests.CreateDatabase("FakturyKsefStatusTests");
