@@ -388,6 +388,9 @@ namespace Faktury.Tests
 
 			using (var stany = new CBDStanyMagazynowe())
 				Assert.True(stany.CzyMoznaUsunacPW(1));
+			// Editing saved WZ 7 (FDocWZ.SprawdzBrak) checks the stock with that WZ's marks left out.
+			using (var stany = new CBDStanyMagazynowe { WykluczWZ = 7 })
+				Assert.True(stany.CzyMoznaWystawicWZ(1, 3, 10, new DateTime(2026, 2, 1)));
 		}
 
 		[Fact]

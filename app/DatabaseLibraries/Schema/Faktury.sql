@@ -8917,7 +8917,7 @@ CREATE TABLE [MagazynWMMM] (
 CREATE TABLE [WMMM] (
   [IDDokumentuRW] int NULL,
   [IDMM] int NULL,
-  [WykluczenieStanow] nvarchar(max) NULL,
+  [WykluczenieStanow] int NULL,
   [IDMMBazowy] int NULL
 );
 CREATE TABLE [PozycjeDokumentow_ZakupuVAT] (
