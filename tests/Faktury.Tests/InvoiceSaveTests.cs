@@ -32,6 +32,19 @@ namespace Faktury.Tests
 		}
 
 		[Fact]
+		public void NewSalesInvoiceRows_GetIdsOfTheirOwn()
+		{
+			DatabaseTests.CreateDatabase("FakturyInvoiceRowTests");
+
+			// Faktura.ZapiszFakture makes each new invoice's row so. Reading the row back goes
+			// through the invoice list's select, which the stand-in can't parse, so the rows are counted.
+			using (var faktury = new NavBDFakturySprzedazy(string.Empty))
+				for (int i = 0; i < 2; i++)
+					Record.Exception(() => faktury.UtworzNowaFakture(1, 1));
+			Assert.Equal(2L, System.Convert.ToInt64(DatabaseTests.Scalar("SELECT COUNT(DISTINCT ID) FROM Faktury")));
+		}
+
+		[Fact]
 		public void NewSalesCorrections_GetGuidsOfTheirOwn()
 		{
 			DatabaseTests.CreateDatabase("FakturyCorrectionSaveTests");

@@ -11065,4 +11065,6 @@ INSERT INTO [Waluty] ([ID], [Kod], [Nazwa], [Waluta], [kurs]) VALUES (1, 'PLN', 
 INSERT INTO [edok_Typy] ([Symbol]) VALUES ('WZ'), ('WZbezMarzy'), ('WZMarza'), ('WZMarzaZak'), ('FS'), ('FZ'), ('KFS'), ('KFZ'), ('PF'), ('PA');
 -- The main numbering line (Numeracja.LINIA_GLOWNA), which the numbering of every document falls back to.
 INSERT INTO [BD_LinieNumeracji] ([LP], [Guid], [Nazwa], [Znacznik], [Domyslna], [Usuniety]) VALUES (1, '32d47052-c02f-40f3-9bf3-b3b8bab5c014', 'Podstawowa', '', 1, 0);
+-- The sales invoices' id counter, which NavBDFakturySprzedazy.UtworzNowaFakture reads and moves on.
+INSERT INTO [IndeksyCiagle] ([LastID], [Nazwa]) VALUES ('0', 'Faktury');
 GO
