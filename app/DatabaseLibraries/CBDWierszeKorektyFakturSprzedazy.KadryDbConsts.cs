@@ -37,15 +37,16 @@ namespace DatabaseLibraries
             }
 
         /// <summary>
-        /// Refills with whatever select was last set, then creates a detached row saved only by
-        /// ZapiszZmiany.
+        /// Refills with whatever select was last set unless edits are pending, then creates a
+        /// detached row saved only by ZapiszZmiany.
         /// </summary>
         public DataRow DajNowyWierszKorekty()
             {
             try
                 {
                 SafeOpenConnection();
-                ZapelnijWierszami();
+                if (!m_DataSet.HasChanges())
+                    ZapelnijWierszami();
                 m_NewRow = m_DataSet.Tables[KadryDbConsts.bene()].NewRow();
                 return m_NewRow;
                 }

@@ -60,7 +60,7 @@ namespace DatabaseLibraries
         /// </summary>
         public DataRow DajNowyWierszKorekty()
         {
-            // Reloads with the current select, which clears unsaved edits, then keeps a detached
+            // Reloads with the current select unless edits are pending, then keeps a detached
             // row in m_NewRow. ZapiszZmiany adds it to the table. A second call replaces the
             // pending row.
             try
@@ -69,7 +69,8 @@ namespace DatabaseLibraries
                 SafeOpenConnection();
 
                 //Zapełnianie wierszami
-                ZapelnijWierszami();
+                if (!m_DataSet.HasChanges())
+                    ZapelnijWierszami();
 
                 //Przygotowywanie wiersza faktury
                 m_NewRow = m_DataSet.Tables["wierszeKorektFakturSprzedazy"].NewRow();
