@@ -423,9 +423,9 @@ namespace DatabaseLibraries
       dokumentyMagazynowe.Columns.Add( "WartoscPozycjiNettoKursowa", typeof( decimal ) );
       // No query here returns the pricing mode or the currency. Added empty, these columns read
       // as net pricing, the default currency and a rate of 1.
-      foreach ( string kolumna in new[] { "CenyBruttoIloscMiejscPoPrzecinku", "WalutaSymbol", "WalutaKurs" } )
-        if ( !dokumentyMagazynowe.Columns.Contains( kolumna ) )
-          dokumentyMagazynowe.Columns.Add( kolumna );
+      dokumentyMagazynowe.Columns.Add( "CenyBruttoIloscMiejscPoPrzecinku" );
+      dokumentyMagazynowe.Columns.Add( "WalutaSymbol" );
+      dokumentyMagazynowe.Columns.Add( "WalutaKurs" );
       foreach ( DataRow row in dokumentyMagazynowe.Rows )
       {
         BaseClasses.PriceComputator.LicznikCen licznik = new BaseClasses.PriceComputator.LicznikCen( 2, 6,
